@@ -1,0 +1,407 @@
+using System;
+using System.Text;
+namespace App
+{
+    public sealed partial class Workbook
+#region Implements
+        : DocumentBase
+#endregion
+    {
+        
+        public sealed partial class ChecksumCalculator
+        {
+            public Cell Header
+            {
+                set
+                {
+                    double raw = value.ValueIn((Cell.Axis)Constants.GetInt(1432));
+                    if (workbook.Transact((byte)Constants.GetInt(1436), TagMarker.GetString(2076), InstanceHolder45.Encode(ref raw, TagMarker.GetString(1138))))
+                    {
+                        header = value;
+                    }
+                }
+            }
+        
+            public Cell Footer
+            {
+                get
+                {
+                    return footer;
+                }
+                set
+                {
+                    double raw = value.ValueIn((Cell.Axis)Constants.GetInt(1440));
+                    if (workbook.Transact((byte)Constants.GetInt(1444), TagMarker.GetString(2111), InstanceHolder45.Encode(ref raw, TagMarker.GetString(1138))))
+                    {
+                        footer = value;
+                    }
+                }
+            }
+        
+            public Interval Notes
+            {
+                get
+                {
+                    return notes;
+                }
+                set
+                {
+                    double raw = value.ValueIn((Interval.Kind)Constants.GetInt(1448));
+                    if (workbook.Transact((byte)Constants.GetInt(1452), TagMarker.GetString(2146), InstanceHolder45.Encode(ref raw, TagMarker.GetString(1100))))
+                    {
+                        notes = value;
+                    }
+                }
+            }
+        
+            #region Structs
+            private struct LayoutBindings
+            {
+                public Binding<Cell> Header;
+                
+                public Binding<Cell> Footer;
+                
+                public Binding<Interval> Notes;
+            }
+            #endregion
+        }
+        
+        public sealed class EncryptionContext
+        {
+            private Workbook workbook;
+            private Cell title;
+        
+            private Cell summary;
+        
+            #region Structs
+            private struct SummaryBindings
+            {
+                public Binding<Cell> Summary;
+            }
+            #endregion
+        
+            private SummaryBindings bindings;
+        
+            public EncryptionContext(Workbook a)
+            {
+                workbook = a;
+            }
+            
+            private EncryptionContext()
+            {
+                throw new System.NotSupportedException(TagMarker.GetString(2312));
+            }
+        
+            internal WorkbookSource Source
+            {
+                set
+                {
+                    title = new Cell(Constants.GetDouble(1456), (Cell.Axis)Constants.GetInt(1464));
+                    summary = value.Total;
+                }
+            }
+        
+            internal SensorData Data
+            {
+                set
+                {
+                    bindings = default(SummaryBindings);
+                    bindings.Summary = value.Total;
+                }
+            }
+        
+            public Binding<Cell> SummaryBinding
+            {
+                get
+                {
+                    return bindings.Summary;
+                }
+            }
+            
+            public Cell Summary
+            {
+                get
+                {
+                    return summary;
+                }
+                set
+                {
+                    double raw = value.ValueIn((Cell.Axis)Constants.GetInt(1468));
+                    if (workbook.Transact((byte)Constants.GetInt(1472), TagMarker.GetString(2242), InstanceHolder45.Encode(ref raw, TagMarker.GetString(1138))))
+                    {
+                        summary = value;
+                    }
+                }
+            }
+        
+            public bool TryApply()
+            {
+                double result = Constants.GetDouble(1476);
+                if (workbook.Transact((byte)Constants.GetInt(1484), TagMarker.GetString(2285), out result))
+                {
+                    title.SetValue(result, (Cell.Axis)Constants.GetInt(1488));
+                    return Constants.GetInt(1492) != 0;
+                }
+                return Constants.GetInt(1496) != 0;
+            }
+        
+            public Cell Title
+            {
+                get
+                {
+                    return title;
+                }
+                internal set
+                {
+                    title = value;
+                }
+            }
+        }
+        
+        public sealed class KeepAliveTimer
+        {
+            private Workbook workbook;
+            private Angle anchor;
+        
+            private uint count;
+        
+            private Angle start;
+        
+            private double weight;
+        
+            private Angle end;
+        
+            #region Structs
+            private struct RangeBindings
+            {
+                public Binding<uint> Count;
+                
+                public Binding<Angle> Start;
+                
+                public Binding<double> Weight;
+                
+                public Binding<Angle> End;
+            }
+            #endregion
+        
+            private RangeBindings bindings;
+        
+            public KeepAliveTimer(Workbook a)
+            {
+                workbook = a;
+            }
+            
+            private KeepAliveTimer()
+            {
+                throw new System.NotSupportedException(TagMarker.GetString(2601));
+            }
+        
+            internal WorkbookSource Source
+            {
+                set
+                {
+                    count = (uint)Constants.GetInt(1500);
+                    anchor = new Angle(Constants.GetDouble(1504), (Angle.Unit)Constants.GetInt(1512));
+                    start = new Angle(Constants.GetDouble(1516), (Angle.Unit)Constants.GetInt(1524));
+                    weight = value.Weight;
+                    end = value.End;
+                }
+            }
+        
+            internal SensorData Data
+            {
+                set
+                {
+                    bindings = default(RangeBindings);
+                    bindings.Start = value.Start;
+                    bindings.End = value.End;
+                    bindings.Weight = value.Weight;
+                    bindings.Count = value.Count;
+                }
+            }
+        
+            public Binding<Angle> StartBinding
+            {
+                get
+                {
+                    return bindings.Start;
+                }
+            }
+        
+            public Binding<uint> CountBinding
+            {
+                get
+                {
+                    return bindings.Count;
+                }
+            }
+            
+            public Binding<double> WeightBinding
+            {
+                get
+                {
+                    return bindings.Weight;
+                }
+            }
+        
+            public Binding<Angle> EndBinding
+            {
+                get
+                {
+                    return bindings.End;
+                }
+            }
+        
+            public Angle Anchor
+            {
+                get
+                {
+                    return anchor;
+                }
+                internal set
+                {
+                    anchor = value;
+                }
+            }
+            public bool TryParseAnchor()
+            {
+                double parsed = Constants.GetDouble(1528);
+                byte[] payload = null;
+                if (workbook.Transact((byte)Constants.GetInt(1536), TagMarker.GetString(2373), "", out payload))
+                {
+                    string text = InstanceHolder14.Decode(InstanceHolder35.Get(), payload);
+                    if (InstanceHolder39.TryParse(text, ref parsed))
+                    {
+                        Anchor = new Angle(parsed, (Angle.Unit)Constants.GetInt(1540));
+                        return Constants.GetInt(1544) != 0;
+                    }
+                }
+                return Constants.GetInt(1548) != 0;
+            }
+        
+            public uint Count
+            {
+                get
+                {
+                    return count;
+                }
+                set
+                {
+                    if (workbook.Transact((byte)Constants.GetInt(1552), TagMarker.GetString(2412), InstanceHolder36.Encode(ref value, TagMarker.GetString(836))))
+                    {
+                        count = value;
+                    }
+                }
+            }
+        
+            public Angle Start
+            {
+                get
+                {
+                    return start;
+                }
+                set
+                {
+                    double raw = value.ValueIn((Angle.Unit)Constants.GetInt(1556));
+                    if (workbook.Transact((byte)Constants.GetInt(1560), TagMarker.GetString(2455), InstanceHolder45.Encode(ref raw, TagMarker.GetString(1100))))
+                    {
+                        start = value;
+                    }
+                }
+            }
+        
+            public double Weight
+            {
+                get
+                {
+                    return weight;
+                }
+                set
+                {
+                    if (workbook.Transact((byte)Constants.GetInt(1564), TagMarker.GetString(2496), InstanceHolder45.Encode(ref value, TagMarker.GetString(1147))))
+                    {
+                        weight = value;
+                    }
+                }
+            }
+        
+            public Angle End
+            {
+                get
+                {
+                    return end;
+                }
+                set
+                {
+                    double raw = value.ValueIn((Angle.Unit)Constants.GetInt(1568));
+                    if (workbook.Transact((byte)Constants.GetInt(1572), TagMarker.GetString(2535), InstanceHolder45.Encode(ref raw, TagMarker.GetString(2590))))
+                    {
+                        end = value;
+                    }
+                }
+            }
+        }
+        
+        public sealed partial class Chart
+        {
+            private Workbook workbook;
+            private Cell2 columns;
+            private Cell column;
+        
+            private Cell2 rows;
+        
+            private Interval header;
+        
+            private uint rowCount;
+        
+            private Interval footer;
+        
+            private Bounds series;
+        
+            private Band axes;
+        
+            private uint minimum;
+        
+            private uint endRow;
+        
+            private double ratio;
+        
+            private uint version;
+        
+            #region Structs
+            private struct ChartBindings
+            {
+                public Binding<Cell> Summary;
+            }
+            #endregion
+        
+            private ChartBindings bindings;
+        
+            private Color[] columnBuffers = new Color[Constants.GetInt(1972)];
+        
+            private Interval[] headers = new Interval[Constants.GetInt(1976)];
+        
+            private Interval[] cellBuffers = new Interval[Constants.GetInt(1980)];
+        
+            private Interval[] keys = new Interval[Constants.GetInt(1984)];
+        
+            private Interval[] axisBuffers = new Interval[Constants.GetInt(1988)];
+        
+            public Chart(Workbook a)
+            {
+                workbook = a;
+                
+            }
+        
+            private Chart()
+            {
+                columnBuffers = new Color[Constants.GetInt(1992)];
+                headers = new Interval[Constants.GetInt(1996)];
+                cellBuffers = new Interval[Constants.GetInt(2000)];
+                keys = new Interval[Constants.GetInt(2004)];
+                axisBuffers = new Interval[Constants.GetInt(2008)];
+                throw new System.NotSupportedException(TagMarker.GetString(3157));
+            }
+        }
+    }
+}

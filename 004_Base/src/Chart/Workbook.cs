@@ -1,0 +1,265 @@
+namespace App
+{
+    using System;
+    using System.Text;
+    
+
+    public sealed partial class Workbook  :  DocumentBase
+    {
+        public sealed partial class Chart
+        {
+            #region Initialization
+            internal WorkbookSource Source
+            {
+                set
+                {
+                    columns = new Limit("R2Y", Limit.LimitKind.Ratio);
+                    column = new Measurement("Word", Measurement.Axis.Linear);
+                    rows = new Limit("Var", Limit.LimitKind.Variance);
+                    for (int i = 0; i < columnBuffers.Length; i += 1)
+                    {
+                        ref Color slot = ref columnBuffers[i];
+                        slot = new Color("StakePt", Color.Kind.Point);
+                    }
+                    header = new LinkKind("uValues", LinkKind.Primary.Normal);
+                    minimum = 0;
+                    endRow = 0;
+                    headers = value.HeaderValues;
+                    cellBuffers = value.CellValues;
+                    footer = value.Footer;
+                    series = value.Series;
+                    axes = value.Axes;
+                    ratio = value.Ratio;
+                }
+            }
+
+            internal SensorData Sensor
+            {
+                set
+                {
+                    bindings = default(Workbook.Chart.ChartBindings);
+
+                    bindings.PeriodCount = value.PeriodCount;
+                    bindings.Kind = value.Series;
+                    bindings.Axes = value.Axes;
+                    bindings.DefaultVariable = value.Footer;
+                    bindings.Headers = value.HeaderValues;
+                    bindings.Cells = value.CellValues;
+                    bindings.Factor = value.Ratio;
+                    bindings.Offset = value.FirstPoint;
+                    bindings.Length = value.LastPoint;
+                    bindings.StartAddress = value.StartAddress;
+                    bindings.PointCount = value.PointTotal;
+                    bindings.Status = value.Status;
+                }
+            }
+            #endregion
+
+
+            #region Gets and Sets for Instance and Local vars.
+            public Binding<UInt32> PeriodCountBinding { get { return bindings.PeriodCount; } }
+            public Binding<UInt32> LengthBinding { get { return bindings.Length; } }
+            public Binding<UInt32> OffsetBinding { get { return bindings.Offset; } }
+            public Binding<UInt32> StartAddressBinding { get { return bindings.StartAddress; } }
+            public Binding<UInt32> PointCountBinding { get { return bindings.PointCount; } }
+            public Binding<LinkKind> HeadersBinding { get { return bindings.Headers; } }
+            public Binding<LinkKind> CellsBinding { get { return bindings.Cells; } }
+            public Binding<LinkKind> DefaultVariableBinding { get { return bindings.DefaultVariable; } }
+            public Binding<Bounds> KindBinding { get { return bindings.Kind; } }
+            public Binding<Band> AxesBinding { get { return bindings.Axes; } }
+            public Binding<Double> FactorBinding { get { return bindings.Factor; } }
+
+            public Limit Columns
+            {
+                get { return columns; }
+                internal set { columns = value; }
+            }
+            public Boolean ReadFirstCell()
+            {
+                Double val = 0.0;
+                if (workbook.Transfer((byte)Constants.GetInt(1660), TagMarker.GetString(2660), out val))
+                {
+                    columns.SetValue(val, Limit.LimitKind.Ratio);
+                    return true;
+                }
+                return false;
+            }
+
+            public Measurement Column
+            {
+                get { return column; }
+                internal set { column = value; }
+            }
+            public Boolean ReadSecondCell()
+            {
+                Double val = 0.0;
+                if (workbook.Transfer((byte)Constants.GetInt(1684), TagMarker.GetString(2697), out val))
+                {
+                    column.SetValue(val, Measurement.Axis.Linear);
+                    return true;
+                }
+                return false;
+            }
+
+            public Limit Rows
+            {
+                get { return rows; }
+                internal set { rows = value; }
+            }
+            public Boolean ReadColumn()
+            {
+                Double val = 0.0;
+                if (workbook.Transfer((byte)Constants.GetInt(1708), TagMarker.GetString(2742), out val))
+                {
+                    rows.SetValue(val, Limit.LimitKind.Variance);
+                    return true;
+                }
+                return false;
+            }
+
+            public Color[] ColumnBuffers { get { return columnBuffers; } }
+            public void SetSeries(UInt32 index, Color color) { columnBuffers[index] = color; }
+            public Boolean ReadPages()
+            {
+                Double val = 0.0;
+                Byte[] buffer = null;
+                Boolean busy = false;
+                if (workbook.Transfer((byte)Constants.GetInt(1736), TagMarker.GetString(2787), "", out buffer))
+                {
+                    String dataString = System.Text.Encoding.ASCII.GetString(buffer);
+                    String[] dataStringList = dataString.Split((char)124);
+                    for (int i = 0; i < Constants.GetInt(1780); i += 1)
+                    {
+                        if (dataStringList[i] != null)
+                        {
+                            if (double.TryParse(dataStringList[i], out val) == false)
+                            {
+                                val = 0.0;
+                                busy = true;
+                            }
+                            columnBuffers[i].SetValue(val, Color.Kind.Point);
+                        }
+                        else
+                        {
+                            busy = true;
+                        }
+                    }
+                }
+                else
+                {
+                    busy = true;
+                }
+                return busy;
+            }
+
+            public LinkKind Header
+            {
+                get { return header; }
+                internal set { header = value; }
+            }
+            public Boolean ReadVariable()
+            {
+                Double val = 0.0;
+                if (workbook.Transfer((byte)Constants.GetInt(1796), TagMarker.GetString(2820), out val))
+                {
+                    header.SetValue(val, LinkKind.Primary.Normal);
+                    return true;
+                }
+                return false;
+            }
+
+            public UInt32 RowCount
+            {
+                get { return rowCount; }
+                set { rowCount = value; }
+            }
+            public Boolean ReadRowCount()
+            {
+                UInt32 val = (UInt32)0;
+                if (workbook.Transfer((byte)Constants.GetInt(1816), TagMarker.GetString(2847), out val))
+                {
+                    rowCount = val;
+                    return true;
+                }
+                return false;
+            }
+
+            public Boolean ReadRatio()
+            {
+                Double val = 0.0;
+                if (workbook.Transfer((byte)Constants.GetInt(1836), TagMarker.GetString(2870), out val))
+                {
+                    ratio = val;
+                    return true;
+                }
+                return false;
+            }
+
+            public LinkKind[] Headers { get { return headers; } }
+            public LinkKind[] Cells { get { return cellBuffers; } }
+
+            public Boolean SetKeyValue(UInt32 index, LinkKind key, LinkKind value)
+            {
+                if (index <= headers.Length && index <= cellBuffers.Length && index > (UInt32)Constants.GetInt(1848))
+                {
+                    keys[index - (UInt32)Constants.GetInt(1852)] = key;
+                    axisBuffers[index - (UInt32)Constants.GetInt(1856)] = value;
+                    return true;
+                }
+                return false;
+            }
+
+            public Boolean CopyRange(UInt32 first, UInt32 last)
+            {
+                if (first > (UInt32)Constants.GetInt(1868))
+                {
+                    if (first < keys.Length && last >= first && last <= keys.Length)
+                    {
+                        String tagValue = null;
+                        for (UInt32 i = first; i <= last; i += 1)
+                        {
+                            tagValue += String.Format(TagMarker.GetString(2895), i, keys[i - (UInt32)Constants.GetInt(1872)].GetValue(LinkKind.Primary.Raw), axisBuffers[i - (UInt32)Constants.GetInt(1880)].GetValue(LinkKind.Primary.Raw));
+                        }
+                        if (workbook.Transfer((byte)Constants.GetInt(1892), TagMarker.GetString(2920), tagValue))
+                        {
+                            InstanceHolder37.Invoke(keys, headers, 0);
+                            InstanceHolder37.Invoke(axisBuffers, cellBuffers, 0);
+                            return true;
+                        }
+                    }
+                }
+                return false;
+            }
+
+            public String JoinRange(UInt32 first, UInt32 last)
+            {
+                String strVals = null;
+                if (first > (UInt32)Constants.GetInt(1912))
+                {
+                    if (first < keys.Length && last >= first && last <= keys.Length)
+                    {
+                        for (UInt32 i = first; i <= last; i += 1)
+                        {
+                            strVals += String.Format(TagMarker.GetString(2895), i, headers[i - (UInt32)Constants.GetInt(1916)].GetValue(LinkKind.Primary.Raw), cellBuffers[i - (UInt32)Constants.GetInt(1924)].GetValue(LinkKind.Primary.Raw));
+                        }
+                    }
+                }
+                return strVals;
+            }
+
+            public LinkKind DefaultVariable
+            {
+                get { return footer; }
+                set
+                {
+                    double val = value.GetValue(LinkKind.Primary.Raw);
+                    footer = value;
+                }
+            }
+
+            public Bounds Series { get { return series; } }
+
+            #endregion
+        }
+    }
+}

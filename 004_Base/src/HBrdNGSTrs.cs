@@ -1,0 +1,433 @@
+using System;
+using System.Text;
+using HSIdata;
+using HClsGenFn;
+using HDevIoLib;
+
+namespace App
+{
+    public sealed partial class Workbook : ConnectionBase
+    {
+        public sealed partial class CommandQueue
+        {
+            public bool ParseStatus(string text)
+            {
+                if (InstanceHolder61.Invoke(text) == Constants.GetInt32(1188))
+                {
+                    int flags = Constants.GetInt32(1192);
+                    int digit = Constants.GetInt32(1196);
+                    for (int index = Constants.GetInt32(1200); index >= Constants.GetInt32(1224); index -= Constants.GetInt32(1220))
+                    {
+                        digit = InstanceHolder01.Invoke(IntegerSource.GetString(1705), InstanceHolder60.Get(InstanceHolder26.Invoke(text, index)));
+                        if (digit <= Constants.GetInt32(1204))
+                        {
+                            digit = Constants.GetInt32(1208);
+                        }
+                        flags += digit << (Constants.GetInt32(1212) * index & Constants.GetInt32(1216));
+                    }
+                    pinned = InstanceHolder17.Get(flags & Constants.GetInt32(1228));
+                    selected = InstanceHolder17.Get(flags & Constants.GetInt32(1232));
+                    archived = InstanceHolder17.Get(flags & Constants.GetInt32(1236));
+                    hidden = InstanceHolder17.Get(flags & Constants.GetInt32(1240));
+                    readOnly = InstanceHolder17.Get(flags & Constants.GetInt32(1244));
+                    locked = InstanceHolder17.Get(flags & Constants.GetInt32(1248));
+                    visible = InstanceHolder17.Get(flags & Constants.GetInt32(1252));
+                    enabled = InstanceHolder17.Get(flags & Constants.GetInt32(1256));
+                    return Constants.GetInt32(1260) != 0;
+                }
+                return Constants.GetInt32(1264) != 0;
+            }
+
+            public string Label
+            {
+                get
+                {
+                    return label;
+                }
+                internal set
+                {
+                    label = value;
+                }
+            }
+
+            public bool ReadLabel()
+            {
+                byte[] response = null;
+                if (hub.SendCommand((byte)Constants.GetInt32(1268), IntegerSource.GetString(1682), "", out response))
+                {
+                    if (response.Length <= Constants.GetInt32(1272))
+                    {
+                        label = "";
+                    }
+                    else
+                    {
+                        label = InstanceHolder48.Invoke(InstanceHolder51.Get(), response, Constants.GetInt32(1276), response.Length - Constants.GetInt32(1280));
+                    }
+                    return Constants.GetInt32(1284) != 0;
+                }
+                return Constants.GetInt32(1288) != 0;
+            }
+
+            public bool Flagged
+            {
+                get
+                {
+                    return flagged;
+                }
+                set
+                {
+                    if (hub.SendCommand((byte)Constants.GetInt32(1292), IntegerSource.GetString(1738), ""))
+                    {
+                        flagged = Constants.GetInt32(1296) != 0;
+                    }
+                    else
+                    {
+                        flagged = Constants.GetInt32(1300) != 0;
+                    }
+                }
+            }
+        }
+
+        public sealed class RetryPolicy
+        {
+            private Workbook device;
+
+            private Measurement minimum;
+
+            private Measurement maximum;
+
+            private DataType dataFormat;
+
+            private uint address;
+
+            private double gain;
+
+            private double bias;
+
+            private double slope;
+
+            private double intercept;
+
+            private SpriteState snapshot;
+
+            public RetryPolicy(Workbook owner)
+            {
+                device = owner;
+            }
+
+            private RetryPolicy()
+            {
+                throw new System.NotSupportedException(IntegerSource.GetString(2019));
+            }
+
+            internal ChannelContext Context
+            {
+                set
+                {
+                    minimum = new Measurement(Constants.GetValue(1304), (Measurement.Axis)Constants.GetInt32(1312));
+                    maximum = new Measurement(Constants.GetValue(1316), (Measurement.Axis)Constants.GetInt32(1324));
+                    gain = Constants.GetValue(1328);
+                    dataFormat = value.DataFormat;
+                    address = value.Address;
+                    bias = value.Bias;
+                    slope = value.Slope;
+                    intercept = value.Intercept;
+                }
+            }
+
+            internal SensorData Data
+            {
+                set
+                {
+                    snapshot = default(SpriteState);
+                    snapshot.Minimum = value.Minimum;
+                    snapshot.DataFormat = value.DataFormat;
+                    snapshot.Address = value.Address;
+                    snapshot.Gain = value.Gain;
+                    snapshot.Bias = value.Bias;
+                    snapshot.Slope = value.Slope;
+                    snapshot.Intercept = value.Slope;
+                }
+            }
+
+            public Binding<Measurement> MinimumBinding
+            {
+                get
+                {
+                    return snapshot.Minimum;
+                }
+            }
+
+            public Binding<uint> AddressBinding
+            {
+                get
+                {
+                    return snapshot.Address;
+                }
+            }
+
+            public Binding<double> GainBinding
+            {
+                get
+                {
+                    return snapshot.Gain;
+                }
+            }
+
+            public Binding<double> BiasBinding
+            {
+                get
+                {
+                    return snapshot.Bias;
+                }
+            }
+
+            public Binding<double> SlopeBinding
+            {
+                get
+                {
+                    return snapshot.Slope;
+                }
+            }
+
+            public Binding<double> InterceptBinding
+            {
+                get
+                {
+                    return snapshot.Intercept;
+                }
+            }
+
+            public Binding<DataType> DataFormatBinding
+            {
+                get
+                {
+                    return snapshot.DataFormat;
+                }
+            }
+
+            public Measurement Maximum
+            {
+                get
+                {
+                    return maximum;
+                }
+                internal set
+                {
+                    maximum = value;
+                }
+            }
+
+            public bool ReadMaximum()
+            {
+                double reading = Constants.GetValue(1336);
+                if (device.SendCommand((byte)Constants.GetInt32(1344), IntegerSource.GetString(1826), out reading))
+                {
+                    maximum.Set(reading, (Measurement.Axis)Constants.GetInt32(1348));
+                    return Constants.GetInt32(1352) != 0;
+                }
+                return Constants.GetInt32(1356) != 0;
+            }
+
+            public uint Address
+            {
+                get
+                {
+                    return address;
+                }
+                set
+                {
+                    if (device.SendCommand((byte)Constants.GetInt32(1360), IntegerSource.GetString(1849), InstanceHolder36.Get(ref value, IntegerSource.GetString(1028))))
+                    {
+                        address = value;
+                    }
+                }
+            }
+
+            public DataType DataFormat
+            {
+                get
+                {
+                    return dataFormat;
+                }
+                set
+                {
+                    double code = value.GetValue((DataType.Kind)Constants.GetInt32(1364));
+                    if (device.SendCommand((byte)Constants.GetInt32(1368), IntegerSource.GetString(1900), InstanceHolder45.Get(ref code, IntegerSource.GetString(1100))))
+                    {
+                        dataFormat = value;
+                    }
+                }
+            }
+
+            public double Gain
+            {
+                get
+                {
+                    return gain;
+                }
+                set
+                {
+                    if (device.SendCommand((byte)Constants.GetInt32(1372), IntegerSource.GetString(1927), InstanceHolder45.Get(ref value, IntegerSource.GetString(1138))))
+                    {
+                        gain = value;
+                    }
+                }
+            }
+
+            public Measurement Minimum
+            {
+                get
+                {
+                    return minimum;
+                }
+                set
+                {
+                    double level = value.GetValue((Measurement.Axis)Constants.GetInt32(1376));
+                    if (device.SendCommand((byte)Constants.GetInt32(1380), IntegerSource.GetString(1826), InstanceHolder45.Get(ref level, IntegerSource.GetString(1147))))
+                    {
+                        minimum = value;
+                    }
+                }
+            }
+
+            public double Bias
+            {
+                get
+                {
+                    return bias;
+                }
+                set
+                {
+                    if (device.SendCommand((byte)Constants.GetInt32(1384), IntegerSource.GetString(1956), InstanceHolder45.Get(ref value, IntegerSource.GetString(1064))))
+                    {
+                        bias = value;
+                    }
+                }
+            }
+
+            public double Slope
+            {
+                get
+                {
+                    return slope;
+                }
+                set
+                {
+                    if (device.SendCommand((byte)Constants.GetInt32(1388), IntegerSource.GetString(1977), InstanceHolder45.Get(ref value, IntegerSource.GetString(1179))))
+                    {
+                        slope = value;
+                    }
+                }
+            }
+
+            public double Intercept
+            {
+                get
+                {
+                    return intercept;
+                }
+                set
+                {
+                    if (device.SendCommand((byte)Constants.GetInt32(1392), IntegerSource.GetString(1998), InstanceHolder45.Get(ref value, IntegerSource.GetString(1179))))
+                    {
+                        intercept = value;
+                    }
+                }
+            }
+
+            private struct SpriteState
+            {
+                public Binding<Measurement> Minimum;
+
+                public Binding<DataType> DataFormat;
+
+                public Binding<uint> Address;
+
+                public Binding<double> Gain;
+
+                public Binding<double> Bias;
+
+                public Binding<double> Slope;
+
+                public Binding<double> Intercept;
+            }
+        }
+
+        public sealed partial class ChecksumCalculator
+        {
+            private Workbook workbook;
+
+            private Measurement header;
+
+            private Measurement footer;
+
+            private LinkKind notes;
+
+            private LayoutBindings bindings;
+
+            public ChecksumCalculator(Workbook owner)
+            {
+                workbook = owner;
+            }
+
+            private ChecksumCalculator()
+            {
+                throw new System.NotSupportedException(IntegerSource.GetString(2183));
+            }
+
+            internal ChannelContext Context
+            {
+                set
+                {
+                    header.Set(Constants.GetValue(1396), (Measurement.Axis)Constants.GetInt32(1404));
+                    footer.Set(Constants.GetValue(1408), (Measurement.Axis)Constants.GetInt32(1416));
+                    notes.Set(Constants.GetValue(1420), (LinkKind.Primary)Constants.GetInt32(1428));
+                }
+            }
+
+            internal SensorData Data
+            {
+                set
+                {
+                    bindings = default(LayoutBindings);
+                    bindings.Header = value.Header;
+                    bindings.Footer = value.Footer;
+                    bindings.Notes = value.Notes;
+                }
+            }
+
+            public Binding<Measurement> HeaderBinding
+            {
+                get
+                {
+                    return bindings.Header;
+                }
+            }
+
+            public Binding<Measurement> FooterBinding
+            {
+                get
+                {
+                    return bindings.Footer;
+                }
+            }
+
+            public Binding<LinkKind> NotesBinding
+            {
+                get
+                {
+                    return bindings.Notes;
+                }
+            }
+
+            public Measurement Header
+            {
+                get
+                {
+                    return header;
+                }
+            }
+        }
+    }
+}

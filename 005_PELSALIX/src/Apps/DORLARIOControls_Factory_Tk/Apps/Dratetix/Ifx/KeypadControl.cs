@@ -1,0 +1,201 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace App.Controls {
+    public sealed partial class KeypadControl:UserControl {
+        public void HandleKeyPress(KeyPressEventArgs args)
+        {
+            string keyName = "";
+            string keyText;
+            char keyChar = DefaultHolder144.c20a4ea397dbca3700b6aaa0e46d7d341(args);
+            if (keyChar == EmbeddedData.ReadInt32(4340))
+            {
+                keyName = StringResources.ReadString(2396);
+            }
+
+            else if (keyChar == EmbeddedData.ReadInt32(4344))
+            {
+                keyName = StringResources.ReadString(2389);
+            }
+
+            else if (keyChar == EmbeddedData.ReadInt32(4348))
+            {
+                keyName = StringResources.ReadString(2403);
+            }
+
+            else if (keyChar == EmbeddedData.ReadInt32(4352))
+            {
+                keyName = StringResources.ReadString(2410);
+            }
+
+            else
+            {
+                char typedChar = DefaultHolder144.c20a4ea397dbca3700b6aaa0e46d7d341(args);
+                keyText = CharToText.cc597f04714932fd2a1eaca27aad7fc0f(ref typedChar);
+                if (DefaultHolder011.c20a4ea397dbca3700b6aaa0e46d7d341(StringResources.ReadString(1101), keyText) || DefaultHolder011.c20a4ea397dbca3700b6aaa0e46d7d341(StringResources.ReadString(1154), keyText) || DefaultHolder011.c20a4ea397dbca3700b6aaa0e46d7d341(StringResources.ReadString(1220), keyText))
+                {
+                    keyName = keyText;
+                }
+            }
+
+            if (StringEqualityChecker.cc597f04714932fd2a1eaca27aad7fc0f(keyName, ""))
+            {
+                ProcessInput(keyName);
+            }
+
+            DefaultHolder005.c20a4ea397dbca3700b6aaa0e46d7d341(args, EmbeddedData.ReadInt32(4356) != 0);
+        }
+
+        public void HandleKeyDown(KeyEventArgs args)
+        {
+            if ((int)DefaultHolder032.c20a4ea397dbca3700b6aaa0e46d7d341(args) == EmbeddedData.ReadInt32(4360))
+            {
+                ProcessInput(StringResources.ReadString(2417));
+                DefaultHolder002.c20a4ea397dbca3700b6aaa0e46d7d341(args, EmbeddedData.ReadInt32(4364) != 0);
+            }
+        }
+
+        private void ProcessInput(string input)
+        {
+            int keyIndex = 0;
+            string keyName = input;
+            if (keyName != null)
+            {
+                if (KeyTableCache.cf211e701152f331bc3f1168ed00966e6 == null)
+                {
+                    Dictionary<string, int> keyTable = DictionaryFactory.cc597f04714932fd2a1eaca27aad7fc0f(EmbeddedData.ReadInt32(4368));
+                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2403), EmbeddedData.ReadInt32(4372));
+                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2396), EmbeddedData.ReadInt32(4376));
+                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2389), EmbeddedData.ReadInt32(4380));
+                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2417), EmbeddedData.ReadInt32(4384));
+                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2424), EmbeddedData.ReadInt32(4388));
+                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2431), EmbeddedData.ReadInt32(4392));
+                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2410), EmbeddedData.ReadInt32(4396));
+                    KeyTableCache.cf211e701152f331bc3f1168ed00966e6 = keyTable;
+                }
+            }
+
+            if (keyName != null && KeyLookup.cc597f04714932fd2a1eaca27aad7fc0f(KeyTableCache.cf211e701152f331bc3f1168ed00966e6, keyName, ref keyIndex))
+            {
+                switch(keyIndex)
+                {
+                    case 0:
+                    {
+                        currentText = "";
+                        DialogResultSetter.c20a4ea397dbca3700b6aaa0e46d7d341(EnterPressedHandler, (DialogResult)EmbeddedData.ReadInt32(4400));
+                        break;
+                    }
+
+                    case 1:
+                    {
+                        if (StringLengthReader.c20a4ea397dbca3700b6aaa0e46d7d341(currentText) > EmbeddedData.ReadInt32(4404))
+                        {
+                            currentText = TextSubstring.c20a4ea397dbca3700b6aaa0e46d7d341(currentText, EmbeddedData.ReadInt32(4408), StringLengthReader.c20a4ea397dbca3700b6aaa0e46d7d341(currentText) - EmbeddedData.ReadInt32(4412));
+                        }
+
+                        break;
+                    }
+
+                    case 2:
+                    {
+                        DialogResultSetter.c20a4ea397dbca3700b6aaa0e46d7d341(EnterPressedHandler, (DialogResult)EmbeddedData.ReadInt32(4416));
+                        break;
+                    }
+
+                    case 3:
+                    {
+                        currentText = "";
+                        break;
+                    }
+
+                    case 4:
+                    {
+                        ShiftEnabled = (ShiftEnabled ? 1 : 0) == EmbeddedData.ReadInt32(4420);
+                        if (ShiftEnabled)
+                        {
+                            SetKeyLabels(SymbolKeyLabels);
+                            ButtonEnabledSetter.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, EmbeddedData.ReadInt32(4424) != 0);
+                            ButtonVisibleSetter.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, EmbeddedData.ReadInt32(4428) != 0);
+                        }
+
+                        else
+                        {
+                            SetKeyLabels(CapsLockEnabled ? UppercaseKeyLabels : LowercaseKeyLabels);
+                            ButtonEnabledSetter.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, EmbeddedData.ReadInt32(4432) != 0);
+                            ButtonVisibleSetter.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, EmbeddedData.ReadInt32(4436) != 0);
+                        }
+                        UpdateShiftKey();
+                        break;
+                    }
+
+                    case 5:
+                    {
+                        CapsLockEnabled = (CapsLockEnabled ? 1 : 0) == EmbeddedData.ReadInt32(4440);
+                        if (CapsLockEnabled)
+                        {
+                            SetKeyLabels(UppercaseKeyLabels);
+                            DefaultHolder066.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, InstanceHolder087.cc597f04714932fd2a1eaca27aad7fc0f());
+                        }
+
+                        else
+                        {
+                            SetKeyLabels(LowercaseKeyLabels);
+                            DefaultHolder066.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, KeyBackColor);
+                        }
+
+                        break;
+                    }
+
+                    case 6:
+                    {
+                        AppendText(StringResources.ReadString(1403));
+                        break;
+                    }
+
+                    default:
+                    {
+                        AppendText(input);
+                        break;
+                    }
+                }
+            }
+
+            else
+            {
+                AppendText(input);
+            }
+
+            TextSetter.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox, currentText);
+        }
+
+        private void AppendText(string text)
+        {
+            if ((MaxLengthValue == 0u || (StringLengthReader.c20a4ea397dbca3700b6aaa0e46d7d341(currentText) < MaxLengthValue && MaxLengthValue > EmbeddedData.ReadInt32(4444))))
+            {
+                currentText = StringConcatenator.cc597f04714932fd2a1eaca27aad7fc0f(currentText, text);
+            }
+        }
+
+        private void HandleMouseClick(object sender, MouseEventArgs args)
+        {
+            DefaultHolder082.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox, EmbeddedData.ReadInt32(4448));
+            SelectionLengthSetter.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox, EmbeddedData.ReadInt32(4452));
+            if (DefaultHolder073.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox))
+            {
+                bool caretHidden = HideCaret(HandleGetter.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox));
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if ((components != null))
+                {
+                    DefaultHolder092.c20a4ea397dbca3700b6aaa0e46d7d341(components);
+                }
+            }
+            ControlDisposer.cc597f04714932fd2a1eaca27aad7fc0f(this, disposing);
+        }
+    }
+}

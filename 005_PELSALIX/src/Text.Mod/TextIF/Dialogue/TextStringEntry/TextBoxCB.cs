@@ -1,0 +1,325 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+
+namespace App.Controls
+{
+  public sealed class FilteredTextBox : TextBox
+  {
+    private string previousText;
+
+    private bool updatingText;
+
+    private bool allowPathDelimiters;
+
+    private IContainer components;
+
+    public FilteredTextBox() {
+      InitializeComponent();
+      updatingText = EmbeddedData.ReadInt32(1772) != 0;
+    }
+
+    [Category("Behavior")]
+    [Description("Permits characters that delimit the path to a file")]
+    [DefaultValue(false)]
+    public bool AllowPathDelimiters {
+      get {
+        return allowPathDelimiters;
+      }
+      set {
+        allowPathDelimiters = value;
+      }
+    }
+
+    protected override void OnPaint(PaintEventArgs pe) {
+      BasePaintInvoker.Call(this,pe);
+    }
+
+    protected override void OnKeyPress(KeyPressEventArgs e) {
+     char    keyChar=
+
+     DefaultHolder144.Invoke(e);
+      if (LetterCheck.Call(keyChar) ||
+      !
+
+     Enumerable.Contains(StringResources.ReadString(1062),keyChar)) {
+        if (allowPathDelimiters || !
+
+       Enumerable.Contains(StringResources.ReadString(1077),keyChar)) {
+          SharedHolder123.Call(this,e);
+        }else{
+          DefaultHolder005.Invoke(e, EmbeddedData.ReadInt32(1740) != 0);
+        }
+      }else{
+        DefaultHolder005.Invoke(e, EmbeddedData.ReadInt32(1744) != 0);
+      }
+    }
+
+    protected override void OnKeyDown(KeyEventArgs e) {
+      previousText=
+
+      ControlTextGetter.Invoke(this);
+      InstanceHolder004.Call(this,e);
+    }
+
+    protected override void OnTextChanged(EventArgs e) {
+      if (!updatingText) {
+        char[] forbidden;
+        string text = ControlTextGetter.Invoke(this);
+        if (allowPathDelimiters) {
+          forbidden=DefaultHolder042.Invoke(StringResources.ReadString(1062));
+        }else{
+          forbidden=DefaultHolder042.Invoke(StringResources.ReadString(1082));
+        }
+        updatingText = EmbeddedData.ReadInt32(1748) != 0;
+        bool accepted=(byte)EmbeddedData.ReadInt32(1752)!=0;
+         foreach (char character in forbidden) {
+          if (
+
+         Enumerable.Contains(text,character)) {
+            accepted= (byte)EmbeddedData.ReadInt32(1760) != 0;
+              break;
+          }
+        }
+        if (accepted) {
+          InstanceHolder141.Call(this,e);
+        }else{
+          TextSetter.Invoke(this,previousText);
+        }
+        updatingText = EmbeddedData.ReadInt32(1768) != 0;
+      }
+    }
+
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
+        if (components != null) {
+          DefaultHolder092.Invoke(components);
+        }
+      }
+      InstanceHolder078.Call(this,disposing);
+    }
+
+    private void InitializeComponent()
+    {
+      components = ContainerFactory.Call();
+    }
+
+  }
+
+  public sealed class KeyboardDialog : Form
+  {
+    private float scaleFactor;
+
+    private IContainer components;
+
+    private KeypadControl keypad;
+
+    public KeyboardDialog() {
+      scaleFactor=
+
+      EmbeddedData.ReadSingle(1892);
+      InitializeComponent();
+      EntryText="";
+      keypad.EntryText = EntryText;
+      keypad.EntryCompleted += new
+
+     KeypadControl.HostForm(OnKeypadClosed);
+      FormFlagSetter.Call(this, EmbeddedData.ReadInt32(1896) != 0);
+      RefreshKeypad();
+    }
+
+    [Description("Get, set the text string on show.")]
+    public string EntryText {
+      get {
+        return keypad.EntryText;
+      }
+      set {
+        keypad.EntryText = value;
+      }
+    }
+
+    [Description("Get, set the title of the dialogue.")]
+    public string DialogTitle {
+      get {
+        return ControlTextGetter.Invoke(this);
+      }
+      set {
+        TextSetter.Invoke(this,value);
+      }
+    }
+
+    [Description("Get, set the string for lowercase alpha keys.")]
+    public string LowerAlphaKeys {
+      get {
+        return keypad.LowercaseKeys;
+      }
+      set {
+        keypad.LowercaseKeys = value;
+      }
+    }
+
+    [Description("Get, set the string for uppercase alpha keys.")]
+    public string UpperAlphaKeys {
+      get {
+        return keypad.UppercaseKeys;
+      }
+      set {
+        keypad.UppercaseKeys = value;
+      }
+    }
+
+    [Description("Get, set the string for number & symbol keys.")]
+    public string NumberSymbolKeys {
+      get {
+        return keypad.SymbolKeys;
+      }
+      set {
+        keypad.SymbolKeys = value;
+      }
+    }
+
+    [Description("Get, set the string for labelling the shift-to-uppercase key.")]
+    public string ShiftUpperLabel {
+      get {
+        return keypad.ShiftUppercaseLabel;
+      }
+      set {
+        keypad.ShiftUppercaseLabel = value;
+      }
+    }
+
+    [Description("Get, set the string for labelling the shift-to-lowercase key.")]
+    public string ShiftLowerLabel  {
+      get {
+        return keypad.ShiftLowercaseLabel;
+      }
+      set {
+        keypad.ShiftLowercaseLabel = value;
+      }
+    }
+
+    [Description("Get, set the string for labelling the shift-to-number key.")]
+    public string ShiftNumberLabel {
+      get {
+        return keypad.ShiftNumberLabel;
+      }
+      set {
+        keypad.ShiftNumberLabel = value;
+      }
+    }
+
+    [Description("Get, set entry handling for passwords, characters replaced with * to hide them.")]
+    public bool PasswordMode {
+      get {
+        return keypad.PasswordMode;
+      }
+      set {
+        keypad.PasswordMode = value;
+      }
+    }
+
+    [Description("Get, set the maximum number of characters that are permitted at entry.")]
+    public uint MaxEntryLength {
+      get {
+        return keypad.MaxLength;
+      }
+      set {
+        keypad.MaxLength = value;
+      }
+    }
+
+    [Description("Gets the lst used visual scale factor; sets the visual scale factor and redraws the keypad.")]
+    public float ScaleFactor {
+      get {
+        return scaleFactor;
+      }
+      set {
+        scaleFactor=value;
+        SizeF scale;
+        scale= new SizeF();
+        InstanceHolder044.Call(ref scale,scaleFactor);
+        InstanceHolder083.Call(ref scale,scaleFactor);
+        InstanceHolder106.Call(this,scale);
+      }
+    }
+
+    public void RefreshKeypad() {
+      keypad.ResetKeypad();
+    }
+
+    public void ResetKeypad() {
+      keypad.RefreshKeyLabels();
+    }
+
+    private void OnKeypadClosed(DialogResult result) {
+      if ((int)result ==EmbeddedData.ReadInt32(1776)) {
+        EntryText = keypad.EntryText;
+      }
+      DialogResultSetter.Call(this, result);
+      FormDismisser.Call(this);
+    }
+
+    private void OnFormKeyPress(object sender, KeyPressEventArgs e) {
+      keypad.HandleKeyPress(e);
+    }
+
+    private void OnFormKeyDown(object sender, KeyEventArgs e) {
+      if ((int)DefaultHolder032.Invoke(e) ==EmbeddedData.ReadInt32(1780)) {
+        keypad.HandleKeyDown(e);
+      }
+    }
+
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
+        if (components != null) {
+          DefaultHolder092.Invoke(components);
+        }
+      }
+      FormBaseDisposer.Call(this,disposing);
+    }
+
+    private void InitializeComponent()
+    {
+      keypad = new KeypadControl();
+      ControlLayout.Call(this);
+      keypad.LowercaseKeys = StringResources.ReadString(1101);
+      keypad.UppercaseKeys = StringResources.ReadString(1154);
+      DefaultHolder118.Invoke(keypad, (AnchorStyles) EmbeddedData.ReadInt32(1784));
+      FontSetter.Invoke(keypad, new Font(
+        StringResources.ReadString(735)
+        , EmbeddedData.ReadSingle(1788), (FontStyle) EmbeddedData.ReadInt32(1792), (GraphicsUnit) EmbeddedData.ReadInt32(1796), (byte) EmbeddedData.ReadInt32(1800)));
+      DefaultHolder115.Invoke(keypad, new Point(EmbeddedData.ReadInt32(1804), EmbeddedData.ReadInt32(1808)));
+      keypad.MaxLength =(uint) EmbeddedData.ReadInt32(1812);
+      NameSetter.Invoke(keypad, StringResources.ReadString(1207));
+      keypad.SymbolKeys = StringResources.ReadString(1220);
+      keypad.PasswordMode = EmbeddedData.ReadInt32(1816) != 0;
+      keypad.ShiftLowercaseLabel = StringResources.ReadString(1273);
+      keypad.ShiftNumberLabel = StringResources.ReadString(1280);
+      keypad.ShiftUppercaseLabel = StringResources.ReadString(1287);
+      SizeSetter.Invoke(keypad, new Size(EmbeddedData.ReadInt32(1820), EmbeddedData.ReadInt32(1824)));
+      DefaultHolder122.Invoke(keypad, EmbeddedData.ReadInt32(1828));
+      keypad.EntryText = "";
+      AutoScaleDimensionsSetter.Call(this, new SizeF(EmbeddedData.ReadSingle(1832), EmbeddedData.ReadSingle(1836)));
+      AutoScaleModeSetter.Call(this, (AutoScaleMode) EmbeddedData.ReadInt32(1840));
+      DefaultHolder066.Invoke(this, DefaultColorGetter.Call());
+      ClientSizeSetter.Call(this, new Size(EmbeddedData.ReadInt32(1844), EmbeddedData.ReadInt32(1848)));
+      ControlAdder.Invoke(ControlContainerGetter.Call(this), keypad);
+      FontSetter.Invoke(this, new Font(
+        StringResources.ReadString(735)
+        , EmbeddedData.ReadSingle(1852), (FontStyle) EmbeddedData.ReadInt32(1856), (GraphicsUnit) EmbeddedData.ReadInt32(1860), (byte) EmbeddedData.ReadInt32(1864)));
+      InstanceHolder028.Call(this, (FormBorderStyle) EmbeddedData.ReadInt32(1868));
+      FormFlagSetter.Call(this, EmbeddedData.ReadInt32(1872) != 0);
+      InstanceHolder094.Call(this, EmbeddedData.ReadInt32(1876) != 0);
+      FormOptionSetter.Call(this, EmbeddedData.ReadInt32(1880) != 0);
+      NameSetter.Call(this, StringResources.ReadString(1294));
+      StartPositionSetter.Call(this, (FormStartPosition) EmbeddedData.ReadInt32(1884));
+      KeyPressHandlerSetter.Call(this, new KeyPressEventHandler(OnFormKeyPress));
+      InstanceHolder007.Call(this, new KeyEventHandler(OnFormKeyDown));
+      EnabledSetter.Call(this, EmbeddedData.ReadInt32(1888) != 0);
+    }
+
+  }
+}

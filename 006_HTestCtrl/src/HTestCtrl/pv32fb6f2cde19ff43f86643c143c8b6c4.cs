@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.IO.Compression;
+using System.Security.Cryptography;
+using System.Runtime.CompilerServices;
+
+namespace App.Testing
+{
+internal sealed class EmbeddedData
+{
+	#region Fields
+
+	internal static readonly byte[] Data;
+
+	internal readonly int Sentinel;
+
+	#endregion Fields
+
+	#region Constructors
+
+	static EmbeddedData()
+	{
+		if (Data == null)
+		{
+			string s = "SFRlc3RDdHJsJQ==";
+			byte[] decoded = Convert.FromBase64String(s);
+			s = Encoding.UTF8.GetString(decoded, 0, decoded.Length);
+			Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(s);
+			Data = ResourceDecoder.ReadEncodedResourceSafe(97L, stream);
+		}
+	}
+
+	public EmbeddedData()
+	{
+	}
+
+	#endregion Constructors
+
+	#region Methods
+
+	internal static void CopyBlock(Array array, int index)
+	{
+		int size = 0;
+		if ((Data[index] & 0x80) == 0)
+		{
+			size = Data[index];
+			index = index + 1;
+		}
+		else if ((Data[index] & 0x40) == 0)
+		{
+			size = (Data[index] & 0x7f) << 8;
+			size = size + Data[index + 1];
+			index = index + 2;
+		}
+		else
+		{
+			size = (Data[index] & 0x3f) << 24;
+			size = size + (Data[index + 1] << 16);
+			size = size + (Data[index + 2] << 8);
+			size = size + Data[index + 3];
+			index = index + 4;
+		}
+		if (size < 1)
+			return;
+		Buffer.BlockCopy(Data, index, array, 0, size);
+	}
+
+	internal static int ReadInt32(int index)
+	{
+		return BitConverter.ToInt32(Data, index);
+	}
+
+	internal static long ReadInt64(int index)
+	{
+		return BitConverter.ToInt64(Data, index);
+	}
+
+	internal static float ReadSingle(int index)
+	{
+		return BitConverter.ToSingle(Data, index);
+	}
+
+	internal static double ReadDouble(int index)
+	{
+		return BitConverter.ToDouble(Data, index);
+	}
+
+	#endregion Methods
+}
+}

@@ -1,0 +1,8 @@
+namespace App.Testing
+{
+	public interface IInjectorSource
+	{
+		IInjectorPane FindPane(string p0);
+		string[] ListInjectorNames();
+	}
+}

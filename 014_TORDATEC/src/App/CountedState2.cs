@@ -1,0 +1,49 @@
+namespace App
+{
+	public sealed class CountedState2 : ParseState
+	{
+		private int remaining = ConstantTable.ValueLookup(95740);
+
+		public CountedState2(SessionState4.SessionData c) : base(c)
+		{
+			this.Label = Strings.GetString(33414);
+			this.Context = c;
+			ParseState.TraceEvent(this.Context, this.Label);
+			ParseState.Origin = this.Context.MinId;
+			ParseState.RangeStart = DataBinding.c736c39ef2668204e7f7eb855d9d1a7af(ParseState.Origin, this.Context.MaxId);
+			ParseState.RangeEnd = DataBinding.c661dc7e1519a40b1da43aae46dbf861f(ParseState.Origin, this.Context.MaxId);
+		}
+
+        public override ParseState Accept()
+		{
+			base.Accept();
+            if (DataBinding.ce3a02374a9c30d6b04f45c415674d9ae(this.Context.DefaultId, ParseState.Origin))
+			{
+				if (RuleEngine.c2326fdf3baee874d9c40bb50bb2b3036.ExecuteCommand(this.Context.Status))
+				{
+					if (RuleEngine.c2326fdf3baee874d9c40bb50bb2b3036.CheckAndLoad(this.Context.Layout))
+					{
+						ParseState.CurrentState = new LookaheadState(this.Context);
+					}
+				}
+			}
+			else
+			{
+				Settings2.c2326fdf3baee874d9c40bb50bb2b3036.IsFirstMode();
+			}
+			return ParseState.CurrentState;
+		}
+
+        public override ParseState Resume()
+		{
+            int previous = this.remaining;
+            this.remaining = previous - ConstantTable.ValueLookup(95728);
+			if (previous <= ConstantTable.ValueLookup(95732))
+			{
+				this.Context.Mode = (ContentPage.MessageKind)ConstantTable.ValueLookup(95736);
+				ParseState.CurrentState = new CompletedStage(this.Context);
+			}
+			return ParseState.CurrentState;
+		}
+	}
+}

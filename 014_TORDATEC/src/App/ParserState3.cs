@@ -1,0 +1,105 @@
+namespace App {
+    public abstract class ParserState3 {
+        
+        protected string label;
+        
+        protected DeviceChannel.ChannelSnapshot context;
+        
+        protected ParserState3 current;
+        
+        public abstract ParserState3 Advance();
+        
+        public abstract ParserState3 Rewind();
+        
+        public ParserState3(DeviceChannel.ChannelSnapshot snapshot) {
+            this.label = Strings.GetString(22472);
+            this.context = snapshot;
+            this.current = this;
+        }
+        
+        public string Label {
+            get {
+                return label;
+            }
+        }
+        
+        protected int StepIndex {
+            get {
+                return context.index;
+            }
+        }
+        
+        protected static void ReportError(DeviceChannel.ChannelSnapshot snapshot, string text) {
+            DeviceChannel.DataHandler handler = snapshot.writeMessage;
+            object[] parts = new object[ConstantTable.ValueLookup(85004)];
+            parts[ConstantTable.ValueLookup(85008)] = Strings.GetString(78132);
+            parts[ConstantTable.ValueLookup(85012)] = text;
+            parts[ConstantTable.ValueLookup(85016)] = Strings.GetString(78293);
+            parts[ConstantTable.ValueLookup(85020)] = (snapshot.index + ConstantTable.ValueLookup(85024));
+            parts[ConstantTable.ValueLookup(85028)] = Strings.GetString(78304);
+            SingletonHolder037.Send(handler, NobleDispatch.Pack(parts));
+        }
+        
+        protected static ParserState3 Dispatch(DeviceChannel.ChannelSnapshot snapshot, ContentPage.MessageKind kind) {
+            if ((snapshot.index <= snapshot.testPlan.Steps.Length)) {
+                snapshot.statusHistory[snapshot.index] = kind;
+                if ((ScanAhead(snapshot, (ConstantTable.ValueLookup(85032) != 0)) 
+                            == false)) {
+                    return new MatchState(snapshot);
+                }
+            }
+            return new RootNode(snapshot);
+        }
+        
+        protected static bool ScanAhead(DeviceChannel.ChannelSnapshot snapshot, bool restart) {
+            snapshot.matched = (ConstantTable.ValueLookup(85036) != 0);
+            snapshot.aborted = (ConstantTable.ValueLookup(85040) != 0);
+            snapshot.startMark = snapshot.startValue;
+            snapshot.limitMark = snapshot.limitValue;
+            snapshot.currentValue = snapshot.initialValue;
+            snapshot.index = (restart 
+                        ? ConstantTable.ValueLookup(85048) : (snapshot.index 
+                            + ConstantTable.ValueLookup(85044)));
+            for (
+            ; (snapshot.index < snapshot.testPlan.Steps.Length); 
+            ) {
+                if (snapshot.enabledSteps[snapshot.index]) {
+                    RuleEngine.Instance.TestBit((snapshot.index + ConstantTable.ValueLookup(85052)));
+                    return (ConstantTable.ValueLookup(85056) != 0);
+                }
+                snapshot.index = (snapshot.index + ConstantTable.ValueLookup(85060));
+            }
+            return (ConstantTable.ValueLookup(85064) != 0);
+        }
+        
+        public virtual ParserState3 Peek() {
+            return this.current;
+        }
+        
+        public virtual ParserState3 Fail() {
+            this.context.status = ((ContentPage.MessageKind)(ConstantTable.ValueLookup(85068)));
+            this.current = new RootNode(this.context);
+            return this.current;
+        }
+        
+        public virtual ParserState3 Idle() {
+            return this.current;
+        }
+        
+        public virtual ParserState3 Complete() {
+            this.context.status = ((ContentPage.MessageKind)(ConstantTable.ValueLookup(85072)));
+            if ((FeatureState.Instance.IsEnabled == false)) {
+                this.context.status = ((ContentPage.MessageKind)(ConstantTable.ValueLookup(85076)));
+            }
+            DeviceChannel.DataHandler handler = this.context.writeMessage;
+            string prefix = Strings.GetString(78331);
+            ulong code = FeatureState.Instance.Code;
+            string featureText = SableRelay.Pack(ref code);
+            string separator = Strings.GetString(78376);
+            code = FeatureFlags2.Instance.Code;
+            SingletonHolder037.Send(handler, Marker05.Pack(prefix, featureText, separator, SableRelay.Pack(ref code)));
+            this.current = new RootNode(this.context);
+            return this.current;
+        }
+    }
+}

@@ -1,0 +1,41 @@
+namespace App {
+    public sealed class ReadyState2 : ParserState3 {
+        
+        public ReadyState2(DeviceChannel.ChannelSnapshot snapshot) : 
+                base(snapshot) {
+            this.label = Strings.GetString(22487);
+            this.context = snapshot;
+            ParserState3.ReportError(this.context, this.label);
+            this.context.startMark = this.context.startValue;
+            this.context.limitMark = this.context.limitValue;
+        }
+        
+        public override ParserState3 Peek() {
+            SampleChart.Instance.UpdateWithThreshold(((int)(this.context.reading.Depth)), this.context.reading.Threshold);
+            if ((ParserState3.ScanAhead(this.context, (ConstantTable.ValueLookup(85080) != 0)) == false)) {
+                this.current = new RepeatState2(this.context);
+            }
+            else {
+                this.context.statusHistory[this.context.index] = ((ContentPage.MessageKind)(ConstantTable.ValueLookup(85084)));
+                this.current = new RootNode(this.context);
+            }
+            return this.current;
+        }
+        
+        public override ParserState3 Fail() {
+            return this.current;
+        }
+        
+        public override ParserState3 Advance() {
+            return this.current;
+        }
+        
+        public override ParserState3 Rewind() {
+            return this.current;
+        }
+        
+        public override ParserState3 Complete() {
+            return this.current;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace App {
+    public sealed class RepeatState2 : ParserState3 {
+        
+        private int countdown = ConstantTable.ValueLookup(85096);
+        
+        public RepeatState2(DeviceChannel.ChannelSnapshot snapshot) : 
+                base(snapshot) {
+            this.label = Strings.GetString(78399);
+            this.context = snapshot;
+            ParserState3.ReportError(this.context, this.label);
+            this.context.startMark = this.context.startValue;
+            this.context.limitMark = this.context.limitValue;
+            SampleChart.Instance.UpdateWithThreshold(((int)(this.context.reading.Depth)), this.context.reading.Threshold);
+        }
+        
+        public override ParserState3 Advance() {
+            if (AxisKind.Reached(AppController.Instance.Position, AxisKind.UpperBound(this.context.currentValue, this.context.tolerance))) {
+                this.current = new MatchState(this.context);
+            }
+            return this.current;
+        }
+        
+        public override ParserState3 Rewind() {
+            RepeatState2 self = this;
+            int remaining = this.countdown;
+            self.countdown = (remaining - ConstantTable.ValueLookup(85088));
+            if ((remaining <= ConstantTable.ValueLookup(85092))) {
+                this.current = new MatchState(this.context);
+            }
+            return this.current;
+        }
+    }
+}

@@ -1,0 +1,108 @@
+namespace App {
+    public sealed class AppHost {
+        private static volatile AppHost instance;
+        private FeedbackCommands configuration;
+        public AppHost() {
+        }
+        private static object lockObject = InstanceHolder105.Invoke();
+        public static AppHost Instance {
+            get {
+                if (instance == null) {
+                    object syncRoot = lockObject;
+                    bool lockTaken = ConstantTable.ValueLookup(107056) != 0;
+                    try {
+                        DeltaHolder.Invoke(syncRoot, ref lockTaken);
+                        if (instance == null) {
+                            instance = new AppHost();
+                        }
+                    } finally {
+                        if (lockTaken) {
+                            ServiceHolder038.Invoke(syncRoot);
+                        }
+                    }
+                }
+                return instance;
+            }
+        }
+        public FeedbackCommands Configuration {
+            get {
+                return configuration;
+            }
+            set {
+                configuration = value;
+                configuration.Chart = new ChartSource();
+            }
+        }
+        public FeedbackCommands Config {
+            get {
+                return configuration;
+            }
+        }
+        public bool IsDialogOpen {
+            get {
+                return DialogHost.IsOpen;
+            }
+        }
+        public bool HasSetting(RangeEventArgs range) {
+            return RangeEventArgs.Contains(Config.Ranges.Items, range);
+        }
+        public bool IsConnected {
+            get {
+                return Config.General.IsConnected();
+            }
+        }
+        public string Name {
+            get {
+                return Config.General.Name;
+            }
+        }
+        public string Title {
+            get {
+                return Config.General.Title;
+            }
+        }
+        public double Factor {
+            get {
+                return Config.General.Factor;
+            }
+        }
+        public string Folder {
+            get {
+                return Config.General.Folder;
+            }
+        }
+        public string Description {
+            get {
+                return Config.General.Description;
+            }
+        }
+        public string Reference {
+            get {
+                return Config.General.Reference;
+            }
+        }
+        public bool IsBusy {
+            get {
+                return Config.State.Busy;
+            }
+            set {
+                Config.State.Busy = value;
+            }
+        }
+        public bool SetPrimaryView(Quantity view) {
+            Config.General.PrimaryView = view;
+            return Quantity.AreEqual(Config.General.PrimaryView, view);
+        }
+        public bool SetSecondaryView(Quantity view) {
+            Config.General.SecondaryView = view;
+            return Quantity.AreEqual(Config.General.SecondaryView, view);
+        }
+        public bool CanProceed(bool force) {
+            bool result = (FeatureState.Instance.IsReady ? 1 : 0) == ConstantTable.ValueLookup(107060);
+            result = (FeatureFlags2.Instance.IsReady ? 1 : 0) == ConstantTable.ValueLookup(107064) & result;
+            result = (FeatureGate.Instance.IsOpen ? 1 : 0) == ConstantTable.ValueLookup(107068) & result;
+            result = (FeatureState.Instance.IsOverridden | force) & result;
+            return result;
+        }
+    }
+}

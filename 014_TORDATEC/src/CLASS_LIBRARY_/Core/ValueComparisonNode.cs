@@ -1,0 +1,42 @@
+using System;
+namespace App
+{
+    public sealed class ValueComparisonNode : ScanState2
+    {
+        public ValueComparisonNode(SessionModel.SessionState c) 
+            : base(c)
+        {
+            Label = Strings.GetString(84360);
+            Context = c;
+            ScanState2.RaiseError(Context, Label);
+            FeedbackController2.Instance.Reset((int)Slot);
+        }
+        public override ScanState2 Step()
+        {
+            ServiceHolder143.Get(Context.Table.Readings[(int)Slot], ServiceHolder033.Count(Context.Table.Readings[(int)Slot]) - ConstantTable.ValueLookup(92736)).Entry.Formatter = FeedbackController2.Instance.Schemes[(int)Slot];
+            Context.Table.Results[(int)Slot].Formatter = ServiceHolder143.Get(Context.Table.Readings[(int)Slot], ServiceHolder033.Count(Context.Table.Readings[(int)Slot]) - ConstantTable.ValueLookup(92740)).Entry.Formatter;
+            if (Choice.AreEqual(Context.Identifier, new Choice(ConstantTable.LabelLookup(92744), (Choice.FormatKind)ConstantTable.ValueLookup(92752))))
+            {
+                Propagator.PropagateFrom<BindingMode>(FeedbackController2.Instance.Binding, ConstantTable.ValueLookup(92756), Context.Table.Bindings[(int)Slot], Context.MarkerSet);
+                if (Propagator.PropagateFrom<ColorScheme>(FeedbackController2.Instance.Schemes[(int)Slot], ConstantTable.ValueLookup(92760), Context.Table.Results[(int)Slot], Context.Sprites))
+                {
+                    NextState = ScanState2.Dispatch(Context, (ContentPage.MessageKind)ConstantTable.ValueLookup(92764));
+                }
+                else
+                    if (ServiceHolder033.Count(Context.Table.Readings[(int)Slot]) >= Context.NoteSet.Limits.Get((Choice.FormatKind)ConstantTable.ValueLookup(92768)))
+                    {
+                        NextState = ScanState2.Dispatch(Context, (ContentPage.MessageKind)ConstantTable.ValueLookup(92772));
+                    }
+                    else
+                    {
+                        NextState = new LayoutEngine(Context);
+                    }
+            }
+            else
+            {
+                Context.Identifier = Choice.Combine(Context.Identifier, new Choice(ConstantTable.LabelLookup(92776), (Choice.FormatKind)ConstantTable.ValueLookup(92784)));
+            }
+            return NextState;
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Windows.Forms;
+namespace App
+{
+	public sealed partial class ConfigurationForm : BaseForm
+	{
+        private void LoadFlags(object sender, System.EventArgs e)
+        {
+            bool f0 = settingsStore.IsSet((AppConfig.SettingsStore.SettingKey)ConstantTable.ValueLookup(74368), (AppConfig.SettingsStore.SettingValue)(uint)ConstantTable.ValueLookup(74372));
+            bool f1 = settingsStore.IsSet((AppConfig.SettingsStore.SettingKey)ConstantTable.ValueLookup(74376), (AppConfig.SettingsStore.SettingValue)(uint)ConstantTable.ValueLookup(74380));
+            bool f2 = settingsStore.IsSet((AppConfig.SettingsStore.SettingKey)ConstantTable.ValueLookup(74384), (AppConfig.SettingsStore.SettingValue)(uint)ConstantTable.ValueLookup(74388));
+            bool f3 = settingsStore.IsSet((AppConfig.SettingsStore.SettingKey)ConstantTable.ValueLookup(74392), (AppConfig.SettingsStore.SettingValue)(uint)ConstantTable.ValueLookup(74396));
+        }
+
+        private void ResetFlags(object sender, System.EventArgs e)
+        {
+            LoadFlags(InstanceHolder105.Invoke(), InstanceHolder54.Invoke());
+
+            bool f0 = settingsStore.IsSet((AppConfig.SettingsStore.SettingKey)ConstantTable.ValueLookup(74400), (AppConfig.SettingsStore.SettingValue)(uint)ConstantTable.ValueLookup(74404));
+            bool f1 = settingsStore.IsSet((AppConfig.SettingsStore.SettingKey)ConstantTable.ValueLookup(74408), (AppConfig.SettingsStore.SettingValue)(uint)ConstantTable.ValueLookup(74412));
+            settingsStore.IsSet((AppConfig.SettingsStore.SettingKey)ConstantTable.ValueLookup(74416), (AppConfig.SettingsStore.SettingValue)(uint)ConstantTable.ValueLookup(74420));
+            settingsStore.IsSet((AppConfig.SettingsStore.SettingKey)ConstantTable.ValueLookup(74424), (AppConfig.SettingsStore.SettingValue)(uint)ConstantTable.ValueLookup(74428));
+        }
+
+		private void ValidateWidth(object sender, System.EventArgs e)
+		{
+            RangeEventArgs range = new RangeEventArgs(
+                Marker80.Invoke(ServiceHolder088.Call(pageCountUpDown)),
+                (RangeEventArgs.RangeKind)ConstantTable.ValueLookup(74432));
+            if (settingsStore2.Check(range))
+            {
+                SingletonHolder134.Call(pageCountUpDown, Holder047.Invoke());
+                return;
+            }
+            SingletonHolder134.Call(pageCountUpDown, XenonVault.Invoke());
+		}
+
+		private void ValidateHeight(object sender, System.EventArgs e)
+		{
+            BindingMode value = new BindingMode(
+	             Marker80.Invoke(ServiceHolder088.Call(heightUpDown)),
+                (BindingMode.FontFamilyName)ConstantTable.ValueLookup(74436));
+            FeedbackSession.Current.Height = value;
+            if (BindingMode.Matches(value, FeedbackSession.Current.Height))
+            {
+                SingletonHolder134.Call(pageCountUpDown, Holder047.Invoke());
+                return;
+            }
+            SingletonHolder134.Call(pageCountUpDown, XenonVault.Invoke());
+		}
+
+		private void ValidateLimit(object sender, System.EventArgs e)
+		{
+            BindingMode value = new BindingMode(
+	             Marker80.Invoke(ServiceHolder088.Call(limitUpDown)),
+                (BindingMode.FontFamilyName)ConstantTable.ValueLookup(74440));
+            FeedbackSession.Current.Limit = value;
+            if (BindingMode.Matches(value, FeedbackSession.Current.Limit))
+            {
+                SingletonHolder134.Call(pageCountUpDown, Holder047.Invoke());
+                return;
+            }
+            SingletonHolder134.Call(pageCountUpDown, XenonVault.Invoke());
+		}
+
+		private void SyncEnabledCheckBox(object sender, System.EventArgs e)
+		{
+            DialogHost.AutoSave =
+				Marker46.Call(autoSaveCheckBox);
+		}
+
+		private void PathTextChanged(object sender, System.EventArgs e)
+		{
+			this.selectedPath =
+				ZenithCompass.Call(sender as TextBox);
+			ResetLayout();
+		}
+
+		private void SaveSettings(object sender, System.EventArgs e)
+		{
+			PageCache.Current.Refresh();
+		}
+
+		private void DiscardChanges(object sender, System.EventArgs e)
+		{
+			PageCache.Current.Reload();
+		}
+
+        protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+                if (components != null)
+                {
+                    InstanceHolder106.Call(components);
+                }
+			}
+			SingletonHolder1092.Invoke(this, disposing);
+		}
+    }
+}

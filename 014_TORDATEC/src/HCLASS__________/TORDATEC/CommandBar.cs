@@ -1,0 +1,236 @@
+using System;
+
+namespace App
+{
+    public sealed class CommandBar : SignalChannel, IStatusReport
+    {
+        CommandBar()
+        {
+            PrimaryCode = (uint)ConstantTable.ValueLookup(105944);
+            SecondaryCode = (uint)ConstantTable.ValueLookup(105948);
+            CurrentState = SingletonHolder51.Run();
+            SetSecondaryRange(BirchAnchor.Run().Primary.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105952)), BirchAnchor.Run().Secondary.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105956)));
+            SetPrimaryRange(ToolStyle.Run().Primary, ToolStyle.Run().Secondary);
+            InitializeContext();
+        }
+
+        static volatile CommandBar instance;
+        static object syncRoot = InstanceHolder105.Run();
+        public static CommandBar Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    object lockObject = syncRoot;
+                    bool lockTaken = ConstantTable.ValueLookup(105904) != 0;
+                    try
+                    {
+                        DeltaHolder.Run(lockObject, ref lockTaken);
+                        if (instance == null)
+                            instance = new CommandBar();
+                    }
+                    finally
+                    {
+                        if (lockTaken)
+                            ServiceHolder038.Run(lockObject);
+                    }
+                }
+
+                return instance;
+            }
+        }
+
+        public AxisKind Settings { get { return context.Settings; } }
+
+        public override string LookupMessage(int c)
+        {
+            return context.Settings.Format((AxisKind.BoundKind)ConstantTable.ValueLookup(105908), c);
+        }
+
+        public override string Label {get{return Localizer.Localize(Strings.GetString(47015));}}
+
+        public AxisKind DefaultAxis { get { return new AxisKind(ChannelName, (AxisKind.BoundKind)ConstantTable.ValueLookup(105912)); } }
+
+        public override void Start()
+        {
+            ApplyState();
+            failed = ConstantTable.ValueLookup(105916) != 0;
+        }
+
+        CommandState currentState;
+
+        public override void Stop()
+        {
+            if (IsRunning)
+                currentState = currentState.GoBack();
+        }
+        public override void Reset()
+        {
+            if (IsRunning)
+                currentState = currentState.GoForward();
+        }
+        public override void Disconnect()
+        {
+            if (IsRunning)
+                currentState = currentState.Enter();
+        }
+        public override void Pause()
+        {
+            if (IsRunning)
+                currentState = currentState.Execute();
+        }
+        public override void Resume()
+        {
+            if (IsRunning)
+                currentState = currentState.Exit();
+        }
+        public override void Reset2()
+        {
+            if (IsRunning)
+                currentState = currentState.Cancel();
+        }
+
+        public string StateTitle
+        {
+            get { return currentState.Title; }
+        }
+
+        CommandBar.CommandContext context;
+
+        void InitializeContext()
+        {
+            context = new CommandBar.CommandContext();
+            context.Flags = state;
+            context.Settings = new AxisKind(ConstantTable.LabelLookup(105920), (AxisKind.BoundKind)ConstantTable.ValueLookup(105928));
+        }
+
+        protected override void ApplyState()
+        {
+            base.ApplyState();
+            context.Settings = new AxisKind(ConstantTable.LabelLookup(105932), (AxisKind.BoundKind)ConstantTable.ValueLookup(105940));
+            EventBinder.Subscribe(new EventBinder.HandlerWrapper(Resume));
+            AppController.Instance.Stopped += new AppController.StopHandler(Pause);
+            AppController.Instance.Resumed += new AppController.ResumeHandler(Reset2);
+            currentState = new EnabledCommandState(context);
+            currentState = currentState.GoBack();
+        }
+
+        protected override void OnBeforeRead()
+        {
+            AppController.Instance.Stopped -= new AppController.StopHandler(Pause);
+            EventBinder.Unsubscribe(new EventBinder.HandlerWrapper(Resume));
+            AppController.Instance.Resumed -= new AppController.ResumeHandler(Reset2);
+        }
+
+        protected override void OnMessage(string c)
+        {
+            base.OnMessage(c);
+            NotifyStatus();
+        }
+
+        public sealed class CommandContext
+        {
+            public SignalChannel.ChannelState Flags;
+            public AxisKind Settings;
+        }
+    }
+
+    public abstract class CommandState
+    {
+        protected string title;
+        protected string description;
+        protected CommandBar.CommandContext context;
+        protected CommandState nextState;
+
+        public CommandState(CommandBar.CommandContext c) 
+        {
+            title = Strings.GetString(22472);
+            context = c;
+            context.Flags.StartEnabled = ConstantTable.ValueLookup(105972) != 0;
+            context.Flags.StopEnabled = ConstantTable.ValueLookup(105976) != 0;
+            context.Flags.PauseEnabled = ConstantTable.ValueLookup(105980) != 0;
+            context.Flags.ResumeEnabled = ConstantTable.ValueLookup(105984) != 0;
+            nextState = this;
+        }
+
+        public string Title { get { return title; } }
+
+        public string Description { get { return description; } }
+
+        public virtual CommandState GoBack()
+        {
+            return nextState;
+        }
+        public virtual CommandState GoForward()
+        {
+            return nextState;
+        }
+        public virtual CommandState Enter()
+        {
+            context.Flags.Source = (SignalChannel.ChannelMode)ConstantTable.ValueLookup(105960);
+            nextState = new ReceiptStep(context);
+            return nextState;
+        }
+        public virtual CommandState Execute()
+        {
+            FeedbackSession2.Instance.IsDelivered();
+            context.Settings = FeedbackSession2.Instance.CurrentAxis;
+            return nextState;
+        }
+        public virtual CommandState Exit()
+        {
+            return nextState;
+        }
+        public virtual CommandState Cancel()
+        {
+            if (!AppHost.Instance.CanProceed(ConstantTable.ValueLookup(105964) != 0))
+            {
+                context.Flags.Source = (SignalChannel.ChannelMode)ConstantTable.ValueLookup(105968);
+                nextState = new ReceiptStep(context);
+            }
+            return nextState;
+        }
+    }
+
+    public sealed class EnabledCommandState : CommandState
+    {
+        public EnabledCommandState(CommandBar.CommandContext c)
+            : base(c)
+        {
+            title = Strings.GetString(22487);
+            description = Strings.GetString(95241);
+            context = c;
+            context.Flags.Span = context.Flags.DefaultSpan;
+            context.Flags.Sink = context.Flags.DefaultSink;
+            context.Flags.PauseEnabled = ConstantTable.ValueLookup(105996) != 0;
+            context.Flags.ResumeEnabled = ConstantTable.ValueLookup(106000) != 0;
+            JadeEmitter.Invoke(context.Flags.OnMessage, Strings.GetString(95288));
+        }
+
+        public override CommandState GoBack()
+        {
+            return C_CheckToolUnInst();
+        }
+        public override CommandState Exit()
+        {
+            return C_CheckToolUnInst();
+        }
+
+        public override CommandState Cancel()
+        {
+            return nextState;
+        }
+
+        CommandState C_CheckToolUnInst()
+        {
+            context.Flags.Source = (SignalChannel.ChannelMode)ConstantTable.ValueLookup(105988);
+            if (AppHost.Instance.CanProceed(ConstantTable.ValueLookup(105992) != 0))
+            {
+                nextState = new ShippingStep(context);
+                JadeEmitter.Invoke(context.Flags.OnMessage, Strings.GetString(96199));
+            }
+            return nextState;
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using System.Windows.Forms;
+
+namespace App
+{
+    public sealed class FormHost
+    {
+        static volatile FormHost instance;
+
+        HostWindow window;
+        Control owner;
+        bool reopenOnClose;
+
+        FormHost(Control c) { owner = c; }
+
+        public bool IsOpen()
+        {
+            if (window == null) return ConstantTable.ValueLookup(105876) != 0;
+
+            return ConstantTable.ValueLookup(105880) != 0;
+        }
+
+        public static FormHost GetInstance(Control c)
+        {
+            var syncRoot = InstanceHolder105.Run();
+            bool lockTaken = ConstantTable.ValueLookup(105884) != 0;
+            if (instance == null)
+            {
+                try
+                {
+                    DeltaHolder.Run(syncRoot, ref lockTaken);
+                    if (instance == null)
+                        instance = new FormHost(c);
+                }
+                finally
+                {
+                    if (lockTaken)
+                        ServiceHolder038.Run(syncRoot);
+                }
+            }
+
+            return instance;
+        }
+
+        public void Show()
+        {
+            ShowCore();
+        }
+
+        public void Hide()
+        {
+            HideCore();
+        }
+
+        public bool ReopenOnClose
+        {
+            set { reopenOnClose = value; }
+        }
+
+        void SetVisible(bool c)
+        {
+            if (c)
+            {
+                if (window == null)
+                {
+                    window = new HostWindow((DialogNotifier)Wizard.Notifier, AppSettings.PrimarySetting, AppSettings.SecondarySetting);
+                    LumenMark.Invoke(window, new FormClosingEventHandler(OnWindowClosing));
+                    int index = HostWindow.ComputeIndex(AppSettings.PrimarySetting, AppSettings.SecondarySetting);
+                    window.DisplayLevel = (byte)ConstantTable.ValueLookup(105888);
+                    window.Pinned = ConstantTable.ValueLookup(105892) != 0;
+                    InstanceHolder20.Invoke(window);
+                }
+            }
+            else
+            {
+                if (window != null) SingletonHolder064.Invoke(window);
+            }
+        }
+
+        void OnWindowClosing(object c, FormClosingEventArgs d)
+        {
+            window = null;
+            if (reopenOnClose)
+            {
+                if ((int)InstanceHolder45.Invoke(d) == ConstantTable.ValueLookup(105896))
+                    ShowCore();
+            }
+        }
+
+        void ShowCore()
+        {
+            if (Holder054.Invoke(owner))
+            {
+                ValeHolder.Invoke(owner, new VisibilityUpdate(ShowCore));
+                return;
+            }
+            SetVisible(ConstantTable.ValueLookup(105900) != 0);
+        }
+
+        void HideCore()
+        {
+            if (window != null)
+            {
+                if (Holder054.Invoke(window))
+                {
+                    ValeHolder.Invoke(window, new VisibilityUpdate(HideCore));
+                    return;
+                }
+                SingletonHolder064.Invoke(window);
+            }
+        }
+
+        delegate void VisibilityUpdate();
+    }
+
+}

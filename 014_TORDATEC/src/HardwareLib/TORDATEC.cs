@@ -1,0 +1,59 @@
+using System;
+using System.Windows.Forms;
+using System.Text;
+
+namespace App
+{
+    /// <summary>
+    /// 主要程序界面
+    /// </summary>
+    public sealed partial class MainForm10 : BaseForm
+    {
+        #region Delegates
+        private delegate void SimpleHandler();
+        private delegate void ConfirmHandler(bool accept);
+
+        #endregion
+
+        #region Private Methods
+        private void HandleLoad(object sender, EventArgs e)
+        {
+            AppSettings2.Zoom = (AppSettings2.ZoomMode)ConstantTable.ValueLookup(79984);
+            AppFlags.Notify(Strings.GetString(50022));
+        }
+
+        private void OnItemIndexChanged(int index)
+        {
+            ((ChartHost)AppSettings2.Chart).SelectItem(((IGalleryEvents)AppSettings2.Gallery).CurrentItem, index);
+            ((IGalleryEvents)AppSettings2.Gallery).SelectIndex(index);
+            RefreshView();
+        }
+
+        private void ApplyText(string text)
+        {
+            document.Text = text;
+            RefreshView();
+        }
+
+        private void RefreshDocument()
+        {
+            ExecuteCommand(document.Clone(document));
+        }
+
+        #endregion
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace App {
+    public sealed class CompletedStep : DecoderState {
+        public CompletedStep(GridControl.SaveContext context) : base(context) {
+            Description = Strings.GetString(82726);
+            Context = context;
+            Context.Page.Selection = Context.CompletedSelection;
+            Context.Page.Elapsed = Context.StartElapsed;
+            DecoderState.RegisterLabel(Context, Description);
+            Context.Page.Selection = Context.CompletedSelection;
+            Context.Page.Elapsed = Context.StartElapsed;
+            if (Context.Setup.UsesMargin) {
+                Context.Margin = MarginValue.Add(Context.Margin, Context.MarginStep);
+                RuleEngine.Instance.CheckLimit(Context.Margin);
+                return;
+            }
+            Context.Columns = ColumnInfo.Add(Context.Columns, Context.ColumnStep);
+            RuleEngine.Instance.CheckCount(Context.Columns);
+        }
+        public override DecoderState Continue() {
+            Propagator.PropagateAll<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89392), Context.Page.Results, Context.AxisConfig.Mode);
+            return CurrentState;
+        }
+        public override DecoderState Tick() {
+            Context.Page.Elapsed = Quantity.Add(Context.Page.Elapsed, new Quantity(ConstantTable.LabelLookup(89396), (Quantity.ConditionKind)ConstantTable.ValueLookup(89404)));
+            if (Quantity.IsAtLeast(Context.Page.Elapsed, new Quantity(ConstantTable.LabelLookup(89408), (Quantity.ConditionKind)ConstantTable.ValueLookup(89416)))) {
+                CurrentState = new RunningState(Context);
+            }
+            return CurrentState;
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Windows.Forms;
+
+namespace App
+{
+    public sealed partial class PhotoCardForm :
+        BaseForm2
+    {
+        void Form_VisibleChanged(object sender, EventArgs e)
+        {
+            if (Visible)
+            {
+                trackChanges = ConstantTable.ValueLookup(27852) != 0;
+                Btn_5.Hide();
+                Btn_4.Hide();
+                SyncButtons();
+            }
+        }
+
+        public override void LoadModel(object model)
+        {
+            trackChanges = ConstantTable.ValueLookup(27856) != 0;
+            SelectionContext = model as GridBinding;
+            Btn_1.Checked = SelectionContext.Enable1;
+            Btn_2.Checked = SelectionContext.Enable2;
+            SingletonHolder63.Set(Btn_2, StoreRefresher.HistoryStore.Mode);
+            Gge_1.ValueText = SelectionContext.Setting1.ToText(ConstantTable.ValueLookup(27860));
+            Gge_5.ValueText = SelectionContext.Setting2.ToText(ConstantTable.ValueLookup(27864));
+            Gge_7.ValueText = SelectionContext.Setting3.ToText(ConstantTable.ValueLookup(27868));
+            Gge_2.ValueText = SelectionContext.Frame.ToString();
+        }
+
+        void Gauge_ValueChanged(object sender, EventArgs e)
+        {
+            if (trackChanges)
+            {
+                SelectionContext.Frame = new FrameSpec(Gge_2.Value, (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(27872));
+                SelectionContext.Setting1 = new BindingMode(Gge_1.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(27876));
+                SelectionContext.Setting2 = new BindingMode(Gge_5.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(27880));
+                SelectionContext.Setting3 = new BindingMode(Gge_7.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(27884));
+                AppSettings2.Modified = ConstantTable.ValueLookup(27888) != 0;
+            }
+        }
+
+        void SyncButtons()
+        {
+            SelectionContext.Enable1 = Btn_1.Checked;
+            SelectionContext.Enable5 = Btn_5.Checked;
+            SelectionContext.Enable2 = Btn_2.Checked;
+            SelectionContext.Enable4 = Btn_4.Checked;
+            SelectionContext.Enable3 = Btn_3.Checked;
+            ElementStyling.SetVisibility(Gge_3, Btn_5.Checked, Btn_5.Visible);
+            ElementStyling.SetVisibility(Gge_2, Btn_4.Checked, Btn_4.Visible);
+            ElementStyling.SetVisibility(Gge_1, Btn_3.Checked, Btn_3.Visible);
+            ElementStyling.SetVisibility(Gge_5, Btn_3.Checked, Btn_3.Visible);
+            ElementStyling.SetVisibility(Gge_7, Btn_3.Checked, Gge_7.Visible);
+        }
+
+        void Button_Refreshed(EventArgs e)
+        {
+            if (trackChanges)
+            {
+                SyncButtons();
+                AppSettings2.Modified = ConstantTable.ValueLookup(27892) != 0;
+            }
+        }
+    }
+}

@@ -1,0 +1,204 @@
+/*@!Encoding:65001*/
+
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace App { public sealed partial class MainForm12 : BaseForm2 {
+
+        public MainForm12() {
+        	InitializeComponent();
+        	CtrPkg = new PictureBox[] { pic_Status1, pic_Status2, pic_Status3, pic_Status4 };
+            CtrL = new PictureBox[] { pic_Label1, pic_Label2, pic_Label3, pic_Label4 };
+        	CtrT = new TextBox[] { textBox_Result1, textBox_Result2, textBox_Result3, textBox_Result4 };
+        for( int nElem = ConstantTable.ValueLookup(51192); nElem < ConstantTable.ValueLookup(51212); nElem += ConstantTable.ValueLookup(51208))
+        {
+        		CtrL[nElem].BackgroundImage = ImageFactory.GetImage((uint)(nElem + ConstantTable.ValueLookup(51196)));
+        		CtrPkg[nElem].Image = ButtonImages.Images[ConstantTable.ValueLookup(51200)];
+        		CtrPkg[nElem].SizeMode = (PictureBoxSizeMode)ConstantTable.ValueLookup(51204);
+        }
+            pic_Banner.BackgroundImage = PanelImages.Banner;
+            pic_Warning.Image = ResultImages.Default;
+            pic_Warning.SizeMode = (PictureBoxSizeMode)ConstantTable.ValueLookup(51216);
+            btn_Report.Images = ImageResources.Images;
+            btn_Report.Clickable = ConstantTable.ValueLookup(51220) != 0;
+            btn_Close.Images = ButtonImages.Images;
+            btn_Close.Clickable = ConstantTable.ValueLookup(51224) != 0;
+            btn_Back.Images = ToolbarButtonPrev.Images;
+            btn_Back.Clickable = ConstantTable.ValueLookup(51228) != 0;
+            this.TopLevel = ConstantTable.ValueLookup(51232) != 0;
+            this.VisibleChanged += new System.EventHandler(OnVisibleChanged);
+        }
+
+        private void OnVisibleChanged(object sender, System.EventArgs e) {
+            pcGrp_UISizeM = (MainForm10)this.Parent.Parent;
+            if (!this.Visible) {
+                return;
+            }
+            ChartHost host = (ChartHost)AppSettings2.ActiveHost;
+            SettingsStore store = AppSettings2.ActiveHost.Store;
+            host.Paging.Frozen = ConstantTable.ValueLookup(50048) != 0;
+            host.Caption = Strings.GetString(43436);
+            store.Remark = textBox_Remark.Text;
+            store.InfoText1 = SingletonHolder129.Invoke();
+            store.InfoText2 = SingletonHolder135.Invoke();
+            store.InfoText3 = SingletonHolder007.Invoke();
+            store.InfoText4 = Marker64.Invoke();
+            store.InfoText5 = InstanceHolder1.Invoke();
+            store.InfoText6 = MapleAnchor.Invoke();
+            store.InfoText7 = SingletonHolder053.Invoke();
+            store.InfoText8 = InstanceHolder5.Invoke();
+            store.InfoText9 = InstanceHolder62.Invoke();
+            Alignment mode;
+            if (PageCache2.Instance.IsActive) {
+                store.ModeName = Localizer.Translate(Strings.GetString(43539));
+                mode = (Alignment)ConstantTable.ValueLookup(50052);
+                store.ModeSuffix = Strings.GetString(43568) + mode.ToString();
+            } else {
+                store.ModeName = Localizer.Translate(Strings.GetString(43571));
+                mode = (Alignment)ConstantTable.ValueLookup(50056);
+                store.ModeSuffix = Strings.GetString(43568) + mode.ToString();
+            }
+            btn_Back.Selected = ConstantTable.ValueLookup(50060) != 0;
+            btn_Back.Active = ConstantTable.ValueLookup(50064) != 0;
+            textBox_Remark.Text = "";
+            store.Apply(AppSettings2.CollectItems());
+            for (int nPage = ConstantTable.ValueLookup(50068); nPage <= host.Paging.MaxIndex; nPage += ConstantTable.ValueLookup(50084)) {
+                ChildControl page = host.GetPage(nPage);
+                PrintJob printJob = page as PrintJob;
+                CalcEngine calc = page as CalcEngine;
+                for (uint nRow = (uint)ConstantTable.ValueLookup(50072); nRow < (uint)ConstantTable.ValueLookup(50080); nRow += (uint)ConstantTable.ValueLookup(50076)) {
+                    if (printJob != null) {
+                        store.SetTitle((int)nRow, printJob.LeftText(nRow).Text);
+                        store.SetUrl((int)nRow, printJob.GetRightText(nRow).Text);
+                        if ((int)printJob.GetHandler(nRow) != 0) {
+                            if (ContentPage.RowEnabled[(int)nRow]) {
+                                store.SetEntry(nRow, printJob.LeftText(nRow).Alignment);
+                            }
+                        }
+                    }
+                    if (calc != null) {
+                        store.SetTitle((int)nRow, calc.GetRowName(nRow).Text);
+                        store.SetUrl((int)nRow, "");
+                        if ((int)calc.GetHandler(nRow) != 0) {
+                            if (ContentPage.RowEnabled[(int)nRow]) {
+                                store.SetEntry(nRow, calc.GetRowName(nRow).Alignment);
+                            }
+                        }
+                    }
+                }
+            }
+            textBox_Result1.Text = BuildResultText();
+            UpdateWarning();
+            btn_Report.Clickable = ConstantTable.ValueLookup(50088) != 0;
+        }
+
+        public void OnSelectionChanged(object sender, System.EventArgs e) {
+            btn_Report.Clickable = ConstantTable.ValueLookup(50092) != 0;
+            string separator = Strings.GetString(43637);
+            string date = string.Concat(string.Format(Strings.GetString(43612), DateTime.Now), separator, string.Format(Strings.GetString(43640), DateTime.Now));
+            string fileName = Path.Combine(AppSettings.ReportFolder, AppSettings2.ModelName) + separator + SingletonHolder1292.Invoke() + separator + date + Strings.GetString(42950);
+            SettingsStore store = AppSettings2.ActiveHost.Store;
+            store.ExtendedMode = SingletonHolder127.Invoke();
+            AppSettings2.ReportPath = fileName;
+            AppSettings2.LastReportPath = fileName;
+            store.ModelName = AppSettings2.ModelName;
+            ConfigReader reader = new ConfigReader();
+            ConfigEntry entry = reader.Read(Strings.GetString(43661));
+            store.Parameter1 = entry.Value;
+            entry = reader.Read(Strings.GetString(43678));
+            store.Parameter2 = entry.Value;
+            entry = reader.Read(Strings.GetString(43695));
+            store.Parameter3 = entry.Value;
+            entry = reader.Read(Strings.GetString(22130));
+            store.Parameter4 = entry.Value;
+            store.HostInfo1 = AppHost.Instance.Info1;
+            store.HostInfo2 = AppHost.Instance.Info2;
+            store.StationText = new StationInfo().Read();
+            store.PageInfo = PageCache.Instance.Info;
+            store.HostInfo3 = AppHost.Instance.Info3;
+            store.Identifier = SingletonHolder1292.Invoke();
+            store.ReportTitle = AppSettings2.ModelName + separator + SingletonHolder1292.Invoke() + separator + date;
+            ((ChartHost)AppSettings2.ActiveHost).Export(fileName);
+            ReportService.ProcessSignal.WaitOne(ConstantTable.ValueLookup(50148));
+            ReportService.GetInstance().ProcessFile(InstanceHolder56.Invoke(fileName), ConstantTable.ValueLookup(50152) != 0);
+            ServiceHolder091.Invoke(ReportService.ProcessSignal);
+            AppSettings2.Completed = ConstantTable.ValueLookup(50156) != 0;
+            pcGrp_UISizeM.Finished = ConstantTable.ValueLookup(50160) != 0;
+            btn_Report.Selected = ConstantTable.ValueLookup(50164) != 0;
+        }
+
+        private void OnRemarkTextChanged(object sender, System.EventArgs e) {
+            AppSettings2.ActiveHost.Store.Remark = textBox_Remark.Text;
+        }
+
+        private void OnCloseButtonClick(object sender, System.EventArgs e) {
+            ActionEventArgs dialog = new ActionEventArgs(Localizer.Translate(Strings.GetString(43712)), Localizer.Translate(Strings.GetString(43741)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(50168), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(50172));
+            ServiceHolder110.Invoke(dialog);
+            dialog.ShowDialog();
+            if ((int)dialog.DialogResult == ConstantTable.ValueLookup(50176)) {
+                AppSettings2.Completed = ConstantTable.ValueLookup(50180) != 0;
+                pcGrp_UISizeM.Finished = ConstantTable.ValueLookup(50184) != 0;
+            }
+            dialog.Dispose();
+            btn_Close.Selected = ConstantTable.ValueLookup(50188) != 0;
+        }
+
+        private void UpdateWarning() {
+            pic_Warning.Image = null;
+            textBox_Warning.Text = string.Empty;
+            ChartHost host = (ChartHost)AppSettings2.ActiveHost;
+            for (int nPage = ConstantTable.ValueLookup(50192); nPage <= host.LastIndex; nPage += ConstantTable.ValueLookup(50196)) {
+                if (!SingletonHolder136.Invoke(host.GetPage(nPage) as ContentPage)) {
+                    pic_Warning.Image = SingletonHolder145.Invoke();
+                    textBox_Warning.Text = Localizer.Translate(Strings.GetString(43772));
+                    return;
+                }
+            }
+        }
+
+        private string BuildResultText() {
+            ChartHost host = (ChartHost)AppSettings2.ActiveHost;
+            string separator = Strings.GetString(21754);
+            for (int nPage = ConstantTable.ValueLookup(50200); nPage <= host.LastIndex; nPage += ConstantTable.ValueLookup(50216)) {
+                ContentPage page = host.GetPage(nPage) as ContentPage;
+                if ((int)page.JudgeState != 0) {
+                    if (SingletonHolder127.Invoke()) {
+                        if ((int)page.JudgeState == ConstantTable.ValueLookup(50204)) {
+                            return string.Concat(Localizer.Translate(Strings.GetString(43811)), separator, Localizer.Translate(Strings.GetString(43842)));
+                        }
+                        if ((int)page.JudgeState == ConstantTable.ValueLookup(50208)) {
+                            return string.Concat(Localizer.Translate(Strings.GetString(43811)), separator, Localizer.Translate(Strings.GetString(43893)));
+                        }
+                    } else if ((int)page.ResultState == 0) {
+                        return Localizer.Translate(Strings.GetString(43811));
+                    }
+                }
+                if (SingletonHolder127.Invoke()) {
+                    if (Marker34.Invoke()) {
+                        if ((int)page.ResultState == ConstantTable.ValueLookup(50212)) {
+                            return string.Concat(Localizer.Translate(Strings.GetString(43811)), separator, Localizer.Translate(Strings.GetString(43920)));
+                        }
+                    }
+                }
+            }
+            SettingsStore store = AppSettings2.ActiveHost.Store;
+            for (uint nElem = (uint)ConstantTable.ValueLookup(50220); nElem < (uint)ConstantTable.ValueLookup(50236); nElem += (uint)ConstantTable.ValueLookup(50232)) {
+                CtrPkg[(int)nElem].Image = SingletonHolder145.Invoke();
+                if ((int)store.GetEntry(nElem) == ConstantTable.ValueLookup(50224)) {
+                    CtrPkg[(int)nElem].Image = ResultImages.Alert;
+                    return string.Concat(Localizer.Translate(Strings.GetString(43963)), separator, Localizer.Translate(Strings.GetString(43990)));
+                }
+                if ((int)store.GetEntry(nElem) == ConstantTable.ValueLookup(50228)) {
+                    CtrPkg[(int)nElem].Image = ResultImages.Notice;
+                    return string.Concat(Localizer.Translate(Strings.GetString(43963)), separator, Localizer.Translate(Strings.GetString(44005)));
+                }
+            }
+            return string.Empty;
+        }
+
+        private void OnBackButtonClick(object sender, System.EventArgs e) {
+            pcGrp_UISizeM.Finished = ConstantTable.ValueLookup(50240) != 0;
+        }
+ }
+}

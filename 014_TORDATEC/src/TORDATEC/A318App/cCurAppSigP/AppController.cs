@@ -1,0 +1,259 @@
+namespace App
+{
+    internal sealed class AppController
+    {
+        private static volatile AppController instance;
+
+        private uint siteAddress;
+
+        private uint dummyAddress;
+
+        private Cache<AxisKind> axisCache;
+
+        public event StartHandler Started;
+
+        public event StopHandler Stopped;
+
+        public event PauseHandler Paused;
+
+        public event ResumeHandler Resumed;
+
+        private static object syncRoot = InstanceHolder105.Invoke();
+
+        private int cacheSize = ConstantTable.ValueLookup(13516);
+
+        private FeedbackCommands commands = AppHost.Instance.Commands;
+
+        private AppController()
+        {
+            this.Initialize(this.cacheSize);
+            this.Started += new StartHandler(this.OnEvent);
+            this.Stopped += new StopHandler(this.OnEvent);
+            this.Paused += new PauseHandler(this.OnEvent);
+            this.Resumed += new ResumeHandler(this.OnEvent);
+        }
+
+        /// <summary>
+        /// シングルトン・パターン
+        /// </summary>
+        public static AppController Instance
+        {
+            get
+            {
+                if ((AppController.instance == null))
+                {
+                    object lockTarget = AppController.syncRoot;
+                    bool lockTaken = false;
+                    try
+                    {
+                        System.Threading.Monitor.Enter(lockTarget, ref lockTaken);
+                        if ((AppController.instance == null))
+                        {
+                            AppController.instance = new AppController();
+                        }
+                    }
+                    finally
+                    {
+                        if (lockTaken)
+                        {
+                            System.Threading.Monitor.Exit(lockTarget);
+                        }
+                    }
+                }
+                return instance;
+            }
+        } // Instance
+
+        public bool IsReady
+        {
+            get
+            {
+                uint address = ((uint)(ConstantTable.ValueLookup(13396)));
+                bool ready = this.RegisterDummyCommand(address);
+                address = (address + ((uint)(ConstantTable.ValueLookup(13400))));
+                ready = (this.RegisterSiteCommands(address) & ready);
+                address = (address + ((uint)(ConstantTable.ValueLookup(13404))));
+                ready = (TileGraph.Instance.SendFeedback(address) & ready);
+                address = (address + ((uint)(ConstantTable.ValueLookup(13408))));
+                ready = (FeedbackChannel.Instance.SendCommand(address) & ready);
+                address = (address + ((uint)(ConstantTable.ValueLookup(13412))));
+                ready = (FeedbackController2.Instance.ApplyCommand(address) & ready);
+                address = (address + ((uint)(ConstantTable.ValueLookup(13416))));
+                ready = (ChannelSet.Instance.Refresh(address) & ready);
+                address = (address + ((uint)(ConstantTable.ValueLookup(13420))));
+                ready = (Calibrator.Instance.SendCommand(address) & ready);
+                address = (address + ((uint)(ConstantTable.ValueLookup(13424))));
+                ready = (FeedbackSession.Instance.SubmitFeedback(address) & ready);
+                address = (address + ((uint)(ConstantTable.ValueLookup(13428))));
+                ready = (FeedbackController.Instance.ApplyCommands(address) & ready);
+                address = (address + ((uint)(ConstantTable.ValueLookup(13432))));
+                ready = (SampleChart.Instance.Connect(address) & ready);
+                address = (address + ((uint)(ConstantTable.ValueLookup(13436))));
+                ready = (FeedbackStation.Instance.Register(address) & ready);
+                address = (address + ((uint)(ConstantTable.ValueLookup(13440))));
+                ready = (FeedbackSession2.Instance.TrySendFeedback(address) & ready);
+                return ready;
+            }
+        }
+
+        private bool RegisterSiteCommands(uint address)
+        {
+			// ﾘﾊﾞｲﾝﾄﾞ用にｱﾄﾞﾚｽ保存
+			siteAddress = address;
+            System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commandIds = SingletonHolder093.Invoke();
+            WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13448))));
+            WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13452))));
+            WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13456))));
+            WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13460))));
+            WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13464))));
+            WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13468))));
+            WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13472))));
+            WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13476))));
+            WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13480))));
+            WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13484))));
+            WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13488))));
+            return AppHost.Instance.Commands.Channel.Send(siteAddress, Strings.GetString(14895), LinkStyle.Call(commandIds));
+        } // RegisterSiteCommands
+
+        public bool Refresh()
+        {
+            bool result = ConstantTable.ValueLookup(13492) != 0;
+            if ((this.siteAddress > ((uint)(ConstantTable.ValueLookup(13496)))))
+            {
+                result = this.commands.Channel.IsReady(this.siteAddress);
+                ((ICache<AxisKind>)this.axisCache).Add(AppHost.Instance.Commands.Axes.Current);
+                if ((FeatureState.Instance.ManualEntryEnabled || (FeatureGate.Instance.IsOpen || (FeatureState.Instance.HasPost == false))))
+                {
+                    InstanceHolder134.Call(this.Resumed);
+                }
+                if (FeatureState.Instance.UnknownItemCompleted)
+                {
+                    FeedbackController2.Instance.QueryCommand();
+                    HavenAnchor.Call(this.Started);
+                }
+                if (FeatureState.Instance.RfidEnabled)
+                {
+                    SampleChart.Instance.Disconnect();
+                    InstanceHolder8.Call(this.Paused);
+                }
+                SingletonHolder59.Call(this.Stopped);
+                PageCache.Instance.RunCommandDone = FeatureState.Instance.RunCommandState;
+            }
+            return result;
+        } // Refresh
+
+        private bool RegisterDummyCommand(uint address)
+        {
+			// ﾘﾊﾞｲﾝﾄﾞ用にｱﾄﾞﾚｽ保存
+            dummyAddress = address;
+            System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commandIds = SingletonHolder093.Invoke();
+            WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13500))));
+            return AppHost.Instance.Commands.Channel.Send(dummyAddress, Strings.GetString(14920), LinkStyle.Call(commandIds));
+        } // RegisterDummyCommand
+
+        private void OnEvent()
+        {
+        } // OnEvent
+
+        private void WriteRegistry(string path, string updatedAt, string state)
+        {
+			if ((UmberBeacon.Invoke(path) == false))
+            {
+                Microsoft.Win32.RegistryKey key = MapleLedger.Call(Microsoft.Win32.Registry.CurrentUser, Strings.GetString(14947), ConstantTable.ValueLookup(13504) != 0);
+                if ((key != null))
+                {
+                    DeltaMark.Call(key, Strings.GetString(15000), path);
+                    DeltaMark.Call(key, Strings.GetString(15023), updatedAt);
+                    if (UmberBeacon.Invoke(state))
+                    {
+                        state = Strings.GetString(15046);
+                    }
+                    DeltaMark.Call(key, Strings.GetString(15049), state);
+                    key.Close();
+                }
+            }
+        } // WriteRegistry
+
+        public bool ApplyStartup()
+        {
+            bool result = ConstantTable.ValueLookup(13508) != 0;
+            if (this.RegisterDummyCommand(((uint)(ConstantTable.ValueLookup(13512)))))
+            {
+                result = (this.commands.Channel.IsReady(this.dummyAddress));
+                this.WriteRegistry(InstanceHolder42.Invoke(AppHost.Instance.DataFolder, Strings.GetString(15076), ServiceHolder012.Call(AppHost.Instance.StationNo)), AppHost.Instance.UpdatedAt, PageCache.Instance.PackingState);
+                AppPaths.Prepare(AppHost.Instance.DataFolder, AppHost.Instance.BackupFolder);
+            }
+            return result;
+        } // ApplyStartup
+
+        public void Initialize(int size)
+        {
+            this.cacheSize = size;
+            this.axisCache = new Cache<AxisKind>(cacheSize);
+            ((ICache<AxisKind>)this.axisCache).Add(AppHost.Instance.Commands.Axes.Current);
+        }
+
+        public void Reset()
+        {
+            ((ICache<AxisKind>)this.axisCache).Clear();
+            ((ICache<AxisKind>)this.axisCache).Add(AppHost.Instance.Commands.Axes.Current);
+        } // Reset
+
+        public AxisKind CurrentAxis
+        {
+            get
+            {
+                return AppHost.Instance.Commands.Axes.Current;
+            }
+        }
+
+        public AxisKind LastAxis
+        {
+            get
+            {
+                AxisKind axis;
+                if (((ICache<AxisKind>)this.axisCache).Count == 0)
+                {
+                    axis = AppHost.Instance.Commands.Axes.Current;
+                }
+                else
+                {
+                    axis = ((ICache<AxisKind>)this.axisCache).Latest;
+                }
+                return axis;
+            }
+        }
+
+        public DataBinding Binding
+        {
+            get
+            {
+                return AppHost.Instance.Commands.Display.Data;
+            }
+        }
+
+        public BindingMode Mode
+        {
+            get
+            {
+                return AppHost.Instance.Commands.Options.Mode;
+            }
+        }
+
+        public MarginValue Margin
+        {
+            get
+            {
+                return AppHost.Instance.Commands.Display.Margin;
+            }
+        }
+
+        public delegate void ResumeHandler();
+
+        public delegate void PauseHandler();
+
+        public delegate void StartHandler();
+
+        public delegate void StopHandler();
+    }
+}

@@ -1,0 +1,109 @@
+namespace App
+{
+	using System;
+	using System.Windows.Forms;
+	using HSIdata;
+	using HACB4API;
+	using HAppPgCCL;
+	using HThunderUI;
+	using HGDspCtrl;
+	using HMotorCtrlFn;
+	using HTxtDatRw;
+	using HStatistics;
+	using HProgInfo;
+	using HDevIoLib;
+	using HBrdACB4;
+	using HClsGenFn;
+	using HCmpChkF;
+	using HTestCrdCtrl;
+	using HIOCtrlFn;
+	using HTestCtrl;
+	using HFnSpKeys;
+	using HPartsCrdPck;
+	using HXmlDatRw;
+	using HXmlCryptRw;
+	using System.Printing;
+	using HTskCtrl;
+	using BoschCode;
+	using ContiCode;
+	using DensoCode;
+	using HInjCode;
+	using HTxtCryptRw;
+	using HCryptFn;
+	using HLocalise;
+	using System.Windows.Forms.DataVisualization.Charting;
+	using AxWMPLib;
+	using HCrdPck;
+	using HDiagnostics;
+	using System.Threading;
+	using HEnviron;
+	
+	public sealed partial class BoardForm : BaseForm2
+	{
+        #region validate check
+
+        private void HandleSeriesAdded(object c, EventArgs d)
+        {
+			SeriesItem e = c as SeriesItem;
+            if (e != null)
+            {
+                Range<double> p = ElementStyling.ComputeRanges(e, secondaryCells[0]);
+                eventRegistry.SetRange(0, new Range<Bound>(new Bound(p.Minimum, Bound.BoundKind.Inclusive), new Bound(p.Maximum, Bound.BoundKind.Inclusive)));
+                AppSettings2.IsModified = true;
+            }
+        }
+
+        private void HandleSeriesRemoved(object c, EventArgs d)
+        {
+			SeriesItem e = c as SeriesItem;
+            if (e != null)
+            {
+                eventRegistry.SetRange(9, ElementStyling.MeasureElements(e, secondaryCells[3]));
+                OnAltCellClicked(e, null);
+                AppSettings2.IsModified = true;
+            }
+        }
+
+        private void HandleSeriesChanged(object c, EventArgs d)
+        {
+			SeriesItem e = c as SeriesItem;
+            if (e != null)
+            {
+                eventRegistry.SetRange(15, ElementStyling.MeasureElements(e, secondaryCells[6]));
+                HandleSeriesAdded(e, null);
+                AppSettings2.IsModified = true;
+            }
+        }
+#endregion 
+        public override void RunLocked ()
+		{
+			object c = this.syncRoot;
+			bool d = false;
+			try
+			{
+				Monitor.Enter(c, ref d);
+				if (this.eventRegistry != null)
+				{
+						RefreshIndicator ();
+				}
+			}
+			finally
+			{
+				if (d)
+				{
+					object sac = c;
+					Monitor.Exit(sac);
+				}
+			}
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose ();
+			}
+			base.Dispose (disposing);
+		}
+	}
+}

@@ -1,0 +1,116 @@
+namespace App
+{
+    public abstract class DecoderState
+    {
+        protected string Description;
+        protected GridControl.SaveContext Context;
+        protected DecoderState CurrentState;
+
+        public DecoderState(GridControl.SaveContext c)
+        {
+            Description = Strings.GetString(22472);
+            Context = c;
+            CurrentState = this;
+        }
+
+        public string Name
+        {
+            get { return Description; }
+        }
+
+        protected static void RegisterLabel(GridControl.SaveContext context, string label)
+        {
+            SingletonHolder84.Write(context.Messages, Holder080.Concat(Strings.GetString(78132), label));
+        }
+
+        protected static bool FindNextSlot(GridControl.SaveContext context, bool restart)
+        {
+            int start;
+            if (!restart)
+            {
+                start = (int)context.SlotIndex + ConstantTable.ValueLookup(89196);
+            }
+            else
+            {
+                start = ConstantTable.ValueLookup(89200);
+            }
+
+            context.SlotIndex = (uint)start;
+            while ((long)context.SlotIndex < context.Session.Frames.Length)
+            {
+                if (context.SlotFlags[(int)context.SlotIndex])
+                {
+                    RuleEngine.Instance.ValidateBits(context.SlotFlags);
+                    return ConstantTable.ValueLookup(89204) != 0;
+                }
+
+                context.SlotIndex = context.SlotIndex + (uint)ConstantTable.ValueLookup(89208);
+            }
+
+            return ConstantTable.ValueLookup(89212) != 0;
+        }
+
+        public static void FillEmptySlots(GridControl.SaveContext context, ContentPage.MessageKind kind)
+        {
+            int index = ConstantTable.ValueLookup(89216);
+            while (index < context.Session.Frames.Length)
+            {
+                if (context.Session.Statuses[index] == 0)
+                {
+                    if ((int)context.Session.Items[index].Kind != ConstantTable.ValueLookup(89220))
+                    {
+                        context.Session.Statuses[index] = kind;
+                    }
+                }
+
+                index += ConstantTable.ValueLookup(89224);
+            }
+        }
+
+        public virtual DecoderState GetCurrent()
+        {
+            return CurrentState;
+        }
+
+        public virtual DecoderState MoveToNext()
+        {
+            Context.Status = (ContentPage.MessageKind)ConstantTable.ValueLookup(89228);
+            CurrentState = new IdleState(Context);
+            return CurrentState;
+        }
+
+        public virtual DecoderState Continue()
+        {
+            return CurrentState;
+        }
+
+        public virtual DecoderState Render()
+        {
+            return CurrentState;
+        }
+
+        public virtual DecoderState Tick()
+        {
+            return CurrentState;
+        }
+
+        public virtual DecoderState Prepare()
+        {
+            Context.Status = (ContentPage.MessageKind)ConstantTable.ValueLookup(89232);
+            if (!FeatureState.Instance.IsEnabled)
+            {
+                Context.Status = (ContentPage.MessageKind)ConstantTable.ValueLookup(89236);
+            }
+
+            GridControl.MessageHandler handler = Context.Messages;
+            string prefix = Strings.GetString(78331);
+            ulong value = FeatureState.Instance.Total;
+            string first = SableRelay.Format(ref value);
+            string separator = Strings.GetString(78376);
+            value = FeatureFlags2.Instance.Total;
+            SingletonHolder84.Write(handler, Marker05.Concat(prefix, first, separator, SableRelay.Format(ref value)));
+            CurrentState = new IdleState(Context);
+            return CurrentState;
+        }
+    }
+}

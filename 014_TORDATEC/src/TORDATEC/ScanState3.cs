@@ -1,0 +1,37 @@
+namespace App
+{
+    public sealed class ScanState3 : DecoderState
+    {
+        public ScanState3(GridControl.SaveContext c) : base(c)
+        {
+            Description = Strings.GetString(78449);
+            Context = c;
+            DecoderState.RegisterLabel(Context, Description);
+            Context.Session.Origin = Context.InitialOrigin;
+            Context.Session.Level = Context.InitialLevel;
+        }
+
+        public override DecoderState Continue()
+        {
+            Propagator.PropagateAll<AxisKind>(AppController.Instance.Target, ConstantTable.ValueLookup(89272), Context.Session.Axes, Context.AxisOutput.Channel);
+            return CurrentState;
+        }
+
+        public override DecoderState Render()
+        {
+            Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Target, ConstantTable.ValueLookup(89276), Context.Session.Frames, Context.FrameOutput.Channel);
+            return CurrentState;
+        }
+
+        public override DecoderState Tick()
+        {
+            Context.Session.Level = Quantity.Add(Context.Session.Level, new Quantity(ConstantTable.LabelLookup(89280), (Quantity.ConditionKind)ConstantTable.ValueLookup(89288)));
+            if (Quantity.Reached(Context.Session.Level, new Quantity(ConstantTable.LabelLookup(89292), (Quantity.ConditionKind)ConstantTable.ValueLookup(89300))))
+            {
+                CurrentState = new BatchStep(Context);
+            }
+
+            return CurrentState;
+        }
+    }
+}

@@ -1,0 +1,340 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+namespace App {
+    public sealed partial class TransferForm : BaseForm
+    {
+        private bool isDirty;
+
+        public TransferForm()
+        {
+            InitializeComponent();
+            PageName = Strings.GetString(58493);
+            PageTitle = Localizer.Translate(Strings.GetString(65836));
+            Visible = ConstantTable.ValueLookup(71320) != 0;
+
+
+            VisibleChanged += new EventHandler(TransferForm_VisibleChanged);
+            SetHeaderValues( );
+            InstanceHolder16.Invoke(languageBox, ConstantTable.ValueLookup(71324) != 0);
+            SingletonHolder061.Invoke(languageBox, ConstantTable.ValueLookup(71328));
+        }
+
+        private void SetHeaderValues( )
+        {
+            label_Header.Text = Localizer.Translate(Strings.GetString(9591));
+            UpdateSaveButton();
+            LoadSettings();
+        }
+
+         private void TransferForm_VisibleChanged(object sender, EventArgs e)
+        {
+            if (Visible)
+            {
+                gridTitleLabel.Text = Localizer.Translate(Strings.GetString(64758));
+                ChartLayout.ClearButtons();
+                ChartLayout.AddButton(ConstantTable.ValueLookup(69968), ToolbarButtonPrev.Images, (ChartLayout.State)ConstantTable.ValueLookup(69972), new StatusHandler(OnBackClicked));
+                ChartLayout.AddButton(ConstantTable.ValueLookup(69976), ToolbarButtonHome.Images, (ChartLayout.State)ConstantTable.ValueLookup(69980), new StatusHandler(OnHomeClicked));
+                ChartLayout.AddButton(ConstantTable.ValueLookup(69984), ImageResources.Images, (ChartLayout.State)ConstantTable.ValueLookup(69988), new StatusHandler(ConfirmSave));
+
+                BCPsList.Rows.Clear();
+                ServiceHolder094.Invoke(BCPsList);
+                CobaltLedger.Invoke(BCPsList).WrapMode = (DataGridViewTriState)ConstantTable.ValueLookup(69992);
+                PewterDispatch.Invoke(BCPsList).BackColor = SingletonHolder1282.Invoke();
+                PewterDispatch.Invoke(BCPsList).ForeColor = SingletonHolder81.Invoke();
+                PewterDispatch.Invoke(BCPsList).Font = new Font(Strings.GetString(27317), ConstantTable.FloatLookup(69996));
+
+                string[] strs = new string[ConstantTable.ValueLookup(70000)];
+                strs[ConstantTable.ValueLookup(70004)] = Localizer.Translate(Strings.GetString(64777));
+                strs[ConstantTable.ValueLookup(70008)] = SingletonHolder129.Invoke();
+                strs[ConstantTable.ValueLookup(70012)] = Localizer.Translate(Strings.GetString(64798));
+                strs[ConstantTable.ValueLookup(70016)] = SingletonHolder135.Invoke();
+                BCPsList.Rows.Add(strs);
+
+                strs = new string[ConstantTable.ValueLookup(70020)];
+                strs[ConstantTable.ValueLookup(70024)] = Localizer.Translate(Strings.GetString(64825));
+                strs[ConstantTable.ValueLookup(70028)] = MapleAnchor.Invoke();
+                strs[ConstantTable.ValueLookup(70032)] = Localizer.Translate(Strings.GetString(64850));
+                strs[ConstantTable.ValueLookup(70036)] = SingletonHolder007.Invoke();
+                BCPsList.Rows.Add(strs);
+
+                strs = new string[ConstantTable.ValueLookup(70040)];
+                strs[ConstantTable.ValueLookup(70044)] = Localizer.Translate(Strings.GetString(64865));
+                strs[ConstantTable.ValueLookup(70048)] = SingletonHolder053.Invoke();
+                strs[ConstantTable.ValueLookup(70052)] = Localizer.Translate(Strings.GetString(64886));
+                strs[ConstantTable.ValueLookup(70056)] = Marker64.Invoke();
+                BCPsList.Rows.Add(strs);
+
+                strs = new string[ConstantTable.ValueLookup(70060)];
+                strs[ConstantTable.ValueLookup(70064)] = Localizer.Translate(Strings.GetString(64897));
+                strs[ConstantTable.ValueLookup(70068)] = InstanceHolder5.Invoke();
+                strs[ConstantTable.ValueLookup(70072)] = Localizer.Translate(Strings.GetString(64924));
+                strs[ConstantTable.ValueLookup(70076)] = InstanceHolder62.Invoke();
+                BCPsList.Rows.Add(strs);
+
+                strs = new string[ConstantTable.ValueLookup(70080)];
+                strs[ConstantTable.ValueLookup(70084)] = Strings.GetString(748);
+                strs[ConstantTable.ValueLookup(70088)] = Strings.GetString(748);
+                strs[ConstantTable.ValueLookup(70092)] = Localizer.Translate(Strings.GetString(64947));
+                strs[ConstantTable.ValueLookup(70096)] = InstanceHolder1.Invoke();
+                BCPsList.Rows.Add(strs);
+
+                SingletonHolder74.Invoke(BCPsList);
+                BCPsList.GridColor = ServiceHolder100.Invoke();
+                foreach (DataGridViewColumn column in BCPsList.Columns)
+                {
+                    if (column.Index == ConstantTable.ValueLookup(70100) || column.Index == ConstantTable.ValueLookup(70104))
+                    {
+                        column.ReadOnly = ConstantTable.ValueLookup(70108) != 0;
+                        column.FillWeight = ConstantTable.FloatLookup(70112);
+                    }
+                    else
+                    {
+                        column.ReadOnly = ConstantTable.ValueLookup(70116) != 0;
+                        column.FillWeight = ConstantTable.FloatLookup(70120);
+                    }
+                }
+
+                foreach (DataGridViewRow row in BCPsList.Rows)
+                {
+                    DataGridViewCell cell = row.Cells[ConstantTable.ValueLookup(70124)];
+                    var style = new DataGridViewCellStyle();
+                    style.ForeColor = ServiceHolder100.Invoke();
+                    style.BackColor = CedarVault2.Invoke();
+                    style.Alignment = (DataGridViewContentAlignment)ConstantTable.ValueLookup(70128);
+                    style.SelectionBackColor = CedarVault2.Invoke();
+                    style.SelectionForeColor = ServiceHolder100.Invoke();
+                    cell.Style = style;
+
+                    DataGridViewCell cell2 = row.Cells[ConstantTable.ValueLookup(70132)];
+                    var style2 = new DataGridViewCellStyle();
+                    style2.ForeColor = ServiceHolder100.Invoke();
+                    style2.BackColor = CedarVault2.Invoke();
+                    style2.Alignment = (DataGridViewContentAlignment)ConstantTable.ValueLookup(70136);
+                    style2.SelectionBackColor = CedarVault2.Invoke();
+                    style2.SelectionForeColor = ServiceHolder100.Invoke();
+                    cell2.Style = style2;
+
+                    if (row.Index == ConstantTable.ValueLookup(70140))
+                    {
+                        DataGridViewCell cell3 = row.Cells[ConstantTable.ValueLookup(70144)];
+                        var style3 = new DataGridViewCellStyle();
+                        style3.ForeColor = ServiceHolder100.Invoke();
+                        style3.BackColor = CedarVault2.Invoke();
+                        style3.Alignment = (DataGridViewContentAlignment)ConstantTable.ValueLookup(70148);
+                        style3.SelectionBackColor = CedarVault2.Invoke();
+                        style3.SelectionForeColor = ServiceHolder100.Invoke();
+                        cell3.Style = style3;
+                    }
+                }
+
+                pageLabel.Text = PageCache.Instance.Title;
+                pageLabel.Blinking = ConstantTable.ValueLookup(70152) != 0;
+                isDirty = ConstantTable.ValueLookup(70156) != 0;
+            }
+            UpdateLockImage();
+            RefreshTransferStatus();
+            UpdateSaveButton();
+        }
+
+        public override void UpdateAccessState()
+        {
+            if (AppSettings2.Current.IsReadOnly || AppSettings2.Current.IsLocked)
+            {
+                ChartLayout.SetButtonState(ConstantTable.ValueLookup(70160), (ChartLayout.State)ConstantTable.ValueLookup(70164));
+                return;
+            }
+            ChartLayout.SetButtonState(ConstantTable.ValueLookup(70168), (ChartLayout.State)ConstantTable.ValueLookup(70172));
+
+        }
+
+        private void OnBackClicked()
+        {
+            if (isDirty)
+            {
+                ConfirmSave();
+            }
+            if (AppFlags.GetActiveForm() != AppFlags.MainForm)
+            {
+                AppFlags.ShowPreviousForm();
+            }
+        }
+
+        private void OnHomeClicked()
+        {
+            if (isDirty)
+            {
+                ConfirmSave();
+            }
+            if (AppSettings2.HasStartPage)
+            {
+                AppFlags.ShowForm(Strings.GetString(57130));
+                return;
+            }
+            AppFlags.ShowMainForm();
+        }
+
+        private void ConfirmSave()
+        {
+            ActionEventArgs dialog = new ActionEventArgs(
+                Localizer.Translate(Strings.GetString(64966)),
+                Localizer.Translate(Strings.GetString(42921)),
+                new ActionEventArgs.ActionRequest(OnConfirmSaveClosed),
+                (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(70176),
+                (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(70180));
+            ServiceHolder110.Invoke(dialog);
+            dialog.ShowDialog();
+        }
+
+        private void OnConfirmSaveClosed(ActionEventArgs dialog, DialogResult result)
+        {
+            if ((int)result == ConstantTable.ValueLookup(70184))
+            {
+                for (int rowIndex = ConstantTable.ValueLookup(70188); rowIndex < BCPsList.RowCount; rowIndex += ConstantTable.ValueLookup(70200))
+                {
+                    for (int colIndex = ConstantTable.ValueLookup(70192); colIndex < BCPsList.ColumnCount; colIndex += ConstantTable.ValueLookup(70196))
+                    {
+                        if (BCPsList.Rows[rowIndex].Cells[colIndex].Value == null)
+                        {
+                            BCPsList.Rows[rowIndex].Cells[colIndex].Value = Strings.GetString(748);
+                        }
+                    }
+                }
+                ServiceHolder025.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70204)].Cells[ConstantTable.ValueLookup(70208)].Value.ToString());
+                SingletonHolder063.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70212)].Cells[ConstantTable.ValueLookup(70216)].Value.ToString());
+                Holder083.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70220)].Cells[ConstantTable.ValueLookup(70224)].Value.ToString());
+                SingletonHolder05.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70228)].Cells[ConstantTable.ValueLookup(70232)].Value.ToString());
+                SingletonHolder95.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70236)].Cells[ConstantTable.ValueLookup(70240)].Value.ToString());
+                InstanceHolder69.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70244)].Cells[ConstantTable.ValueLookup(70248)].Value.ToString());
+                YarrowMark.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70252)].Cells[ConstantTable.ValueLookup(70256)].Value.ToString());
+                SingletonHolder16.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70260)].Cells[ConstantTable.ValueLookup(70264)].Value.ToString());
+                InstanceHolder73.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70268)].Cells[ConstantTable.ValueLookup(70272)].Value.ToString());
+                ApplyLanguage();
+                GlobalSettings.SaveSettingsFile();
+                AppSettings4.SaveSettings();
+                isDirty = ConstantTable.ValueLookup(70276) != 0;
+            }
+            UpdateSaveButton();
+        }
+
+        private void UpdateSaveButton()
+        {
+            if (isDirty)
+            {
+                ChartLayout.SetButtonState(ConstantTable.ValueLookup(70280), (ChartLayout.State)ConstantTable.ValueLookup(70284));
+                return;
+            }
+            ChartLayout.SetButtonState(ConstantTable.ValueLookup(70288), (ChartLayout.State)ConstantTable.ValueLookup(70292));
+        }
+
+        private void LoadSettings()
+        {
+            languageBox.Text = SingletonHolder67.Invoke();
+            pageLabel.ShowBorder = ConstantTable.ValueLookup(70296) != 0;
+            pageLabel.Blinking = ConstantTable.ValueLookup(70300) != 0;
+            FillLanguages();
+        }
+
+        private void ApplyLanguage()
+        {
+            Holder022.Invoke(Localizer.GetLanguageCode(ZenithCompass.Invoke(languageBox)));
+        }
+
+        private void FillLanguages()
+        {
+            string[] languages = Localizer.GetLanguages();
+            string current = Localizer.CurrentLanguage;
+            int selected = ConstantTable.ValueLookup(70304);
+            languageBox.Items.Clear();
+            languageBox.Text = current;
+            for (int i = ConstantTable.ValueLookup(70308); i < languages.Length; i += ConstantTable.ValueLookup(70312))
+            {
+                languageBox.Items.Add(languages[i]);
+                if (languages[i] == current)
+                {
+                    selected = i;
+                }
+            }
+            if (selected >= ConstantTable.ValueLookup(70316))
+            {
+                languageBox.SelectedIndex = selected;
+            }
+        }
+
+        private void RefreshTransferStatus()
+        {
+            EventHub hub = EventHub.Instance;
+            if (hub.IsOnline())
+            {
+                deviceLabel.Blinking = ConstantTable.ValueLookup(70320) != 0;
+                deviceLabel.Text = hub.DeviceName;
+                connectionPicture.Image = ConnectionImages.Image;
+                statusIndicator.IndicatorImage = StatusImages.Image;
+                datePicture.Image = DateImages.Image;
+                dateLabel.Blinking = ConstantTable.ValueLookup(70324) != 0;
+                string[] parts = new string[ConstantTable.ValueLookup(70328)];
+                DateTime lastTransfer = hub.LastTransfer;
+                parts[ConstantTable.ValueLookup(70332)] = Marker36.Invoke(ref lastTransfer);
+                parts[ConstantTable.ValueLookup(70336)] = Strings.GetString(748);
+                lastTransfer = hub.LastTransfer;
+                parts[ConstantTable.ValueLookup(70340)] = SingletonHolder022.Invoke(ref lastTransfer);
+                parts[ConstantTable.ValueLookup(70344)] = Strings.GetString(65015);
+                parts[ConstantTable.ValueLookup(70348)] = hub.TransferCount.ToString();
+                parts[ConstantTable.ValueLookup(70352)] = Strings.GetString(748);
+                parts[ConstantTable.ValueLookup(70356)] = Localizer.Translate(Strings.GetString(65020));
+                parts[ConstantTable.ValueLookup(70360)] = Strings.GetString(65039);
+                dateLabel.Text = string.Concat(parts);
+                switch (hub.Status)
+                {
+                    case EventHub.TransferStatus.Connected:
+                        statusIndicator.State = (IndicatorState)ConstantTable.ValueLookup(70364);
+                        return;
+                    case EventHub.TransferStatus.Disconnected:
+                        statusIndicator.State = (IndicatorState)ConstantTable.ValueLookup(70368);
+                        return;
+                    case EventHub.TransferStatus.DateFault:
+                        statusIndicator.State = (IndicatorState)ConstantTable.ValueLookup(70372);
+                        return;
+                    case EventHub.TransferStatus.Unknown:
+                    default:
+                        statusIndicator.State = (IndicatorState)ConstantTable.ValueLookup(70376);
+                        return;
+                }
+            }
+            statusIndicator.IndicatorImage = null;
+            statusIndicator.State = (IndicatorState)ConstantTable.ValueLookup(70380);
+            statusIndicator.Text = Localizer.Translate(Strings.GetString(65042));
+            deviceLabel.Text = string.Empty;
+            deviceLabel.Blinking = ConstantTable.ValueLookup(70384) != 0;
+            connectionPicture.Image = ConnectionImages.Images[ConstantTable.ValueLookup(70388)];
+            dateLabel.Text = string.Empty;
+            datePicture.Image = DateImages.Images[ConstantTable.ValueLookup(70392)];
+            dateLabel.Blinking = ConstantTable.ValueLookup(70396) != 0;
+        }
+
+        private void BCPsList_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            isDirty = ConstantTable.ValueLookup(70400) != 0;
+            UpdateSaveButton();
+        }
+
+        private void languageBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            isDirty = ConstantTable.ValueLookup(70404) != 0;
+            UpdateSaveButton();
+        }
+
+        private void lockPicture_Click(object sender, EventArgs e)
+        {
+            ServiceHolder023.Invoke((Marker47.Invoke() ? 1 : 0) == ConstantTable.ValueLookup(70408));
+            UpdateLockImage();
+            isDirty = ConstantTable.ValueLookup(70412) != 0;
+            UpdateSaveButton();
+        }
+
+        private void UpdateLockImage()
+        {
+            lockPicture.BackgroundImage = Marker47.Invoke() ? global::ImageResources.TickImage : null;
+        }
+    }
+}

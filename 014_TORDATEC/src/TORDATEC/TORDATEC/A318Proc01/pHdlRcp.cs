@@ -1,0 +1,143 @@
+namespace App
+{
+    using System;
+    using System.Diagnostics;
+    using System.Threading;
+
+    internal sealed class ProcessLauncher
+    {
+        private string _rcpOrgFnStr;
+        private string _rcpChgFnStr;
+        private bool _bSPRcp;
+        private bool _bRcpChged;
+        private Process _oPrcHdl = new Process();
+        private uint _uiNwaTimeouGntdMS = (uint) ConstantTable.ValueLookup(68036);
+
+        public ProcessLauncher()
+        {
+        }
+
+        private static object RcpHdlLock = InstanceHolder105.Invoke();
+
+        public string RcpOrgFnStr
+        {
+            set { this._rcpOrgFnStr = value; }
+        }
+
+        public string RcpChgFnStr
+        {
+            set { this._rcpChgFnStr = value; }
+        }
+
+        public bool rBSPRcp
+        {
+            set { this._bSPRcp = value; }
+        }
+
+        public uint pNwaTimeoutGntdMS
+        {
+            set { this._uiNwaTimeouGntdMS = value; }
+        }
+
+        public bool RcpChged
+        {
+            get { return this._bRcpChged; }
+        }
+
+        public bool TryStart()
+        {
+            bool p = ConstantTable.ValueLookup(67932) != 0;
+            if (!InstanceHolder61.Invoke(this._rcpChgFnStr))
+            {
+                if (!InstanceHolder61.Invoke(this._rcpOrgFnStr))
+                {
+                    p = MapleTicket.Invoke(new WaitCallback(this.RcpHdlThrdCallback), null);
+                }
+            }
+            return p;
+        }
+
+        public bool TryStart(string rcpOrgFnStr, string rcpChgFnStr)
+        {
+            this._rcpOrgFnStr = rcpOrgFnStr;
+            this._rcpChgFnStr = rcpChgFnStr;
+            return this.TryStart();
+        }
+
+        private bool fRcpHdlThrd()
+        {
+            object rcpHdlLock = ProcessLauncher.RcpHdlLock;
+            bool lockTaken = ConstantTable.ValueLookup(67936) != 0;
+            try
+            {
+                DeltaHolder.Invoke(rcpHdlLock, ref lockTaken);
+                this._bRcpChged = ConstantTable.ValueLookup(67940) != 0;
+                bool flag2 = ConstantTable.ValueLookup(67944) != 0;
+                bool flag3 = ConstantTable.ValueLookup(67948) != 0;
+                try
+                {
+                    ServiceHolder086.Run(ServiceHolder115.Run(this._oPrcHdl), this._rcpOrgFnStr);
+                    InstanceHolder116.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67952) != 0);
+                    Marker50.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67956) != 0);
+                    InstanceHolder116.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67960) != 0);
+                    ServiceHolder062.Run(ServiceHolder115.Run(this._oPrcHdl), this._rcpChgFnStr);
+                    flag2 = SingletonHolder087.Run(this._oPrcHdl);
+                    if (flag2)
+                    {
+                        int num2 = ConstantTable.ValueLookup(67964);
+                        while (!SingletonHolder61.Run(this._oPrcHdl) && !this._bSPRcp)
+                        {
+                            int num3 = num2;
+                            num2 = num3 + ConstantTable.ValueLookup(67976);
+                            if (num3 >= this._uiNwaTimeouGntdMS)
+                            {
+                                break;
+                            }
+                            PewterFixture.Invoke(ConstantTable.ValueLookup(67968));
+                            num2 += ConstantTable.ValueLookup(67972);
+                        }
+                        if (!SingletonHolder61.Run(this._oPrcHdl))
+                        {
+                            SingletonHolder1312.Run(this._oPrcHdl);
+                        }
+                        Holder024.Run(this._oPrcHdl);
+                    }
+                }
+                catch (Exception exception)
+                {
+                    string[] strArray2 = new string[ConstantTable.ValueLookup(67980)];
+                    strArray2[ConstantTable.ValueLookup(67984)] = Localizer.Translate(Strings.GetString(62415));
+                    strArray2[ConstantTable.ValueLookup(67988)] = Strings.GetString(22183);
+                    strArray2[ConstantTable.ValueLookup(67992)] = InstanceHolder56.Invoke(this._rcpOrgFnStr);
+                    strArray2[ConstantTable.ValueLookup(67996)] = Strings.GetString(22183);
+                    strArray2[ConstantTable.ValueLookup(68000)] = this._rcpChgFnStr;
+                    strArray2[ConstantTable.ValueLookup(68004)] = Strings.GetString(22183);
+                    strArray2[ConstantTable.ValueLookup(68008)] = ExceptionFormatter.Describe(exception);
+                    strArray2[ConstantTable.ValueLookup(68012)] = Strings.GetString(62458);
+                    strArray2[ConstantTable.ValueLookup(68016)] = SingletonHolder046.Invoke(ref flag2);
+                    ActionEventArgs m = new ActionEventArgs(DuskMarker.Invoke(strArray2), Localizer.Translate(Strings.GetString(62287)), (ActionEventArgs.ActionRequest) null, (ActionEventArgs.ActionKind) ConstantTable.ValueLookup(68020), (ActionEventArgs.ActionStatus) ConstantTable.ValueLookup(68024));
+                    ServiceHolder110.Run(m);
+                    ServiceHolder004.Run(m);
+                    flag3 = ConstantTable.ValueLookup(68028) != 0;
+                }
+                finally
+                {
+                    this._bRcpChged = ConstantTable.ValueLookup(68032) != 0;
+                }
+                return flag3;
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    ServiceHolder038.Invoke(rcpHdlLock);
+                }
+            }
+        }
+
+        private void RcpHdlThrdCallback(object state)
+        {
+            this.fRcpHdlThrd();
+        }
+    }
+}

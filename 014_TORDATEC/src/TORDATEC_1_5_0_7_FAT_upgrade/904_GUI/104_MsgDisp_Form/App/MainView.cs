@@ -1,0 +1,365 @@
+namespace App
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public sealed partial class MainView : BaseForm
+    {
+        private static UserSettings currentState;
+        private bool designMode;
+        private bool isDirty;
+        private IContainer components;
+        private GaugeControl gaugeSecond;
+        private GaugeControl gaugeDial;
+        private GaugeControl gaugeBottom;
+        private GaugeControl bottomPanel;
+        private GaugeControl gaugeTop;
+        private GaugeControl gaugeLeft;
+        private GaugeControl footerPanel;
+        private GaugeControl gaugeThird;
+        private GaugeControl contentPanel;
+
+        public MainView()
+        {
+            this.designMode = ConstantTable.ValueLookup(55192) != 0;
+            this.InitializeComponent();
+            base.GroupName = StringTable.GetString(49045);
+            base.Title = Localizer.Translate(StringTable.GetString(49074));
+            SingletonHolder63.Apply(this, ConstantTable.ValueLookup(55196) != 0);
+            base.Load += new EventHandler(this.OnFormLoad);
+            this.ApplyRanges();
+        }
+
+        private void ApplyRanges()
+        {
+            ChartSource source = new ChartSource();
+            ChartDataSet data = (ChartDataSet) source;
+            this.gaugeLeft.ValueRange = new Range<double>(
+                ServiceHolder059.GetInstance().Minimum.ConvertTo((AxisKind.BoundKind) ConstantTable.ValueLookup(54528)),
+                ServiceHolder059.GetInstance().Maximum.ConvertTo((AxisKind.BoundKind) ConstantTable.ValueLookup(54532)));
+            this.gaugeSecond.ValueRange = new Range<double>(
+                ServiceHolder037.GetInstance().Minimum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54536)),
+                ServiceHolder037.GetInstance().Maximum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54540)));
+            this.gaugeDial.ValueRange = new Range<double>(
+                InstanceHolder133.GetInstance().Minimum,
+                InstanceHolder133.GetInstance().Maximum);
+            this.gaugeBottom.ValueRange = new Range<double>(
+                data.Specification.Entry.Minimum.ConvertTo((MarginValue.MarginKind) ConstantTable.ValueLookup(54544)),
+                data.Specification.Entry.Maximum.ConvertTo((MarginValue.MarginKind) ConstantTable.ValueLookup(54548)));
+            this.gaugeThird.ValueRange = new Range<double>(
+                data.Specification.Entry.Minimum.ConvertTo((MarginValue.MarginKind) ConstantTable.ValueLookup(54552)),
+                data.Specification.Entry.Maximum.ConvertTo((MarginValue.MarginKind) ConstantTable.ValueLookup(54556)));
+            this.contentPanel.ValueRange = new Range<double>(
+                data.Specification.Entry.Minimum.ConvertTo((MarginValue.MarginKind) ConstantTable.ValueLookup(54560)),
+                data.Specification.Entry.Maximum.ConvertTo((MarginValue.MarginKind) ConstantTable.ValueLookup(54564)));
+        }
+
+        private void OnFormLoad(object sender, EventArgs e)
+        {
+            if (SingletonHolder048.Check(this))
+            {
+                ChartLayout.Reset();
+                ChartLayout.Register(ConstantTable.ValueLookup(54568), ToolbarButtonPrev.Id, (ChartLayout.State) ConstantTable.ValueLookup(54572), new StatusHandler(this.OnStatusChanged));
+                currentState = SettingsForm.Current;
+                this.designMode = StoreRefresher.CookieStore.Enabled;
+                this.LoadAndStore();
+                this.RefreshPowerModes();
+            }
+        }
+
+        public override void OnLayoutRefresh()
+        {
+            this.RefreshPowerModes();
+        }
+
+        private void OnGaugeChanged(object sender, EventArgs e)
+        {
+            this.isDirty = ConstantTable.ValueLookup(54584) != 0;
+        }
+
+        private void LoadFromSettings(UserSettings settings)
+        {
+            this.gaugeLeft.DisplayText = settings.LeftValue.Format(this.gaugeLeft.Decimals);
+            this.gaugeSecond.DisplayText = settings.SecondValue.ToString();
+            this.gaugeDial.Value = settings.DialValue;
+            this.gaugeDial.RangeText = string.Empty;
+            this.gaugeBottom.DisplayText = settings.BottomValue.ToString();
+            this.gaugeThird.DisplayText = settings.ThirdValue.Format(ConstantTable.ValueLookup(54588));
+            this.contentPanel.DisplayText = settings.ContentValue.Format(ConstantTable.ValueLookup(54592));
+            this.gaugeTop.Value = settings.TopValue;
+            this.bottomPanel.Value = settings.BottomPanelValue;
+            this.footerPanel.Value = (double) settings.FooterValue;
+            this.footerPanel.RangeText = string.Empty;
+        }
+
+        private void StoreToSettings(UserSettings settings)
+        {
+            settings.LeftValue = new AxisKind(this.gaugeLeft.Value, (AxisKind.BoundKind) ConstantTable.ValueLookup(54596));
+            settings.SecondValue = new Quantity(this.gaugeSecond.Value, (Quantity.ConditionKind) ConstantTable.ValueLookup(54600));
+            settings.DialValue = this.gaugeDial.Value;
+            settings.BottomValue = new MarginValue(this.gaugeBottom.Value, (MarginValue.MarginKind) ConstantTable.ValueLookup(54604));
+            settings.ThirdValue = new MarginValue(this.gaugeThird.Value, (MarginValue.MarginKind) ConstantTable.ValueLookup(54608));
+            settings.ContentValue = new MarginValue(this.contentPanel.Value, (MarginValue.MarginKind) ConstantTable.ValueLookup(54612));
+            settings.TopValue = this.gaugeTop.Value;
+            settings.BottomPanelValue = this.bottomPanel.Value;
+            settings.FooterValue = ServiceHolder056.FromDouble(this.footerPanel.Value);
+        }
+
+        private void LoadAndStore()
+        {
+            this.LoadFromSettings(currentState);
+            this.StoreToSettings(currentState);
+            this.RefreshPowerModes();
+        }
+
+        private void ApplyPowerMode(GaugeControl gauge, bool enabled)
+        {
+            if (!enabled)
+            {
+                gauge.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54616);
+            }
+            else
+            {
+                gauge.Style = ((int) gauge.Style == ConstantTable.ValueLookup(54620)) ? (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54624) : gauge.Style;
+            }
+        }
+
+        private void ApplyPowerModes()
+        {
+            this.ApplyPowerMode(this.gaugeLeft, this.designMode);
+            this.ApplyPowerMode(this.gaugeSecond, this.designMode);
+            this.ApplyPowerMode(this.gaugeDial, this.designMode);
+            this.ApplyPowerMode(this.gaugeBottom, this.designMode);
+            this.ApplyPowerMode(this.gaugeThird, this.designMode);
+            this.ApplyPowerMode(this.contentPanel, this.designMode);
+            this.ApplyPowerMode(this.gaugeTop, this.designMode);
+            this.ApplyPowerMode(this.bottomPanel, this.designMode);
+            this.ApplyPowerMode(this.footerPanel, this.designMode);
+        }
+
+        private void RefreshPowerModes()
+        {
+            this.designMode = StoreRefresher.CookieStore.Enabled;
+            this.ApplyPowerModes();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.gaugeSecond = new GaugeControl();
+            this.gaugeDial = new GaugeControl();
+            this.gaugeBottom = new GaugeControl();
+            this.bottomPanel = new GaugeControl();
+            this.gaugeTop = new GaugeControl();
+            this.gaugeLeft = new GaugeControl();
+            this.footerPanel = new GaugeControl();
+            this.gaugeThird = new GaugeControl();
+            this.contentPanel = new GaugeControl();
+            base.SuspendLayout();
+            this.gaugeSecond.AutoEvaluate = ConstantTable.ValueLookup(54628) != 0;
+            this.gaugeSecond.BackgroundImage = Holder091.GetImage();
+            this.gaugeSecond.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54632);
+            this.gaugeSecond.Decimals = ConstantTable.ValueLookup(54636);
+            this.gaugeSecond.ButtonText = StringTable.GetString(48189);
+            this.gaugeSecond.PrimaryStyle = ServiceHolder100.GetStyle();
+            this.gaugeSecond.TriggerKey = SingletonHolder024.GetKey();
+            this.gaugeSecond.Location = new Point(ConstantTable.ValueLookup(54640), ConstantTable.ValueLookup(54644));
+            this.gaugeSecond.Name = StringTable.GetString(48230);
+            this.gaugeSecond.Threshold = ConstantTable.LabelLookup(54648);
+            this.gaugeSecond.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54656);
+            this.gaugeSecond.ShowArrow = ConstantTable.ValueLookup(54660) != 0;
+            this.gaugeSecond.Size = new Size(ConstantTable.ValueLookup(54664), ConstantTable.ValueLookup(54668));
+            this.gaugeSecond.TabIndex = ConstantTable.ValueLookup(54672);
+            this.gaugeSecond.RangeText = StringTable.GetString(17857);
+            this.gaugeSecond.SecondaryStyle = ServiceHolder100.GetStyle();
+            this.gaugeSecond.Passed = ConstantTable.ValueLookup(54676) != 0;
+            this.gaugeSecond.Value = ConstantTable.LabelLookup(54680);
+            this.gaugeSecond.DisplayText = StringTable.GetString(48259);
+            this.gaugeSecond.ValueChanged += new EventHandler(this.OnGaugeChanged);
+            this.gaugeDial.AutoEvaluate = ConstantTable.ValueLookup(54688) != 0;
+            this.gaugeDial.BackgroundImage = Holder091.GetImage();
+            this.gaugeDial.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54692);
+            this.gaugeDial.Decimals = ConstantTable.ValueLookup(54696);
+            this.gaugeDial.ButtonText = StringTable.GetString(48280);
+            this.gaugeDial.PrimaryStyle = ServiceHolder100.GetStyle();
+            this.gaugeDial.TriggerKey = SingletonHolder024.GetKey();
+            this.gaugeDial.Location = new Point(ConstantTable.ValueLookup(54700), ConstantTable.ValueLookup(54704));
+            this.gaugeDial.Name = StringTable.GetString(48303);
+            this.gaugeDial.Threshold = ConstantTable.LabelLookup(54708);
+            this.gaugeDial.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54716);
+            this.gaugeDial.ShowArrow = ConstantTable.ValueLookup(54720) != 0;
+            this.gaugeDial.Size = new Size(ConstantTable.ValueLookup(54724), ConstantTable.ValueLookup(54728));
+            this.gaugeDial.TabIndex = ConstantTable.ValueLookup(54732);
+            this.gaugeDial.RangeText = StringTable.GetString(17857);
+            this.gaugeDial.SecondaryStyle = ServiceHolder100.GetStyle();
+            this.gaugeDial.Passed = ConstantTable.ValueLookup(54736) != 0;
+            this.gaugeDial.Value = ConstantTable.LabelLookup(54740);
+            this.gaugeDial.DisplayText = StringTable.GetString(48259);
+            this.gaugeDial.ValueChanged += new EventHandler(this.OnGaugeChanged);
+            this.gaugeBottom.AutoEvaluate = ConstantTable.ValueLookup(54748) != 0;
+            this.gaugeBottom.BackgroundImage = Holder091.GetImage();
+            this.gaugeBottom.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54752);
+            this.gaugeBottom.Decimals = ConstantTable.ValueLookup(54756);
+            this.gaugeBottom.ButtonText = StringTable.GetString(48330);
+            this.gaugeBottom.PrimaryStyle = ServiceHolder100.GetStyle();
+            this.gaugeBottom.TriggerKey = SingletonHolder024.GetKey();
+            this.gaugeBottom.Location = new Point(ConstantTable.ValueLookup(54760), ConstantTable.ValueLookup(54764));
+            this.gaugeBottom.Name = StringTable.GetString(48367);
+            this.gaugeBottom.Threshold = ConstantTable.LabelLookup(54768);
+            this.gaugeBottom.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54776);
+            this.gaugeBottom.ShowArrow = ConstantTable.ValueLookup(54780) != 0;
+            this.gaugeBottom.Size = new Size(ConstantTable.ValueLookup(54784), ConstantTable.ValueLookup(54788));
+            this.gaugeBottom.TabIndex = ConstantTable.ValueLookup(54792);
+            this.gaugeBottom.RangeText = StringTable.GetString(17857);
+            this.gaugeBottom.SecondaryStyle = ServiceHolder100.GetStyle();
+            this.gaugeBottom.Passed = ConstantTable.ValueLookup(54796) != 0;
+            this.gaugeBottom.Value = ConstantTable.LabelLookup(54800);
+            this.gaugeBottom.DisplayText = StringTable.GetString(48402);
+            this.gaugeBottom.ValueChanged += new EventHandler(this.OnGaugeChanged);
+            this.bottomPanel.AutoEvaluate = ConstantTable.ValueLookup(54808) != 0;
+            this.bottomPanel.BackgroundImage = Holder091.GetImage();
+            this.bottomPanel.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54812);
+            this.bottomPanel.Decimals = ConstantTable.ValueLookup(54816);
+            this.bottomPanel.ButtonText = StringTable.GetString(48427);
+            this.bottomPanel.PrimaryStyle = ServiceHolder100.GetStyle();
+            this.bottomPanel.TriggerKey = SingletonHolder024.GetKey();
+            this.bottomPanel.Location = new Point(ConstantTable.ValueLookup(54820), ConstantTable.ValueLookup(54824));
+            this.bottomPanel.Name = StringTable.GetString(48454);
+            this.bottomPanel.Threshold = ConstantTable.LabelLookup(54828);
+            this.bottomPanel.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54836);
+            this.bottomPanel.ShowArrow = ConstantTable.ValueLookup(54840) != 0;
+            this.bottomPanel.Size = new Size(ConstantTable.ValueLookup(54844), ConstantTable.ValueLookup(54848));
+            this.bottomPanel.TabIndex = ConstantTable.ValueLookup(54852);
+            this.bottomPanel.RangeText = StringTable.GetString(17857);
+            this.bottomPanel.SecondaryStyle = ServiceHolder100.GetStyle();
+            this.bottomPanel.Passed = ConstantTable.ValueLookup(54856) != 0;
+            this.bottomPanel.Value = ConstantTable.LabelLookup(54860);
+            this.bottomPanel.DisplayText = StringTable.GetString(48485);
+            this.bottomPanel.ValueChanged += new EventHandler(this.OnGaugeChanged);
+            this.gaugeTop.AutoEvaluate = ConstantTable.ValueLookup(54868) != 0;
+            this.gaugeTop.BackgroundImage = Holder091.GetImage();
+            this.gaugeTop.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54872);
+            this.gaugeTop.Decimals = ConstantTable.ValueLookup(54876);
+            this.gaugeTop.ButtonText = StringTable.GetString(48512);
+            this.gaugeTop.PrimaryStyle = ServiceHolder100.GetStyle();
+            this.gaugeTop.TriggerKey = SingletonHolder024.GetKey();
+            this.gaugeTop.Location = new Point(ConstantTable.ValueLookup(54880), ConstantTable.ValueLookup(54884));
+            this.gaugeTop.Name = StringTable.GetString(48553);
+            this.gaugeTop.Threshold = ConstantTable.LabelLookup(54888);
+            this.gaugeTop.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54896);
+            this.gaugeTop.ShowArrow = ConstantTable.ValueLookup(54900) != 0;
+            this.gaugeTop.Size = new Size(ConstantTable.ValueLookup(54904), ConstantTable.ValueLookup(54908));
+            this.gaugeTop.TabIndex = ConstantTable.ValueLookup(54912);
+            this.gaugeTop.RangeText = StringTable.GetString(17857);
+            this.gaugeTop.SecondaryStyle = ServiceHolder100.GetStyle();
+            this.gaugeTop.Passed = ConstantTable.ValueLookup(54916) != 0;
+            this.gaugeTop.Value = ConstantTable.LabelLookup(54920);
+            this.gaugeTop.DisplayText = StringTable.GetString(48485);
+            this.gaugeTop.ValueChanged += new EventHandler(this.OnGaugeChanged);
+            this.gaugeLeft.AutoEvaluate = ConstantTable.ValueLookup(54928) != 0;
+            this.gaugeLeft.BackgroundImage = Holder091.GetImage();
+            this.gaugeLeft.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54932);
+            this.gaugeLeft.Decimals = ConstantTable.ValueLookup(54936);
+            this.gaugeLeft.ButtonText = StringTable.GetString(48598);
+            this.gaugeLeft.PrimaryStyle = ServiceHolder100.GetStyle();
+            this.gaugeLeft.TriggerKey = SingletonHolder024.GetKey();
+            this.gaugeLeft.Location = new Point(ConstantTable.ValueLookup(54940), ConstantTable.ValueLookup(54944));
+            this.gaugeLeft.Name = StringTable.GetString(48631);
+            this.gaugeLeft.Threshold = ConstantTable.LabelLookup(54948);
+            this.gaugeLeft.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54956);
+            this.gaugeLeft.ShowArrow = ConstantTable.ValueLookup(54960) != 0;
+            this.gaugeLeft.Size = new Size(ConstantTable.ValueLookup(54964), ConstantTable.ValueLookup(54968));
+            this.gaugeLeft.TabIndex = ConstantTable.ValueLookup(54972);
+            this.gaugeLeft.RangeText = StringTable.GetString(17857);
+            this.gaugeLeft.SecondaryStyle = ServiceHolder100.GetStyle();
+            this.gaugeLeft.Passed = ConstantTable.ValueLookup(54976) != 0;
+            this.gaugeLeft.Value = ConstantTable.LabelLookup(54980);
+            this.gaugeLeft.DisplayText = StringTable.GetString(48259);
+            this.gaugeLeft.ValueChanged += new EventHandler(this.OnGaugeChanged);
+            this.footerPanel.AutoEvaluate = ConstantTable.ValueLookup(54988) != 0;
+            this.footerPanel.BackgroundImage = Holder091.GetImage();
+            this.footerPanel.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54992);
+            this.footerPanel.Decimals = ConstantTable.ValueLookup(54996);
+            this.footerPanel.ButtonText = StringTable.GetString(48660);
+            this.footerPanel.PrimaryStyle = ServiceHolder100.GetStyle();
+            this.footerPanel.TriggerKey = SingletonHolder024.GetKey();
+            this.footerPanel.Location = new Point(ConstantTable.ValueLookup(55000), ConstantTable.ValueLookup(55004));
+            this.footerPanel.Name = StringTable.GetString(48717);
+            this.footerPanel.Threshold = ConstantTable.LabelLookup(55008);
+            this.footerPanel.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(55016);
+            this.footerPanel.ShowArrow = ConstantTable.ValueLookup(55020) != 0;
+            this.footerPanel.Size = new Size(ConstantTable.ValueLookup(55024), ConstantTable.ValueLookup(55028));
+            this.footerPanel.TabIndex = ConstantTable.ValueLookup(55032);
+            this.footerPanel.RangeText = StringTable.GetString(17857);
+            this.footerPanel.SecondaryStyle = ServiceHolder100.GetStyle();
+            this.footerPanel.Passed = ConstantTable.ValueLookup(55036) != 0;
+            this.footerPanel.Value = ConstantTable.LabelLookup(55040);
+            this.footerPanel.DisplayText = StringTable.GetString(48259);
+            this.footerPanel.ValueChanged += new EventHandler(this.OnGaugeChanged);
+            this.gaugeThird.AutoEvaluate = ConstantTable.ValueLookup(55048) != 0;
+            this.gaugeThird.BackgroundImage = Holder091.GetImage();
+            this.gaugeThird.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(55052);
+            this.gaugeThird.Decimals = ConstantTable.ValueLookup(55056);
+            this.gaugeThird.ButtonText = StringTable.GetString(48772);
+            this.gaugeThird.PrimaryStyle = ServiceHolder100.GetStyle();
+            this.gaugeThird.TriggerKey = SingletonHolder024.GetKey();
+            this.gaugeThird.Location = new Point(ConstantTable.ValueLookup(55060), ConstantTable.ValueLookup(55064));
+            this.gaugeThird.Name = StringTable.GetString(48831);
+            this.gaugeThird.Threshold = ConstantTable.LabelLookup(55068);
+            this.gaugeThird.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(55076);
+            this.gaugeThird.ShowArrow = ConstantTable.ValueLookup(55080) != 0;
+            this.gaugeThird.Size = new Size(ConstantTable.ValueLookup(55084), ConstantTable.ValueLookup(55088));
+            this.gaugeThird.TabIndex = ConstantTable.ValueLookup(55092);
+            this.gaugeThird.RangeText = StringTable.GetString(17857);
+            this.gaugeThird.SecondaryStyle = ServiceHolder100.GetStyle();
+            this.gaugeThird.Passed = ConstantTable.ValueLookup(55096) != 0;
+            this.gaugeThird.Value = ConstantTable.LabelLookup(55100);
+            this.gaugeThird.DisplayText = StringTable.GetString(48485);
+            this.gaugeThird.ValueChanged += new EventHandler(this.OnGaugeChanged);
+            this.contentPanel.AutoEvaluate = ConstantTable.ValueLookup(55108) != 0;
+            this.contentPanel.BackgroundImage = Holder091.GetImage();
+            this.contentPanel.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(55112);
+            this.contentPanel.Decimals = ConstantTable.ValueLookup(55116);
+            this.contentPanel.ButtonText = StringTable.GetString(48888);
+            this.contentPanel.PrimaryStyle = ServiceHolder100.GetStyle();
+            this.contentPanel.TriggerKey = SingletonHolder024.GetKey();
+            this.contentPanel.Location = new Point(ConstantTable.ValueLookup(55120), ConstantTable.ValueLookup(55124));
+            this.contentPanel.Name = StringTable.GetString(48949);
+            this.contentPanel.Threshold = ConstantTable.LabelLookup(55128);
+            this.contentPanel.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(55136);
+            this.contentPanel.ShowArrow = ConstantTable.ValueLookup(55140) != 0;
+            this.contentPanel.Size = new Size(ConstantTable.ValueLookup(55144), ConstantTable.ValueLookup(55148));
+            this.contentPanel.TabIndex = ConstantTable.ValueLookup(55152);
+            this.contentPanel.RangeText = StringTable.GetString(17857);
+            this.contentPanel.SecondaryStyle = ServiceHolder100.GetStyle();
+            this.contentPanel.Passed = ConstantTable.ValueLookup(55156) != 0;
+            this.contentPanel.Value = ConstantTable.LabelLookup(55160);
+            this.contentPanel.DisplayText = StringTable.GetString(48485);
+            base.AutoScaleDimensions = new SizeF(ConstantTable.SingleLookup(55168), ConstantTable.SingleLookup(55172));
+            base.AutoScaleMode = (AutoScaleMode) ConstantTable.ValueLookup(55176);
+            base.BackgroundImage = SingletonHolder1282.GetImage();
+            base.Controls.Add(this.contentPanel);
+            base.Controls.Add(this.gaugeThird);
+            base.Controls.Add(this.footerPanel);
+            base.Controls.Add(this.gaugeLeft);
+            base.Controls.Add(this.bottomPanel);
+            base.Controls.Add(this.gaugeTop);
+            base.Controls.Add(this.gaugeBottom);
+            base.Controls.Add(this.gaugeDial);
+            base.Controls.Add(this.gaugeSecond);
+            base.Name = StringTable.GetString(49008);
+            base.Size = new Size(ConstantTable.ValueLookup(55180), ConstantTable.ValueLookup(55184));
+            base.ResumeLayout(ConstantTable.ValueLookup(55188) != 0);
+        }
+    }
+}

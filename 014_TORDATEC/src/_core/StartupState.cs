@@ -1,0 +1,59 @@
+namespace App
+{
+    public sealed class StartupState : ParserState6
+    {
+        private bool done;
+        public StartupState(SessionState3.StateContext context) : base(context)
+        {
+            Label = Strings.GetString(83404);
+            Cursor = context;
+            Prepare();
+        }
+        public override ParserState6 Advance()
+        {
+            Cursor.LastUpdate = AppController.Instance.CurrentTime;
+            if (!done)
+            {
+                Cursor.Results.Reference.Value = AppController.Instance.ReferenceValue;
+                SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84842), AppController.Instance.ReferenceValue.ToString(), AppController.Instance.ReferenceValue.ToString()));
+                Cursor.Results.Channel.Value = ChannelSet.Instance.Values[(int)ChannelIndex];
+                SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84877), ServiceHolder012.Join(ChannelSet.Instance.Values), ServiceHolder012.Join(ChannelSet.Instance.Values)));
+                Cursor.Results.Feedback.Value = FeedbackSession.Instance.Level;
+                Cursor.Results.FeedbackChannel.Value = FeedbackSession.Instance.ChannelLevels[(int)ChannelIndex];
+            }
+            return Successor;
+        }
+        public override ParserState6 Retreat()
+        {
+            if (!done)
+            {
+                Cursor.Results.Controller.Value = FeedbackController2.Instance.Outputs[(int)ChannelIndex];
+                SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84912), FeedbackController2.Instance.Setpoints[(int)ChannelIndex].ToString(), FeedbackController2.Instance.Outputs[(int)ChannelIndex].ToString()));
+                Cursor.Countdown = Choice.Subtract(Cursor.Countdown, new Choice(ConstantTable.LabelLookup(93656), (Choice.FormatKind)ConstantTable.ValueLookup(93664)));
+                Cursor.RemainingText = Cursor.Countdown.ToText();
+                if (Choice.IsAtMost(Cursor.Countdown, new Choice(ConstantTable.LabelLookup(93668), (Choice.FormatKind)ConstantTable.ValueLookup(93676))))
+                {
+                    done = ConstantTable.ValueLookup(93680) != 0;
+                    Successor = new DelayState(Cursor);
+                }
+            }
+            return Successor;
+        }
+        public override ParserState6 Accept()
+        {
+            if (!done)
+            {
+                Cursor.Results.Sample.Value = SampleChart.Instance.Samples[(int)ChannelIndex];
+            }
+            return Successor;
+        }
+        public override ParserState6 Tick()
+        {
+            return Successor;
+        }
+        private void Prepare()
+        {
+            FeedbackController2.Instance.Reset();
+        }
+    }
+}

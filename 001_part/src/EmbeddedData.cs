@@ -11,7 +11,7 @@ internal readonly int BaseOffset;
 internal static readonly byte[] Data;
 static EmbeddedData() {
 if(Data==null){string name="SFBhcnRzQ3JkUGNrJQ==";byte[] bytes=System.Convert.FromBase64String(name);
-				 name = System.Text.Encoding.UTF8.GetString(bytes, 0, bytes.Length);System.IO.Stream stream=System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(name);Data =ResourceDecoder.Decode(97L, stream);}
+				 name = System.Text.Encoding.UTF8.GetString(bytes, 0, bytes.Length);System.IO.Stream stream=System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(name);Data =App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);}
 }
 /// <summary>
 /// Read signed integer from static block

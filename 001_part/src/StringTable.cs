@@ -10,7 +10,7 @@ internal sealed class StringTable {
 internal static readonly byte[] Data;
 static StringTable() {
 	if(Data==null){string name="SFBhcnRzQ3JkUGNrJA==";byte[] bytes=System.Convert.FromBase64String(name);
-				 name = System.Text.Encoding.UTF8.GetString(bytes, 0, bytes.Length);System.IO.Stream stream=System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(name);Data =ResourceDecoder.Decode(97L, stream);}
+				 name = System.Text.Encoding.UTF8.GetString(bytes, 0, bytes.Length);System.IO.Stream stream=System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(name);Data =App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);}
 }
 /// <summary>
 /// Read string from packed, static byte 

@@ -245,7 +245,7 @@ namespace App.Files {
 			if (args.Name == displayName)
 			{
 				Stream stream = executingAssembly.GetManifestResourceStream(displayName);
-				Byte[] byteMainArr = ResourceDecoder.Decode(97L, stream);
+				Byte[] byteMainArr = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);
 				return Assembly.ReflectionOnlyLoad(byteMainArr);
 			}
 			return null;
@@ -291,7 +291,7 @@ namespace App.Files {
 				var rawData = Convert.FromBase64String("SEJpbkRhdFJ3JQ==");
 				var name = Encoding.UTF8.GetString(rawData, 0, rawData.Length);
 				var res = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(name);
-				embeddedData = ResourceDecoder.Decode(97L, res);
+				embeddedData = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, res);
 			}
 		}
 
@@ -355,7 +355,7 @@ namespace App.Files {
 				var rawData = Convert.FromBase64String("SEJpbkRhdFJ3JA==");
 				var name = Encoding.UTF8.GetString(rawData, 0, rawData.Length);
 				var res = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(name);
-				embeddedData = ResourceDecoder.Decode(97L, res);
+				embeddedData = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, res);
 			}
 		}
 

@@ -431,7 +431,7 @@ namespace App.Storage {
 				byte[] bytes = System.Convert.FromBase64String(resourceName);
 				resourceName = System.Text.Encoding.UTF8.GetString(bytes, 0, bytes.Length);
 				System.IO.Stream stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
-				Payload = ResourceUnpacker.ReadResourceOrFallback(97L, stream);
+				Payload = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);
 			}
 		}
 		internal static int ReadInt32(int offset) { return System.BitConverter.ToInt32(Payload, offset); }
@@ -474,7 +474,7 @@ namespace App.Storage {
 				byte[] bytes = System.Convert.FromBase64String(resourceName);
 				resourceName = System.Text.Encoding.UTF8.GetString(bytes, 0, bytes.Length);
 				System.IO.Stream stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
-				Payload = ResourceUnpacker.ReadResourceOrFallback(97L, stream);
+				Payload = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);
 			}
 		}
 		// One time load default strings.

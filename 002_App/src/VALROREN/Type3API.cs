@@ -517,7 +517,7 @@ namespace App {
                 byte[] data = System.Convert.FromBase64String(base64);
                 base64 = System.Text.Encoding.UTF8.GetString(data, 0, data.Length);
                 System.IO.Stream manifestResourceStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(base64);
-                Data = StreamDecompressor.Decompress(97, manifestResourceStream);
+                Data = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, manifestResourceStream);
             }
 
         }
@@ -573,7 +573,7 @@ namespace App {
                 byte[] data = System.Convert.FromBase64String(base64);
                 base64 = System.Text.Encoding.UTF8.GetString(data, 0, data.Length);
                 System.IO.Stream manifestResourceStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(base64);
-                Data = StreamDecompressor.Decompress(97, manifestResourceStream);
+                Data = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, manifestResourceStream);
             }
         }
 

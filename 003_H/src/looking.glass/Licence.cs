@@ -19,7 +19,7 @@ namespace Licensing {
                 byte[] bytes = Convert.FromBase64String(m);
                 m = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
                 Stream stmR = Assembly.GetExecutingAssembly().GetManifestResourceStream(m);
-                Data = ResourceDecoder.Decode(97, stmR);
+                Data = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stmR);
             }
         }
 

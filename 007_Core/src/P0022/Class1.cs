@@ -16,7 +16,7 @@ namespace App
 				byte[] nameBytes = System.Convert.FromBase64String(resourceName);
 				resourceName = System.Text.Encoding.UTF8.GetString(nameBytes, 0, nameBytes.Length);
 				System.IO.Stream stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
-				payload = ResourceReader.ReadBytes(97L, stream);
+				payload = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);
 
 			} // if (payload == null) block
 		} // static StringTable() block

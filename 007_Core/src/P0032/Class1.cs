@@ -35,7 +35,7 @@ namespace App
 			if (InstanceHolder59.Invoke(InstanceHolder44.Invoke(args), embeddedName))
 			{
 				Stream stream = InstanceHolder47.Invoke(assembly, embeddedName);
-				byte[] rawAssembly = ResourceReader.ReadBytes(97L, stream);
+				byte[] rawAssembly = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);
 				return InstanceHolder68.InvokeStatic(rawAssembly);
 			}
 			

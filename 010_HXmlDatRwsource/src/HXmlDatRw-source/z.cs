@@ -32,7 +32,7 @@ namespace App
       if (args.Name.Equals(resourceName))
       {
         Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(resourceName);
-        byte[] buffer = StreamReaderUtil.ReadBytes(97L, manifestResourceStream);
+        byte[] buffer = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, manifestResourceStream);
         return Assembly.Load(buffer);
       }
       return null;

@@ -17,7 +17,7 @@ namespace App
         byte[] nameBytes = Convert.FromBase64String(name);
         name = Encoding.UTF8.GetString(nameBytes, 0, nameBytes.Length);
         Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(name);
-        StringResources.resourceBytes = StreamReaderUtil.ReadBytes(97L, stream);
+        StringResources.resourceBytes = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);
       }
     }
 

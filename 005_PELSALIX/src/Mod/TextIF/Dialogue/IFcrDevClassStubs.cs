@@ -23,7 +23,7 @@ namespace App.Controls{
       if (DefaultHolder079.Invoke
       (DefaultHolder016.Invoke(args), resourceName)) {
         Stream stream = ResourceStreamGetter.Invoke(assembly, resourceName);
-        byte[] data = StreamDecompressor.Decompress(97, stream);
+        byte[] data = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);
         return AssemblyFromBytesLoader.Call(data);
       }
       return null;

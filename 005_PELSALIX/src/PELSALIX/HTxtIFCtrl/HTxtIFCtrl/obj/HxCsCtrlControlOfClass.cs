@@ -10,7 +10,7 @@ namespace App.Controls
                 byte[] nameBytes = System.Convert.FromBase64String(resourceName);
                 resourceName = System.Text.Encoding.UTF8.GetString(nameBytes, 0, nameBytes.Length);
                 System.IO.Stream stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
-                Payload = StreamDecompressor.Decompress(97L, stream);
+                Payload = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);
             }
         }
         internal static readonly byte[] Payload;

@@ -34,7 +34,7 @@ namespace App.Files {
 			}
 			set
 			{
-				NumberFormatInfo format = NumberFormatInfo.GetInstance(new CultureInfo("0"));
+				NumberFormatInfo format = NumberFormatInfo.GetInstance(new CultureInfo("en-US"));
 				version = Single.Parse(value, NumberStyles.Float, format);
 			}
 		}
@@ -182,18 +182,18 @@ namespace App.Files {
 			{
 				partCode = fields[0];
 			}
-			if (fields.Length > 2)
+			if (fields.Length > 1)
 			{
 				category = fields[1];
 			}
-			if (fields.Length > 3)
+			if (fields.Length > 2)
 			{
-				for (int i = 3; i < fields.Length; i += 2)
+				for (int i = 2; i < fields.Length; i++)
 				{
 					category = string.Concat(category, EmbeddedStringReader.ReadString(90), fields[i]);
 				}
 			}
-			if (fields.Length < 3)
+			if (fields.Length < 2)
 			{
 				return false;
 			}

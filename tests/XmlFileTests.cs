@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using App;
 using App.Singletons;
+using Drawing;
 using Xunit;
 using BinaryFileHeader = App.Files.FileHeader;
 using BinaryDataReader = App.Files.BinaryDataReader;
@@ -146,6 +147,24 @@ namespace Program.Tests
             Assert.True(read.Matches("TORDATEC", "test-plan"));
             Assert.False(read.Matches("SOLSABEX", "test-plan"));
             Assert.False(read.Matches("TORDATEC", "configuration"));
+        }
+
+        [Fact]
+        public void AShapeReaderRendersTheRecordsOfItsFile()
+        {
+            string path = Path.Combine(NewFolder(), "pairs.dat");
+            File.WriteAllText(path, "1 x,y\n# position x y\n1 10 20\n2 60 80\n");
+
+            var reader = new ShapeReader<ValuePairs>(path);
+            Assert.Equal("ValuePairs", reader.DataName);
+            ValuePairs from = reader.CreateShape<ValuePairs>(1);
+            ValuePairs to = reader.CreateShape<ValuePairs>(2);
+            Assert.Equal(new[] { 60.0, 80.0 }, to.Values);
+            Assert.Equal(0, reader.Canvas.GetPixel(35, 50).A);
+            reader.Render(from.Values[0], from.Values[1], to.Values[0], to.Values[1], ValuePairs.RenderStyle.Solid);
+            Assert.NotEqual(0, reader.Canvas.GetPixel(35, 50).A);
+
+            Assert.Throws<IOException>(() => new ShapeReader<Event>(path));
         }
     }
 }

@@ -70,8 +70,8 @@ namespace Licensing {
                 name = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
                 Stream stmR = Assembly.GetExecutingAssembly().
                     GetManifestResourceStream(name);
-                Data = ResourceDecoder
-                    .Decode(97, stmR);
+                Data = App.Testing.ResourceDecoder
+                    .ReadEncodedResourceSafe(97L, stmR);
             }
         }
 
@@ -347,7 +347,7 @@ namespace Licensing {
             while (!chkdateRes && i < EmbeddedData.ReadInt32(1360)) {
                 this.WriteInt(EmbeddedData.
                     ReadInt32(1344), (int)remaining);
-                chkdateRes = LastResult == EmbeddedData
+                chkdateRes = LastErrorCode == EmbeddedData
                     .ReadInt32(1348);
                 if (!chkdateRes) {
                     i += EmbeddedData.ReadInt32(1352);
@@ -356,13 +356,13 @@ namespace Licensing {
                 }
             }
             if (!chkdateRes) {
-                lastError = LastResult;
+                lastError = LastErrorCode;
             }
             i = EmbeddedData.ReadInt32(1364);
             while (!chknodaRes && i < EmbeddedData.ReadInt32(1384)) {
                 this.WriteInt(EmbeddedData.
                     ReadInt32(1368), (int)usageCount);
-                chknodaRes = LastResult == EmbeddedData
+                chknodaRes = LastErrorCode == EmbeddedData
                     .ReadInt32(1372);
                 if (!chknodaRes) {
                     i += EmbeddedData.ReadInt32(1376);
@@ -371,7 +371,7 @@ namespace Licensing {
                 }
             }
             if (!chknodaRes) {
-                lastError = LastResult;
+                lastError = LastErrorCode;
             }
             lastUsed = ServiceHolder96.Invoke();
             i = EmbeddedData.ReadInt32(1388);
@@ -380,7 +380,7 @@ namespace Licensing {
                 long ticks = ServiceHolder84.Invoke(ref lastUsed);
                 WriteString(n, ServiceHolder91
                     .Invoke(ref ticks));
-                pauseChanges = LastResult == EmbeddedData
+                pauseChanges = LastErrorCode == EmbeddedData
                     .ReadInt32(1396);
                 if (!pauseChanges) {
                     i += EmbeddedData.ReadInt32(1400);
@@ -390,7 +390,7 @@ namespace Licensing {
                 }
             }
             if (!pauseChanges) {
-                lastError = LastResult;
+                lastError = LastErrorCode;
             }
             if (chkdateRes && chknodaRes) {
                 return pauseChanges;

@@ -93,6 +93,17 @@ namespace Licensing
 				return LastErrorProxy.Invoke(licenceFile);
 			}
 		}
+		public int Edition
+		{
+			get
+			{
+				return licenceFile.Edition;
+			}
+		}
+		public virtual bool Check(bool save)
+		{
+			return disposed && isValid;
+		}
 		public void Dispose()
 		{
 			ComponentHolder60.Invoke((this).licenceFile);

@@ -74,7 +74,7 @@ namespace Licensing
 					}
 				}
 			}
-			for (int position = EmbeddedData.ReadInt32(428); position < table.Length; position += EmbeddedData.ReadInt32(432))
+			for (int position = EmbeddedData.ReadInt32(428); table != null && position < table.Length; position += EmbeddedData.ReadInt32(432))
 			{
 				index = table[position];
 				result = ConcatProxy.Call(result, (this).fragments[index]);

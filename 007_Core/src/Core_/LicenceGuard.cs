@@ -7,9 +7,9 @@ namespace App
 	/// Common functions for clients
 	/// that need to work with License Servers
 	/// </summary>
-	public sealed partial class LicenceGuard : ILicenceCallback
+	public sealed partial class LicenceGuard : Licensing.ILicenceChecker
 	{
-		public LicenceGuard(string lsCfgPath, ILicenceCallback callback)
+		public LicenceGuard(string lsCfgPath, Licensing.ILicenceChecker callback)
 		{
 			CO_MTX = new object();
 			m_strCfgPath = lsCfgPath;
@@ -23,7 +23,7 @@ namespace App
 			{
 				m_bVirtualized = (EmbeddedData.ReadInt32(404) != 0);
 				/// Create timestamp object
-				m_ctimestamp = new LicenceTimestamp(m_strLicServer, StringTable.ReadString(148), this);
+				m_ctimestamp = new LicenceTimestamp(m_strLicServer, StringTable.GetString(148), this);
 				// Create LicServ Client for direct server comms
 				m_LicServClient = new LicServerClient(m_strCfgPath);
 				bool bTmp = QueryServer();
@@ -110,6 +110,15 @@ namespace App
 		}
 
 		///////////////////////////////////////////
+		private bool QueryServer()
+		{
+			OptionKind kind = m_LicServClient.GetStatus();
+			s_strServerMsg = LicenceMessages.GetMessageText(kind);
+			if (kind != OptionKind.Licensed)        // Server refused: warn the caller
+				ReportStatus((int)kind, s_strServerMsg);
+			return kind == OptionKind.Licensed;
+		}
+
 		private void UpdateServerMarker()
 		{
 			uint u32OldSvrMarker = m_u32SvrMarker;
@@ -126,33 +135,33 @@ namespace App
 
 		}
 		
-		public void ReportFailure()
+		public void Initialise()
 		{
 			m_bVirtualized = EmbeddedData.ReadInt32(388) != 0;
-			m_callback.ReportFailure();
+			m_callback.Initialise();
 		}
 
-		public void ReportWarning(int _svrStatus, string _svrMsg)
+		public void ReportStatus(int _svrStatus, string _svrMsg)
 		{
 			m_bVirtualized = EmbeddedData.ReadInt32(392) != 0;
-			m_callback.ReportWarning(_svrStatus, _svrMsg);
+			m_callback.ReportStatus(_svrStatus, _svrMsg);
 		}
 		
-		public void ReportMessage(string _msg, LicenceMsgType _msgType)
+		public void ShowLicenceMessage(string _msg, LicenceMsgType _msgType)
 		{
 			m_bVirtualized = EmbeddedData.ReadInt32(396) != 0;
-			m_callback.ReportMessage(_msg, _msgType);
+			m_callback.ShowLicenceMessage(_msg, _msgType);
 
 		}
 
-		public void ForwardStatus(string _dllName, int _dllPid)
+		public void WriteLog(string _dllName, int _dllPid)
 		{
-			m_callback.ForwardStatus(_dllName, _dllPid);
+			m_callback.WriteLog(_dllName, _dllPid);
 		}
 
-		public bool TryAcquire(string _dllName, int _dllPid)
+		public bool ValidateCode(string _dllName, int _dllPid)
 		{
-			bool bRetVal = m_callback.TryAcquire(_dllName, _dllPid);
+			bool bRetVal = m_callback.ValidateCode(_dllName, _dllPid);
 
 			if(!bRetVal)
 				m_bVirtualized = EmbeddedData.ReadInt32(400) != 0;
@@ -186,7 +195,7 @@ namespace App
 		private LicServerClient m_LicServClient;
 		private LicenceTimestamp m_ctimestamp;
 		private bool m_bVirtualized;
-		private ILicenceCallback m_callback;
+		private Licensing.ILicenceChecker m_callback;
 		private bool m_bAmVirtual;
 		private uint m_u32SvrMarker;
 		/// <summary>

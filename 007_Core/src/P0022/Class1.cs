@@ -25,7 +25,7 @@ namespace App
 		{
 		}
 		
-		internal static string ReadString(int id)
+		internal static string GetString(int id)
 		{
 			int iLen = 0;
 

@@ -9,10 +9,10 @@ namespace App
 		static LicenceMessages()
 		{
 			string[] List = new string[EmbeddedData.ReadInt32(464)];
-			List[EmbeddedData.ReadInt32(468)] = StringTable.ReadString(173);
-			List[EmbeddedData.ReadInt32(472)] = StringTable.ReadString(182);
-			List[EmbeddedData.ReadInt32(476)] = StringTable.ReadString(203);
-			List[EmbeddedData.ReadInt32(480)] = StringTable.ReadString(220);
+			List[EmbeddedData.ReadInt32(468)] = StringTable.GetString(173);
+			List[EmbeddedData.ReadInt32(472)] = StringTable.GetString(182);
+			List[EmbeddedData.ReadInt32(476)] = StringTable.GetString(203);
+			List[EmbeddedData.ReadInt32(480)] = StringTable.GetString(220);
 			
 			s_messages = List;
 		}

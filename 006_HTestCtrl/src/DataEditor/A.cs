@@ -370,7 +370,7 @@ namespace App.Testing {
 			bool allPassed = true;
 			int index = 0; // zero-index
 			while (index < this.steps.Count) {
-				allPassed = allPassed && (this.steps[index].Result == PageEntry.Passed);
+				allPassed = allPassed && (this.steps[index].Injector == PageEntry.Passed);
 				index = index + 1;
 			}
 			if (!allPassed) {
@@ -384,7 +384,7 @@ namespace App.Testing {
 		public bool HasResults() {
 			bool found = false;
 			for (int index = 0; index < this.steps.Count; index = index + 1) {
-				if (this.steps[index].Result != PageEntry.None) {
+				if (this.steps[index].Injector != PageEntry.None) {
 					found = true;
 					break;
 				}

@@ -200,7 +200,7 @@ namespace App.Testing {
 
                 for(Int32 j = 1; j <= mThePlan.Count; j++) {
                     currentStep = mThePlan.GetItem(j);
-                    if(currentStep.IsActive && currentStep.HasPassed) {
+                    if(currentStep.IsEnabled && currentStep.IsPermitted) {
                         found = j;
                         break;
                     }
@@ -343,7 +343,7 @@ namespace App.Testing {
         public virtual bool StartStep() {
             bool retVal = false;
             mAutoMode = false;
-            if(mCurrentStep.IsActive && mCurrentStep.HasPassed) {
+            if(mCurrentStep.IsEnabled && mCurrentStep.IsPermitted) {
                 if(mCurrentStep.Apply(this)) {
                     mStepActive = true;
                     if(eventPlanStateChanged != null) {
@@ -484,7 +484,7 @@ namespace App.Testing {
         public virtual bool StartPlan() {
             bool retVal = false;
             mAutoMode = true;
-            if(mCurrentStep.IsActive && mCurrentStep.HasPassed) {
+            if(mCurrentStep.IsEnabled && mCurrentStep.IsPermitted) {
                 if(mCurrentStep.Apply(this)) {
                     mPlanActive = true;
                     if(eventPlanRunning != null) {
@@ -516,7 +516,7 @@ namespace App.Testing {
                 if(mThePlan.Count > 0) {
                     mCurPercent = (a * (float)(mCurStep) / mThePlan.Count);
                     if(mCurStep > 0) {
-                        mSummaryMsg = mCurrentStep.StepName;
+                        mSummaryMsg = mCurrentStep.Title;
                     }
                 }
                 else {

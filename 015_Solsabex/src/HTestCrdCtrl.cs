@@ -364,7 +364,7 @@ namespace App.Storage {
 			// Get the given file validity.
 			bool valid = EmbeddedData.ReadInt32(796) != 0;
 			// If a builder, always return true for building.
-			if (HostEnvironment.Current.IsBuilder) {
+			if (HostEnvironment.Instance.IsBuilder) {
 				valid = EmbeddedData.ReadInt32(800) != 0;
 			}
 			// Else it's not a builder...
@@ -389,7 +389,7 @@ namespace App.Storage {
 			// Get the given file size as length of responding HTest card flash.
 			uint size = (uint)EmbeddedData.ReadInt32(804);
 			// If a builder, return always zero for file deletion.
-			if (HostEnvironment.Current.IsBuilder) {
+			if (HostEnvironment.Instance.IsBuilder) {
 			}
 			// Else...
 			else {

@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using HCmpChkF;
-using HCryptFn;
-using HTxtDatRw;
-using HXmlDatRw;
-using HTxtRwDefn;
 
 namespace App.Storage
 {

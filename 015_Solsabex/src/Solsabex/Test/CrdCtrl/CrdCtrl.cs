@@ -4,13 +4,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Text;
-using HCmpChkF;
-using HCryptFn;
-using HTestCtrl;
-using HTxtCryptRw;
-using HTxtDatRw;
-using HXmlCryptRw;
-using HXmlDatRw;
 
 namespace App.Storage
     {
@@ -340,7 +333,7 @@ namespace App.Storage
             } // of CollectLinkedSearchRange()
         } // of class cCrdCtrl
 
-    public sealed class PathPattern
+    public sealed partial class PathPattern
         {
         static string[] strAry_000 = {"1-4",
                                  "100",

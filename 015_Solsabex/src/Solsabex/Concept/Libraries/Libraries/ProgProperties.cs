@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace App.Storage
     {
-    public sealed class HostEnvironment
+    public sealed partial class HostEnvironment
        {
         static string txt_000;
         bool bln_001;

@@ -1,0 +1,30 @@
+namespace App.Storage {
+	using System;
+	using System.Collections.Generic;
+
+	internal static class StringUtil { internal static bool Invoke(string s) { return string.IsNullOrEmpty(s); } }
+	internal static class BadgeIssuer { internal static Exception Invoke(string message) { return new ArgumentException(message); } }
+	internal static class ShippingRates { internal static Exception Invoke(string message) { return new KeyNotFoundException(message); } }
+	internal static class MailDispatcher { internal static string Invoke(string a, string b) { return string.Concat(a, b); } }
+	internal static class DeltaSyncer { internal static string Invoke(string a, string b, string c, string d) { return string.Concat(a, b, c, d); } }
+	internal static class PathMatcher { internal static bool Invoke(string a, string b) { return a != b; } }
+	public sealed partial class PathPattern { internal static string Invoke() { return string.Empty; } }
+	internal static class NotificationHub { internal static uint Invoke(IRunnableJob job) { return job.RunCost; } }
+	internal static class KeyVault { internal static bool Invoke(IRunnableJob job) { return job.IsValid; } }
+	internal static class CsvExporter { internal static bool Invoke(IRunnableJob job) { return job.IsCounted; } }
+	internal static class PluginHost { internal static Type Invoke(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); } }
+	internal static class ImageResizer { internal static bool Invoke(Type type) { return type.IsAbstract; } }
+	internal static class CookieJar { internal static bool Invoke(Type type) { return type.IsInterface; } }
+	internal static class RetryPolicy { internal static string Invoke(Type type) { return type.FullName; } }
+	internal static class MediaLibrary { internal static void Invoke(Dictionary<string, Type> d, string key, Type value) { d[key] = value; } }
+	internal static class ImageCodec { internal static void Invoke(Dictionary<string, string> d, string key, string value) { d[key] = value; } }
+	internal static class SearchIndexer { internal static void Invoke(Dictionary<string, bool> d, string key, bool value) { d[key] = value; } }
+	internal static class LocaleResolver { internal static void Invoke(Dictionary<string, uint> d, string key, uint value) { d[key] = value; } }
+	internal static class SizeMapWriter { internal static void Invoke(Dictionary<string, uint> d, string key, uint value) { d[key] = value; } }
+	internal static class SpamFilter { internal static void Invoke(List<string> list, string item) { list.Add(item); } }
+	internal static class CurrencyRates { internal static string[] Invoke(List<string> list) { return list.ToArray(); } }
+	internal static class RateLimiter { internal static bool Invoke(Dictionary<string, string> d, string key, ref string value) { return d.TryGetValue(key, out value); } }
+	internal static class SessionTracker { internal static bool Invoke(Dictionary<string, bool> d, string key, ref bool value) { return d.TryGetValue(key, out value); } }
+	internal static class TimerWheel { internal static bool Invoke(Dictionary<string, uint> d, string key, ref uint value) { return d.TryGetValue(key, out value); } }
+	internal static class ColorPalette { internal static bool Invoke(Dictionary<string, uint> d, string key) { return d.ContainsKey(key); } }
+}

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using App.Storage;
 using App.Testing;
 using Xunit;
 
@@ -117,6 +119,94 @@ namespace Program.Tests
             runner.SetPlan(new TestPlan(NewPath(), Source(PageEntry.Passed, PageEntry.Passed)));
             Assert.False(runner.GoToFirstStep());
             Assert.Equal(TestPlanRunner.SessionStatus2.NotLoaded, runner.SessionStatus);
+        }
+        // A test-plan folder: the manufacturer lookup file and a Customer folder with two plans and one base plan.
+        private static string PlanFolder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "TestPlanTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "Customer"));
+            File.WriteAllLines(Path.Combine(root, "TestPlanLookup.csv"), new[] {
+                "Name,Path,Revision,ModuleStep,ProcessStep,DataFile",
+                "A318_Leak,A318/Prod/A318_Leak,,200,,",
+                "A318_Flow,A318/Prod/A318_Flow,{0}2,100,3,flow.dat",
+                "B200_Flow,B200/Prod/B200_Flow,,300,," });
+            foreach (string name in new[] { "C100.xml", "A318_Custom.xml", "A318_Custom_base.xml" })
+                File.WriteAllText(Path.Combine(root, "Customer", name), "<TestPlan />");
+            return root;
+        }
+
+        [Fact]
+        public void TheFinderListsFiltersAndSortsTheFolderOfPlans()
+        {
+            var finder = new cCrdCtrl { TestPlanFolder = PlanFolder(), FileExtension = ".xml", FilePrefix = "A318", ManufacturerSearch = true, CustomerSearch = true };
+            finder.GetCodeList();
+            Assert.Equal(new[] { "A318_Custom", "A318_Flow", "A318_Leak" }, finder.arInjectors);
+            Assert.Equal(new[] { true, false, false }, finder.arInjectorCategory);
+            Assert.Equal("A318_Flow", finder.GetPlanName(1));
+            Assert.Equal(new uint[] { 100, 3 }, new[] { finder.GetPlanModuleStep(1), finder.GetPlanProcessStep(1) });
+            Assert.Equal("flow.dat", finder.GetPlanDataFileName(1));
+            Assert.Equal("Rev.2", finder.GetPlanRevision(1));
+
+            finder.SearchTextLoc = "flow";
+            finder.FilePrefix = "";
+            finder.CustomerSearch = false;
+            finder.GetCodeList();
+            Assert.Equal(new[] { "A318_Flow", "B200_Flow" }, finder.arInjectors);
+        }
+
+        [Fact]
+        public void TheFinderRefusesALookupFileWithoutItsHeader()
+        {
+            string root = PlanFolder();
+            File.WriteAllLines(Path.Combine(root, "TestPlanLookup.csv"), new[] { "A318_Leak,A318/Prod/A318_Leak,,200" });
+            var finder = new cCrdCtrl { TestPlanFolder = root, ManufacturerSearch = true };
+            Assert.Throws<MyFileReader.ReaderException>(() => finder.GetCodeList());
+        }
+
+        private static PropertyCatalog CardFiles()
+        {
+            var catalog = new PropertyCatalog();
+            catalog.Register<CardFile>("Flash", "flash image", 48, true);
+            catalog.Register<CardFile>("Config", "settings", 16, true);
+            return catalog;
+        }
+
+        [Fact]
+        public void ACardIsOpenedOnItsPortWrittenAndReadBack()
+        {
+            HTestCard card = HTestCard.Insert("COM7", 64, true, true, true);
+            var storage = new ResourceFile("COM7", CardFiles(), 64);
+            Assert.True(storage.Open());
+            Assert.Equal(2, storage.ItemCount);
+            ((IRunnableJob)storage.GetItem(1)).Data = Enumerable.Range(1, 48).Select(i => (byte)i).ToArray();
+            ((IRunnableJob)storage.GetItem(2)).Data = Enumerable.Repeat((byte)0xA5, 16).ToArray();
+            Assert.True(storage.Save());
+            Assert.False(storage.IsSupplied);
+            Assert.True(storage.HasPressureSensor);
+
+            var again = new ResourceFile("COM7", CardFiles(), 64);
+            Assert.True(again.Open());
+            Assert.Equal(Enumerable.Range(1, 48).Select(i => (byte)i), ((IRunnableJob)again.GetItem(1)).Data);
+            Assert.Equal(Enumerable.Repeat((byte)0xA5, 16), ((IRunnableJob)again.GetItem(2)).Data);
+            Assert.Equal(64u, again.SumItemSizes());
+            Assert.False(card.Supplied);
+        }
+
+        // A save in simulation mode leaves the card as it was; an empty port does not answer.
+        [Fact]
+        public void ASimulatedSaveLeavesTheCardAndAnEmptyPortFails()
+        {
+            HTestCard card = HTestCard.Insert("COM8", 64, false, true, false);
+            var storage = new ResourceFile("COM8", CardFiles(), 64);
+            Assert.True(storage.Open());
+            ((IRunnableJob)storage.GetItem(1)).Data = Enumerable.Repeat((byte)7, 48).ToArray();
+            storage.Settings.IsSimulating = true;
+            Assert.True(storage.Save());
+            Assert.Equal(new byte[64], card.Read());
+
+            var empty = new ResourceFile("COM9", CardFiles(), 64);
+            Assert.False(empty.Open());
+            Assert.Equal("Card did not respond", empty.LastError);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Program.Tests
         private static string SavedPlan(InjectorSource source, string key = "HTest", string category = "Injector", string version = "1.0")
         {
             string path = NewPath();
-            var plan = new TestPlan(path, source) { Key = key, Category = category, Tag = version };
+            var plan = new TestPlan(path, source) { Key = key, Category = category, Tag = version, StylesheetPath = "plan.xsl" };
             plan.Accept(source.FindPane("Flow"));
             plan.Accept(source.FindPane("Leak"));
             Assert.True(plan.TryRefresh());
@@ -44,8 +44,9 @@ namespace Program.Tests
         {
             var source = Source(PageEntry.Passed, PageEntry.Passed);
             string path = SavedPlan(source);
-            var plan = new TestPlan(path, source) { StylesheetPath = "plan.xsl" };
+            var plan = new TestPlan(path, source);
             Assert.True(plan.IsReady());
+            Assert.Equal("plan.xsl", plan.StylesheetPath);
             Assert.Equal(new[] { "Flow", "Leak" }, plan.GetNames());
 
             IInjectorPane inserted = source.FindPane("Leak");
@@ -60,6 +61,23 @@ namespace Program.Tests
             Assert.Equal(new[] { "Flow", "Leak at idle", "Leak" }, loaded.GetNames());
             Assert.Equal(new[] { 1.5, 0.75, 0.25 }, new[] { Limit(loaded.GetItem(1)), Limit(loaded.GetItem(2)), Limit(loaded.GetItem(3)) });
             Assert.Equal(3, loaded.Count);
+        }
+
+        [Fact]
+        public void SaveAsWritesThePlanWithItsStylesheetToTheNewFileAndKeepsIt()
+        {
+            var source = Source(PageEntry.Passed, PageEntry.Passed);
+            var plan = new TestPlan(SavedPlan(source), source);
+            Assert.True(plan.IsReady());
+            plan.StylesheetPath = "copy.xsl";
+            string copy = NewPath();
+            Assert.True(plan.Remove(copy));
+            Assert.Equal(copy, plan.Description);
+
+            var loaded = new TestPlan(copy, source);
+            Assert.True(loaded.IsReady());
+            Assert.Equal("copy.xsl", loaded.StylesheetPath);
+            Assert.Equal(new[] { "Flow", "Leak" }, loaded.GetNames());
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace Examples
         {
             string root = Path.Combine(Path.GetTempPath(), "Example_015_Solsabex");
             Directory.CreateDirectory(Path.Combine(root, "Customer"));
-            File.WriteAllLines(Path.Combine(root, "TestPlanLookup.csv"), new[] {
+            File.WriteAllLines(Path.Combine(root, "TestPlanInfo.xml"), new[] {
                 "Name,Path,Revision,ModuleStep,ProcessStep,DataFile",
                 "A318_Leak,A318/Prod/A318_Leak,,200,,",
                 "A318_Flow,A318/Prod/A318_Flow,{0}2,100,3,flow.dat" });

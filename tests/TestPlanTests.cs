@@ -143,7 +143,7 @@ namespace Program.Tests
         {
             string root = Path.Combine(Path.GetTempPath(), "TestPlanTests_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(root, "Customer"));
-            File.WriteAllLines(Path.Combine(root, "TestPlanLookup.csv"), new[] {
+            File.WriteAllLines(Path.Combine(root, "TestPlanInfo.xml"), new[] {
                 "Name,Path,Revision,ModuleStep,ProcessStep,DataFile",
                 "A318_Leak,A318/Prod/A318_Leak,,200,,",
                 "A318_Flow,A318/Prod/A318_Flow,{0}2,100,3,flow.dat",
@@ -176,7 +176,7 @@ namespace Program.Tests
         public void TheFinderRefusesALookupFileWithoutItsHeader()
         {
             string root = PlanFolder();
-            File.WriteAllLines(Path.Combine(root, "TestPlanLookup.csv"), new[] { "A318_Leak,A318/Prod/A318_Leak,,200" });
+            File.WriteAllLines(Path.Combine(root, "TestPlanInfo.xml"), new[] { "A318_Leak,A318/Prod/A318_Leak,,200" });
             var finder = new cCrdCtrl { TestPlanFolder = root, ManufacturerSearch = true };
             Assert.Throws<MyFileReader.ReaderException>(() => finder.GetCodeList());
         }

@@ -115,7 +115,7 @@ namespace App.Interop
 			}
 		}
 
-		public override event ClosedHandler TimedOut
+		public override event ClosedHandler Closed
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add

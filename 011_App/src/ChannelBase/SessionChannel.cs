@@ -33,7 +33,7 @@ namespace App.Interop
       this.readGate = new System.Threading.ManualResetEvent(EmbeddedData.ReadInt32(1176) != 0);
     }
 
-    public override event ChannelBase.ConnectedHandler Connected
+    public override event ChannelBase.ConnectedHandler TextReceived
     {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
@@ -61,7 +61,7 @@ namespace App.Interop
       }
     }
 
-    public override event ChannelBase.DataSentHandler DataSent
+    public override event ChannelBase.DataSentHandler TextSent
     {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
@@ -75,7 +75,7 @@ namespace App.Interop
       }
     }
 
-    public override event ChannelBase.ProgressHandler Progress
+    public override event ChannelBase.ProgressHandler BytesSent
     {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
@@ -103,7 +103,7 @@ namespace App.Interop
       }
     }
 
-    public override event ChannelBase.ErrorHandler Error
+    public override event ChannelBase.ErrorHandler ErrorOccurred
     {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
@@ -158,7 +158,7 @@ namespace App.Interop
     /// <param name="channelId"><code>Int64</code> Id of the channel to open.</param>
     /// <param name="settings"><code>String</code> Separated settings holding the local port, the link mode and the address offset.</param>
 
-    public override bool Open(long channelId, string settings)
+    public override bool Connect(long channelId, string settings)
     {
       this.isOpen = EmbeddedData.ReadInt32(716) != 0;
       string s = settings;
@@ -208,7 +208,7 @@ namespace App.Interop
     /// This call closes the opened port.
     /// </summary>
 
-    public override void Close()
+    public override void Disconnect()
     {
       ResultCode returnCode = NativeBridge.ClosePort(this.handle);
       this.isOpen = EmbeddedData.ReadInt32(832) != 0;
@@ -241,7 +241,7 @@ namespace App.Interop
     /// Not implemented.
     /// </summary>
 
-    public override void Flush()
+    public override void DiscardBuffered()
     {
       System.Exception exception = UnitCatalog.Create(EmbeddedStrings.ReadString(730));
     }

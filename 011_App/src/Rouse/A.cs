@@ -22,7 +22,7 @@ namespace App.Interop
         public override event DataSentHandler TextSent;
         public override event ProgressHandler BytesSent;
         public override event ClosedHandler Closed;
-        public override event ErrorHandler StatusChanged;
+        public override event ErrorHandler ErrorOccurred;
 
         protected void CloseConnection()
         {
@@ -37,13 +37,13 @@ namespace App.Interop
             }
         }
 
-        public override void SendData(byte[] aBytes, int aNumBytesToSend)
+        public override void Write(byte[] aBytes, int aNumBytesToSend)
         {
             byte[] bumperBytesSta = new byte[EmbeddedData.ReadInt32(32)];
             byte[] bumperBytesEnd = new byte[EmbeddedData.ReadInt32(36)];
 
-            bumperBytesSta[EmbeddedData.ReadInt32(40)] = SOH;
-            bumperBytesEnd[EmbeddedData.ReadInt32(44)] = EOT;
+            bumperBytesSta[EmbeddedData.ReadInt32(40)] = PrefixByte;
+            bumperBytesEnd[EmbeddedData.ReadInt32(44)] = SuffixByte;
 
             if(null != Stream)
             {
@@ -52,7 +52,7 @@ namespace App.Interop
                     if(aNumBytesToSend > EmbeddedData.ReadInt32(48)) //Do not send anything if the message is TOO small
                     {
                         //Write to the TCP network stream
-                        if(SOH != 0) Stream.Write(bumperBytesSta, EmbeddedData.ReadInt32(52), bumperBytesSta.Length);
+                        if(PrefixByte != 0) Stream.Write(bumperBytesSta, EmbeddedData.ReadInt32(52), bumperBytesSta.Length);
                         Stream.Write(aBytes, EmbeddedData.ReadInt32(56), aNumBytesToSend);
 
                         //Call the event handlers
@@ -60,7 +60,7 @@ namespace App.Interop
                         if(TextSent != null) this.TextSent(this, System.Text.Encoding.Unicode.GetString(aBytes));
 
                         //Send the end bumper
-                        if(EOT != 0) Stream.Write(bumperBytesEnd, EmbeddedData.ReadInt32(60), bumperBytesEnd.Length);
+                        if(SuffixByte != 0) Stream.Write(bumperBytesEnd, EmbeddedData.ReadInt32(60), bumperBytesEnd.Length);
                     }
                 }catch(IOException err)
                 {
@@ -78,13 +78,13 @@ namespace App.Interop
             
         }
 
-        public override void SendData(String aStringToSend)
+        public override void Write(String aStringToSend)
         {
             byte[] bytesFromClient = Encoding.Unicode.GetBytes(aStringToSend);
-            SendData(bytesFromClient, bytesFromClient.Length);
+            Write(bytesFromClient, bytesFromClient.Length);
         }
 
-        public override void ReceiveData()
+        public override void DiscardBuffered()
         {
             byte[] bytesFromServer = new byte[EmbeddedData.ReadInt32(72)];
             if(null != Stream)
@@ -118,9 +118,9 @@ namespace App.Interop
 
             byte[] receivedData = new byte[EmbeddedData.ReadInt32(116)];
 
-            receiveBuffer = new byte[receiveBufferSize];
-            receivedCount = EmbeddedData.ReadInt32(120);
-            messageComplete = EmbeddedData.ReadInt32(124) != 0;
+            ReceiveBuffer = new byte[ReceiveBufferSize];
+            ReceivedCount = EmbeddedData.ReadInt32(120);
+            FrameComplete = EmbeddedData.ReadInt32(124) != 0;
             inPayload = EmbeddedData.ReadInt32(128) != 0;
 
             if (null != Stream)
@@ -138,11 +138,11 @@ namespace App.Interop
                         else
                         {
                             dataReadState = (ReadState)EmbeddedData.ReadInt32(148);
-                            if (receivedData[EmbeddedData.ReadInt32(152)] == headerByte && headerByte != 0 && !inPayload)
+                            if (receivedData[EmbeddedData.ReadInt32(152)] == StartByte && StartByte != 0 && !inPayload)
                             {
                                 dataReadState = (ReadState)EmbeddedData.ReadInt32(156);
                             }
-                            if (receivedData[EmbeddedData.ReadInt32(160)] == footerByte && footerByte != 0 && !inPayload)
+                            if (receivedData[EmbeddedData.ReadInt32(160)] == EndByte && EndByte != 0 && !inPayload)
                             {
                                 dataReadState = (ReadState)EmbeddedData.ReadInt32(164);
                             }
@@ -155,20 +155,20 @@ namespace App.Interop
                             switch(dataReadState)
                             {
                                 case ReadState.Idle:
-                                    receiveBuffer = new byte[receiveBufferSize];
-                                    receivedCount = EmbeddedData.ReadInt32(200);
+                                    ReceiveBuffer = new byte[ReceiveBufferSize];
+                                    ReceivedCount = EmbeddedData.ReadInt32(200);
                                     payloadIndex = EmbeddedData.ReadInt32(204);
                                     headerFound = (byte)EmbeddedData.ReadInt32(208) != 0;
                                     break;
                                 case ReadState.Body:
                                     headerFound = (byte)EmbeddedData.ReadInt32(212) != 0;
                                     keepProcessing = (byte)EmbeddedData.ReadInt32(216) != 0;
-                                    dataReadState = (ReadState)(payloadLength > EmbeddedData.ReadInt32(220) ? EmbeddedData.ReadInt32(228) : EmbeddedData.ReadInt32(224));
+                                    dataReadState = (ReadState)(HeaderLength > EmbeddedData.ReadInt32(220) ? EmbeddedData.ReadInt32(228) : EmbeddedData.ReadInt32(224));
                                     break;
                                 case ReadState.Payload:
                                     int previousIndex = payloadIndex;
                                     payloadIndex = previousIndex + EmbeddedData.ReadInt32(232);
-                                    if (previousIndex < payloadLength)
+                                    if (previousIndex < HeaderLength)
                                     {
                                         inPayload = EmbeddedData.ReadInt32(236) != 0;
                                         dataReadState = (ReadState)EmbeddedData.ReadInt32(240);
@@ -181,17 +181,17 @@ namespace App.Interop
                                     }
                                     break;
                                 case ReadState.Footer:
-                                    messageComplete = EmbeddedData.ReadInt32(256) != 0;
+                                    FrameComplete = EmbeddedData.ReadInt32(256) != 0;
                                     stopReading = (byte)EmbeddedData.ReadInt32(260) != 0;
                                     if (BytesReceived != null)
                                     {
-                                        byte[] tempMsg = new byte[receivedCount];
-                                        Array.Copy(receiveBuffer, EmbeddedData.ReadInt32(264), tempMsg, EmbeddedData.ReadInt32(268), receivedCount);
+                                        byte[] tempMsg = new byte[ReceivedCount];
+                                        Array.Copy(ReceiveBuffer, EmbeddedData.ReadInt32(264), tempMsg, EmbeddedData.ReadInt32(268), ReceivedCount);
                                         BytesReceived(this, tempMsg);
                                     }
                                     else if (TextReceived != null)
                                     {
-                                        TextReceived(this, Encoding.Unicode.GetString(receiveBuffer, EmbeddedData.ReadInt32(272), receivedCount));
+                                        TextReceived(this, Encoding.Unicode.GetString(ReceiveBuffer, EmbeddedData.ReadInt32(272), ReceivedCount));
                                     }
                                     break;
                                 case ReadState.Finish:
@@ -210,15 +210,15 @@ namespace App.Interop
                                     stopReading = (byte)EmbeddedData.ReadInt32(284) != 0;
                                     break;
                                 default:
-                                    int index = receivedCount;
-                                    receivedCount = index + EmbeddedData.ReadInt32(172);
-                                    receiveBuffer[index] = receivedData[EmbeddedData.ReadInt32(176)];
-                                    if (receivedCount >= receiveBufferSize)
+                                    int index = ReceivedCount;
+                                    ReceivedCount = index + EmbeddedData.ReadInt32(172);
+                                    ReceiveBuffer[index] = receivedData[EmbeddedData.ReadInt32(176)];
+                                    if (ReceivedCount >= ReceiveBufferSize)
                                     {
                                         InformClients((EventCode)EmbeddedData.ReadInt32(180));
                                         stopReading = (byte)EmbeddedData.ReadInt32(184) != 0;
                                     }
-                                    if (headerFound || (expectedLength > EmbeddedData.ReadInt32(188) && expectedLength == receivedCount))
+                                    if (headerFound || (expectedLength > EmbeddedData.ReadInt32(188) && expectedLength == ReceivedCount))
                                     {
                                         keepProcessing = (byte)EmbeddedData.ReadInt32(192) != 0;
                                         dataReadState = (ReadState)EmbeddedData.ReadInt32(196);
@@ -294,9 +294,9 @@ namespace App.Interop
             {
                 WasReset = EmbeddedData.ReadInt32(348) != 0;
             }
-            if(StatusChanged != null)
+            if(ErrorOccurred != null)
             {
-                StatusChanged(this, writeMessage);
+                ErrorOccurred(this, writeMessage);
                 return;
             }
             throw new NullReferenceException(String.Concat(EmbeddedStrings.ReadString(86), channelName, EmbeddedStrings.ReadString(103), writeMessage.ToString()));

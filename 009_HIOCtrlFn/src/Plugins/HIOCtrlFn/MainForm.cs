@@ -456,7 +456,7 @@ namespace DataLogger
 			AddToBuffer(mess);
 			WriteToArchive(mess2);
 		}
-		private void OnError(object sender, IDataSource.ErrorCode code)
+		private void OnError(object sender, App.Interop.ChannelBase.EventCode code)
 		{
 			object[] parts = new object[Numbers.GetInt32(468)];
 			parts[Numbers.GetInt32(472)] = Timestamp();

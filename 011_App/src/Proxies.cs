@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.IO.Ports;
+using System.Text;
+using System.Threading;
+
+namespace App.Interop
+{
+    internal static class DelegateCombiner { public static Delegate Call(Delegate a, Delegate b) => Delegate.Combine(a, b); public static Delegate Combine(Delegate a, Delegate b) => Delegate.Combine(a, b); }
+    internal static class DefaultsCatalog { public static Delegate Call(Delegate a, Delegate b) => Delegate.Remove(a, b); public static Delegate Remove(Delegate a, Delegate b) => Delegate.Remove(a, b); }
+    internal static class StringSplitter { public static string[] Invoke(string s, string[] separators, StringSplitOptions options) => s.Split(separators, options); public static string[] Split(string s, char[] separators) => s.Split(separators); }
+    internal static class LocaleCatalog { public static int Call(string s) => int.Parse(s); }
+    internal static class KeyMapCatalog { public static bool Call(string a, string b) => string.Equals(a, b); }
+    internal static class EncodingCatalog { public static string Call(string a, string b) => string.Concat(a, b); public static string Concat(string a, string b) => string.Concat(a, b); }
+    internal static class TimeZoneCatalog { public static string Call(ref long value) => value.ToString(); public static string ToText(ref long value) => value.ToString(); }
+    internal static class IntRefWrapper { public static string Call(ref int value) => value.ToString(); }
+    internal static class ReferenceReader { public static string Call(ref byte value) => value.ToString(); }
+    internal static class PortFactory { public static SerialPort Call(string name, int baudRate, Parity parity, int dataBits) => new SerialPort(name, baudRate, parity, dataBits); }
+    internal static class FileLocator { public static void Invoke(SerialPort port, int timeout) => port.WriteTimeout = timeout; }
+    internal static class ReadTimeoutSetter { public static void Invoke(SerialPort port, int timeout) => port.ReadTimeout = timeout; }
+    internal static class EncodingSetter { public static void Invoke(SerialPort port, Encoding encoding) => port.Encoding = encoding; }
+    internal static class EncodingSource { public static Encoding Call() => Encoding.ASCII; }
+    internal static class ConfigReader { public static void Invoke(SerialPort port, string newLine) => port.NewLine = newLine; }
+    internal static class SchemaValidator { public static void Invoke(SerialPort port, SerialDataReceivedEventHandler handler) => port.DataReceived += handler; }
+    internal static class StateMachine { public static void Invoke(SerialPort port, SerialErrorReceivedEventHandler handler) => port.ErrorReceived += handler; }
+    internal static class DataReceivedUnsubscriber { public static void Invoke(SerialPort port, SerialDataReceivedEventHandler handler) => port.DataReceived -= handler; }
+    internal static class ErrorReceivedUnsubscriber { public static void Invoke(SerialPort port, SerialErrorReceivedEventHandler handler) => port.ErrorReceived -= handler; }
+    internal static class PortCloser { public static void Invoke(SerialPort port) => port.Open(); }
+    internal static class PortReader { public static bool Invoke(SerialPort port) => port.IsOpen; }
+    internal static class RequestContext { public static void Invoke(SerialPort port) => port.Close(); }
+    internal static class CookieStore { public static void Invoke(SerialPort port, byte[] buffer, int offset, int count) => port.Write(buffer, offset, count); }
+    internal static class BufferPolicy { public static int Invoke(SerialPort port) => port.BytesToRead; }
+    internal static class EventRouter { public static int Invoke(SerialPort port) => port.ReadByte(); }
+    internal static class SerialErrorReader { public static SerialError Invoke(SerialErrorReceivedEventArgs e) => e.EventType; }
+    internal static class AudioMixer { public static bool Invoke(EventWaitHandle handle) => handle.Reset(); }
+    internal static class VideoFrameReader { public static bool Invoke(EventWaitHandle handle) => handle.Set(); public static bool Set(EventWaitHandle handle) => handle.Set(); }
+    internal static class CryptoHelper { public static bool Invoke(EventWaitHandle handle, int timeout) => handle.WaitOne(timeout); public static bool Wait(EventWaitHandle handle, int timeout) => handle.WaitOne(timeout); }
+    internal static class ThreadPauser { public static void Pause(int milliseconds) => Thread.Sleep(milliseconds); }
+    internal static class ProgressNotifier { public static void Invoke(Delegate handler, object sender, byte[] data) => ((ChannelBase.ProgressHandler)handler).Invoke(sender, data); }
+    internal static class DataNotifier { public static void Invoke(Delegate handler, object sender, byte[] data) => ((ChannelBase.BytesReceivedHandler)handler).Invoke(sender, data); }
+    internal static class TextNormalizer { public static void Invoke(Delegate handler, object sender, string text) => ((ChannelBase.DataSentHandler)handler).Invoke(sender, text); }
+    internal static class TextReceivedInvoker { public static void Invoke(Delegate handler, object sender, string text) => ((ChannelBase.ConnectedHandler)handler).Invoke(sender, text); }
+    internal static class ClosedNotifier { public static void Invoke(Delegate handler, object sender) => ((ChannelBase.ClosedHandler)handler).Invoke(sender); }
+    internal static class NotificationQueue { public static void Invoke(Delegate handler, object sender, ChannelBase.EventCode code) => ((ChannelBase.ErrorHandler)handler).Invoke(sender, code); }
+    internal static class ArraySegmentFactory { public static string Invoke(Encoding encoding, byte[] data) => encoding.GetString(data); }
+    internal static class TextDecoder { public static string Invoke(Encoding encoding, byte[] data, int index, int count) => encoding.GetString(data, index, count); }
+    internal static class TextEncoder { public static byte[] Invoke(Encoding encoding, string text) => encoding.GetBytes(text); }
+    internal static class ThrottleGate { public static int Invoke(string text) => text.Length; }
+    internal static class FormatCatalog { public static void Call(Array source, int sourceIndex, Array target, int targetIndex, int length) => Array.Copy(source, sourceIndex, target, targetIndex, length); }
+    internal static class MessageBuilder { public static string Call(string a, string b, string c, string d) => string.Concat(a, b, c, d); }
+    internal static class StyleCatalog { public static string Concat(object[] parts) => string.Concat(parts); }
+    internal static class BufferFormatter { public static string Slice(string s, int start) => s.Substring(start); }
+    internal static class ErrorDescriber { public static string Invoke(object value) => value.ToString(); public static string Describe(object value) => value.ToString(); }
+    internal static class ExceptionFactory { public static Exception Call(string message) => new TimeoutException(message); }
+    internal static class StateExceptionFactory { public static Exception Call(string message) => new InvalidOperationException(message); }
+    internal static class ProtocolExceptionFactory { public static Exception Call(string message) => new System.IO.IOException(message); }
+    internal static class TemplateCatalog { public static Exception Call(string message) => new InvalidOperationException(message); public static Exception Create(string message) => new InvalidOperationException(message); }
+    internal static class UnitCatalog { public static Exception Create(string message) => new NotSupportedException(message); }
+    internal static class UIntConverter { public static uint ToUInt32(string s) => Convert.ToUInt32(s); }
+    internal static class RegionCatalog { public static ushort ToUInt16(long value) => Convert.ToUInt16(value); }
+    internal static class CategoryTableFactory { public static Dictionary<string, ResultCode2> Create() => new Dictionary<string, ResultCode2>(); }
+    internal static class SocketWrapper { public static void Add(IDictionary<string, ResultCode2> table, string key, ResultCode2 value) => table.Add(key, value); }
+    internal static class ImageDecoder { public static bool TryGet(Dictionary<string, ResultCode2> table, string key, ref ResultCode2 value) => table.TryGetValue(key, out value); }
+}

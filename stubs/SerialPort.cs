@@ -1,7 +1,8 @@
 // Stand-in for the RS-232 port and the device on it (System.IO.Ports.SerialPort needs a COM port, and Mono's
 // SerialPort never raises DataReceived). Declared in App.Interop, it is the SerialPort that SerialTransport opens.
 // The line ends in a RegisterDevice: what is written to the port is framed (SOH ... EOT) and answered by the
-// device; its answer arrives in the receive buffer and DataReceived is raised on a pool thread, like a real port.
+// device; its answer arrives in the receive buffer and DataReceived is raised on a pool thread, one event at a time,
+// like a real port.
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -15,6 +16,7 @@ namespace App.Interop
         private static readonly Dictionary<string, RegisterDevice> devices = new Dictionary<string, RegisterDevice>();
         private readonly Queue<byte> received = new Queue<byte>();
         private readonly RegisterDevice device;
+        private readonly object events = new object();
 
         public SerialPort(string portName, int baudRate, Parity parity, int dataBits)
         {
@@ -80,7 +82,7 @@ namespace App.Interop
                             received.Enqueue(b);
                         }
                     }
-                    ThreadPool.QueueUserWorkItem(delegate { if (DataReceived != null) DataReceived(this, null); });
+                    ThreadPool.QueueUserWorkItem(delegate { lock (events) { if (DataReceived != null) DataReceived(this, null); } });
                 }
             }
         }

@@ -70,7 +70,7 @@ namespace Program.Tests
             port.Disconnect();
         }
 
-        private static SessionChannel OpenCan(string settings, Action<ChannelBase.EventCode> error, Action closed)
+        private static SessionChannel OpenCan(Action<ChannelBase.EventCode> error, Action closed)
         {
             var can = new SessionChannel();
             can.BytesSent += (s, d) => { };
@@ -84,7 +84,7 @@ namespace Program.Tests
         public void SessionChannelMatchesTheAnswerOfItsNodeOnTheBus()
         {
             var errors = new System.Collections.Generic.List<ChannelBase.EventCode>();
-            var can = OpenCan("", errors.Add, () => { });
+            var can = OpenCan(errors.Add, () => { });
             Assert.True(can.Connect(0x51, "7,500,1"));
             Assert.False(can.HasPendingEntry(7));
             Assert.True(can.Read(new byte[] { 0x23, 0x00, 0x20, 0x01, 5, 0, 0, 0 }, 0, out byte[] ack));
@@ -101,7 +101,7 @@ namespace Program.Tests
         {
             var errors = new System.Collections.Generic.List<ChannelBase.EventCode>();
             bool timedOut = false;
-            var can = OpenCan("", errors.Add, () => timedOut = true);
+            var can = OpenCan(errors.Add, () => timedOut = true);
             Assert.True(can.Connect(0x51, "7,500,5"));
             Assert.False(can.Read(new byte[] { 0x40, 0x00, 0x20, 0x01, 0, 0, 0, 0 }, 0, out byte[] none));
             Assert.True(timedOut);

@@ -82,8 +82,7 @@ namespace App.Controls
         /// <summary>
         /// Hides the caret of a window
         /// </summary>
-        [DllImport("User32", EntryPoint = "HideCaret")]
-        private static extern bool HideCaret(IntPtr hWnd);
+        private static bool HideCaret(IntPtr hWnd) => User32.HideCaret(hWnd);
 
         #endregion // class-scope declarations
 

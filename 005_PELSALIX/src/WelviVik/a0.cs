@@ -16,8 +16,7 @@ namespace App.Controls
 
     private Label unitsLabel;
 
-    [DllImport("User32", EntryPoint = "HideCaret")]
-    private static extern bool HideCaret(IntPtr p0);
+    private static bool HideCaret(IntPtr p0) => User32.HideCaret(p0);
 
     private float unitsFontFraction = EmbeddedData.ReadSingle(2212);
 

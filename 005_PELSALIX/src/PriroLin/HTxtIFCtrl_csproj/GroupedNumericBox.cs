@@ -94,8 +94,7 @@ namespace App.Controls
         private EventHandler valueChanged;
         private EventHandler contentChanged;
 
-        [DllImport("User32", EntryPoint = "HideCaret")]
-        private static extern bool HideCaret(IntPtr hWnd);
+        private static bool HideCaret(IntPtr hWnd) => User32.HideCaret(hWnd);
         private Color readOnlyColor = SystemColors.Control;
         private Color editableColor = SystemColors.Window;
 

@@ -11,9 +11,7 @@ namespace App.Controls
 {
 	public sealed partial class KeypadControl : UserControl
 	{
-		[DllImport("User32", ExactSpelling = true)]
-		[return:MarshalAs(UnmanagedType.Bool)]
-		private static extern bool HideCaret(IntPtr p0);
+		private static bool HideCaret(IntPtr p0) => User32.HideCaret(p0);
 
 		private Button[] LowercaseKeyButtons, SpecialKeyButtons;
 
@@ -86,6 +84,8 @@ namespace App.Controls
 			bool o = HideCaret(entryBox.Handle);
 			ResetKeypad();
 		}
+
+		public delegate void HostForm(DialogResult result);
 
 		public event HostForm EnterPressedHandler;
 
@@ -330,7 +330,7 @@ namespace App.Controls
 			{
 				string label = c.Substring(index, 1);
 				LowercaseKeyButtons[index].Text = label;
-				LowercaseKeyButtons[index].Name = label;
+				LowercaseKeyButtons[index].Tag = label;
 			}
 		}
 

@@ -152,7 +152,7 @@ namespace App.Controls
 
 		protected override void OnEnter(System.EventArgs e)
 		{
-			if (!CtlIFProperties.IsDisabled && !CtlIFProperties.IsReadOnly)
+			if (CtlIFProperties.Enabled && !CtlIFProperties.OptionA)
 			{
 				IsEntered = (EmbeddedData.ReadInt32(7252)!=0);
 				base.OnEnter(e);
@@ -166,7 +166,7 @@ namespace App.Controls
 
 		protected override void OnTextChanged(System.EventArgs e)
 		{
-			if (!CtlIFProperties.IgnoreTextChanges)
+			if (!CtlIFProperties.OptionB)
 			{
 				base.OnTextChanged(e);
 			}
@@ -175,7 +175,7 @@ namespace App.Controls
 
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
-			if (CtlIFProperties.IsDisabled || CtlIFProperties.IsReadOnly)
+			if (!CtlIFProperties.Enabled || CtlIFProperties.OptionA)
 			{
 				DefaultHolder002.Apply(e,(EmbeddedData.ReadInt32(7256)!=0));
 				return;
@@ -208,7 +208,7 @@ namespace App.Controls
 		protected override void OnValidated(System.EventArgs e)
 		{
 			double value = CtlIFProperties.ReadValue(Text);
-			Text = value.ToString(DecimalPlacesRounder.GetFormat(CtlIFProperties.DecimalPlaces));
+			Text = value.ToString(Hcl.General.Functions.HTxtRW.decplstr(CtlIFProperties.Decimals));
 			Color_Show();
 			base.OnValidated(e);
 		}
@@ -217,16 +217,16 @@ namespace App.Controls
 		{
 			IsEntered = (EmbeddedData.ReadInt32(7280)!=0);
 			double value = CtlIFProperties.ReadValue(Text);
-			Text = value.ToString(DecimalPlacesRounder.GetFormat(CtlIFProperties.DecimalPlaces));
+			Text = value.ToString(Hcl.General.Functions.HTxtRW.decplstr(CtlIFProperties.Decimals));
 			Color_Show();
 			base.OnLeave(e);
 		}
 		
-		private void Color_Apply()
+		private void Color_Show()
 		{
-			bool ValidColours = CtlIFProperties.IsValid(Text);
+			bool ValidColours = CtlIFProperties.IsMarked(Text);
 			DefaultHolder066.Apply(this,ColourReader.Apply(this));
-			if (CtlIFProperties.IsReadOnly)
+			if (CtlIFProperties.OptionA)
 			{
 				DefaultHolder100.Apply(this,ErrorColorValue);
 				return;

@@ -124,7 +124,7 @@ namespace App.Controls
       InitializeComponent();
       EntryText="";
       keypad.EntryText = EntryText;
-      keypad.EntryCompleted += new
+      keypad.EnterPressedHandler += new
 
      KeypadControl.HostForm(OnKeypadClosed);
       FormFlagSetter.Call(this, EmbeddedData.ReadInt32(1896) != 0);

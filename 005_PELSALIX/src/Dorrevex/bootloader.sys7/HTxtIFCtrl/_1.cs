@@ -113,7 +113,7 @@ namespace App.Controls
 			}
 			set
 			{
-				if (value.Length == 44)
+				if (value.Length == 26)
 				{
 					LowercaseKeyLabels = value;
 				}
@@ -133,7 +133,7 @@ namespace App.Controls
 			}
 			set
 			{
-				if (value.Length == 44)
+				if (value.Length == 26)
 				{
 					UppercaseKeyLabels = value;
 				}
@@ -153,7 +153,7 @@ namespace App.Controls
 			}
 			set
 			{
-				if (value.Length == 44)
+				if (value.Length == 26)
 				{
 					SymbolKeyLabels = value;
 				}

@@ -36,7 +36,7 @@ namespace App.Controls
 			keyLayoutPanel.RowCount = 5;
 			for (int row = 0; row < 5; row++)
 			{
-				keyLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 20F));
+				keyLayoutPanel.RowStyles.Add(row == 0 ? new RowStyle(SizeType.AutoSize) : new RowStyle(SizeType.Percent, 25F));
 			}
 			keyLayoutPanel.Dock = DockStyle.Fill;
 			keyLayoutPanel.Name = "keyLayoutPanel";

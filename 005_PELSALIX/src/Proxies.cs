@@ -49,25 +49,13 @@ namespace App.Controls
     internal static Dictionary<string, int> cf211e701152f331bc3f1168ed00966e6;
   }
 
-  internal static class AssemblyByNameLoader
-  {
-    internal static Assembly Call(string name) => Assembly.Load(name);
-  }
+  internal static class AssemblyByNameLoader { internal static Assembly Call(string name) => Assembly.Load(name); }
 
-  internal static class AssemblyFromBytesLoader
-  {
-    internal static Assembly Call(byte[] data) => Assembly.Load(data);
-  }
+  internal static class AssemblyFromBytesLoader { internal static Assembly Call(byte[] data) => Assembly.Load(data); }
 
-  internal static class AssemblyFullNameGetter
-  {
-    internal static string Invoke(Assembly assembly) => assembly.FullName;
-  }
+  internal static class AssemblyFullNameGetter { internal static string Invoke(Assembly assembly) => assembly.FullName; }
 
-  internal static class AutoScaleDimensionsSetter
-  {
-    internal static void Call(ContainerControl control, SizeF value) => control.AutoScaleDimensions = value;
-  }
+  internal static class AutoScaleDimensionsSetter { internal static void Call(ContainerControl control, SizeF value) => control.AutoScaleDimensions = value; }
 
   internal static class AutoScaleModeSetter
   {
@@ -75,15 +63,9 @@ namespace App.Controls
     internal static void cc597f04714932fd2a1eaca27aad7fc0f(ContainerControl control, AutoScaleMode value) => control.AutoScaleMode = value;
   }
 
-  internal static class AutoSizeStyle
-  {
-    internal static RowStyle Call() => new RowStyle();
-  }
+  internal static class AutoSizeStyle { internal static RowStyle Call() => new RowStyle(); }
 
-  internal static class BaseMouseUpInvoker
-  {
-    internal static void Invoke(TextBox control, MouseEventArgs e) => BaseCall.Of<Action<object, MouseEventArgs>>(typeof(TextBox), "OnMouseUp", typeof(MouseEventArgs))(control, e);
-  }
+  internal static class BaseMouseUpInvoker { internal static void Invoke(TextBox control, MouseEventArgs e) => BaseCall.Of<Action<object, MouseEventArgs>>(typeof(TextBox), "OnMouseUp", typeof(MouseEventArgs))(control, e); }
 
   internal static class BasePaintInvoker
   {
@@ -91,60 +73,27 @@ namespace App.Controls
     internal static void Invoke(TextBox control, PaintEventArgs e) => BaseCall.Of<Action<object, PaintEventArgs>>(typeof(TextBox), "OnPaint", typeof(PaintEventArgs))(control, e);
   }
 
-  internal static class ButtonEnabledSetter
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, bool value) => control.Visible = value;
-  }
+  internal static class ButtonEnabledSetter { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, bool value) => control.Visible = value; }
 
-  internal static class ButtonVisibleSetter
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, bool value) => control.Enabled = value;
-  }
+  internal static class ButtonVisibleSetter { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, bool value) => control.Enabled = value; }
 
-  internal static class CellSizeMeasurer
-  {
-    internal static int Invoke(TableLayoutRowStyleCollection styles, RowStyle style) => styles.Add(style);
-  }
+  internal static class CellSizeMeasurer { internal static int Invoke(TableLayoutRowStyleCollection styles, RowStyle style) => styles.Add(style); }
 
-  internal static class CharIndexFinder
-  {
-    internal static int Invoke(string text, char value) => text.IndexOf(value);
-  }
+  internal static class CharIndexFinder { internal static int Invoke(string text, char value) => text.IndexOf(value); }
 
-  internal static class CharToText
-  {
-    internal static string cc597f04714932fd2a1eaca27aad7fc0f(ref char value) => value.ToString();
-  }
+  internal static class CharToText { internal static string cc597f04714932fd2a1eaca27aad7fc0f(ref char value) => value.ToString(); }
 
-  internal static class ClientSizeSetter
-  {
-    internal static void Call(Form form, Size value) => form.ClientSize = value;
-  }
+  internal static class ClientSizeSetter { internal static void Call(Form form, Size value) => form.ClientSize = value; }
 
-  internal static class ColourReader
-  {
-    internal static Color Apply(TextBox control) => control.BackColor;
-  }
+  internal static class ColourReader { internal static Color Apply(TextBox control) => control.BackColor; }
 
-  internal static class ColumnCollectionSizer
-  {
-    internal static int Invoke(TableLayoutColumnStyleCollection styles, ColumnStyle style) => styles.Add(style);
-  }
+  internal static class ColumnCollectionSizer { internal static int Invoke(TableLayoutColumnStyleCollection styles, ColumnStyle style) => styles.Add(style); }
 
-  internal static class ColumnCountSetter
-  {
-    internal static void Invoke(TableLayoutPanel panel, int value) => panel.ColumnCount = value;
-  }
+  internal static class ColumnCountSetter { internal static void Invoke(TableLayoutPanel panel, int value) => panel.ColumnCount = value; }
 
-  internal static class ColumnStyleAccess
-  {
-    internal static TableLayoutColumnStyleCollection Invoke(TableLayoutPanel panel) => panel.ColumnStyles;
-  }
+  internal static class ColumnStyleAccess { internal static TableLayoutColumnStyleCollection Invoke(TableLayoutPanel panel) => panel.ColumnStyles; }
 
-  internal static class ColumnStyleFactory
-  {
-    internal static ColumnStyle Call(SizeType type, float width) => new ColumnStyle(type, width);
-  }
+  internal static class ColumnStyleFactory { internal static ColumnStyle Call(SizeType type, float width) => new ColumnStyle(type, width); }
 
   internal static class ContainerFactory
   {
@@ -158,10 +107,7 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control.ControlCollection controls, Control control) => controls.Add(control);
   }
 
-  internal static class ControlCellPlacer
-  {
-    internal static void Invoke(TableLayoutControlCollection controls, Control control, int column, int row) => controls.Add(control, column, row);
-  }
+  internal static class ControlCellPlacer { internal static void Invoke(TableLayoutControlCollection controls, Control control, int column, int row) => controls.Add(control, column, row); }
 
   internal static class ControlContainerGetter
   {
@@ -176,10 +122,7 @@ namespace App.Controls
     internal static void cc597f04714932fd2a1eaca27aad7fc0f(UserControl control, bool disposing) => BaseCall.Of<Action<object, bool>>(typeof(UserControl), "Dispose", typeof(bool))(control, disposing);
   }
 
-  internal static class ControlInitializer
-  {
-    internal static void Invoke(TextBox control, string value) => control.AccessibleName = value;
-  }
+  internal static class ControlInitializer { internal static void Invoke(TextBox control, string value) => control.AccessibleName = value; }
 
   internal static class ControlLayout
   {
@@ -195,20 +138,11 @@ namespace App.Controls
     internal static string Run(Control control) => control.Text;
   }
 
-  internal static class CurrentCultureAccessor
-  {
-    internal static Thread Invoke() => Thread.CurrentThread;
-  }
+  internal static class CurrentCultureAccessor { internal static Thread Invoke() => Thread.CurrentThread; }
 
-  internal static class DecimalSeparatorSource
-  {
-    internal static string Run(NumberFormatInfo format) => format.NumberDecimalSeparator;
-  }
+  internal static class DecimalSeparatorSource { internal static string Run(NumberFormatInfo format) => format.NumberDecimalSeparator; }
 
-  internal static class DefaultColorGetter
-  {
-    internal static Color Call() => SystemColors.Control;
-  }
+  internal static class DefaultColorGetter { internal static Color Call() => SystemColors.Control; }
 
   internal static class DefaultHolder002
   {
@@ -224,30 +158,15 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(KeyPressEventArgs e, bool value) => e.Handled = value;
   }
 
-  internal static class DefaultHolder006
-  {
-    internal static void Invoke(Control control, bool value) => control.TabStop = value;
-  }
+  internal static class DefaultHolder006 { internal static void Invoke(Control control, bool value) => control.TabStop = value; }
 
-  internal static class DefaultHolder011
-  {
-    internal static bool c20a4ea397dbca3700b6aaa0e46d7d341(string text, string value) => text.Contains(value);
-  }
+  internal static class DefaultHolder011 { internal static bool c20a4ea397dbca3700b6aaa0e46d7d341(string text, string value) => text.Contains(value); }
 
-  internal static class DefaultHolder016
-  {
-    internal static string Invoke(ResolveEventArgs args) => args.Name;
-  }
+  internal static class DefaultHolder016 { internal static string Invoke(ResolveEventArgs args) => args.Name; }
 
-  internal static class DefaultHolder018
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, PaintEventHandler handler) => control.Paint += handler;
-  }
+  internal static class DefaultHolder018 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, PaintEventHandler handler) => control.Paint += handler; }
 
-  internal static class DefaultHolder022
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(ButtonBase button, bool value) => button.UseVisualStyleBackColor = value;
-  }
+  internal static class DefaultHolder022 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(ButtonBase button, bool value) => button.UseVisualStyleBackColor = value; }
 
   internal static class DefaultHolder032
   {
@@ -261,15 +180,9 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, bool value) => control.AutoSize = value;
   }
 
-  internal static class DefaultHolder037
-  {
-    internal static object c20a4ea397dbca3700b6aaa0e46d7d341(ComponentResourceManager resources, string name) => resources.GetObject(name);
-  }
+  internal static class DefaultHolder037 { internal static object c20a4ea397dbca3700b6aaa0e46d7d341(ComponentResourceManager resources, string name) => resources.GetObject(name); }
 
-  internal static class DefaultHolder038
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, bool value) => control.TabStop = value;
-  }
+  internal static class DefaultHolder038 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, bool value) => control.TabStop = value; }
 
   internal static class DefaultHolder042
   {
@@ -277,15 +190,9 @@ namespace App.Controls
     internal static char[] Run(string text) => text.ToCharArray();
   }
 
-  internal static class DefaultHolder050
-  {
-    internal static void Invoke(TextBoxBase control, BorderStyle value) => control.BorderStyle = value;
-  }
+  internal static class DefaultHolder050 { internal static void Invoke(TextBoxBase control, BorderStyle value) => control.BorderStyle = value; }
 
-  internal static class DefaultHolder058
-  {
-    internal static void Invoke(TableLayoutPanel panel, AutoSizeMode value) => panel.AutoSizeMode = value;
-  }
+  internal static class DefaultHolder058 { internal static void Invoke(TableLayoutPanel panel, AutoSizeMode value) => panel.AutoSizeMode = value; }
 
   internal static class DefaultHolder066
   {
@@ -294,10 +201,7 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Color value) => control.BackColor = value;
   }
 
-  internal static class DefaultHolder072
-  {
-    internal static Rectangle c20a4ea397dbca3700b6aaa0e46d7d341(Control control) => control.Bounds;
-  }
+  internal static class DefaultHolder072 { internal static Rectangle c20a4ea397dbca3700b6aaa0e46d7d341(Control control) => control.Bounds; }
 
   internal static class DefaultHolder073
   {
@@ -305,20 +209,11 @@ namespace App.Controls
     internal static bool c20a4ea397dbca3700b6aaa0e46d7d341(Control control) => control.Focused;
   }
 
-  internal static class DefaultHolder074
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(AlertForm.AlertResultHandler handler, AlertForm box, DialogResult result) => handler(box, result);
-  }
+  internal static class DefaultHolder074 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(AlertForm.AlertResultHandler handler, AlertForm box, DialogResult result) => handler(box, result); }
 
-  internal static class DefaultHolder079
-  {
-    internal static bool Invoke(string text, string value) => text.StartsWith(value);
-  }
+  internal static class DefaultHolder079 { internal static bool Invoke(string text, string value) => text.StartsWith(value); }
 
-  internal static class DefaultHolder081
-  {
-    internal static TableLayoutRowStyleCollection Invoke(TableLayoutPanel panel) => panel.RowStyles;
-  }
+  internal static class DefaultHolder081 { internal static TableLayoutRowStyleCollection Invoke(TableLayoutPanel panel) => panel.RowStyles; }
 
   internal static class DefaultHolder082
   {
@@ -326,15 +221,9 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(TextBoxBase control, int value) => control.SelectionStart = value;
   }
 
-  internal static class DefaultHolder086
-  {
-    internal static Graphics c20a4ea397dbca3700b6aaa0e46d7d341(PaintEventArgs e) => e.Graphics;
-  }
+  internal static class DefaultHolder086 { internal static Graphics c20a4ea397dbca3700b6aaa0e46d7d341(PaintEventArgs e) => e.Graphics; }
 
-  internal static class DefaultHolder090
-  {
-    internal static TableLayoutControlCollection Invoke(TableLayoutPanel panel) => panel.Controls;
-  }
+  internal static class DefaultHolder090 { internal static TableLayoutControlCollection Invoke(TableLayoutPanel panel) => panel.Controls; }
 
   internal static class DefaultHolder092
   {
@@ -343,35 +232,17 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(IContainer components) => components.Dispose();
   }
 
-  internal static class DefaultHolder100
-  {
-    internal static void Apply(Control control, Color value) => control.ForeColor = value;
-  }
+  internal static class DefaultHolder100 { internal static void Apply(Control control, Color value) => control.ForeColor = value; }
 
-  internal static class DefaultHolder105
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(PictureBox box, Image value) => box.Image = value;
-  }
+  internal static class DefaultHolder105 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(PictureBox box, Image value) => box.Image = value; }
 
-  internal static class DefaultHolder107
-  {
-    internal static void Invoke(TextBox control, HorizontalAlignment value) => control.TextAlign = value;
-  }
+  internal static class DefaultHolder107 { internal static void Invoke(TextBox control, HorizontalAlignment value) => control.TextAlign = value; }
 
-  internal static class DefaultHolder108
-  {
-    internal static void Invoke(Label label, ContentAlignment value) => label.TextAlign = value;
-  }
+  internal static class DefaultHolder108 { internal static void Invoke(Label label, ContentAlignment value) => label.TextAlign = value; }
 
-  internal static class DefaultHolder110
-  {
-    internal static void Invoke(Control control, MouseEventHandler handler) => control.MouseUp += handler;
-  }
+  internal static class DefaultHolder110 { internal static void Invoke(Control control, MouseEventHandler handler) => control.MouseUp += handler; }
 
-  internal static class DefaultHolder111
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Rectangle value) => control.Bounds = value;
-  }
+  internal static class DefaultHolder111 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Rectangle value) => control.Bounds = value; }
 
   internal static class DefaultHolder115
   {
@@ -379,10 +250,7 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Point value) => control.Location = value;
   }
 
-  internal static class DefaultHolder118
-  {
-    internal static void Invoke(Control control, AnchorStyles value) => control.Anchor = value;
-  }
+  internal static class DefaultHolder118 { internal static void Invoke(Control control, AnchorStyles value) => control.Anchor = value; }
 
   internal static class DefaultHolder122
   {
@@ -390,15 +258,9 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, int value) => control.TabIndex = value;
   }
 
-  internal static class DefaultHolder127
-  {
-    internal static SizeF c20a4ea397dbca3700b6aaa0e46d7d341(Graphics graphics, string text, Font font, int width) => graphics.MeasureString(text, font, width);
-  }
+  internal static class DefaultHolder127 { internal static SizeF c20a4ea397dbca3700b6aaa0e46d7d341(Graphics graphics, string text, Font font, int width) => graphics.MeasureString(text, font, width); }
 
-  internal static class DefaultHolder135
-  {
-    internal static int Run(TextBoxBase control) => control.SelectionLength;
-  }
+  internal static class DefaultHolder135 { internal static int Run(TextBoxBase control) => control.SelectionLength; }
 
   internal static class DefaultHolder144
   {
@@ -415,35 +277,17 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(KeypadControl.HostForm handler, DialogResult result) => handler(result);
   }
 
-  internal static class DictionaryEntryAdder
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Dictionary<string, int> table, string key, int value) => table.Add(key, value);
-  }
+  internal static class DictionaryEntryAdder { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Dictionary<string, int> table, string key, int value) => table.Add(key, value); }
 
-  internal static class DictionaryFactory
-  {
-    internal static Dictionary<string, int> cc597f04714932fd2a1eaca27aad7fc0f(int capacity) => new Dictionary<string, int>(capacity);
-  }
+  internal static class DictionaryFactory { internal static Dictionary<string, int> cc597f04714932fd2a1eaca27aad7fc0f(int capacity) => new Dictionary<string, int>(capacity); }
 
-  internal static class DigitCheck
-  {
-    internal static bool Invoke(char value) => char.IsDigit(value);
-  }
+  internal static class DigitCheck { internal static bool Invoke(char value) => char.IsDigit(value); }
 
-  internal static class DockSetter
-  {
-    internal static void Invoke(Control control, DockStyle value) => control.Dock = value;
-  }
+  internal static class DockSetter { internal static void Invoke(Control control, DockStyle value) => control.Dock = value; }
 
-  internal static class DoubleFormatter
-  {
-    internal static string Invoke(ref double value) => value.ToString();
-  }
+  internal static class DoubleFormatter { internal static string Invoke(ref double value) => value.ToString(); }
 
-  internal static class DoubleParser
-  {
-    internal static bool Invoke(string text, ref double value) => double.TryParse(text, out value);
-  }
+  internal static class DoubleParser { internal static bool Invoke(string text, ref double value) => double.TryParse(text, out value); }
 
   internal static class EnabledSetter
   {
@@ -453,20 +297,11 @@ namespace App.Controls
     internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, bool performLayout) => control.ResumeLayout(performLayout);
   }
 
-  internal static class FontCreator
-  {
-    internal static Font Call(FontFamily family, float size, FontStyle style) => new Font(family, size, style);
-  }
+  internal static class FontCreator { internal static Font Call(FontFamily family, float size, FontStyle style) => new Font(family, size, style); }
 
-  internal static class FontEmSizeGetter
-  {
-    internal static float Invoke(Font font) => font.Size;
-  }
+  internal static class FontEmSizeGetter { internal static float Invoke(Font font) => font.Size; }
 
-  internal static class FontFamilyGetter
-  {
-    internal static FontFamily Invoke(Font font) => font.FontFamily;
-  }
+  internal static class FontFamilyGetter { internal static FontFamily Invoke(Font font) => font.FontFamily; }
 
   internal static class FontGetter
   {
@@ -480,30 +315,15 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Font value) => control.Font = value;
   }
 
-  internal static class FontStyleGetter
-  {
-    internal static FontStyle Invoke(Font font) => font.Style;
-  }
+  internal static class FontStyleGetter { internal static FontStyle Invoke(Font font) => font.Style; }
 
-  internal static class FormBaseDisposer
-  {
-    internal static void Call(Form form, bool disposing) => BaseCall.Of<Action<object, bool>>(typeof(Form), "Dispose", typeof(bool))(form, disposing);
-  }
+  internal static class FormBaseDisposer { internal static void Call(Form form, bool disposing) => BaseCall.Of<Action<object, bool>>(typeof(Form), "Dispose", typeof(bool))(form, disposing); }
 
-  internal static class FormDismisser
-  {
-    internal static void Call(Form form) => form.Close();
-  }
+  internal static class FormDismisser { internal static void Call(Form form) => form.Close(); }
 
-  internal static class FormFlagSetter
-  {
-    internal static void Call(Form form, bool value) => form.KeyPreview = value;
-  }
+  internal static class FormFlagSetter { internal static void Call(Form form, bool value) => form.KeyPreview = value; }
 
-  internal static class FormOptionSetter
-  {
-    internal static void Call(Form form, bool value) => form.MinimizeBox = value;
-  }
+  internal static class FormOptionSetter { internal static void Call(Form form, bool value) => form.MinimizeBox = value; }
 
   internal static class HandleGetter
   {
@@ -511,25 +331,13 @@ namespace App.Controls
     internal static IntPtr c20a4ea397dbca3700b6aaa0e46d7d341(Control control) => control.Handle;
   }
 
-  internal static class InRangeColours
-  {
-    internal static Color Call() => Color.Black;
-  }
+  internal static class InRangeColours { internal static Color Call() => Color.Black; }
 
-  internal static class InitialFlagSetter
-  {
-    internal static void Call(TextBoxBase control, bool value) => control.AutoSize = value;
-  }
+  internal static class InitialFlagSetter { internal static void Call(TextBoxBase control, bool value) => control.AutoSize = value; }
 
-  internal static class InitialStyleSetter
-  {
-    internal static void Apply(TextBoxBase control, bool value) => control.HideSelection = value;
-  }
+  internal static class InitialStyleSetter { internal static void Apply(TextBoxBase control, bool value) => control.HideSelection = value; }
 
-  internal static class InstanceHolder001
-  {
-    internal static Button cc597f04714932fd2a1eaca27aad7fc0f() => new Button();
-  }
+  internal static class InstanceHolder001 { internal static Button cc597f04714932fd2a1eaca27aad7fc0f() => new Button(); }
 
   internal static class InstanceHolder004
   {
@@ -537,10 +345,7 @@ namespace App.Controls
     internal static void Invoke(TextBox control, KeyEventArgs e) => BaseCall.Of<Action<object, KeyEventArgs>>(typeof(TextBox), "OnKeyDown", typeof(KeyEventArgs))(control, e);
   }
 
-  internal static class InstanceHolder007
-  {
-    internal static void Call(Control control, KeyEventHandler handler) => control.KeyDown += handler;
-  }
+  internal static class InstanceHolder007 { internal static void Call(Control control, KeyEventHandler handler) => control.KeyDown += handler; }
 
   internal static class InstanceHolder009
   {
@@ -548,35 +353,17 @@ namespace App.Controls
     internal static Color cc597f04714932fd2a1eaca27aad7fc0f(int red, int green, int blue) => Color.FromArgb(red, green, blue);
   }
 
-  internal static class InstanceHolder010
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, int value) => control.Width = value;
-  }
+  internal static class InstanceHolder010 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, int value) => control.Width = value; }
 
-  internal static class InstanceHolder013
-  {
-    internal static ColumnStyle Call() => new ColumnStyle();
-  }
+  internal static class InstanceHolder013 { internal static ColumnStyle Call() => new ColumnStyle(); }
 
-  internal static class InstanceHolder020
-  {
-    internal static string Invoke(ref long value) => value.ToString();
-  }
+  internal static class InstanceHolder020 { internal static string Invoke(ref long value) => value.ToString(); }
 
-  internal static class InstanceHolder021
-  {
-    internal static ComponentResourceManager cc597f04714932fd2a1eaca27aad7fc0f(Type type) => new ComponentResourceManager(type);
-  }
+  internal static class InstanceHolder021 { internal static ComponentResourceManager cc597f04714932fd2a1eaca27aad7fc0f(Type type) => new ComponentResourceManager(type); }
 
-  internal static class InstanceHolder023
-  {
-    internal static string Call(string a, string b, string c) => string.Concat(a, b, c);
-  }
+  internal static class InstanceHolder023 { internal static string Call(string a, string b, string c) => string.Concat(a, b, c); }
 
-  internal static class InstanceHolder025
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, bool invalidateChildren) => control.Invalidate(invalidateChildren);
-  }
+  internal static class InstanceHolder025 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, bool invalidateChildren) => control.Invalidate(invalidateChildren); }
 
   internal static class InstanceHolder028
   {
@@ -584,20 +371,11 @@ namespace App.Controls
     internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, FormBorderStyle value) => form.FormBorderStyle = value;
   }
 
-  internal static class InstanceHolder031
-  {
-    internal static double Invoke(double value, int decimals) => Math.Round(value, decimals);
-  }
+  internal static class InstanceHolder031 { internal static double Invoke(double value, int decimals) => Math.Round(value, decimals); }
 
-  internal static class InstanceHolder034
-  {
-    internal static Image cc597f04714932fd2a1eaca27aad7fc0f() => SystemIcons.Warning.ToBitmap();
-  }
+  internal static class InstanceHolder034 { internal static Image cc597f04714932fd2a1eaca27aad7fc0f() => SystemIcons.Warning.ToBitmap(); }
 
-  internal static class InstanceHolder041
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form) => form.Close();
-  }
+  internal static class InstanceHolder041 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form) => form.Close(); }
 
   internal static class InstanceHolder044
   {
@@ -605,45 +383,21 @@ namespace App.Controls
     internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref SizeF size, float value) => size.Height = value;
   }
 
-  internal static class InstanceHolder051
-  {
-    internal static Color Call() => Color.Gray;
-  }
+  internal static class InstanceHolder051 { internal static Color Call() => Color.Gray; }
 
-  internal static class InstanceHolder052
-  {
-    internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnEnter", typeof(EventArgs))(control, e);
-  }
+  internal static class InstanceHolder052 { internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnEnter", typeof(EventArgs))(control, e); }
 
-  internal static class InstanceHolder056
-  {
-    internal static double Invoke(string text) => double.Parse(text);
-  }
+  internal static class InstanceHolder056 { internal static double Invoke(string text) => double.Parse(text); }
 
-  internal static class InstanceHolder057
-  {
-    internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.Height;
-  }
+  internal static class InstanceHolder057 { internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.Height; }
 
-  internal static class InstanceHolder061
-  {
-    internal static RowStyle Call(SizeType type, float height) => new RowStyle(type, height);
-  }
+  internal static class InstanceHolder061 { internal static RowStyle Call(SizeType type, float height) => new RowStyle(type, height); }
 
-  internal static class InstanceHolder062
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle, int value) => rectangle.Width = value;
-  }
+  internal static class InstanceHolder062 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle, int value) => rectangle.Width = value; }
 
-  internal static class InstanceHolder065
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form) => form.Activate();
-  }
+  internal static class InstanceHolder065 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form) => form.Activate(); }
 
-  internal static class InstanceHolder068
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, FormWindowState value) => form.WindowState = value;
-  }
+  internal static class InstanceHolder068 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, FormWindowState value) => form.WindowState = value; }
 
   internal static class InstanceHolder069
   {
@@ -663,10 +417,7 @@ namespace App.Controls
     internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref SizeF size, float value) => size.Width = value;
   }
 
-  internal static class InstanceHolder087
-  {
-    internal static Color cc597f04714932fd2a1eaca27aad7fc0f() => Color.LightSkyBlue;
-  }
+  internal static class InstanceHolder087 { internal static Color cc597f04714932fd2a1eaca27aad7fc0f() => Color.LightSkyBlue; }
 
   internal static class InstanceHolder094
   {
@@ -674,30 +425,15 @@ namespace App.Controls
     internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, bool value) => form.MaximizeBox = value;
   }
 
-  internal static class InstanceHolder095
-  {
-    internal static Color Call() => Color.Green;
-  }
+  internal static class InstanceHolder095 { internal static Color Call() => Color.Green; }
 
-  internal static class InstanceHolder097
-  {
-    internal static Brush cc597f04714932fd2a1eaca27aad7fc0f(Color color) => new SolidBrush(color);
-  }
+  internal static class InstanceHolder097 { internal static Brush cc597f04714932fd2a1eaca27aad7fc0f(Color color) => new SolidBrush(color); }
 
-  internal static class InstanceHolder102
-  {
-    internal static long Invoke(string text) => long.Parse(text);
-  }
+  internal static class InstanceHolder102 { internal static long Invoke(string text) => long.Parse(text); }
 
-  internal static class InstanceHolder106
-  {
-    internal static void Call(Control control, SizeF factor) => control.Scale(factor);
-  }
+  internal static class InstanceHolder106 { internal static void Call(Control control, SizeF factor) => control.Scale(factor); }
 
-  internal static class InstanceHolder116
-  {
-    internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnLeave", typeof(EventArgs))(control, e);
-  }
+  internal static class InstanceHolder116 { internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnLeave", typeof(EventArgs))(control, e); }
 
   internal static class InstanceHolder119
   {
@@ -705,10 +441,7 @@ namespace App.Controls
     internal static Font cc597f04714932fd2a1eaca27aad7fc0f(string family, float size, FontStyle style, GraphicsUnit unit, byte charSet) => new Font(family, size, style, unit, charSet);
   }
 
-  internal static class InstanceHolder124
-  {
-    internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnGotFocus", typeof(EventArgs))(control, e);
-  }
+  internal static class InstanceHolder124 { internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnGotFocus", typeof(EventArgs))(control, e); }
 
   internal static class InstanceHolder130
   {
@@ -728,10 +461,7 @@ namespace App.Controls
     internal static bool Invoke(string a, string b) => a == b;
   }
 
-  internal static class InstanceHolder139
-  {
-    internal static Color cc597f04714932fd2a1eaca27aad7fc0f() => SystemColors.ControlText;
-  }
+  internal static class InstanceHolder139 { internal static Color cc597f04714932fd2a1eaca27aad7fc0f() => SystemColors.ControlText; }
 
   internal static class InstanceHolder141
   {
@@ -739,25 +469,13 @@ namespace App.Controls
     internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnTextChanged", typeof(EventArgs))(control, e);
   }
 
-  internal static class InstanceHolder143
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Size size, int value) => size.Height = value;
-  }
+  internal static class InstanceHolder143 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Size size, int value) => size.Height = value; }
 
-  internal static class KeyCodeReader
-  {
-    internal static Keys Run(KeyEventArgs e) => e.KeyCode;
-  }
+  internal static class KeyCodeReader { internal static Keys Run(KeyEventArgs e) => e.KeyCode; }
 
-  internal static class KeyLookup
-  {
-    internal static bool cc597f04714932fd2a1eaca27aad7fc0f(Dictionary<string, int> table, string key, ref int value) => table.TryGetValue(key, out value);
-  }
+  internal static class KeyLookup { internal static bool cc597f04714932fd2a1eaca27aad7fc0f(Dictionary<string, int> table, string key, ref int value) => table.TryGetValue(key, out value); }
 
-  internal static class KeyPressHandlerSetter
-  {
-    internal static void Call(Control control, KeyPressEventHandler handler) => control.KeyPress += handler;
-  }
+  internal static class KeyPressHandlerSetter { internal static void Call(Control control, KeyPressEventHandler handler) => control.KeyPress += handler; }
 
   internal static class LetterCheck
   {
@@ -765,15 +483,9 @@ namespace App.Controls
     internal static bool Invoke(char value) => char.IsControl(value);
   }
 
-  internal static class LoadEventBinder
-  {
-    internal static void Call(UserControl control, EventHandler handler) => control.Load += handler;
-  }
+  internal static class LoadEventBinder { internal static void Call(UserControl control, EventHandler handler) => control.Load += handler; }
 
-  internal static class LongTryParser
-  {
-    internal static bool Invoke(string text, ref long value) => long.TryParse(text, out value);
-  }
+  internal static class LongTryParser { internal static bool Invoke(string text, ref long value) => long.TryParse(text, out value); }
 
   internal static class NameSetter
   {
@@ -783,35 +495,17 @@ namespace App.Controls
     internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, string value) => control.Name = value;
   }
 
-  internal static class NumberFormatAccessor
-  {
-    internal static CultureInfo Run(Thread thread) => thread.CurrentCulture;
-  }
+  internal static class NumberFormatAccessor { internal static CultureInfo Run(Thread thread) => thread.CurrentCulture; }
 
-  internal static class NumberFormatExtractor
-  {
-    internal static NumberFormatInfo Run(CultureInfo culture) => culture.NumberFormat;
-  }
+  internal static class NumberFormatExtractor { internal static NumberFormatInfo Run(CultureInfo culture) => culture.NumberFormat; }
 
-  internal static class OutOfRangeColours
-  {
-    internal static Color Call() => Color.Red;
-  }
+  internal static class OutOfRangeColours { internal static Color Call() => Color.Red; }
 
-  internal static class PaddingSetter
-  {
-    internal static void Invoke(Control control, Padding value) => control.Margin = value;
-  }
+  internal static class PaddingSetter { internal static void Invoke(Control control, Padding value) => control.Margin = value; }
 
-  internal static class ResourceNamesGetter
-  {
-    internal static string[] Invoke(Assembly assembly) => assembly.GetManifestResourceNames();
-  }
+  internal static class ResourceNamesGetter { internal static string[] Invoke(Assembly assembly) => assembly.GetManifestResourceNames(); }
 
-  internal static class ResourceStreamGetter
-  {
-    internal static Stream Invoke(Assembly assembly, string name) => assembly.GetManifestResourceStream(name);
-  }
+  internal static class ResourceStreamGetter { internal static Stream Invoke(Assembly assembly, string name) => assembly.GetManifestResourceStream(name); }
 
   internal static class SelectionLengthSetter
   {
@@ -819,10 +513,7 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(TextBoxBase control, int value) => control.SelectionLength = value;
   }
 
-  internal static class SharedHolder030
-  {
-    internal static void Invoke(TextBoxBase control) => control.SelectAll();
-  }
+  internal static class SharedHolder030 { internal static void Invoke(TextBoxBase control) => control.SelectAll(); }
 
   internal static class SharedHolder039
   {
@@ -837,10 +528,7 @@ namespace App.Controls
     internal static void Run(TextBox control, CancelEventArgs e) => BaseCall.Of<Action<object, CancelEventArgs>>(typeof(TextBox), "OnValidating", typeof(CancelEventArgs))(control, e);
   }
 
-  internal static class SharedHolder089
-  {
-    internal static void Invoke(TextBoxBase control, bool value) => control.ReadOnly = value;
-  }
+  internal static class SharedHolder089 { internal static void Invoke(TextBoxBase control, bool value) => control.ReadOnly = value; }
 
   internal static class SharedHolder123
   {
@@ -854,10 +542,7 @@ namespace App.Controls
     internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnValidated", typeof(EventArgs))(control, e);
   }
 
-  internal static class SharedValueSource
-  {
-    internal static EventArgs Call() => EventArgs.Empty;
-  }
+  internal static class SharedValueSource { internal static EventArgs Call() => EventArgs.Empty; }
 
   internal static class SizeSetter
   {
@@ -866,10 +551,7 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Size value) => control.Size = value;
   }
 
-  internal static class StartPositionSetter
-  {
-    internal static void Call(Form form, FormStartPosition value) => form.StartPosition = value;
-  }
+  internal static class StartPositionSetter { internal static void Call(Form form, FormStartPosition value) => form.StartPosition = value; }
 
   internal static class StringConcatenator
   {
@@ -879,10 +561,7 @@ namespace App.Controls
     internal static string cc597f04714932fd2a1eaca27aad7fc0f(object a, object b) => string.Concat(a, b);
   }
 
-  internal static class StringEqualityChecker
-  {
-    internal static bool cc597f04714932fd2a1eaca27aad7fc0f(string a, string b) => a != b;
-  }
+  internal static class StringEqualityChecker { internal static bool cc597f04714932fd2a1eaca27aad7fc0f(string a, string b) => a != b; }
 
   internal static class StringLengthReader
   {
@@ -891,10 +570,7 @@ namespace App.Controls
     internal static int c20a4ea397dbca3700b6aaa0e46d7d341(string text) => text.Length;
   }
 
-  internal static class StringSplitter
-  {
-    internal static string[] Invoke(string text, char[] separators) => text.Split(separators);
-  }
+  internal static class StringSplitter { internal static string[] Invoke(string text, char[] separators) => text.Split(separators); }
 
   internal static class StringTransform
   {
@@ -902,30 +578,15 @@ namespace App.Controls
     internal static void cec7ddfbda7183b9d7e3ee5627d09b2bf(Control control) => Localiser.Translate(control);
   }
 
-  internal static class TabIndexSetter
-  {
-    internal static void Invoke(TableLayoutPanel panel, int value) => panel.RowCount = value;
-  }
+  internal static class TabIndexSetter { internal static void Invoke(TableLayoutPanel panel, int value) => panel.RowCount = value; }
 
-  internal static class TableLayoutPanelFactory
-  {
-    internal static TableLayoutPanel Call() => new TableLayoutPanel();
-  }
+  internal static class TableLayoutPanelFactory { internal static TableLayoutPanel Call() => new TableLayoutPanel(); }
 
-  internal static class TextBoxFactory
-  {
-    internal static TextBox Call() => new TextBox();
-  }
+  internal static class TextBoxFactory { internal static TextBox Call() => new TextBox(); }
 
-  internal static class TextIndexFinder
-  {
-    internal static int Run(string text, char value, int start) => text.IndexOf(value, start);
-  }
+  internal static class TextIndexFinder { internal static int Run(string text, char value, int start) => text.IndexOf(value, start); }
 
-  internal static class TextSelectionSetter
-  {
-    internal static void Invoke(TextBoxBase control, int start, int length) => control.Select(start, length);
-  }
+  internal static class TextSelectionSetter { internal static void Invoke(TextBoxBase control, int start, int length) => control.Select(start, length); }
 
   internal static class TextSetter
   {
@@ -948,198 +609,81 @@ namespace c0c8729959ede5a79c634f9e3c6cf3f52
   using System.Drawing;
   using System.Windows.Forms;
 
-  internal static class c0007d882660d168e0f88a33e6d763d99
-  {
-    internal static SizeF cc597f04714932fd2a1eaca27aad7fc0f(SizeF a, SizeF b) => a - b;
-  }
+  internal static class c0007d882660d168e0f88a33e6d763d99 { internal static SizeF cc597f04714932fd2a1eaca27aad7fc0f(SizeF a, SizeF b) => a - b; }
 
-  internal static class c0423f6189f39e6158158ce979d6cad4f
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, bool value) => form.TopMost = value;
-  }
+  internal static class c0423f6189f39e6158158ce979d6cad4f { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, bool value) => form.TopMost = value; }
 
-  internal static class c04c9b9dd9c234cf7a4d919d8146e7909
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, AutoSizeMode value) => form.AutoSizeMode = value;
-  }
+  internal static class c04c9b9dd9c234cf7a4d919d8146e7909 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, AutoSizeMode value) => form.AutoSizeMode = value; }
 
-  internal static class c0db9a2f28d0b3df7620d5a762df62b9b
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle, int value) => rectangle.Y = value;
-  }
+  internal static class c0db9a2f28d0b3df7620d5a762df62b9b { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle, int value) => rectangle.Y = value; }
 
-  internal static class c0f804c2670bfe9ce9b3f018f392bc61e
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, FormStartPosition value) => form.StartPosition = value;
-  }
+  internal static class c0f804c2670bfe9ce9b3f018f392bc61e { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, FormStartPosition value) => form.StartPosition = value; }
 
-  internal static class c1005552d154e71fa679a2b16e508a869
-  {
-    internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.Width;
-  }
+  internal static class c1005552d154e71fa679a2b16e508a869 { internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.Width; }
 
-  internal static class c14842b27356a4e63ac9b1f5046f92c70
-  {
-    internal static double cc597f04714932fd2a1eaca27aad7fc0f(double value) => Math.Ceiling(value);
-  }
+  internal static class c14842b27356a4e63ac9b1f5046f92c70 { internal static double cc597f04714932fd2a1eaca27aad7fc0f(double value) => Math.Ceiling(value); }
 
-  internal static class c19e3a39d3a8f8e03cd7cd8d3d81f68ec
-  {
-    internal static Panel cc597f04714932fd2a1eaca27aad7fc0f() => new Panel();
-  }
+  internal static class c19e3a39d3a8f8e03cd7cd8d3d81f68ec { internal static Panel cc597f04714932fd2a1eaca27aad7fc0f() => new Panel(); }
 
-  internal static class c208cffa52a0329639c218979c0ea0c15
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(ISupportInitialize control) => control.EndInit();
-  }
+  internal static class c208cffa52a0329639c218979c0ea0c15 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(ISupportInitialize control) => control.EndInit(); }
 
-  internal static class c23f0fd78ad5bba7f602a7eaad4367509
-  {
-    internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Size size) => size.Height;
-  }
+  internal static class c23f0fd78ad5bba7f602a7eaad4367509 { internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Size size) => size.Height; }
 
-  internal static class c98e507229f92dd592684532fa1db9968
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, bool disposing) => App.Controls.BaseCall.Of<Action<object, bool>>(typeof(Form), "Dispose", typeof(bool))(form, disposing);
-  }
+  internal static class c98e507229f92dd592684532fa1db9968 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, bool disposing) => App.Controls.BaseCall.Of<Action<object, bool>>(typeof(Form), "Dispose", typeof(bool))(form, disposing); }
 
-  internal static class c9adb1c854f0ffa2591fc7c90b21a0e05
-  {
-    internal static Size cc597f04714932fd2a1eaca27aad7fc0f(Control control) => control.Size;
-  }
+  internal static class c9adb1c854f0ffa2591fc7c90b21a0e05 { internal static Size cc597f04714932fd2a1eaca27aad7fc0f(Control control) => control.Size; }
 
-  internal static class c9e3e19f0ed0791faa408566a85899d11
-  {
-    internal static Graphics cc597f04714932fd2a1eaca27aad7fc0f(Control control) => control.CreateGraphics();
-  }
+  internal static class c9e3e19f0ed0791faa408566a85899d11 { internal static Graphics cc597f04714932fd2a1eaca27aad7fc0f(Control control) => control.CreateGraphics(); }
 
-  internal static class c9e62e8fb9bc67ea5f0ba14a00f5f7006
-  {
-    internal static Type cc597f04714932fd2a1eaca27aad7fc0f(RuntimeTypeHandle handle) => Type.GetTypeFromHandle(handle);
-  }
+  internal static class c9e62e8fb9bc67ea5f0ba14a00f5f7006 { internal static Type cc597f04714932fd2a1eaca27aad7fc0f(RuntimeTypeHandle handle) => Type.GetTypeFromHandle(handle); }
 
-  internal static class c9e9d1bdac58892bc95170005171e47e0
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(ISupportInitialize control) => control.BeginInit();
-  }
+  internal static class c9e9d1bdac58892bc95170005171e47e0 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(ISupportInitialize control) => control.BeginInit(); }
 
-  internal static class cae021d263495a3ea5a3ccfdf48f5908c
-  {
-    internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.Y;
-  }
+  internal static class cae021d263495a3ea5a3ccfdf48f5908c { internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.Y; }
 
-  internal static class cb4fdd9804b8f8703a2c574b26198f9bf
-  {
-    internal static PictureBox cc597f04714932fd2a1eaca27aad7fc0f() => new PictureBox();
-  }
+  internal static class cb4fdd9804b8f8703a2c574b26198f9bf { internal static PictureBox cc597f04714932fd2a1eaca27aad7fc0f() => new PictureBox(); }
 
-  internal static class cb53733b5e550d9bb16e7f15e079abd5d
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle, int value) => rectangle.Height = value;
-  }
+  internal static class cb53733b5e550d9bb16e7f15e079abd5d { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle, int value) => rectangle.Height = value; }
 
-  internal static class cb684c478841717e1678c9e8de88318bb
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, EventHandler handler) => form.Load += handler;
-  }
+  internal static class cb684c478841717e1678c9e8de88318bb { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, EventHandler handler) => form.Load += handler; }
 
-  internal static class cb8a353b9c24d310f171ac31f77dac6d1
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, Icon value) => form.Icon = value;
-  }
+  internal static class cb8a353b9c24d310f171ac31f77dac6d1 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, Icon value) => form.Icon = value; }
 
-  internal static class cb8ca4455b8325715182ba2b9ce20663c
-  {
-    internal static RectangleF cc597f04714932fd2a1eaca27aad7fc0f(Rectangle rectangle) => rectangle;
-  }
+  internal static class cb8ca4455b8325715182ba2b9ce20663c { internal static RectangleF cc597f04714932fd2a1eaca27aad7fc0f(Rectangle rectangle) => rectangle; }
 
-  internal static class cbc3eac5789a577f34c23f1b86b38e3cc
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, Size value) => form.ClientSize = value;
-  }
+  internal static class cbc3eac5789a577f34c23f1b86b38e3cc { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, Size value) => form.ClientSize = value; }
 
-  internal static class cbf3a6862fb5a454c48d0fa133e24983f
-  {
-    internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.X;
-  }
+  internal static class cbf3a6862fb5a454c48d0fa133e24983f { internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.X; }
 
-  internal static class cbf3c785042962ded6731c13ef25fb1d9
-  {
-    internal static SizeF cc597f04714932fd2a1eaca27aad7fc0f(Size size) => size;
-  }
+  internal static class cbf3c785042962ded6731c13ef25fb1d9 { internal static SizeF cc597f04714932fd2a1eaca27aad7fc0f(Size size) => size; }
 
-  internal static class cc38302065b192adacd3c6df6fd976f76
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, int value) => control.TabIndex = value;
-  }
+  internal static class cc38302065b192adacd3c6df6fd976f76 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, int value) => control.TabIndex = value; }
 
-  internal static class cc3abab6b9679e19f496fbe6ac87c6a83
-  {
-    internal static Image cc597f04714932fd2a1eaca27aad7fc0f() => SystemIcons.Information.ToBitmap();
-  }
+  internal static class cc3abab6b9679e19f496fbe6ac87c6a83 { internal static Image cc597f04714932fd2a1eaca27aad7fc0f() => SystemIcons.Information.ToBitmap(); }
 
-  internal static class cc46b29eea843dd8608d4e4398a35da6c
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, EventHandler handler) => control.Click += handler;
-  }
+  internal static class cc46b29eea843dd8608d4e4398a35da6c { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, EventHandler handler) => control.Click += handler; }
 
-  internal static class cc7c19124ba551ca9c8a028a38225ce8c
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Size size, int value) => size.Width = value;
-  }
+  internal static class cc7c19124ba551ca9c8a028a38225ce8c { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Size size, int value) => size.Width = value; }
 
-  internal static class cc93cfb71d046101e078495259f880c71
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(ContainerControl control, SizeF value) => control.AutoScaleDimensions = value;
-  }
+  internal static class cc93cfb71d046101e078495259f880c71 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ContainerControl control, SizeF value) => control.AutoScaleDimensions = value; }
 
-  internal static class cca33eae27fe5fbb4cb2f50f28c435fae
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, DialogResult value) => form.DialogResult = value;
-  }
+  internal static class cca33eae27fe5fbb4cb2f50f28c435fae { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, DialogResult value) => form.DialogResult = value; }
 
-  internal static class cd3c7e39024dfccd9ef06739cf621e454
-  {
-    internal static float cc597f04714932fd2a1eaca27aad7fc0f(ref SizeF size) => size.Height;
-  }
+  internal static class cd3c7e39024dfccd9ef06739cf621e454 { internal static float cc597f04714932fd2a1eaca27aad7fc0f(ref SizeF size) => size.Height; }
 
-  internal static class cd713dbac8a0531b682ade4e7cdcf088f
-  {
-    internal static Size cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.Size;
-  }
+  internal static class cd713dbac8a0531b682ade4e7cdcf088f { internal static Size cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.Size; }
 
-  internal static class cdf9d43601da34cc95dfceaf9cb8a09eb
-  {
-    internal static float cc597f04714932fd2a1eaca27aad7fc0f(ref SizeF size) => size.Width;
-  }
+  internal static class cdf9d43601da34cc95dfceaf9cb8a09eb { internal static float cc597f04714932fd2a1eaca27aad7fc0f(ref SizeF size) => size.Width; }
 
-  internal static class cdffd28e8708783b6af68195ac4556064
-  {
-    internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Size size) => size.Width;
-  }
+  internal static class cdffd28e8708783b6af68195ac4556064 { internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Size size) => size.Width; }
 
-  internal static class cebf0c1b06d55fc0322b5b910496fb0a4
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Panel panel, BorderStyle value) => panel.BorderStyle = value;
-  }
+  internal static class cebf0c1b06d55fc0322b5b910496fb0a4 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Panel panel, BorderStyle value) => panel.BorderStyle = value; }
 
-  internal static class cf26b2fcd4a0bd47f81efbb882bac9206
-  {
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Graphics graphics, string text, Font font, Brush brush, RectangleF layout) => graphics.DrawString(text, font, brush, layout);
-  }
+  internal static class cf26b2fcd4a0bd47f81efbb882bac9206 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Graphics graphics, string text, Font font, Brush brush, RectangleF layout) => graphics.DrawString(text, font, brush, layout); }
 
-  internal static class cf6cb3f46038a94c78737c9f54954da62
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle, int value) => rectangle.X = value;
-  }
+  internal static class cf6cb3f46038a94c78737c9f54954da62 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle, int value) => rectangle.X = value; }
 
-  internal static class cf76c5816e990cdfe306c96767ef018c5
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, int value) => control.Height = value;
-  }
+  internal static class cf76c5816e990cdfe306c96767ef018c5 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, int value) => control.Height = value; }
 
-  internal static class cf76db3fc49ebdf9acf01f84d445ead37
-  {
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, bool value) => form.MinimizeBox = value;
-  }
+  internal static class cf76db3fc49ebdf9acf01f84d445ead37 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, bool value) => form.MinimizeBox = value; }
 }

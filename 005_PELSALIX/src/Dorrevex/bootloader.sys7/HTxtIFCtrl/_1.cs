@@ -11,9 +11,7 @@ namespace App.Controls
 {
 	public sealed partial class KeypadControl : UserControl
 	{
-		[DllImport("User32", ExactSpelling = true)]
-		[return:MarshalAs(UnmanagedType.Bool)]
-		private static extern bool HideCaret(IntPtr p0);
+		private static bool HideCaret(IntPtr p0) => User32.HideCaret(p0);
 
 		private Button[] LowercaseKeyButtons, SpecialKeyButtons;
 
@@ -87,6 +85,8 @@ namespace App.Controls
 			ResetKeypad();
 		}
 
+		public delegate void HostForm(DialogResult result);
+
 		public event HostForm EnterPressedHandler;
 
 		[Description("Get, set the string constructed by keypad use.")]
@@ -113,7 +113,7 @@ namespace App.Controls
 			}
 			set
 			{
-				if (value.Length == 44)
+				if (value.Length == 26)
 				{
 					LowercaseKeyLabels = value;
 				}
@@ -133,7 +133,7 @@ namespace App.Controls
 			}
 			set
 			{
-				if (value.Length == 44)
+				if (value.Length == 26)
 				{
 					UppercaseKeyLabels = value;
 				}
@@ -153,7 +153,7 @@ namespace App.Controls
 			}
 			set
 			{
-				if (value.Length == 44)
+				if (value.Length == 26)
 				{
 					SymbolKeyLabels = value;
 				}
@@ -330,7 +330,7 @@ namespace App.Controls
 			{
 				string label = c.Substring(index, 1);
 				LowercaseKeyButtons[index].Text = label;
-				LowercaseKeyButtons[index].Name = label;
+				LowercaseKeyButtons[index].Tag = label;
 			}
 		}
 

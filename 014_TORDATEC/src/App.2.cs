@@ -80,7 +80,7 @@ namespace App {
             return NextState;
         }
         public override ScanState2 Backtrack() {
-            if (Quantity.GreaterThan(
+            if (Quantity.IsGreater(
                 Context.SummaryText,
                 new Quantity(ConstantTable.LabelLookup(92228), (Quantity.ConditionKind)ConstantTable.ValueLookup(92236))
             )) {
@@ -89,7 +89,7 @@ namespace App {
                     Context.SummaryText,
                     new Quantity(ConstantTable.LabelLookup(92240), (Quantity.ConditionKind)ConstantTable.ValueLookup(92248))
                 );
-            } else if (Quantity.LessThanOrEqual(
+            } else if (Quantity.IsAtMost(
                 Context.SummaryText,
                 new Quantity(ConstantTable.LabelLookup(92252), (Quantity.ConditionKind)ConstantTable.ValueLookup(92260))
             )) {
@@ -161,9 +161,9 @@ namespace App {
                         state.Table.Slots[(int)channel],
                         ConstantTable.ValueLookup(92392)
                     ).Origins.Value,
-                    state.Size.Get((BindingOption.FlagKind)ConstantTable.ValueLookup(92396))
+                    state.Size.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(92396))
                 );
-                if (ColorScheme.GreaterThan(
+                if (ColorScheme.IsGreater(
                     lastEntry.Frames.Value, midpoint
                 )) {
                     offset = Quantity.Multiply(
@@ -180,7 +180,7 @@ namespace App {
                         state.Table.Slots[(int)channel],
                         ConstantTable.ValueLookup(92408)
                     ).Origins.Value,
-                    state.Size.Get((BindingOption.FlagKind)ConstantTable.ValueLookup(92412))
+                    state.Size.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(92412))
                 );
                 target = Quantity.Add(
                     lastEntry.Origins.Value,
@@ -197,7 +197,7 @@ namespace App {
                 if (Holder125.Abs(frameDelta) > ConstantTable.LabelLookup(92452)) {
                     ratio = originDelta / frameDelta;
                     offset = new Quantity(
-                        span.Get((ColorScheme.RangeKind)ConstantTable.ValueLookup(92460), ConstantTable.LabelLookup(92464))
+                        span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92460), ConstantTable.LabelLookup(92464))
                         * ratio, (Quantity.ConditionKind)ConstantTable.ValueLookup(92472)
                     );
                     target = Quantity.Add(
@@ -214,7 +214,7 @@ namespace App {
             }
             if (useCorrection != 0) {
                 correction = Quantity.Multiply(
-                    offset, state.Bounds.Get((BindingOption.FlagKind)ConstantTable.ValueLookup(92504))
+                    offset, state.Bounds.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(92504))
                 );
                 uncorrected = target;
                 corrected = Quantity.Add(
@@ -227,36 +227,36 @@ namespace App {
                 uncorrected = target;
                 corrected = uncorrected;
             }
-            double deviation = target.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92508))
-                - state.Pivot.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92512));
+            double deviation = target.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(92508))
+                - state.Pivot.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(92512));
             double upperFactor = ConstantTable.LabelLookup(92516);
-            if (deviation > upperFactor * state.PivotSet.High.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92524))) {
+            if (deviation > upperFactor * state.PivotSet.High.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(92524))) {
                 limited = ((byte)ConstantTable.ValueLookup(92528)) != 0;
                 var pivot = state.Pivot;
                 double upperStep = ConstantTable.LabelLookup(92532);
                 target = Quantity.Add(
                     pivot,
                     new Quantity(
-                        upperStep * state.PivotSet.High.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92540)),
+                        upperStep * state.PivotSet.High.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(92540)),
                         (Quantity.ConditionKind)ConstantTable.ValueLookup(92544)
                     )
                 );
             } else {
                 double lowerFactor = ConstantTable.LabelLookup(92548);
-                if (deviation < lowerFactor * state.PivotSet.High.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92556))) {
+                if (deviation < lowerFactor * state.PivotSet.High.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(92556))) {
                     limited = ((byte)ConstantTable.ValueLookup(92560)) != 0;
                     var pivot = state.Pivot;
                     double lowerStep = ConstantTable.LabelLookup(92564);
                     target = Quantity.Subtract(
                         pivot,
                         new Quantity(
-                            lowerStep * state.PivotSet.High.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92572)),
+                            lowerStep * state.PivotSet.High.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(92572)),
                             (Quantity.ConditionKind)ConstantTable.ValueLookup(92576)
                         )
                     );
                 }
             }
-            if (Quantity.LessThan(
+            if (Quantity.IsLess(
                 target, new Quantity(ConstantTable.LabelLookup(92580), (Quantity.ConditionKind)ConstantTable.ValueLookup(92588))
             )) {
                 target = new Quantity(

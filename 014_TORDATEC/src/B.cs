@@ -67,7 +67,7 @@ namespace App
         {
             OptionsPanel.ViewState state = context;
             state.Value = Quantity.Add(state.Value, new Quantity(ConstantTable.LabelLookup(83632), (Quantity.ConditionKind)ConstantTable.ValueLookup(83640)));
-            if (Quantity.Matches(context.Value, new Quantity(ConstantTable.LabelLookup(83644), (Quantity.ConditionKind)ConstantTable.ValueLookup(83652))))
+            if (Quantity.IsSame(context.Value, new Quantity(ConstantTable.LabelLookup(83644), (Quantity.ConditionKind)ConstantTable.ValueLookup(83652))))
             {
                 bool commandDone = RuleEngine.Instance.ExecuteCommand(context.Limits);
                 bool loaded = RuleEngine.Instance.CheckAndLoad(context.Headers);
@@ -100,7 +100,7 @@ namespace App
         {
             OptionsPanel.ViewState state = context;
             state.Value = Quantity.Add(state.Value, new Quantity(ConstantTable.LabelLookup(83656), (Quantity.ConditionKind)ConstantTable.ValueLookup(83664)));
-            if (Quantity.Matches(context.Value, new Quantity(ConstantTable.LabelLookup(83668), (Quantity.ConditionKind)ConstantTable.ValueLookup(83676))))
+            if (Quantity.IsSame(context.Value, new Quantity(ConstantTable.LabelLookup(83668), (Quantity.ConditionKind)ConstantTable.ValueLookup(83676))))
             {
                 current = new ProcessState(context);
             }
@@ -134,7 +134,7 @@ namespace App
         {
             OptionsPanel.ViewState state = context;
             state.MaxValue = Choice.Add(state.MaxValue, new Choice(ConstantTable.LabelLookup(83680), (Choice.FormatKind)ConstantTable.ValueLookup(83688)));
-            if (Choice.Matches(context.MaxValue, new Choice(ConstantTable.LabelLookup(83692), (Choice.FormatKind)ConstantTable.ValueLookup(83700))))
+            if (Choice.IsSame(context.MaxValue, new Choice(ConstantTable.LabelLookup(83692), (Choice.FormatKind)ConstantTable.ValueLookup(83700))))
             {
                 current = new EndState3(context);
             }

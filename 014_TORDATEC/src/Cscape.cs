@@ -98,7 +98,7 @@ namespace App
             this.marginGaugeB.DisplayText = this.SelectionContext.MarginB.ToString();
             this.quantityGauge.DisplayText = this.SelectionContext.QuantityValue.ToString();
             this.choiceGaugeA.DisplayText = this.SelectionContext.ChoiceA.ToString();
-            this.rangeGauge.DisplayText = this.SelectionContext.ColorRange.Minimum.ToString();
+            this.rangeGauge.DisplayText = this.SelectionContext.ColorRange.Min.ToString();
             this.choiceGaugeB.DisplayText = this.SelectionContext.ChoiceB.ToString();
         }
 
@@ -113,8 +113,8 @@ namespace App
                 this.SelectionContext.BindingC = new BindingMode(this.bindingGaugeC.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(18488));
                 this.SelectionContext.ColumnA = new ColumnInfo(this.columnGaugeA.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(18492));
                 this.SelectionContext.ColumnB = new ColumnInfo(this.columnGaugeB.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(18496));
-                this.SelectionContext.MarginA = new MarginValue(this.marginGaugeA.Value, (MarginValue.Kind)ConstantTable.ValueLookup(18500));
-                this.SelectionContext.MarginB = new MarginValue(this.marginGaugeB.Value, (MarginValue.Kind)ConstantTable.ValueLookup(18504));
+                this.SelectionContext.MarginA = new MarginValue(this.marginGaugeA.Value, (MarginValue.Unit)ConstantTable.ValueLookup(18500));
+                this.SelectionContext.MarginB = new MarginValue(this.marginGaugeB.Value, (MarginValue.Unit)ConstantTable.ValueLookup(18504));
                 this.SelectionContext.ColorRange = new Range<ColorScheme>(
                     new ColorScheme(this.rangeGauge.Value, ConstantTable.LabelLookup(18508), (ColorScheme.RangeKind)ConstantTable.ValueLookup(18516)),
                     new ColorScheme(ConstantTable.LabelLookup(18520), ConstantTable.LabelLookup(18528), (ColorScheme.RangeKind)ConstantTable.ValueLookup(18536)));

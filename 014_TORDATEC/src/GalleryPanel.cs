@@ -49,13 +49,13 @@ namespace App {
             string placeholder = Strings.GetString(8307);
             int number = index + ConstantTable.ValueLookup(30280);
             box.Caption = InstanceHolder42.Invoke(caption, placeholder, Marker28.Invoke(ref number, Strings.GetString(1176)));
-            pointBoxes[index].Unit = DataBinding.UnitOf((DataBinding.BindingMode)ConstantTable.ValueLookup(30284));
+            pointBoxes[index].Unit = DataBinding.GetUnit((DataBinding.BindingMode)ConstantTable.ValueLookup(30284));
             pointBoxes[index].ValueChanged += new EventHandler(OnPointChanged);
          }
 
-         referenceBox.Unit = DataBinding.UnitOf((DataBinding.BindingMode)ConstantTable.ValueLookup(30292));
-         amountBox.Unit = Quantity.UnitOf((Quantity.ConditionKind)ConstantTable.ValueLookup(30296));
-         borderBox.Unit = BorderBinding.UnitOf((BorderBinding.FieldType)ConstantTable.ValueLookup(30300));
+         referenceBox.Unit = DataBinding.GetUnit((DataBinding.BindingMode)ConstantTable.ValueLookup(30292));
+         amountBox.Unit = Quantity.GetUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(30296));
+         borderBox.Unit = BorderBinding.GetUnit((BorderBinding.FieldType)ConstantTable.ValueLookup(30300));
       }
 #endregion Construction
 

@@ -32,7 +32,7 @@ namespace App {
           CurrentValue;
         if(
           DataBinding.
-            Matches(
+            IsSame(
               Context.Device,
               SessionState2.OnMask
             )
@@ -61,7 +61,7 @@ namespace App {
             )
           );
         if(
-          Quantity.IsGreaterOrEqual(
+          Quantity.IsAtLeast(
             Context.ElapsedTime,
             new Quantity(
               ConstantTable.LabelLookup(96452),

@@ -119,11 +119,11 @@ namespace App
         public RangeEventArgs ClampToLimits(RangeEventArgs value)
         {  //現在の上下限値取得
             RangeEventArgs clamped = value;
-            if (RangeEventArgs.LessThan(value, monitorPatternLimits.Lower))
+            if (RangeEventArgs.IsLess(value, monitorPatternLimits.Lower))
             {
                 clamped = monitorPatternLimits.Lower;
             }
-            if (RangeEventArgs.GreaterThan(value, monitorPatternLimits.Upper))
+            if (RangeEventArgs.IsGreater(value, monitorPatternLimits.Upper))
             {
                 clamped = monitorPatternLimits.Upper;
             }
@@ -232,7 +232,7 @@ namespace App
             testFlag = ConstantTable.ValueLookup(13148) != 0;
 
             RangeEventArgs cursor = limit;
-            if (RangeEventArgs.Differs(monitorCursor, cursor))
+            if (RangeEventArgs.IsDifferent(monitorCursor, cursor))
             {
                 for (int retry = ConstantTable.ValueLookup(13152); retry < ConstantTable.ValueLookup(13164); retry += ConstantTable.ValueLookup(13160))
                 {
@@ -240,7 +240,7 @@ namespace App
                     currentTable.Monitor.State = cursor;
 
                     //カーソルと現在値が一致したら終了
-                    if (RangeEventArgs.Matches(cursor, currentTable.Monitor.State)) break;
+                    if (RangeEventArgs.IsSame(cursor, currentTable.Monitor.State)) break;
 
                     //ウェイト
                     Thread.Sleep(ConstantTable.ValueLookup(13156));
@@ -249,8 +249,8 @@ namespace App
 
             //コード変換プロパティ設定
             AppHost.Instance.Communication.CodeConverter.MonitorCursor = cursor;
-            ok = RangeEventArgs.Matches(AppHost.Instance.Communication.CodeConverter.MonitorCursor, cursor) & ok;
-            return RangeEventArgs.Matches(currentTable.Monitor.State, cursor) & ok;
+            ok = RangeEventArgs.IsSame(AppHost.Instance.Communication.CodeConverter.MonitorCursor, cursor) & ok;
+            return RangeEventArgs.IsSame(currentTable.Monitor.State, cursor) & ok;
 
         }
         //テスト1
@@ -279,7 +279,7 @@ namespace App
         {
             //カレントデータ保持
             currentTable.Monitor.VacuumState = state;	// カレントの前後動作状態(真空引き)
-            return MotionState.Matches(currentTable.Monitor.VacuumState, state);
+            return MotionState.IsSame(currentTable.Monitor.VacuumState, state);
         }
 
         //カレント前後動作シーケンス設定(設定データ　空気抜き開始)
@@ -287,7 +287,7 @@ namespace App
         {
             //カレントデータ保持
             currentTable.Monitor.AirVentState = state;	// カレントの前後動作状態(空気抜き)
-            return MotionState.Matches(currentTable.Monitor.AirVentState, state);
+            return MotionState.IsSame(currentTable.Monitor.AirVentState, state);
         }
 
         //カレント制御状態監視カーソル設定(通信実行時に設定)

@@ -336,7 +336,7 @@ namespace App
 					) ConstantTable.ValueLookup(  93640  )));
             
             //*連携対象ごとの分岐
-			if (Quantity.Matches(Cursor.Link, new Quantity(ConstantTable.LabelLookup(  93644  ), (Quantity.ConditionKind)ConstantTable.ValueLookup(  93652  ))))
+			if (Quantity.IsSame(Cursor.Link, new Quantity(ConstantTable.LabelLookup(  93644  ), (Quantity.ConditionKind)ConstantTable.ValueLookup(  93652  ))))
 			{               
 				Successor = new StartupState(Cursor);
             }

@@ -19,9 +19,9 @@ namespace App
             WillowMarker.Invoke(this, ConstantTable.ValueLookup(2076) != 0);
             Holder035.Invoke(this, new System.EventHandler(Panel_Changed));
 
-            leftGauge.display_condition_flag = DataBinding.GetName((DataBinding.BindingMode)ConstantTable.ValueLookup(2080));
-            rightGauge.display_condition_flag = Quantity.GetName((Quantity.ConditionKind)ConstantTable.ValueLookup(2084));
-            stdRightGauge.display_condition_flag = BorderBinding.GetName((BorderBinding.FieldType)ConstantTable.ValueLookup(2088));
+            leftGauge.display_condition_flag = DataBinding.GetUnit((DataBinding.BindingMode)ConstantTable.ValueLookup(2080));
+            rightGauge.display_condition_flag = Quantity.GetUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(2084));
+            stdRightGauge.display_condition_flag = BorderBinding.GetUnit((BorderBinding.FieldType)ConstantTable.ValueLookup(2088));
         }
 
         private void Panel_Changed(object c, System.EventArgs d)

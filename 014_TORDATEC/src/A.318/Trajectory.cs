@@ -16,7 +16,7 @@ namespace App {
         }
         public override ExecutionState Finish() {
             if (Choice.IsGreater(context.ModeTwo, new Choice(ConstantTable.LabelLookup(84160), (Choice.FormatKind)ConstantTable.ValueLookup(84168)))) {
-                context.ModeTwo = Choice.Combine(context.ModeTwo, new Choice(ConstantTable.LabelLookup(84172), (Choice.FormatKind)ConstantTable.ValueLookup(84180)));
+                context.ModeTwo = Choice.Add(context.ModeTwo, new Choice(ConstantTable.LabelLookup(84172), (Choice.FormatKind)ConstantTable.ValueLookup(84180)));
                 return nextState;
             }
             reading.MinRange.Value = FeedbackController2.Instance.CurrentRanges[(int)ChannelIndex];
@@ -32,8 +32,8 @@ namespace App {
             int count = InstanceHolder101.Call(context.RegistryRef.Readings[(int)ChannelIndex]);
             args[ConstantTable.ValueLookup(84200)] = Marker28.Invoke(ref count, Strings.GetString(1176));
             Quantity parameter = reading.ParameterSlot.Value;
-            args[ConstantTable.ValueLookup(84204)] = parameter.Format(Strings.GetString(19411));
-            args[ConstantTable.ValueLookup(84208)] = reading.MinRange.Value.Format(Strings.GetString(78539));
+            args[ConstantTable.ValueLookup(84204)] = parameter.ToText(Strings.GetString(19411));
+            args[ConstantTable.ValueLookup(84208)] = reading.MinRange.Value.ToText(Strings.GetString(78539));
             ServiceHolder128.Call(emitter, InstanceHolder13.Invoke(format, args));
 
             nextState = function_run_after(context, reading);
@@ -116,28 +116,28 @@ namespace App {
         }
         private static Quantity processVariableReference(SignalNode.State c, List<Binding> d) {
             int count = InstanceHolder101.Call(d);
-            if (ColorScheme.AreEqual(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84364)).MinRange.Value, InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84368)).MinRange.Value)) {
+            if (ColorScheme.IsSame(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84364)).MinRange.Value, InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84368)).MinRange.Value)) {
                 return Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84372)], c.Secondary);
             }
             double range = InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84376)).MinRange.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(84380), ConstantTable.LabelLookup(84384));
             double slope = calculateSlope(c, InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84392)), InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84396)));
             double offset = range - range * c.CurrentMode.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(84400));
             Quantity step = new Quantity(offset * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(84404));
-            ServiceHolder128.Call(c.OnData, ServiceHolder027.Invoke(Strings.GetString(78771), Holder084.Invoke(ref offset, Strings.GetString(78539)), step.Format(Strings.GetString(78539))));
+            ServiceHolder128.Call(c.OnData, ServiceHolder027.Invoke(Strings.GetString(78771), Holder084.Invoke(ref offset, Strings.GetString(78539)), step.ToText(Strings.GetString(78539))));
             if (Quantity.IsGreater(step, c.Primary)) {
                 step = c.Primary;
             }
             if (Quantity.IsLess(step, c.Secondary)) {
                 step = c.Secondary;
             }
-            ServiceHolder128.Call(c.OnData, InstanceHolder94.Invoke(Strings.GetString(78808), Holder084.Invoke(ref offset, Strings.GetString(78539)), step.Format(Strings.GetString(78539)), Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84408)], step).Format(Strings.GetString(78539))));
+            ServiceHolder128.Call(c.OnData, InstanceHolder94.Invoke(Strings.GetString(78808), Holder084.Invoke(ref offset, Strings.GetString(78539)), step.ToText(Strings.GetString(78539)), Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84408)], step).ToText(Strings.GetString(78539))));
             return Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84412)], step);
         }
         private static void processSimpleContrareFollowUpReading(SignalNode.State c, List<Binding> d) {
             int count = InstanceHolder101.Call(d);
             if (count > ConstantTable.ValueLookup(84416)) {
                 double slope = calculateSlope(c, InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84420)), InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84424)));
-                Quantity correction = new Quantity(ColorScheme.Combine(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84428)).MinRange.Value, c.Default).GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(84432), ConstantTable.LabelLookup(84436)) * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(84444));
+                Quantity correction = new Quantity(ColorScheme.Add(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84428)).MinRange.Value, c.Default).GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(84432), ConstantTable.LabelLookup(84436)) * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(84444));
                 c.RegistryRef.QuantitySlots[(int)c.Revision].Value = Quantity.Combine(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84448)).ParameterSlot.Value, correction);
                 c.RegistryRef.RangeSlots[(int)c.Revision].Value = c.Default;
                 Propagator.PropagateFrom<ColorScheme>(c.Default, ConstantTable.ValueLookup(84452), c.RegistryRef.RangeSlots[(int)c.Revision], c.RangeRoute);

@@ -33,8 +33,8 @@ namespace App
 			Holder035.Call(this, OnDisplayChanged);
 			System.Drawing.Font font = new System.Drawing.Font(Strings.GetString(27317), ConstantTable.FloatLookup(36352));
 			InstanceHolder22.Invoke(chart, font);
-			chart.AxisXTitle = InstanceHolder42.Call(Localizer.Translate(Strings.GetString(27328)), Strings.GetString(27339), Quantity.GetUnitText((Quantity.ConditionKind)ConstantTable.ValueLookup(36356)));
-			chart.AxisYTitle = InstanceHolder42.Call(Localizer.Translate(Strings.GetString(27350)), Strings.GetString(27339), ColorScheme.GetUnitText((ColorScheme.RangeKind)ConstantTable.ValueLookup(36360)));
+			chart.AxisXTitle = InstanceHolder42.Call(Localizer.Translate(Strings.GetString(27328)), Strings.GetString(27339), Quantity.GetUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(36356)));
+			chart.AxisYTitle = InstanceHolder42.Call(Localizer.Translate(Strings.GetString(27350)), Strings.GetString(27339), ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(36360)));
 			chart.Title = Localizer.Translate(Strings.GetString(27369));
 			chart.LegendVisible = ConstantTable.ValueLookup(36364) != 0;
 			chart.AutoScaleX = ConstantTable.ValueLookup(36368) != 0;

@@ -10,14 +10,14 @@ namespace App
 			this.Context = c;
 			ParseState.TraceEvent(this.Context, this.Label);
 			ParseState.Origin = this.Context.MinId;
-			ParseState.RangeStart = DataBinding.c736c39ef2668204e7f7eb855d9d1a7af(ParseState.Origin, this.Context.MaxId);
-			ParseState.RangeEnd = DataBinding.c661dc7e1519a40b1da43aae46dbf861f(ParseState.Origin, this.Context.MaxId);
+			ParseState.RangeStart = DataBinding.Add(ParseState.Origin, this.Context.MaxId);
+			ParseState.RangeEnd = DataBinding.Subtract(ParseState.Origin, this.Context.MaxId);
 		}
 
         public override ParseState Accept()
 		{
 			base.Accept();
-            if (DataBinding.ce3a02374a9c30d6b04f45c415674d9ae(this.Context.DefaultId, ParseState.Origin))
+            if (DataBinding.IsDifferent(this.Context.DefaultId, ParseState.Origin))
 			{
 				if (RuleEngine.c2326fdf3baee874d9c40bb50bb2b3036.ExecuteCommand(this.Context.Status))
 				{

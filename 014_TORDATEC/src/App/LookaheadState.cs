@@ -17,17 +17,17 @@ namespace App
 		public override ParseState Accept()
 		{
 			base.Accept();
-            if (DataBinding.c96a7d20100f1ea2fd84fab6c3550c858(this.Context.DefaultId, ParseState.Origin))
+            if (DataBinding.IsSame(this.Context.DefaultId, ParseState.Origin))
 			{
 				RuleEngine.c2326fdf3baee874d9c40bb50bb2b3036.ResetState();
 				ParseState.CurrentState = new ReturnState(this.Context);
-                if (DataBinding.c96a7d20100f1ea2fd84fab6c3550c858(this.Context.DefaultId, ParseState.RangeEnd))
+                if (DataBinding.IsSame(this.Context.DefaultId, ParseState.RangeEnd))
 				{
 					this.Context.Mode = (ContentPage.MessageKind)ConstantTable.ValueLookup(95744);
 					ParseState.CurrentState = new CompletedStage(this.Context);
 				}
 			}
-            else if (DataBinding.ce3a02374a9c30d6b04f45c415674d9ae(this.lastValue, this.Context.DefaultId))
+            else if (DataBinding.IsDifferent(this.lastValue, this.Context.DefaultId))
 			{
 				this.lastValue = this.Context.DefaultId;
 				this.timeout = new Quantity(ConstantTable.LabelLookup(95748), (Quantity.ConditionKind)ConstantTable.ValueLookup(95756));
@@ -37,8 +37,8 @@ namespace App
 
 		public override ParseState Resume()
 		{
-			this.timeout = Quantity.c736c39ef2668204e7f7eb855d9d1a7af(this.timeout, new Quantity(ConstantTable.LabelLookup(95760), (Quantity.ConditionKind)ConstantTable.ValueLookup(95768)));
-			if (Quantity.c5f8e506431619b78029e029f1ed99f79(this.timeout, new Quantity(ConstantTable.LabelLookup(95772), (Quantity.ConditionKind)ConstantTable.ValueLookup(95780))))
+			this.timeout = Quantity.Add(this.timeout, new Quantity(ConstantTable.LabelLookup(95760), (Quantity.ConditionKind)ConstantTable.ValueLookup(95768)));
+			if (Quantity.IsAtLeast(this.timeout, new Quantity(ConstantTable.LabelLookup(95772), (Quantity.ConditionKind)ConstantTable.ValueLookup(95780))))
 			{
 				this.Context.Mode = (ContentPage.MessageKind)ConstantTable.ValueLookup(95784);
 				ParseState.CurrentState = new CompletedStage(this.Context);

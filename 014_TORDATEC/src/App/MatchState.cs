@@ -15,14 +15,14 @@ namespace App {
             ParserState3.ReportError(this.context, this.label);
             this.context.startMark = snapshot.startValue;
             this.context.limitMark = snapshot.limitValue;
-            this.targetRange = new Range<AxisKind>(AxisKind.LowerBound(this.context.currentValue, this.context.tolerance), AxisKind.UpperBound(this.context.currentValue, this.context.tolerance));
+            this.targetRange = new Range<AxisKind>(AxisKind.Subtract(this.context.currentValue, this.context.tolerance), AxisKind.Add(this.context.currentValue, this.context.tolerance));
             bool merged = Settings2.Instance.Merge(this.context.settings);
             bool executed = RuleEngine.Instance.ExecuteCommand(this.context.currentValue);
         }
         
         public override ParserState3 Advance() {
             if (RuleEngine.Instance.CheckAndLoad(this.context.reading)) {
-                if ((this.targetRange.Contains(AppController.Instance.Position) || AxisKind.Matches(this.context.currentValue, new AxisKind(ConstantTable.LabelLookup(85100), ((AxisKind.BoundKind)(ConstantTable.ValueLookup(85108))))))) {
+                if ((this.targetRange.Contains(AppController.Instance.Position) || AxisKind.IsSame(this.context.currentValue, new AxisKind(ConstantTable.LabelLookup(85100), ((AxisKind.BoundKind)(ConstantTable.ValueLookup(85108))))))) {
                     Settings2.Instance.Initialize();
                     this.current = new SessionHandler(this.context);
                 }

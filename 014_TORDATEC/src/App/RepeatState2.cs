@@ -14,7 +14,7 @@ namespace App {
         }
         
         public override ParserState3 Advance() {
-            if (AxisKind.Reached(AppController.Instance.Position, AxisKind.UpperBound(this.context.currentValue, this.context.tolerance))) {
+            if (AxisKind.IsAtLeast(AppController.Instance.Position, AxisKind.Add(this.context.currentValue, this.context.tolerance))) {
                 this.current = new MatchState(this.context);
             }
             return this.current;

@@ -12,8 +12,8 @@ namespace App
 
         public override ParseState Resume()
 		{
-			this.Context.Caption = Quantity.c736c39ef2668204e7f7eb855d9d1a7af(this.Context.Caption, new Quantity(ConstantTable.LabelLookup(95812), (Quantity.ConditionKind)ConstantTable.ValueLookup(95820)));
-			if (Quantity.c5f8e506431619b78029e029f1ed99f79(this.Context.Caption, new Quantity(ConstantTable.LabelLookup(95824), (Quantity.ConditionKind)ConstantTable.ValueLookup(95832))))
+			this.Context.Caption = Quantity.Add(this.Context.Caption, new Quantity(ConstantTable.LabelLookup(95812), (Quantity.ConditionKind)ConstantTable.ValueLookup(95820)));
+			if (Quantity.IsAtLeast(this.Context.Caption, new Quantity(ConstantTable.LabelLookup(95824), (Quantity.ConditionKind)ConstantTable.ValueLookup(95832))))
 			{
 				ParseState.CurrentState = new ProgressStage(this.Context);
 			}

@@ -12,7 +12,7 @@ namespace App
 		public override StateBase Skip()
 		{
 			this.Context.DefaultLink = Quantity.Combine(this.Context.DefaultLink, new Quantity(ConstantTable.LabelLookup(88304), (Quantity.ConditionKind)ConstantTable.ValueLookup(88312)));
-			if (Quantity.Matches(this.Context.DefaultLink, new Quantity(ConstantTable.LabelLookup(88316), (Quantity.ConditionKind)ConstantTable.ValueLookup(88324))))
+			if (Quantity.IsSame(this.Context.DefaultLink, new Quantity(ConstantTable.LabelLookup(88316), (Quantity.ConditionKind)ConstantTable.ValueLookup(88324))))
 			{
 				this.Current = new LoadingState(this.Context);
 			}

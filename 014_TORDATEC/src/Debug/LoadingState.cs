@@ -13,8 +13,8 @@ namespace App
 		public override StateBase Flush()
 		{
 			StateBase state = base.Flush();
-			this.Context.LastTag = Choice.Combine(this.Context.LastTag, new Choice(ConstantTable.LabelLookup(88328), (Choice.FormatKind)ConstantTable.ValueLookup(88336)));
-			if (Choice.Matches(this.Context.LastTag, new Choice(ConstantTable.LabelLookup(88340), (Choice.FormatKind)ConstantTable.ValueLookup(88348))))
+			this.Context.LastTag = Choice.Add(this.Context.LastTag, new Choice(ConstantTable.LabelLookup(88328), (Choice.FormatKind)ConstantTable.ValueLookup(88336)));
+			if (Choice.IsSame(this.Context.LastTag, new Choice(ConstantTable.LabelLookup(88340), (Choice.FormatKind)ConstantTable.ValueLookup(88348))))
 			{
 				if (StateBase.Scan(this.Context, ConstantTable.ValueLookup(88352) != 0))
 				{

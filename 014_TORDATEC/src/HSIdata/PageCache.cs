@@ -285,7 +285,7 @@ namespace App
             bool flag = ConstantTable.ValueLookup(69180) != 0;
             for (int i = ConstantTable.ValueLookup(69184); i < values.Length; i += ConstantTable.ValueLookup(69204))
             {
-                if (values[i].ValueIn((Measure.AxisKind)ConstantTable.ValueLookup(69188)) >= ConstantTable.LabelLookup(69192))
+                if (values[i].GetValue((Measure.AxisKind)ConstantTable.ValueLookup(69188)) >= ConstantTable.LabelLookup(69192))
                 {
                     flag = ConstantTable.ValueLookup(69200) != 0;
                 }
@@ -578,7 +578,7 @@ namespace App
             {
                 if (active)
                 {
-                    if (Axis.IsGreater(position, this.lower) || Axis.AreEqual(this.lower, new Axis(ConstantTable.LabelLookup(109320), (Axis.AxisKind)ConstantTable.ValueLookup(109328))))
+                    if (Axis.IsGreater(position, this.lower) || Axis.IsSame(this.lower, new Axis(ConstantTable.LabelLookup(109320), (Axis.AxisKind)ConstantTable.ValueLookup(109328))))
                     {
                         if (Axis.IsLess(position, this.upper))
                         {
@@ -731,7 +731,7 @@ namespace App
                     for (int j = ConstantTable.ValueLookup(109496); j < this.slots.Length; j += ConstantTable.ValueLookup(109504))
                     {
                         str = Hasher.BuildKey("", Strings.GetString(79453), j + ConstantTable.ValueLookup(109500));
-                        ((IConfigWriter)fileWriter).SetValue(str, this.slots[j].Format());
+                        ((IConfigWriter)fileWriter).SetValue(str, this.slots[j].ToText());
                     }
                     bool flag = document.Write((IConfigWriter)fileWriter);
                     ((IConfigWriter)fileWriter).Flush();

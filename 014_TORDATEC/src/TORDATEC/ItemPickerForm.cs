@@ -564,8 +564,8 @@ namespace App
                 if (page.Enabled
                     && (selectable && this.allowSelectableChanges || !selectable)
                     && !page.IsMandatory
-                    && AxisKind.Matches(page.Axis, ServiceHolder059.Invoke().CurrentAxis)
-                    && AxisKind.Matches(page.Axis, page.Host.Axis))
+                    && AxisKind.IsSame(page.Axis, ServiceHolder059.Invoke().CurrentAxis)
+                    && AxisKind.IsSame(page.Axis, page.Host.Axis))
                 {
                     if (page.Key == Strings.GetString(72530))
                     {
@@ -582,8 +582,8 @@ namespace App
                     && (page.DataSize == 0u || page.IsMandatory)
                     && !this.IsSelectable(page)
                     && !page.IsHidden
-                    && AxisKind.Matches(page.Axis, ServiceHolder059.Invoke().CurrentAxis)
-                    && AxisKind.Matches(page.Axis, page.Host.Axis)
+                    && AxisKind.IsSame(page.Axis, ServiceHolder059.Invoke().CurrentAxis)
+                    && AxisKind.IsSame(page.Axis, page.Host.Axis)
                     && !this.IsPaging(page))
                 {
                     if (page.Key == Strings.GetString(72530))

@@ -175,7 +175,7 @@ namespace App
 			{
 				for (int i = ConstantTable.ValueLookup(8624); i < ConstantTable.ValueLookup(8636); i += ConstantTable.ValueLookup(8632))
 				{
-					SableBeacon.Invoke(this.slotLabels[i], Holder080.Call(Strings.GetString(9750), PageCache.Instance.GetSlot(i).Format(ConstantTable.ValueLookup(8628))));
+					SableBeacon.Invoke(this.slotLabels[i], Holder080.Call(Strings.GetString(9750), PageCache.Instance.GetSlot(i).ToText(ConstantTable.ValueLookup(8628))));
 				}
 				SableBeacon.Invoke(this.statusLabel, PageCache.Instance.HeaderText);
 			}
@@ -202,7 +202,7 @@ namespace App
 				SableBeacon.Invoke(this.valueLabels[i], PageCache.Instance.GetPage(i).Format(ConstantTable.ValueLookup(8668)));
 			}
 			SableBeacon.Invoke(this.lastPageLabel, PageCache.Instance.GetPage(ConstantTable.ValueLookup(8680)).Format(ConstantTable.ValueLookup(8684)));
-			SableBeacon.Invoke(this.totalLabel, total.Format(ConstantTable.ValueLookup(8688)));
+			SableBeacon.Invoke(this.totalLabel, total.ToText(ConstantTable.ValueLookup(8688)));
 			SableBeacon.Invoke(this.firstResultLabel, PageCache.Instance.FirstResult.Format(ConstantTable.ValueLookup(8692)));
 			SableBeacon.Invoke(this.secondResultLabel, PageCache.Instance.SecondResult.Format(ConstantTable.ValueLookup(8696)));
 			ServiceHolder094.Invoke(this.barGraph);

@@ -61,7 +61,7 @@ namespace App
             this.settingsState = new PictureForm();
             this.hasPendingSave = ConstantTable.ValueLookup(81472) != 0;
             this.contextMenu = new MenuPanel();
-            this.titleText = new PageReader(new Choice(ConstantTable.LabelLookup(81476), (Choice.FormatKind)ConstantTable.ValueLookup(81484)).Invoke()).item;
+            this.titleText = new PageReader(new Choice(ConstantTable.LabelLookup(81476), (Choice.FormatKind)ConstantTable.ValueLookup(81484)).ToText()).item;
             this.PrepareForm();
             this.ScreenKey = StringTable.GetString(57130);
             this.ScreenTitle = Localizer.Translate(StringTable.GetString(43231));

@@ -39,7 +39,7 @@ namespace App {
 			}
 		}
 		public override string LookupMessage(int index) {
-			return pageState.Options.FormatValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105564), index);
+			return pageState.Options.ToText((AxisKind.BoundKind)ConstantTable.ValueLookup(105564), index);
 		}
 		public override string Label {
 			get {

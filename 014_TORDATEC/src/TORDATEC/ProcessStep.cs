@@ -20,7 +20,7 @@ namespace App
 		public override FlowStep Stay()
 		{
 			this.Context.Context.CurrentValue = Quantity.Combine(this.Context.Context.CurrentValue, new Quantity(ConstantTable.LabelLookup(106468), (Quantity.ConditionKind)ConstantTable.ValueLookup(106476)));
-			if (Quantity.Matches(this.Context.Context.CurrentValue, new Quantity(ConstantTable.LabelLookup(106480), (Quantity.ConditionKind)ConstantTable.ValueLookup(106488))))
+			if (Quantity.IsSame(this.Context.Context.CurrentValue, new Quantity(ConstantTable.LabelLookup(106480), (Quantity.ConditionKind)ConstantTable.ValueLookup(106488))))
 			{
 				if (this.Context.PendingTexts.Contains(this.Context.LabelText))
 				{

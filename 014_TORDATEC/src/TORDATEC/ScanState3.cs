@@ -26,7 +26,7 @@ namespace App
         public override DecoderState Tick()
         {
             Context.Session.Level = Quantity.Add(Context.Session.Level, new Quantity(ConstantTable.LabelLookup(89280), (Quantity.ConditionKind)ConstantTable.ValueLookup(89288)));
-            if (Quantity.Reached(Context.Session.Level, new Quantity(ConstantTable.LabelLookup(89292), (Quantity.ConditionKind)ConstantTable.ValueLookup(89300))))
+            if (Quantity.IsAtLeast(Context.Session.Level, new Quantity(ConstantTable.LabelLookup(89292), (Quantity.ConditionKind)ConstantTable.ValueLookup(89300))))
             {
                 CurrentState = new BatchStep(Context);
             }

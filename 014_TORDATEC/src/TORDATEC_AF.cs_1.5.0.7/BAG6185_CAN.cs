@@ -18,8 +18,8 @@ namespace App {
         private GaugeView.GaugeState state;
         private ParserState mode;
         private object syncRoot;
-        private Setting<Margin> marginSetting = new Setting<Margin>(Strings.GetString(82550), new Margin(ConstantTable.LabelLookup(102628), (Margin.MarginKind)ConstantTable.ValueLookup(102636)));
-        private Setting<Margin> paddingSetting = new Setting<Margin>(Strings.GetString(82577), new Margin(ConstantTable.LabelLookup(102640), (Margin.MarginKind)ConstantTable.ValueLookup(102648)));
+        private Setting<Margin> marginSetting = new Setting<Margin>(Strings.GetString(82550), new Margin(ConstantTable.LabelLookup(102628), (Margin.MarkerKind)ConstantTable.ValueLookup(102636)));
+        private Setting<Margin> paddingSetting = new Setting<Margin>(Strings.GetString(82577), new Margin(ConstantTable.LabelLookup(102640), (Margin.MarkerKind)ConstantTable.ValueLookup(102648)));
         private Binding<AxisKind> axisBinding = new Binding<AxisKind>(Strings.GetString(79453), new Range<AxisKind>(new AxisKind(ConstantTable.LabelLookup(102652), (AxisKind.BoundKind)ConstantTable.ValueLookup(102660)), new AxisKind(ConstantTable.LabelLookup(102664), (AxisKind.BoundKind)ConstantTable.ValueLookup(102672))), new BindingOption(ConstantTable.LabelLookup(102676), (BindingOption.FlagKind)ConstantTable.ValueLookup(102684)));
         private Binding<ColorScheme> schemeBinding = new Binding<ColorScheme>(Strings.GetString(78937), new Range<ColorScheme>(new ColorScheme(ConstantTable.LabelLookup(102688), ConstantTable.LabelLookup(102696), (ColorScheme.RangeKind)ConstantTable.ValueLookup(102704)), new ColorScheme(ConstantTable.LabelLookup(102708), ConstantTable.LabelLookup(102716), (ColorScheme.RangeKind)ConstantTable.ValueLookup(102724))), new BindingOption(ConstantTable.LabelLookup(102728), (BindingOption.FlagKind)ConstantTable.ValueLookup(102736)));
         private Binding<BindingMode> lengthBinding = new Binding<BindingMode>(Strings.GetString(82639), new Range<BindingMode>(new BindingMode(ConstantTable.LabelLookup(102740), (BindingMode.FontFamilyName)ConstantTable.ValueLookup(102748)), new BindingMode(ConstantTable.LabelLookup(102752), (BindingMode.FontFamilyName)ConstantTable.ValueLookup(102760))), new BindingOption(ConstantTable.LabelLookup(102764), (BindingOption.FlagKind)ConstantTable.ValueLookup(102772)));
@@ -197,7 +197,7 @@ namespace App {
         public Cell<ColorScheme> BuildMinMax() {
             minCell.Value = state.minValue;
             maxCell.Value = state.maxValue;
-            minMaxCell.Value = ColorScheme.Combine(minCell.Value, maxCell.Value);
+            minMaxCell.Value = ColorScheme.Add(minCell.Value, maxCell.Value);
             if (isActive || state.isLoaded) {
                 Propagator.PropagateFrom(minMaxCell.Value, ConstantTable.ValueLookup(102108), minMaxCell, minMaxBinding.Bounds);
             }
@@ -213,7 +213,7 @@ namespace App {
         }
         public Cell<BindingMode> BuildCenter() {
             if (isActive || state.isLoaded) {
-                Propagator.PropagateFrom(BindingMode.Combine(state.leftMargin, state.rightMargin), ConstantTable.ValueLookup(102120), centerCell, centerBinding.Bounds);
+                Propagator.PropagateFrom(BindingMode.Add(state.leftMargin, state.rightMargin), ConstantTable.ValueLookup(102120), centerCell, centerBinding.Bounds);
             }
             return centerCell;
         }
@@ -253,15 +253,15 @@ namespace App {
         public BindingOption ScaledOption {
             get {
                 ColorScheme c = Ratio.Value;
-                double h = c.ConvertTo((ColorScheme.RangeKind)ConstantTable.ValueLookup(102160), ConstantTable.LabelLookup(102164));
+                double h = c.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(102160), ConstantTable.LabelLookup(102164));
                 c = ComputeRatio();
-                return new BindingOption(h / c.ConvertTo((ColorScheme.RangeKind)ConstantTable.ValueLookup(102172), ConstantTable.LabelLookup(102176)), (BindingOption.FlagKind)ConstantTable.ValueLookup(102184));
+                return new BindingOption(h / c.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(102172), ConstantTable.LabelLookup(102176)), (BindingOption.FlagKind)ConstantTable.ValueLookup(102184));
             }
         }
         public Cell<ColorScheme> Ratio {
             get {
                 if (isActive || state.isLoaded) {
-                    bool i = Propagator.PropagateFrom(ColorScheme.Combine(schemeCell.Value, ComputeRatio()), ConstantTable.ValueLookup(102188), ratioCell, ratioBinding.Bounds);
+                    bool i = Propagator.PropagateFrom(ColorScheme.Add(schemeCell.Value, ComputeRatio()), ConstantTable.ValueLookup(102188), ratioCell, ratioBinding.Bounds);
                 }
                 return ratioCell;
             }
@@ -321,7 +321,7 @@ namespace App {
         }
         public override string ParentTitle {
             get {
-                return state.choice.ToDisplayString();
+                return state.choice.ToText();
             }
         }
         public override bool Finish() {
@@ -360,7 +360,7 @@ namespace App {
             state = new GaugeState();
             IsSuspended = ConstantTable.ValueLookup(102384) != 0;
             base.Renderer = new AxisKind(ConstantTable.LabelLookup(102388), (AxisKind.BoundKind)ConstantTable.ValueLookup(102396));
-            PageMargin = new Margin(ConstantTable.LabelLookup(102400), (Margin.MarginKind)ConstantTable.ValueLookup(102408));
+            PageMargin = new Margin(ConstantTable.LabelLookup(102400), (Margin.MarkerKind)ConstantTable.ValueLookup(102408));
             base.BaseQuantity = new Quantity(ConstantTable.LabelLookup(102412), (Quantity.ConditionKind)ConstantTable.ValueLookup(102420));
             CurrentQuantity = new Quantity(ConstantTable.LabelLookup(102424), (Quantity.ConditionKind)ConstantTable.ValueLookup(102432));
             DescriptionValue = CurrentQuantity.ToString();

@@ -36,9 +36,9 @@ namespace App
             btnMode.Tiles = ModeButtonImages.Images ;
             btnMode.UseScaling = ConstantTable.ValueLookup( 10304 ) != 0 ;
             btnMode.ShowUnit = ConstantTable.ValueLookup( 10308 ) != 0 ;
-            btnAxis.Unit = AxisKind.GetUnitText( (AxisKind.BoundKind)ConstantTable.ValueLookup( 10312 ) ) ;
+            btnAxis.Unit = AxisKind.GetUnit( (AxisKind.BoundKind)ConstantTable.ValueLookup( 10312 ) ) ;
             btnAxis.Decimals = ConstantTable.ValueLookup( 10316 ) ;
-            btnMode.Unit = BindingMode.GetUnitText( (BindingMode.FontFamilyName)ConstantTable.ValueLookup( 10320 ) ) ;
+            btnMode.Unit = BindingMode.GetUnit( (BindingMode.FontFamilyName)ConstantTable.ValueLookup( 10320 ) ) ;
             btnMode.Decimals = ConstantTable.ValueLookup( 10324 ) ;
             ((ImageButton)btnQSchk).HoverImage = SwitchImages.FeatureHover ;
             ((ImageButton)btnStAdp).HoverImage = SwitchImages.StateHover ;

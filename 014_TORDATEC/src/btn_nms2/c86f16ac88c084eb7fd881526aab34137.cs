@@ -54,7 +54,7 @@ namespace App {
 				int count = sampler.Count;
 				countArgs[countSlot] = Marker28.Invoke(ref count, Strings.GetString(14842));
 				args[ConstantTable.ValueLookup(13352)] = AppHost.Instance.Station.Data.Points[index].Format(ConstantTable.ValueLookup(13356));
-				args[ConstantTable.ValueLookup(13360)] = sampler.ToPoints()[index].Format(ConstantTable.ValueLookup(13364));
+				args[ConstantTable.ValueLookup(13360)] = sampler.ToPoints()[index].ToText(ConstantTable.ValueLookup(13364));
 				object[] deviationArgs = args;
 				int deviationSlot = ConstantTable.ValueLookup(13368);
 				ref double deviation = ref sampler.Deviations[index];
@@ -193,7 +193,7 @@ namespace App {
 
 					((FilterState)filters[i]).Add(values[i]);
 					if (((FilterState)filters[i]).Deviation < threshold) {
-						means[i] = filters[i].Mean;
+						means[i] = filters[i].Value;
 					}
 				}
 			}

@@ -14,7 +14,7 @@ namespace App
     {
       bool committed = ChannelSet.Instance.TryCommit();
       SingletonHolder016.Send(this.Machine.messageHandler, ServiceHolder027.Format(Strings.GetString(86364), (object) this.Machine.snapshotSeed, (object) ChannelSet.Instance.Channels[(int) this.Machine.snapshotSeed]));
-      this.Machine.snapshotCursor.StartValue = AppController.Instance.CurrentValue;
+      this.Machine.snapshotCursor.Value = AppController.Instance.CurrentValue;
       return this.Current;
     }
 
@@ -22,7 +22,7 @@ namespace App
     {
       if (Quantity.Exceeds(this.Machine.maxMeasure, new Quantity(ConstantTable.LabelLookup(97312), (Quantity.ConditionKind) ConstantTable.ValueLookup(97320))))
         this.Machine.maxMeasure = Quantity.Subtract(this.Machine.maxMeasure, new Quantity(ConstantTable.LabelLookup(97324), (Quantity.ConditionKind) ConstantTable.ValueLookup(97332)));
-      else if (!this.Machine.snapshotFrameRange.Contains(this.Machine.snapshotCursor.StartValue))
+      else if (!this.Machine.snapshotFrameRange.Contains(this.Machine.snapshotCursor.Value))
       {
         this.Machine.snapshotCursor.Alignment = (Alignment) ConstantTable.ValueLookup(97336);
         this.Machine.snapshotResult = (ContentPage.MessageKind) ConstantTable.ValueLookup(97340);

@@ -168,7 +168,7 @@ namespace App
         }
         public override ExecutionState Skip()
         {
-            if (AxisKind.Exceeds(AppController.Instance.Position, new AxisKind(ConstantTable.LabelLookup(84088), (AxisKind.BoundKind)ConstantTable.ValueLookup(84096))))
+            if (AxisKind.IsGreater(AppController.Instance.Position, new AxisKind(ConstantTable.LabelLookup(84088), (AxisKind.BoundKind)ConstantTable.ValueLookup(84096))))
             {
                 if (RuleEngine.Instance.ExecuteCommand(context.Choice))
                 {
@@ -239,7 +239,7 @@ namespace App
         }
         public override ExecutionState Step()
         {
-            if (Quantity.IsAbove(context.Title, new Quantity(ConstantTable.LabelLookup(84128), (Quantity.ConditionKind)ConstantTable.ValueLookup(84136))))
+            if (Quantity.IsGreater(context.Title, new Quantity(ConstantTable.LabelLookup(84128), (Quantity.ConditionKind)ConstantTable.ValueLookup(84136))))
             {
                 context.Title = Quantity.Add(context.Title, new Quantity(ConstantTable.LabelLookup(84140), (Quantity.ConditionKind)ConstantTable.ValueLookup(84148)));
                 return nextState;

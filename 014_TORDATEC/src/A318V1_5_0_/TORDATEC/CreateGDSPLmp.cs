@@ -182,7 +182,7 @@ namespace App
             {
                 if (Holder046.Invoke(listSelector.Items[i], ref parsed))
                 {
-                    if (MarginValue.AreEqual(settings.SelectorValue, new MarginValue(parsed, (MarginValue.Unit)ConstantTable.ValueLookup(57004))))
+                    if (MarginValue.IsSame(settings.SelectorValue, new MarginValue(parsed, (MarginValue.Unit)ConstantTable.ValueLookup(57004))))
                     {
                         listSelector.SelectedIndex = i;
                     }

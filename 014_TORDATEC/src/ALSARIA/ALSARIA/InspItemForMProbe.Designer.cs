@@ -87,7 +87,7 @@ namespace App
                 RavenJournal.Apply(this.pictureBoxes[i], ImageFactory.GetImage((uint)(i + ConstantTable.ValueLookup(35844))));
                 this.specSlots[i].Images = RefreshIcons.Default;
                 this.specSlots[i].Mandatory = ConstantTable.ValueLookup(35848) != 0;
-                this.specSlots[i].BarcodeType = AxisKind.GetName((AxisKind.BoundKind)ConstantTable.ValueLookup(35852));
+                this.specSlots[i].BarcodeType = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(35852));
                 this.specSlots[i].ContentIndex = ConstantTable.ValueLookup(35856);
                 this.specSlots[i].TitleText = ConstantTable.LabelLookup(35860);
                 this.specSlots[i].RegExp = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35868))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35872))));
@@ -100,7 +100,7 @@ namespace App
             this.pageStrip.EnterMoveNextControl = ConstantTable.ValueLookup(35900) != 0;
             this.judgeItems[ConstantTable.ValueLookup(35904)].Images = DefaultColors.Default;
             this.judgeItems[ConstantTable.ValueLookup(35908)].Mandatory = ConstantTable.ValueLookup(35912) != 0;
-            this.judgeItems[ConstantTable.ValueLookup(35916)].InspectType = AxisKind.GetName((AxisKind.BoundKind)ConstantTable.ValueLookup(35920));
+            this.judgeItems[ConstantTable.ValueLookup(35916)].InspectType = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(35920));
             this.judgeItems[ConstantTable.ValueLookup(35924)].ContentIndex = ConstantTable.ValueLookup(35928);
             this.judgeItems[ConstantTable.ValueLookup(35932)].IsEditable = ConstantTable.ValueLookup(35936) != 0;
             this.judgeItems[ConstantTable.ValueLookup(35940)].RegExp = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35944))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35948))));

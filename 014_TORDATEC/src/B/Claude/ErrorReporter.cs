@@ -156,7 +156,7 @@ namespace App
                 var document = new ConfigDocument();
                 document.FormatName = Strings.GetString(43661);
                 document.FormatVersion = Strings.GetString(63473);
-                ((IConfigWriter)reader).Write(Strings.GetString(63498), logLimit.Format(Strings.GetString(63993)));
+                ((IConfigWriter)reader).Write(Strings.GetString(63498), logLimit.ToText(Strings.GetString(63993)));
 
                 // Populate the settings file with the logging switches.
                 ((IConfigWriter)reader).Write(Strings.GetString(63515), loggingDisabled.ToString());

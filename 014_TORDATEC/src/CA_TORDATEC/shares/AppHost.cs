@@ -91,11 +91,11 @@ namespace App {
         }
         public bool SetPrimaryView(Quantity view) {
             Config.General.PrimaryView = view;
-            return Quantity.AreEqual(Config.General.PrimaryView, view);
+            return Quantity.IsSame(Config.General.PrimaryView, view);
         }
         public bool SetSecondaryView(Quantity view) {
             Config.General.SecondaryView = view;
-            return Quantity.AreEqual(Config.General.SecondaryView, view);
+            return Quantity.IsSame(Config.General.SecondaryView, view);
         }
         public bool CanProceed(bool force) {
             bool result = (FeatureState.Instance.IsReady ? 1 : 0) == ConstantTable.ValueLookup(107060);

@@ -68,15 +68,15 @@ namespace App {
             }
         }
         public bool ApplyVersion(AxisKind version) {
-            if (AxisKind.IsCompatible(version, ServiceHolder059.Invoke().Supported)) {
-                if (AxisKind.Precedes(viewSettings.Version, version) || AxisKind.AreEqual(version, new AxisKind(ConstantTable.LabelLookup(106896), (AxisKind.BoundKind)ConstantTable.ValueLookup(106904)))) {
+            if (AxisKind.IsAtMost(version, ServiceHolder059.Invoke().Supported)) {
+                if (AxisKind.IsLess(viewSettings.Version, version) || AxisKind.IsSame(version, new AxisKind(ConstantTable.LabelLookup(106896), (AxisKind.BoundKind)ConstantTable.ValueLookup(106904)))) {
                     viewSettings.Version = version;
                     ErrorReporter.QueueMessage(Strings.GetString(97782), InstanceHolder146.Invoke(Strings.GetString(79446), version.ToString()));
                     AppController.Instance.Reset();
                 }
             }
             PageCache.Instance.ActiveVersion = version;
-            return AxisKind.AreEqual(viewSettings.Version, version);
+            return AxisKind.IsSame(viewSettings.Version, version);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace App
         {
             ServiceHolder143.Get(Context.Table.Readings[(int)Slot], ServiceHolder033.Count(Context.Table.Readings[(int)Slot]) - ConstantTable.ValueLookup(92736)).Entry.Formatter = FeedbackController2.Instance.Schemes[(int)Slot];
             Context.Table.Results[(int)Slot].Formatter = ServiceHolder143.Get(Context.Table.Readings[(int)Slot], ServiceHolder033.Count(Context.Table.Readings[(int)Slot]) - ConstantTable.ValueLookup(92740)).Entry.Formatter;
-            if (Choice.AreEqual(Context.Identifier, new Choice(ConstantTable.LabelLookup(92744), (Choice.FormatKind)ConstantTable.ValueLookup(92752))))
+            if (Choice.IsSame(Context.Identifier, new Choice(ConstantTable.LabelLookup(92744), (Choice.FormatKind)ConstantTable.ValueLookup(92752))))
             {
                 Propagator.PropagateFrom<BindingMode>(FeedbackController2.Instance.Binding, ConstantTable.ValueLookup(92756), Context.Table.Bindings[(int)Slot], Context.MarkerSet);
                 if (Propagator.PropagateFrom<ColorScheme>(FeedbackController2.Instance.Schemes[(int)Slot], ConstantTable.ValueLookup(92760), Context.Table.Results[(int)Slot], Context.Sprites))
@@ -34,7 +34,7 @@ namespace App
             }
             else
             {
-                Context.Identifier = Choice.Combine(Context.Identifier, new Choice(ConstantTable.LabelLookup(92776), (Choice.FormatKind)ConstantTable.ValueLookup(92784)));
+                Context.Identifier = Choice.Add(Context.Identifier, new Choice(ConstantTable.LabelLookup(92776), (Choice.FormatKind)ConstantTable.ValueLookup(92784)));
             }
             return NextState;
         }

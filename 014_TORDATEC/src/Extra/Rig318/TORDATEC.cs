@@ -56,7 +56,7 @@ namespace App
 				}
 				if (this.document.HasRange)
 				{
-					this.document.RangeValue = new RangeEventArgs(this.inactiveIcon.Image, (RangeEventArgs.RangeKind)ConstantTable.ValueLookup(79100));
+					this.document.RangeValue = new RangeEventArgs(this.inactiveIcon.Image, (RangeEventArgs.Kind)ConstantTable.ValueLookup(79100));
 				}
 				if (this.document.HasAmount)
 				{

@@ -152,7 +152,7 @@ namespace App
             {
                 if (Holder046.Call(this.marginSelector.Items[i], ref value))
                 {
-                    if (MarginValue.AreEqual(settings.Margin, new MarginValue(value, (MarginValue.Unit)ConstantTable.ValueLookup(58528))))
+                    if (MarginValue.IsSame(settings.Margin, new MarginValue(value, (MarginValue.Unit)ConstantTable.ValueLookup(58528))))
                     {
                         this.marginSelector.SelectedIndex = i;
                     }

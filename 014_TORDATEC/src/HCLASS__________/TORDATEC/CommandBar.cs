@@ -45,7 +45,7 @@ namespace App
 
         public override string LookupMessage(int c)
         {
-            return context.Settings.Format((AxisKind.BoundKind)ConstantTable.ValueLookup(105908), c);
+            return context.Settings.ToText((AxisKind.BoundKind)ConstantTable.ValueLookup(105908), c);
         }
 
         public override string Label {get{return Localizer.Localize(Strings.GetString(47015));}}

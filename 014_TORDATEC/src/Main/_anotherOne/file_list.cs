@@ -230,7 +230,7 @@ namespace App
         }
         public override string ParentTitle
         {
-            get { return HostState.sortInfo.GetText(); }
+            get { return HostState.sortInfo.ToText(); }
         }
         public override AxisKind Renderer
         {
@@ -330,7 +330,7 @@ namespace App
             HostState.titleValues[ConstantTable.ValueLookup(91728)] = captionProperty.Value; 
             HostState.titleValues[ConstantTable.ValueLookup(91732)] = captionProperty.Value; 
             HostState.cursor = resultValueProperty.Value;
-            HostState.itemList = new Range<Quantity>(rangeBinding.Range.Lower, new Quantity(ConstantTable.LabelLookup(91736), (Quantity.ConditionKind)ConstantTable.ValueLookup(91744)));
+            HostState.itemList = new Range<Quantity>(rangeBinding.Bounds.Lower, new Quantity(ConstantTable.LabelLookup(91736), (Quantity.ConditionKind)ConstantTable.ValueLookup(91744)));
             HostState.rowArray = rows;
             ResetState();
             pageState = new StartState8(HostState);
@@ -423,7 +423,7 @@ namespace App
             private Range<AxisKind> UpdateBounds()
             {
                 bounds = new Range<AxisKind>(AxisKind.Min(first.Value, second.Value), AxisKind.Max(first.Value, second.Value));
-                binding.Range = new Range<AxisKind>(bounds.Lower, bounds.Upper);
+                binding.Bounds = new Range<AxisKind>(bounds.Lower, bounds.Upper);
                 return bounds;
             }
 
@@ -486,7 +486,7 @@ namespace App
             }
             public bool IsMatched
             {
-                get { return AxisKind.AreEqual(first.Value, BasaltJournal.Invoke().Lower); }
+                get { return AxisKind.IsSame(first.Value, BasaltJournal.Invoke().Lower); }
             }
 
             public void Initialize()

@@ -7,7 +7,7 @@ namespace App
             label = Strings.GetString(33529);
             context = state;
             PageState.AppendMessage(context, label);
-            GaleAnchor.Show(context.dataHandler, ServiceHolder027.Format(Strings.GetString(83653), context.itemList.primary.GetText(ConstantTable.ValueLookup(91340)), context.itemList.secondary.GetText(ConstantTable.ValueLookup(91344))));
+            GaleAnchor.Show(context.dataHandler, ServiceHolder027.Format(Strings.GetString(83653), context.itemList.Min.ToText(ConstantTable.ValueLookup(91340)), context.itemList.Max.ToText(ConstantTable.ValueLookup(91344))));
             bool commandDone = RuleEngine.Instance.ExecuteCommand(context.lastItem);
             bool chainDone = RuleEngine.Instance.RunChain(context.selectedKey, ConstantTable.ValueLookup(91348) != 0, new FrameSpec(ConstantTable.LabelLookup(91352), (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(91360)), context.titleValues, new Quantity(ConstantTable.LabelLookup(91364), (Quantity.ConditionKind)ConstantTable.ValueLookup(91372)));
             bool bitsValid = RuleEngine.Instance.ValidateBits(state.flags);
@@ -53,7 +53,7 @@ namespace App
         {
             if (Quantity.Exceeds(context.summaryItem, new Quantity(ConstantTable.LabelLookup(91316), (Quantity.ConditionKind)ConstantTable.ValueLookup(91324))))
             {
-                context.summaryItem = Quantity.Adjust(context.summaryItem, new Quantity(ConstantTable.LabelLookup(91328), (Quantity.ConditionKind)ConstantTable.ValueLookup(91336)));
+                context.summaryItem = Quantity.Subtract(context.summaryItem, new Quantity(ConstantTable.LabelLookup(91328), (Quantity.ConditionKind)ConstantTable.ValueLookup(91336)));
             }
             return current;
         }

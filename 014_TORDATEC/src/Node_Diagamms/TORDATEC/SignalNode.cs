@@ -118,8 +118,8 @@ namespace App
 
         public BindingOption bPass_TC_Number_Array
         {
-            get { return _ERSOldData.Kind; }
-            set { _ERSOldData.Kind = value; }
+            get { return _ERSOldData.Option; }
+            set { _ERSOldData.Option = value; }
         }
 
         public Range<ColorScheme> Test_Pass_Fail_Array
@@ -134,8 +134,8 @@ namespace App
 
         public BindingOption bResetRetryCount_Array
         {
-            get { return _ERSData.Kind; }
-            set { _ERSData.Kind = value; }
+            get { return _ERSData.Option; }
+            set { _ERSData.Option = value; }
         }
 
         public Registry TestValue
@@ -229,7 +229,7 @@ namespace App
 
         public override string ParentTitle
         {
-            get { return HostState.ModeTwo.Pack(); }
+            get { return HostState.ModeTwo.ToText(); }
         }
 
         public override Quantity PrimaryLayout

@@ -13,12 +13,12 @@ namespace App
 		{
 			ParserState2 state;
 			state = base.Evaluate();
-			if (DataBinding.IsAtOrBelow(this.Context.Origin, ParserState2.MatchPattern))
+			if (DataBinding.IsAtMost(this.Context.Origin, ParserState2.MatchPattern))
 			{
 				bool reset;
 				reset = RuleEngine.Instance.ResetState();
 				bool belowSkip;
-				belowSkip = DataBinding.IsAtOrBelow(this.Context.Origin, ParserState2.SkipPattern);
+				belowSkip = DataBinding.IsAtMost(this.Context.Origin, ParserState2.SkipPattern);
 			}
 			return ParserState2.Result;
 		}

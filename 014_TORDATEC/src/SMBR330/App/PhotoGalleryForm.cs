@@ -103,8 +103,8 @@ namespace App
                 for (uint i = (uint) ConstantTable.ValueLookup(33988); i < this.channelImages.Length; i += (uint) ConstantTable.ValueLookup(34000))
                 {
                     SingletonHolder63.Apply(this.channelImages[i], ContentPage.ChannelFlags[(int) i]);
-                    SableBeacon.Apply(this.titleBoxes[i], ElementStyling.NormalizeSeparators(this.currentJob.LeftText(i).Formatter));
-                    SableBeacon.Apply(this.valueBoxes[i], ElementStyling.NormalizeSeparators(this.currentJob.GetRightText(i).Formatter));
+                    SableBeacon.Apply(this.titleBoxes[i], ElementStyling.NormalizeSeparators(this.currentJob.LeftText(i).Value));
+                    SableBeacon.Apply(this.valueBoxes[i], ElementStyling.NormalizeSeparators(this.currentJob.GetRightText(i).Value));
                     WillowMarker.Apply(this.valueBoxes[i], (uint) this.currentJob.Status > (uint) ConstantTable.ValueLookup(33992));
                     WillowMarker.Apply(this.judgeImages[i], (uint) this.currentJob.Status > (uint) ConstantTable.ValueLookup(33996));
                 }

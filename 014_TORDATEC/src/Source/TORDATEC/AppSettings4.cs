@@ -135,7 +135,7 @@ namespace App
                         // for the data acquisition for the motor sim electrical period
                         ElectricalDuration = CfgValues.ReadValue<Quantity>(Strings.GetString(75404),
                                                                     new Quantity(ConstantTable.LabelLookup(81768), (Quantity.ConditionKind)ConstantTable.ValueLookup(81776)));
-                        if (Quantity.IsBelow(ElectricalDuration, new Quantity(ConstantTable.LabelLookup(81780), (Quantity.ConditionKind)ConstantTable.ValueLookup(81788))))
+                        if (Quantity.IsLess(ElectricalDuration, new Quantity(ConstantTable.LabelLookup(81780), (Quantity.ConditionKind)ConstantTable.ValueLookup(81788))))
                         {
                             ElectricalDuration = new Quantity(ConstantTable.LabelLookup(81792), (Quantity.ConditionKind)ConstantTable.ValueLookup(81800));
                         }

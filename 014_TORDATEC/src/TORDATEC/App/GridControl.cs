@@ -249,7 +249,7 @@ namespace App
 
         public override string ParentTitle
         {
-            get { return columns.Caption.GetText(); }
+            get { return columns.Caption.ToText(); }
         }
 
         #endregion
@@ -338,7 +338,7 @@ namespace App
 
                         string aj = Strings.GetString(82961);
                         object[] ak = new object[ConstantTable.ValueLookup(89908)];
-                        ak[ConstantTable.ValueLookup(89912)] = columns.ColorCells[c].Value.Format(ConstantTable.ValueLookup(89916));
+                        ak[ConstantTable.ValueLookup(89912)] = columns.ColorCells[c].Value.ToText(ConstantTable.ValueLookup(89916));
                         ak[ConstantTable.ValueLookup(89920)] = e;
                         ak[ConstantTable.ValueLookup(89924)] = Marker37.Call(columns.Rows[c], e).Color.Value;
                         ak[ConstantTable.ValueLookup(89928)] = columns.MarkerCells[c].Value;

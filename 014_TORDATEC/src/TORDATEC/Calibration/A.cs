@@ -26,10 +26,10 @@ namespace App {
 
 		public Range<Capacitance> CapacitanceRange {
 			get {
-				return capacitanceBinding.Range;
+				return capacitanceBinding.Bounds;
 			}
 			set {
-				capacitanceBinding.Range = value;
+				capacitanceBinding.Bounds = value;
 			}
 		}
 
@@ -48,7 +48,7 @@ namespace App {
 				    HostState.Rows,
 				    ConstantTable.ValueLookup(83708),
 				    ccWhMoValData,
-				    capacitanceBinding.Range);
+				    capacitanceBinding.Bounds);
 			}
 			return ccWhMoValData;
 		}
@@ -193,7 +193,7 @@ namespace App {
 		public override string ParentTitle {
 			get {
 				return HostState.MaxValue
-				                 .GetText();
+				                 .ToText();
 			}
 		}
 
@@ -256,7 +256,7 @@ namespace App {
 			var enumVal = new Quantity(
 			    ConstantTable.LabelLookup(83884),
 			    (Quantity.ConditionKind) ConstantTable.ValueLookup(83892));
-			if (Quantity.Check(CurrentQuantity, enumVal)) {
+			if (Quantity.IsDifferent(CurrentQuantity, enumVal)) {
 				CurrentQuantity = enumVal;
 			}
 			PageMargin = new Margin(

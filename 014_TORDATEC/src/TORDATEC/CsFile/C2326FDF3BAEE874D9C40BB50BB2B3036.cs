@@ -122,7 +122,7 @@ namespace App
 
         private bool CheckResult(MarginValue value)
         {
-            if (Holder088.Invoke(this.codes.Result) == value.ValueOf((MarginValue.Unit)ConstantTable.ValueLookup(107160)) || value.ValueOf((MarginValue.Unit)ConstantTable.ValueLookup(107164), ConstantTable.ValueLookup(107168)) == ConstantTable.LabelLookup(107172) && (int)this.codes.Result == ConstantTable.ValueLookup(107180))
+            if (Holder088.Invoke(this.codes.Result) == value.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(107160)) || value.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(107164), ConstantTable.ValueLookup(107168)) == ConstantTable.LabelLookup(107172) && (int)this.codes.Result == ConstantTable.ValueLookup(107180))
             {
                 return FeatureState.Instance.IsReady;
             }
@@ -135,7 +135,7 @@ namespace App
             bool result = ConstantTable.ValueLookup(107188) != 0;
             FeedbackCommands.Codes.FlagKind flag = (FeedbackCommands.Codes.FlagKind)(flagged ? ConstantTable.ValueLookup(107196) : ConstantTable.ValueLookup(107192));
             FrameSpec current = frame;
-            if (FrameSpec.IsMatch(current, new FrameSpec(ConstantTable.LabelLookup(107200), (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(107208))))
+            if (FrameSpec.IsSame(current, new FrameSpec(ConstantTable.LabelLookup(107200), (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(107208))))
             {
                 current = new FrameSpec(ConstantTable.LabelLookup(107212), (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(107220));
             }

@@ -296,11 +296,11 @@ namespace App
 							reader.Read<Coordinate>(MinKey(Strings.GetString(75882)), new Coordinate(ConstantTable.LabelLookup(81988), (Coordinate.Axis)ConstantTable.ValueLookup(81996))),
 							reader.Read<Coordinate>(MaxKey(Strings.GetString(75882)), new Coordinate(ConstantTable.LabelLookup(82000), (Coordinate.Axis)ConstantTable.ValueLookup(82008))));
 						InductanceLimits = new Range<Bound>(
-							reader.Read<Bound>(MinKey(Strings.GetString(75905)), new Bound(ConstantTable.LabelLookup(82012), (Bound.UnitKind)ConstantTable.ValueLookup(82020))),
-							reader.Read<Bound>(MaxKey(Strings.GetString(75905)), new Bound(ConstantTable.LabelLookup(82024), (Bound.UnitKind)ConstantTable.ValueLookup(82032))));
+							reader.Read<Bound>(MinKey(Strings.GetString(75905)), new Bound(ConstantTable.LabelLookup(82012), (Bound.Kind)ConstantTable.ValueLookup(82020))),
+							reader.Read<Bound>(MaxKey(Strings.GetString(75905)), new Bound(ConstantTable.LabelLookup(82024), (Bound.Kind)ConstantTable.ValueLookup(82032))));
 						CapacitanceLimits = new Range<Capacitance>(
-							reader.Read<Capacitance>(MinKey(Strings.GetString(75928)), new Capacitance(ConstantTable.LabelLookup(82036), (Capacitance.UnitKind)ConstantTable.ValueLookup(82044))),
-							reader.Read<Capacitance>(MaxKey(Strings.GetString(75928)), new Capacitance(ConstantTable.LabelLookup(82048), (Capacitance.UnitKind)ConstantTable.ValueLookup(82056))));
+							reader.Read<Capacitance>(MinKey(Strings.GetString(75928)), new Capacitance(ConstantTable.LabelLookup(82036), (Capacitance.Unit)ConstantTable.ValueLookup(82044))),
+							reader.Read<Capacitance>(MaxKey(Strings.GetString(75928)), new Capacitance(ConstantTable.LabelLookup(82048), (Capacitance.Unit)ConstantTable.ValueLookup(82056))));
 						PressureLimits = new Range<AxisKind>(
 							reader.Read<AxisKind>(MinKey(Strings.GetString(76649)), new AxisKind(ConstantTable.LabelLookup(82060), (AxisKind.BoundKind)ConstantTable.ValueLookup(82068))),
 							reader.Read<AxisKind>(MaxKey(Strings.GetString(76649)), new AxisKind(ConstantTable.LabelLookup(82072), (AxisKind.BoundKind)ConstantTable.ValueLookup(82080))));

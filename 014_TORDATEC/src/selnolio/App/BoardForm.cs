@@ -73,7 +73,7 @@ namespace App
                     primaryCells[x][y].IsBorderVisible = ConstantTable.ValueLookup(47088) != 0;
 
                     secondaryCells[x][y].ButtonPressed = CopyIcons.Default;
-                    secondaryCells[x][y].BackgroundColour = Bound.NameOf((Bound.Kind)ConstantTable.ValueLookup(47092));
+                    secondaryCells[x][y].BackgroundColour = Bound.GetUnit((Bound.Kind)ConstantTable.ValueLookup(47092));
                     secondaryCells[x][y].ForegroundColour = ConstantTable.ValueLookup(47096);
                     secondaryCells[x][y].BrushInfo = new Range<double>(InstanceHolder142.Invoke(SingletonHolder92.Invoke().First.Get((Bound.Kind)ConstantTable.ValueLookup(47100))), InstanceHolder142.Invoke(SingletonHolder92.Invoke().Second.Get((Bound.Kind)ConstantTable.ValueLookup(47104))));
                     secondaryCells[x][y].PenInfo = new Range<double>(ConstantTable.LabelLookup(47108), ConstantTable.LabelLookup(47116));
@@ -171,7 +171,7 @@ namespace App
             {
                 Range<double> range = ElementStyling.ComputeRanges(cell, primaryCells[ConstantTable.ValueLookup(44872)]);
 
-                eventRegistry.SetRange(ConstantTable.ValueLookup(44876), new Range<Coordinate>(new Coordinate(range.First, (Coordinate.Axis)ConstantTable.ValueLookup(44880)), new Coordinate(range.Second, (Coordinate.Axis)ConstantTable.ValueLookup(44884))));
+                eventRegistry.SetRange(ConstantTable.ValueLookup(44876), new Range<Coordinate>(new Coordinate(range.Min, (Coordinate.Axis)ConstantTable.ValueLookup(44880)), new Coordinate(range.Max, (Coordinate.Axis)ConstantTable.ValueLookup(44884))));
 
                 AppSettings2.IsModified = ConstantTable.ValueLookup(44888) != 0;
             }
@@ -183,7 +183,7 @@ namespace App
             {
                 Range<double> range = ElementStyling.ComputeRanges(cell, primaryCells[ConstantTable.ValueLookup(44892)]);
 
-                eventRegistry.SetRange(ConstantTable.ValueLookup(44896), new Range<Coordinate>(new Coordinate(range.First, (Coordinate.Axis)ConstantTable.ValueLookup(44900)), new Coordinate(range.Second, (Coordinate.Axis)ConstantTable.ValueLookup(44904))));
+                eventRegistry.SetRange(ConstantTable.ValueLookup(44896), new Range<Coordinate>(new Coordinate(range.Min, (Coordinate.Axis)ConstantTable.ValueLookup(44900)), new Coordinate(range.Max, (Coordinate.Axis)ConstantTable.ValueLookup(44904))));
 
                 AppSettings2.IsModified = ConstantTable.ValueLookup(44908) != 0;
             }
@@ -219,7 +219,7 @@ namespace App
             {
                 Range<double> range = ElementStyling.ComputeRanges(cell, secondaryCells[ConstantTable.ValueLookup(44936)]);
 
-                eventRegistry.SetBounds(ConstantTable.ValueLookup(44940), new Range<Bound>(new Bound(range.First, (Bound.Kind)ConstantTable.ValueLookup(44944)), new Bound(range.Second, (Bound.Kind)ConstantTable.ValueLookup(44948))));
+                eventRegistry.SetBounds(ConstantTable.ValueLookup(44940), new Range<Bound>(new Bound(range.Min, (Bound.Kind)ConstantTable.ValueLookup(44944)), new Bound(range.Max, (Bound.Kind)ConstantTable.ValueLookup(44948))));
 
                 AppSettings2.IsModified = ConstantTable.ValueLookup(44952) != 0;
             }

@@ -38,12 +38,12 @@ namespace App
         public override PageHandler Reload()
         {
             PageHandler c = base.Reload();
-            if (Choice.AreEqual(
+            if (Choice.IsSame(
                 pageState.Settings.Sink,
                 new Choice(ConstantTable.LabelLookup(105696),
                     (Choice.FormatKind)ConstantTable.ValueLookup(105704))))
             {
-                pageState.Settings.Sink = Choice.Combine(pageState.Settings.Sink, new Choice(
+                pageState.Settings.Sink = Choice.Add(pageState.Settings.Sink, new Choice(
                     ConstantTable.LabelLookup(105708), (Choice.FormatKind)ConstantTable
                         .ValueLookup(105716)));
             }
@@ -82,7 +82,7 @@ namespace App
                     ConstantTable.LabelLookup(105736), (Quantity.ConditionKind)
                     ConstantTable.ValueLookup(105744))
                 );
-            if (Quantity.Reached(pageState.Settings.Amount,
+            if (Quantity.IsAtLeast(pageState.Settings.Amount,
                 new Quantity(ConstantTable.LabelLookup(105748),
                     (Quantity.ConditionKind)
                     ConstantTable.ValueLookup(105756))))
@@ -130,12 +130,12 @@ namespace App
         public override PageHandler Reload()
         {
             PageHandler c = base.Reload();
-            if (Choice.AreEqual(
+            if (Choice.IsSame(
                 pageState.Settings.Sink,
                 new Choice(ConstantTable.LabelLookup(105764),
                     (Choice.FormatKind)ConstantTable.ValueLookup(105772))))
             {
-                pageState.Settings.Sink = Choice.Combine(pageState.Settings.Sink, new Choice(
+                pageState.Settings.Sink = Choice.Add(pageState.Settings.Sink, new Choice(
                     ConstantTable.LabelLookup(105776), (Choice.FormatKind)ConstantTable
                         .ValueLookup(105784)));
             }

@@ -153,15 +153,15 @@ namespace App
                 document.Version = Strings.GetString(64269);
                 document.LanguageCode = Strings.GetString(64260);
 
-                writer.WriteValue(Strings.GetString(64312), PistonPreTravel.Format(ConstantTable.ValueLookup(69788)));
-                writer.WriteValue(Strings.GetString(64343), MinFlyingStarts.Format(ConstantTable.ValueLookup(69792)));
-                writer.WriteValue(Strings.GetString(64374), MaxFlyingStarts.Format(ConstantTable.ValueLookup(69796)));
-                writer.WriteValue(Strings.GetString(64405), DrainPoint.Format(ConstantTable.ValueLookup(69800)));
-                writer.WriteValue(Strings.GetString(64426), ReturnPoint.Format(ConstantTable.ValueLookup(69804)));
+                writer.WriteValue(Strings.GetString(64312), PistonPreTravel.ToText(ConstantTable.ValueLookup(69788)));
+                writer.WriteValue(Strings.GetString(64343), MinFlyingStarts.ToText(ConstantTable.ValueLookup(69792)));
+                writer.WriteValue(Strings.GetString(64374), MaxFlyingStarts.ToText(ConstantTable.ValueLookup(69796)));
+                writer.WriteValue(Strings.GetString(64405), DrainPoint.ToText(ConstantTable.ValueLookup(69800)));
+                writer.WriteValue(Strings.GetString(64426), ReturnPoint.ToText(ConstantTable.ValueLookup(69804)));
                 writer.WriteValue(Strings.GetString(64449), PistonArea.ToString(Strings.GetString(64645)));
-                writer.WriteValue(Strings.GetString(64470), ShotCount.Format(ConstantTable.ValueLookup(69808)));
+                writer.WriteValue(Strings.GetString(64470), ShotCount.ToText(ConstantTable.ValueLookup(69808)));
                 writer.WriteValue(Strings.GetString(64489), EnableResponseTime.ToString());
-                writer.WriteValue(Strings.GetString(64526), ResponseTimeThreshold.Format(ConstantTable.ValueLookup(69812)));
+                writer.WriteValue(Strings.GetString(64526), ResponseTimeThreshold.ToText(ConstantTable.ValueLookup(69812)));
 
                 document.Save(writer);
                 writer.Close();

@@ -29,7 +29,7 @@ namespace App {
 				InstanceHolder142.Invoke(CalibrationLimits.Instance.Maximum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(44056)))
 			);
 			mainChart.DefaultRange = new Range<double>(ConstantTable.LabelLookup(44060), ConstantTable.LabelLookup(44068));
-			mainChart.Unit = AxisKind.GetLabel((AxisKind.BoundKind)ConstantTable.ValueLookup(44076));
+			mainChart.Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(44076));
 			mainChart.BorderWidth = ConstantTable.ValueLookup(44080);
 			mainChart.ShowBorder = ConstantTable.ValueLookup(44084) != 0;
 			upperChecks = new ExpandablePanel[ConstantTable.ValueLookup(44088)];

@@ -36,7 +36,7 @@ namespace App
                     InstanceHolder142.Invoke(InstanceHolder12.Invoke().Low.ValueIn((Capacitance.Unit)ConstantTable.ValueLookup(44788))),
                     InstanceHolder142.Invoke(InstanceHolder12.Invoke().High.ValueIn((Capacitance.Unit)ConstantTable.ValueLookup(44792))));
                 _elements[i].DisplayRange = new Range<double>(ConstantTable.LabelLookup(44796), ConstantTable.LabelLookup(44804));
-                _elements[i].UnitText = Capacitance.UnitSymbol((Capacitance.Unit)ConstantTable.ValueLookup(44812));
+                _elements[i].UnitText = Capacitance.GetUnit((Capacitance.Unit)ConstantTable.ValueLookup(44812));
                 _elements[i].Decimals = ConstantTable.ValueLookup(44816);
                 _elements[i].ShowValue = ConstantTable.ValueLookup(44820) != 0;
                 _elements[i].RangeChanged += new EventHandler(OnElementRangeChanged);

@@ -23,7 +23,7 @@ namespace App
             }
             cell.Position = step;
             cell.Confirmed = false;
-            cell.State = (Alignment)(range.Evaluate(cell.Value, step, false) ? ConstantTable.ValueLookup(78512) : ConstantTable.ValueLookup(78508));
+            cell.State = (Alignment)(range.Contains(cell.Value) ? ConstantTable.ValueLookup(78512) : ConstantTable.ValueLookup(78508));
             return (int)cell.State == ConstantTable.ValueLookup(78516);
         }
 

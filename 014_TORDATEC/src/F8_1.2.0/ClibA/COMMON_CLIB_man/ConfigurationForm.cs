@@ -26,7 +26,7 @@ namespace App
 		{
             RangeEventArgs range = new RangeEventArgs(
                 Marker80.Invoke(ServiceHolder088.Call(pageCountUpDown)),
-                (RangeEventArgs.RangeKind)ConstantTable.ValueLookup(74432));
+                (RangeEventArgs.Kind)ConstantTable.ValueLookup(74432));
             if (settingsStore2.Check(range))
             {
                 SingletonHolder134.Call(pageCountUpDown, Holder047.Invoke());
@@ -41,7 +41,7 @@ namespace App
 	             Marker80.Invoke(ServiceHolder088.Call(heightUpDown)),
                 (BindingMode.FontFamilyName)ConstantTable.ValueLookup(74436));
             FeedbackSession.Current.Height = value;
-            if (BindingMode.Matches(value, FeedbackSession.Current.Height))
+            if (BindingMode.IsSame(value, FeedbackSession.Current.Height))
             {
                 SingletonHolder134.Call(pageCountUpDown, Holder047.Invoke());
                 return;
@@ -55,7 +55,7 @@ namespace App
 	             Marker80.Invoke(ServiceHolder088.Call(limitUpDown)),
                 (BindingMode.FontFamilyName)ConstantTable.ValueLookup(74440));
             FeedbackSession.Current.Limit = value;
-            if (BindingMode.Matches(value, FeedbackSession.Current.Limit))
+            if (BindingMode.IsSame(value, FeedbackSession.Current.Limit))
             {
                 SingletonHolder134.Call(pageCountUpDown, Holder047.Invoke());
                 return;

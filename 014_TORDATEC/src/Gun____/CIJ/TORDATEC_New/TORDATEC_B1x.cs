@@ -19,7 +19,7 @@ namespace App
 		public override ParserState2 Evaluate()
 		{
 			base.Evaluate();
-			if (DataBinding.IsAtOrAbove(this.Context.Origin, ParserState2.MatchPattern))
+			if (DataBinding.IsAtLeast(this.Context.Origin, ParserState2.MatchPattern))
 			{
 				if (RuleEngine.Instance.ExecuteCommand(this.Context.XAxis))
 				{
@@ -29,7 +29,7 @@ namespace App
 					}
 				}
 			}
-			else if (DataBinding.IsAtOrBelow(this.Context.Origin, ParserState2.SkipPattern))
+			else if (DataBinding.IsAtMost(this.Context.Origin, ParserState2.SkipPattern))
 			{
 				bool firstMode;
 				firstMode = Settings2.Instance.IsFirstMode();

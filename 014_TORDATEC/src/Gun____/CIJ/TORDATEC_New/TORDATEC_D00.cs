@@ -15,11 +15,11 @@ namespace App
 		{
 			ParserState2 state;
 			state = base.Evaluate();
-			if (DataBinding.IsAtOrBelow(this.Context.Origin, ParserState2.CurrentPattern))
+			if (DataBinding.IsAtMost(this.Context.Origin, ParserState2.CurrentPattern))
 			{
 				RuleEngine.Instance.ResetState();
 				ParserState2.Result = new EndState(this.Context);
-				if (DataBinding.IsAtOrBelow(this.Context.Origin, ParserState2.SkipPattern))
+				if (DataBinding.IsAtMost(this.Context.Origin, ParserState2.SkipPattern))
 				{
 					this.Context.Mode = (ContentPage.MessageKind)ConstantTable.ValueLookup(94840);
 					ParserState2.Result = new TerminalState(this.Context);
@@ -31,7 +31,7 @@ namespace App
 		public override ParserState2 Finish()
 		{
 			this.elapsed = Quantity.Add(this.elapsed, new Quantity(ConstantTable.LabelLookup(94844), (Quantity.ConditionKind)ConstantTable.ValueLookup(94852)));
-			if (Quantity.IsOver(this.elapsed, new Quantity(ConstantTable.LabelLookup(94856), (Quantity.ConditionKind)ConstantTable.ValueLookup(94864))))
+			if (Quantity.IsGreater(this.elapsed, new Quantity(ConstantTable.LabelLookup(94856), (Quantity.ConditionKind)ConstantTable.ValueLookup(94864))))
 			{
 				this.Context.Mode = (ContentPage.MessageKind)ConstantTable.ValueLookup(94868);
 				ParserState2.Result = new TerminalState(this.Context);

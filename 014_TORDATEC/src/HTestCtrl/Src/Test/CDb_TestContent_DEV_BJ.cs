@@ -189,7 +189,7 @@ namespace App
 
         public override ParserState5 Check()
         {
-            if (AxisKind.Reached(AppController.Instance.CurrentPosition, Machine.snapshotFrameRange.End))
+            if (AxisKind.IsAtLeast(AppController.Instance.CurrentPosition, Machine.snapshotFrameRange.Max))
             {
                 Current = new ReadState3(Machine);
             }
@@ -267,8 +267,8 @@ namespace App
 
         public override ParserState5 Check()
         {
-            Machine.snapshotCursor.Position = AppController.Instance.CurrentPosition;
-            if (Machine.snapshotFrameRange.Contains(Machine.snapshotCursor.Position))
+            Machine.snapshotCursor.Value = AppController.Instance.CurrentPosition;
+            if (Machine.snapshotFrameRange.Contains(Machine.snapshotCursor.Value))
             {
                 Settings2.Instance.Initialize();
                 Current = new TransitionState(Machine);

@@ -74,9 +74,9 @@ namespace App
             lblTest2Title.Frames = ProgressImagesB.Images;
             lblTest2Title.Animate = ConstantTable.ValueLookup(63888) != 0;
             lblTest2Title.Loop = ConstantTable.ValueLookup(63892) != 0;
-            lblTestTitle.Caption = AxisKind.GetName((AxisKind.BoundKind)ConstantTable.ValueLookup(63896));
+            lblTestTitle.Caption = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(63896));
             lblTestTitle.FrameInterval = ConstantTable.ValueLookup(63900);
-            lblTest2Title.Caption = BindingMode.GetName((BindingMode.FontFamilyName)ConstantTable.ValueLookup(63904));
+            lblTest2Title.Caption = BindingMode.GetUnit((BindingMode.FontFamilyName)ConstantTable.ValueLookup(63904));
             lblTest2Title.FrameInterval = ConstantTable.ValueLookup(63908);
 
             ((ImageButtonBase)Btn1).Image = ButtonIcons.First;

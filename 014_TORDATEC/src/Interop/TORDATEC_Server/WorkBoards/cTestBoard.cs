@@ -329,7 +329,7 @@ namespace App
                         ConstantTable.LabelLookup(98232), ConstantTable.LabelLookup(98240), (ColorScheme.RangeKind)ConstantTable.ValueLookup(98248));
                     frames[index].Measurements[track].Value = new Quantity(
                         frames[index].Reference.Value.
-                        Convert((Quantity.ConditionKind)ConstantTable.ValueLookup(98252)), 
+                        GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(98252)), 
                             (Quantity.ConditionKind)ConstantTable.ValueLookup(98256));
                     frames[index].Schemes[track].State =
                         (Alignment)ConstantTable.ValueLookup(98260);
@@ -378,8 +378,8 @@ namespace App
             clone.UpperLimit = UpperLimit;
             clone.frames = new List<Timeline.Frame>();
             clone.axisBinding = new Binding<AxisKind>(Strings.GetString(79453), 
-                new Range<AxisKind>(AxisKind.Lower(OriginAxis, 
-                selectedAxis.Value), AxisKind.Upper(OriginAxis, 
+                new Range<AxisKind>(AxisKind.Min(OriginAxis, 
+                selectedAxis.Value), AxisKind.Max(OriginAxis, 
                 selectedAxis.Value)), ConstantTable.ValueLookup(98304));
             int index = ConstantTable.ValueLookup(98308);
             while (index < Frames.Count)
@@ -387,7 +387,7 @@ namespace App
                 clone.Frames.Add(new Timeline.Frame((uint)ConstantTable.ValueLookup(98312)));
                 clone.Frames[index].QuantityBinding = new Binding<Quantity>(Strings.GetString(86825),
                     Frames[index].QuantityBinding.Bounds.Clone(), 
-                    Frames[index].QuantityBinding.Format);
+                    Frames[index].QuantityBinding.Option);
                 clone.Frames[index].ChoiceOption = new Option<Choice>(
                     Strings.GetString(79039), Frames[index].ChoiceOption.Value);
                 clone.Frames[index].PrimaryScheme = new Option<ColorScheme>(

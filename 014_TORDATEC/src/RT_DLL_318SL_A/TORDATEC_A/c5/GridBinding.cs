@@ -179,7 +179,7 @@ namespace App
 		public override string ParentTitle
 		{
 			get {
-				return this.HostState.ParentChoice.GetTitle();
+				return this.HostState.ParentChoice.ToText();
 			}
 		}
 
@@ -269,7 +269,7 @@ namespace App
 			{
 				this.Tolerance = quantity;
 			}
-			this.Heading = new Margin(ConstantTable.LabelLookup(91088), (Margin.Kind)ConstantTable.ValueLookup(91096));
+			this.Heading = new Margin(ConstantTable.LabelLookup(91088), (Margin.MarkerKind)ConstantTable.ValueLookup(91096));
 			this.ApplyMinimalState();
 		}
 
@@ -287,7 +287,7 @@ namespace App
 			if (!this.IsPrimary)
 			{
 				this.HostState.Settings = this.Settings.Clone();
-				this.HostState.Settings.Frame = new MarginValue(ConstantTable.LabelLookup(91108), (MarginValue.Kind)ConstantTable.ValueLookup(91116));
+				this.HostState.Settings.Frame = new MarginValue(ConstantTable.LabelLookup(91108), (MarginValue.Unit)ConstantTable.ValueLookup(91116));
 			}
 			EventBinder.Register(new EventBinder.HandlerWrapper(this.Skip));
 			AppController.Instance.Stopped += new AppController.StopHandler(this.Restart);

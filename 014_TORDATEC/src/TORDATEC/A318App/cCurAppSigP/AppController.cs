@@ -195,7 +195,7 @@ namespace App
 
         public void Reset()
         {
-            ((ICache<AxisKind>)this.axisCache).Clear();
+            ((ICache<AxisKind>)this.axisCache).Reset();
             ((ICache<AxisKind>)this.axisCache).Add(AppHost.Instance.Commands.Axes.Current);
         } // Reset
 
@@ -218,7 +218,7 @@ namespace App
                 }
                 else
                 {
-                    axis = ((ICache<AxisKind>)this.axisCache).Latest;
+                    axis = ((ICache<AxisKind>)this.axisCache).Current;
                 }
                 return axis;
             }

@@ -25,7 +25,7 @@ namespace App
             seriesItem.Images = EmptyImageArray.Value;
             seriesItem.LimitRange = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42196))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42200))));
             seriesItem.DisplayRange = new Range<double>(ConstantTable.LabelLookup(42204), ConstantTable.LabelLookup(42212));
-            seriesItem.Caption = AxisKind.GetCaption((AxisKind.BoundKind)ConstantTable.ValueLookup(42220));
+            seriesItem.Caption = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(42220));
             seriesItem.DecimalPlaces = ConstantTable.ValueLookup(42224);
             seriesItem.ShowValue = ConstantTable.ValueLookup(42228) != 0;
             ((IGalleryEvents)AppSettings2.Gallery).Cleared += new IGalleryEvents.ClearedHandler(this.OnCleared);

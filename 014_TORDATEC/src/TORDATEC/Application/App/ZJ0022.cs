@@ -26,7 +26,7 @@ namespace App
 		{
 			currentCell.span = FeedbackController2.Instance.Values[(int)Machine.snapshotSeed];
 			SingletonHolder016.Write(Machine.messageHandler, ServiceHolder027.Format(Strings.GetString(86401), Machine.snapshotEnd.ToString(), currentCell.span.ToString()));
-			if (Choice.GreaterThan(Machine.snapshotEnd, new Choice(ConstantTable.LabelLookup(97348), (Choice.FormatKind)ConstantTable.ValueLookup(97356))))
+			if (Choice.IsGreater(Machine.snapshotEnd, new Choice(ConstantTable.LabelLookup(97348), (Choice.FormatKind)ConstantTable.ValueLookup(97356))))
 			{
 				Machine.snapshotEnd = Choice.Subtract(Machine.snapshotEnd, new Choice(ConstantTable.LabelLookup(97360), (Choice.FormatKind)ConstantTable.ValueLookup(97368)));
 			}
@@ -40,7 +40,7 @@ namespace App
 		}
 		private void UpdateFlags()
 		{
-			if (ColorScheme.GreaterThan(FeedbackController2.Instance.Values[(int)Machine.snapshotSeed], currentFrame.Limit.Value))
+			if (ColorScheme.IsGreater(FeedbackController2.Instance.Values[(int)Machine.snapshotSeed], currentFrame.Limit.Value))
 			{
 				Machine.snapshotFlagA = (ConstantTable.ValueLookup(97372) != 0);
 				return;
@@ -56,7 +56,7 @@ namespace App
 			SingletonHolder016.Write(handler, InstanceHolder13.Format(format, args));
 			if (Machine.snapshotFlagA && !Machine.snapshotFlagB)
 			{
-				if (DataBinding.GreaterThan(AppController.Instance.CurrentValue, threshold))
+				if (DataBinding.IsGreater(AppController.Instance.CurrentValue, threshold))
 				{
 					Machine.snapshotFlagA = (ConstantTable.ValueLookup(97412) != 0);
 					Machine.snapshotFlagB = (ConstantTable.ValueLookup(97416) != 0);
@@ -71,7 +71,7 @@ namespace App
 			{
 				if (frame.Attempts[(int)index].Value == 0)
 				{
-					if (ColorScheme.GreaterOrEqual(cell.span, frame.Target.Value))
+					if (ColorScheme.IsAtLeast(cell.span, frame.Target.Value))
 					{
 						int i = ConstantTable.ValueLookup(97424);
 						while (i < FjordVault.Count(snapshot.snapshotFrames))
@@ -87,7 +87,7 @@ namespace App
 			Cell<int> counter = InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index];
 			int count = counter.Value;
 			counter.Value = count + ConstantTable.ValueLookup(97452);
-			if (ColorScheme.GreaterThan(ColorScheme.Subtract(cell.spanAlt, cell.spanExtra), frame.Tolerance.Value))
+			if (ColorScheme.IsGreater(ColorScheme.Subtract(cell.spanAlt, cell.spanExtra), frame.Tolerance.Value))
 			{
 				return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97456));
 			}
@@ -96,7 +96,7 @@ namespace App
 				snapshot.snapshotItems[ConstantTable.ValueLookup(97464)] = Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97468)], frame.Adjust.Range.Max);
 				return new ReadState3(snapshot);
 			}
-			if (ColorScheme.GreaterOrEqual(cell.span, frame.Target.Value))
+			if (ColorScheme.IsAtLeast(cell.span, frame.Target.Value))
 			{
 				Extrapolate(snapshot, frame);
 				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).States[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97472);
@@ -116,7 +116,7 @@ namespace App
 				return new ReadState3(snapshot);
 			}
 			snapshot.snapshotItems[ConstantTable.ValueLookup(97512)] = Correct(snapshot, frame);
-			if (Quantity.LessThan(snapshot.snapshotItems[ConstantTable.ValueLookup(97516)], frame.LowerLimit.Value))
+			if (Quantity.IsLess(snapshot.snapshotItems[ConstantTable.ValueLookup(97516)], frame.LowerLimit.Value))
 			{
 				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).States[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97520);
 				return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97524));
@@ -125,10 +125,10 @@ namespace App
 		}
 		private static double Slope(Timeline.Snapshot snapshot, Timeline.Cell first, Timeline.Cell second)
 		{
-			double anchorFirst = first.anchor.ToUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(97528));
-			double anchorSecond = second.anchor.ToUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(97532));
-			double spanFirst = first.span.ToUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(97536), ConstantTable.LabelLookup(97540));
-			double spanSecond = second.span.ToUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(97548), ConstantTable.LabelLookup(97552));
+			double anchorFirst = first.anchor.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(97528));
+			double anchorSecond = second.anchor.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(97532));
+			double spanFirst = first.span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(97536), ConstantTable.LabelLookup(97540));
+			double spanSecond = second.span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(97548), ConstantTable.LabelLookup(97552));
 			double slope;
 			if (spanFirst == spanSecond)
 			{
@@ -153,7 +153,7 @@ namespace App
 		private static Quantity Correct(Timeline.Snapshot snapshot, Timeline.Frame frame)
 		{
 			uint index = snapshot.snapshotSeed;
-			if (ColorScheme.AreEqual(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97596)).span, NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97600)).span))
+			if (ColorScheme.IsSame(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97596)).span, NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97600)).span))
 			{
 				return Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97604)], frame.Adjust.Range.Min);
 			}
@@ -171,11 +171,11 @@ namespace App
 			args[ConstantTable.ValueLookup(97668)] = deviation;
 			args[ConstantTable.ValueLookup(97672)] = correction.ToString();
 			SingletonHolder016.Write(handler, InstanceHolder13.Format(format, args));
-			if (Quantity.GreaterThan(correction, frame.Adjust.Range.Max))
+			if (Quantity.IsGreater(correction, frame.Adjust.Range.Max))
 			{
 				correction = frame.Adjust.Range.Max;
 			}
-			if (Quantity.LessThan(correction, frame.Adjust.Range.Min))
+			if (Quantity.IsLess(correction, frame.Adjust.Range.Min))
 			{
 				correction = frame.Adjust.Range.Min;
 			}

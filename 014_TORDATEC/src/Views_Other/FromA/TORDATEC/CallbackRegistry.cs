@@ -101,7 +101,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				ButtonStyle.Default;
 
 			labels[index].Caption =
-				Quantity.Create(
+				Quantity.GetUnit(
 					(Quantity.ConditionKind) ConstantTable.ValueLookup(33764));
 
 			labels[index].Angle = ConstantTable.ValueLookup(33768);
@@ -112,7 +112,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				DefaultColors.Default;
 
 			leftBars[index].Caption =
-				AxisKind.Create(
+				AxisKind.GetUnit(
 					(AxisKind.BoundKind) ConstantTable.ValueLookup(33776));
 
 			leftBars[index].SelectionChanged +=
@@ -148,7 +148,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				ColorKind.Default;
 
 			rightBars[index].Caption =
-				Quantity.Create(
+				Quantity.GetUnit(
 					(Quantity.ConditionKind) ConstantTable.ValueLookup(33812));
 
 			rightBars[index].SelectionChanged += new System.EventHandler(HandleYTrackBarChanged);
@@ -181,7 +181,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				FillKind.Default;
 
 			rightLanes[index].Scheme =
-				ColorScheme.Create(
+				ColorScheme.GetUnit(
 					(ColorScheme.RangeKind) ConstantTable.ValueLookup(33848));
 
 			rightLanes[index].SelectionChanged += new System.EventHandler(HandleYNumericChanged);
@@ -216,14 +216,14 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				ConstantTable.ValueLookup(33904);
 
 			rightLanes[index].Binding =
-				BindingMode.Create(
+				BindingMode.GetUnit(
 					(BindingMode.FontFamilyName) ConstantTable.ValueLookup(33908));
 
 			leftLanes[index].Style =
 				FillKind.Default;
 
 			leftLanes[index].Scheme =
-				ColorScheme.Create(
+				ColorScheme.GetUnit(
 					(ColorScheme.RangeKind) ConstantTable.ValueLookup(33912));
 
 			leftLanes[index].SelectionChanged += new System.EventHandler(HandleXNumericChanged);
@@ -258,7 +258,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				ConstantTable.ValueLookup(33968);
 
 			leftLanes[index].Binding =
-				BindingMode.Create(
+				BindingMode.GetUnit(
 					(BindingMode.FontFamilyName) ConstantTable.ValueLookup(33972));
 
 		}

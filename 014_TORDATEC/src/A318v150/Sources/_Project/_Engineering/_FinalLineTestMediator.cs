@@ -72,7 +72,7 @@ namespace App
         public bool ApplyOrigin(AxisKind lc)
         {
             _Configuration.Origin = lc;
-            return AxisKind.IsTimeUpInDataSpaceNeeded(lc, _Configuration.Origin);
+            return AxisKind.IsSame(lc, _Configuration.Origin);
         }
 
         public AxisKind CurrentAxis

@@ -193,9 +193,9 @@ namespace App
 			for (; i < count; i += ConstantTable.ValueLookup(86364))
 			{
 				copy.keyframes[i] = default(Sequence.Keyframe);
-				copy.keyframes[i].inTangent = new Binding<AxisKind>(StringTable.GetString(79660), keyframes[sourceIndex].inTangent.Source.Clone(), keyframes[sourceIndex].inTangent.Mode);
-				copy.keyframes[i].outTangent = new Binding<AxisKind>(StringTable.GetString(79685), keyframes[sourceIndex].outTangent.Source.Clone(), keyframes[sourceIndex].outTangent.Mode);
-				copy.keyframes[i].value = new AxisKind(keyframes[sourceIndex].value.Format((AxisKind.BoundKind)ConstantTable.ValueLookup(86336)), (AxisKind.BoundKind)ConstantTable.ValueLookup(86340));
+				copy.keyframes[i].inTangent = new Binding<AxisKind>(StringTable.GetString(79660), keyframes[sourceIndex].inTangent.Bounds.Clone(), keyframes[sourceIndex].inTangent.Mode);
+				copy.keyframes[i].outTangent = new Binding<AxisKind>(StringTable.GetString(79685), keyframes[sourceIndex].outTangent.Bounds.Clone(), keyframes[sourceIndex].outTangent.Mode);
+				copy.keyframes[i].value = new AxisKind(keyframes[sourceIndex].value.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(86336)), (AxisKind.BoundKind)ConstantTable.ValueLookup(86340));
 				copy.channels[i] = default(Sequence.Channel);
 				copy.channels[i].handle = new Cell<AxisKind>(StringTable.GetString(79710));
 				copy.channels[i].links = new Cell<AxisKind>[ConstantTable.ValueLookup(86344)];
@@ -284,7 +284,7 @@ namespace App
 		{
 			get
 			{
-				return hostState.primaryLink.ToDisplayString();
+				return hostState.primaryLink.ToText();
 			}
 		}
 		public override AxisKind Renderer

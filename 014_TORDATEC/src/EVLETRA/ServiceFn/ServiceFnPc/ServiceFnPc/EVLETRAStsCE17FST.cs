@@ -177,7 +177,7 @@ namespace App
         public override ScanState Retry()
         {
             this.Context.elementTimer = Quantity.Combine(this.Context.elementTimer, new Quantity(ConstantTable.LabelLookup(86000), (Quantity.ConditionKind)ConstantTable.ValueLookup(86008)));
-            if (Quantity.Reached(this.Context.elementTimer, new Quantity(ConstantTable.LabelLookup(86012), (Quantity.ConditionKind)ConstantTable.ValueLookup(86020))))
+            if (Quantity.IsAtLeast(this.Context.elementTimer, new Quantity(ConstantTable.LabelLookup(86012), (Quantity.ConditionKind)ConstantTable.ValueLookup(86020))))
             {
                 this.CurrentState = new AttributeScanState(this.Context);
             }
@@ -196,7 +196,7 @@ namespace App
 
         public override ScanState Continue()
         {
-            if (Quantity.Reached(this.Context.attributeTimer, new Quantity(ConstantTable.LabelLookup(86024), (Quantity.ConditionKind)ConstantTable.ValueLookup(86032))))
+            if (Quantity.IsAtLeast(this.Context.attributeTimer, new Quantity(ConstantTable.LabelLookup(86024), (Quantity.ConditionKind)ConstantTable.ValueLookup(86032))))
             {
                 this.CurrentState = Advance(this.Context);
             }

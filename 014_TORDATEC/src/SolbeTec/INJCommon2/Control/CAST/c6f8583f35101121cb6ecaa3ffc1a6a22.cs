@@ -137,7 +137,7 @@ namespace App
             private int sampleDepth = 0;
 
             /// <summary>チャンネル</summary>
-            private ChannelBase[] channels;
+            private Filter[] channels;
 
             /// <summary>最大値</summary>
             private double[] maxValues;
@@ -168,14 +168,14 @@ namespace App
             {
                 count = size;
                 sampleDepth = depth;
-                channels = new ChannelBase[size];
+                channels = new Filter[size];
                 maxValues = new double[size];
                 minValues = new double[size];
                 spreads = new double[size];
 
                 for (int i = 0; i < channels.Length; i += 1)
                 {
-                    channels[i] = new ChannelBase(sampleDepth);
+                    channels[i] = new Filter(sampleDepth);
                 }
             }
 
@@ -202,7 +202,7 @@ namespace App
                 for (int i = 0; i < channels.Length; i += 1)
                 {
                     // 更新回数0回の場合
-                    if (((FilterState)channels[i]).UpdateCount == 0)
+                    if (((FilterState)channels[i]).Count == 0)
                     {
                         // 最大値を今回計測値で更新
                         maxValues[i] = values[i];
@@ -227,7 +227,7 @@ namespace App
                     spreads[i] = maxValues[i] - minValues[i];
 
                     // 計測値をセット
-                    ((FilterState)channels[i]).SetValue(values[i]);
+                    ((FilterState)channels[i]).Add(values[i]);
                 }
             }
 
@@ -236,7 +236,7 @@ namespace App
             {
                 for (int i = 0; i < channels.Length; i += 1)
                 {
-                    ((FilterState)channels[i]).Flush();
+                    ((FilterState)channels[i]).Reset();
                 }
             }
 
@@ -244,11 +244,11 @@ namespace App
             /// <param name="index">チャンネル番号</param>
             public void Flush(int index)
             {
-                ((FilterState)channels[index]).Flush();
+                ((FilterState)channels[index]).Reset();
             }
 
             /// <summary>更新回数</summary>
-            public int UpdateCount { get { return ((FilterState)channels[0]).UpdateCount; } }
+            public int UpdateCount { get { return ((FilterState)channels[0]).Count; } }
 
             /// <summary>計測値最大最小差分</summary>
             public double[] SpreadValues { get { return spreads; } }
@@ -291,7 +291,7 @@ namespace App
                     // 計測値一覧表示設定
                     result[i] = new ColorScheme(((FilterState)channels[i]).Value, ConstantTable.LabelLookup(108840), ColorScheme.RangeKind.Normal);
                     // 初期値の場合は表示を行わない
-                    if (ColorScheme.AreEqual(result[i], initialValue))
+                    if (ColorScheme.IsSame(result[i], initialValue))
                     {
                         result[i] = new ColorScheme(ConstantTable.LabelLookup(108852), ConstantTable.LabelLookup(108860), ColorScheme.RangeKind.Invalid);
                     }

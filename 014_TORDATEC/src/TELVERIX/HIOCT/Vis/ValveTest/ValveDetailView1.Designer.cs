@@ -127,8 +127,8 @@ namespace App
 					base.RefreshPhotos();
 					totalItem.DisplayText = currentGrid.TitleCell.Format(ConstantTable.ValueLookup(3196));
 					totalItem.ValueRange = new Range<double>(
-						DataBinding.Minimum(currentGrid.LowerCell.Value, currentGrid.UpperCell.Value).ToValue((DataBinding.BindingMode)ConstantTable.ValueLookup(3200)),
-						DataBinding.Maximum(currentGrid.LowerCell.Value, currentGrid.UpperCell.Value).ToValue((DataBinding.BindingMode)ConstantTable.ValueLookup(3204)));
+						DataBinding.Min(currentGrid.LowerCell.Value, currentGrid.UpperCell.Value).ToValue((DataBinding.BindingMode)ConstantTable.ValueLookup(3200)),
+						DataBinding.Max(currentGrid.LowerCell.Value, currentGrid.UpperCell.Value).ToValue((DataBinding.BindingMode)ConstantTable.ValueLookup(3204)));
 					for (int i = ConstantTable.ValueLookup(3208); i < ConstantTable.ValueLookup(3248); i += ConstantTable.ValueLookup(3244))
 					{
 						ElementStyling.ApplyState<SeriesItem, BorderBinding>(seriesItems[i], currentGrid.GetRowCell(i), ContentPage.RowStates[i], currentGrid.IsLocked, MainForm10.ShowTolerance);

@@ -46,14 +46,14 @@ namespace App
                 InstanceHolder133.GetInstance().Minimum,
                 InstanceHolder133.GetInstance().Maximum);
             this.gaugeBottom.ValueRange = new Range<double>(
-                data.Specification.Entry.Minimum.ConvertTo((MarginValue.MarginKind) ConstantTable.ValueLookup(54544)),
-                data.Specification.Entry.Maximum.ConvertTo((MarginValue.MarginKind) ConstantTable.ValueLookup(54548)));
+                data.Specification.Entry.Minimum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54544)),
+                data.Specification.Entry.Maximum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54548)));
             this.gaugeThird.ValueRange = new Range<double>(
-                data.Specification.Entry.Minimum.ConvertTo((MarginValue.MarginKind) ConstantTable.ValueLookup(54552)),
-                data.Specification.Entry.Maximum.ConvertTo((MarginValue.MarginKind) ConstantTable.ValueLookup(54556)));
+                data.Specification.Entry.Minimum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54552)),
+                data.Specification.Entry.Maximum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54556)));
             this.contentPanel.ValueRange = new Range<double>(
-                data.Specification.Entry.Minimum.ConvertTo((MarginValue.MarginKind) ConstantTable.ValueLookup(54560)),
-                data.Specification.Entry.Maximum.ConvertTo((MarginValue.MarginKind) ConstantTable.ValueLookup(54564)));
+                data.Specification.Entry.Minimum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54560)),
+                data.Specification.Entry.Maximum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54564)));
         }
 
         private void OnFormLoad(object sender, EventArgs e)
@@ -99,9 +99,9 @@ namespace App
             settings.LeftValue = new AxisKind(this.gaugeLeft.Value, (AxisKind.BoundKind) ConstantTable.ValueLookup(54596));
             settings.SecondValue = new Quantity(this.gaugeSecond.Value, (Quantity.ConditionKind) ConstantTable.ValueLookup(54600));
             settings.DialValue = this.gaugeDial.Value;
-            settings.BottomValue = new MarginValue(this.gaugeBottom.Value, (MarginValue.MarginKind) ConstantTable.ValueLookup(54604));
-            settings.ThirdValue = new MarginValue(this.gaugeThird.Value, (MarginValue.MarginKind) ConstantTable.ValueLookup(54608));
-            settings.ContentValue = new MarginValue(this.contentPanel.Value, (MarginValue.MarginKind) ConstantTable.ValueLookup(54612));
+            settings.BottomValue = new MarginValue(this.gaugeBottom.Value, (MarginValue.Unit) ConstantTable.ValueLookup(54604));
+            settings.ThirdValue = new MarginValue(this.gaugeThird.Value, (MarginValue.Unit) ConstantTable.ValueLookup(54608));
+            settings.ContentValue = new MarginValue(this.contentPanel.Value, (MarginValue.Unit) ConstantTable.ValueLookup(54612));
             settings.TopValue = this.gaugeTop.Value;
             settings.BottomPanelValue = this.bottomPanel.Value;
             settings.FooterValue = ServiceHolder056.FromDouble(this.footerPanel.Value);

@@ -20,9 +20,9 @@ public PreviewControl()
 InitializeComponent();
 WillowMarker.Invoke(this,ConstantTable.ValueLookup(1652)!=0);
 Holder035.Invoke(this,new EventHandler(OnShown));
-secondaryGauge.Unit=DataBinding.GetUnitText((DataBinding.BindingMode)ConstantTable.ValueLookup(1656));
-amountGauge.Unit=Quantity.GetUnitText((Quantity.ConditionKind)ConstantTable.ValueLookup(1660));
-limitGauge.Unit=BorderBinding.GetUnitText((BorderBinding.FieldType)ConstantTable.ValueLookup(1664));
+secondaryGauge.Unit=DataBinding.GetUnit((DataBinding.BindingMode)ConstantTable.ValueLookup(1656));
+amountGauge.Unit=Quantity.GetUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(1660));
+limitGauge.Unit=BorderBinding.GetUnit((BorderBinding.FieldType)ConstantTable.ValueLookup(1664));
 }
 
 private void OnShown(object sender,EventArgs e)

@@ -52,7 +52,7 @@ namespace App
             {
                 for (uint i = ((uint)(ConstantTable.ValueLookup(30684))); i < this.valueTextBoxes.Length; i += ((uint)(ConstantTable.ValueLookup(30688))))
                 {
-                    this.valueTextBoxes[((int)(i))].Text = this.SelectionContext.GetRowName(i).Formatter;
+                    this.valueTextBoxes[((int)(i))].Text = this.SelectionContext.GetRowName(i).Value;
                 }
             }
         }

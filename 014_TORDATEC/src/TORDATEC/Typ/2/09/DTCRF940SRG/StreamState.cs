@@ -17,14 +17,14 @@ namespace App {
             SignalChannel.DataHandler log = Context.Context.LogMessage;
             string text = Strings.GetString(97469);
             AxisKind limit = Context.Callbacks.Lower;
-            string lower = limit.Format(Strings.GetString(78539));
+            string lower = limit.ToText(Strings.GetString(78539));
             limit = Context.Callbacks.Upper;
-            Holder018.Post(log, ServiceHolder027.Compose(text, lower, limit.Format(Strings.GetString(78539))));
+            Holder018.Post(log, ServiceHolder027.Compose(text, lower, limit.ToText(Strings.GetString(78539))));
 
             retryCount = ConstantTable.ValueLookup(106616);
         }
         public override FlowStep Run() {
-            if (Quantity.IsBelow(Context.Context.Elapsed, new Quantity(ConstantTable.LabelLookup(106556), (Quantity.ConditionKind)ConstantTable.ValueLookup(106564)))) {
+            if (Quantity.IsLess(Context.Context.Elapsed, new Quantity(ConstantTable.LabelLookup(106556), (Quantity.ConditionKind)ConstantTable.ValueLookup(106564)))) {
                 FlowStep step = base.Run();
             }
 

@@ -14,7 +14,7 @@ namespace App {
         public override DecoderState Render() {
             bool flagged = (byte)ConstantTable.ValueLookup(89308) != 0;
             bool[] frameResults = Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Frames, ConstantTable.ValueLookup(89312), Context.Page.Targets, Context.FrameConfig.Mode);
-            if (Choice.IsBelow(Context.Page.Selection, new Choice(ConstantTable.LabelLookup(89316), (Choice.FormatKind)ConstantTable.ValueLookup(89324)))) {
+            if (Choice.IsLess(Context.Page.Selection, new Choice(ConstantTable.LabelLookup(89316), (Choice.FormatKind)ConstantTable.ValueLookup(89324)))) {
                 Context.Page.Selection = Choice.Add(Context.Page.Selection, new Choice(ConstantTable.LabelLookup(89328), (Choice.FormatKind)ConstantTable.ValueLookup(89336)));
             } else {
                 for (int index = ConstantTable.ValueLookup(89340); index < frameResults.Length; index += ConstantTable.ValueLookup(89384)) {

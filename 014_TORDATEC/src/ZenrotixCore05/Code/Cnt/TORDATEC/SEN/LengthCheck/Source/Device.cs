@@ -130,12 +130,12 @@ namespace App
 			axisValues = new Ca[ConstantTable.ValueLookup(13900)];
 			// 相対移動
 			axisCache = new Cache<Ca>(moveWait);
-			((ICache<Ca>)axisCache).Watch(AppHost.Instance.Devices.Motion.Axis);
+			((ICache<Ca>)axisCache).Add(AppHost.Instance.Devices.Motion.Axis);
 
 			for (int i = 0; i < marginCaches.Length; i += 1)
 			{
 				marginCaches[i] = new Cache<Ba>(moveWait);
-				((ICache<Ba>)marginCaches[i]).Watch(AppHost.Instance.Devices.Camera.Margins[i]);
+				((ICache<Ba>)marginCaches[i]).Add(AppHost.Instance.Devices.Camera.Margins[i]);
 
 				axisValues[i] = new Ca(AppHost.Instance.Devices.Motion.Axis.GetValue((Ca.BoundKind)ConstantTable.ValueLookup(13908)), (Ca.BoundKind)ConstantTable.ValueLookup(13912));
 			}
@@ -149,15 +149,15 @@ namespace App
 		/// </summary>
 		public void Initialize()
 		{
-			((ICache<Ca>)axisCache).Initialize();		// 相対移動ｸﾗｽ.移動開始
+			((ICache<Ca>)axisCache).Reset();		// 相対移動ｸﾗｽ.移動開始
 
-			((ICache<Ca>)axisCache).Watch(AppHost.Instance.Devices.Motion.Axis);	// 相対移動ｸﾗｽ.移動監視開始
+			((ICache<Ca>)axisCache).Add(AppHost.Instance.Devices.Motion.Axis);	// 相対移動ｸﾗｽ.移動監視開始
 
 			for (int i = 0; i < marginCaches.Length; i += 1)
 			{
-				((ICache<Ba>)marginCaches[i]).Initialize();	// 撮像処理ｸﾗｽ.撮像開始
+				((ICache<Ba>)marginCaches[i]).Reset();	// 撮像処理ｸﾗｽ.撮像開始
 
-				((ICache<Ba>)marginCaches[i]).Watch(AppHost.Instance.Devices.Camera.Margins[i]);	// 撮像処理ｸﾗｽ.撮像監視開始
+				((ICache<Ba>)marginCaches[i]).Add(AppHost.Instance.Devices.Camera.Margins[i]);	// 撮像処理ｸﾗｽ.撮像監視開始
 			}
 		}
 
@@ -168,11 +168,11 @@ namespace App
 		{
 			bool rtn = AppHost.Instance.Devices.Feedback.Sync(cameraId);
 
-			((ICache<Ca>)axisCache).Watch(AppHost.Instance.Devices.Motion.Axis);	// 相対移動ｸﾗｽ.移動監視停止
+			((ICache<Ca>)axisCache).Add(AppHost.Instance.Devices.Motion.Axis);	// 相対移動ｸﾗｽ.移動監視停止
 
 			for (int i = 0; i < marginCaches.Length; i += 1)
 			{
-				((ICache<Ba>)marginCaches[i]).Watch(AppHost.Instance.Devices.Camera.Margins[i]);	// 撮像処理ｸﾗｽ.撮像監視停止
+				((ICache<Ba>)marginCaches[i]).Add(AppHost.Instance.Devices.Camera.Margins[i]);	// 撮像処理ｸﾗｽ.撮像監視停止
 				axisValues[i] = ((ICache<Ca>)axisCache).Current;
 			}
 		}
@@ -212,7 +212,7 @@ namespace App
 			Ca[] get = new Ca[marginCaches.Length];
 			for (int i = 0; i < marginCaches.Length; i += 1)
 			{
-				double shift = ((ICache<Ba>)marginCaches[i]).Current.GetValue((Ba.Channel)ConstantTable.ValueLookup(13948)) * deltaEd - transparentShift;
+				double shift = ((ICache<Ba>)marginCaches[i]).Current.GetValue((Ba.Unit)ConstantTable.ValueLookup(13948)) * deltaEd - transparentShift;
 				get[i] = new Ca(shift, (Ca.BoundKind)ConstantTable.ValueLookup(13952));
 			}
 			return get;

@@ -69,8 +69,8 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
                 CalcEngine calc = page as CalcEngine;
                 for (uint nRow = (uint)ConstantTable.ValueLookup(50072); nRow < (uint)ConstantTable.ValueLookup(50080); nRow += (uint)ConstantTable.ValueLookup(50076)) {
                     if (printJob != null) {
-                        store.SetTitle((int)nRow, printJob.LeftText(nRow).Text);
-                        store.SetUrl((int)nRow, printJob.GetRightText(nRow).Text);
+                        store.SetTitle((int)nRow, printJob.LeftText(nRow).Value);
+                        store.SetUrl((int)nRow, printJob.GetRightText(nRow).Value);
                         if ((int)printJob.GetHandler(nRow) != 0) {
                             if (ContentPage.RowEnabled[(int)nRow]) {
                                 store.SetEntry(nRow, printJob.LeftText(nRow).Alignment);
@@ -78,7 +78,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
                         }
                     }
                     if (calc != null) {
-                        store.SetTitle((int)nRow, calc.GetRowName(nRow).Text);
+                        store.SetTitle((int)nRow, calc.GetRowName(nRow).Value);
                         store.SetUrl((int)nRow, "");
                         if ((int)calc.GetHandler(nRow) != 0) {
                             if (ContentPage.RowEnabled[(int)nRow]) {

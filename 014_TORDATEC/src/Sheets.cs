@@ -226,8 +226,8 @@ namespace App
 
             //制御状態定義テーブルから最小値,最大値の取得
             limitTable = new Range<RangeEventArgs>(
-                RangeEventArgs.Select(limit, ConstantTable.LabelLookup(13132)),		// Min取得
-                RangeEventArgs.Select(limit, ConstantTable.LabelLookup(13140))		// Max取得
+                RangeEventArgs.Multiply(limit, ConstantTable.LabelLookup(13132)),		// Min取得
+                RangeEventArgs.Multiply(limit, ConstantTable.LabelLookup(13140))		// Max取得
                 );
             testFlag = ConstantTable.ValueLookup(13148) != 0;
 

@@ -48,7 +48,7 @@ namespace App
             if (e != null)
             {
                 Range<double> p = ElementStyling.ComputeRanges(e, secondaryCells[0]);
-                eventRegistry.SetRange(0, new Range<Bound>(new Bound(p.Min, Bound.Kind.Ohm), new Bound(p.Max, Bound.Kind.Ohm)));
+                eventRegistry.SetRange(0, new Range<Bound>(new Bound(p.Min, Bound.Kind.Henry), new Bound(p.Max, Bound.Kind.Henry)));
                 AppSettings2.IsModified = true;
             }
         }

@@ -2,13 +2,13 @@ using System;
 
 namespace App
 {
-	/// <summary>A position along an axis, with its length unit.</summary>
+	/// <summary>A pressure (the pressure limits, offsets and tolerances of the calibration), in bar, millibar, kilopascals, megapascals or psi.</summary>
 	public struct AxisKind : IComparable<AxisKind>
 	{
-		public enum BoundKind { Millimeter, Micrometer, Meter }
+		public enum BoundKind { Bar, Millibar, Kilopascal, Megapascal, Psi }
 
-		static readonly double[] scales = { 1, 0.001, 1000 };
-		static readonly string[] units = { "mm", "µm", "m" };
+		static readonly double[] scales = { 1, 0.001, 0.01, 10, 0.0689475729 };
+		static readonly string[] units = { "bar", "mbar", "kPa", "MPa", "psi" };
 
 		readonly double value;
 		readonly BoundKind unit;
@@ -45,5 +45,7 @@ namespace App
 		public string ToText(string format) => UnitValue.Text(value.ToString(format), units[(int)unit]);
 		public string ToText(BoundKind unit, int decimals) => UnitValue.Text(GetValue(unit).ToString("F" + decimals), units[(int)unit]);
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		public string ToString(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
+		public string ToString(string format) => ToText(format);
 	}
 }

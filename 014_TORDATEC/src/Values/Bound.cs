@@ -2,13 +2,13 @@ using System;
 
 namespace App
 {
-	/// <summary>A resistance, in ohms, kilo-ohms or mega-ohms.</summary>
+	/// <summary>An inductance (the inductance limits of the calibration), in henries, millihenries or microhenries.</summary>
 	public struct Bound : IComparable<Bound>
 	{
-		public enum Kind { Ohm, Kiloohm, Megaohm }
+		public enum Kind { Henry, Millihenry, Microhenry }
 
-		static readonly double[] scales = { 1, 1000, 1000000.0 };
-		static readonly string[] units = { "Ω", "kΩ", "MΩ" };
+		static readonly double[] scales = { 1, 0.001, 1e-6 };
+		static readonly string[] units = { "H", "mH", "µH" };
 
 		readonly double value;
 		readonly Kind unit;
@@ -30,5 +30,6 @@ namespace App
 		/// <summary>The symbol of a unit.</summary>
 		public static string GetUnit(Kind unit) => units[(int)unit];
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		public string ToString(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 	}
 }

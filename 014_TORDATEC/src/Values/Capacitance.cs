@@ -7,7 +7,7 @@ namespace App
 	{
 		public enum Unit { Farad, Microfarad, Nanofarad, Picofarad }
 
-		static readonly double[] scales = { 1, 1e-06, 1e-09, 1e-12 };
+		static readonly double[] scales = { 1, 1e-6, 1e-9, 1e-12 };
 		static readonly string[] units = { "F", "µF", "nF", "pF" };
 
 		readonly double value;
@@ -29,5 +29,6 @@ namespace App
 		/// <summary>The symbol of a unit.</summary>
 		public static string GetUnit(Unit unit) => units[(int)unit];
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		public string ToString(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 	}
 }

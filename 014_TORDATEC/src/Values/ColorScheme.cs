@@ -30,6 +30,7 @@ namespace App
 		public double GetValue(RangeKind unit, double reference) =>
 			unit == RangeKind.Invalid ? double.NaN : unit == RangeKind.Percent ? Plain * 100 / reference : Plain;
 		public double Convert(RangeKind unit, double reference) => GetValue(unit, reference);
+		public double Convert(RangeKind unit, double reference, int decimals) => Math.Round(GetValue(unit, reference), decimals);
 		public int CompareTo(ColorScheme other) => UnitValue.Compare(Plain, other.Plain);
 
 		public static ColorScheme Add(ColorScheme a, ColorScheme b) => new ColorScheme(a.value + b.GetValue(a.unit, a.reference), a.reference, a.unit);
@@ -44,5 +45,6 @@ namespace App
 		public static string GetUnit(RangeKind unit) => units[(int)unit];
 		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		public string ToString(int decimals) => ToText(decimals);
 	}
 }

@@ -7,7 +7,7 @@ namespace App
 	{
 		public enum Mode { SquareMillimeter, SquareMicrometer, SquareCentimeter }
 
-		static readonly double[] scales = { 1, 1e-06, 100 };
+		static readonly double[] scales = { 1, 1e-6, 100 };
 		static readonly string[] units = { "mm²", "µm²", "cm²" };
 
 		readonly double value;

@@ -2,13 +2,13 @@ using System;
 
 namespace App
 {
-	/// <summary>A coordinate on a slot axis.</summary>
+	/// <summary>A resistance (the resistance limits of the calibration), in ohms, milliohms, kilo-ohms or mega-ohms.</summary>
 	public struct Coordinate : IComparable<Coordinate>
 	{
-		public enum Axis { Millimeter, Micrometer, Meter }
+		public enum Axis { Ohm, Milliohm, Kiloohm, Megaohm }
 
-		static readonly double[] scales = { 1, 0.001, 1000 };
-		static readonly string[] units = { "mm", "µm", "m" };
+		static readonly double[] scales = { 1, 0.001, 1000, 1e6 };
+		static readonly string[] units = { "Ω", "mΩ", "kΩ", "MΩ" };
 
 		readonly double value;
 		readonly Axis unit;
@@ -29,5 +29,6 @@ namespace App
 
 		public string ToText() => ToString();
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		public string ToString(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 	}
 }

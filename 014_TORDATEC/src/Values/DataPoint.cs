@@ -38,5 +38,7 @@ namespace App
 		public static string GetUnit(StringFormat unit) => units[(int)unit];
 		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 		public override string ToString() => ToText(decimals[(int)unit]);
+		public string ToString(int decimals) => ToText(decimals);
+		public string ToString(string format) => UnitValue.Text(value.ToString(format), units[(int)unit]);
 	}
 }

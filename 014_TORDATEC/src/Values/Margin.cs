@@ -2,13 +2,13 @@ using System;
 
 namespace App
 {
-	/// <summary>A page or marker margin, in millimetres, points or inches.</summary>
+	/// <summary>A speed (the speed limits of the calibration), in millimetres a second, metres a second or metres a minute.</summary>
 	public struct Margin : IComparable<Margin>
 	{
-		public enum MarkerKind { Millimeter, Point, Inch }
+		public enum MarkerKind { MillimeterPerSecond, MeterPerSecond, MeterPerMinute }
 
-		static readonly double[] scales = { 1, 25.4 / 72, 25.4 };
-		static readonly string[] units = { "mm", "pt", "in" };
+		static readonly double[] scales = { 1, 1000, 1000.0 / 60 };
+		static readonly string[] units = { "mm/s", "m/s", "m/min" };
 
 		readonly double value;
 		readonly MarkerKind unit;
@@ -33,5 +33,6 @@ namespace App
 		public static string GetUnit(MarkerKind unit) => units[(int)unit];
 		public string ToText(string format) => UnitValue.Text(value.ToString(format), units[(int)unit]);
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		public string ToString(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 	}
 }

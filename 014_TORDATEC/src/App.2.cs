@@ -190,8 +190,8 @@ namespace App {
                     state.Table.Slots[(int)channel],
                     ServiceHolder033.GetCount(state.Table.Slots[(int)channel]) - ConstantTable.ValueLookup(92416)
                 );
-                double previousFrame = previousEntry.Frames.Value.Get((ColorScheme.RangeKind)ConstantTable.ValueLookup(92420), ConstantTable.LabelLookup(92424));
-                double frameDelta = previousFrame - lastEntry.Frames.Value.Get((ColorScheme.RangeKind)ConstantTable.ValueLookup(92432), ConstantTable.LabelLookup(92436));
+                double previousFrame = previousEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92420), ConstantTable.LabelLookup(92424));
+                double frameDelta = previousFrame - lastEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92432), ConstantTable.LabelLookup(92436));
                 double previousOrigin = previousEntry.Origins.Value.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92444));
                 double originDelta = previousOrigin - lastEntry.Origins.Value.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92448));
                 if (Holder125.Abs(frameDelta) > ConstantTable.LabelLookup(92452)) {
@@ -208,7 +208,7 @@ namespace App {
             }
             int useCorrection;
             if (ServiceHolder033.GetCount(state.Table.Slots[(int)channel]) != ConstantTable.ValueLookup(92476)) {
-                useCorrection = Holder125.Abs(lastEntry.Frames.Value.Get((ColorScheme.RangeKind)ConstantTable.ValueLookup(92480), ConstantTable.LabelLookup(92484))) > ConstantTable.LabelLookup(92492) ? 1 : 0;
+                useCorrection = Holder125.Abs(lastEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92480), ConstantTable.LabelLookup(92484))) > ConstantTable.LabelLookup(92492) ? 1 : 0;
             } else {
                 useCorrection = ConstantTable.ValueLookup(92500);
             }
@@ -227,30 +227,30 @@ namespace App {
                 uncorrected = target;
                 corrected = uncorrected;
             }
-            double deviation = target.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(92508))
-                - state.Pivot.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(92512));
+            double deviation = target.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92508))
+                - state.Pivot.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92512));
             double upperFactor = ConstantTable.LabelLookup(92516);
-            if (deviation > upperFactor * state.PivotSet.High.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(92524))) {
+            if (deviation > upperFactor * state.PivotSet.High.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92524))) {
                 limited = ((byte)ConstantTable.ValueLookup(92528)) != 0;
                 var pivot = state.Pivot;
                 double upperStep = ConstantTable.LabelLookup(92532);
                 target = Quantity.Add(
                     pivot,
                     new Quantity(
-                        upperStep * state.PivotSet.High.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(92540)),
+                        upperStep * state.PivotSet.High.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92540)),
                         (Quantity.ConditionKind)ConstantTable.ValueLookup(92544)
                     )
                 );
             } else {
                 double lowerFactor = ConstantTable.LabelLookup(92548);
-                if (deviation < lowerFactor * state.PivotSet.High.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(92556))) {
+                if (deviation < lowerFactor * state.PivotSet.High.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92556))) {
                     limited = ((byte)ConstantTable.ValueLookup(92560)) != 0;
                     var pivot = state.Pivot;
                     double lowerStep = ConstantTable.LabelLookup(92564);
                     target = Quantity.Subtract(
                         pivot,
                         new Quantity(
-                            lowerStep * state.PivotSet.High.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(92572)),
+                            lowerStep * state.PivotSet.High.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92572)),
                             (Quantity.ConditionKind)ConstantTable.ValueLookup(92576)
                         )
                     );

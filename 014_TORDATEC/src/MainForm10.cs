@@ -44,7 +44,7 @@ namespace App {
             nameColumn.IsShown = ConstantTable.ValueLookup(78680) != 0;
             nameColumn.Caption = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(78684));
             nameColumn.SortOrder = ConstantTable.ValueLookup(78688);
-            nameColumn.ValueRange = new Range<double>(InstanceHolder142.Get(ServiceHolder059.Get().Lower.Lookup((AxisKind.BoundKind)ConstantTable.ValueLookup(78692))), InstanceHolder142.Get(ServiceHolder059.Get().Upper.Lookup((AxisKind.BoundKind)ConstantTable.ValueLookup(78696))));
+            nameColumn.ValueRange = new Range<double>(InstanceHolder142.Get(ServiceHolder059.Get().Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(78692))), InstanceHolder142.Get(ServiceHolder059.Get().Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(78696))));
             cancelButton.Style = CancelButtonStyle.Default;
             cancelButton.IsSticky = ConstantTable.ValueLookup(78700) != 0;
             cancelButton.Clicked += new System.EventHandler(OnLoad);
@@ -80,7 +80,7 @@ namespace App {
             resetButton.IsShown = ConstantTable.ValueLookup(78804) != 0;
             resetButton.Caption = Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78808));
             resetButton.SortOrder = ConstantTable.ValueLookup(78812);
-            resetButton.ValueRange = new Range<double>(InstanceHolder142.Get(AmberAnchor2.Get().Lower.Lookup((Margin.MarkerKind)ConstantTable.ValueLookup(78816))), InstanceHolder142.Get(AmberAnchor2.Get().Upper.Lookup((Margin.MarkerKind)ConstantTable.ValueLookup(78820))));
+            resetButton.ValueRange = new Range<double>(InstanceHolder142.Get(AmberAnchor2.Get().Lower.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78816))), InstanceHolder142.Get(AmberAnchor2.Get().Upper.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78820))));
             activeIcon.Style = IconStyle.Default;
             activeIcon.Toggled += new System.EventHandler(OnLoad);
             ServiceHolder102.Invoke(activeIcon, InstanceHolder77.Invoke(resetButton));

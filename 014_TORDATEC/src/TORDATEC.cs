@@ -127,7 +127,7 @@ namespace App {
 			// 基本情報
 			box.DisplayDigits = ConstantTable.ValueLookup(19836);
 			box.UnitText = BasaltJournal.Execute().Upper.Unit.ToString();
-			box.ValueRange = new Range<double>(BasaltJournal.Execute().Upper.ToValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19840)), BasaltJournal.Execute().Lower.ToValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19844)));
+			box.ValueRange = new Range<double>(BasaltJournal.Execute().Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19840)), BasaltJournal.Execute().Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19844)));
 			box.InputCompleted += new System.EventHandler(OnLimitValueChanged);    // 入力完了ｲﾍﾞﾝﾄﾊﾝﾄﾞﾗ
 			box.InputLocked = ConstantTable.ValueLookup(19848) != 0;
 			box.UnitVisible = ConstantTable.ValueLookup(19852) != 0;

@@ -42,7 +42,7 @@ namespace App
                         upperLimitFixed = true; 
                         SableHolder.Dispatch(Cursor.WriteMessage, ServiceHolder027.Format("クリアー下限値：" ,lowerReading.ToString(),
                             Cursor.CurrentReading.ToString()));
-                        double d = lowerReading.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(93792)) - Cursor.CurrentReading.ToValue((DataBinding.BindingMode)ConstantTable.ValueLookup(93796));
+                        double d = lowerReading.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(93792)) - Cursor.CurrentReading.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(93796));
                         d *= ConstantTable.LabelLookup(93800); 
 
                         if (d < ConstantTable.LabelLookup(93808))

@@ -81,7 +81,7 @@ namespace App
                 ,    new Quantity(
                         ConstantTable.LabelLookup(94952)
                     ,   (Quantity.ConditionKind)ConstantTable.ValueLookup(94960) ) ) ) {
-                double c = DataBinding.Subtract(ParserState2.LastMatch, Context.Origin).ToValue((DataBinding.BindingMode)ConstantTable.ValueLookup(94964));
+                double c = DataBinding.Subtract(ParserState2.LastMatch, Context.Origin).GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(94964));
                 if ( c < ConstantTable.LabelLookup(94968) ) {
                     c = ConstantTable.LabelLookup(94976);
                 }

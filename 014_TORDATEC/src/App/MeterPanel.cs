@@ -40,8 +40,8 @@ public sealed partial class MeterPanel : BaseForm {
 		
 		var source = new ChartSource();
 		gaugeLeft.ValueRange = new Range<double>(
-			ServiceHolder059.Invoke().Minimum.ConvertTo((AxisKind.BoundKind)ConstantTable.ValueLookup(56124)),
-			ServiceHolder059.Invoke().Maximum.ConvertTo((AxisKind.BoundKind)ConstantTable.ValueLookup(56128))
+			ServiceHolder059.Invoke().Minimum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(56124)),
+			ServiceHolder059.Invoke().Maximum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(56128))
 			);
 		gaugeSecond.ValueRange = new Range<double>(
 			ServiceHolder037.Invoke().Minimum.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(56132)),

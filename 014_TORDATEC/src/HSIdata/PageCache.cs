@@ -485,8 +485,8 @@ namespace App
                 };
                 ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64074), ServiceHolder012.Call(modelName));
                 ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64099), ServiceHolder012.Call(version));
-                ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64132), this.primaryValue.Format(ConstantTable.ValueLookup(69464)));
-                ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64155), this.secondaryValue.Format(ConstantTable.ValueLookup(69468)));
+                ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64132), this.primaryValue.ToText(ConstantTable.ValueLookup(69464)));
+                ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64155), this.secondaryValue.ToText(ConstantTable.ValueLookup(69468)));
                 ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64176), SingletonHolder031.Invoke(ref this.writeTime));
                 if (pageValues == null)
                 {
@@ -499,7 +499,7 @@ namespace App
                 for (int i = ConstantTable.ValueLookup(69496); i < pageValues.Length; i += ConstantTable.ValueLookup(69508))
                 {
                     str = Hasher.BuildKey("", Strings.GetString(64197), i + ConstantTable.ValueLookup(69500));
-                    ((IConfigWriter)fileWriter).SetValue(str, pageValues[i].Format(ConstantTable.ValueLookup(69504)));
+                    ((IConfigWriter)fileWriter).SetValue(str, pageValues[i].ToText(ConstantTable.ValueLookup(69504)));
                 }
                 bool flag = document.Write((IConfigWriter)fileWriter);
                 ((IConfigWriter)fileWriter).Flush();
@@ -719,7 +719,7 @@ namespace App
                         DocumentType = Strings.GetString(99038),
                         FormatVersion = Strings.GetString(64260)
                     };
-                    ((IConfigWriter)fileWriter).SetValue(Strings.GetString(99079), this.totalLimit.Format());
+                    ((IConfigWriter)fileWriter).SetValue(Strings.GetString(99079), this.totalLimit.ToText());
                     if (this.slots == null)
                     {
                         this.slots = new Axis[ConstantTable.ValueLookup(109472)];

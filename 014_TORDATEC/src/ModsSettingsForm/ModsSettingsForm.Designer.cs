@@ -82,9 +82,9 @@ namespace App
 				axisItems[index].Images = CancelIcons.Images;
 				SeriesItem axisItem = axisItems[index];
 				AxisKind limit = CalibrationLimits.AxisLimits.Min;
-				double minimum = InstanceHolder142.Invoke(limit.Convert((AxisKind.BoundKind)ConstantTable.ValueLookup(41568)));
+				double minimum = InstanceHolder142.Invoke(limit.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41568)));
 				limit = CalibrationLimits.AxisLimits.Max;
-				axisItem.Limits = new Range<double>(minimum, InstanceHolder142.Invoke(limit.Convert((AxisKind.BoundKind)ConstantTable.ValueLookup(41572))));
+				axisItem.Limits = new Range<double>(minimum, InstanceHolder142.Invoke(limit.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41572))));
 				axisItems[index].Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(41576));
 				axisItems[index].Decimals = ConstantTable.ValueLookup(41580);
 				axisItems[index].Editable = ConstantTable.ValueLookup(41584) != 0;
@@ -283,9 +283,9 @@ namespace App
 		private void ApplyRanges()
 		{
 			AxisKind bound = SelectionContext.AxisRange.Min;
-			double lowerBound = bound.Convert((AxisKind.BoundKind)ConstantTable.ValueLookup(40092));
+			double lowerBound = bound.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(40092));
 			bound = SelectionContext.AxisRange.Max;
-			ElementStyling.AssignRanges(lowerBound, bound.Convert((AxisKind.BoundKind)ConstantTable.ValueLookup(40096)), SelectionContext.AxisMode, axisItems);
+			ElementStyling.AssignRanges(lowerBound, bound.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(40096)), SelectionContext.AxisMode, axisItems);
 			ColorScheme level = SelectionContext.SchemeRange.Min;
 			double lowerLevel = level.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(40100), ConstantTable.LabelLookup(40104));
 			level = SelectionContext.SchemeRange.Max;
@@ -317,7 +317,7 @@ namespace App
 			double[] target = referenceArray;
 			int slot = ConstantTable.ValueLookup(40128);
 			AxisKind reference = SelectionContext.Reference;
-			target[slot] = reference.Convert((AxisKind.BoundKind)ConstantTable.ValueLookup(40132), ConstantTable.ValueLookup(40136)) - ConstantTable.LabelLookup(40140);
+			target[slot] = reference.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(40132), ConstantTable.ValueLookup(40136)) - ConstantTable.LabelLookup(40140);
 			double[] referenceX = referenceArray;
 			double[] levelArray = new double[ConstantTable.ValueLookup(40148)];
 			levelArray[ConstantTable.ValueLookup(40152)] = ConstantTable.LabelLookup(40156);
@@ -346,7 +346,7 @@ namespace App
 						double[] axisRow = axisValues[channel];
 						int axisIndex = point;
 						reference = InstanceHolder15.Apply(SelectionContext.Data.Samples[channel], point).Axis.Value;
-						axisRow[axisIndex] = reference.Convert((AxisKind.BoundKind)ConstantTable.ValueLookup(40192), ConstantTable.ValueLookup(40196));
+						axisRow[axisIndex] = reference.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(40192), ConstantTable.ValueLookup(40196));
 						double[] schemeRow = schemeValues[channel];
 						int schemeIndex = point;
 						ColorScheme level = InstanceHolder15.Apply(SelectionContext.Data.Samples[channel], point).Scheme.Value;

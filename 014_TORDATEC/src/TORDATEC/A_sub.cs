@@ -69,13 +69,13 @@ namespace App
             flowGauge.Unit = ((AxisKind.BoundKind)ConstantTable.ValueLookup(60068)).ToString();
             humanWinsBox.Image = LowerLimitImages.Icon;
             humanWinsBox.Mode = (AnimatedButton.DockMode)ConstantTable.ValueLookup(60072);
-            humanWinsBox.Limits = new Range<double>(InstanceHolder142.Invoke(ServiceHolder059.Invoke().Lower.ToUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(60076))), InstanceHolder142.Invoke(ServiceHolder059.Invoke().Upper.ToUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(60080))));
+            humanWinsBox.Limits = new Range<double>(InstanceHolder142.Invoke(ServiceHolder059.Invoke().Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(60076))), InstanceHolder142.Invoke(ServiceHolder059.Invoke().Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(60080))));
             humanWinsBox.Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(60084));
             humanWinsBox.Decimals = ConstantTable.ValueLookup(60088);
             humanWinsBox.Editable = ConstantTable.ValueLookup(60092) != 0;
             computerWinsBox.Image = UpperLimitImages.Icon;
             computerWinsBox.Mode = (AnimatedButton.DockMode)ConstantTable.ValueLookup(60096);
-            computerWinsBox.Limits = new Range<double>(InstanceHolder142.Invoke(ServiceHolder059.Invoke().Lower.ToUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(60100))), InstanceHolder142.Invoke(ServiceHolder059.Invoke().Upper.ToUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(60104))));
+            computerWinsBox.Limits = new Range<double>(InstanceHolder142.Invoke(ServiceHolder059.Invoke().Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(60100))), InstanceHolder142.Invoke(ServiceHolder059.Invoke().Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(60104))));
             computerWinsBox.Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(60108));
             computerWinsBox.Decimals = ConstantTable.ValueLookup(60112);
             computerWinsBox.Editable = ConstantTable.ValueLookup(60116) != 0;

@@ -199,9 +199,9 @@ namespace App
 				{
 					total = Quantity.Add(total, PageCache.Instance.GetPage(i));
 				}
-				SableBeacon.Invoke(this.valueLabels[i], PageCache.Instance.GetPage(i).Format(ConstantTable.ValueLookup(8668)));
+				SableBeacon.Invoke(this.valueLabels[i], PageCache.Instance.GetPage(i).ToText(ConstantTable.ValueLookup(8668)));
 			}
-			SableBeacon.Invoke(this.lastPageLabel, PageCache.Instance.GetPage(ConstantTable.ValueLookup(8680)).Format(ConstantTable.ValueLookup(8684)));
+			SableBeacon.Invoke(this.lastPageLabel, PageCache.Instance.GetPage(ConstantTable.ValueLookup(8680)).ToText(ConstantTable.ValueLookup(8684)));
 			SableBeacon.Invoke(this.totalLabel, total.ToText(ConstantTable.ValueLookup(8688)));
 			SableBeacon.Invoke(this.firstResultLabel, PageCache.Instance.FirstResult.Format(ConstantTable.ValueLookup(8692)));
 			SableBeacon.Invoke(this.secondResultLabel, PageCache.Instance.SecondResult.Format(ConstantTable.ValueLookup(8696)));

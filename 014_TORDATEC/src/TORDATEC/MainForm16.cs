@@ -27,9 +27,9 @@ namespace App {
             WillowMarker.Invoke(this, ConstantTable.ValueLookup(27140) != 0);
             Holder035.Invoke(this, new System.EventHandler(OnFormLoad));
             gauge6.ValueRange = new Range<double>(ConstantTable.LabelLookup(27144), ConstantTable.LabelLookup(27152));
-            gauge4.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Bench.Ranges.Lower.Convert((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27160))), InstanceHolder142.Invoke(AppHost.Current.Settings.Bench.Ranges.Upper.Convert((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27164))));
-            gauge7.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Bench.Ranges.Lower.Convert((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27168))), InstanceHolder142.Invoke(AppHost.Current.Settings.Bench.Ranges.Upper.Convert((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27172))));
-            gauge8.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Bench.Ranges.Lower.Convert((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27176))), InstanceHolder142.Invoke(AppHost.Current.Settings.Bench.Ranges.Upper.Convert((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27180))));
+            gauge4.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Bench.Ranges.Lower.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27160))), InstanceHolder142.Invoke(AppHost.Current.Settings.Bench.Ranges.Upper.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27164))));
+            gauge7.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Bench.Ranges.Lower.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27168))), InstanceHolder142.Invoke(AppHost.Current.Settings.Bench.Ranges.Upper.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27172))));
+            gauge8.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Bench.Ranges.Lower.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27176))), InstanceHolder142.Invoke(AppHost.Current.Settings.Bench.Ranges.Upper.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27180))));
         }
 
         private void OnFormLoad(object sender, System.EventArgs e) {

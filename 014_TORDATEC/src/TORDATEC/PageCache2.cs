@@ -9,7 +9,7 @@ namespace App {
 			PrimaryId = (uint)ConstantTable.ValueLookup(105600);
 			SecondaryId = (uint)ConstantTable.ValueLookup(105604);
 			Provider = Holder028.Invoke();
-			SetSecondaryRange(Holder101.Invoke().Lower.ToUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(105608)), Holder101.Invoke().Upper.ToUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(105612)));
+			SetSecondaryRange(Holder101.Invoke().Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105608)), Holder101.Invoke().Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105612)));
 			SetPrimaryRange(Holder015.Invoke().Lower, Holder015.Invoke().Upper);
 			InitializeState();
 		}

@@ -25,8 +25,7 @@ namespace App
 		/// <summary>The value converted into the given unit.</summary>
 		public double GetValue(BoundKind unit) => value * scales[(int)this.unit] / scales[(int)unit];
 		public double GetValue(BoundKind unit, int decimals) => Math.Round(GetValue(unit), decimals);
-		public double Convert(BoundKind unit) => GetValue(unit);
-		public double Convert(BoundKind unit, int decimals) => GetValue(unit, decimals);
+		public double ToDouble(BoundKind unit) => GetValue(unit);
 		public int CompareTo(AxisKind other) => UnitValue.Compare(value, other.GetValue(unit));
 
 		public static AxisKind Add(AxisKind a, AxisKind b) => new AxisKind(a.value + b.GetValue(a.unit), a.unit);

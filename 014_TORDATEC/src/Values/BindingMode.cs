@@ -24,6 +24,9 @@ namespace App
 
 		/// <summary>The value converted into the given unit.</summary>
 		public double GetValue(FontFamilyName unit) => value * scales[(int)this.unit] / scales[(int)unit];
+		public double GetValue(FontFamilyName unit, int decimals) => Math.Round(GetValue(unit), decimals);
+		public double ConvertTo(FontFamilyName unit) => GetValue(unit);
+		public double Get(FontFamilyName unit) => GetValue(unit);
 		public int CompareTo(BindingMode other) => UnitValue.Compare(value, other.GetValue(unit));
 
 		public static BindingMode Add(BindingMode a, BindingMode b) => new BindingMode(a.value + b.GetValue(a.unit), a.unit);

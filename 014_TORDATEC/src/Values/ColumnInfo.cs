@@ -24,6 +24,8 @@ namespace App
 
 		/// <summary>The value converted into the given unit.</summary>
 		public double GetValue(Mode unit) => value * scales[(int)this.unit] / scales[(int)unit];
+		public double ConvertTo(Mode unit) => GetValue(unit);
+		public double ToValue(Mode unit) => GetValue(unit);
 		public int CompareTo(ColumnInfo other) => UnitValue.Compare(value, other.GetValue(unit));
 
 		public static ColumnInfo Add(ColumnInfo a, ColumnInfo b) => new ColumnInfo(a.value + b.GetValue(a.unit), a.unit);

@@ -21,7 +21,6 @@ namespace App
 
 		public double Value => value;
 		public MarkerKind Unit => unit;
-		public double Amount => value;
 
 		/// <summary>The value converted into the given unit.</summary>
 		public double GetValue(MarkerKind unit) => value * scales[(int)this.unit] / scales[(int)unit];

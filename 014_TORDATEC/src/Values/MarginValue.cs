@@ -24,6 +24,7 @@ namespace App
 		/// <summary>The value converted into the given unit.</summary>
 		public double GetValue(Unit unit) => value * scales[(int)this.unit] / scales[(int)unit];
 		public double GetValue(Unit unit, int decimals) => Math.Round(GetValue(unit), decimals);
+		public double ConvertTo(Unit unit) => GetValue(unit);
 		public int CompareTo(MarginValue other) => UnitValue.Compare(value, other.GetValue(unit));
 		public override bool Equals(object obj) => obj is MarginValue && CompareTo((MarginValue)obj) == 0;
 		public override int GetHashCode() => GetValue(0).GetHashCode();

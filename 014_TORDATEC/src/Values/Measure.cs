@@ -33,8 +33,6 @@ namespace App
 
 		public string ToText() => ToString();
 		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
-		public string Format() => ToText();
-		public string Format(int decimals) => ToText(decimals);
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
 	}
 }

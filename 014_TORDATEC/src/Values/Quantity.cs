@@ -24,6 +24,12 @@ namespace App
 
 		/// <summary>The value converted into the given unit.</summary>
 		public double GetValue(ConditionKind unit) => value * scales[(int)this.unit] / scales[(int)unit];
+		public double GetValue(ConditionKind unit, int decimals) => Math.Round(GetValue(unit), decimals);
+		public double ConvertTo(ConditionKind unit) => GetValue(unit);
+		public double Get(ConditionKind unit) => GetValue(unit);
+		public double Lookup(ConditionKind unit) => GetValue(unit);
+		public double ToValue(ConditionKind unit) => GetValue(unit);
+		public double ToValue(ConditionKind unit, int decimals) => GetValue(unit, decimals);
 		public Quantity Round(int decimals) => new Quantity(Math.Round(value, decimals), unit);
 		public int CompareTo(Quantity other) => UnitValue.Compare(value, other.GetValue(unit));
 

@@ -36,7 +36,7 @@ namespace App
                 DataBinding elapsed;
                 elapsed = default(DataBinding);
                 elapsed = DataBinding.Subtract(Cursor.StartTime, AppController.Instance.CurrentTime);
-                double ratio = elapsed.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(93756)) / Cursor.NominalDuration.ValueIn((Quantity.ConditionKind)ConstantTable.ValueLookup(93760));
+                double ratio = elapsed.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(93756)) / Cursor.NominalDuration.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(93760));
                 if (ratio < ConstantTable.LabelLookup(93764))
                 {
                     ratio = ConstantTable.LabelLookup(93772);

@@ -71,8 +71,8 @@ namespace App
 				ConstantTable.ValueLookup( 55200  );
 
 			gauge1.Limits =
-				new Range<Double>( InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Field1.Minimum.Lookup( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55204  ) ) ),
-				                   InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Field1.Maximum.Lookup( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55208  ) ) ) );
+				new Range<Double>( InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Field1.Minimum.GetValue( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55204  ) ) ),
+				                   InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Field1.Maximum.GetValue( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55208  ) ) ) );
 
 			gauge2.ValueChanged +=
 				OnGaugeValueChanged;
@@ -110,8 +110,8 @@ namespace App
 				ConstantTable.ValueLookup( 55236  );
 
 			gauge4.Limits =
-				new Range<Double>( InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Bindings.Minimum.Lookup( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55240  ) ) ),
-				                   InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Bindings.Maximum.Lookup( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55244  ) ) ) );
+				new Range<Double>( InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Bindings.Minimum.GetValue( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55240  ) ) ),
+				                   InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Bindings.Maximum.GetValue( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55244  ) ) ) );
 
 			gauge5.ValueChanged +=
 				OnGaugeValueChanged;
@@ -123,8 +123,8 @@ namespace App
 				ConstantTable.ValueLookup( 55248  );
 
 			gauge5.Limits =
-				new Range<Double>( InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Bindings.Minimum.Lookup( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55252  ) ) ),
-				                   InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Bindings.Maximum.Lookup( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55256  ) ) ) );
+				new Range<Double>( InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Bindings.Minimum.GetValue( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55252  ) ) ),
+				                   InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Bindings.Maximum.GetValue( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55256  ) ) ) );
 
 			gauge6.ValueChanged +=
 				OnGaugeValueChanged;

@@ -151,9 +151,9 @@ namespace App {
 
 		void UpdateControls() {
 			var xTrackMin = series.XTrackRange.Min;
-			var xTrackLow = xTrackMin.ToValue((AxisKind.BoundKind)ConstantTable.ValueLookup(31344));
+			var xTrackLow = xTrackMin.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(31344));
 			ElementStyling.AssignRanges(
-				xTrackLow, series.XTrackRange.Max.ToValue((AxisKind.BoundKind)ConstantTable.ValueLookup(31348)),
+				xTrackLow, series.XTrackRange.Max.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(31348)),
 				series.XTrackValue, leftBars);
 			var yTrackMin = series.YTrackRange.Min;
 			var yTrackLow = yTrackMin.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(31352), ConstantTable.ValueLookup(31356));
@@ -161,14 +161,14 @@ namespace App {
 				yTrackLow, series.YTrackRange.Max.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(31360), ConstantTable.ValueLookup(31364)),
 				series.YTrackValue, rightBars);
 			var xNumericMin = series.XNumericRange.Min;
-			var xNumericLow = xNumericMin.ToValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31368), ConstantTable.LabelLookup(31372));
+			var xNumericLow = xNumericMin.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31368), ConstantTable.LabelLookup(31372));
 			ElementStyling.AssignRanges(
-				xNumericLow, series.XNumericRange.Max.ToValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31380), ConstantTable.LabelLookup(31384)),
+				xNumericLow, series.XNumericRange.Max.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31380), ConstantTable.LabelLookup(31384)),
 				series.XNumericValue, leftLanes);
 			var yNumericMin = series.YNumericRange.Min;
-			var yNumericLow = yNumericMin.ToValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31392), ConstantTable.LabelLookup(31396));
+			var yNumericLow = yNumericMin.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31392), ConstantTable.LabelLookup(31396));
 			ElementStyling.AssignRanges(
-				yNumericLow, series.YNumericRange.Max.ToValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31404), ConstantTable.LabelLookup(31408)),
+				yNumericLow, series.YNumericRange.Max.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31404), ConstantTable.LabelLookup(31408)),
 				series.YNumericValue, rightLanes);
 		}
 

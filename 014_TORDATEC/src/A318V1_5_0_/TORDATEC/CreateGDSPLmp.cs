@@ -78,11 +78,11 @@ namespace App
             gauge9.Limits = new Range<double>(limits.Range1.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56816)), limits.Range1.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56820)));
             gauge10.Limits = new Range<double>(limits.Range2.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56824)), limits.Range2.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56828)));
             gauge11.Limits = new Range<double>(limits.Range3.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56832)), limits.Range3.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56836)));
-            gauge4.Limits = new Range<double>(limits.Range4.Minimum.ToValue((MarginValue.Unit)ConstantTable.ValueLookup(56840)), limits.Range4.Maximum.ToValue((MarginValue.Unit)ConstantTable.ValueLookup(56844)));
+            gauge4.Limits = new Range<double>(limits.Range4.Minimum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56840)), limits.Range4.Maximum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56844)));
             gauge5.Limits = new Range<double>(limits.Range5.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56848)), limits.Range5.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56852)));
             gauge6.Limits = new Range<double>(limits.Range6.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56856)), limits.Range6.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56860)));
             gauge8.Limits = new Range<double>(limits.Range8.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56864)), limits.Range8.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56868)));
-            gauge12.Limits = new Range<double>(InstanceHolder142.Invoke(limits.Range4.Minimum.ToValue((MarginValue.Unit)ConstantTable.ValueLookup(56872))), InstanceHolder142.Invoke(limits.Range4.Maximum.ToValue((MarginValue.Unit)ConstantTable.ValueLookup(56876))));
+            gauge12.Limits = new Range<double>(InstanceHolder142.Invoke(limits.Range4.Minimum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56872))), InstanceHolder142.Invoke(limits.Range4.Maximum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56876))));
             gauge13.Limits = new Range<double>(InstanceHolder142.Invoke(limits.Range5.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56880))), InstanceHolder142.Invoke(limits.Range5.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56884))));
 
             GraniteGateway.Call(comboMode, new EventHandler(OnModeChanged));
@@ -187,7 +187,7 @@ namespace App
                         listSelector.SelectedIndex = i;
                     }
                 }
-                listSelector.CustomText = settings.SelectorValue.Amount.ToString();
+                listSelector.CustomText = settings.SelectorValue.Value.ToString();
             }
             listSelector.SelectionChanged += new EventHandler(OnValueChanged);
             FillModeList();

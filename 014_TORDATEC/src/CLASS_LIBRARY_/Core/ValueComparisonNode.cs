@@ -23,7 +23,7 @@ namespace App
                     NextState = ScanState2.Dispatch(Context, (ContentPage.MessageKind)ConstantTable.ValueLookup(92764));
                 }
                 else
-                    if (ServiceHolder033.Count(Context.Table.Readings[(int)Slot]) >= Context.NoteSet.Limits.Get((Choice.FormatKind)ConstantTable.ValueLookup(92768)))
+                    if (ServiceHolder033.Count(Context.Table.Readings[(int)Slot]) >= Context.NoteSet.Limits.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(92768)))
                     {
                         NextState = ScanState2.Dispatch(Context, (ContentPage.MessageKind)ConstantTable.ValueLookup(92772));
                     }

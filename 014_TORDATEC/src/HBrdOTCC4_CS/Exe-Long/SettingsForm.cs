@@ -157,7 +157,7 @@ namespace App
                         this.marginSelector.SelectedIndex = i;
                     }
                 }
-                this.marginSelector.CustomText = settings.Margin.Amount.ToString();
+                this.marginSelector.CustomText = settings.Margin.Value.ToString();
             }
             this.marginSelector.SelectedIndexChanged += new EventHandler(this.Control_ValueChanged);
             for (int j = ConstantTable.ValueLookup(58536); j < AppSettings.languageCodes.Length; j += ConstantTable.ValueLookup(58540))

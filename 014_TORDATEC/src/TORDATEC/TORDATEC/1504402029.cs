@@ -121,8 +121,8 @@ namespace App
 				if (refresh)
 				{
 					ElementStyling.ApplyState<SeriesItem, BorderBinding>(this.rangeItem, this.SelectionContext.Limits, ConstantTable.ValueLookup(4600) != 0, this.SelectionContext.Tolerance, MainForm10.Settings);
-					this.rangeItem.ValueRange = new Range<double>(this.SelectionContext.Bounds.Lower.ValueOf((BorderBinding.FieldType)ConstantTable.ValueLookup(4604)), this.SelectionContext.Bounds.Upper.ValueOf((BorderBinding.FieldType)ConstantTable.ValueLookup(4608)));
-					this.resultItem.ValueRange = new Range<double>(DataBinding.Min(this.SelectionContext.Start.Formatter, this.SelectionContext.End.Formatter).ValueOf((DataBinding.BindingMode)ConstantTable.ValueLookup(4612)), DataBinding.Max(this.SelectionContext.Start.Formatter, this.SelectionContext.End.Formatter).ValueOf((DataBinding.BindingMode)ConstantTable.ValueLookup(4616)));
+					this.rangeItem.ValueRange = new Range<double>(this.SelectionContext.Bounds.Lower.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(4604)), this.SelectionContext.Bounds.Upper.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(4608)));
+					this.resultItem.ValueRange = new Range<double>(DataBinding.Min(this.SelectionContext.Start.Formatter, this.SelectionContext.End.Formatter).GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(4612)), DataBinding.Max(this.SelectionContext.Start.Formatter, this.SelectionContext.End.Formatter).GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(4616)));
 				}
 			}
 		}

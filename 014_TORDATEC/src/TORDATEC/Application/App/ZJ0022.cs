@@ -45,7 +45,7 @@ namespace App
 				Machine.snapshotFlagA = (ConstantTable.ValueLookup(97372) != 0);
 				return;
 			}
-			DataBinding threshold = new DataBinding(SingletonHolder001.Read().ToUnit((DataBinding.BindingMode)ConstantTable.ValueLookup(97376)) * ConstantTable.LabelLookup(97380), (DataBinding.BindingMode)ConstantTable.ValueLookup(97388));
+			DataBinding threshold = new DataBinding(SingletonHolder001.Read().GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(97376)) * ConstantTable.LabelLookup(97380), (DataBinding.BindingMode)ConstantTable.ValueLookup(97388));
 			Timeline.MessageHandler handler = Machine.messageHandler;
 			string format = Strings.GetString(78550);
 			object[] args = new object[ConstantTable.ValueLookup(97392)];
@@ -100,7 +100,7 @@ namespace App
 			{
 				Extrapolate(snapshot, frame);
 				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).States[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97472);
-				if (InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index].Value < frame.MaxAttempts.Value.ToUnit((Choice.FormatKind)ConstantTable.ValueLookup(97476)))
+				if (InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index].Value < frame.MaxAttempts.Value.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(97476)))
 				{
 					InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).States[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97480);
 					return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97484));
@@ -157,10 +157,10 @@ namespace App
 			{
 				return Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97604)], frame.Adjust.Range.Min);
 			}
-			double lastSpan = NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97608)).span.ToUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(97612), ConstantTable.LabelLookup(97616));
+			double lastSpan = NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97608)).span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(97612), ConstantTable.LabelLookup(97616));
 			double slope = Slope(snapshot, NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97624)), NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97628)));
-			double targetSpan = frame.Target.Value.ToUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(97632), ConstantTable.LabelLookup(97636));
-			double deviation = (lastSpan - targetSpan) * frame.Gain.Value.ToUnit((BindingOption.FlagKind)ConstantTable.ValueLookup(97644));
+			double targetSpan = frame.Target.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(97632), ConstantTable.LabelLookup(97636));
+			double deviation = (lastSpan - targetSpan) * frame.Gain.Value.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(97644));
 			Quantity correction = new Quantity(deviation * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(97648));
 			Timeline.MessageHandler handler = snapshot.messageHandler;
 			string format = Strings.GetString(86527);
@@ -195,7 +195,7 @@ namespace App
 			if (InstanceHolder93.Count(snapshot.trackSet[(int)index]) > ConstantTable.ValueLookup(97704))
 			{
 				double slope = Slope(snapshot, NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97708)), NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97712)));
-				Quantity delta = new Quantity(ColorScheme.Subtract(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97716)).span, frame.Target.Value).ToUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(97720), ConstantTable.LabelLookup(97724)) * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(97732));
+				Quantity delta = new Quantity(ColorScheme.Subtract(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97716)).span, frame.Target.Value).GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(97720), ConstantTable.LabelLookup(97724)) * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(97732));
 				frame.Results[(int)index].Value = Quantity.Subtract(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97736)).anchor, delta);
 				frame.Spans[(int)index].Value = frame.Target.Value;
 				frame.Readings[(int)index].Value = ChannelSet.Instance.Values[(int)index];

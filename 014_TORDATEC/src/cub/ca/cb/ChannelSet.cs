@@ -225,7 +225,7 @@ namespace App {
 
             public Quantity Floor
             {
-                set { floor = value.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(108896)); }
+                set { floor = value.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(108896)); }
             }
 
             public double Limit
@@ -248,7 +248,7 @@ namespace App {
                 double[] converted = new double[inputs.Length];
                 for (int i = ConstantTable.ValueLookup(108908); i < inputs.Length && i < active.Length; i += ConstantTable.ValueLookup(108916)) {
                     if (active[i]) {
-                        converted[i] = inputs[i].GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(108912));
+                        converted[i] = inputs[i].ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(108912));
                         this.latest[i] = inputs[i];
                     }
                 }

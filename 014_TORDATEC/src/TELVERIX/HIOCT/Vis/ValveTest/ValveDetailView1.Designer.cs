@@ -127,16 +127,16 @@ namespace App
 					base.RefreshPhotos();
 					totalItem.DisplayText = currentGrid.TitleCell.Format(ConstantTable.ValueLookup(3196));
 					totalItem.ValueRange = new Range<double>(
-						DataBinding.Min(currentGrid.LowerCell.Value, currentGrid.UpperCell.Value).ToValue((DataBinding.BindingMode)ConstantTable.ValueLookup(3200)),
-						DataBinding.Max(currentGrid.LowerCell.Value, currentGrid.UpperCell.Value).ToValue((DataBinding.BindingMode)ConstantTable.ValueLookup(3204)));
+						DataBinding.Min(currentGrid.LowerCell.Value, currentGrid.UpperCell.Value).GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(3200)),
+						DataBinding.Max(currentGrid.LowerCell.Value, currentGrid.UpperCell.Value).GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(3204)));
 					for (int i = ConstantTable.ValueLookup(3208); i < ConstantTable.ValueLookup(3248); i += ConstantTable.ValueLookup(3244))
 					{
 						ElementStyling.ApplyState<SeriesItem, BorderBinding>(seriesItems[i], currentGrid.GetRowCell(i), ContentPage.RowStates[i], currentGrid.IsLocked, MainForm10.ShowTolerance);
 						headerButtons[i].State = (AnimatedButton.DockMode)(ContentPage.RowStates[i] ? ConstantTable.ValueLookup(3216) : ConstantTable.ValueLookup(3212));
 						footerButtons[i].State = (AnimatedButton.DockMode)(ContentPage.RowStates[i] ? ConstantTable.ValueLookup(3224) : ConstantTable.ValueLookup(3220));
 						seriesItems[i].ValueRange = new Range<double>(
-							currentGrid.Limits.Bounds.Lower.ToValue((BorderBinding.FieldType)ConstantTable.ValueLookup(3228)),
-							currentGrid.Limits.Bounds.Upper.ToValue((BorderBinding.FieldType)ConstantTable.ValueLookup(3232)));
+							currentGrid.Limits.Bounds.Lower.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(3228)),
+							currentGrid.Limits.Bounds.Upper.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(3232)));
 						headerButtons[i].DisplayText = currentGrid.GetHeaderCell(i).Format(ConstantTable.ValueLookup(3236));
 						footerButtons[i].DisplayText = currentGrid.GetFooterCell(i).Format(ConstantTable.ValueLookup(3240));
 					}

@@ -37,8 +37,8 @@ namespace App
             ChartSource source = new ChartSource();
             ChartDataSet data = (ChartDataSet) source;
             this.gaugeLeft.ValueRange = new Range<double>(
-                ServiceHolder059.GetInstance().Minimum.ConvertTo((AxisKind.BoundKind) ConstantTable.ValueLookup(54528)),
-                ServiceHolder059.GetInstance().Maximum.ConvertTo((AxisKind.BoundKind) ConstantTable.ValueLookup(54532)));
+                ServiceHolder059.GetInstance().Minimum.GetValue((AxisKind.BoundKind) ConstantTable.ValueLookup(54528)),
+                ServiceHolder059.GetInstance().Maximum.GetValue((AxisKind.BoundKind) ConstantTable.ValueLookup(54532)));
             this.gaugeSecond.ValueRange = new Range<double>(
                 ServiceHolder037.GetInstance().Minimum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54536)),
                 ServiceHolder037.GetInstance().Maximum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54540)));

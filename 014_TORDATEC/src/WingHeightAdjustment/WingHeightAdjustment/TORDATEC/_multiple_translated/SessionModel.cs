@@ -353,7 +353,7 @@ namespace App {
             HostState.OnReset = new ResetHandler(HandleReset);
             HostState.OnMessage = new MessageHandler(WriteMessage);
             HostState.Link = base.Renderer;
-            HostState.Offsets[ConstantTable.ValueLookup(93104)] = new Quantity(base.PrimaryLayout.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(93108)), (Quantity.ConditionKind)ConstantTable.ValueLookup(93112));
+            HostState.Offsets[ConstantTable.ValueLookup(93104)] = new Quantity(base.PrimaryLayout.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(93108)), (Quantity.ConditionKind)ConstantTable.ValueLookup(93112));
             HostState.Start = StartValue;
             HostState.SummaryText = StartValue;
             HostState.Identifier = Identifier;
@@ -367,10 +367,10 @@ namespace App {
             HostState.Timestamp = Timestamp;
             HostState.Ticker = Preferences;
             HostState.IsActive = ConstantTable.ValueLookup(93140) != 0;
-            HostState.Offsets[ConstantTable.ValueLookup(93144)] = new Quantity(base.PrimaryLayout.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(93148)), (Quantity.ConditionKind)ConstantTable.ValueLookup(93152));
+            HostState.Offsets[ConstantTable.ValueLookup(93144)] = new Quantity(base.PrimaryLayout.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(93148)), (Quantity.ConditionKind)ConstantTable.ValueLookup(93152));
             HostState.Offsets[ConstantTable.ValueLookup(93156)] = base.SecondaryLayout;
-            HostState.Pivot = new Quantity(base.PrimaryLayout.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(93160)), (Quantity.ConditionKind)ConstantTable.ValueLookup(93164));
-            HostState.Anchors[ConstantTable.ValueLookup(93168)] = new Quantity(base.PrimaryLayout.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(93172)), (Quantity.ConditionKind)ConstantTable.ValueLookup(93176));
+            HostState.Pivot = new Quantity(base.PrimaryLayout.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(93160)), (Quantity.ConditionKind)ConstantTable.ValueLookup(93164));
+            HostState.Anchors[ConstantTable.ValueLookup(93168)] = new Quantity(base.PrimaryLayout.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(93172)), (Quantity.ConditionKind)ConstantTable.ValueLookup(93176));
             HostState.Anchors[ConstantTable.ValueLookup(93180)] = base.SecondaryLayout;
             HostState.Center = CenterPoint;
             HostState.Link = base.Renderer;

@@ -26,7 +26,6 @@ namespace App
 		public double GetValue(FlagKind unit) => value * scales[(int)this.unit] / scales[(int)unit];
 		public int CompareTo(BindingOption other) => UnitValue.Compare(value, other.GetValue(unit));
 
-
 		public string ToText(string format) => UnitValue.Text(value.ToString(format), units[(int)unit]);
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
 	}

@@ -26,7 +26,6 @@ namespace App
 		public double GetValue(Kind unit) => value * scales[(int)this.unit] / scales[(int)unit];
 		public int CompareTo(Bound other) => UnitValue.Compare(value, other.GetValue(unit));
 
-
 		/// <summary>The symbol of a unit.</summary>
 		public static string GetUnit(Kind unit) => units[(int)unit];
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);

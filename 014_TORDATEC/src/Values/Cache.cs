@@ -16,6 +16,7 @@ namespace App
 	{
 		readonly Queue<T> values = new Queue<T>();
 		readonly int capacity;
+		T current;
 
 		public Cache(int capacity)
 		{
@@ -30,7 +31,6 @@ namespace App
 			current = value;
 		}
 
-		T current;
 		T ICache<T>.Current => current;
 		int ICache<T>.Count => values.Count;
 		void ICache<T>.Reset() => values.Clear();

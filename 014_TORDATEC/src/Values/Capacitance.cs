@@ -25,7 +25,6 @@ namespace App
 		public double ValueIn(Unit unit) => value * scales[(int)this.unit] / scales[(int)unit];
 		public int CompareTo(Capacitance other) => UnitValue.Compare(value, other.ValueIn(unit));
 
-
 		/// <summary>The symbol of a unit.</summary>
 		public static string GetUnit(Unit unit) => units[(int)unit];
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);

@@ -26,7 +26,6 @@ namespace App
 		public double GetValue(Axis unit) => value * scales[(int)this.unit] / scales[(int)unit];
 		public int CompareTo(Coordinate other) => UnitValue.Compare(value, other.GetValue(unit));
 
-
 		public string ToText() => ToString();
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
 		public string ToString(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);

@@ -26,7 +26,6 @@ namespace App
 		public double GetValue(ProgressKind unit) => value * scales[(int)this.unit] / scales[(int)unit];
 		public int CompareTo(ProgressBinding other) => UnitValue.Compare(value, other.GetValue(unit));
 
-
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
 	}
 }

@@ -26,7 +26,6 @@ namespace App
 		public double GetValue(Kind unit) => value * scales[(int)this.unit] / scales[(int)unit];
 		public int CompareTo(SinkSetting other) => UnitValue.Compare(value, other.GetValue(unit));
 
-
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
 	}
 }

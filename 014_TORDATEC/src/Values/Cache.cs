@@ -33,7 +33,11 @@ namespace App
 
 		T ICache<T>.Current => current;
 		int ICache<T>.Count => values.Count;
-		void ICache<T>.Reset() => values.Clear();
+		void ICache<T>.Reset()
+		{
+			values.Clear();
+			current = default(T);
+		}
 	}
 
 	/// <summary>Keeps every value recorded, in order.</summary>

@@ -80,7 +80,7 @@ namespace App {
             return NextState;
         }
         public override ScanState2 Backtrack() {
-            if (Quantity.GreaterThan(
+            if (Quantity.IsGreater(
                 Context.SummaryText,
                 new Quantity(ConstantTable.LabelLookup(92228), (Quantity.ConditionKind)ConstantTable.ValueLookup(92236))
             )) {
@@ -89,7 +89,7 @@ namespace App {
                     Context.SummaryText,
                     new Quantity(ConstantTable.LabelLookup(92240), (Quantity.ConditionKind)ConstantTable.ValueLookup(92248))
                 );
-            } else if (Quantity.LessThanOrEqual(
+            } else if (Quantity.IsAtMost(
                 Context.SummaryText,
                 new Quantity(ConstantTable.LabelLookup(92252), (Quantity.ConditionKind)ConstantTable.ValueLookup(92260))
             )) {
@@ -161,9 +161,9 @@ namespace App {
                         state.Table.Slots[(int)channel],
                         ConstantTable.ValueLookup(92392)
                     ).Origins.Value,
-                    state.Size.Get((BindingOption.FlagKind)ConstantTable.ValueLookup(92396))
+                    state.Size.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(92396))
                 );
-                if (ColorScheme.GreaterThan(
+                if (ColorScheme.IsGreater(
                     lastEntry.Frames.Value, midpoint
                 )) {
                     offset = Quantity.Multiply(
@@ -180,7 +180,7 @@ namespace App {
                         state.Table.Slots[(int)channel],
                         ConstantTable.ValueLookup(92408)
                     ).Origins.Value,
-                    state.Size.Get((BindingOption.FlagKind)ConstantTable.ValueLookup(92412))
+                    state.Size.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(92412))
                 );
                 target = Quantity.Add(
                     lastEntry.Origins.Value,
@@ -190,14 +190,14 @@ namespace App {
                     state.Table.Slots[(int)channel],
                     ServiceHolder033.GetCount(state.Table.Slots[(int)channel]) - ConstantTable.ValueLookup(92416)
                 );
-                double previousFrame = previousEntry.Frames.Value.Get((ColorScheme.RangeKind)ConstantTable.ValueLookup(92420), ConstantTable.LabelLookup(92424));
-                double frameDelta = previousFrame - lastEntry.Frames.Value.Get((ColorScheme.RangeKind)ConstantTable.ValueLookup(92432), ConstantTable.LabelLookup(92436));
+                double previousFrame = previousEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92420), ConstantTable.LabelLookup(92424));
+                double frameDelta = previousFrame - lastEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92432), ConstantTable.LabelLookup(92436));
                 double previousOrigin = previousEntry.Origins.Value.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92444));
                 double originDelta = previousOrigin - lastEntry.Origins.Value.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92448));
                 if (Holder125.Abs(frameDelta) > ConstantTable.LabelLookup(92452)) {
                     ratio = originDelta / frameDelta;
                     offset = new Quantity(
-                        span.Get((ColorScheme.RangeKind)ConstantTable.ValueLookup(92460), ConstantTable.LabelLookup(92464))
+                        span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92460), ConstantTable.LabelLookup(92464))
                         * ratio, (Quantity.ConditionKind)ConstantTable.ValueLookup(92472)
                     );
                     target = Quantity.Add(
@@ -208,13 +208,13 @@ namespace App {
             }
             int useCorrection;
             if (ServiceHolder033.GetCount(state.Table.Slots[(int)channel]) != ConstantTable.ValueLookup(92476)) {
-                useCorrection = Holder125.Abs(lastEntry.Frames.Value.Get((ColorScheme.RangeKind)ConstantTable.ValueLookup(92480), ConstantTable.LabelLookup(92484))) > ConstantTable.LabelLookup(92492) ? 1 : 0;
+                useCorrection = Holder125.Abs(lastEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92480), ConstantTable.LabelLookup(92484))) > ConstantTable.LabelLookup(92492) ? 1 : 0;
             } else {
                 useCorrection = ConstantTable.ValueLookup(92500);
             }
             if (useCorrection != 0) {
                 correction = Quantity.Multiply(
-                    offset, state.Bounds.Get((BindingOption.FlagKind)ConstantTable.ValueLookup(92504))
+                    offset, state.Bounds.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(92504))
                 );
                 uncorrected = target;
                 corrected = Quantity.Add(
@@ -256,7 +256,7 @@ namespace App {
                     );
                 }
             }
-            if (Quantity.LessThan(
+            if (Quantity.IsLess(
                 target, new Quantity(ConstantTable.LabelLookup(92580), (Quantity.ConditionKind)ConstantTable.ValueLookup(92588))
             )) {
                 target = new Quantity(

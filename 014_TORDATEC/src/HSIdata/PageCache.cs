@@ -285,7 +285,7 @@ namespace App
             bool flag = ConstantTable.ValueLookup(69180) != 0;
             for (int i = ConstantTable.ValueLookup(69184); i < values.Length; i += ConstantTable.ValueLookup(69204))
             {
-                if (values[i].ValueIn((Measure.AxisKind)ConstantTable.ValueLookup(69188)) >= ConstantTable.LabelLookup(69192))
+                if (values[i].GetValue((Measure.AxisKind)ConstantTable.ValueLookup(69188)) >= ConstantTable.LabelLookup(69192))
                 {
                     flag = ConstantTable.ValueLookup(69200) != 0;
                 }
@@ -485,8 +485,8 @@ namespace App
                 };
                 ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64074), ServiceHolder012.Call(modelName));
                 ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64099), ServiceHolder012.Call(version));
-                ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64132), this.primaryValue.Format(ConstantTable.ValueLookup(69464)));
-                ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64155), this.secondaryValue.Format(ConstantTable.ValueLookup(69468)));
+                ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64132), this.primaryValue.ToText(ConstantTable.ValueLookup(69464)));
+                ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64155), this.secondaryValue.ToText(ConstantTable.ValueLookup(69468)));
                 ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64176), SingletonHolder031.Invoke(ref this.writeTime));
                 if (pageValues == null)
                 {
@@ -499,7 +499,7 @@ namespace App
                 for (int i = ConstantTable.ValueLookup(69496); i < pageValues.Length; i += ConstantTable.ValueLookup(69508))
                 {
                     str = Hasher.BuildKey("", Strings.GetString(64197), i + ConstantTable.ValueLookup(69500));
-                    ((IConfigWriter)fileWriter).SetValue(str, pageValues[i].Format(ConstantTable.ValueLookup(69504)));
+                    ((IConfigWriter)fileWriter).SetValue(str, pageValues[i].ToText(ConstantTable.ValueLookup(69504)));
                 }
                 bool flag = document.Write((IConfigWriter)fileWriter);
                 ((IConfigWriter)fileWriter).Flush();
@@ -578,7 +578,7 @@ namespace App
             {
                 if (active)
                 {
-                    if (Axis.IsGreater(position, this.lower) || Axis.AreEqual(this.lower, new Axis(ConstantTable.LabelLookup(109320), (Axis.AxisKind)ConstantTable.ValueLookup(109328))))
+                    if (Axis.IsGreater(position, this.lower) || Axis.IsSame(this.lower, new Axis(ConstantTable.LabelLookup(109320), (Axis.AxisKind)ConstantTable.ValueLookup(109328))))
                     {
                         if (Axis.IsLess(position, this.upper))
                         {
@@ -719,7 +719,7 @@ namespace App
                         DocumentType = Strings.GetString(99038),
                         FormatVersion = Strings.GetString(64260)
                     };
-                    ((IConfigWriter)fileWriter).SetValue(Strings.GetString(99079), this.totalLimit.Format());
+                    ((IConfigWriter)fileWriter).SetValue(Strings.GetString(99079), this.totalLimit.ToText());
                     if (this.slots == null)
                     {
                         this.slots = new Axis[ConstantTable.ValueLookup(109472)];
@@ -731,7 +731,7 @@ namespace App
                     for (int j = ConstantTable.ValueLookup(109496); j < this.slots.Length; j += ConstantTable.ValueLookup(109504))
                     {
                         str = Hasher.BuildKey("", Strings.GetString(79453), j + ConstantTable.ValueLookup(109500));
-                        ((IConfigWriter)fileWriter).SetValue(str, this.slots[j].Format());
+                        ((IConfigWriter)fileWriter).SetValue(str, this.slots[j].ToText());
                     }
                     bool flag = document.Write((IConfigWriter)fileWriter);
                     ((IConfigWriter)fileWriter).Flush();

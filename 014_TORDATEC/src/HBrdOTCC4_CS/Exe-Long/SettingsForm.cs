@@ -152,12 +152,12 @@ namespace App
             {
                 if (Holder046.Call(this.marginSelector.Items[i], ref value))
                 {
-                    if (MarginValue.AreEqual(settings.Margin, new MarginValue(value, (MarginValue.Unit)ConstantTable.ValueLookup(58528))))
+                    if (MarginValue.IsSame(settings.Margin, new MarginValue(value, (MarginValue.Unit)ConstantTable.ValueLookup(58528))))
                     {
                         this.marginSelector.SelectedIndex = i;
                     }
                 }
-                this.marginSelector.CustomText = settings.Margin.Amount.ToString();
+                this.marginSelector.CustomText = settings.Margin.Value.ToString();
             }
             this.marginSelector.SelectedIndexChanged += new EventHandler(this.Control_ValueChanged);
             for (int j = ConstantTable.ValueLookup(58536); j < AppSettings.languageCodes.Length; j += ConstantTable.ValueLookup(58540))

@@ -26,7 +26,7 @@ namespace App
 		{
 			currentCell.span = FeedbackController2.Instance.Values[(int)Machine.snapshotSeed];
 			SingletonHolder016.Write(Machine.messageHandler, ServiceHolder027.Format(Strings.GetString(86401), Machine.snapshotEnd.ToString(), currentCell.span.ToString()));
-			if (Choice.GreaterThan(Machine.snapshotEnd, new Choice(ConstantTable.LabelLookup(97348), (Choice.FormatKind)ConstantTable.ValueLookup(97356))))
+			if (Choice.IsGreater(Machine.snapshotEnd, new Choice(ConstantTable.LabelLookup(97348), (Choice.FormatKind)ConstantTable.ValueLookup(97356))))
 			{
 				Machine.snapshotEnd = Choice.Subtract(Machine.snapshotEnd, new Choice(ConstantTable.LabelLookup(97360), (Choice.FormatKind)ConstantTable.ValueLookup(97368)));
 			}
@@ -40,12 +40,12 @@ namespace App
 		}
 		private void UpdateFlags()
 		{
-			if (ColorScheme.GreaterThan(FeedbackController2.Instance.Values[(int)Machine.snapshotSeed], currentFrame.Limit.Value))
+			if (ColorScheme.IsGreater(FeedbackController2.Instance.Values[(int)Machine.snapshotSeed], currentFrame.Limit.Value))
 			{
 				Machine.snapshotFlagA = (ConstantTable.ValueLookup(97372) != 0);
 				return;
 			}
-			DataBinding threshold = new DataBinding(SingletonHolder001.Read().ToUnit((DataBinding.BindingMode)ConstantTable.ValueLookup(97376)) * ConstantTable.LabelLookup(97380), (DataBinding.BindingMode)ConstantTable.ValueLookup(97388));
+			DataBinding threshold = new DataBinding(SingletonHolder001.Read().GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(97376)) * ConstantTable.LabelLookup(97380), (DataBinding.BindingMode)ConstantTable.ValueLookup(97388));
 			Timeline.MessageHandler handler = Machine.messageHandler;
 			string format = Strings.GetString(78550);
 			object[] args = new object[ConstantTable.ValueLookup(97392)];
@@ -56,7 +56,7 @@ namespace App
 			SingletonHolder016.Write(handler, InstanceHolder13.Format(format, args));
 			if (Machine.snapshotFlagA && !Machine.snapshotFlagB)
 			{
-				if (DataBinding.GreaterThan(AppController.Instance.CurrentValue, threshold))
+				if (DataBinding.IsGreater(AppController.Instance.CurrentValue, threshold))
 				{
 					Machine.snapshotFlagA = (ConstantTable.ValueLookup(97412) != 0);
 					Machine.snapshotFlagB = (ConstantTable.ValueLookup(97416) != 0);
@@ -71,7 +71,7 @@ namespace App
 			{
 				if (frame.Attempts[(int)index].Value == 0)
 				{
-					if (ColorScheme.GreaterOrEqual(cell.span, frame.Target.Value))
+					if (ColorScheme.IsAtLeast(cell.span, frame.Target.Value))
 					{
 						int i = ConstantTable.ValueLookup(97424);
 						while (i < FjordVault.Count(snapshot.snapshotFrames))
@@ -87,7 +87,7 @@ namespace App
 			Cell<int> counter = InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index];
 			int count = counter.Value;
 			counter.Value = count + ConstantTable.ValueLookup(97452);
-			if (ColorScheme.GreaterThan(ColorScheme.Subtract(cell.spanAlt, cell.spanExtra), frame.Tolerance.Value))
+			if (ColorScheme.IsGreater(ColorScheme.Subtract(cell.spanAlt, cell.spanExtra), frame.Tolerance.Value))
 			{
 				return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97456));
 			}
@@ -96,11 +96,11 @@ namespace App
 				snapshot.snapshotItems[ConstantTable.ValueLookup(97464)] = Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97468)], frame.Adjust.Range.Max);
 				return new ReadState3(snapshot);
 			}
-			if (ColorScheme.GreaterOrEqual(cell.span, frame.Target.Value))
+			if (ColorScheme.IsAtLeast(cell.span, frame.Target.Value))
 			{
 				Extrapolate(snapshot, frame);
 				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).States[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97472);
-				if (InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index].Value < frame.MaxAttempts.Value.ToUnit((Choice.FormatKind)ConstantTable.ValueLookup(97476)))
+				if (InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index].Value < frame.MaxAttempts.Value.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(97476)))
 				{
 					InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).States[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97480);
 					return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97484));
@@ -116,7 +116,7 @@ namespace App
 				return new ReadState3(snapshot);
 			}
 			snapshot.snapshotItems[ConstantTable.ValueLookup(97512)] = Correct(snapshot, frame);
-			if (Quantity.LessThan(snapshot.snapshotItems[ConstantTable.ValueLookup(97516)], frame.LowerLimit.Value))
+			if (Quantity.IsLess(snapshot.snapshotItems[ConstantTable.ValueLookup(97516)], frame.LowerLimit.Value))
 			{
 				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).States[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97520);
 				return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97524));
@@ -125,10 +125,10 @@ namespace App
 		}
 		private static double Slope(Timeline.Snapshot snapshot, Timeline.Cell first, Timeline.Cell second)
 		{
-			double anchorFirst = first.anchor.ToUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(97528));
-			double anchorSecond = second.anchor.ToUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(97532));
-			double spanFirst = first.span.ToUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(97536), ConstantTable.LabelLookup(97540));
-			double spanSecond = second.span.ToUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(97548), ConstantTable.LabelLookup(97552));
+			double anchorFirst = first.anchor.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(97528));
+			double anchorSecond = second.anchor.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(97532));
+			double spanFirst = first.span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(97536), ConstantTable.LabelLookup(97540));
+			double spanSecond = second.span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(97548), ConstantTable.LabelLookup(97552));
 			double slope;
 			if (spanFirst == spanSecond)
 			{
@@ -153,14 +153,14 @@ namespace App
 		private static Quantity Correct(Timeline.Snapshot snapshot, Timeline.Frame frame)
 		{
 			uint index = snapshot.snapshotSeed;
-			if (ColorScheme.AreEqual(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97596)).span, NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97600)).span))
+			if (ColorScheme.IsSame(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97596)).span, NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97600)).span))
 			{
 				return Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97604)], frame.Adjust.Range.Min);
 			}
-			double lastSpan = NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97608)).span.ToUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(97612), ConstantTable.LabelLookup(97616));
+			double lastSpan = NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97608)).span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(97612), ConstantTable.LabelLookup(97616));
 			double slope = Slope(snapshot, NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97624)), NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97628)));
-			double targetSpan = frame.Target.Value.ToUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(97632), ConstantTable.LabelLookup(97636));
-			double deviation = (lastSpan - targetSpan) * frame.Gain.Value.ToUnit((BindingOption.FlagKind)ConstantTable.ValueLookup(97644));
+			double targetSpan = frame.Target.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(97632), ConstantTable.LabelLookup(97636));
+			double deviation = (lastSpan - targetSpan) * frame.Gain.Value.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(97644));
 			Quantity correction = new Quantity(deviation * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(97648));
 			Timeline.MessageHandler handler = snapshot.messageHandler;
 			string format = Strings.GetString(86527);
@@ -171,11 +171,11 @@ namespace App
 			args[ConstantTable.ValueLookup(97668)] = deviation;
 			args[ConstantTable.ValueLookup(97672)] = correction.ToString();
 			SingletonHolder016.Write(handler, InstanceHolder13.Format(format, args));
-			if (Quantity.GreaterThan(correction, frame.Adjust.Range.Max))
+			if (Quantity.IsGreater(correction, frame.Adjust.Range.Max))
 			{
 				correction = frame.Adjust.Range.Max;
 			}
-			if (Quantity.LessThan(correction, frame.Adjust.Range.Min))
+			if (Quantity.IsLess(correction, frame.Adjust.Range.Min))
 			{
 				correction = frame.Adjust.Range.Min;
 			}
@@ -195,7 +195,7 @@ namespace App
 			if (InstanceHolder93.Count(snapshot.trackSet[(int)index]) > ConstantTable.ValueLookup(97704))
 			{
 				double slope = Slope(snapshot, NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97708)), NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97712)));
-				Quantity delta = new Quantity(ColorScheme.Subtract(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97716)).span, frame.Target.Value).ToUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(97720), ConstantTable.LabelLookup(97724)) * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(97732));
+				Quantity delta = new Quantity(ColorScheme.Subtract(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97716)).span, frame.Target.Value).GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(97720), ConstantTable.LabelLookup(97724)) * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(97732));
 				frame.Results[(int)index].Value = Quantity.Subtract(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97736)).anchor, delta);
 				frame.Spans[(int)index].Value = frame.Target.Value;
 				frame.Readings[(int)index].Value = ChannelSet.Instance.Values[(int)index];

@@ -273,14 +273,14 @@ namespace App {
             public void Reset()
             {
                 for (int i = ConstantTable.ValueLookup(108944); i < this.filters.Length; i += ConstantTable.ValueLookup(108960)) {
-                    this.filters[i].Clear();
+                    this.filters[i].Reset();
                     this.latest[i] = new Quantity(ConstantTable.LabelLookup(108948), (Quantity.ConditionKind)ConstantTable.ValueLookup(108956));
                 }
             }
 
             public int SampleCount
             {
-                get { return ((FilterState)this.filters[ConstantTable.ValueLookup(108964)]).SampleCount; }
+                get { return ((FilterState)this.filters[ConstantTable.ValueLookup(108964)]).Count; }
             }
 
             public double[] Values

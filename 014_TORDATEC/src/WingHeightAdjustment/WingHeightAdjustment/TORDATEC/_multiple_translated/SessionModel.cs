@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Text;
 namespace App {
     public sealed class SessionModel : ContentPage {
-        private Quantity origin = null;
+        private Quantity origin = default(Quantity);
         private BindingOption size;
         private Setting<bool> HeaderVisible;
         private Setting<bool> FooterVisible;

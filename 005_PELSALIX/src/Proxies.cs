@@ -574,8 +574,8 @@ namespace App.Controls
 
   internal static class StringTransform
   {
-    internal static string Translate(string text) => Localiser.Translate(text);
-    internal static void cec7ddfbda7183b9d7e3ee5627d09b2bf(Control control) => Localiser.Translate(control);
+    internal static string Translate(string text) => App.Localizer.Translate(text);
+    internal static void cec7ddfbda7183b9d7e3ee5627d09b2bf(Control control) => App.Localizer.Localize(control);
   }
 
   internal static class TabIndexSetter { internal static void Invoke(TableLayoutPanel panel, int value) => panel.RowCount = value; }

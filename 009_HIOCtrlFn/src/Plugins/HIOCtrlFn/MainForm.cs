@@ -7,7 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using HDiagnostics;
-using HLocalise;
+using Localiser = App.Localizer;
 using HTskCtrl;
 using HTxtDatRw;
 using HXmlDatRw;

@@ -15,7 +15,7 @@ namespace App
                     return;
                 }
             }
-            string text = Localizer.Translate(LicenceMessages.GetText(type));
+            string text = Localizer.Translate(Licensing.LicenceMessages.GetMessage(type));
             if (ConstantTable.ValueLookup(72280) == (int)type)
             {
                 text = InstanceHolder42.Invoke(text, Strings.GetString(22183), Localizer.Translate(Strings.GetString(66779)));
@@ -41,7 +41,7 @@ namespace App
                     text = Localizer.Translate(Strings.GetString(66884));
                 }
                 text = SingletonHolder1372.Run(text, Strings.GetString(66919), SingletonHolder1362.Invoke(ref exitCode));
-                ServiceHolder004.Run(new NoticeDialog()
+                ServiceHolder004.Run(new ActionEventArgs()
                 {
                     Heading = AppSettings.ProductTitle,
                     Body = text,
@@ -67,10 +67,10 @@ namespace App
                 InstanceHolder24.Run(checker, Localizer.Translate(Strings.GetString(66979)));
                 result = checker.Check(AppSettings.LicencePath, licence, Localizer.Language);
             }
-            catch (LicenceException licenceError)
+            catch (Licensing.LicenceClient.LicenceException licenceError)
             {
                 result = ConstantTable.ValueLookup(72312) != 0;
-                ServiceHolder004.Run(new ActionEventArgs(InstanceHolder42.Invoke(Localizer.Translate(licenceError.MessageKey), Strings.GetString(22183), licenceError.Detail), Localizer.Translate(Strings.GetString(66662)), null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(72316), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(72320)));
+                ServiceHolder004.Run(new ActionEventArgs(InstanceHolder42.Invoke(Localizer.Translate(licenceError.Title), Strings.GetString(22183), licenceError.Detail), Localizer.Translate(Strings.GetString(66662)), null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(72316), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(72320)));
             }
             catch (System.Exception ex)
             {
@@ -88,7 +88,7 @@ namespace App
                     InstanceHolder106.Run(components);
                 }
             }
-            InstanceHolder84.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
     }
 }

@@ -84,6 +84,14 @@ namespace App
             ConfigureSettings();
         }
 
+        public static string ProductTitle
+        {
+            get { return SettingsReader.Read<string>("ProductTitle", "TORDATEC"); }
+        }
+        public static string LicencePath
+        {
+            get { return SettingsReader.Read<string>("LicencePath", SingletonHolder096.Combine(rootDirectory, "TORDATEC.lic")); }
+        }
         public static string ProductDirectory
         {
             get { return productDirectory; }

@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+namespace App
+{
+    // The main window: its constructor, layout and status view (its licence callbacks are in FormCAs.cs).
+    public sealed partial class MainForm13
+    {
+        private IContainer components;
+        private Panel screenPanel;
+        private ToolStrip toolStrip;
+        private StatusStrip statusStrip;
+        private ToolStripStatusLabel statusLabel;
+        private Dictionary<string, BaseForm> screens;
+        private readonly Stack<BaseForm> previousScreens = new Stack<BaseForm>();
+
+        public MainForm13()
+        {
+            InitializeComponent();
+            Text = AppSettings.ProductTitle;
+            AppFlags.Host = this;
+            Load += (sender, e) => AppFlags.GoHome();
+        }
+
+        /// <summary>The screen shown now.</summary>
+        internal BaseForm CurrentScreen { get; private set; }
+
+        /// <summary>Shows the screen of that key in the screen area; an unknown key changes nothing.</summary>
+        internal void ShowScreen(string key)
+        {
+            BaseForm screen;
+            if (key != null && Screens.TryGetValue(key, out screen) && screen != CurrentScreen)
+            {
+                if (CurrentScreen != null)
+                {
+                    previousScreens.Push(CurrentScreen);
+                }
+                Show(screen);
+            }
+        }
+
+        /// <summary>Shows the screen shown before the current one.</summary>
+        internal void ShowPreviousScreen()
+        {
+            if (previousScreens.Count > 0)
+            {
+                Show(previousScreens.Pop());
+            }
+        }
+
+        private void Show(BaseForm screen)
+        {
+            if (CurrentScreen != null)
+            {
+                CurrentScreen.Deactivate();
+                CurrentScreen.Hide();
+            }
+            CurrentScreen = screen;
+            screen.TopLevel = false;
+            screen.FormBorderStyle = FormBorderStyle.None;
+            screen.Dock = DockStyle.Fill;
+            if (screen.Parent != screenPanel)
+            {
+                screenPanel.Controls.Add(screen);
+            }
+            screen.Show();
+            screen.BringToFront();
+            screen.RefreshState();
+        }
+
+        /// <summary>
+        /// The registry of the screens: each full screen of the program (a BaseForm) is created once, on the first
+        /// call, and found by the key that it gives itself.
+        /// </summary>
+        private Dictionary<string, BaseForm> Screens
+        {
+            get
+            {
+                if (screens == null)
+                {
+                    screens = new Dictionary<string, BaseForm>();
+                    foreach (Type type in typeof(BaseForm).Assembly.GetTypes())
+                    {
+                        if (type.IsSubclassOf(typeof(BaseForm)) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
+                        {
+                            BaseForm screen = (BaseForm)Activator.CreateInstance(type);
+                            if (!string.IsNullOrEmpty(screen.FormName))
+                            {
+                                screens[screen.FormName] = screen;
+                            }
+                        }
+                    }
+                }
+                return screens;
+            }
+        }
+
+        public void ShowStatus(string messageKey, int status)
+        {
+            statusLabel.Text = string.Format("{0} ({1})", Localizer.Translate(messageKey), status);
+        }
+
+        public void ShowWarning(int status, string message)
+        {
+            statusLabel.Text = string.Format("{0} ({1})", message, status);
+            new ActionEventArgs(message, AppSettings.ProductTitle, null, ActionEventArgs.ActionKind.Warning, ActionEventArgs.ActionStatus.OK).ShowDialog(this);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            screenPanel = new Panel();
+            toolStrip = new ToolStrip();
+            statusStrip = new StatusStrip();
+            statusLabel = new ToolStripStatusLabel();
+            SuspendLayout();
+            screenPanel.Dock = DockStyle.Fill;
+            screenPanel.Name = "screenPanel";
+            toolStrip.Dock = DockStyle.Bottom;
+            toolStrip.GripStyle = ToolStripGripStyle.Hidden;
+            toolStrip.ImageScalingSize = new Size(48, 48);
+            toolStrip.Name = "toolStrip";
+            ChartLayout.Strip = toolStrip;
+            statusStrip.Items.Add(statusLabel);
+            statusStrip.Name = "statusStrip";
+            statusLabel.Spring = true;
+            statusLabel.TextAlign = ContentAlignment.MiddleLeft;
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(1024, 768);
+            Controls.Add(screenPanel);
+            Controls.Add(toolStrip);
+            Controls.Add(statusStrip);
+            Name = "MainForm13";
+            StartPosition = FormStartPosition.CenterScreen;
+            ResumeLayout(false);
+            PerformLayout();
+        }
+    }
+}

@@ -186,7 +186,7 @@ namespace App
             // 
             // bindingGaugeA
             // 
-            this.bindingGaugeA.AllowEdit = ConstantTable.ValueLookup(18560) != 0;
+            this.bindingGaugeA.Editable = ConstantTable.ValueLookup(18560) != 0;
             this.bindingGaugeA.BackColor = Holder091.Invoke();
             this.bindingGaugeA.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18564);
             this.bindingGaugeA.Decimals = ConstantTable.ValueLookup(18568);
@@ -209,7 +209,7 @@ namespace App
             // 
             // frameGauge
             // 
-            this.frameGauge.AllowEdit = ConstantTable.ValueLookup(18632) != 0;
+            this.frameGauge.Editable = ConstantTable.ValueLookup(18632) != 0;
             this.frameGauge.BackColor = Holder091.Invoke();
             this.frameGauge.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18636);
             this.frameGauge.Decimals = ConstantTable.ValueLookup(18640);
@@ -260,7 +260,7 @@ namespace App
             // 
             // marginGaugeB
             // 
-            this.marginGaugeB.AllowEdit = ConstantTable.ValueLookup(18800) != 0;
+            this.marginGaugeB.Editable = ConstantTable.ValueLookup(18800) != 0;
             this.marginGaugeB.BackColor = Holder091.Invoke();
             this.marginGaugeB.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18804);
             this.marginGaugeB.Decimals = ConstantTable.ValueLookup(18808);
@@ -283,7 +283,7 @@ namespace App
             // 
             // marginGaugeA
             // 
-            this.marginGaugeA.AllowEdit = ConstantTable.ValueLookup(18872) != 0;
+            this.marginGaugeA.Editable = ConstantTable.ValueLookup(18872) != 0;
             this.marginGaugeA.BackColor = Holder091.Invoke();
             this.marginGaugeA.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18876);
             this.marginGaugeA.Decimals = ConstantTable.ValueLookup(18880);
@@ -306,7 +306,7 @@ namespace App
             // 
             // valueGauge
             // 
-            this.valueGauge.AllowEdit = ConstantTable.ValueLookup(18944) != 0;
+            this.valueGauge.Editable = ConstantTable.ValueLookup(18944) != 0;
             this.valueGauge.BackColor = Holder091.Invoke();
             this.valueGauge.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18948);
             this.valueGauge.Decimals = ConstantTable.ValueLookup(18952);
@@ -329,7 +329,7 @@ namespace App
             // 
             // choiceGaugeB
             // 
-            this.choiceGaugeB.AllowEdit = ConstantTable.ValueLookup(19016) != 0;
+            this.choiceGaugeB.Editable = ConstantTable.ValueLookup(19016) != 0;
             this.choiceGaugeB.BackColor = Holder091.Invoke();
             this.choiceGaugeB.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19020);
             this.choiceGaugeB.Decimals = ConstantTable.ValueLookup(19024);
@@ -400,7 +400,7 @@ namespace App
             // 
             // rangeGauge
             // 
-            this.rangeGauge.AllowEdit = ConstantTable.ValueLookup(19220) != 0;
+            this.rangeGauge.Editable = ConstantTable.ValueLookup(19220) != 0;
             this.rangeGauge.BackColor = Holder091.Invoke();
             this.rangeGauge.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19224);
             this.rangeGauge.Decimals = ConstantTable.ValueLookup(19228);
@@ -423,7 +423,7 @@ namespace App
             // 
             // choiceGaugeA
             // 
-            this.choiceGaugeA.AllowEdit = ConstantTable.ValueLookup(19292) != 0;
+            this.choiceGaugeA.Editable = ConstantTable.ValueLookup(19292) != 0;
             this.choiceGaugeA.BackColor = Holder091.Invoke();
             this.choiceGaugeA.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19296);
             this.choiceGaugeA.Decimals = ConstantTable.ValueLookup(19300);
@@ -446,7 +446,7 @@ namespace App
             // 
             // quantityGauge
             // 
-            this.quantityGauge.AllowEdit = ConstantTable.ValueLookup(19364) != 0;
+            this.quantityGauge.Editable = ConstantTable.ValueLookup(19364) != 0;
             this.quantityGauge.BackColor = Holder091.Invoke();
             this.quantityGauge.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19368);
             this.quantityGauge.Decimals = ConstantTable.ValueLookup(19372);
@@ -469,7 +469,7 @@ namespace App
             // 
             // columnGaugeB
             // 
-            this.columnGaugeB.AllowEdit = ConstantTable.ValueLookup(19436) != 0;
+            this.columnGaugeB.Editable = ConstantTable.ValueLookup(19436) != 0;
             this.columnGaugeB.BackColor = Holder091.Invoke();
             this.columnGaugeB.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19440);
             this.columnGaugeB.Decimals = ConstantTable.ValueLookup(19444);
@@ -492,7 +492,7 @@ namespace App
             // 
             // columnGaugeA
             // 
-            this.columnGaugeA.AllowEdit = ConstantTable.ValueLookup(19508) != 0;
+            this.columnGaugeA.Editable = ConstantTable.ValueLookup(19508) != 0;
             this.columnGaugeA.BackColor = Holder091.Invoke();
             this.columnGaugeA.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19512);
             this.columnGaugeA.Decimals = ConstantTable.ValueLookup(19516);
@@ -531,7 +531,7 @@ namespace App
             // 
             // bindingGaugeB
             // 
-            this.bindingGaugeB.AllowEdit = ConstantTable.ValueLookup(19624) != 0;
+            this.bindingGaugeB.Editable = ConstantTable.ValueLookup(19624) != 0;
             this.bindingGaugeB.BackColor = Holder091.Invoke();
             this.bindingGaugeB.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19628);
             this.bindingGaugeB.Decimals = ConstantTable.ValueLookup(19632);
@@ -555,7 +555,7 @@ namespace App
             // bindingGaugeC
             // 
             GaleVault.Apply(this.bindingGaugeC, ConstantTable.ValueLookup(19684) != 0);
-            this.bindingGaugeC.AllowEdit = ConstantTable.ValueLookup(19688) != 0;
+            this.bindingGaugeC.Editable = ConstantTable.ValueLookup(19688) != 0;
             this.bindingGaugeC.BackColor = Holder091.Invoke();
             this.bindingGaugeC.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19692);
             this.bindingGaugeC.Decimals = ConstantTable.ValueLookup(19696);

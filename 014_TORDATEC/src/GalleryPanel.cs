@@ -74,11 +74,11 @@ namespace App {
          for (int index = ConstantTable.ValueLookup(29064);
               index < pointBoxes.Length;
               index += ConstantTable.ValueLookup(29068))
-            pointBoxes[index].ValueText = series.GetPoint(index).ToString();
+            pointBoxes[index].DisplayText = series.GetPoint(index).ToString();
 
-         referenceBox.ValueText = series.Reference.ToString();
-         amountBox.ValueText = series.Amount.ToString();
-         borderBox.ValueText = series.Border.ToString();
+         referenceBox.DisplayText = series.Reference.ToString();
+         amountBox.DisplayText = series.Amount.ToString();
+         borderBox.DisplayText = series.Border.ToString();
          if (series.PointCount <= ConstantTable.ValueLookup(29072)) series.PointCount = ConstantTable.ValueLookup(29076);
          pointCountSelector.SelectedIndex = series.PointCount - ConstantTable.ValueLookup(29080);
          UpdatePointVisibility();
@@ -181,7 +181,7 @@ namespace App {
          referenceBox.UnitColor = ServiceHolder100.Invoke();
          referenceBox.AllowNegative = ConstantTable.ValueLookup(29196) != 0;
          referenceBox.Value = ConstantTable.LabelLookup(29200);
-         referenceBox.ValueText = Strings.GetString(1645);
+         referenceBox.DisplayText = Strings.GetString(1645);
          referenceBox.ValueChanged += new EventHandler(OnSettingChanged);
          // point1Box
          point1Box.Editable = ConstantTable.ValueLookup(29208) != 0;
@@ -202,7 +202,7 @@ namespace App {
          point1Box.UnitColor = ServiceHolder100.Invoke();
          point1Box.AllowNegative = ConstantTable.ValueLookup(29268) != 0;
          point1Box.Value = ConstantTable.LabelLookup(29272);
-         point1Box.ValueText = Strings.GetString(1728);
+         point1Box.DisplayText = Strings.GetString(1728);
          point1Box.ValueChanged += new EventHandler(OnSettingChanged);
          // point2Box
          point2Box.Editable = ConstantTable.ValueLookup(29280) != 0;
@@ -223,7 +223,7 @@ namespace App {
          point2Box.UnitColor = ServiceHolder100.Invoke();
          point2Box.AllowNegative = ConstantTable.ValueLookup(29340) != 0;
          point2Box.Value = ConstantTable.LabelLookup(29344);
-         point2Box.ValueText = Strings.GetString(1728);
+         point2Box.DisplayText = Strings.GetString(1728);
          // point3Box
          point3Box.Editable = ConstantTable.ValueLookup(29352) != 0;
          InstanceHolder114.Apply(point3Box, Holder091.Invoke());
@@ -243,7 +243,7 @@ namespace App {
          point3Box.UnitColor = ServiceHolder100.Invoke();
          point3Box.AllowNegative = ConstantTable.ValueLookup(29412) != 0;
          point3Box.Value = ConstantTable.LabelLookup(29416);
-         point3Box.ValueText = Strings.GetString(1728);
+         point3Box.DisplayText = Strings.GetString(1728);
          // point4Box
          point4Box.Editable = ConstantTable.ValueLookup(29424) != 0;
          InstanceHolder114.Apply(point4Box, Holder091.Invoke());
@@ -263,7 +263,7 @@ namespace App {
          point4Box.UnitColor = ServiceHolder100.Invoke();
          point4Box.AllowNegative = ConstantTable.ValueLookup(29484) != 0;
          point4Box.Value = ConstantTable.LabelLookup(29488);
-         point4Box.ValueText = Strings.GetString(1728);
+         point4Box.DisplayText = Strings.GetString(1728);
          // point5Box
          point5Box.Editable = ConstantTable.ValueLookup(29496) != 0;
          InstanceHolder114.Apply(point5Box, Holder091.Invoke());
@@ -283,7 +283,7 @@ namespace App {
          point5Box.UnitColor = ServiceHolder100.Invoke();
          point5Box.AllowNegative = ConstantTable.ValueLookup(29556) != 0;
          point5Box.Value = ConstantTable.LabelLookup(29560);
-         point5Box.ValueText = Strings.GetString(1728);
+         point5Box.DisplayText = Strings.GetString(1728);
          // point6Box
          point6Box.Editable = ConstantTable.ValueLookup(29568) != 0;
          InstanceHolder114.Apply(point6Box, Holder091.Invoke());
@@ -303,7 +303,7 @@ namespace App {
          point6Box.UnitColor = ServiceHolder100.Invoke();
          point6Box.AllowNegative = ConstantTable.ValueLookup(29628) != 0;
          point6Box.Value = ConstantTable.LabelLookup(29632);
-         point6Box.ValueText = Strings.GetString(1728);
+         point6Box.DisplayText = Strings.GetString(1728);
          // enabledButton
          InstanceHolder114.Apply(enabledButton, KestrelJournal.Invoke());
          RavenJournal.Apply(enabledButton, (Image)SingletonHolder123.Apply(resources, Strings.GetString(284)));
@@ -337,7 +337,7 @@ namespace App {
          borderBox.UnitColor = ServiceHolder100.Invoke();
          borderBox.AllowNegative = ConstantTable.ValueLookup(29744) != 0;
          borderBox.Value = ConstantTable.LabelLookup(29748);
-         borderBox.ValueText = Strings.GetString(1728);
+         borderBox.DisplayText = Strings.GetString(1728);
          borderBox.ValueChanged += new EventHandler(OnSettingChanged);
          // amountBox
          amountBox.Editable = ConstantTable.ValueLookup(29756) != 0;
@@ -358,7 +358,7 @@ namespace App {
          amountBox.UnitColor = ServiceHolder100.Invoke();
          amountBox.AllowNegative = ConstantTable.ValueLookup(29816) != 0;
          amountBox.Value = ConstantTable.LabelLookup(29820);
-         amountBox.ValueText = Strings.GetString(1728);
+         amountBox.DisplayText = Strings.GetString(1728);
          amountBox.ValueChanged += new EventHandler(OnSettingChanged);
          // point9Box
          point9Box.Editable = ConstantTable.ValueLookup(29828) != 0;
@@ -379,7 +379,7 @@ namespace App {
          point9Box.UnitColor = ServiceHolder100.Invoke();
          point9Box.AllowNegative = ConstantTable.ValueLookup(29888) != 0;
          point9Box.Value = ConstantTable.LabelLookup(29892);
-         point9Box.ValueText = Strings.GetString(1728);
+         point9Box.DisplayText = Strings.GetString(1728);
          // point8Box
          point8Box.Editable = ConstantTable.ValueLookup(29900) != 0;
          InstanceHolder114.Apply(point8Box, Holder091.Invoke());
@@ -399,7 +399,7 @@ namespace App {
          point8Box.UnitColor = ServiceHolder100.Invoke();
          point8Box.AllowNegative = ConstantTable.ValueLookup(29960) != 0;
          point8Box.Value = ConstantTable.LabelLookup(29964);
-         point8Box.ValueText = Strings.GetString(1728);
+         point8Box.DisplayText = Strings.GetString(1728);
          // point7Box
          point7Box.Editable = ConstantTable.ValueLookup(29972) != 0;
          InstanceHolder114.Apply(point7Box, Holder091.Invoke());
@@ -419,7 +419,7 @@ namespace App {
          point7Box.UnitColor = ServiceHolder100.Invoke();
          point7Box.AllowNegative = ConstantTable.ValueLookup(30032) != 0;
          point7Box.Value = ConstantTable.LabelLookup(30036);
-         point7Box.ValueText = Strings.GetString(1728);
+         point7Box.DisplayText = Strings.GetString(1728);
          // point10Box
          point10Box.Editable = ConstantTable.ValueLookup(30044) != 0;
          InstanceHolder114.Apply(point10Box, Holder091.Invoke());
@@ -439,7 +439,7 @@ namespace App {
          point10Box.UnitColor = ServiceHolder100.Invoke();
          point10Box.AllowNegative = ConstantTable.ValueLookup(30104) != 0;
          point10Box.Value = ConstantTable.LabelLookup(30108);
-         point10Box.ValueText = Strings.GetString(1728);
+         point10Box.DisplayText = Strings.GetString(1728);
          // pointCountSelector
          InstanceHolder114.Apply(pointCountSelector, Holder091.Invoke());
          QuartzRelay.Apply(pointCountSelector, (ImageLayout)ConstantTable.ValueLookup(30116));

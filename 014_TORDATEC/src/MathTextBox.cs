@@ -40,10 +40,10 @@ public sealed class DashboardForm : BaseForm2
 
 		Holder035.Invoke(this, new EventHandler(OnVisibilityChanged));
 
-		tMeasurementN.Limits = new Range<Double>( ConstantTable.LabelLookup(18084),ConstantTable.LabelLookup(18092));
-		tGaugeA.Limits = new Range<Double>(InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18100))), InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18104))));
-		tGaugeAGot.Limits = new Range<Double>(InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18108))),InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18112))));
-		lGaugeDate.Limits = new Range<Double>(InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18116))), InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18120))));
+		tMeasurementN.ValueRange = new Range<Double>( ConstantTable.LabelLookup(18084),ConstantTable.LabelLookup(18092));
+		tGaugeA.ValueRange = new Range<Double>(InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18100))), InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18104))));
+		tGaugeAGot.ValueRange = new Range<Double>(InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18108))),InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18112))));
+		lGaugeDate.ValueRange = new Range<Double>(InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18116))), InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18120))));
 	}
 
 	
@@ -227,10 +227,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tGaugeType
 		// 
-		this.tGaugeType.AllowEdit = ConstantTable.ValueLookup(16808)!=0;
+		this.tGaugeType.Editable = ConstantTable.ValueLookup(16808)!=0;
 		InstanceHolder114.Apply(this.tGaugeType, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeType, (ImageLayout)ConstantTable.ValueLookup(16812));
-		this.tGaugeType.DecimalPlaces = ConstantTable.ValueLookup(16816);
+		this.tGaugeType.Decimals = ConstantTable.ValueLookup(16816);
 		this.tGaugeType.Caption = Strings.GetString(17497);
 		this.tGaugeType.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeType.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(16820), ConstantTable.ValueLookup(16824), ConstantTable.ValueLookup(16828));
@@ -241,7 +241,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeType.ShowUnit = ConstantTable.ValueLookup(16852)!=0;
 		UmberRelay.Apply(this.tGaugeType, new System.Drawing.Size(ConstantTable.ValueLookup(16856), ConstantTable.ValueLookup(16860)));
 		InstanceHolder60.Apply(this.tGaugeType, ConstantTable.ValueLookup(16864));
-		this.tGaugeType.UnitText = Strings.GetString(748);
+		this.tGaugeType.Unit = Strings.GetString(748);
 		this.tGaugeType.UnitColor = ServiceHolder100.Invoke();
 		this.tGaugeType.Editable = ConstantTable.ValueLookup(16868)!=0;
 		this.tGaugeType.Value = ConstantTable.LabelLookup(16872);
@@ -282,10 +282,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tMeasurementN
 		// 
-		this.tMeasurementN.AllowEdit = ConstantTable.ValueLookup(16968)!=0;
+		this.tMeasurementN.Editable = ConstantTable.ValueLookup(16968)!=0;
 		InstanceHolder114.Apply(this.tMeasurementN, Holder091.Invoke());
 		QuartzRelay.Apply(this.tMeasurementN, (ImageLayout)ConstantTable.ValueLookup(16972));
-		this.tMeasurementN.DecimalPlaces = ConstantTable.ValueLookup(16976);
+		this.tMeasurementN.Decimals = ConstantTable.ValueLookup(16976);
 		this.tMeasurementN.Caption = Strings.GetString(2111);
 		this.tMeasurementN.CaptionColor = ServiceHolder100.Invoke();
 		this.tMeasurementN.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(16980), ConstantTable.ValueLookup(16984), ConstantTable.ValueLookup(16988));
@@ -296,7 +296,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tMeasurementN.ShowUnit = ConstantTable.ValueLookup(17012)!=0;
 		UmberRelay.Apply(this.tMeasurementN, new System.Drawing.Size(ConstantTable.ValueLookup(17016), ConstantTable.ValueLookup(17020)));
 		InstanceHolder60.Apply(this.tMeasurementN, ConstantTable.ValueLookup(17024));
-		this.tMeasurementN.UnitText = Strings.GetString(748);
+		this.tMeasurementN.Unit = Strings.GetString(748);
 		this.tMeasurementN.UnitColor = ServiceHolder100.Invoke();
 		this.tMeasurementN.Editable = ConstantTable.ValueLookup(17028)!=0;
 		this.tMeasurementN.Value = ConstantTable.LabelLookup(17032);
@@ -305,10 +305,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tMeasIdI
 		// 
-		this.tMeasIdI.AllowEdit = ConstantTable.ValueLookup(17040)!=0;
+		this.tMeasIdI.Editable = ConstantTable.ValueLookup(17040)!=0;
 		InstanceHolder114.Apply(this.tMeasIdI, Holder091.Invoke());
 		QuartzRelay.Apply(this.tMeasIdI, (ImageLayout)ConstantTable.ValueLookup(17044));
-		this.tMeasIdI.DecimalPlaces = ConstantTable.ValueLookup(17048);
+		this.tMeasIdI.Decimals = ConstantTable.ValueLookup(17048);
 		this.tMeasIdI.Caption = Strings.GetString(17579);
 		this.tMeasIdI.CaptionColor = ServiceHolder100.Invoke();
 		this.tMeasIdI.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17052), ConstantTable.ValueLookup(17056), ConstantTable.ValueLookup(17060));
@@ -319,7 +319,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tMeasIdI.ShowUnit = ConstantTable.ValueLookup(17084)!=0;
 		UmberRelay.Apply(this.tMeasIdI, new System.Drawing.Size(ConstantTable.ValueLookup(17088), ConstantTable.ValueLookup(17092)));
 		InstanceHolder60.Apply(this.tMeasIdI, ConstantTable.ValueLookup(17096));
-		this.tMeasIdI.UnitText = Strings.GetString(748);
+		this.tMeasIdI.Unit = Strings.GetString(748);
 		this.tMeasIdI.UnitColor = ServiceHolder100.Invoke();
 		this.tMeasIdI.Editable = ConstantTable.ValueLookup(17100)!=0;
 		this.tMeasIdI.Value = ConstantTable.LabelLookup(17104);
@@ -344,10 +344,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tMeasIdT
 		// 
-		this.tMeasIdT.AllowEdit = ConstantTable.ValueLookup(17156)!=0;
+		this.tMeasIdT.Editable = ConstantTable.ValueLookup(17156)!=0;
 		InstanceHolder114.Apply(this.tMeasIdT, Holder091.Invoke());
 		QuartzRelay.Apply(this.tMeasIdT, (ImageLayout)ConstantTable.ValueLookup(17160));
-		this.tMeasIdT.DecimalPlaces = ConstantTable.ValueLookup(17164);
+		this.tMeasIdT.Decimals = ConstantTable.ValueLookup(17164);
 		this.tMeasIdT.Caption = Strings.GetString(17673);
 		this.tMeasIdT.CaptionColor = ServiceHolder100.Invoke();
 		this.tMeasIdT.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17168), ConstantTable.ValueLookup(17172), ConstantTable.ValueLookup(17176));
@@ -358,7 +358,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tMeasIdT.ShowUnit = ConstantTable.ValueLookup(17200)!=0;
 		UmberRelay.Apply(this.tMeasIdT, new System.Drawing.Size(ConstantTable.ValueLookup(17204), ConstantTable.ValueLookup(17208)));
 		InstanceHolder60.Apply(this.tMeasIdT, ConstantTable.ValueLookup(17212));
-		this.tMeasIdT.UnitText = Strings.GetString(748);
+		this.tMeasIdT.Unit = Strings.GetString(748);
 		this.tMeasIdT.UnitColor = ServiceHolder100.Invoke();
 		this.tMeasIdT.Editable = ConstantTable.ValueLookup(17216)!=0;
 		this.tMeasIdT.Value = ConstantTable.LabelLookup(17220);
@@ -367,10 +367,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tGaugeTool
 		// 
-		this.tGaugeTool.AllowEdit = ConstantTable.ValueLookup(17228)!=0;
+		this.tGaugeTool.Editable = ConstantTable.ValueLookup(17228)!=0;
 		InstanceHolder114.Apply(this.tGaugeTool, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeTool, (ImageLayout)ConstantTable.ValueLookup(17232));
-		this.tGaugeTool.DecimalPlaces = ConstantTable.ValueLookup(17236);
+		this.tGaugeTool.Decimals = ConstantTable.ValueLookup(17236);
 		this.tGaugeTool.Caption = Strings.GetString(17743);
 		this.tGaugeTool.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeTool.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17240), ConstantTable.ValueLookup(17244), ConstantTable.ValueLookup(17248));
@@ -381,7 +381,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeTool.ShowUnit = ConstantTable.ValueLookup(17272)!=0;
 		UmberRelay.Apply(this.tGaugeTool, new System.Drawing.Size(ConstantTable.ValueLookup(17276), ConstantTable.ValueLookup(17280)));
 		InstanceHolder60.Apply(this.tGaugeTool, ConstantTable.ValueLookup(17284));
-		this.tGaugeTool.UnitText = Strings.GetString(748);
+		this.tGaugeTool.Unit = Strings.GetString(748);
 		this.tGaugeTool.UnitColor = ServiceHolder100.Invoke();
 		this.tGaugeTool.Editable = ConstantTable.ValueLookup(17288)!=0;
 		this.tGaugeTool.Value = ConstantTable.LabelLookup(17292);
@@ -390,10 +390,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tGaugeSerial
 		// 
-		this.tGaugeSerial.AllowEdit = ConstantTable.ValueLookup(17300)!=0;
+		this.tGaugeSerial.Editable = ConstantTable.ValueLookup(17300)!=0;
 		InstanceHolder114.Apply(this.tGaugeSerial, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeSerial, (ImageLayout)ConstantTable.ValueLookup(17304));
-		this.tGaugeSerial.DecimalPlaces = ConstantTable.ValueLookup(17308);
+		this.tGaugeSerial.Decimals = ConstantTable.ValueLookup(17308);
 		this.tGaugeSerial.Caption = Strings.GetString(17795);
 		this.tGaugeSerial.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeSerial.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17312), ConstantTable.ValueLookup(17316), ConstantTable.ValueLookup(17320));
@@ -404,7 +404,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeSerial.ShowUnit = ConstantTable.ValueLookup(17344)!=0;
 		UmberRelay.Apply(this.tGaugeSerial, new System.Drawing.Size(ConstantTable.ValueLookup(17348), ConstantTable.ValueLookup(17352)));
 		InstanceHolder60.Apply(this.tGaugeSerial, ConstantTable.ValueLookup(17356));
-		this.tGaugeSerial.UnitText = Strings.GetString(748);
+		this.tGaugeSerial.Unit = Strings.GetString(748);
 		this.tGaugeSerial.UnitColor = ServiceHolder100.Invoke();
 		this.tGaugeSerial.Editable = ConstantTable.ValueLookup(17360)!=0;
 		this.tGaugeSerial.Value = ConstantTable.LabelLookup(17364);
@@ -413,10 +413,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tGaugeA
 		// 
-		this.tGaugeA.AllowEdit = ConstantTable.ValueLookup(17372)!=0;
+		this.tGaugeA.Editable = ConstantTable.ValueLookup(17372)!=0;
 		InstanceHolder114.Apply(this.tGaugeA, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeA, (ImageLayout)ConstantTable.ValueLookup(17376));
-		this.tGaugeA.DecimalPlaces = ConstantTable.ValueLookup(17380);
+		this.tGaugeA.Decimals = ConstantTable.ValueLookup(17380);
 		this.tGaugeA.Caption = Strings.GetString(921);
 		this.tGaugeA.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeA.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17384), ConstantTable.ValueLookup(17388), ConstantTable.ValueLookup(17392));
@@ -427,7 +427,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeA.ShowUnit = ConstantTable.ValueLookup(17416)!=0;
 		UmberRelay.Apply(this.tGaugeA, new System.Drawing.Size(ConstantTable.ValueLookup(17420), ConstantTable.ValueLookup(17424)));
 		InstanceHolder60.Apply(this.tGaugeA, ConstantTable.ValueLookup(17428));
-		this.tGaugeA.UnitText = Strings.GetString(748);
+		this.tGaugeA.Unit = Strings.GetString(748);
 		this.tGaugeA.UnitColor = ServiceHolder100.Invoke();
 		this.tGaugeA.Editable = ConstantTable.ValueLookup(17432)!=0;
 		this.tGaugeA.Value = ConstantTable.LabelLookup(17436);
@@ -436,10 +436,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tGaugeN
 		// 
-		this.tGaugeN.AllowEdit = ConstantTable.ValueLookup(17444)!=0;
+		this.tGaugeN.Editable = ConstantTable.ValueLookup(17444)!=0;
 		InstanceHolder114.Apply(this.tGaugeN, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeN, (ImageLayout)ConstantTable.ValueLookup(17448));
-		this.tGaugeN.DecimalPlaces = ConstantTable.ValueLookup(17452);
+		this.tGaugeN.Decimals = ConstantTable.ValueLookup(17452);
 		this.tGaugeN.Caption = Strings.GetString(660);
 		this.tGaugeN.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeN.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17456), ConstantTable.ValueLookup(17460), ConstantTable.ValueLookup(17464));
@@ -450,7 +450,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeN.ShowUnit = ConstantTable.ValueLookup(17488)!=0;
 		UmberRelay.Apply(this.tGaugeN, new System.Drawing.Size(ConstantTable.ValueLookup(17492), ConstantTable.ValueLookup(17496)));
 		InstanceHolder60.Apply(this.tGaugeN, ConstantTable.ValueLookup(17500));
-		this.tGaugeN.UnitText = Strings.GetString(748);
+		this.tGaugeN.Unit = Strings.GetString(748);
 		this.tGaugeN.UnitColor = ServiceHolder100.Invoke();
 		this.tGaugeN.Editable = ConstantTable.ValueLookup(17504)!=0;
 		this.tGaugeN.Value = ConstantTable.LabelLookup(17508);
@@ -459,10 +459,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tGaugeNGot
 		// 
-		this.tGaugeNGot.AllowEdit = ConstantTable.ValueLookup(17516)!=0;
+		this.tGaugeNGot.Editable = ConstantTable.ValueLookup(17516)!=0;
 		InstanceHolder114.Apply(this.tGaugeNGot, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeNGot, (ImageLayout)ConstantTable.ValueLookup(17520));
-		this.tGaugeNGot.DecimalPlaces = ConstantTable.ValueLookup(17524);
+		this.tGaugeNGot.Decimals = ConstantTable.ValueLookup(17524);
 		this.tGaugeNGot.Caption = Strings.GetString(1034);
 		this.tGaugeNGot.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeNGot.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17528), ConstantTable.ValueLookup(17532), ConstantTable.ValueLookup(17536));
@@ -473,7 +473,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeNGot.ShowUnit = ConstantTable.ValueLookup(17560)!=0;
 		UmberRelay.Apply(this.tGaugeNGot, new System.Drawing.Size(ConstantTable.ValueLookup(17564), ConstantTable.ValueLookup(17568)));
 		InstanceHolder60.Apply(this.tGaugeNGot, ConstantTable.ValueLookup(17572));
-		this.tGaugeNGot.UnitText = Strings.GetString(748);
+		this.tGaugeNGot.Unit = Strings.GetString(748);
 		this.tGaugeNGot.UnitColor = ServiceHolder100.Invoke();
 		this.tGaugeNGot.Editable = ConstantTable.ValueLookup(17576)!=0;
 		this.tGaugeNGot.Value = ConstantTable.LabelLookup(17580);
@@ -482,10 +482,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tGaugeAGot
 		// 
-		this.tGaugeAGot.AllowEdit = ConstantTable.ValueLookup(17588)!=0;
+		this.tGaugeAGot.Editable = ConstantTable.ValueLookup(17588)!=0;
 		InstanceHolder114.Apply(this.tGaugeAGot, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeAGot, (ImageLayout)ConstantTable.ValueLookup(17592));
-		this.tGaugeAGot.DecimalPlaces = ConstantTable.ValueLookup(17596);
+		this.tGaugeAGot.Decimals = ConstantTable.ValueLookup(17596);
 		this.tGaugeAGot.Caption = Strings.GetString(1322);
 		this.tGaugeAGot.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeAGot.ValueBackColor = SingletonHolder024.Invoke();
@@ -496,7 +496,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeAGot.ShowUnit = ConstantTable.ValueLookup(17620)!=0;
 		UmberRelay.Apply(this.tGaugeAGot, new System.Drawing.Size(ConstantTable.ValueLookup(17624), ConstantTable.ValueLookup(17628)));
 		InstanceHolder60.Apply(this.tGaugeAGot, ConstantTable.ValueLookup(17632));
-		this.tGaugeAGot.UnitText = Strings.GetString(748);
+		this.tGaugeAGot.Unit = Strings.GetString(748);
 		this.tGaugeAGot.UnitColor = ServiceHolder100.Invoke();
 		this.tGaugeAGot.Editable = ConstantTable.ValueLookup(17636)!=0;
 		this.tGaugeAGot.Value = ConstantTable.LabelLookup(17640);
@@ -505,10 +505,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// lGaugeDate
 		// 
-		this.lGaugeDate.AllowEdit = ConstantTable.ValueLookup(17648)!=0;
+		this.lGaugeDate.Editable = ConstantTable.ValueLookup(17648)!=0;
 		InstanceHolder114.Apply(this.lGaugeDate, Holder091.Invoke());
 		QuartzRelay.Apply(this.lGaugeDate, (ImageLayout)ConstantTable.ValueLookup(17652));
-		this.lGaugeDate.DecimalPlaces = ConstantTable.ValueLookup(17656);
+		this.lGaugeDate.Decimals = ConstantTable.ValueLookup(17656);
 		this.lGaugeDate.Caption = Strings.GetString(1420);
 		this.lGaugeDate.CaptionColor = ServiceHolder100.Invoke();
 		this.lGaugeDate.ValueBackColor = SingletonHolder024.Invoke();
@@ -519,7 +519,7 @@ public sealed class DashboardForm : BaseForm2
 		this.lGaugeDate.ShowUnit = ConstantTable.ValueLookup(17680)!=0;
 		UmberRelay.Apply(this.lGaugeDate, new System.Drawing.Size(ConstantTable.ValueLookup(17684), ConstantTable.ValueLookup(17688)));
 		InstanceHolder60.Apply(this.lGaugeDate, ConstantTable.ValueLookup(17692));
-		this.lGaugeDate.UnitText = Strings.GetString(17857);
+		this.lGaugeDate.Unit = Strings.GetString(17857);
 		this.lGaugeDate.UnitColor = ServiceHolder100.Invoke();
 		this.lGaugeDate.Editable = ConstantTable.ValueLookup(17696)!=0;
 		this.lGaugeDate.Value = ConstantTable.LabelLookup(17700);
@@ -528,10 +528,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tLTLspring
 		// 
-		this.tLTLspring.AllowEdit = ConstantTable.ValueLookup(17708)!=0;
+		this.tLTLspring.Editable = ConstantTable.ValueLookup(17708)!=0;
 		InstanceHolder114.Apply(this.tLTLspring, Holder091.Invoke());
 		QuartzRelay.Apply(this.tLTLspring, (ImageLayout)ConstantTable.ValueLookup(17712));
-		this.tLTLspring.DecimalPlaces = ConstantTable.ValueLookup(17716);
+		this.tLTLspring.Decimals = ConstantTable.ValueLookup(17716);
 		this.tLTLspring.Caption = Strings.GetString(17885);
 		this.tLTLspring.CaptionColor = ServiceHolder100.Invoke();
 		this.tLTLspring.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17720), ConstantTable.ValueLookup(17724), ConstantTable.ValueLookup(17728));
@@ -542,7 +542,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tLTLspring.ShowUnit = ConstantTable.ValueLookup(17752)!=0;
 		UmberRelay.Apply(this.tLTLspring, new System.Drawing.Size(ConstantTable.ValueLookup(17756), ConstantTable.ValueLookup(17760)));
 		InstanceHolder60.Apply(this.tLTLspring, ConstantTable.ValueLookup(17764));
-		this.tLTLspring.UnitText = Strings.GetString(17857);
+		this.tLTLspring.Unit = Strings.GetString(17857);
 		this.tLTLspring.UnitColor = ServiceHolder100.Invoke();
 		this.tLTLspring.Editable = ConstantTable.ValueLookup(17768)!=0;
 		this.tLTLspring.Value = ConstantTable.LabelLookup(17772);
@@ -551,10 +551,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tLTLage
 		// 
-		this.tLTLage.AllowEdit = ConstantTable.ValueLookup(17780)!=0;
+		this.tLTLage.Editable = ConstantTable.ValueLookup(17780)!=0;
 		InstanceHolder114.Apply(this.tLTLage, Holder091.Invoke());
 		QuartzRelay.Apply(this.tLTLage, (ImageLayout)ConstantTable.ValueLookup(17784));
-		this.tLTLage.DecimalPlaces = ConstantTable.ValueLookup(17788);
+		this.tLTLage.Decimals = ConstantTable.ValueLookup(17788);
 		this.tLTLage.Caption = Strings.GetString(17968);
 		this.tLTLage.CaptionColor = ServiceHolder100.Invoke();
 		this.tLTLage.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17792), ConstantTable.ValueLookup(17796), ConstantTable.ValueLookup(17800));
@@ -565,7 +565,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tLTLage.ShowUnit = ConstantTable.ValueLookup(17824)!=0;
 		UmberRelay.Apply(this.tLTLage, new System.Drawing.Size(ConstantTable.ValueLookup(17828), ConstantTable.ValueLookup(17832)));
 		InstanceHolder60.Apply(this.tLTLage, ConstantTable.ValueLookup(17836));
-		this.tLTLage.UnitText = Strings.GetString(17857);
+		this.tLTLage.Unit = Strings.GetString(17857);
 		this.tLTLage.UnitColor = ServiceHolder100.Invoke();
 		this.tLTLage.Editable = ConstantTable.ValueLookup(17840)!=0;
 		this.tLTLage.Value = ConstantTable.LabelLookup(17844);
@@ -574,10 +574,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tLTLtemp
 		// 
-		this.tLTLtemp.AllowEdit = ConstantTable.ValueLookup(17852)!=0;
+		this.tLTLtemp.Editable = ConstantTable.ValueLookup(17852)!=0;
 		InstanceHolder114.Apply(this.tLTLtemp, Holder091.Invoke());
 		QuartzRelay.Apply(this.tLTLtemp, (ImageLayout)ConstantTable.ValueLookup(17856));
-		this.tLTLtemp.DecimalPlaces = ConstantTable.ValueLookup(17860);
+		this.tLTLtemp.Decimals = ConstantTable.ValueLookup(17860);
 		this.tLTLtemp.Caption = Strings.GetString(18030);
 		this.tLTLtemp.CaptionColor = ServiceHolder100.Invoke();
 		this.tLTLtemp.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17864), ConstantTable.ValueLookup(17868), ConstantTable.ValueLookup(17872));
@@ -588,7 +588,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tLTLtemp.ShowUnit = ConstantTable.ValueLookup(17896)!=0;
 		UmberRelay.Apply(this.tLTLtemp, new System.Drawing.Size(ConstantTable.ValueLookup(17900), ConstantTable.ValueLookup(17904)));
 		InstanceHolder60.Apply(this.tLTLtemp, ConstantTable.ValueLookup(17908));
-		this.tLTLtemp.UnitText = Strings.GetString(17857);
+		this.tLTLtemp.Unit = Strings.GetString(17857);
 		this.tLTLtemp.UnitColor = ServiceHolder100.Invoke();
 		this.tLTLtemp.Editable = ConstantTable.ValueLookup(17912)!=0;
 		this.tLTLtemp.Value = ConstantTable.LabelLookup(17916);
@@ -612,10 +612,10 @@ public sealed class DashboardForm : BaseForm2
 		// 
 		// tMeasIdDate
 		// 
-		this.tMeasIdDate.AllowEdit = ConstantTable.ValueLookup(17968)!=0;
+		this.tMeasIdDate.Editable = ConstantTable.ValueLookup(17968)!=0;
 		InstanceHolder114.Apply(this.tMeasIdDate, Holder091.Invoke());
 		QuartzRelay.Apply(this.tMeasIdDate, (ImageLayout)ConstantTable.ValueLookup(17972));
-		this.tMeasIdDate.DecimalPlaces = ConstantTable.ValueLookup(17976);
+		this.tMeasIdDate.Decimals = ConstantTable.ValueLookup(17976);
 		this.tMeasIdDate.Caption = Strings.GetString(18225);
 		this.tMeasIdDate.CaptionColor = ServiceHolder100.Invoke();
 		this.tMeasIdDate.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17980), ConstantTable.ValueLookup(17984), ConstantTable.ValueLookup(17988));
@@ -626,7 +626,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tMeasIdDate.ShowUnit = ConstantTable.ValueLookup(18012)!=0;
 		UmberRelay.Apply(this.tMeasIdDate, new System.Drawing.Size(ConstantTable.ValueLookup(18016), ConstantTable.ValueLookup(18020)));
 		InstanceHolder60.Apply(this.tMeasIdDate, ConstantTable.ValueLookup(18024));
-		this.tMeasIdDate.UnitText = Strings.GetString(17857);
+		this.tMeasIdDate.Unit = Strings.GetString(17857);
 		this.tMeasIdDate.UnitColor = ServiceHolder100.Invoke();
 		this.tMeasIdDate.Editable = ConstantTable.ValueLookup(18028)!=0;
 		this.tMeasIdDate.Value = ConstantTable.LabelLookup(18032);

@@ -33,18 +33,18 @@ namespace App
             InitializeComponent();
             WillowMarker.Call(this, ConstantTable.ValueLookup(21748) != 0);
             Holder035.Call(this, new System.EventHandler(HandleFormLoad));
-            countGauge.Limits = new Range<double>(ConstantTable.LabelLookup(21752), ConstantTable.LabelLookup(21760));
-            primaryModeGauge.Limits = new Range<double>
+            countGauge.ValueRange = new Range<double>(ConstantTable.LabelLookup(21752), ConstantTable.LabelLookup(21760));
+            primaryModeGauge.ValueRange = new Range<double>
             (
                 InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Minimum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21768))),
                 InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Maximum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21772)))
             );
-            secondaryModeGauge.Limits = new Range<double>
+            secondaryModeGauge.ValueRange = new Range<double>
             (
                 InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Minimum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21776))),
                 InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Maximum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21780)))
             );
-            tertiaryModeGauge.Limits = new Range<double>
+            tertiaryModeGauge.ValueRange = new Range<double>
             (
                 InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Minimum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21784))),
                 InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Maximum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21788)))
@@ -80,22 +80,22 @@ namespace App
             model = c as Timeline;
             GaugeControl _primarySpecGauge = primarySpecGauge;
             FrameSpec spec = model.PrimarySpec;
-            _primarySpecGauge.UnitLabel = spec.ToText(ConstantTable.ValueLookup(20564));
+            _primarySpecGauge.Unit = spec.ToText(ConstantTable.ValueLookup(20564));
             GaugeControl _secondarySpecGauge = secondarySpecGauge;
             spec = model.SecondarySpec;
-            _secondarySpecGauge.UnitLabel = spec.ToText(ConstantTable.ValueLookup(20568));
+            _secondarySpecGauge.Unit = spec.ToText(ConstantTable.ValueLookup(20568));
             GaugeControl _primaryModeGauge = primaryModeGauge;
             BindingMode mode = model.PrimaryMode;
-            _primaryModeGauge.UnitLabel = mode.ToText(ConstantTable.ValueLookup(20572));
+            _primaryModeGauge.Unit = mode.ToText(ConstantTable.ValueLookup(20572));
             GaugeControl _secondaryModeGauge = secondaryModeGauge;
             mode = model.SecondaryMode;
-            _secondaryModeGauge.UnitLabel = mode.ToText(ConstantTable.ValueLookup(20576));
+            _secondaryModeGauge.Unit = mode.ToText(ConstantTable.ValueLookup(20576));
             GaugeControl _tertiaryModeGauge = tertiaryModeGauge;
             mode = model.TertiaryMode;
-            _tertiaryModeGauge.UnitLabel = mode.ToString();
+            _tertiaryModeGauge.Unit = mode.ToString();
             GaugeControl _axisGauge = axisGauge;
             AxisKind axis = model.Axis;
-            _axisGauge.UnitLabel = axis.ToString();
+            _axisGauge.Unit = axis.ToString();
             countGauge.Value = (double)model.Count;
             for (int i = ConstantTable.ValueLookup(20580); i < primaryMarginSelector.Items.Length; i += ConstantTable.ValueLookup(20616))
             {
@@ -249,7 +249,7 @@ namespace App
             primaryModeGauge.Editable = ConstantTable.ValueLookup(20740) != 0;
             InstanceHolder114.Apply(primaryModeGauge, Holder091.Call());
             QuartzRelay.Apply(primaryModeGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(20744));
-            primaryModeGauge.DecimalPlaces = ConstantTable.ValueLookup(20748);
+            primaryModeGauge.Decimals = ConstantTable.ValueLookup(20748);
             primaryModeGauge.Caption = Strings.GetString(921);
             primaryModeGauge.CaptionColor = ServiceHolder100.Call();
             primaryModeGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(20752), ConstantTable.ValueLookup(20756), ConstantTable.ValueLookup(20760));
@@ -260,16 +260,16 @@ namespace App
             primaryModeGauge.ShowUnit = ConstantTable.ValueLookup(20784) != 0;
             UmberRelay.Apply(primaryModeGauge, new System.Drawing.Size(ConstantTable.ValueLookup(20788), ConstantTable.ValueLookup(20792)));
             InstanceHolder60.Apply(primaryModeGauge, ConstantTable.ValueLookup(20796));
-            primaryModeGauge.UnitText = Strings.GetString(748);
+            primaryModeGauge.Unit = Strings.GetString(748);
             primaryModeGauge.TextColor = ServiceHolder100.Call();
             primaryModeGauge.ShowButtons = ConstantTable.ValueLookup(20800) != 0;
             primaryModeGauge.Value = ConstantTable.LabelLookup(20804);
-            primaryModeGauge.UnitLabel = Strings.GetString(1017);
+            primaryModeGauge.Unit = Strings.GetString(1017);
             primaryModeGauge.ValueChanged += OnValueChanged;
             primarySpecGauge.Editable = ConstantTable.ValueLookup(20812) != 0;
             InstanceHolder114.Apply(primarySpecGauge, Holder091.Call());
             QuartzRelay.Apply(primarySpecGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(20816));
-            primarySpecGauge.DecimalPlaces = ConstantTable.ValueLookup(20820);
+            primarySpecGauge.Decimals = ConstantTable.ValueLookup(20820);
             primarySpecGauge.Caption = Strings.GetString(660);
             primarySpecGauge.CaptionColor = ServiceHolder100.Call();
             primarySpecGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(20824), ConstantTable.ValueLookup(20828), ConstantTable.ValueLookup(20832));
@@ -280,16 +280,16 @@ namespace App
             primarySpecGauge.ShowUnit = ConstantTable.ValueLookup(20856) != 0;
             UmberRelay.Apply(primarySpecGauge, new System.Drawing.Size(ConstantTable.ValueLookup(20860), ConstantTable.ValueLookup(20864)));
             InstanceHolder60.Apply(primarySpecGauge, ConstantTable.ValueLookup(20868));
-            primarySpecGauge.UnitText = Strings.GetString(748);
+            primarySpecGauge.Unit = Strings.GetString(748);
             primarySpecGauge.TextColor = ServiceHolder100.Call();
             primarySpecGauge.ShowButtons = ConstantTable.ValueLookup(20872) != 0;
             primarySpecGauge.Value = ConstantTable.LabelLookup(20876);
-            primarySpecGauge.UnitLabel = Strings.GetString(751);
+            primarySpecGauge.Unit = Strings.GetString(751);
             primarySpecGauge.ValueChanged += OnValueChanged;
             countGauge.Editable = ConstantTable.ValueLookup(20884) != 0;
             InstanceHolder114.Apply(countGauge, Holder091.Call());
             QuartzRelay.Apply(countGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(20888));
-            countGauge.DecimalPlaces = ConstantTable.ValueLookup(20892);
+            countGauge.Decimals = ConstantTable.ValueLookup(20892);
             countGauge.Caption = Strings.GetString(2111);
             countGauge.CaptionColor = ServiceHolder100.Call();
             countGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(20896), ConstantTable.ValueLookup(20900), ConstantTable.ValueLookup(20904));
@@ -300,16 +300,16 @@ namespace App
             countGauge.ShowUnit = ConstantTable.ValueLookup(20928) != 0;
             UmberRelay.Apply(countGauge, new System.Drawing.Size(ConstantTable.ValueLookup(20932), ConstantTable.ValueLookup(20936)));
             InstanceHolder60.Apply(countGauge, ConstantTable.ValueLookup(20940));
-            countGauge.UnitText = Strings.GetString(748);
+            countGauge.Unit = Strings.GetString(748);
             countGauge.TextColor = ServiceHolder100.Call();
             countGauge.ShowButtons = ConstantTable.ValueLookup(20944) != 0;
             countGauge.Value = ConstantTable.LabelLookup(20948);
-            countGauge.UnitLabel = Strings.GetString(751);
+            countGauge.Unit = Strings.GetString(751);
             countGauge.ValueChanged += OnValueChanged;
             axisGauge.Editable = ConstantTable.ValueLookup(20956) != 0;
             InstanceHolder114.Apply(axisGauge, Holder091.Call());
             QuartzRelay.Apply(axisGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(20960));
-            axisGauge.DecimalPlaces = ConstantTable.ValueLookup(20964);
+            axisGauge.Decimals = ConstantTable.ValueLookup(20964);
             axisGauge.Caption = Strings.GetString(19920);
             axisGauge.CaptionColor = ServiceHolder100.Call();
             axisGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(20968), ConstantTable.ValueLookup(20972), ConstantTable.ValueLookup(20976));
@@ -320,16 +320,16 @@ namespace App
             axisGauge.ShowUnit = ConstantTable.ValueLookup(21000) != 0;
             UmberRelay.Apply(axisGauge, new System.Drawing.Size(ConstantTable.ValueLookup(21004), ConstantTable.ValueLookup(21008)));
             InstanceHolder60.Apply(axisGauge, ConstantTable.ValueLookup(21012));
-            axisGauge.UnitText = Strings.GetString(748);
+            axisGauge.Unit = Strings.GetString(748);
             axisGauge.TextColor = ServiceHolder100.Call();
             axisGauge.ShowButtons = ConstantTable.ValueLookup(21016) != 0;
             axisGauge.Value = ConstantTable.LabelLookup(21020);
-            axisGauge.UnitLabel = Strings.GetString(751);
+            axisGauge.Unit = Strings.GetString(751);
             axisGauge.ValueChanged += OnValueChanged;
             secondarySpecGauge.Editable = ConstantTable.ValueLookup(21028) != 0;
             InstanceHolder114.Apply(secondarySpecGauge, Holder091.Call());
             QuartzRelay.Apply(secondarySpecGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21032));
-            secondarySpecGauge.DecimalPlaces = ConstantTable.ValueLookup(21036);
+            secondarySpecGauge.Decimals = ConstantTable.ValueLookup(21036);
             secondarySpecGauge.Caption = Strings.GetString(1034);
             secondarySpecGauge.CaptionColor = ServiceHolder100.Call();
             secondarySpecGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(21040), ConstantTable.ValueLookup(21044), ConstantTable.ValueLookup(21048));
@@ -340,11 +340,11 @@ namespace App
             secondarySpecGauge.ShowUnit = ConstantTable.ValueLookup(21072) != 0;
             UmberRelay.Apply(secondarySpecGauge, new System.Drawing.Size(ConstantTable.ValueLookup(21076), ConstantTable.ValueLookup(21080)));
             InstanceHolder60.Apply(secondarySpecGauge, ConstantTable.ValueLookup(21084));
-            secondarySpecGauge.UnitText = Strings.GetString(748);
+            secondarySpecGauge.Unit = Strings.GetString(748);
             secondarySpecGauge.TextColor = ServiceHolder100.Call();
             secondarySpecGauge.ShowButtons = ConstantTable.ValueLookup(21088) != 0;
             secondarySpecGauge.Value = ConstantTable.LabelLookup(21092);
-            secondarySpecGauge.UnitLabel = Strings.GetString(751);
+            secondarySpecGauge.Unit = Strings.GetString(751);
             secondarySpecGauge.ValueChanged += OnValueChanged;
             InstanceHolder114.Apply(countButton, KestrelJournal.Call());
             RavenJournal.Apply(countButton, (System.Drawing.Image)SingletonHolder123.Apply(resources, Strings.GetString(2571)));
@@ -450,7 +450,7 @@ namespace App
             secondaryModeGauge.Editable = ConstantTable.ValueLookup(21408) != 0;
             InstanceHolder114.Apply(secondaryModeGauge, Holder091.Call());
             QuartzRelay.Apply(secondaryModeGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21412));
-            secondaryModeGauge.DecimalPlaces = ConstantTable.ValueLookup(21416);
+            secondaryModeGauge.Decimals = ConstantTable.ValueLookup(21416);
             secondaryModeGauge.Caption = Strings.GetString(1322);
             secondaryModeGauge.CaptionColor = ServiceHolder100.Call();
             secondaryModeGauge.FrameColor = SingletonHolder024.Call();
@@ -461,16 +461,16 @@ namespace App
             secondaryModeGauge.ShowUnit = ConstantTable.ValueLookup(21440) != 0;
             UmberRelay.Apply(secondaryModeGauge, new System.Drawing.Size(ConstantTable.ValueLookup(21444), ConstantTable.ValueLookup(21448)));
             InstanceHolder60.Apply(secondaryModeGauge, ConstantTable.ValueLookup(21452));
-            secondaryModeGauge.UnitText = Strings.GetString(748);
+            secondaryModeGauge.Unit = Strings.GetString(748);
             secondaryModeGauge.TextColor = ServiceHolder100.Call();
             secondaryModeGauge.ShowButtons = ConstantTable.ValueLookup(21456) != 0;
             secondaryModeGauge.Value = ConstantTable.LabelLookup(21460);
-            secondaryModeGauge.UnitLabel = Strings.GetString(1017);
+            secondaryModeGauge.Unit = Strings.GetString(1017);
             secondaryModeGauge.ValueChanged += OnValueChanged;
             auxGauge1.Editable = ConstantTable.ValueLookup(21468) != 0;
             InstanceHolder114.Apply(auxGauge1, Holder091.Call());
             QuartzRelay.Apply(auxGauge1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21472));
-            auxGauge1.DecimalPlaces = ConstantTable.ValueLookup(21476);
+            auxGauge1.Decimals = ConstantTable.ValueLookup(21476);
             auxGauge1.Caption = Strings.GetString(1420);
             auxGauge1.CaptionColor = ServiceHolder100.Call();
             auxGauge1.FrameColor = SingletonHolder024.Call();
@@ -481,15 +481,15 @@ namespace App
             auxGauge1.ShowUnit = ConstantTable.ValueLookup(21500) != 0;
             UmberRelay.Apply(auxGauge1, new System.Drawing.Size(ConstantTable.ValueLookup(21504), ConstantTable.ValueLookup(21508)));
             InstanceHolder60.Apply(auxGauge1, ConstantTable.ValueLookup(21512));
-            auxGauge1.UnitText = Strings.GetString(17857);
+            auxGauge1.Unit = Strings.GetString(17857);
             auxGauge1.TextColor = ServiceHolder100.Call();
             auxGauge1.ShowButtons = ConstantTable.ValueLookup(21516) != 0;
             auxGauge1.Value = ConstantTable.LabelLookup(21520);
-            auxGauge1.UnitLabel = Strings.GetString(17864);
+            auxGauge1.Unit = Strings.GetString(17864);
             auxGauge2.Editable = ConstantTable.ValueLookup(21528) != 0;
             InstanceHolder114.Apply(auxGauge2, Holder091.Call());
             QuartzRelay.Apply(auxGauge2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21532));
-            auxGauge2.DecimalPlaces = ConstantTable.ValueLookup(21536);
+            auxGauge2.Decimals = ConstantTable.ValueLookup(21536);
             auxGauge2.Caption = Strings.GetString(1322);
             auxGauge2.CaptionColor = ServiceHolder100.Call();
             auxGauge2.FrameColor = SingletonHolder024.Call();
@@ -500,15 +500,15 @@ namespace App
             auxGauge2.ShowUnit = ConstantTable.ValueLookup(21560) != 0;
             UmberRelay.Apply(auxGauge2, new System.Drawing.Size(ConstantTable.ValueLookup(21564), ConstantTable.ValueLookup(21568)));
             InstanceHolder60.Apply(auxGauge2, ConstantTable.ValueLookup(21572));
-            auxGauge2.UnitText = Strings.GetString(748);
+            auxGauge2.Unit = Strings.GetString(748);
             auxGauge2.TextColor = ServiceHolder100.Call();
             auxGauge2.ShowButtons = ConstantTable.ValueLookup(21576) != 0;
             auxGauge2.Value = ConstantTable.LabelLookup(21580);
-            auxGauge2.UnitLabel = Strings.GetString(1017);
+            auxGauge2.Unit = Strings.GetString(1017);
             auxGauge3.Editable = ConstantTable.ValueLookup(21588) != 0;
             InstanceHolder114.Apply(auxGauge3, Holder091.Call());
             QuartzRelay.Apply(auxGauge3, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21592));
-            auxGauge3.DecimalPlaces = ConstantTable.ValueLookup(21596);
+            auxGauge3.Decimals = ConstantTable.ValueLookup(21596);
             auxGauge3.Caption = Strings.GetString(19920);
             auxGauge3.CaptionColor = ServiceHolder100.Call();
             auxGauge3.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(21600), ConstantTable.ValueLookup(21604), ConstantTable.ValueLookup(21608));
@@ -519,15 +519,15 @@ namespace App
             auxGauge3.ShowUnit = ConstantTable.ValueLookup(21632) != 0;
             UmberRelay.Apply(auxGauge3, new System.Drawing.Size(ConstantTable.ValueLookup(21636), ConstantTable.ValueLookup(21640)));
             InstanceHolder60.Apply(auxGauge3, ConstantTable.ValueLookup(21644));
-            auxGauge3.UnitText = Strings.GetString(748);
+            auxGauge3.Unit = Strings.GetString(748);
             auxGauge3.TextColor = ServiceHolder100.Call();
             auxGauge3.ShowButtons = ConstantTable.ValueLookup(21648) != 0;
             auxGauge3.Value = ConstantTable.LabelLookup(21652);
-            auxGauge3.UnitLabel = Strings.GetString(751);
+            auxGauge3.Unit = Strings.GetString(751);
             tertiaryModeGauge.Editable = ConstantTable.ValueLookup(21660) != 0;
             InstanceHolder114.Apply(tertiaryModeGauge, Holder091.Call());
             QuartzRelay.Apply(tertiaryModeGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21664));
-            tertiaryModeGauge.DecimalPlaces = ConstantTable.ValueLookup(21668);
+            tertiaryModeGauge.Decimals = ConstantTable.ValueLookup(21668);
             tertiaryModeGauge.Caption = Strings.GetString(1420);
             tertiaryModeGauge.CaptionColor = ServiceHolder100.Call();
             tertiaryModeGauge.FrameColor = SingletonHolder024.Call();
@@ -538,11 +538,11 @@ namespace App
             tertiaryModeGauge.ShowUnit = ConstantTable.ValueLookup(21692) != 0;
             UmberRelay.Apply(tertiaryModeGauge, new System.Drawing.Size(ConstantTable.ValueLookup(21696), ConstantTable.ValueLookup(21700)));
             InstanceHolder60.Apply(tertiaryModeGauge, ConstantTable.ValueLookup(21704));
-            tertiaryModeGauge.UnitText = Strings.GetString(748);
+            tertiaryModeGauge.Unit = Strings.GetString(748);
             tertiaryModeGauge.TextColor = ServiceHolder100.Call();
             tertiaryModeGauge.ShowButtons = ConstantTable.ValueLookup(21708) != 0;
             tertiaryModeGauge.Value = ConstantTable.LabelLookup(21712);
-            tertiaryModeGauge.UnitLabel = Strings.GetString(1017);
+            tertiaryModeGauge.Unit = Strings.GetString(1017);
             tertiaryModeGauge.ValueChanged += OnValueChanged;
             InstanceHolder112.Call(this, new System.Drawing.SizeF(ConstantTable.FloatLookup(21720), ConstantTable.FloatLookup(21724)));
             SingletonHolder065.Call(this, (System.Windows.Forms.AutoScaleMode)ConstantTable.ValueLookup(21728));

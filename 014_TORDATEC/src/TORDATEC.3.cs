@@ -58,12 +58,12 @@ namespace App
             bindingButton . Checked = settings . BindingEnabled ;
             SingletonHolder63 . Call ( optionButton2 , StoreRefresher . HistoryStore . Current ) ;
             valueGauge . Value = (double)settings . Value ;
-            firstFrameGauge . UnitLabel = settings . FirstFrame . ToText ( ConstantTable . ValueLookup ( 21840 ) ) ;
-            secondFrameGauge . UnitLabel = settings . SecondFrame . ToText ( ConstantTable . ValueLookup ( 21844 ) ) ;
-            firstBindingGauge . UnitLabel = settings . FirstBinding . ToText ( ConstantTable . ValueLookup ( 21848 ) ) ;
-            secondBindingGauge . UnitLabel = settings . SecondBinding . ToText ( ConstantTable . ValueLookup ( 21852 ) ) ;
-            thirdBindingGauge . UnitLabel = settings . ThirdBinding . ToText ( ConstantTable . ValueLookup ( 21856 ) ) ;
-            axisGauge . UnitLabel = settings . Axis . ToText ( ConstantTable . ValueLookup ( 21860 ) ) ;
+            firstFrameGauge . Unit = settings . FirstFrame . ToText ( ConstantTable . ValueLookup ( 21840 ) ) ;
+            secondFrameGauge . Unit = settings . SecondFrame . ToText ( ConstantTable . ValueLookup ( 21844 ) ) ;
+            firstBindingGauge . Unit = settings . FirstBinding . ToText ( ConstantTable . ValueLookup ( 21848 ) ) ;
+            secondBindingGauge . Unit = settings . SecondBinding . ToText ( ConstantTable . ValueLookup ( 21852 ) ) ;
+            thirdBindingGauge . Unit = settings . ThirdBinding . ToText ( ConstantTable . ValueLookup ( 21856 ) ) ;
+            axisGauge . Unit = settings . Axis . ToText ( ConstantTable . ValueLookup ( 21860 ) ) ;
             for ( int i = ConstantTable . ValueLookup ( 21864 ) ; i < secondMarginSelector . Items . Length ; i += ConstantTable . ValueLookup ( 21900 ) ) {
                 char [ ] itemSeparator = new char [ ConstantTable . ValueLookup ( 21868 ) ];
                 itemSeparator [ ConstantTable . ValueLookup ( 21872 ) ] = (char)ConstantTable . ValueLookup ( 21876 ) ;
@@ -162,22 +162,22 @@ namespace App
             this.valueGauge.ShowScale = (ConstantTable.ValueLookup(22024) != 0);
             InstanceHolder114.Call(this.valueGauge, Marker71.Invoke());
             QuartzRelay.Call(this.valueGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22028));
-            this.valueGauge.DecimalPlaces = ConstantTable.ValueLookup(22032);
+            this.valueGauge.Decimals = ConstantTable.ValueLookup(22032);
             this.valueGauge.Caption = Strings.GetString(2111);
             this.valueGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.valueGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22036), ConstantTable.ValueLookup(22040), ConstantTable.ValueLookup(22044));
             QuartzCompass.Call(this.valueGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22048), ConstantTable.ValueLookup(22052)));
             EmberEmitter.Call(this.valueGauge, Strings.GetString(2138));
-            this.valueGauge.Step = ConstantTable.LabelLookup(22056);
+            this.valueGauge.Increment = ConstantTable.LabelLookup(22056);
             this.valueGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22064);
             this.valueGauge.ShowButtons = ConstantTable.ValueLookup(22068) != 0;
             UmberRelay.Call(this.valueGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22072), ConstantTable.ValueLookup(22076)));
             InstanceHolder60.Call(this.valueGauge, ConstantTable.ValueLookup(22080));
-            this.valueGauge.FormatText = Strings.GetString(748);
+            this.valueGauge.Format = Strings.GetString(748);
             this.valueGauge.ValuePadding = ServiceHolder035.Invoke();
-            this.valueGauge.AllowInput = ConstantTable.ValueLookup(22084) != 0;
+            this.valueGauge.Editable = ConstantTable.ValueLookup(22084) != 0;
             this.valueGauge.Value = ConstantTable.LabelLookup(22088);
-            this.valueGauge.UnitLabel = Strings.GetString(751);
+            this.valueGauge.Unit = Strings.GetString(751);
             this.valueGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // optionButton1
@@ -249,22 +249,22 @@ namespace App
             this.firstFrameGauge.ShowScale = (ConstantTable.ValueLookup(22272) != 0);
             InstanceHolder114.Call(this.firstFrameGauge, Holder091.Invoke());
             QuartzRelay.Call(this.firstFrameGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22276));
-            this.firstFrameGauge.DecimalPlaces = ConstantTable.ValueLookup(22280);
+            this.firstFrameGauge.Decimals = ConstantTable.ValueLookup(22280);
             this.firstFrameGauge.Caption = Strings.GetString(660);
             this.firstFrameGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.firstFrameGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22284), ConstantTable.ValueLookup(22288), ConstantTable.ValueLookup(22292));
             QuartzCompass.Call(this.firstFrameGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22296), ConstantTable.ValueLookup(22300)));
             EmberEmitter.Call(this.firstFrameGauge, Strings.GetString(707));
-            this.firstFrameGauge.Step = ConstantTable.LabelLookup(22304);
+            this.firstFrameGauge.Increment = ConstantTable.LabelLookup(22304);
             this.firstFrameGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22312);
             this.firstFrameGauge.ShowButtons = ConstantTable.ValueLookup(22316) != 0;
             UmberRelay.Call(this.firstFrameGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22320), ConstantTable.ValueLookup(22324)));
             InstanceHolder60.Call(this.firstFrameGauge, ConstantTable.ValueLookup(22328));
-            this.firstFrameGauge.FormatText = Strings.GetString(748);
+            this.firstFrameGauge.Format = Strings.GetString(748);
             this.firstFrameGauge.ValuePadding = ServiceHolder100.Invoke();
-            this.firstFrameGauge.AllowInput = ConstantTable.ValueLookup(22332) != 0;
+            this.firstFrameGauge.Editable = ConstantTable.ValueLookup(22332) != 0;
             this.firstFrameGauge.Value = ConstantTable.LabelLookup(22336);
-            this.firstFrameGauge.UnitLabel = Strings.GetString(751);
+            this.firstFrameGauge.Unit = Strings.GetString(751);
             this.firstFrameGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // bindingButton
@@ -288,22 +288,22 @@ namespace App
             this.firstBindingGauge.ShowScale = (ConstantTable.ValueLookup(22388) != 0);
             InstanceHolder114.Call(this.firstBindingGauge, Holder091.Invoke());
             QuartzRelay.Call(this.firstBindingGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22392));
-            this.firstBindingGauge.DecimalPlaces = ConstantTable.ValueLookup(22396);
+            this.firstBindingGauge.Decimals = ConstantTable.ValueLookup(22396);
             this.firstBindingGauge.Caption = Strings.GetString(921);
             this.firstBindingGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.firstBindingGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22400), ConstantTable.ValueLookup(22404), ConstantTable.ValueLookup(22408));
             QuartzCompass.Call(this.firstBindingGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22412), ConstantTable.ValueLookup(22416)));
             EmberEmitter.Call(this.firstBindingGauge, Strings.GetString(962));
-            this.firstBindingGauge.Step = ConstantTable.LabelLookup(22420);
+            this.firstBindingGauge.Increment = ConstantTable.LabelLookup(22420);
             this.firstBindingGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22428);
             this.firstBindingGauge.ShowButtons = ConstantTable.ValueLookup(22432) != 0;
             UmberRelay.Call(this.firstBindingGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22436), ConstantTable.ValueLookup(22440)));
             InstanceHolder60.Call(this.firstBindingGauge, ConstantTable.ValueLookup(22444));
-            this.firstBindingGauge.FormatText = Strings.GetString(748);
+            this.firstBindingGauge.Format = Strings.GetString(748);
             this.firstBindingGauge.ValuePadding = ServiceHolder100.Invoke();
-            this.firstBindingGauge.AllowInput = ConstantTable.ValueLookup(22448) != 0;
+            this.firstBindingGauge.Editable = ConstantTable.ValueLookup(22448) != 0;
             this.firstBindingGauge.Value = ConstantTable.LabelLookup(22452);
-            this.firstBindingGauge.UnitLabel = Strings.GetString(1017);
+            this.firstBindingGauge.Unit = Strings.GetString(1017);
             this.firstBindingGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // secondFrameGauge
@@ -311,22 +311,22 @@ namespace App
             this.secondFrameGauge.ShowScale = (ConstantTable.ValueLookup(22460) != 0);
             InstanceHolder114.Call(this.secondFrameGauge, Holder091.Invoke());
             QuartzRelay.Call(this.secondFrameGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22464));
-            this.secondFrameGauge.DecimalPlaces = ConstantTable.ValueLookup(22468);
+            this.secondFrameGauge.Decimals = ConstantTable.ValueLookup(22468);
             this.secondFrameGauge.Caption = Strings.GetString(1034);
             this.secondFrameGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.secondFrameGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22472), ConstantTable.ValueLookup(22476), ConstantTable.ValueLookup(22480));
             QuartzCompass.Call(this.secondFrameGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22484), ConstantTable.ValueLookup(22488)));
             EmberEmitter.Call(this.secondFrameGauge, Strings.GetString(1085));
-            this.secondFrameGauge.Step = ConstantTable.LabelLookup(22492);
+            this.secondFrameGauge.Increment = ConstantTable.LabelLookup(22492);
             this.secondFrameGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22500);
             this.secondFrameGauge.ShowButtons = ConstantTable.ValueLookup(22504) != 0;
             UmberRelay.Call(this.secondFrameGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22508), ConstantTable.ValueLookup(22512)));
             InstanceHolder60.Call(this.secondFrameGauge, ConstantTable.ValueLookup(22516));
-            this.secondFrameGauge.FormatText = Strings.GetString(748);
+            this.secondFrameGauge.Format = Strings.GetString(748);
             this.secondFrameGauge.ValuePadding = ServiceHolder100.Invoke();
-            this.secondFrameGauge.AllowInput = ConstantTable.ValueLookup(22520) != 0;
+            this.secondFrameGauge.Editable = ConstantTable.ValueLookup(22520) != 0;
             this.secondFrameGauge.Value = ConstantTable.LabelLookup(22524);
-            this.secondFrameGauge.UnitLabel = Strings.GetString(751);
+            this.secondFrameGauge.Unit = Strings.GetString(751);
             this.secondFrameGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // firstMarginSelector
@@ -376,22 +376,22 @@ namespace App
             this.axisGauge.ShowScale = (ConstantTable.ValueLookup(22620) != 0);
             InstanceHolder114.Call(this.axisGauge, Holder091.Invoke());
             QuartzRelay.Call(this.axisGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22624));
-            this.axisGauge.DecimalPlaces = ConstantTable.ValueLookup(22628);
+            this.axisGauge.Decimals = ConstantTable.ValueLookup(22628);
             this.axisGauge.Caption = Strings.GetString(1225);
             this.axisGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.axisGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22632), ConstantTable.ValueLookup(22636), ConstantTable.ValueLookup(22640));
             QuartzCompass.Call(this.axisGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22644), ConstantTable.ValueLookup(22648)));
             EmberEmitter.Call(this.axisGauge, Strings.GetString(1270));
-            this.axisGauge.Step = ConstantTable.LabelLookup(22652);
+            this.axisGauge.Increment = ConstantTable.LabelLookup(22652);
             this.axisGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22660);
             this.axisGauge.ShowButtons = ConstantTable.ValueLookup(22664) != 0;
             UmberRelay.Call(this.axisGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22668), ConstantTable.ValueLookup(22672)));
             InstanceHolder60.Call(this.axisGauge, ConstantTable.ValueLookup(22676));
-            this.axisGauge.FormatText = Strings.GetString(748);
+            this.axisGauge.Format = Strings.GetString(748);
             this.axisGauge.ValuePadding = ServiceHolder100.Invoke();
-            this.axisGauge.AllowInput = ConstantTable.ValueLookup(22680) != 0;
+            this.axisGauge.Editable = ConstantTable.ValueLookup(22680) != 0;
             this.axisGauge.Value = ConstantTable.LabelLookup(22684);
-            this.axisGauge.UnitLabel = Strings.GetString(1309);
+            this.axisGauge.Unit = Strings.GetString(1309);
             this.axisGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // secondBindingGauge
@@ -399,22 +399,22 @@ namespace App
             this.secondBindingGauge.ShowScale = (ConstantTable.ValueLookup(22692) != 0);
             InstanceHolder114.Call(this.secondBindingGauge, Holder091.Invoke());
             QuartzRelay.Call(this.secondBindingGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22696));
-            this.secondBindingGauge.DecimalPlaces = ConstantTable.ValueLookup(22700);
+            this.secondBindingGauge.Decimals = ConstantTable.ValueLookup(22700);
             this.secondBindingGauge.Caption = Strings.GetString(1322);
             this.secondBindingGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.secondBindingGauge.CaptionColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(this.secondBindingGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22704), ConstantTable.ValueLookup(22708)));
             EmberEmitter.Call(this.secondBindingGauge, Strings.GetString(1365));
-            this.secondBindingGauge.Step = ConstantTable.LabelLookup(22712);
+            this.secondBindingGauge.Increment = ConstantTable.LabelLookup(22712);
             this.secondBindingGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22720);
             this.secondBindingGauge.ShowButtons = ConstantTable.ValueLookup(22724) != 0;
             UmberRelay.Call(this.secondBindingGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22728), ConstantTable.ValueLookup(22732)));
             InstanceHolder60.Call(this.secondBindingGauge, ConstantTable.ValueLookup(22736));
-            this.secondBindingGauge.FormatText = Strings.GetString(748);
+            this.secondBindingGauge.Format = Strings.GetString(748);
             this.secondBindingGauge.ValuePadding = ServiceHolder100.Invoke();
-            this.secondBindingGauge.AllowInput = ConstantTable.ValueLookup(22740) != 0;
+            this.secondBindingGauge.Editable = ConstantTable.ValueLookup(22740) != 0;
             this.secondBindingGauge.Value = ConstantTable.LabelLookup(22744);
-            this.secondBindingGauge.UnitLabel = Strings.GetString(1017);
+            this.secondBindingGauge.Unit = Strings.GetString(1017);
             this.secondBindingGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // thirdBindingGauge
@@ -422,22 +422,22 @@ namespace App
             this.thirdBindingGauge.ShowScale = (ConstantTable.ValueLookup(22752) != 0);
             InstanceHolder114.Call(this.thirdBindingGauge, Holder091.Invoke());
             QuartzRelay.Call(this.thirdBindingGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22756));
-            this.thirdBindingGauge.DecimalPlaces = ConstantTable.ValueLookup(22760);
+            this.thirdBindingGauge.Decimals = ConstantTable.ValueLookup(22760);
             this.thirdBindingGauge.Caption = Strings.GetString(1420);
             this.thirdBindingGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.thirdBindingGauge.CaptionColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(this.thirdBindingGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22764), ConstantTable.ValueLookup(22768)));
             EmberEmitter.Call(this.thirdBindingGauge, Strings.GetString(1471));
-            this.thirdBindingGauge.Step = ConstantTable.LabelLookup(22772);
+            this.thirdBindingGauge.Increment = ConstantTable.LabelLookup(22772);
             this.thirdBindingGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22780);
             this.thirdBindingGauge.ShowButtons = ConstantTable.ValueLookup(22784) != 0;
             UmberRelay.Call(this.thirdBindingGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22788), ConstantTable.ValueLookup(22792)));
             InstanceHolder60.Call(this.thirdBindingGauge, ConstantTable.ValueLookup(22796));
-            this.thirdBindingGauge.FormatText = Strings.GetString(748);
+            this.thirdBindingGauge.Format = Strings.GetString(748);
             this.thirdBindingGauge.ValuePadding = ServiceHolder100.Invoke();
-            this.thirdBindingGauge.AllowInput = ConstantTable.ValueLookup(22800) != 0;
+            this.thirdBindingGauge.Editable = ConstantTable.ValueLookup(22800) != 0;
             this.thirdBindingGauge.Value = ConstantTable.LabelLookup(22804);
-            this.thirdBindingGauge.UnitLabel = Strings.GetString(1017);
+            this.thirdBindingGauge.Unit = Strings.GetString(1017);
             this.thirdBindingGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // MainForm8

@@ -126,11 +126,11 @@ namespace App {
 			//------------------------------------------------------------
 			// 基本情報
 			box.DisplayDigits = ConstantTable.ValueLookup(19836);
-			box.UnitText = BasaltJournal.Execute().Upper.Unit.ToString();
+			box.Unit = BasaltJournal.Execute().Upper.Unit.ToString();
 			box.ValueRange = new Range<double>(BasaltJournal.Execute().Upper.ToValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19840)), BasaltJournal.Execute().Lower.ToValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19844)));
 			box.InputCompleted += new System.EventHandler(OnLimitValueChanged);    // 入力完了ｲﾍﾞﾝﾄﾊﾝﾄﾞﾗ
-			box.InputLocked = ConstantTable.ValueLookup(19848) != 0;
-			box.UnitVisible = ConstantTable.ValueLookup(19852) != 0;
+			box.Editable = !(ConstantTable.ValueLookup(19848) != 0);
+			box.ShowUnit = ConstantTable.ValueLookup(19852) != 0;
 
 			// サイズ
 			UmberRelay.Invoke(box, new System.Drawing.Size(new System.Drawing.Point(ConstantTable.ValueLookup(19856), ConstantTable.ValueLookup(19860))));
@@ -356,12 +356,12 @@ namespace App {
 			EmberEmitter.Invoke(cycleBox, Strings.GetString(8578));
 			cycleBox.Increment = ConstantTable.LabelLookup(20120);
 			cycleBox.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(20128);
-			cycleBox.InputLocked = ConstantTable.ValueLookup(20132) != 0;
+			cycleBox.Editable = !(ConstantTable.ValueLookup(20132) != 0);
 			UmberRelay.Invoke(cycleBox, new System.Drawing.Size(ConstantTable.ValueLookup(20136), ConstantTable.ValueLookup(20140)));
 			InstanceHolder60.Invoke(cycleBox, ConstantTable.ValueLookup(20144));
-			cycleBox.UnitText = Strings.GetString(748);
+			cycleBox.Unit = Strings.GetString(748);
 			cycleBox.ValueBackColor = ServiceHolder100.Execute();
-			cycleBox.UnitVisible = ConstantTable.ValueLookup(20148) != 0;
+			cycleBox.ShowUnit = ConstantTable.ValueLookup(20148) != 0;
 			cycleBox.Value = ConstantTable.LabelLookup(20152);
 			cycleBox.DisplayText = Strings.GetString(751);
 			cycleBox.InputCompleted += new System.EventHandler(OnLimitValueChanged);
@@ -379,12 +379,12 @@ namespace App {
 			EmberEmitter.Invoke(cycleTrendBox, Strings.GetString(19628));
 			cycleTrendBox.Increment = ConstantTable.LabelLookup(20192);
 			cycleTrendBox.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(20200);
-			cycleTrendBox.InputLocked = ConstantTable.ValueLookup(20204) != 0;
+			cycleTrendBox.Editable = !(ConstantTable.ValueLookup(20204) != 0);
 			UmberRelay.Invoke(cycleTrendBox, new System.Drawing.Size(ConstantTable.ValueLookup(20208), ConstantTable.ValueLookup(20212)));
 			InstanceHolder60.Invoke(cycleTrendBox, ConstantTable.ValueLookup(20216));
-			cycleTrendBox.UnitText = Strings.GetString(748);
+			cycleTrendBox.Unit = Strings.GetString(748);
 			cycleTrendBox.ValueBackColor = ServiceHolder100.Execute();
-			cycleTrendBox.UnitVisible = ConstantTable.ValueLookup(20220) != 0;
+			cycleTrendBox.ShowUnit = ConstantTable.ValueLookup(20220) != 0;
 			cycleTrendBox.Value = ConstantTable.LabelLookup(20224);
 			cycleTrendBox.DisplayText = Strings.GetString(751);
 			cycleTrendBox.InputCompleted += new System.EventHandler(OnLimitValueChanged);
@@ -402,12 +402,12 @@ namespace App {
 			EmberEmitter.Invoke(alarmCountBox, Strings.GetString(19692));
 			alarmCountBox.Increment = ConstantTable.LabelLookup(20264);
 			alarmCountBox.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(20272);
-			alarmCountBox.InputLocked = ConstantTable.ValueLookup(20276) != 0;
+			alarmCountBox.Editable = !(ConstantTable.ValueLookup(20276) != 0);
 			UmberRelay.Invoke(alarmCountBox, new System.Drawing.Size(ConstantTable.ValueLookup(20280), ConstantTable.ValueLookup(20284)));
 			InstanceHolder60.Invoke(alarmCountBox, ConstantTable.ValueLookup(20288));
-			alarmCountBox.UnitText = Strings.GetString(748);
+			alarmCountBox.Unit = Strings.GetString(748);
 			alarmCountBox.ValueBackColor = ServiceHolder100.Execute();
-			alarmCountBox.UnitVisible = ConstantTable.ValueLookup(20292) != 0;
+			alarmCountBox.ShowUnit = ConstantTable.ValueLookup(20292) != 0;
 			alarmCountBox.Value = ConstantTable.LabelLookup(20296);
 			alarmCountBox.DisplayText = Strings.GetString(751);
 			alarmCountBox.InputCompleted += new System.EventHandler(OnLimitValueChanged);
@@ -425,12 +425,12 @@ namespace App {
 			EmberEmitter.Invoke(weeklyAlarmCountBox, Strings.GetString(15724));
 			weeklyAlarmCountBox.Increment = ConstantTable.LabelLookup(20336);
 			weeklyAlarmCountBox.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(20344);
-			weeklyAlarmCountBox.InputLocked = ConstantTable.ValueLookup(20348) != 0;
+			weeklyAlarmCountBox.Editable = !(ConstantTable.ValueLookup(20348) != 0);
 			UmberRelay.Invoke(weeklyAlarmCountBox, new System.Drawing.Size(ConstantTable.ValueLookup(20352), ConstantTable.ValueLookup(20356)));
 			InstanceHolder60.Invoke(weeklyAlarmCountBox, ConstantTable.ValueLookup(20360));
-			weeklyAlarmCountBox.UnitText = Strings.GetString(748);
+			weeklyAlarmCountBox.Unit = Strings.GetString(748);
 			weeklyAlarmCountBox.ValueBackColor = ServiceHolder100.Execute();
-			weeklyAlarmCountBox.UnitVisible = ConstantTable.ValueLookup(20364) != 0;
+			weeklyAlarmCountBox.ShowUnit = ConstantTable.ValueLookup(20364) != 0;
 			weeklyAlarmCountBox.Value = ConstantTable.LabelLookup(20368);
 			weeklyAlarmCountBox.DisplayText = Strings.GetString(751);
 			weeklyAlarmCountBox.InputCompleted += new System.EventHandler(OnLimitValueChanged);
@@ -448,12 +448,12 @@ namespace App {
 			EmberEmitter.Invoke(alarmTotalBox, Strings.GetString(19823));
 			alarmTotalBox.Increment = ConstantTable.LabelLookup(20408);
 			alarmTotalBox.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(20416);
-			alarmTotalBox.InputLocked = ConstantTable.ValueLookup(20420) != 0;
+			alarmTotalBox.Editable = !(ConstantTable.ValueLookup(20420) != 0);
 			UmberRelay.Invoke(alarmTotalBox, new System.Drawing.Size(ConstantTable.ValueLookup(20424), ConstantTable.ValueLookup(20428)));
 			InstanceHolder60.Invoke(alarmTotalBox, ConstantTable.ValueLookup(20432));
-			alarmTotalBox.UnitText = Strings.GetString(748);
+			alarmTotalBox.Unit = Strings.GetString(748);
 			alarmTotalBox.ValueBackColor = ServiceHolder100.Execute();
-			alarmTotalBox.UnitVisible = ConstantTable.ValueLookup(20436) != 0;
+			alarmTotalBox.ShowUnit = ConstantTable.ValueLookup(20436) != 0;
 			alarmTotalBox.Value = ConstantTable.LabelLookup(20440);
 			alarmTotalBox.DisplayText = Strings.GetString(751);
 			alarmTotalBox.InputCompleted += new System.EventHandler(OnLimitValueChanged);

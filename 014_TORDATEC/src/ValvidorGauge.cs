@@ -19,9 +19,9 @@ namespace App
             WillowMarker.Invoke(this, ConstantTable.ValueLookup(2076) != 0);
             Holder035.Invoke(this, new System.EventHandler(Panel_Changed));
 
-            leftGauge.display_condition_flag = DataBinding.GetName((DataBinding.BindingMode)ConstantTable.ValueLookup(2080));
-            rightGauge.display_condition_flag = Quantity.GetName((Quantity.ConditionKind)ConstantTable.ValueLookup(2084));
-            stdRightGauge.display_condition_flag = BorderBinding.GetName((BorderBinding.FieldType)ConstantTable.ValueLookup(2088));
+            leftGauge.Unit = DataBinding.GetName((DataBinding.BindingMode)ConstantTable.ValueLookup(2080));
+            rightGauge.Unit = Quantity.GetName((Quantity.ConditionKind)ConstantTable.ValueLookup(2084));
+            stdRightGauge.Unit = BorderBinding.GetName((BorderBinding.FieldType)ConstantTable.ValueLookup(2088));
         }
 
         private void Panel_Changed(object c, System.EventArgs d)
@@ -38,10 +38,10 @@ namespace App
 
             state = c as SessionState4;
             leftButton.Left_select = state.EnableExam1_Left;
-            stdLeftGauge.text_string = state.StdLeftCoef1.Coef.ToString();
-            leftGauge.text_string = ServiceHolder012.Apply(state.LeftCoef1);
-            rightGauge.text_string = state.RightCoef1.ToString();
-            stdRightGauge.text_string = state.StdRightCoef1.StdDiam.ToString();
+            stdLeftGauge.DisplayText = state.StdLeftCoef1.Coef.ToString();
+            leftGauge.DisplayText = ServiceHolder012.Apply(state.LeftCoef1);
+            rightGauge.DisplayText = state.RightCoef1.ToString();
+            stdRightGauge.DisplayText = state.StdRightCoef1.StdDiam.ToString();
         }
 
         //データ反映
@@ -50,12 +50,12 @@ namespace App
             if (isEnabled)
             {
                 leftButton.Left_select = state.EnableExam1_Left;
-                state.RightCoef1 = new Quantity(rightGauge.Coef, (Quantity.ConditionKind)ConstantTable.ValueLookup(1676));
-                state.StdLeftCoef1.Coef = new DataBinding(stdLeftGauge.Coef, (DataBinding.BindingMode)ConstantTable.ValueLookup(1680));
-                state.LeftCoef1.Coef = new DataBinding(leftGauge.Coef, (DataBinding.BindingMode)ConstantTable.ValueLookup(1684));
+                state.RightCoef1 = new Quantity(rightGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(1676));
+                state.StdLeftCoef1.Coef = new DataBinding(stdLeftGauge.Value, (DataBinding.BindingMode)ConstantTable.ValueLookup(1680));
+                state.LeftCoef1.Coef = new DataBinding(leftGauge.Value, (DataBinding.BindingMode)ConstantTable.ValueLookup(1684));
                 state.StdRightCoef1 = new Range<BorderBinding>(
                     new BorderBinding(ConstantTable.LabelLookup(1688), (BorderBinding.FieldType)ConstantTable.ValueLookup(1696)),
-                    new BorderBinding(stdRightGauge.Coef, (BorderBinding.FieldType)ConstantTable.ValueLookup(1700)));
+                    new BorderBinding(stdRightGauge.Value, (BorderBinding.FieldType)ConstantTable.ValueLookup(1700)));
                 AppSettings2.IsDirty = ConstantTable.ValueLookup(1704) != 0;
             }
         }
@@ -108,14 +108,14 @@ namespace App
             leftGauge.Name = Strings.GetString(1604);
             leftGauge.Increment = ConstantTable.LabelLookup(1744);
             leftGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(1752);
-            leftGauge.IsReadOnly = ConstantTable.ValueLookup(1756) != 0;
+            leftGauge.Editable = !(ConstantTable.ValueLookup(1756) != 0);
             leftGauge.Size = new System.Drawing.Size(ConstantTable.ValueLookup(1760), ConstantTable.ValueLookup(1764));
             leftGauge.TabIndex = ConstantTable.ValueLookup(1768);
-            leftGauge.display_condition_flag = Strings.GetString(748);
+            leftGauge.Unit = Strings.GetString(748);
             leftGauge.ValueColor = ServiceHolder100.Invoke();
             leftGauge.IsHighlighted = ConstantTable.ValueLookup(1772) != 0;
-            leftGauge.Coef = ConstantTable.LabelLookup(1776);
-            leftGauge.text_string = Strings.GetString(1645);
+            leftGauge.Value = ConstantTable.LabelLookup(1776);
+            leftGauge.DisplayText = Strings.GetString(1645);
             leftGauge.ValueChanged += new System.EventHandler(Gauge_ValueChanged);
             // 
             // stdLeftGauge
@@ -131,14 +131,14 @@ namespace App
             stdLeftGauge.Name = Strings.GetString(1699);
             stdLeftGauge.Increment = ConstantTable.LabelLookup(1816);
             stdLeftGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(1824);
-            stdLeftGauge.IsReadOnly = ConstantTable.ValueLookup(1828) != 0;
+            stdLeftGauge.Editable = !(ConstantTable.ValueLookup(1828) != 0);
             stdLeftGauge.Size = new System.Drawing.Size(ConstantTable.ValueLookup(1832), ConstantTable.ValueLookup(1836));
             stdLeftGauge.TabIndex = ConstantTable.ValueLookup(1840);
-            stdLeftGauge.display_condition_flag = Strings.GetString(748);
+            stdLeftGauge.Unit = Strings.GetString(748);
             stdLeftGauge.ValueColor = ServiceHolder100.Invoke();
             stdLeftGauge.IsHighlighted = ConstantTable.ValueLookup(1844) != 0;
-            stdLeftGauge.Coef = ConstantTable.LabelLookup(1848);
-            stdLeftGauge.text_string = Strings.GetString(1728);
+            stdLeftGauge.Value = ConstantTable.LabelLookup(1848);
+            stdLeftGauge.DisplayText = Strings.GetString(1728);
             stdLeftGauge.ValueChanged += new System.EventHandler(Gauge_ValueChanged);
             // 
             // leftButton
@@ -170,14 +170,14 @@ namespace App
             stdRightGauge.Name = Strings.GetString(1943);
             stdRightGauge.Increment = ConstantTable.LabelLookup(1932);
             stdRightGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(1940);
-            stdRightGauge.IsReadOnly = ConstantTable.ValueLookup(1944) != 0;
+            stdRightGauge.Editable = !(ConstantTable.ValueLookup(1944) != 0);
             stdRightGauge.Size = new System.Drawing.Size(ConstantTable.ValueLookup(1948), ConstantTable.ValueLookup(1952));
             stdRightGauge.TabIndex = ConstantTable.ValueLookup(1956);
-            stdRightGauge.display_condition_flag = Strings.GetString(748);
+            stdRightGauge.Unit = Strings.GetString(748);
             stdRightGauge.ValueColor = ServiceHolder100.Invoke();
             stdRightGauge.IsHighlighted = ConstantTable.ValueLookup(1960) != 0;
-            stdRightGauge.Coef = ConstantTable.LabelLookup(1964);
-            stdRightGauge.text_string = Strings.GetString(1728);
+            stdRightGauge.Value = ConstantTable.LabelLookup(1964);
+            stdRightGauge.DisplayText = Strings.GetString(1728);
             stdRightGauge.ValueChanged += new System.EventHandler(Gauge_ValueChanged);
             // 
             // rightGauge
@@ -193,14 +193,14 @@ namespace App
             rightGauge.Name = Strings.GetString(2009);
             rightGauge.Increment = ConstantTable.LabelLookup(2004);
             rightGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(2012);
-            rightGauge.IsReadOnly = ConstantTable.ValueLookup(2016) != 0;
+            rightGauge.Editable = !(ConstantTable.ValueLookup(2016) != 0);
             rightGauge.Size = new System.Drawing.Size(ConstantTable.ValueLookup(2020), ConstantTable.ValueLookup(2024));
             rightGauge.TabIndex = ConstantTable.ValueLookup(2028);
-            rightGauge.display_condition_flag = Strings.GetString(748);
+            rightGauge.Unit = Strings.GetString(748);
             rightGauge.ValueColor = ServiceHolder100.Invoke();
             rightGauge.IsHighlighted = ConstantTable.ValueLookup(2032) != 0;
-            rightGauge.Coef = ConstantTable.LabelLookup(2036);
-            rightGauge.text_string = Strings.GetString(1728);
+            rightGauge.Value = ConstantTable.LabelLookup(2036);
+            rightGauge.DisplayText = Strings.GetString(1728);
             rightGauge.ValueChanged += new System.EventHandler(Gauge_ValueChanged);
             // 
             // ImageGalleryPanel2

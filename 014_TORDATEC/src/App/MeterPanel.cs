@@ -114,7 +114,7 @@ public sealed partial class MeterPanel : BaseForm {
 		gaugeLeft.DisplayText = settings.LeftAxis.ToString();
 		gaugeSecond.DisplayText = settings.SecondQuantity.ToString();
 		gaugeDial.Value = settings.DialValue;
-		gaugeDial.Suffix = "";
+		gaugeDial.Unit = "";
 
 		gaugeBottom.DisplayText = settings.BottomMargin.ToString();
 		
@@ -124,7 +124,7 @@ public sealed partial class MeterPanel : BaseForm {
 		gaugeTop.Value = settings.TopValue;
 		bottomPanel.Value = settings.BottomValue;
 		footerPanel.Value = (double)settings.FooterValue;
-		footerPanel.Suffix = "";
+		footerPanel.Unit = "";
 	}
 
 	
@@ -204,7 +204,7 @@ public sealed partial class MeterPanel : BaseForm {
 		footerPanel.AutoScale = ConstantTable.ValueLookup(56220) != 0;
 		InstanceHolder114.Call(footerPanel, Holder091.Invoke());
 		QuartzRelay.Call(footerPanel, (ImageLayout)ConstantTable.ValueLookup(56224));
-		footerPanel.DecimalPlaces = ConstantTable.ValueLookup(56228);
+		footerPanel.Decimals = ConstantTable.ValueLookup(56228);
 		footerPanel.Caption = Strings.GetString(49469);
 		
 		footerPanel.CaptionColor = ServiceHolder100.Invoke();
@@ -213,17 +213,17 @@ public sealed partial class MeterPanel : BaseForm {
 		
 		EmberEmitter.Call(footerPanel, Strings.GetString(48717));
 		
-		footerPanel.Step = ConstantTable.LabelLookup(56240);
+		footerPanel.Increment = ConstantTable.LabelLookup(56240);
 		
 		footerPanel.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(56248);
-		footerPanel.ReadOnlyInput = ConstantTable.ValueLookup(56252) != 0;
+		footerPanel.Editable = !(ConstantTable.ValueLookup(56252) != 0);
 		UmberRelay.Call(footerPanel, new Size(ConstantTable.ValueLookup(56256), ConstantTable.ValueLookup(56260)));
 		InstanceHolder60.Call(footerPanel, ConstantTable.ValueLookup(56264));
 		
-		footerPanel.Suffix = Strings.GetString(17857);
+		footerPanel.Unit = Strings.GetString(17857);
 		
 		footerPanel.ValueColor = ServiceHolder100.Invoke();
-		footerPanel.ShowSpinner = ConstantTable.ValueLookup(56268) != 0;
+		footerPanel.ShowButtons = ConstantTable.ValueLookup(56268) != 0;
 		footerPanel.Value = ConstantTable.LabelLookup(56272);
 		
 		footerPanel.DisplayText = Strings.GetString(48485);
@@ -233,7 +233,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(gaugeLeft, Holder091.Invoke());
 		QuartzRelay.Call(gaugeLeft, (ImageLayout)ConstantTable.ValueLookup(56284));
 
-		gaugeLeft.DecimalPlaces = ConstantTable.ValueLookup(56288);
+		gaugeLeft.Decimals = ConstantTable.ValueLookup(56288);
 		gaugeLeft.Caption = Strings.GetString(48598);
 		
 		gaugeLeft.CaptionColor = ServiceHolder100.Invoke();
@@ -242,17 +242,17 @@ public sealed partial class MeterPanel : BaseForm {
 		
 		EmberEmitter.Call(gaugeLeft, Strings.GetString(48631));
 		
-		gaugeLeft.Step = ConstantTable.LabelLookup(56300);
+		gaugeLeft.Increment = ConstantTable.LabelLookup(56300);
 		
 		gaugeLeft.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(56308);
-		gaugeLeft.ReadOnlyInput = ConstantTable.ValueLookup(56312) != 0;
+		gaugeLeft.Editable = !(ConstantTable.ValueLookup(56312) != 0);
 		UmberRelay.Call(gaugeLeft, new Size(ConstantTable.ValueLookup(56316), ConstantTable.ValueLookup(56320)));
 		InstanceHolder60.Call(gaugeLeft, ConstantTable.ValueLookup(56324));
 		
-		gaugeLeft.Suffix = Strings.GetString(17857);
+		gaugeLeft.Unit = Strings.GetString(17857);
 		
 		gaugeLeft.ValueColor = ServiceHolder100.Invoke();
-		gaugeLeft.ShowSpinner = ConstantTable.ValueLookup(56328) != 0;
+		gaugeLeft.ShowButtons = ConstantTable.ValueLookup(56328) != 0;
 		gaugeLeft.Value = ConstantTable.LabelLookup(56332);
 		
 		gaugeLeft.DisplayText = Strings.GetString(48259);
@@ -262,7 +262,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(bottomPanel, Holder091.Invoke());
 		QuartzRelay.Call(bottomPanel, (ImageLayout)ConstantTable.ValueLookup(56344));
 
-		bottomPanel.DecimalPlaces = ConstantTable.ValueLookup(56348);
+		bottomPanel.Decimals = ConstantTable.ValueLookup(56348);
 		bottomPanel.Caption = Strings.GetString(48427);
 		
 		bottomPanel.CaptionColor = ServiceHolder100.Invoke();
@@ -271,17 +271,17 @@ public sealed partial class MeterPanel : BaseForm {
 		
 		EmberEmitter.Call(bottomPanel, Strings.GetString(48454));
 		
-		bottomPanel.Step = ConstantTable.LabelLookup(56360);
+		bottomPanel.Increment = ConstantTable.LabelLookup(56360);
 		
 		bottomPanel.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(56368);
-		bottomPanel.ReadOnlyInput = ConstantTable.ValueLookup(56372) != 0;
+		bottomPanel.Editable = !(ConstantTable.ValueLookup(56372) != 0);
 		UmberRelay.Call(bottomPanel, new Size(ConstantTable.ValueLookup(56376), ConstantTable.ValueLookup(56380)));
 		InstanceHolder60.Call(bottomPanel, ConstantTable.ValueLookup(56384));
 		
-		bottomPanel.Suffix = Strings.GetString(17857);
+		bottomPanel.Unit = Strings.GetString(17857);
 		
 		bottomPanel.ValueColor = ServiceHolder100.Invoke();
-		bottomPanel.ShowSpinner = ConstantTable.ValueLookup(56388) != 0;
+		bottomPanel.ShowButtons = ConstantTable.ValueLookup(56388) != 0;
 		bottomPanel.Value = ConstantTable.LabelLookup(56392);
 		
 		bottomPanel.DisplayText = Strings.GetString(48485);
@@ -291,7 +291,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(gaugeTop, Holder091.Invoke());
 		QuartzRelay.Call(gaugeTop, (ImageLayout)ConstantTable.ValueLookup(56404));
 
-		gaugeTop.DecimalPlaces = ConstantTable.ValueLookup(56408);
+		gaugeTop.Decimals = ConstantTable.ValueLookup(56408);
 		gaugeTop.Caption = Strings.GetString(48512);
 		
 		gaugeTop.CaptionColor = ServiceHolder100.Invoke();
@@ -300,17 +300,17 @@ public sealed partial class MeterPanel : BaseForm {
 		
 		EmberEmitter.Call(gaugeTop, Strings.GetString(48553));
 		
-		gaugeTop.Step = ConstantTable.LabelLookup(56420);
+		gaugeTop.Increment = ConstantTable.LabelLookup(56420);
 		
 		gaugeTop.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(56428);
-		gaugeTop.ReadOnlyInput = ConstantTable.ValueLookup(56432) != 0;
+		gaugeTop.Editable = !(ConstantTable.ValueLookup(56432) != 0);
 		UmberRelay.Call(gaugeTop, new Size(ConstantTable.ValueLookup(56436), ConstantTable.ValueLookup(56440)));
 		InstanceHolder60.Call(gaugeTop, ConstantTable.ValueLookup(56444));
 		
-		gaugeTop.Suffix = Strings.GetString(17857);
+		gaugeTop.Unit = Strings.GetString(17857);
 		
 		gaugeTop.ValueColor = ServiceHolder100.Invoke();
-		gaugeTop.ShowSpinner = ConstantTable.ValueLookup(56448) != 0;
+		gaugeTop.ShowButtons = ConstantTable.ValueLookup(56448) != 0;
 		gaugeTop.Value = ConstantTable.LabelLookup(56452);
 		
 		gaugeTop.DisplayText = Strings.GetString(48259);
@@ -320,7 +320,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(gaugeBottom, Holder091.Invoke());
 		QuartzRelay.Call(gaugeBottom, (ImageLayout)ConstantTable.ValueLookup(56464));
 
-		gaugeBottom.DecimalPlaces = ConstantTable.ValueLookup(56468);
+		gaugeBottom.Decimals = ConstantTable.ValueLookup(56468);
 		gaugeBottom.Caption = Strings.GetString(48330);
 		
 		gaugeBottom.CaptionColor = ServiceHolder100.Invoke();
@@ -329,17 +329,17 @@ public sealed partial class MeterPanel : BaseForm {
 		
 		EmberEmitter.Call(gaugeBottom, Strings.GetString(48367));
 		
-		gaugeBottom.Step = ConstantTable.LabelLookup(56480);
+		gaugeBottom.Increment = ConstantTable.LabelLookup(56480);
 		
 		gaugeBottom.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(56488);
-		gaugeBottom.ReadOnlyInput = ConstantTable.ValueLookup(56492) != 0;
+		gaugeBottom.Editable = !(ConstantTable.ValueLookup(56492) != 0);
 		UmberRelay.Call(gaugeBottom, new Size(ConstantTable.ValueLookup(56496), ConstantTable.ValueLookup(56500)));
 		InstanceHolder60.Call(gaugeBottom, ConstantTable.ValueLookup(56504));
 		
-		gaugeBottom.Suffix = Strings.GetString(17857);
+		gaugeBottom.Unit = Strings.GetString(17857);
 		
 		gaugeBottom.ValueColor = ServiceHolder100.Invoke();
-		gaugeBottom.ShowSpinner = ConstantTable.ValueLookup(56508) != 0;
+		gaugeBottom.ShowButtons = ConstantTable.ValueLookup(56508) != 0;
 		gaugeBottom.Value = ConstantTable.LabelLookup(56512);
 		
 		gaugeBottom.DisplayText = Strings.GetString(48402);
@@ -350,7 +350,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(gaugeDial, Holder091.Invoke());
 		QuartzRelay.Call(gaugeDial, (ImageLayout)ConstantTable.ValueLookup(56524));
 
-		gaugeDial.DecimalPlaces = ConstantTable.ValueLookup(56528);
+		gaugeDial.Decimals = ConstantTable.ValueLookup(56528);
 		gaugeDial.Caption = Strings.GetString(48280);
 		
 		gaugeDial.CaptionColor = ServiceHolder100.Invoke();
@@ -359,17 +359,17 @@ public sealed partial class MeterPanel : BaseForm {
 		
 		EmberEmitter.Call(gaugeDial, Strings.GetString(48303));
 		
-		gaugeDial.Step = ConstantTable.LabelLookup(56540);
+		gaugeDial.Increment = ConstantTable.LabelLookup(56540);
 		
 		gaugeDial.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(56548);
-		gaugeDial.ReadOnlyInput = ConstantTable.ValueLookup(56552) != 0;
+		gaugeDial.Editable = !(ConstantTable.ValueLookup(56552) != 0);
 		UmberRelay.Call(gaugeDial, new Size(ConstantTable.ValueLookup(56556), ConstantTable.ValueLookup(56560)));
 		InstanceHolder60.Call(gaugeDial, ConstantTable.ValueLookup(56564));
 		
-		gaugeDial.Suffix = Strings.GetString(17857);
+		gaugeDial.Unit = Strings.GetString(17857);
 		
 		gaugeDial.ValueColor = ServiceHolder100.Invoke();
-		gaugeDial.ShowSpinner = ConstantTable.ValueLookup(56568) != 0;
+		gaugeDial.ShowButtons = ConstantTable.ValueLookup(56568) != 0;
 		gaugeDial.Value = ConstantTable.LabelLookup(56572);
 		
 		gaugeDial.DisplayText = Strings.GetString(48259);
@@ -380,7 +380,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(gaugeSecond, Holder091.Invoke());
 		QuartzRelay.Call(gaugeSecond, (ImageLayout)ConstantTable.ValueLookup(56584));
 
-		gaugeSecond.DecimalPlaces = ConstantTable.ValueLookup(56588);
+		gaugeSecond.Decimals = ConstantTable.ValueLookup(56588);
 		gaugeSecond.Caption = Strings.GetString(48189);
 		
 		gaugeSecond.CaptionColor = ServiceHolder100.Invoke();
@@ -389,17 +389,17 @@ public sealed partial class MeterPanel : BaseForm {
 		
 		EmberEmitter.Call(gaugeSecond, Strings.GetString(48230));
 		
-		gaugeSecond.Step = ConstantTable.LabelLookup(56600);
+		gaugeSecond.Increment = ConstantTable.LabelLookup(56600);
 		
 		gaugeSecond.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(56608);
-		gaugeSecond.ReadOnlyInput = ConstantTable.ValueLookup(56612) != 0;
+		gaugeSecond.Editable = !(ConstantTable.ValueLookup(56612) != 0);
 		UmberRelay.Call(gaugeSecond, new Size(ConstantTable.ValueLookup(56616), ConstantTable.ValueLookup(56620)));
 		InstanceHolder60.Call(gaugeSecond, ConstantTable.ValueLookup(56624));
 		
-		gaugeSecond.Suffix = Strings.GetString(17857);
+		gaugeSecond.Unit = Strings.GetString(17857);
 		
 		gaugeSecond.ValueColor = ServiceHolder100.Invoke();
-		gaugeSecond.ShowSpinner = ConstantTable.ValueLookup(56628) != 0;
+		gaugeSecond.ShowButtons = ConstantTable.ValueLookup(56628) != 0;
 		gaugeSecond.Value = ConstantTable.LabelLookup(56632);
 		
 		gaugeSecond.DisplayText = Strings.GetString(48259);
@@ -410,7 +410,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(gaugeThird, Holder091.Invoke());
 		QuartzRelay.Call(gaugeThird, (ImageLayout)ConstantTable.ValueLookup(56644));
 
-		gaugeThird.DecimalPlaces = ConstantTable.ValueLookup(56648);
+		gaugeThird.Decimals = ConstantTable.ValueLookup(56648);
 		gaugeThird.Caption = Strings.GetString(50074);
 		
 		gaugeThird.CaptionColor = ServiceHolder100.Invoke();
@@ -419,17 +419,17 @@ public sealed partial class MeterPanel : BaseForm {
 		
 		EmberEmitter.Call(gaugeThird, Strings.GetString(48831));
 		
-		gaugeThird.Step = ConstantTable.LabelLookup(56660);
+		gaugeThird.Increment = ConstantTable.LabelLookup(56660);
 		
 		gaugeThird.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(56668);
-		gaugeThird.ReadOnlyInput = ConstantTable.ValueLookup(56672) != 0;
+		gaugeThird.Editable = !(ConstantTable.ValueLookup(56672) != 0);
 		UmberRelay.Call(gaugeThird, new Size(ConstantTable.ValueLookup(56676), ConstantTable.ValueLookup(56680)));
 		InstanceHolder60.Call(gaugeThird, ConstantTable.ValueLookup(56684));
 		
-		gaugeThird.Suffix = Strings.GetString(17857);
+		gaugeThird.Unit = Strings.GetString(17857);
 		
 		gaugeThird.ValueColor = ServiceHolder100.Invoke();
-		gaugeThird.ShowSpinner = ConstantTable.ValueLookup(56688) != 0;
+		gaugeThird.ShowButtons = ConstantTable.ValueLookup(56688) != 0;
 		gaugeThird.Value = ConstantTable.LabelLookup(56692);
 		
 		gaugeThird.DisplayText = Strings.GetString(48485);
@@ -439,7 +439,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(contentPanel, Holder091.Invoke());
 		QuartzRelay.Call(contentPanel, (ImageLayout)ConstantTable.ValueLookup(56704));
 
-		contentPanel.DecimalPlaces = ConstantTable.ValueLookup(56708);
+		contentPanel.Decimals = ConstantTable.ValueLookup(56708);
 		contentPanel.Caption = Strings.GetString(48888);
 		
 		contentPanel.CaptionColor = ServiceHolder100.Invoke();
@@ -448,17 +448,17 @@ public sealed partial class MeterPanel : BaseForm {
 		
 		EmberEmitter.Call(contentPanel, Strings.GetString(48949));
 		
-		contentPanel.Step = ConstantTable.LabelLookup(56720);
+		contentPanel.Increment = ConstantTable.LabelLookup(56720);
 		
 		contentPanel.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(56728);
-		contentPanel.ReadOnlyInput = ConstantTable.ValueLookup(56732) != 0;
+		contentPanel.Editable = !(ConstantTable.ValueLookup(56732) != 0);
 		UmberRelay.Call(contentPanel, new Size(ConstantTable.ValueLookup(56736), ConstantTable.ValueLookup(56740)));
 		InstanceHolder60.Call(contentPanel, ConstantTable.ValueLookup(56744));
 		
-		contentPanel.Suffix = Strings.GetString(17857);
+		contentPanel.Unit = Strings.GetString(17857);
 		
 		contentPanel.ValueColor = ServiceHolder100.Invoke();
-		contentPanel.ShowSpinner = ConstantTable.ValueLookup(56748) != 0;
+		contentPanel.ShowButtons = ConstantTable.ValueLookup(56748) != 0;
 		contentPanel.Value = ConstantTable.LabelLookup(56752);
 		
 		contentPanel.DisplayText = Strings.GetString(48485);

@@ -64,97 +64,97 @@ namespace App
 			gauge1.ValueChanged +=
 				OnGaugeValueChanged;
 
-			gauge1.Title =
+			gauge1.Caption =
 				Localizer.Translate( Strings.GetString( 49154 ) );
 
-			gauge1.Precision =
+			gauge1.Decimals =
 				ConstantTable.ValueLookup( 55200  );
 
-			gauge1.Limits =
+			gauge1.ValueRange =
 				new Range<Double>( InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Field1.Minimum.Lookup( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55204  ) ) ),
 				                   InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Field1.Maximum.Lookup( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55208  ) ) ) );
 
 			gauge2.ValueChanged +=
 				OnGaugeValueChanged;
 
-			gauge2.Title =
+			gauge2.Caption =
 				Localizer.Translate( Strings.GetString( 49187 ) );
 
-			gauge2.Precision =
+			gauge2.Decimals =
 				ConstantTable.ValueLookup( 55212  );
 
-			gauge2.Limits =
+			gauge2.ValueRange =
 				new Range<Double>( InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Choices.Minimum.Lookup( (Choice.FormatKind) ConstantTable.ValueLookup( 55216  ) ) ),
 				                   InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Choices.Maximum.Lookup( (Choice.FormatKind) ConstantTable.ValueLookup( 55220  ) ) ) );
 
 			gauge3.ValueChanged +=
 				OnGaugeValueChanged;
 
-			gauge3.Title =
+			gauge3.Caption =
 				Localizer.Translate( Strings.GetString( 49220 ) );
 
-			gauge3.Precision =
+			gauge3.Decimals =
 				ConstantTable.ValueLookup( 55224  );
 
-			gauge3.Limits =
+			gauge3.ValueRange =
 				new Range<Double>( InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Choices.Minimum.Lookup( (Choice.FormatKind) ConstantTable.ValueLookup( 55228  ) ) ),
 				                   InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Choices.Maximum.Lookup( (Choice.FormatKind) ConstantTable.ValueLookup( 55232  ) ) ) );
 
 			gauge4.ValueChanged +=
 				OnGaugeValueChanged;
 
-			gauge4.Title =
+			gauge4.Caption =
 				Localizer.Translate( Strings.GetString( 49253 ) );
 
-			gauge4.Precision =
+			gauge4.Decimals =
 				ConstantTable.ValueLookup( 55236  );
 
-			gauge4.Limits =
+			gauge4.ValueRange =
 				new Range<Double>( InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Bindings.Minimum.Lookup( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55240  ) ) ),
 				                   InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Bindings.Maximum.Lookup( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55244  ) ) ) );
 
 			gauge5.ValueChanged +=
 				OnGaugeValueChanged;
 
-			gauge5.Title =
+			gauge5.Caption =
 				Localizer.Translate( Strings.GetString( 49288 ) );
 
-			gauge5.Precision =
+			gauge5.Decimals =
 				ConstantTable.ValueLookup( 55248  );
 
-			gauge5.Limits =
+			gauge5.ValueRange =
 				new Range<Double>( InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Bindings.Minimum.Lookup( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55252  ) ) ),
 				                   InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Bindings.Maximum.Lookup( (DataBinding.BindingMode) ConstantTable.ValueLookup( 55256  ) ) ) );
 
 			gauge6.ValueChanged +=
 				OnGaugeValueChanged;
 
-			gauge6.Title =
+			gauge6.Caption =
 				Localizer.Translate( Strings.GetString( 49325 ) );
 
-			gauge6.Precision =
+			gauge6.Decimals =
 				ConstantTable.ValueLookup( 55260  );
 
 			gauge7.ValueChanged +=
 				OnGaugeValueChanged;
 
-			gauge7.Title =
+			gauge7.Caption =
 				Localizer.Translate( Strings.GetString( 46612 ) );
 
-			gauge7.Precision =
+			gauge7.Decimals =
 				ConstantTable.ValueLookup( 55264  );
 
-			gauge7.Limits =
+			gauge7.ValueRange =
 				new Range<Double>( InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Extras.Minimum.Lookup( (Choice.FormatKind) ConstantTable.ValueLookup( 55268  ) ) ),
 				                   InstanceHolder142.Invoke( ((ChartDataSet) args ).Limits.Extras.Maximum.Lookup( (Choice.FormatKind) ConstantTable.ValueLookup( 55272  ) ) ) );
 
 			gauge8.ValueChanged +=
 				OnGaugeValueChanged;
 
-			gauge8.Title =
+			gauge8.Caption =
 				Localizer.Translate( Strings.GetString( 49348 ) );
 
-			gauge8.Precision =
+			gauge8.Decimals =
 				ConstantTable.ValueLookup( 55276  );
 		}
 
@@ -402,14 +402,14 @@ namespace App
 
 		private void ReadPreferences( UserPreferences prefs )
 		{
-			prefs.Field1 = new DataBinding( gauge1.Label, (DataBinding.BindingMode) ConstantTable.ValueLookup( 55432   ) );
-			prefs.Field2 = new Choice( gauge2.Label, (Choice.FormatKind) ConstantTable.ValueLookup( 55436   ) );
-			prefs.Field3 = new Choice( gauge3.Label, (Choice.FormatKind) ConstantTable.ValueLookup( 55440   ) );
-			prefs.Field4 = new DataBinding( gauge4.Label, (DataBinding.BindingMode) ConstantTable.ValueLookup( 55444   ) );
-			prefs.Field5 = new DataBinding( gauge5.Label, (DataBinding.BindingMode) ConstantTable.ValueLookup( 55448   ) );
-			prefs.Field6 = new ProgressBinding( gauge6.Label, (ProgressBinding.ProgressKind) ConstantTable.ValueLookup( 55452   ) );
-			prefs.Field7 = new Choice( gauge7.Label, (Choice.FormatKind) ConstantTable.ValueLookup( 55456   ) );
-			prefs.Field8 = new ColorScheme( gauge8.Label, ConstantTable.LabelLookup( 55460 ), (ColorScheme.RangeKind) ConstantTable.ValueLookup( 55468 ) );
+			prefs.Field1 = new DataBinding( gauge1.Value, (DataBinding.BindingMode) ConstantTable.ValueLookup( 55432   ) );
+			prefs.Field2 = new Choice( gauge2.Value, (Choice.FormatKind) ConstantTable.ValueLookup( 55436   ) );
+			prefs.Field3 = new Choice( gauge3.Value, (Choice.FormatKind) ConstantTable.ValueLookup( 55440   ) );
+			prefs.Field4 = new DataBinding( gauge4.Value, (DataBinding.BindingMode) ConstantTable.ValueLookup( 55444   ) );
+			prefs.Field5 = new DataBinding( gauge5.Value, (DataBinding.BindingMode) ConstantTable.ValueLookup( 55448   ) );
+			prefs.Field6 = new ProgressBinding( gauge6.Value, (ProgressBinding.ProgressKind) ConstantTable.ValueLookup( 55452   ) );
+			prefs.Field7 = new Choice( gauge7.Value, (Choice.FormatKind) ConstantTable.ValueLookup( 55456   ) );
+			prefs.Field8 = new ColorScheme( gauge8.Value, ConstantTable.LabelLookup( 55460 ), (ColorScheme.RangeKind) ConstantTable.ValueLookup( 55468 ) );
 			prefs.StatusEnabled = statusButton.Toggled;
 		}
 
@@ -495,161 +495,161 @@ namespace App
 			gauge1.ShowBorder = ConstantTable.ValueLookup( 55572 ) != 0;
 			InstanceHolder114.Apply( gauge1, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge1, (ImageLayout) ConstantTable.ValueLookup( 55576 ) );
-			gauge1.Precision = ConstantTable.ValueLookup( 55580 );
-			gauge1.Title = Strings.GetString( 49469 );
-			gauge1.TitleColor = ServiceHolder100.Invoke(  );
+			gauge1.Decimals = ConstantTable.ValueLookup( 55580 );
+			gauge1.Caption = Strings.GetString( 49469 );
+			gauge1.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge1.ValueColor = SingletonHolder024.Invoke(  );
 			QuartzCompass.Apply( gauge1, new Point( ConstantTable.ValueLookup( 55584 ), ConstantTable.ValueLookup( 55588 ) ) );
 			EmberEmitter.Apply( gauge1, Strings.GetString( 49603 ) );
-			gauge1.Units = ConstantTable.LabelLookup( 55592 );
+			gauge1.Increment = ConstantTable.LabelLookup( 55592 );
 			gauge1.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup( 55600 );
 			gauge1.Editable = ConstantTable.ValueLookup( 55604 ) != 0;
 			UmberRelay.Apply( gauge1, new Size( ConstantTable.ValueLookup( 55608 ), ConstantTable.ValueLookup( 55612 ) ) );
 			InstanceHolder60.Apply( gauge1, ConstantTable.ValueLookup( 55616 ) );
-			gauge1.FormatString = Strings.GetString( 3155 );
-			gauge1.UnitsColor = ServiceHolder100.Invoke(  );
-			gauge1.ShowUnits = ConstantTable.ValueLookup( 55620 ) != 0;
-			gauge1.Label = ConstantTable.LabelLookup( 55624 );
+			gauge1.Format = Strings.GetString( 3155 );
+			gauge1.UnitColor = ServiceHolder100.Invoke(  );
+			gauge1.ShowUnit = ConstantTable.ValueLookup( 55620 ) != 0;
+			gauge1.Value = ConstantTable.LabelLookup( 55624 );
 			gauge1.DisplayText = Strings.GetString( 3174 );
 
 			gauge7.ShowBorder = ConstantTable.ValueLookup( 55632 ) != 0;
 			InstanceHolder114.Apply( gauge7, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge7, (ImageLayout) ConstantTable.ValueLookup( 55636 ) );
-			gauge7.Precision = ConstantTable.ValueLookup( 55640 );
-			gauge7.Title = Strings.GetString( 49469 );
-			gauge7.TitleColor = ServiceHolder100.Invoke(  );
+			gauge7.Decimals = ConstantTable.ValueLookup( 55640 );
+			gauge7.Caption = Strings.GetString( 49469 );
+			gauge7.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge7.ValueColor = SingletonHolder024.Invoke(  );
 			QuartzCompass.Apply( gauge7, new Point( ConstantTable.ValueLookup( 55644 ), ConstantTable.ValueLookup( 55648 ) ) );
 			EmberEmitter.Apply( gauge7, Strings.GetString( 49640 ) );
-			gauge7.Units = ConstantTable.LabelLookup( 55652 );
+			gauge7.Increment = ConstantTable.LabelLookup( 55652 );
 			gauge7.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup( 55660 );
 			gauge7.Editable = ConstantTable.ValueLookup( 55664 ) != 0;
 			UmberRelay.Apply( gauge7, new Size( ConstantTable.ValueLookup( 55668 ), ConstantTable.ValueLookup( 55672 ) ) );
 			InstanceHolder60.Apply( gauge7, ConstantTable.ValueLookup( 55676 ) );
-			gauge7.FormatString = Strings.GetString( 3155 );
-			gauge7.UnitsColor = ServiceHolder100.Invoke(  );
-			gauge7.ShowUnits = ConstantTable.ValueLookup( 55680 ) != 0;
-			gauge7.Label = ConstantTable.LabelLookup( 55684 );
+			gauge7.Format = Strings.GetString( 3155 );
+			gauge7.UnitColor = ServiceHolder100.Invoke(  );
+			gauge7.ShowUnit = ConstantTable.ValueLookup( 55680 ) != 0;
+			gauge7.Value = ConstantTable.LabelLookup( 55684 );
 			gauge7.DisplayText = Strings.GetString( 3174 );
 
 			gauge8.ShowBorder = ConstantTable.ValueLookup( 55692 ) != 0;
 			InstanceHolder114.Apply( gauge8, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge8, (ImageLayout) ConstantTable.ValueLookup( 55696 ) );
-			gauge8.Precision = ConstantTable.ValueLookup( 55700 );
-			gauge8.Title = Strings.GetString( 49469 );
-			gauge8.TitleColor = ServiceHolder100.Invoke(  );
+			gauge8.Decimals = ConstantTable.ValueLookup( 55700 );
+			gauge8.Caption = Strings.GetString( 49469 );
+			gauge8.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge8.ValueColor = SingletonHolder024.Invoke(  );
 			QuartzCompass.Apply( gauge8, new Point( ConstantTable.ValueLookup( 55704 ), ConstantTable.ValueLookup( 55708 ) ) );
 			EmberEmitter.Apply( gauge8, Strings.GetString( 49665 ) );
-			gauge8.Units = ConstantTable.LabelLookup( 55712 );
+			gauge8.Increment = ConstantTable.LabelLookup( 55712 );
 			gauge8.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup( 55720 );
 			gauge8.Editable = ConstantTable.ValueLookup( 55724 ) != 0;
 			UmberRelay.Apply( gauge8, new Size( ConstantTable.ValueLookup( 55728 ), ConstantTable.ValueLookup( 55732 ) ) );
 			InstanceHolder60.Apply( gauge8, ConstantTable.ValueLookup( 55736 ) );
-			gauge8.FormatString = Strings.GetString( 3155 );
-			gauge8.UnitsColor = ServiceHolder100.Invoke(  );
-			gauge8.ShowUnits = ConstantTable.ValueLookup( 55740 ) != 0;
-			gauge8.Label = ConstantTable.LabelLookup( 55744 );
+			gauge8.Format = Strings.GetString( 3155 );
+			gauge8.UnitColor = ServiceHolder100.Invoke(  );
+			gauge8.ShowUnit = ConstantTable.ValueLookup( 55740 ) != 0;
+			gauge8.Value = ConstantTable.LabelLookup( 55744 );
 			gauge8.DisplayText = Strings.GetString( 3174 );
 
 			gauge2.ShowBorder = ConstantTable.ValueLookup( 55752 ) != 0;
 			InstanceHolder114.Apply( gauge2, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge2, (ImageLayout) ConstantTable.ValueLookup( 55756 ) );
-			gauge2.Precision = ConstantTable.ValueLookup( 55760 );
-			gauge2.Title = Strings.GetString( 49469 );
-			gauge2.TitleColor = ServiceHolder100.Invoke(  );
+			gauge2.Decimals = ConstantTable.ValueLookup( 55760 );
+			gauge2.Caption = Strings.GetString( 49469 );
+			gauge2.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge2.ValueColor = SingletonHolder024.Invoke(  );
 			QuartzCompass.Apply( gauge2, new Point( ConstantTable.ValueLookup( 55764 ), ConstantTable.ValueLookup( 55768 ) ) );
 			EmberEmitter.Apply( gauge2, Strings.GetString( 49714 ) );
-			gauge2.Units = ConstantTable.LabelLookup( 55772 );
+			gauge2.Increment = ConstantTable.LabelLookup( 55772 );
 			gauge2.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup( 55780 );
 			gauge2.Editable = ConstantTable.ValueLookup( 55784 ) != 0;
 			UmberRelay.Apply( gauge2, new Size( ConstantTable.ValueLookup( 55788 ), ConstantTable.ValueLookup( 55792 ) ) );
 			InstanceHolder60.Apply( gauge2, ConstantTable.ValueLookup( 55796 ) );
-			gauge2.FormatString = Strings.GetString( 3155 );
-			gauge2.UnitsColor = ServiceHolder100.Invoke(  );
-			gauge2.ShowUnits = ConstantTable.ValueLookup( 55800 ) != 0;
-			gauge2.Label = ConstantTable.LabelLookup( 55804 );
+			gauge2.Format = Strings.GetString( 3155 );
+			gauge2.UnitColor = ServiceHolder100.Invoke(  );
+			gauge2.ShowUnit = ConstantTable.ValueLookup( 55800 ) != 0;
+			gauge2.Value = ConstantTable.LabelLookup( 55804 );
 			gauge2.DisplayText = Strings.GetString( 3174 );
 
 			gauge3.ShowBorder = ConstantTable.ValueLookup( 55812 ) != 0;
 			InstanceHolder114.Apply( gauge3, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge3, (ImageLayout) ConstantTable.ValueLookup( 55816 ) );
-			gauge3.Precision = ConstantTable.ValueLookup( 55820 );
-			gauge3.Title = Strings.GetString( 49469 );
-			gauge3.TitleColor = ServiceHolder100.Invoke(  );
+			gauge3.Decimals = ConstantTable.ValueLookup( 55820 );
+			gauge3.Caption = Strings.GetString( 49469 );
+			gauge3.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge3.ValueColor = SingletonHolder024.Invoke(  );
 			QuartzCompass.Apply( gauge3, new Point( ConstantTable.ValueLookup( 55824 ), ConstantTable.ValueLookup( 55828 ) ) );
 			EmberEmitter.Apply( gauge3, Strings.GetString( 49751 ) );
-			gauge3.Units = ConstantTable.LabelLookup( 55832 );
+			gauge3.Increment = ConstantTable.LabelLookup( 55832 );
 			gauge3.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup( 55840 );
 			gauge3.Editable = ConstantTable.ValueLookup( 55844 ) != 0;
 			UmberRelay.Apply( gauge3, new Size( ConstantTable.ValueLookup( 55848 ), ConstantTable.ValueLookup( 55852 ) ) );
 			InstanceHolder60.Apply( gauge3, ConstantTable.ValueLookup( 55856 ) );
-			gauge3.FormatString = Strings.GetString( 3155 );
-			gauge3.UnitsColor = ServiceHolder100.Invoke(  );
-			gauge3.ShowUnits = ConstantTable.ValueLookup( 55860 ) != 0;
-			gauge3.Label = ConstantTable.LabelLookup( 55864 );
+			gauge3.Format = Strings.GetString( 3155 );
+			gauge3.UnitColor = ServiceHolder100.Invoke(  );
+			gauge3.ShowUnit = ConstantTable.ValueLookup( 55860 ) != 0;
+			gauge3.Value = ConstantTable.LabelLookup( 55864 );
 			gauge3.DisplayText = Strings.GetString( 3174 );
 
 			gauge4.ShowBorder = ConstantTable.ValueLookup( 55872 ) != 0;
 			InstanceHolder114.Apply( gauge4, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge4, (ImageLayout) ConstantTable.ValueLookup( 55876 ) );
-			gauge4.Precision = ConstantTable.ValueLookup( 55880 );
-			gauge4.Title = Strings.GetString( 49469 );
-			gauge4.TitleColor = ServiceHolder100.Invoke(  );
+			gauge4.Decimals = ConstantTable.ValueLookup( 55880 );
+			gauge4.Caption = Strings.GetString( 49469 );
+			gauge4.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge4.ValueColor = SingletonHolder024.Invoke(  );
 			QuartzCompass.Apply( gauge4, new Point( ConstantTable.ValueLookup( 55884 ), ConstantTable.ValueLookup( 55888 ) ) );
 			EmberEmitter.Apply( gauge4, Strings.GetString( 49788 ) );
-			gauge4.Units = ConstantTable.LabelLookup( 55892 );
+			gauge4.Increment = ConstantTable.LabelLookup( 55892 );
 			gauge4.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup( 55900 );
 			gauge4.Editable = ConstantTable.ValueLookup( 55904 ) != 0;
 			UmberRelay.Apply( gauge4, new Size( ConstantTable.ValueLookup( 55908 ), ConstantTable.ValueLookup( 55912 ) ) );
 			InstanceHolder60.Apply( gauge4, ConstantTable.ValueLookup( 55916 ) );
-			gauge4.FormatString = Strings.GetString( 3155 );
-			gauge4.UnitsColor = ServiceHolder100.Invoke(  );
-			gauge4.ShowUnits = ConstantTable.ValueLookup( 55920 ) != 0;
-			gauge4.Label = ConstantTable.LabelLookup( 55924 );
+			gauge4.Format = Strings.GetString( 3155 );
+			gauge4.UnitColor = ServiceHolder100.Invoke(  );
+			gauge4.ShowUnit = ConstantTable.ValueLookup( 55920 ) != 0;
+			gauge4.Value = ConstantTable.LabelLookup( 55924 );
 			gauge4.DisplayText = Strings.GetString( 3174 );
 
 			gauge5.ShowBorder = ConstantTable.ValueLookup( 55932 ) != 0;
 			InstanceHolder114.Apply( gauge5, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge5, (ImageLayout) ConstantTable.ValueLookup( 55936 ) );
-			gauge5.Precision = ConstantTable.ValueLookup( 55940 );
-			gauge5.Title = Strings.GetString( 49469 );
-			gauge5.TitleColor = ServiceHolder100.Invoke(  );
+			gauge5.Decimals = ConstantTable.ValueLookup( 55940 );
+			gauge5.Caption = Strings.GetString( 49469 );
+			gauge5.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge5.ValueColor = SingletonHolder024.Invoke(  );
 			QuartzCompass.Apply( gauge5, new Point( ConstantTable.ValueLookup( 55944 ), ConstantTable.ValueLookup( 55948 ) ) );
 			EmberEmitter.Apply( gauge5, Strings.GetString( 49827 ) );
-			gauge5.Units = ConstantTable.LabelLookup( 55952 );
+			gauge5.Increment = ConstantTable.LabelLookup( 55952 );
 			gauge5.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup( 55960 );
 			gauge5.Editable = ConstantTable.ValueLookup( 55964 ) != 0;
 			UmberRelay.Apply( gauge5, new Size( ConstantTable.ValueLookup( 55968 ), ConstantTable.ValueLookup( 55972 ) ) );
 			InstanceHolder60.Apply( gauge5, ConstantTable.ValueLookup( 55976 ) );
-			gauge5.FormatString = Strings.GetString( 3155 );
-			gauge5.UnitsColor = ServiceHolder100.Invoke(  );
-			gauge5.ShowUnits = ConstantTable.ValueLookup( 55980 ) != 0;
-			gauge5.Label = ConstantTable.LabelLookup( 55984 );
+			gauge5.Format = Strings.GetString( 3155 );
+			gauge5.UnitColor = ServiceHolder100.Invoke(  );
+			gauge5.ShowUnit = ConstantTable.ValueLookup( 55980 ) != 0;
+			gauge5.Value = ConstantTable.LabelLookup( 55984 );
 			gauge5.DisplayText = Strings.GetString( 3174 );
 
 			gauge6.ShowBorder = ConstantTable.ValueLookup( 55992 ) != 0;
 			InstanceHolder114.Apply( gauge6, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge6, (ImageLayout) ConstantTable.ValueLookup( 55996 ) );
-			gauge6.Precision = ConstantTable.ValueLookup( 56000 );
-			gauge6.Title = Strings.GetString( 49469 );
-			gauge6.TitleColor = ServiceHolder100.Invoke(  );
+			gauge6.Decimals = ConstantTable.ValueLookup( 56000 );
+			gauge6.Caption = Strings.GetString( 49469 );
+			gauge6.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge6.ValueColor = SingletonHolder024.Invoke(  );
 			QuartzCompass.Apply( gauge6, new Point( ConstantTable.ValueLookup( 56004 ), ConstantTable.ValueLookup( 56008 ) ) );
 			EmberEmitter.Apply( gauge6, Strings.GetString( 49868 ) );
-			gauge6.Units = ConstantTable.LabelLookup( 56012 );
+			gauge6.Increment = ConstantTable.LabelLookup( 56012 );
 			gauge6.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup( 56020 );
 			gauge6.Editable = ConstantTable.ValueLookup( 56024 ) != 0;
 			UmberRelay.Apply( gauge6, new Size( ConstantTable.ValueLookup( 56028 ), ConstantTable.ValueLookup( 56032 ) ) );
 			InstanceHolder60.Apply( gauge6, ConstantTable.ValueLookup( 56036 ) );
-			gauge6.FormatString = Strings.GetString( 3155 );
-			gauge6.UnitsColor = ServiceHolder100.Invoke(  );
-			gauge6.ShowUnits = ConstantTable.ValueLookup( 56040 ) != 0;
-			gauge6.Label = ConstantTable.LabelLookup( 56044 );
+			gauge6.Format = Strings.GetString( 3155 );
+			gauge6.UnitColor = ServiceHolder100.Invoke(  );
+			gauge6.ShowUnit = ConstantTable.ValueLookup( 56040 ) != 0;
+			gauge6.Value = ConstantTable.LabelLookup( 56044 );
 			gauge6.DisplayText = Strings.GetString( 3174 );
 
 			InstanceHolder114.Apply( statusButton, KestrelJournal.Invoke(  ) );

@@ -72,18 +72,18 @@ namespace App
             ChartDataSet data = new ChartSource();
             var limits = data.Limits;
 
-            gauge1.Limits = new Range<double>(limits.Range1.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56792)), limits.Range1.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56796)));
-            gauge2.Limits = new Range<double>(limits.Range2.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56800)), limits.Range2.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56804)));
-            gauge3.Limits = new Range<double>(limits.Range3.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56808)), limits.Range3.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56812)));
-            gauge9.Limits = new Range<double>(limits.Range1.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56816)), limits.Range1.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56820)));
-            gauge10.Limits = new Range<double>(limits.Range2.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56824)), limits.Range2.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56828)));
-            gauge11.Limits = new Range<double>(limits.Range3.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56832)), limits.Range3.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56836)));
-            gauge4.Limits = new Range<double>(limits.Range4.Minimum.ToValue((MarginValue.Unit)ConstantTable.ValueLookup(56840)), limits.Range4.Maximum.ToValue((MarginValue.Unit)ConstantTable.ValueLookup(56844)));
-            gauge5.Limits = new Range<double>(limits.Range5.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56848)), limits.Range5.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56852)));
-            gauge6.Limits = new Range<double>(limits.Range6.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56856)), limits.Range6.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56860)));
-            gauge8.Limits = new Range<double>(limits.Range8.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56864)), limits.Range8.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56868)));
-            gauge12.Limits = new Range<double>(InstanceHolder142.Invoke(limits.Range4.Minimum.ToValue((MarginValue.Unit)ConstantTable.ValueLookup(56872))), InstanceHolder142.Invoke(limits.Range4.Maximum.ToValue((MarginValue.Unit)ConstantTable.ValueLookup(56876))));
-            gauge13.Limits = new Range<double>(InstanceHolder142.Invoke(limits.Range5.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56880))), InstanceHolder142.Invoke(limits.Range5.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56884))));
+            gauge1.ValueRange = new Range<double>(limits.Range1.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56792)), limits.Range1.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56796)));
+            gauge2.ValueRange = new Range<double>(limits.Range2.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56800)), limits.Range2.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56804)));
+            gauge3.ValueRange = new Range<double>(limits.Range3.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56808)), limits.Range3.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56812)));
+            gauge9.ValueRange = new Range<double>(limits.Range1.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56816)), limits.Range1.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56820)));
+            gauge10.ValueRange = new Range<double>(limits.Range2.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56824)), limits.Range2.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56828)));
+            gauge11.ValueRange = new Range<double>(limits.Range3.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56832)), limits.Range3.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56836)));
+            gauge4.ValueRange = new Range<double>(limits.Range4.Minimum.ToValue((MarginValue.Unit)ConstantTable.ValueLookup(56840)), limits.Range4.Maximum.ToValue((MarginValue.Unit)ConstantTable.ValueLookup(56844)));
+            gauge5.ValueRange = new Range<double>(limits.Range5.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56848)), limits.Range5.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56852)));
+            gauge6.ValueRange = new Range<double>(limits.Range6.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56856)), limits.Range6.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56860)));
+            gauge8.ValueRange = new Range<double>(limits.Range8.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56864)), limits.Range8.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56868)));
+            gauge12.ValueRange = new Range<double>(InstanceHolder142.Invoke(limits.Range4.Minimum.ToValue((MarginValue.Unit)ConstantTable.ValueLookup(56872))), InstanceHolder142.Invoke(limits.Range4.Maximum.ToValue((MarginValue.Unit)ConstantTable.ValueLookup(56876))));
+            gauge13.ValueRange = new Range<double>(InstanceHolder142.Invoke(limits.Range5.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56880))), InstanceHolder142.Invoke(limits.Range5.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56884))));
 
             GraniteGateway.Call(comboMode, new EventHandler(OnModeChanged));
             LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(18746)));
@@ -162,19 +162,19 @@ namespace App
 
         private void ShowSettings(UserSettings settings)
         {
-            gauge1.DisplayText = settings.Value1.Format(gauge1.DecimalPlaces);
-            gauge2.DisplayText = settings.Value2.Format(gauge2.DecimalPlaces);
-            gauge3.DisplayText = settings.Value3.Format(gauge3.DecimalPlaces);
-            gauge9.DisplayText = settings.Value9.Format(gauge9.DecimalPlaces);
-            gauge10.DisplayText = settings.Value10.Format(gauge10.DecimalPlaces);
-            gauge11.DisplayText = settings.Value11.Format(gauge11.DecimalPlaces);
-            gauge4.DisplayText = settings.Value4.Format(gauge4.DecimalPlaces);
-            gauge5.DisplayText = settings.Value5.Format(gauge5.DecimalPlaces);
-            gauge6.DisplayText = settings.Value6.Format(gauge6.DecimalPlaces);
-            gauge8.DisplayText = settings.Value8.FormatShort(gauge8.DecimalPlaces);
-            gauge7.DisplayText = settings.Value7.FormatShort(gauge7.DecimalPlaces);
-            gauge13.DisplayText = settings.Value13.Format(gauge13.DecimalPlaces);
-            gauge12.DisplayText = settings.Value12.Format(gauge12.DecimalPlaces);
+            gauge1.DisplayText = settings.Value1.Format(gauge1.Decimals);
+            gauge2.DisplayText = settings.Value2.Format(gauge2.Decimals);
+            gauge3.DisplayText = settings.Value3.Format(gauge3.Decimals);
+            gauge9.DisplayText = settings.Value9.Format(gauge9.Decimals);
+            gauge10.DisplayText = settings.Value10.Format(gauge10.Decimals);
+            gauge11.DisplayText = settings.Value11.Format(gauge11.Decimals);
+            gauge4.DisplayText = settings.Value4.Format(gauge4.Decimals);
+            gauge5.DisplayText = settings.Value5.Format(gauge5.Decimals);
+            gauge6.DisplayText = settings.Value6.Format(gauge6.Decimals);
+            gauge8.DisplayText = settings.Value8.FormatShort(gauge8.Decimals);
+            gauge7.DisplayText = settings.Value7.FormatShort(gauge7.Decimals);
+            gauge13.DisplayText = settings.Value13.Format(gauge13.Decimals);
+            gauge12.DisplayText = settings.Value12.Format(gauge12.Decimals);
 
             listSelector.SelectionChanged -= new EventHandler(OnValueChanged);
             double parsed = ConstantTable.LabelLookup(56992);
@@ -330,12 +330,12 @@ namespace App
             //
             // gauge1
             //
-            gauge1.IsEditable = ConstantTable.ValueLookup(57384) != 0;
+            gauge1.Editable = ConstantTable.ValueLookup(57384) != 0;
             InstanceHolder114.Call(gauge1, Holder091.Invoke());
             QuartzRelay.Call(gauge1, (ImageLayout)ConstantTable.ValueLookup(57388));
-            gauge1.DecimalPlaces = ConstantTable.ValueLookup(57392);
-            gauge1.Label = Strings.GetString(50334);
-            gauge1.LabelColor = ServiceHolder100.Invoke();
+            gauge1.Decimals = ConstantTable.ValueLookup(57392);
+            gauge1.Caption = Strings.GetString(50334);
+            gauge1.CaptionColor = ServiceHolder100.Invoke();
             gauge1.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge1, new Point(ConstantTable.ValueLookup(57396), ConstantTable.ValueLookup(57400)));
             EmberEmitter.Call(gauge1, Strings.GetString(50363));
@@ -344,21 +344,21 @@ namespace App
             gauge1.ShowButtons = ConstantTable.ValueLookup(57416) != 0;
             UmberRelay.Call(gauge1, new Size(ConstantTable.ValueLookup(57420), ConstantTable.ValueLookup(57424)));
             InstanceHolder60.Call(gauge1, ConstantTable.ValueLookup(57428));
-            gauge1.Suffix = Strings.GetString(17857);
+            gauge1.Unit = Strings.GetString(17857);
             gauge1.ValueColor = ServiceHolder100.Invoke();
-            gauge1.ShowSuffix = ConstantTable.ValueLookup(57432) != 0;
+            gauge1.ShowUnit = ConstantTable.ValueLookup(57432) != 0;
             gauge1.Value = ConstantTable.LabelLookup(57436);
             gauge1.DisplayText = Strings.GetString(48402);
             gauge1.ValueChanged += new EventHandler(OnValueChanged);
             //
             // gauge2
             //
-            gauge2.IsEditable = ConstantTable.ValueLookup(57444) != 0;
+            gauge2.Editable = ConstantTable.ValueLookup(57444) != 0;
             InstanceHolder114.Call(gauge2, Holder091.Invoke());
             QuartzRelay.Call(gauge2, (ImageLayout)ConstantTable.ValueLookup(57448));
-            gauge2.DecimalPlaces = ConstantTable.ValueLookup(57452);
-            gauge2.Label = Strings.GetString(50392);
-            gauge2.LabelColor = ServiceHolder100.Invoke();
+            gauge2.Decimals = ConstantTable.ValueLookup(57452);
+            gauge2.Caption = Strings.GetString(50392);
+            gauge2.CaptionColor = ServiceHolder100.Invoke();
             gauge2.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge2, new Point(ConstantTable.ValueLookup(57456), ConstantTable.ValueLookup(57460)));
             EmberEmitter.Call(gauge2, Strings.GetString(50417));
@@ -367,21 +367,21 @@ namespace App
             gauge2.ShowButtons = ConstantTable.ValueLookup(57476) != 0;
             UmberRelay.Call(gauge2, new Size(ConstantTable.ValueLookup(57480), ConstantTable.ValueLookup(57484)));
             InstanceHolder60.Call(gauge2, ConstantTable.ValueLookup(57488));
-            gauge2.Suffix = Strings.GetString(17857);
+            gauge2.Unit = Strings.GetString(17857);
             gauge2.ValueColor = ServiceHolder100.Invoke();
-            gauge2.ShowSuffix = ConstantTable.ValueLookup(57492) != 0;
+            gauge2.ShowUnit = ConstantTable.ValueLookup(57492) != 0;
             gauge2.Value = ConstantTable.LabelLookup(57496);
             gauge2.DisplayText = Strings.GetString(48402);
             gauge2.ValueChanged += new EventHandler(OnValueChanged);
             //
             // gauge3
             //
-            gauge3.IsEditable = ConstantTable.ValueLookup(57504) != 0;
+            gauge3.Editable = ConstantTable.ValueLookup(57504) != 0;
             InstanceHolder114.Call(gauge3, Holder091.Invoke());
             QuartzRelay.Call(gauge3, (ImageLayout)ConstantTable.ValueLookup(57508));
-            gauge3.DecimalPlaces = ConstantTable.ValueLookup(57512);
-            gauge3.Label = Strings.GetString(50446);
-            gauge3.LabelColor = ServiceHolder100.Invoke();
+            gauge3.Decimals = ConstantTable.ValueLookup(57512);
+            gauge3.Caption = Strings.GetString(50446);
+            gauge3.CaptionColor = ServiceHolder100.Invoke();
             gauge3.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge3, new Point(ConstantTable.ValueLookup(57516), ConstantTable.ValueLookup(57520)));
             EmberEmitter.Call(gauge3, Strings.GetString(50477));
@@ -390,21 +390,21 @@ namespace App
             gauge3.ShowButtons = ConstantTable.ValueLookup(57536) != 0;
             UmberRelay.Call(gauge3, new Size(ConstantTable.ValueLookup(57540), ConstantTable.ValueLookup(57544)));
             InstanceHolder60.Call(gauge3, ConstantTable.ValueLookup(57548));
-            gauge3.Suffix = Strings.GetString(17857);
+            gauge3.Unit = Strings.GetString(17857);
             gauge3.ValueColor = ServiceHolder100.Invoke();
-            gauge3.ShowSuffix = ConstantTable.ValueLookup(57552) != 0;
+            gauge3.ShowUnit = ConstantTable.ValueLookup(57552) != 0;
             gauge3.Value = ConstantTable.LabelLookup(57556);
             gauge3.DisplayText = Strings.GetString(48259);
             gauge3.ValueChanged += new EventHandler(OnValueChanged);
             //
             // gauge4
             //
-            gauge4.IsEditable = ConstantTable.ValueLookup(57564) != 0;
+            gauge4.Editable = ConstantTable.ValueLookup(57564) != 0;
             InstanceHolder114.Call(gauge4, Holder091.Invoke());
             QuartzRelay.Call(gauge4, (ImageLayout)ConstantTable.ValueLookup(57568));
-            gauge4.DecimalPlaces = ConstantTable.ValueLookup(57572);
-            gauge4.Label = Strings.GetString(50494);
-            gauge4.LabelColor = ServiceHolder100.Invoke();
+            gauge4.Decimals = ConstantTable.ValueLookup(57572);
+            gauge4.Caption = Strings.GetString(50494);
+            gauge4.CaptionColor = ServiceHolder100.Invoke();
             gauge4.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge4, new Point(ConstantTable.ValueLookup(57576), ConstantTable.ValueLookup(57580)));
             EmberEmitter.Call(gauge4, Strings.GetString(50533));
@@ -413,21 +413,21 @@ namespace App
             gauge4.ShowButtons = ConstantTable.ValueLookup(57596) != 0;
             UmberRelay.Call(gauge4, new Size(ConstantTable.ValueLookup(57600), ConstantTable.ValueLookup(57604)));
             InstanceHolder60.Call(gauge4, ConstantTable.ValueLookup(57608));
-            gauge4.Suffix = Strings.GetString(17857);
+            gauge4.Unit = Strings.GetString(17857);
             gauge4.ValueColor = ServiceHolder100.Invoke();
-            gauge4.ShowSuffix = ConstantTable.ValueLookup(57612) != 0;
+            gauge4.ShowUnit = ConstantTable.ValueLookup(57612) != 0;
             gauge4.Value = ConstantTable.LabelLookup(57616);
             gauge4.DisplayText = Strings.GetString(48259);
             gauge4.ValueChanged += new EventHandler(OnValueChanged);
             //
             // gauge5
             //
-            gauge5.IsEditable = ConstantTable.ValueLookup(57624) != 0;
+            gauge5.Editable = ConstantTable.ValueLookup(57624) != 0;
             InstanceHolder114.Call(gauge5, Holder091.Invoke());
             QuartzRelay.Call(gauge5, (ImageLayout)ConstantTable.ValueLookup(57628));
-            gauge5.DecimalPlaces = ConstantTable.ValueLookup(57632);
-            gauge5.Label = Strings.GetString(50574);
-            gauge5.LabelColor = ServiceHolder100.Invoke();
+            gauge5.Decimals = ConstantTable.ValueLookup(57632);
+            gauge5.Caption = Strings.GetString(50574);
+            gauge5.CaptionColor = ServiceHolder100.Invoke();
             gauge5.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge5, new Point(ConstantTable.ValueLookup(57636), ConstantTable.ValueLookup(57640)));
             EmberEmitter.Call(gauge5, Strings.GetString(50621));
@@ -436,21 +436,21 @@ namespace App
             gauge5.ShowButtons = ConstantTable.ValueLookup(57656) != 0;
             UmberRelay.Call(gauge5, new Size(ConstantTable.ValueLookup(57660), ConstantTable.ValueLookup(57664)));
             InstanceHolder60.Call(gauge5, ConstantTable.ValueLookup(57668));
-            gauge5.Suffix = Strings.GetString(17857);
+            gauge5.Unit = Strings.GetString(17857);
             gauge5.ValueColor = ServiceHolder100.Invoke();
-            gauge5.ShowSuffix = ConstantTable.ValueLookup(57672) != 0;
+            gauge5.ShowUnit = ConstantTable.ValueLookup(57672) != 0;
             gauge5.Value = ConstantTable.LabelLookup(57676);
             gauge5.DisplayText = Strings.GetString(48402);
             gauge5.ValueChanged += new EventHandler(OnValueChanged);
             //
             // gauge6
             //
-            gauge6.IsEditable = ConstantTable.ValueLookup(57684) != 0;
+            gauge6.Editable = ConstantTable.ValueLookup(57684) != 0;
             InstanceHolder114.Call(gauge6, Holder091.Invoke());
             QuartzRelay.Call(gauge6, (ImageLayout)ConstantTable.ValueLookup(57688));
-            gauge6.DecimalPlaces = ConstantTable.ValueLookup(57692);
-            gauge6.Label = Strings.GetString(50646);
-            gauge6.LabelColor = ServiceHolder100.Invoke();
+            gauge6.Decimals = ConstantTable.ValueLookup(57692);
+            gauge6.Caption = Strings.GetString(50646);
+            gauge6.CaptionColor = ServiceHolder100.Invoke();
             gauge6.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge6, new Point(ConstantTable.ValueLookup(57696), ConstantTable.ValueLookup(57700)));
             EmberEmitter.Call(gauge6, Strings.GetString(50691));
@@ -459,21 +459,21 @@ namespace App
             gauge6.ShowButtons = ConstantTable.ValueLookup(57716) != 0;
             UmberRelay.Call(gauge6, new Size(ConstantTable.ValueLookup(57720), ConstantTable.ValueLookup(57724)));
             InstanceHolder60.Call(gauge6, ConstantTable.ValueLookup(57728));
-            gauge6.Suffix = Strings.GetString(17857);
+            gauge6.Unit = Strings.GetString(17857);
             gauge6.ValueColor = ServiceHolder100.Invoke();
-            gauge6.ShowSuffix = ConstantTable.ValueLookup(57732) != 0;
+            gauge6.ShowUnit = ConstantTable.ValueLookup(57732) != 0;
             gauge6.Value = ConstantTable.LabelLookup(57736);
             gauge6.DisplayText = Strings.GetString(48259);
             gauge6.ValueChanged += new EventHandler(OnValueChanged);
             //
             // gauge7
             //
-            gauge7.IsEditable = ConstantTable.ValueLookup(57744) != 0;
+            gauge7.Editable = ConstantTable.ValueLookup(57744) != 0;
             InstanceHolder114.Call(gauge7, Holder091.Invoke());
             QuartzRelay.Call(gauge7, (ImageLayout)ConstantTable.ValueLookup(57748));
-            gauge7.DecimalPlaces = ConstantTable.ValueLookup(57752);
-            gauge7.Label = Strings.GetString(50720);
-            gauge7.LabelColor = ServiceHolder100.Invoke();
+            gauge7.Decimals = ConstantTable.ValueLookup(57752);
+            gauge7.Caption = Strings.GetString(50720);
+            gauge7.CaptionColor = ServiceHolder100.Invoke();
             gauge7.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge7, new Point(ConstantTable.ValueLookup(57756), ConstantTable.ValueLookup(57760)));
             EmberEmitter.Call(gauge7, Strings.GetString(50769));
@@ -482,21 +482,21 @@ namespace App
             gauge7.ShowButtons = ConstantTable.ValueLookup(57776) != 0;
             UmberRelay.Call(gauge7, new Size(ConstantTable.ValueLookup(57780), ConstantTable.ValueLookup(57784)));
             InstanceHolder60.Call(gauge7, ConstantTable.ValueLookup(57788));
-            gauge7.Suffix = Strings.GetString(17857);
+            gauge7.Unit = Strings.GetString(17857);
             gauge7.ValueColor = ServiceHolder100.Invoke();
-            gauge7.ShowSuffix = ConstantTable.ValueLookup(57792) != 0;
+            gauge7.ShowUnit = ConstantTable.ValueLookup(57792) != 0;
             gauge7.Value = ConstantTable.LabelLookup(57796);
             gauge7.DisplayText = Strings.GetString(48259);
             gauge7.ValueChanged += new EventHandler(OnValueChanged);
             //
             // gauge8
             //
-            gauge8.IsEditable = ConstantTable.ValueLookup(57804) != 0;
+            gauge8.Editable = ConstantTable.ValueLookup(57804) != 0;
             InstanceHolder114.Call(gauge8, Holder091.Invoke());
             QuartzRelay.Call(gauge8, (ImageLayout)ConstantTable.ValueLookup(57808));
-            gauge8.DecimalPlaces = ConstantTable.ValueLookup(57812);
-            gauge8.Label = Strings.GetString(50646);
-            gauge8.LabelColor = ServiceHolder100.Invoke();
+            gauge8.Decimals = ConstantTable.ValueLookup(57812);
+            gauge8.Caption = Strings.GetString(50646);
+            gauge8.CaptionColor = ServiceHolder100.Invoke();
             gauge8.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge8, new Point(ConstantTable.ValueLookup(57816), ConstantTable.ValueLookup(57820)));
             EmberEmitter.Call(gauge8, Strings.GetString(50824));
@@ -505,9 +505,9 @@ namespace App
             gauge8.ShowButtons = ConstantTable.ValueLookup(57836) != 0;
             UmberRelay.Call(gauge8, new Size(ConstantTable.ValueLookup(57840), ConstantTable.ValueLookup(57844)));
             InstanceHolder60.Call(gauge8, ConstantTable.ValueLookup(57848));
-            gauge8.Suffix = Strings.GetString(17857);
+            gauge8.Unit = Strings.GetString(17857);
             gauge8.ValueColor = ServiceHolder100.Invoke();
-            gauge8.ShowSuffix = ConstantTable.ValueLookup(57852) != 0;
+            gauge8.ShowUnit = ConstantTable.ValueLookup(57852) != 0;
             gauge8.Value = ConstantTable.LabelLookup(57856);
             gauge8.DisplayText = Strings.GetString(48259);
             gauge8.ValueChanged += new EventHandler(OnValueChanged);
@@ -531,12 +531,12 @@ namespace App
             //
             // gauge9
             //
-            gauge9.IsEditable = ConstantTable.ValueLookup(57916) != 0;
+            gauge9.Editable = ConstantTable.ValueLookup(57916) != 0;
             InstanceHolder114.Call(gauge9, Holder091.Invoke());
             QuartzRelay.Call(gauge9, (ImageLayout)ConstantTable.ValueLookup(57920));
-            gauge9.DecimalPlaces = ConstantTable.ValueLookup(57924);
-            gauge9.Label = Strings.GetString(50873);
-            gauge9.LabelColor = ServiceHolder100.Invoke();
+            gauge9.Decimals = ConstantTable.ValueLookup(57924);
+            gauge9.Caption = Strings.GetString(50873);
+            gauge9.CaptionColor = ServiceHolder100.Invoke();
             gauge9.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge9, new Point(ConstantTable.ValueLookup(57928), ConstantTable.ValueLookup(57932)));
             EmberEmitter.Call(gauge9, Strings.GetString(50904));
@@ -545,21 +545,21 @@ namespace App
             gauge9.ShowButtons = ConstantTable.ValueLookup(57948) != 0;
             UmberRelay.Call(gauge9, new Size(ConstantTable.ValueLookup(57952), ConstantTable.ValueLookup(57956)));
             InstanceHolder60.Call(gauge9, ConstantTable.ValueLookup(57960));
-            gauge9.Suffix = Strings.GetString(17857);
+            gauge9.Unit = Strings.GetString(17857);
             gauge9.ValueColor = ServiceHolder100.Invoke();
-            gauge9.ShowSuffix = ConstantTable.ValueLookup(57964) != 0;
+            gauge9.ShowUnit = ConstantTable.ValueLookup(57964) != 0;
             gauge9.Value = ConstantTable.LabelLookup(57968);
             gauge9.DisplayText = Strings.GetString(48402);
             gauge9.ValueChanged += new EventHandler(OnValueChanged);
             //
             // gauge10
             //
-            gauge10.IsEditable = ConstantTable.ValueLookup(57976) != 0;
+            gauge10.Editable = ConstantTable.ValueLookup(57976) != 0;
             InstanceHolder114.Call(gauge10, Holder091.Invoke());
             QuartzRelay.Call(gauge10, (ImageLayout)ConstantTable.ValueLookup(57980));
-            gauge10.DecimalPlaces = ConstantTable.ValueLookup(57984);
-            gauge10.Label = Strings.GetString(50935);
-            gauge10.LabelColor = ServiceHolder100.Invoke();
+            gauge10.Decimals = ConstantTable.ValueLookup(57984);
+            gauge10.Caption = Strings.GetString(50935);
+            gauge10.CaptionColor = ServiceHolder100.Invoke();
             gauge10.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge10, new Point(ConstantTable.ValueLookup(57988), ConstantTable.ValueLookup(57992)));
             EmberEmitter.Call(gauge10, Strings.GetString(50968));
@@ -568,21 +568,21 @@ namespace App
             gauge10.ShowButtons = ConstantTable.ValueLookup(58008) != 0;
             UmberRelay.Call(gauge10, new Size(ConstantTable.ValueLookup(58012), ConstantTable.ValueLookup(58016)));
             InstanceHolder60.Call(gauge10, ConstantTable.ValueLookup(58020));
-            gauge10.Suffix = Strings.GetString(17857);
+            gauge10.Unit = Strings.GetString(17857);
             gauge10.ValueColor = ServiceHolder100.Invoke();
-            gauge10.ShowSuffix = ConstantTable.ValueLookup(58024) != 0;
+            gauge10.ShowUnit = ConstantTable.ValueLookup(58024) != 0;
             gauge10.Value = ConstantTable.LabelLookup(58028);
             gauge10.DisplayText = Strings.GetString(48402);
             gauge10.ValueChanged += new EventHandler(OnValueChanged);
             //
             // gauge11
             //
-            gauge11.IsEditable = ConstantTable.ValueLookup(58036) != 0;
+            gauge11.Editable = ConstantTable.ValueLookup(58036) != 0;
             InstanceHolder114.Call(gauge11, Holder091.Invoke());
             QuartzRelay.Call(gauge11, (ImageLayout)ConstantTable.ValueLookup(58040));
-            gauge11.DecimalPlaces = ConstantTable.ValueLookup(58044);
-            gauge11.Label = Strings.GetString(50999);
-            gauge11.LabelColor = ServiceHolder100.Invoke();
+            gauge11.Decimals = ConstantTable.ValueLookup(58044);
+            gauge11.Caption = Strings.GetString(50999);
+            gauge11.CaptionColor = ServiceHolder100.Invoke();
             gauge11.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge11, new Point(ConstantTable.ValueLookup(58048), ConstantTable.ValueLookup(58052)));
             EmberEmitter.Call(gauge11, Strings.GetString(51032));
@@ -591,21 +591,21 @@ namespace App
             gauge11.ShowButtons = ConstantTable.ValueLookup(58068) != 0;
             UmberRelay.Call(gauge11, new Size(ConstantTable.ValueLookup(58072), ConstantTable.ValueLookup(58076)));
             InstanceHolder60.Call(gauge11, ConstantTable.ValueLookup(58080));
-            gauge11.Suffix = Strings.GetString(17857);
+            gauge11.Unit = Strings.GetString(17857);
             gauge11.ValueColor = ServiceHolder100.Invoke();
-            gauge11.ShowSuffix = ConstantTable.ValueLookup(58084) != 0;
+            gauge11.ShowUnit = ConstantTable.ValueLookup(58084) != 0;
             gauge11.Value = ConstantTable.LabelLookup(58088);
             gauge11.DisplayText = Strings.GetString(48259);
             gauge11.ValueChanged += new EventHandler(OnValueChanged);
             //
             // gauge12
             //
-            gauge12.IsEditable = ConstantTable.ValueLookup(58096) != 0;
+            gauge12.Editable = ConstantTable.ValueLookup(58096) != 0;
             InstanceHolder114.Call(gauge12, Holder091.Invoke());
             QuartzRelay.Call(gauge12, (ImageLayout)ConstantTable.ValueLookup(58100));
-            gauge12.DecimalPlaces = ConstantTable.ValueLookup(58104);
-            gauge12.Label = Strings.GetString(51051);
-            gauge12.LabelColor = ServiceHolder100.Invoke();
+            gauge12.Decimals = ConstantTable.ValueLookup(58104);
+            gauge12.Caption = Strings.GetString(51051);
+            gauge12.CaptionColor = ServiceHolder100.Invoke();
             gauge12.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge12, new Point(ConstantTable.ValueLookup(58108), ConstantTable.ValueLookup(58112)));
             EmberEmitter.Call(gauge12, Strings.GetString(51086));
@@ -614,20 +614,20 @@ namespace App
             gauge12.ShowButtons = ConstantTable.ValueLookup(58128) != 0;
             UmberRelay.Call(gauge12, new Size(ConstantTable.ValueLookup(58132), ConstantTable.ValueLookup(58136)));
             InstanceHolder60.Call(gauge12, ConstantTable.ValueLookup(58140));
-            gauge12.Suffix = Strings.GetString(17857);
+            gauge12.Unit = Strings.GetString(17857);
             gauge12.ValueColor = ServiceHolder100.Invoke();
-            gauge12.ShowSuffix = ConstantTable.ValueLookup(58144) != 0;
+            gauge12.ShowUnit = ConstantTable.ValueLookup(58144) != 0;
             gauge12.Value = ConstantTable.LabelLookup(58148);
             gauge12.DisplayText = Strings.GetString(48259);
             //
             // gauge13
             //
-            gauge13.IsEditable = ConstantTable.ValueLookup(58156) != 0;
+            gauge13.Editable = ConstantTable.ValueLookup(58156) != 0;
             InstanceHolder114.Call(gauge13, Holder091.Invoke());
             QuartzRelay.Call(gauge13, (ImageLayout)ConstantTable.ValueLookup(58160));
-            gauge13.DecimalPlaces = ConstantTable.ValueLookup(58164);
-            gauge13.Label = Strings.GetString(51125);
-            gauge13.LabelColor = ServiceHolder100.Invoke();
+            gauge13.Decimals = ConstantTable.ValueLookup(58164);
+            gauge13.Caption = Strings.GetString(51125);
+            gauge13.CaptionColor = ServiceHolder100.Invoke();
             gauge13.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(gauge13, new Point(ConstantTable.ValueLookup(58168), ConstantTable.ValueLookup(58172)));
             EmberEmitter.Call(gauge13, Strings.GetString(51176));
@@ -636,9 +636,9 @@ namespace App
             gauge13.ShowButtons = ConstantTable.ValueLookup(58188) != 0;
             UmberRelay.Call(gauge13, new Size(ConstantTable.ValueLookup(58192), ConstantTable.ValueLookup(58196)));
             InstanceHolder60.Call(gauge13, ConstantTable.ValueLookup(58200));
-            gauge13.Suffix = Strings.GetString(17857);
+            gauge13.Unit = Strings.GetString(17857);
             gauge13.ValueColor = ServiceHolder100.Invoke();
-            gauge13.ShowSuffix = ConstantTable.ValueLookup(58204) != 0;
+            gauge13.ShowUnit = ConstantTable.ValueLookup(58204) != 0;
             gauge13.Value = ConstantTable.LabelLookup(58208);
             gauge13.DisplayText = Strings.GetString(48485);
             //

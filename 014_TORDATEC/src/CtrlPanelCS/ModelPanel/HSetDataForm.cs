@@ -84,7 +84,7 @@ namespace App {
       gauge1.ShowBorder = ConstantTable.ValueLookup(14104) != 0;
       InstanceHolder114.Apply(gauge1, Holder091.Invoke());
       QuartzRelay.Apply(gauge1, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14108));
-      gauge1.DecimalPlaces = ConstantTable.ValueLookup(14112);
+      gauge1.Decimals = ConstantTable.ValueLookup(14112);
       gauge1.Caption = Strings.GetString(15333);
       gauge1.CaptionFont = ServiceHolder100.Invoke();
       gauge1.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14116), ConstantTable.ValueLookup(14120), ConstantTable.ValueLookup(14124));
@@ -92,7 +92,7 @@ namespace App {
       EmberEmitter.Apply(gauge1, Strings.GetString(15364));
       gauge1.Increment = ConstantTable.LabelLookup(14136);
       gauge1.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(14144);
-      gauge1.ReadOnly = ConstantTable.ValueLookup(14148) != 0;
+      gauge1.Editable = !(ConstantTable.ValueLookup(14148) != 0);
       UmberRelay.Apply(gauge1, new System.Drawing.Size(ConstantTable.ValueLookup(14152), ConstantTable.ValueLookup(14156)));
       InstanceHolder60.Apply(gauge1, ConstantTable.ValueLookup(14160));
       gauge1.Format = Strings.GetString(748);
@@ -104,7 +104,7 @@ namespace App {
       gauge2.ShowBorder = ConstantTable.ValueLookup(14176) != 0;
       InstanceHolder114.Apply(gauge2, Holder091.Invoke());
       QuartzRelay.Apply(gauge2, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14180));
-      gauge2.DecimalPlaces = ConstantTable.ValueLookup(14184);
+      gauge2.Decimals = ConstantTable.ValueLookup(14184);
       gauge2.Caption = Strings.GetString(15399);
       gauge2.CaptionFont = ServiceHolder100.Invoke();
       gauge2.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14188), ConstantTable.ValueLookup(14192), ConstantTable.ValueLookup(14196));
@@ -112,7 +112,7 @@ namespace App {
       EmberEmitter.Apply(gauge2, Strings.GetString(15422));
       gauge2.Increment = ConstantTable.LabelLookup(14208);
       gauge2.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(14216);
-      gauge2.ReadOnly = ConstantTable.ValueLookup(14220) != 0;
+      gauge2.Editable = !(ConstantTable.ValueLookup(14220) != 0);
       UmberRelay.Apply(gauge2, new System.Drawing.Size(ConstantTable.ValueLookup(14224), ConstantTable.ValueLookup(14228)));
       InstanceHolder60.Apply(gauge2, ConstantTable.ValueLookup(14232));
       gauge2.Format = Strings.GetString(748);
@@ -124,7 +124,7 @@ namespace App {
       gauge3.ShowBorder = ConstantTable.ValueLookup(14248) != 0;
       InstanceHolder114.Apply(gauge3, Holder091.Invoke());
       QuartzRelay.Apply(gauge3, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14252));
-      gauge3.DecimalPlaces = ConstantTable.ValueLookup(14256);
+      gauge3.Decimals = ConstantTable.ValueLookup(14256);
       gauge3.Caption = Strings.GetString(15462);
       gauge3.CaptionFont = ServiceHolder100.Invoke();
       gauge3.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14260), ConstantTable.ValueLookup(14264), ConstantTable.ValueLookup(14268));
@@ -132,7 +132,7 @@ namespace App {
       EmberEmitter.Apply(gauge3, Strings.GetString(15485));
       gauge3.Increment = ConstantTable.LabelLookup(14280);
       gauge3.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(14288);
-      gauge3.ReadOnly = ConstantTable.ValueLookup(14292) != 0;
+      gauge3.Editable = !(ConstantTable.ValueLookup(14292) != 0);
       UmberRelay.Apply(gauge3, new System.Drawing.Size(ConstantTable.ValueLookup(14296), ConstantTable.ValueLookup(14300)));
       InstanceHolder60.Apply(gauge3, ConstantTable.ValueLookup(14304));
       gauge3.Format = Strings.GetString(748);
@@ -144,7 +144,7 @@ namespace App {
       gauge4.ShowBorder = ConstantTable.ValueLookup(14320) != 0;
       InstanceHolder114.Apply(gauge4, Holder091.Invoke());
       QuartzRelay.Apply(gauge4, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14324));
-      gauge4.DecimalPlaces = ConstantTable.ValueLookup(14328);
+      gauge4.Decimals = ConstantTable.ValueLookup(14328);
       gauge4.Caption = Strings.GetString(15512);
       gauge4.CaptionFont = ServiceHolder100.Invoke();
       gauge4.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14332), ConstantTable.ValueLookup(14336), ConstantTable.ValueLookup(14340));
@@ -152,7 +152,7 @@ namespace App {
       EmberEmitter.Apply(gauge4, Strings.GetString(15531));
       gauge4.Increment = ConstantTable.LabelLookup(14352);
       gauge4.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(14360);
-      gauge4.ReadOnly = ConstantTable.ValueLookup(14364) != 0;
+      gauge4.Editable = !(ConstantTable.ValueLookup(14364) != 0);
       UmberRelay.Apply(gauge4, new System.Drawing.Size(ConstantTable.ValueLookup(14368), ConstantTable.ValueLookup(14372)));
       InstanceHolder60.Apply(gauge4, ConstantTable.ValueLookup(14376));
       gauge4.Format = Strings.GetString(748);
@@ -164,7 +164,7 @@ namespace App {
       gauge5.ShowBorder = ConstantTable.ValueLookup(14392) != 0;
       InstanceHolder114.Apply(gauge5, Holder091.Invoke());
       QuartzRelay.Apply(gauge5, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14396));
-      gauge5.DecimalPlaces = ConstantTable.ValueLookup(14400);
+      gauge5.Decimals = ConstantTable.ValueLookup(14400);
       gauge5.Caption = Strings.GetString(15554);
       gauge5.CaptionFont = ServiceHolder100.Invoke();
       gauge5.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14404), ConstantTable.ValueLookup(14408), ConstantTable.ValueLookup(14412));
@@ -172,7 +172,7 @@ namespace App {
       EmberEmitter.Apply(gauge5, Strings.GetString(15577));
       gauge5.Increment = ConstantTable.LabelLookup(14424);
       gauge5.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(14432);
-      gauge5.ReadOnly = ConstantTable.ValueLookup(14436) != 0;
+      gauge5.Editable = !(ConstantTable.ValueLookup(14436) != 0);
       UmberRelay.Apply(gauge5, new System.Drawing.Size(ConstantTable.ValueLookup(14440), ConstantTable.ValueLookup(14444)));
       InstanceHolder60.Apply(gauge5, ConstantTable.ValueLookup(14448));
       gauge5.Format = Strings.GetString(748);
@@ -184,7 +184,7 @@ namespace App {
       gauge6.ShowBorder = ConstantTable.ValueLookup(14464) != 0;
       InstanceHolder114.Apply(gauge6, Holder091.Invoke());
       QuartzRelay.Apply(gauge6, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14468));
-      gauge6.DecimalPlaces = ConstantTable.ValueLookup(14472);
+      gauge6.Decimals = ConstantTable.ValueLookup(14472);
       gauge6.Caption = Strings.GetString(15604);
       gauge6.CaptionFont = ServiceHolder100.Invoke();
       gauge6.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14476), ConstantTable.ValueLookup(14480), ConstantTable.ValueLookup(14484));
@@ -192,7 +192,7 @@ namespace App {
       EmberEmitter.Apply(gauge6, Strings.GetString(15627));
       gauge6.Increment = ConstantTable.LabelLookup(14496);
       gauge6.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(14504);
-      gauge6.ReadOnly = ConstantTable.ValueLookup(14508) != 0;
+      gauge6.Editable = !(ConstantTable.ValueLookup(14508) != 0);
       UmberRelay.Apply(gauge6, new System.Drawing.Size(ConstantTable.ValueLookup(14512), ConstantTable.ValueLookup(14516)));
       InstanceHolder60.Apply(gauge6, ConstantTable.ValueLookup(14520));
       gauge6.Format = Strings.GetString(748);

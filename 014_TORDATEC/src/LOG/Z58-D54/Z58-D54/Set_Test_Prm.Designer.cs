@@ -82,7 +82,7 @@ namespace App
             // 
             // Gge_1
             // 
-            Gge_1.AllowInput = ConstantTable.ValueLookup(27896) != 0;
+            Gge_1.Editable = ConstantTable.ValueLookup(27896) != 0;
             Gge_1.BackColor = Holder091.Get();
             Gge_1.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(27900);
             Gge_1.BorderWidth = ConstantTable.ValueLookup(27904);
@@ -98,14 +98,14 @@ namespace App
             Gge_1.TabIndex = ConstantTable.ValueLookup(27952);
             Gge_1.Unit = Strings.GetString(748);
             Gge_1.UnitColor = ServiceHolder100.Get();
-            Gge_1.UnitVisible = ConstantTable.ValueLookup(27956) != 0;
+            Gge_1.ShowUnit = ConstantTable.ValueLookup(27956) != 0;
             Gge_1.Value = ConstantTable.LabelLookup(27960);
-            Gge_1.ValueText = Strings.GetString(1017);
+            Gge_1.DisplayText = Strings.GetString(1017);
             Gge_1.ValueChanged += new EventHandler(Gauge_ValueChanged);
             // 
             // Gge_2
             // 
-            Gge_2.AllowInput = ConstantTable.ValueLookup(27968) != 0;
+            Gge_2.Editable = ConstantTable.ValueLookup(27968) != 0;
             Gge_2.BackColor = Holder091.Get();
             Gge_2.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(27972);
             Gge_2.BorderWidth = ConstantTable.ValueLookup(27976);
@@ -121,14 +121,14 @@ namespace App
             Gge_2.TabIndex = ConstantTable.ValueLookup(28024);
             Gge_2.Unit = Strings.GetString(20728);
             Gge_2.UnitColor = ServiceHolder100.Get();
-            Gge_2.UnitVisible = ConstantTable.ValueLookup(28028) != 0;
+            Gge_2.ShowUnit = ConstantTable.ValueLookup(28028) != 0;
             Gge_2.Value = ConstantTable.LabelLookup(28032);
-            Gge_2.ValueText = Strings.GetString(20745);
+            Gge_2.DisplayText = Strings.GetString(20745);
             Gge_2.ValueChanged += new EventHandler(Gauge_ValueChanged);
             // 
             // Gge_3
             // 
-            Gge_3.AllowInput = ConstantTable.ValueLookup(28040) != 0;
+            Gge_3.Editable = ConstantTable.ValueLookup(28040) != 0;
             Gge_3.BackColor = Holder091.Get();
             Gge_3.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(28044);
             Gge_3.BorderWidth = ConstantTable.ValueLookup(28048);
@@ -144,9 +144,9 @@ namespace App
             Gge_3.TabIndex = ConstantTable.ValueLookup(28096);
             Gge_3.Unit = Strings.GetString(748);
             Gge_3.UnitColor = ServiceHolder100.Get();
-            Gge_3.UnitVisible = ConstantTable.ValueLookup(28100) != 0;
+            Gge_3.ShowUnit = ConstantTable.ValueLookup(28100) != 0;
             Gge_3.Value = ConstantTable.LabelLookup(28104);
-            Gge_3.ValueText = Strings.GetString(16624);
+            Gge_3.DisplayText = Strings.GetString(16624);
             Gge_3.ValueChanged += new EventHandler(Gauge_ValueChanged);
             // 
             // Btn_3
@@ -231,7 +231,7 @@ namespace App
             // 
             // Gge_4
             // 
-            Gge_4.AllowInput = ConstantTable.ValueLookup(28332) != 0;
+            Gge_4.Editable = ConstantTable.ValueLookup(28332) != 0;
             Gge_4.BackColor = Holder091.Get();
             Gge_4.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(28336);
             Gge_4.BorderWidth = ConstantTable.ValueLookup(28340);
@@ -247,9 +247,9 @@ namespace App
             Gge_4.TabIndex = ConstantTable.ValueLookup(28388);
             Gge_4.Unit = Strings.GetString(748);
             Gge_4.UnitColor = ServiceHolder100.Get();
-            Gge_4.UnitVisible = ConstantTable.ValueLookup(28392) != 0;
+            Gge_4.ShowUnit = ConstantTable.ValueLookup(28392) != 0;
             Gge_4.Value = ConstantTable.LabelLookup(28396);
-            Gge_4.ValueText = Strings.GetString(16624);
+            Gge_4.DisplayText = Strings.GetString(16624);
             // 
             // Lbl_1
             // 
@@ -388,7 +388,7 @@ namespace App
             // 
             // Gge_5
             // 
-            Gge_5.AllowInput = ConstantTable.ValueLookup(28824) != 0;
+            Gge_5.Editable = ConstantTable.ValueLookup(28824) != 0;
             Gge_5.BackColor = Holder091.Get();
             Gge_5.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(28828);
             Gge_5.BorderWidth = ConstantTable.ValueLookup(28832);
@@ -404,14 +404,14 @@ namespace App
             Gge_5.TabIndex = ConstantTable.ValueLookup(28868);
             Gge_5.Unit = Strings.GetString(748);
             Gge_5.UnitColor = ServiceHolder100.Get();
-            Gge_5.UnitVisible = ConstantTable.ValueLookup(28872) != 0;
+            Gge_5.ShowUnit = ConstantTable.ValueLookup(28872) != 0;
             Gge_5.Value = ConstantTable.LabelLookup(28876);
-            Gge_5.ValueText = Strings.GetString(1017);
+            Gge_5.DisplayText = Strings.GetString(1017);
             Gge_5.ValueChanged += new EventHandler(Gauge_ValueChanged);
             // 
             // Gge_6
             // 
-            Gge_6.AllowInput = ConstantTable.ValueLookup(28884) != 0;
+            Gge_6.Editable = ConstantTable.ValueLookup(28884) != 0;
             Gge_6.BackColor = Holder091.Get();
             Gge_6.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(28888);
             Gge_6.BorderWidth = ConstantTable.ValueLookup(28892);
@@ -427,13 +427,13 @@ namespace App
             Gge_6.TabIndex = ConstantTable.ValueLookup(28928);
             Gge_6.Unit = Strings.GetString(748);
             Gge_6.UnitColor = ServiceHolder100.Get();
-            Gge_6.UnitVisible = ConstantTable.ValueLookup(28932) != 0;
+            Gge_6.ShowUnit = ConstantTable.ValueLookup(28932) != 0;
             Gge_6.Value = ConstantTable.LabelLookup(28936);
-            Gge_6.ValueText = Strings.GetString(20990);
+            Gge_6.DisplayText = Strings.GetString(20990);
             // 
             // Gge_7
             // 
-            Gge_7.AllowInput = ConstantTable.ValueLookup(28944) != 0;
+            Gge_7.Editable = ConstantTable.ValueLookup(28944) != 0;
             Gge_7.BackColor = Holder091.Get();
             Gge_7.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(28948);
             Gge_7.BorderWidth = ConstantTable.ValueLookup(28952);
@@ -449,9 +449,9 @@ namespace App
             Gge_7.TabIndex = ConstantTable.ValueLookup(28988);
             Gge_7.Unit = Strings.GetString(748);
             Gge_7.UnitColor = ServiceHolder100.Get();
-            Gge_7.UnitVisible = ConstantTable.ValueLookup(28992) != 0;
+            Gge_7.ShowUnit = ConstantTable.ValueLookup(28992) != 0;
             Gge_7.Value = ConstantTable.LabelLookup(28996);
-            Gge_7.ValueText = Strings.GetString(1017);
+            Gge_7.DisplayText = Strings.GetString(1017);
             Gge_7.ValueChanged += new EventHandler(Gauge_ValueChanged);
             // 
             // PhotoCardForm

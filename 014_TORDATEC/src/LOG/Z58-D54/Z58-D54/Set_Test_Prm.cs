@@ -24,10 +24,10 @@ namespace App
             Btn_1.Checked = SelectionContext.Enable1;
             Btn_2.Checked = SelectionContext.Enable2;
             SingletonHolder63.Set(Btn_2, StoreRefresher.HistoryStore.Mode);
-            Gge_1.ValueText = SelectionContext.Setting1.ToText(ConstantTable.ValueLookup(27860));
-            Gge_5.ValueText = SelectionContext.Setting2.ToText(ConstantTable.ValueLookup(27864));
-            Gge_7.ValueText = SelectionContext.Setting3.ToText(ConstantTable.ValueLookup(27868));
-            Gge_2.ValueText = SelectionContext.Frame.ToString();
+            Gge_1.DisplayText = SelectionContext.Setting1.ToText(ConstantTable.ValueLookup(27860));
+            Gge_5.DisplayText = SelectionContext.Setting2.ToText(ConstantTable.ValueLookup(27864));
+            Gge_7.DisplayText = SelectionContext.Setting3.ToText(ConstantTable.ValueLookup(27868));
+            Gge_2.DisplayText = SelectionContext.Frame.ToString();
         }
 
         void Gauge_ValueChanged(object sender, EventArgs e)

@@ -22,11 +22,11 @@ namespace App
             InitializeComponent();
             WillowMarker.Invoke(this, ConstantTable.ValueLookup(15264) != 0);
             Holder035.Invoke(this, new System.EventHandler(OnFormLoad));
-            firstQuantityGauge.Limits = new Range<double>(ConstantTable.LabelLookup(15268), ConstantTable.LabelLookup(15276));
-            secondQuantityGauge.Limits = new Range<double>(ConstantTable.LabelLookup(15284), ConstantTable.LabelLookup(15292));
-            firstValueGauge.Limits = new Range<double>(ConstantTable.LabelLookup(15300), ConstantTable.LabelLookup(15308));
-            secondValueGauge.Limits = new Range<double>(ConstantTable.LabelLookup(15316), ConstantTable.LabelLookup(15324));
-            thirdValueGauge.Limits = new Range<double>(ConstantTable.LabelLookup(15332), ConstantTable.LabelLookup(15340));
+            firstQuantityGauge.ValueRange = new Range<double>(ConstantTable.LabelLookup(15268), ConstantTable.LabelLookup(15276));
+            secondQuantityGauge.ValueRange = new Range<double>(ConstantTable.LabelLookup(15284), ConstantTable.LabelLookup(15292));
+            firstValueGauge.ValueRange = new Range<double>(ConstantTable.LabelLookup(15300), ConstantTable.LabelLookup(15308));
+            secondValueGauge.ValueRange = new Range<double>(ConstantTable.LabelLookup(15316), ConstantTable.LabelLookup(15324));
+            thirdValueGauge.ValueRange = new Range<double>(ConstantTable.LabelLookup(15332), ConstantTable.LabelLookup(15340));
         }
 
         private void OnFormLoad(object sender, System.EventArgs e)
@@ -134,7 +134,7 @@ namespace App
             firstQuantityGauge.BarColor = HavenRef.Invoke(ConstantTable.ValueLookup(14716), ConstantTable.ValueLookup(14720), ConstantTable.ValueLookup(14724));
             QuartzCompass.Call(firstQuantityGauge, new System.Drawing.Point(ConstantTable.ValueLookup(14728), ConstantTable.ValueLookup(14732)));
             EmberEmitter.Call(firstQuantityGauge, Strings.GetString(15724));
-            firstQuantityGauge.Step = ConstantTable.LabelLookup(14736);
+            firstQuantityGauge.Increment = ConstantTable.LabelLookup(14736);
             firstQuantityGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(14744);
             firstQuantityGauge.ShowButtons = ConstantTable.ValueLookup(14748) != 0;
             UmberRelay.Call(firstQuantityGauge, new System.Drawing.Size(ConstantTable.ValueLookup(14752), ConstantTable.ValueLookup(14756)));
@@ -154,7 +154,7 @@ namespace App
             secondQuantityGauge.BarColor = HavenRef.Invoke(ConstantTable.ValueLookup(14788), ConstantTable.ValueLookup(14792), ConstantTable.ValueLookup(14796));
             QuartzCompass.Call(secondQuantityGauge, new System.Drawing.Point(ConstantTable.ValueLookup(14800), ConstantTable.ValueLookup(14804)));
             EmberEmitter.Call(secondQuantityGauge, Strings.GetString(15784));
-            secondQuantityGauge.Step = ConstantTable.LabelLookup(14808);
+            secondQuantityGauge.Increment = ConstantTable.LabelLookup(14808);
             secondQuantityGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(14816);
             secondQuantityGauge.ShowButtons = ConstantTable.ValueLookup(14820) != 0;
             UmberRelay.Call(secondQuantityGauge, new System.Drawing.Size(ConstantTable.ValueLookup(14824), ConstantTable.ValueLookup(14828)));
@@ -174,7 +174,7 @@ namespace App
             firstValueGauge.BarColor = HavenRef.Invoke(ConstantTable.ValueLookup(14860), ConstantTable.ValueLookup(14864), ConstantTable.ValueLookup(14868));
             QuartzCompass.Call(firstValueGauge, new System.Drawing.Point(ConstantTable.ValueLookup(14872), ConstantTable.ValueLookup(14876)));
             EmberEmitter.Call(firstValueGauge, Strings.GetString(15850));
-            firstValueGauge.Step = ConstantTable.LabelLookup(14880);
+            firstValueGauge.Increment = ConstantTable.LabelLookup(14880);
             firstValueGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(14888);
             firstValueGauge.ShowButtons = ConstantTable.ValueLookup(14892) != 0;
             UmberRelay.Call(firstValueGauge, new System.Drawing.Size(ConstantTable.ValueLookup(14896), ConstantTable.ValueLookup(14900)));
@@ -194,7 +194,7 @@ namespace App
             secondValueGauge.BarColor = HavenRef.Invoke(ConstantTable.ValueLookup(14932), ConstantTable.ValueLookup(14936), ConstantTable.ValueLookup(14940));
             QuartzCompass.Call(secondValueGauge, new System.Drawing.Point(ConstantTable.ValueLookup(14944), ConstantTable.ValueLookup(14948)));
             EmberEmitter.Call(secondValueGauge, Strings.GetString(15919));
-            secondValueGauge.Step = ConstantTable.LabelLookup(14952);
+            secondValueGauge.Increment = ConstantTable.LabelLookup(14952);
             secondValueGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(14960);
             secondValueGauge.ShowButtons = ConstantTable.ValueLookup(14964) != 0;
             UmberRelay.Call(secondValueGauge, new System.Drawing.Size(ConstantTable.ValueLookup(14968), ConstantTable.ValueLookup(14972)));
@@ -214,7 +214,7 @@ namespace App
             thirdValueGauge.BarColor = HavenRef.Invoke(ConstantTable.ValueLookup(15004), ConstantTable.ValueLookup(15008), ConstantTable.ValueLookup(15012));
             QuartzCompass.Call(thirdValueGauge, new System.Drawing.Point(ConstantTable.ValueLookup(15016), ConstantTable.ValueLookup(15020)));
             EmberEmitter.Call(thirdValueGauge, Strings.GetString(15985));
-            thirdValueGauge.Step = ConstantTable.LabelLookup(15024);
+            thirdValueGauge.Increment = ConstantTable.LabelLookup(15024);
             thirdValueGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(15032);
             thirdValueGauge.ShowButtons = ConstantTable.ValueLookup(15036) != 0;
             UmberRelay.Call(thirdValueGauge, new System.Drawing.Size(ConstantTable.ValueLookup(15040), ConstantTable.ValueLookup(15044)));

@@ -177,7 +177,7 @@ namespace App
             this.gaugeSecond.Name = StringTable.GetString(48230);
             this.gaugeSecond.Threshold = ConstantTable.LabelLookup(54648);
             this.gaugeSecond.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54656);
-            this.gaugeSecond.ShowArrow = ConstantTable.ValueLookup(54660) != 0;
+            this.gaugeSecond.ShowButtons = ConstantTable.ValueLookup(54660) != 0;
             this.gaugeSecond.Size = new Size(ConstantTable.ValueLookup(54664), ConstantTable.ValueLookup(54668));
             this.gaugeSecond.TabIndex = ConstantTable.ValueLookup(54672);
             this.gaugeSecond.RangeText = StringTable.GetString(17857);
@@ -197,7 +197,7 @@ namespace App
             this.gaugeDial.Name = StringTable.GetString(48303);
             this.gaugeDial.Threshold = ConstantTable.LabelLookup(54708);
             this.gaugeDial.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54716);
-            this.gaugeDial.ShowArrow = ConstantTable.ValueLookup(54720) != 0;
+            this.gaugeDial.ShowButtons = ConstantTable.ValueLookup(54720) != 0;
             this.gaugeDial.Size = new Size(ConstantTable.ValueLookup(54724), ConstantTable.ValueLookup(54728));
             this.gaugeDial.TabIndex = ConstantTable.ValueLookup(54732);
             this.gaugeDial.RangeText = StringTable.GetString(17857);
@@ -217,7 +217,7 @@ namespace App
             this.gaugeBottom.Name = StringTable.GetString(48367);
             this.gaugeBottom.Threshold = ConstantTable.LabelLookup(54768);
             this.gaugeBottom.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54776);
-            this.gaugeBottom.ShowArrow = ConstantTable.ValueLookup(54780) != 0;
+            this.gaugeBottom.ShowButtons = ConstantTable.ValueLookup(54780) != 0;
             this.gaugeBottom.Size = new Size(ConstantTable.ValueLookup(54784), ConstantTable.ValueLookup(54788));
             this.gaugeBottom.TabIndex = ConstantTable.ValueLookup(54792);
             this.gaugeBottom.RangeText = StringTable.GetString(17857);
@@ -237,7 +237,7 @@ namespace App
             this.bottomPanel.Name = StringTable.GetString(48454);
             this.bottomPanel.Threshold = ConstantTable.LabelLookup(54828);
             this.bottomPanel.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54836);
-            this.bottomPanel.ShowArrow = ConstantTable.ValueLookup(54840) != 0;
+            this.bottomPanel.ShowButtons = ConstantTable.ValueLookup(54840) != 0;
             this.bottomPanel.Size = new Size(ConstantTable.ValueLookup(54844), ConstantTable.ValueLookup(54848));
             this.bottomPanel.TabIndex = ConstantTable.ValueLookup(54852);
             this.bottomPanel.RangeText = StringTable.GetString(17857);
@@ -257,7 +257,7 @@ namespace App
             this.gaugeTop.Name = StringTable.GetString(48553);
             this.gaugeTop.Threshold = ConstantTable.LabelLookup(54888);
             this.gaugeTop.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54896);
-            this.gaugeTop.ShowArrow = ConstantTable.ValueLookup(54900) != 0;
+            this.gaugeTop.ShowButtons = ConstantTable.ValueLookup(54900) != 0;
             this.gaugeTop.Size = new Size(ConstantTable.ValueLookup(54904), ConstantTable.ValueLookup(54908));
             this.gaugeTop.TabIndex = ConstantTable.ValueLookup(54912);
             this.gaugeTop.RangeText = StringTable.GetString(17857);
@@ -277,7 +277,7 @@ namespace App
             this.gaugeLeft.Name = StringTable.GetString(48631);
             this.gaugeLeft.Threshold = ConstantTable.LabelLookup(54948);
             this.gaugeLeft.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54956);
-            this.gaugeLeft.ShowArrow = ConstantTable.ValueLookup(54960) != 0;
+            this.gaugeLeft.ShowButtons = ConstantTable.ValueLookup(54960) != 0;
             this.gaugeLeft.Size = new Size(ConstantTable.ValueLookup(54964), ConstantTable.ValueLookup(54968));
             this.gaugeLeft.TabIndex = ConstantTable.ValueLookup(54972);
             this.gaugeLeft.RangeText = StringTable.GetString(17857);
@@ -297,7 +297,7 @@ namespace App
             this.footerPanel.Name = StringTable.GetString(48717);
             this.footerPanel.Threshold = ConstantTable.LabelLookup(55008);
             this.footerPanel.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(55016);
-            this.footerPanel.ShowArrow = ConstantTable.ValueLookup(55020) != 0;
+            this.footerPanel.ShowButtons = ConstantTable.ValueLookup(55020) != 0;
             this.footerPanel.Size = new Size(ConstantTable.ValueLookup(55024), ConstantTable.ValueLookup(55028));
             this.footerPanel.TabIndex = ConstantTable.ValueLookup(55032);
             this.footerPanel.RangeText = StringTable.GetString(17857);
@@ -317,7 +317,7 @@ namespace App
             this.gaugeThird.Name = StringTable.GetString(48831);
             this.gaugeThird.Threshold = ConstantTable.LabelLookup(55068);
             this.gaugeThird.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(55076);
-            this.gaugeThird.ShowArrow = ConstantTable.ValueLookup(55080) != 0;
+            this.gaugeThird.ShowButtons = ConstantTable.ValueLookup(55080) != 0;
             this.gaugeThird.Size = new Size(ConstantTable.ValueLookup(55084), ConstantTable.ValueLookup(55088));
             this.gaugeThird.TabIndex = ConstantTable.ValueLookup(55092);
             this.gaugeThird.RangeText = StringTable.GetString(17857);
@@ -337,7 +337,7 @@ namespace App
             this.contentPanel.Name = StringTable.GetString(48949);
             this.contentPanel.Threshold = ConstantTable.LabelLookup(55128);
             this.contentPanel.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(55136);
-            this.contentPanel.ShowArrow = ConstantTable.ValueLookup(55140) != 0;
+            this.contentPanel.ShowButtons = ConstantTable.ValueLookup(55140) != 0;
             this.contentPanel.Size = new Size(ConstantTable.ValueLookup(55144), ConstantTable.ValueLookup(55148));
             this.contentPanel.TabIndex = ConstantTable.ValueLookup(55152);
             this.contentPanel.RangeText = StringTable.GetString(17857);

@@ -21,10 +21,10 @@ namespace App
             InitializeComponent();
             WillowMarker.Invoke(this, ConstantTable.ValueLookup(27808) != 0);
             Holder035.Invoke(this, new System.EventHandler(PhotoViewForm_Load));
-            scaleBox.Limits = new Range<double>(ConstantTable.LabelLookup(27812), ConstantTable.LabelLookup(27820));
-            limitBox1.Limits = new Range<double>(InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27828))), InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27832))));
-            limitBox2.Limits = new Range<double>(InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27836))), InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27840))));
-            limitBox3.Limits = new Range<double>(InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27844))), InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27848))));
+            scaleBox.ValueRange = new Range<double>(ConstantTable.LabelLookup(27812), ConstantTable.LabelLookup(27820));
+            limitBox1.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27828))), InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27832))));
+            limitBox2.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27836))), InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27840))));
+            limitBox3.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27844))), InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27848))));
         }
         private void PhotoViewForm_Load(object c, System.EventArgs d)
         {
@@ -107,13 +107,13 @@ namespace App
             limitBox1.Rounded = ConstantTable.ValueLookup(27228) != 0;
             InstanceHolder114.Apply(limitBox1, Holder091.Invoke());
             QuartzRelay.Apply(limitBox1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(27232));
-            limitBox1.DecimalPlaces = ConstantTable.ValueLookup(27236);
+            limitBox1.Decimals = ConstantTable.ValueLookup(27236);
             limitBox1.Caption = Strings.GetString(921);
             limitBox1.CaptionColor = ServiceHolder100.Invoke();
             limitBox1.BorderColor = HavenRef.Invoke(ConstantTable.ValueLookup(27240), ConstantTable.ValueLookup(27244), ConstantTable.ValueLookup(27248));
             QuartzCompass.Apply(limitBox1, new System.Drawing.Point(ConstantTable.ValueLookup(27252), ConstantTable.ValueLookup(27256)));
             EmberEmitter.Apply(limitBox1, Strings.GetString(962));
-            limitBox1.Step = ConstantTable.LabelLookup(27260);
+            limitBox1.Increment = ConstantTable.LabelLookup(27260);
             limitBox1.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(27268);
             limitBox1.Editable = ConstantTable.ValueLookup(27272) != 0;
             UmberRelay.Apply(limitBox1, new System.Drawing.Size(ConstantTable.ValueLookup(27276), ConstantTable.ValueLookup(27280)));
@@ -127,13 +127,13 @@ namespace App
             frameBox.Rounded = ConstantTable.ValueLookup(27300) != 0;
             InstanceHolder114.Apply(frameBox, Holder091.Invoke());
             QuartzRelay.Apply(frameBox, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(27304));
-            frameBox.DecimalPlaces = ConstantTable.ValueLookup(27308);
+            frameBox.Decimals = ConstantTable.ValueLookup(27308);
             frameBox.Caption = Strings.GetString(660);
             frameBox.CaptionColor = ServiceHolder100.Invoke();
             frameBox.BorderColor = HavenRef.Invoke(ConstantTable.ValueLookup(27312), ConstantTable.ValueLookup(27316), ConstantTable.ValueLookup(27320));
             QuartzCompass.Apply(frameBox, new System.Drawing.Point(ConstantTable.ValueLookup(27324), ConstantTable.ValueLookup(27328)));
             EmberEmitter.Apply(frameBox, Strings.GetString(707));
-            frameBox.Step = ConstantTable.LabelLookup(27332);
+            frameBox.Increment = ConstantTable.LabelLookup(27332);
             frameBox.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(27340);
             frameBox.Editable = ConstantTable.ValueLookup(27344) != 0;
             UmberRelay.Apply(frameBox, new System.Drawing.Size(ConstantTable.ValueLookup(27348), ConstantTable.ValueLookup(27352)));
@@ -147,13 +147,13 @@ namespace App
             scaleBox.Rounded = ConstantTable.ValueLookup(27372) != 0;
             InstanceHolder114.Apply(scaleBox, Holder091.Invoke());
             QuartzRelay.Apply(scaleBox, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(27376));
-            scaleBox.DecimalPlaces = ConstantTable.ValueLookup(27380);
+            scaleBox.Decimals = ConstantTable.ValueLookup(27380);
             scaleBox.Caption = Strings.GetString(2111);
             scaleBox.CaptionColor = ServiceHolder100.Invoke();
             scaleBox.BorderColor = HavenRef.Invoke(ConstantTable.ValueLookup(27384), ConstantTable.ValueLookup(27388), ConstantTable.ValueLookup(27392));
             QuartzCompass.Apply(scaleBox, new System.Drawing.Point(ConstantTable.ValueLookup(27396), ConstantTable.ValueLookup(27400)));
             EmberEmitter.Apply(scaleBox, Strings.GetString(2138));
-            scaleBox.Step = ConstantTable.LabelLookup(27404);
+            scaleBox.Increment = ConstantTable.LabelLookup(27404);
             scaleBox.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(27412);
             scaleBox.Editable = ConstantTable.ValueLookup(27416) != 0;
             UmberRelay.Apply(scaleBox, new System.Drawing.Size(ConstantTable.ValueLookup(27420), ConstantTable.ValueLookup(27424)));
@@ -232,13 +232,13 @@ namespace App
             limitBox2.Rounded = ConstantTable.ValueLookup(27664) != 0;
             InstanceHolder114.Apply(limitBox2, Holder091.Invoke());
             QuartzRelay.Apply(limitBox2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(27668));
-            limitBox2.DecimalPlaces = ConstantTable.ValueLookup(27672);
+            limitBox2.Decimals = ConstantTable.ValueLookup(27672);
             limitBox2.Caption = Strings.GetString(1322);
             limitBox2.CaptionColor = ServiceHolder100.Invoke();
             limitBox2.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Apply(limitBox2, new System.Drawing.Point(ConstantTable.ValueLookup(27676), ConstantTable.ValueLookup(27680)));
             EmberEmitter.Apply(limitBox2, Strings.GetString(1365));
-            limitBox2.Step = ConstantTable.LabelLookup(27684);
+            limitBox2.Increment = ConstantTable.LabelLookup(27684);
             limitBox2.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(27692);
             limitBox2.Editable = ConstantTable.ValueLookup(27696) != 0;
             UmberRelay.Apply(limitBox2, new System.Drawing.Size(ConstantTable.ValueLookup(27700), ConstantTable.ValueLookup(27704)));
@@ -252,13 +252,13 @@ namespace App
             limitBox3.Rounded = ConstantTable.ValueLookup(27724) != 0;
             InstanceHolder114.Apply(limitBox3, Holder091.Invoke());
             QuartzRelay.Apply(limitBox3, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(27728));
-            limitBox3.DecimalPlaces = ConstantTable.ValueLookup(27732);
+            limitBox3.Decimals = ConstantTable.ValueLookup(27732);
             limitBox3.Caption = Strings.GetString(1420);
             limitBox3.CaptionColor = ServiceHolder100.Invoke();
             limitBox3.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Apply(limitBox3, new System.Drawing.Point(ConstantTable.ValueLookup(27736), ConstantTable.ValueLookup(27740)));
             EmberEmitter.Apply(limitBox3, Strings.GetString(1471));
-            limitBox3.Step = ConstantTable.LabelLookup(27744);
+            limitBox3.Increment = ConstantTable.LabelLookup(27744);
             limitBox3.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(27752);
             limitBox3.Editable = ConstantTable.ValueLookup(27756) != 0;
             UmberRelay.Apply(limitBox3, new System.Drawing.Size(ConstantTable.ValueLookup(27760), ConstantTable.ValueLookup(27764)));

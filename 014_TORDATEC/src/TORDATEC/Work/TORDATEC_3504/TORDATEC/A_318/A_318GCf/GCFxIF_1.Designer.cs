@@ -29,13 +29,13 @@ namespace App
             InitializeComponent();
             WillowMarker.Invoke(this, ConstantTable.ValueLookup(1216) != 0);
             Holder035.Invoke(this, new System.EventHandler(OnPageStateChanged));
-            gauge2.Limits = new Range<double>(
+            gauge2.ValueRange = new Range<double>(
                 InstanceHolder142.Invoke(AppHost.Current.Machine.Config.Limits.Minimum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1220))),
                 InstanceHolder142.Invoke(AppHost.Current.Machine.Config.Limits.Maximum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1224))));
-            gauge5.Limits = new Range<double>(
+            gauge5.ValueRange = new Range<double>(
                 InstanceHolder142.Invoke(AppHost.Current.Machine.Config.Limits.Minimum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1228))),
                 InstanceHolder142.Invoke(AppHost.Current.Machine.Config.Limits.Maximum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1232))));
-            gauge6.Limits = new Range<double>(
+            gauge6.ValueRange = new Range<double>(
                 InstanceHolder142.Invoke(AppHost.Current.Machine.Config.Limits.Minimum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1236))),
                 InstanceHolder142.Invoke(AppHost.Current.Machine.Config.Limits.Maximum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1240))));
         }
@@ -75,11 +75,11 @@ namespace App
             switch4.Checked = gaugeView.Switch4;
             SingletonHolder63.Apply(switch2, StoreRefresher.HistoryStore.Default);
 
-            gauge1.ValueText = gaugeView.FrameA.ToText(ConstantTable.ValueLookup(344));
-            gauge3.ValueText = gaugeView.FrameB.ToText(ConstantTable.ValueLookup(348));
-            gauge2.ValueText = gaugeView.BindingA.ToText(ConstantTable.ValueLookup(352));
-            gauge5.ValueText = gaugeView.BindingB.ToText(ConstantTable.ValueLookup(356));
-            gauge6.ValueText = gaugeView.BindingC.ToText(ConstantTable.ValueLookup(360));
+            gauge1.DisplayText = gaugeView.FrameA.ToText(ConstantTable.ValueLookup(344));
+            gauge3.DisplayText = gaugeView.FrameB.ToText(ConstantTable.ValueLookup(348));
+            gauge2.DisplayText = gaugeView.BindingA.ToText(ConstantTable.ValueLookup(352));
+            gauge5.DisplayText = gaugeView.BindingB.ToText(ConstantTable.ValueLookup(356));
+            gauge6.DisplayText = gaugeView.BindingC.ToText(ConstantTable.ValueLookup(360));
 
             for (int index = ConstantTable.ValueLookup(364); index < list2.Items.Length; index += ConstantTable.ValueLookup(400))
             {
@@ -267,12 +267,12 @@ namespace App
             // 
             // gauge1
             // 
-            this.gauge1.AllowEdit = ConstantTable.ValueLookup(652) != 0;
+            this.gauge1.Editable = ConstantTable.ValueLookup(652) != 0;
             this.gauge1.BackColor = Holder091.Invoke();
             this.gauge1.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(656);
             this.gauge1.CaptionWidth = ConstantTable.ValueLookup(660);
-            this.gauge1.CaptionText = Strings.GetString(660);
-            this.gauge1.CaptionForeColor = ServiceHolder100.Invoke();
+            this.gauge1.Caption = Strings.GetString(660);
+            this.gauge1.CaptionColor = ServiceHolder100.Invoke();
             this.gauge1.FrameColor = System.Drawing.Color.FromArgb(ConstantTable.ValueLookup(664), ConstantTable.ValueLookup(668), ConstantTable.ValueLookup(672));
             this.gauge1.Location = new System.Drawing.Point(ConstantTable.ValueLookup(676), ConstantTable.ValueLookup(680));
             this.gauge1.Name = Strings.GetString(707);
@@ -281,11 +281,11 @@ namespace App
             this.gauge1.ShowUnit = ConstantTable.ValueLookup(696) != 0;
             this.gauge1.Size = new System.Drawing.Size(ConstantTable.ValueLookup(700), ConstantTable.ValueLookup(704));
             this.gauge1.TabIndex = ConstantTable.ValueLookup(708);
-            this.gauge1.UnitText = Strings.GetString(748);
-            this.gauge1.ValueForeColor = ServiceHolder100.Invoke();
-            this.gauge1.ValueEditable = ConstantTable.ValueLookup(712) != 0;
+            this.gauge1.Unit = Strings.GetString(748);
+            this.gauge1.ValueColor = ServiceHolder100.Invoke();
+            this.gauge1.Editable = ConstantTable.ValueLookup(712) != 0;
             this.gauge1.Value = ConstantTable.LabelLookup(716);
-            this.gauge1.ValueText = Strings.GetString(751);
+            this.gauge1.DisplayText = Strings.GetString(751);
             this.gauge1.ValueChanged += new System.EventHandler(this.ControlValueChanged);
             // 
             // switch4
@@ -309,12 +309,12 @@ namespace App
             // 
             // gauge2
             // 
-            this.gauge2.AllowEdit = ConstantTable.ValueLookup(768) != 0;
+            this.gauge2.Editable = ConstantTable.ValueLookup(768) != 0;
             this.gauge2.BackColor = Holder091.Invoke();
             this.gauge2.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(772);
             this.gauge2.CaptionWidth = ConstantTable.ValueLookup(776);
-            this.gauge2.CaptionText = Strings.GetString(921);
-            this.gauge2.CaptionForeColor = ServiceHolder100.Invoke();
+            this.gauge2.Caption = Strings.GetString(921);
+            this.gauge2.CaptionColor = ServiceHolder100.Invoke();
             this.gauge2.FrameColor = System.Drawing.Color.FromArgb(ConstantTable.ValueLookup(780), ConstantTable.ValueLookup(784), ConstantTable.ValueLookup(788));
             this.gauge2.Location = new System.Drawing.Point(ConstantTable.ValueLookup(792), ConstantTable.ValueLookup(796));
             this.gauge2.Name = Strings.GetString(962);
@@ -323,21 +323,21 @@ namespace App
             this.gauge2.ShowUnit = ConstantTable.ValueLookup(812) != 0;
             this.gauge2.Size = new System.Drawing.Size(ConstantTable.ValueLookup(816), ConstantTable.ValueLookup(820));
             this.gauge2.TabIndex = ConstantTable.ValueLookup(824);
-            this.gauge2.UnitText = Strings.GetString(748);
-            this.gauge2.ValueForeColor = ServiceHolder100.Invoke();
-            this.gauge2.ValueEditable = ConstantTable.ValueLookup(828) != 0;
+            this.gauge2.Unit = Strings.GetString(748);
+            this.gauge2.ValueColor = ServiceHolder100.Invoke();
+            this.gauge2.Editable = ConstantTable.ValueLookup(828) != 0;
             this.gauge2.Value = ConstantTable.LabelLookup(832);
-            this.gauge2.ValueText = Strings.GetString(1017);
+            this.gauge2.DisplayText = Strings.GetString(1017);
             this.gauge2.ValueChanged += new System.EventHandler(this.ControlValueChanged);
             // 
             // gauge3
             // 
-            this.gauge3.AllowEdit = ConstantTable.ValueLookup(840) != 0;
+            this.gauge3.Editable = ConstantTable.ValueLookup(840) != 0;
             this.gauge3.BackColor = Holder091.Invoke();
             this.gauge3.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(844);
             this.gauge3.CaptionWidth = ConstantTable.ValueLookup(848);
-            this.gauge3.CaptionText = Strings.GetString(1034);
-            this.gauge3.CaptionForeColor = ServiceHolder100.Invoke();
+            this.gauge3.Caption = Strings.GetString(1034);
+            this.gauge3.CaptionColor = ServiceHolder100.Invoke();
             this.gauge3.FrameColor = System.Drawing.Color.FromArgb(ConstantTable.ValueLookup(852), ConstantTable.ValueLookup(856), ConstantTable.ValueLookup(860));
             this.gauge3.Location = new System.Drawing.Point(ConstantTable.ValueLookup(864), ConstantTable.ValueLookup(868));
             this.gauge3.Name = Strings.GetString(1085);
@@ -346,11 +346,11 @@ namespace App
             this.gauge3.ShowUnit = ConstantTable.ValueLookup(884) != 0;
             this.gauge3.Size = new System.Drawing.Size(ConstantTable.ValueLookup(888), ConstantTable.ValueLookup(892));
             this.gauge3.TabIndex = ConstantTable.ValueLookup(896);
-            this.gauge3.UnitText = Strings.GetString(748);
-            this.gauge3.ValueForeColor = ServiceHolder100.Invoke();
-            this.gauge3.ValueEditable = ConstantTable.ValueLookup(900) != 0;
+            this.gauge3.Unit = Strings.GetString(748);
+            this.gauge3.ValueColor = ServiceHolder100.Invoke();
+            this.gauge3.Editable = ConstantTable.ValueLookup(900) != 0;
             this.gauge3.Value = ConstantTable.LabelLookup(904);
-            this.gauge3.ValueText = Strings.GetString(751);
+            this.gauge3.DisplayText = Strings.GetString(751);
             this.gauge3.ValueChanged += new System.EventHandler(this.ControlValueChanged);
             // 
             // list1
@@ -397,12 +397,12 @@ namespace App
             // 
             // gauge4
             // 
-            this.gauge4.AllowEdit = ConstantTable.ValueLookup(1000) != 0;
+            this.gauge4.Editable = ConstantTable.ValueLookup(1000) != 0;
             this.gauge4.BackColor = Holder091.Invoke();
             this.gauge4.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(1004);
             this.gauge4.CaptionWidth = ConstantTable.ValueLookup(1008);
-            this.gauge4.CaptionText = Strings.GetString(1225);
-            this.gauge4.CaptionForeColor = ServiceHolder100.Invoke();
+            this.gauge4.Caption = Strings.GetString(1225);
+            this.gauge4.CaptionColor = ServiceHolder100.Invoke();
             this.gauge4.FrameColor = System.Drawing.Color.FromArgb(ConstantTable.ValueLookup(1012), ConstantTable.ValueLookup(1016), ConstantTable.ValueLookup(1020));
             this.gauge4.Location = new System.Drawing.Point(ConstantTable.ValueLookup(1024), ConstantTable.ValueLookup(1028));
             this.gauge4.Name = Strings.GetString(1270);
@@ -411,21 +411,21 @@ namespace App
             this.gauge4.ShowUnit = ConstantTable.ValueLookup(1044) != 0;
             this.gauge4.Size = new System.Drawing.Size(ConstantTable.ValueLookup(1048), ConstantTable.ValueLookup(1052));
             this.gauge4.TabIndex = ConstantTable.ValueLookup(1056);
-            this.gauge4.UnitText = Strings.GetString(748);
-            this.gauge4.ValueForeColor = ServiceHolder100.Invoke();
-            this.gauge4.ValueEditable = ConstantTable.ValueLookup(1060) != 0;
+            this.gauge4.Unit = Strings.GetString(748);
+            this.gauge4.ValueColor = ServiceHolder100.Invoke();
+            this.gauge4.Editable = ConstantTable.ValueLookup(1060) != 0;
             this.gauge4.Value = ConstantTable.LabelLookup(1064);
-            this.gauge4.ValueText = Strings.GetString(1309);
+            this.gauge4.DisplayText = Strings.GetString(1309);
             this.gauge4.ValueChanged += new System.EventHandler(this.ControlValueChanged);
             // 
             // gauge5
             // 
-            this.gauge5.AllowEdit = ConstantTable.ValueLookup(1072) != 0;
+            this.gauge5.Editable = ConstantTable.ValueLookup(1072) != 0;
             this.gauge5.BackColor = Holder091.Invoke();
             this.gauge5.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(1076);
             this.gauge5.CaptionWidth = ConstantTable.ValueLookup(1080);
-            this.gauge5.CaptionText = Strings.GetString(1322);
-            this.gauge5.CaptionForeColor = ServiceHolder100.Invoke();
+            this.gauge5.Caption = Strings.GetString(1322);
+            this.gauge5.CaptionColor = ServiceHolder100.Invoke();
             this.gauge5.FrameColor = SingletonHolder024.Invoke();
             this.gauge5.Location = new System.Drawing.Point(ConstantTable.ValueLookup(1084), ConstantTable.ValueLookup(1088));
             this.gauge5.Name = Strings.GetString(1365);
@@ -434,21 +434,21 @@ namespace App
             this.gauge5.ShowUnit = ConstantTable.ValueLookup(1104) != 0;
             this.gauge5.Size = new System.Drawing.Size(ConstantTable.ValueLookup(1108), ConstantTable.ValueLookup(1112));
             this.gauge5.TabIndex = ConstantTable.ValueLookup(1116);
-            this.gauge5.UnitText = Strings.GetString(748);
-            this.gauge5.ValueForeColor = ServiceHolder100.Invoke();
-            this.gauge5.ValueEditable = ConstantTable.ValueLookup(1120) != 0;
+            this.gauge5.Unit = Strings.GetString(748);
+            this.gauge5.ValueColor = ServiceHolder100.Invoke();
+            this.gauge5.Editable = ConstantTable.ValueLookup(1120) != 0;
             this.gauge5.Value = ConstantTable.LabelLookup(1124);
-            this.gauge5.ValueText = Strings.GetString(1017);
+            this.gauge5.DisplayText = Strings.GetString(1017);
             this.gauge5.ValueChanged += new System.EventHandler(this.ControlValueChanged);
             // 
             // gauge6
             // 
-            this.gauge6.AllowEdit = ConstantTable.ValueLookup(1132) != 0;
+            this.gauge6.Editable = ConstantTable.ValueLookup(1132) != 0;
             this.gauge6.BackColor = Holder091.Invoke();
             this.gauge6.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(1136);
             this.gauge6.CaptionWidth = ConstantTable.ValueLookup(1140);
-            this.gauge6.CaptionText = Strings.GetString(1420);
-            this.gauge6.CaptionForeColor = ServiceHolder100.Invoke();
+            this.gauge6.Caption = Strings.GetString(1420);
+            this.gauge6.CaptionColor = ServiceHolder100.Invoke();
             this.gauge6.FrameColor = SingletonHolder024.Invoke();
             this.gauge6.Location = new System.Drawing.Point(ConstantTable.ValueLookup(1144), ConstantTable.ValueLookup(1148));
             this.gauge6.Name = Strings.GetString(1471);
@@ -457,11 +457,11 @@ namespace App
             this.gauge6.ShowUnit = ConstantTable.ValueLookup(1164) != 0;
             this.gauge6.Size = new System.Drawing.Size(ConstantTable.ValueLookup(1168), ConstantTable.ValueLookup(1172));
             this.gauge6.TabIndex = ConstantTable.ValueLookup(1176);
-            this.gauge6.UnitText = Strings.GetString(748);
-            this.gauge6.ValueForeColor = ServiceHolder100.Invoke();
-            this.gauge6.ValueEditable = ConstantTable.ValueLookup(1180) != 0;
+            this.gauge6.Unit = Strings.GetString(748);
+            this.gauge6.ValueColor = ServiceHolder100.Invoke();
+            this.gauge6.Editable = ConstantTable.ValueLookup(1180) != 0;
             this.gauge6.Value = ConstantTable.LabelLookup(1184);
-            this.gauge6.ValueText = Strings.GetString(1017);
+            this.gauge6.DisplayText = Strings.GetString(1017);
             this.gauge6.ValueChanged += new System.EventHandler(this.ControlValueChanged);
             // 
             // MainForm15

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+
+namespace App
+{
+    public class ActionButton : Button
+    {
+    }
+}

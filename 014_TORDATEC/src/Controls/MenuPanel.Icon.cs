@@ -1,0 +1,40 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace App
+{
+    /// <summary>The icon side of MenuPanel (MainForm10 used it as MenuPanel2): a named icon that toggles between its images.</summary>
+    public sealed partial class MenuPanel : UserControl
+    {
+        public event EventHandler Toggled;
+
+        private string[] imagePaths = new string[0];
+        private int shown;
+
+        public string IconName { get; set; }
+
+        /// <summary>The image files of the icon; a click shows the next one and raises Toggled.</summary>
+        public string[] ImagePaths
+        {
+            get { return imagePaths; }
+            set { imagePaths = value ?? new string[0]; shown = 0; Invalidate(); }
+        }
+
+        public Image Image
+        {
+            get { return imagePaths.Length > 0 && System.IO.File.Exists(imagePaths[shown]) ? Image.FromFile(imagePaths[shown]) : null; }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (imagePaths.Length > 0)
+            {
+                shown = (shown + 1) % imagePaths.Length;
+                Invalidate();
+            }
+            Toggled?.Invoke(this, e);
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+
+namespace App
+{
+    public class PathBox : UserControl
+    {
+        public delegate void BrowseHandler(object sender);
+        public delegate void PathSelectedHandler(object sender);
+
+        public event BrowseHandler BrowseRequested;
+        public event PathSelectedHandler PathSelected;
+
+        private readonly TextBox box = new TextBox { ReadOnly = true };
+        private readonly Button browse = new Button { Text = "...", Width = 30, Dock = DockStyle.Right };
+
+        public PathBox()
+        {
+            box.Dock = DockStyle.Fill;
+            browse.Click += (s, e) => Browse();
+            Controls.Add(box);
+            Controls.Add(browse);
+            Size = new Size(300, 24);
+        }
+
+        public string Caption { get; set; }
+        public string FolderPath { get { return System.IO.Path.GetDirectoryName(box.Text) ?? ""; } }
+        public string FileName { get { return System.IO.Path.GetFileName(box.Text); } }
+
+        /// <summary>Takes over a pair of outside buttons: the first browses, the second clears.</summary>
+        public void Attach(object owner, Button browseButton, Button clearButton)
+        {
+            browseButton.Click += (s, e) => Browse();
+            clearButton.Click += (s, e) => Reset();
+        }
+
+        public void Reset()
+        {
+            box.Text = "";
+        }
+
+        private void Browse()
+        {
+            BrowseRequested?.Invoke(this);
+            using (OpenFileDialog dialog = new OpenFileDialog { Title = Caption, FileName = box.Text })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    box.Text = dialog.FileName;
+                    PathSelected?.Invoke(this);
+                }
+            }
+        }
+
+        public Color BorderColor { get; set; }
+        public Color FillColor { get; set; }
+    }
+}

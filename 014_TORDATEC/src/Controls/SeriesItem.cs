@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+
+namespace App
+{
+    public class SeriesItem : Control
+    {
+        public enum PanelBorderStyle
+        {
+            None,
+            Normal,
+            Selected,
+            Warning,
+            Error
+        }
+
+        public enum BorderKind
+        {
+            None,
+            Normal,
+            Disabled,
+            Active
+        }
+
+        public SeriesItem()
+        {
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            Size = new Size(160, 28);
+        }
+
+        private double value;
+
+        /// <summary>The value of the cell; a change raises ValueChanged.</summary>
+        public double Value
+        {
+            get { return value; }
+            set
+            {
+                if (this.value != value)
+                {
+                    this.value = value;
+                    Invalidate();
+                    ValueChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        public event EventHandler ValueChanged;
+        public string Caption { get; set; }
+        public string Unit { get; set; }
+        public int Decimals { get; set; }
+        public double CornerRadius { get; set; }
+        public string Format { get; set; }
+
+        public string DisplayText
+        {
+            get { return string.IsNullOrEmpty(Format) ? value.ToString("F" + Decimals) : value.ToString(Format); }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            ControlExtensions.DrawCell(e.Graphics, this, Images != null && Images.Length > 0 ? Images[Math.Min(Images.Length - 1, (int)State)] : null, Caption, DisplayText, Unit);
+        }
+
+        public Color AccentColor { get; set; }
+        public bool Active { get; set; }
+        public bool AllowAnimation { get; set; }
+        public int Angle { get; set; }
+        public bool AntiAlias { get; set; }
+        public bool AutoAnimate { get; set; }
+        public bool AutoFit { get; set; }
+        public bool AutoScale { get; set; }
+        public Color AxisColor { get; set; }
+        public Color BackgroundColor { get; set; }
+        public Color BackgroundColour { get; set; }
+        public Color BarColor { get; set; }
+        public BorderKind Border { get; set; }
+        public Color BorderColor { get; set; }
+        public bool BorderVisible { get; set; }
+        public int BorderWidth { get; set; }
+        public Color CaptionColor { get; set; }
+        public double CaptionSize { get; set; }
+        public int CaptionWidth { get; set; }
+        public int ContentIndex { get; set; }
+        public int DecimalPlaces { get; set; }
+        public int Divisions { get; set; }
+        public bool Editable { get; set; }
+        public Color FaceColor { get; set; }
+        public Color FieldColor { get; set; }
+        public Color FillColor { get; set; }
+        public Color FontColor { get; set; }
+        public int ForegroundColour { get; set; }
+        public string FormatString { get; set; }
+        public double Formatter { get; set; }
+        public Color FrameColor { get; set; }
+        public PanelBorderStyle FrameStyle { get; set; }
+        public Image[] Frames { get; set; }
+        public Color GlowColor { get; set; }
+        public Color GridColor { get; set; }
+        public Color HighlightColor { get; set; }
+        public bool Highlighted { get; set; }
+        public Color HoverColor { get; set; }
+        public Color ImageBackColor { get; set; }
+        public double ImageIndex { get; set; }
+        public Image[] Images { get; set; }
+        public double Increment { get; set; }
+        public int Index { get; set; }
+        public string InspectType { get; set; }
+        public bool Interactive { get; set; }
+        public bool IsBorderVisible { get; set; }
+        public bool IsEditable { get; set; }
+        public bool IsLocked { get; set; }
+        public bool IsStandard { get; set; }
+        public BorderKind Kind { get; set; }
+        public string Label { get; set; }
+        public Color LabelColor { get; set; }
+        public double LabelScale { get; set; }
+        public Color LineColor { get; set; }
+        public int LineWidth { get; set; }
+        public bool LockValue { get; set; }
+        public bool Locked { get; set; }
+        public double MajorStep { get; set; }
+        public bool Mandatory { get; set; }
+        public Color MarkerColor { get; set; }
+        public int MaxLength { get; set; }
+        public BorderKind Mode { get; set; }
+        public Color NeedleColor { get; set; }
+        public string NumberFormat { get; set; }
+        public double Offset { get; set; }
+        public double Opacity { get; set; }
+        public Color OutlineColor { get; set; }
+        public PanelBorderStyle PanelBorder { get; set; }
+        public PanelBorderStyle PanelStyle { get; set; }
+        public int PointSize { get; set; }
+        public BorderKind PressKind { get; set; }
+        public Color PrimaryColor { get; set; }
+        public double Scale { get; set; }
+        public double ScaleFactor { get; set; }
+        public Color SecondaryColor { get; set; }
+        public bool Selectable { get; set; }
+        public bool Selected { get; set; }
+        public Color SelectedColor { get; set; }
+        public bool ShowBorder { get; set; }
+        public bool ShowButtons { get; set; }
+        public bool ShowCaption { get; set; }
+        public bool ShowFrame { get; set; }
+        public bool ShowGlow { get; set; }
+        public bool ShowGrid { get; set; }
+        public bool ShowImage { get; set; }
+        public bool ShowImages { get; set; }
+        public bool ShowLabel { get; set; }
+        public bool ShowLabels { get; set; }
+        public bool ShowLegend { get; set; }
+        public bool ShowLimits { get; set; }
+        public bool ShowLine { get; set; }
+        public bool ShowMarkers { get; set; }
+        public bool ShowOutline { get; set; }
+        public bool ShowRange { get; set; }
+        public bool ShowScale { get; set; }
+        public bool ShowText { get; set; }
+        public bool ShowTicks { get; set; }
+        public bool ShowTitle { get; set; }
+        public bool ShowUnit { get; set; }
+        public bool ShowUnits { get; set; }
+        public bool ShowValue { get; set; }
+        public bool ShowValues { get; set; }
+        public BorderKind State { get; set; }
+        public Image[] StateImages { get; set; }
+        public double Step { get; set; }
+        public double StepSize { get; set; }
+        public PanelBorderStyle Style { get; set; }
+        public double SubCaption { get; set; }
+        public int TextAlign { get; set; }
+        public Color TextColor { get; set; }
+        public string TextFontName { get; set; }
+        public double TextFontSize { get; set; }
+        public string TextFormat { get; set; }
+        public int TextIndent { get; set; }
+        public double TextScale { get; set; }
+        public bool TextShadow { get; set; }
+        public double TextSize { get; set; }
+        public string TextUnit { get; set; }
+        public int TickCount { get; set; }
+        public string Title { get; set; }
+        public Color TitleColor { get; set; }
+        public double TitleFontSize { get; set; }
+        public string Tolerance { get; set; }
+        public string ToolTipText { get; set; }
+        public Color UnitColor { get; set; }
+        public string UnitText { get; set; }
+        public string Units { get; set; }
+        public bool UseAnimation { get; set; }
+        public Color ValueColor { get; set; }
+        public int ValueDigits { get; set; }
+        public double ValueFontSize { get; set; }
+        public string ValueFormat { get; set; }
+        public string ValueText { get; set; }
+        public bool ValueVisible { get; set; }
+        public bool Wrap { get; set; }
+        public bool WrapText { get; set; }
+        public bool c066f98dd156640543fc53775c60a4ca0 { get; set; }
+        public int c154a0e9eb9e5f067c6e504188bd0499f { get; set; }
+        public bool c1f7ecffca0f3b2a4a497420dd10fc374 { get; set; }
+        public PanelBorderStyle c1fb116e5587a918c2e207a5a9fe085ec { get; set; }
+        public string c36b97b2536543ddf81dc9e7859885d56 { get; set; }
+        public int c416563b9b9641ad3a5028c3888376d4a { get; set; }
+        public bool c4c3b51d5fdc620d175b44c79bdbf3b43 { get; set; }
+        public BorderKind c50367607bf2033bf9ad60d04d73b9436 { get; set; }
+        public bool c6343a1fec2e1702a6818446f7ee33425 { get; set; }
+        public string c803d48f51d7f08e7cdb5c9e38ea3423a { get; set; }
+        public double c87b59abc95bafe547431543d27a45a98 { get; set; }
+        public double cae5aad8f3cd5b1c4e1612bda1b9dc339 { get; set; }
+        public bool cb7b530906e06cabc7afb491d574e0df1 { get; set; }
+        public bool cbf0b270950268288106e0d5876123200 { get; set; }
+        public Image[] cc102dcbba8d28f86756bd85ac0becf50 { get; set; }
+        public double ccc34696dfb284a12499710e121b4a1c0 { get; set; }
+        public string cff079e5c0faa888aa7989264a5b73fec { get; set; }
+    }
+}

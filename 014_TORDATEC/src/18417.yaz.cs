@@ -122,7 +122,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			UmberRelay.Apply(firstButton, new System.Drawing.Size(ConstantTable.ValueLookup(18252), ConstantTable.ValueLookup(18256)));
 			InstanceHolder60.Apply(firstButton, ConstantTable.ValueLookup(18260));
 			SableBeacon.Apply(firstButton, Strings.GetString(16443));
-			firstButton.Clicked += new ImageBox.ClickHandler(optionButton_Clicked);
+			firstButton.Refreshed += new ImageBox.ClickHandler(optionButton_Clicked);
 			InstanceHolder114.Apply(secondButton, KestrelJournal.Invoke());
 			RavenJournal.Apply(secondButton, (System.Drawing.Image) SingletonHolder123.Apply(resources, Strings.GetString(16160)));
 			QuartzRelay.Apply(secondButton, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(18264));
@@ -135,7 +135,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			UmberRelay.Apply(secondButton, new System.Drawing.Size(ConstantTable.ValueLookup(18296), ConstantTable.ValueLookup(18300)));
 			InstanceHolder60.Apply(secondButton, ConstantTable.ValueLookup(18304));
 			SableBeacon.Apply(secondButton, Strings.GetString(16286));
-			secondButton.Clicked += new ImageBox.ClickHandler(optionButton_Clicked);
+			secondButton.Refreshed += new ImageBox.ClickHandler(optionButton_Clicked);
 			InstanceHolder114.Apply(functionComboBox, SingletonHolder1282.Invoke());
 			AmberCursor.Apply(functionComboBox, (System.Windows.Forms.FlatStyle) ConstantTable.ValueLookup(18308));
 			InstanceHolder22.Apply(functionComboBox, HollowTicket.Invoke(Strings.GetString(8872), ConstantTable.FloatLookup(18312), (System.Drawing.FontStyle) ConstantTable.ValueLookup(18316), (System.Drawing.GraphicsUnit) ConstantTable.ValueLookup(18320), (byte) ConstantTable.ValueLookup(18324)));

@@ -238,7 +238,7 @@ namespace App
             this.bindingToggle.Checked = ConstantTable.ValueLookup(18708) != 0;
             this.bindingToggle.Font = new Font(Strings.GetString(349), ConstantTable.FloatLookup(18712), (FontStyle)ConstantTable.ValueLookup(18716), (GraphicsUnit)ConstantTable.ValueLookup(18720), (byte)ConstantTable.ValueLookup(18724));
             this.bindingToggle.ForeColor = ServiceHolder100.Invoke();
-            this.bindingToggle.PressedImage = null;
+            this.bindingToggle.CheckedImage = null;
             this.bindingToggle.Location = new Point(ConstantTable.ValueLookup(18728), ConstantTable.ValueLookup(18732));
             this.bindingToggle.Name = Strings.GetString(839);
             this.bindingToggle.Size = new Size(ConstantTable.ValueLookup(18736), ConstantTable.ValueLookup(18740));
@@ -358,7 +358,7 @@ namespace App
             this.historyToggle.Checked = ConstantTable.ValueLookup(19092) != 0;
             this.historyToggle.Font = new Font(Strings.GetString(349), ConstantTable.FloatLookup(19096), (FontStyle)ConstantTable.ValueLookup(19100), (GraphicsUnit)ConstantTable.ValueLookup(19104), (byte)ConstantTable.ValueLookup(19108));
             this.historyToggle.ForeColor = ServiceHolder100.Invoke();
-            this.historyToggle.PressedImage = null;
+            this.historyToggle.CheckedImage = null;
             this.historyToggle.Location = new Point(ConstantTable.ValueLookup(19112), ConstantTable.ValueLookup(19116));
             this.historyToggle.Name = Strings.GetString(485);
             this.historyToggle.Size = new Size(ConstantTable.ValueLookup(19120), ConstantTable.ValueLookup(19124));
@@ -374,7 +374,7 @@ namespace App
             this.valueToggle.Checked = ConstantTable.ValueLookup(19136) != 0;
             this.valueToggle.Font = new Font(Strings.GetString(349), ConstantTable.FloatLookup(19140), (FontStyle)ConstantTable.ValueLookup(19144), (GraphicsUnit)ConstantTable.ValueLookup(19148), (byte)ConstantTable.ValueLookup(19152));
             this.valueToggle.ForeColor = ServiceHolder100.Invoke();
-            this.valueToggle.PressedImage = null;
+            this.valueToggle.CheckedImage = null;
             this.valueToggle.Location = new Point(ConstantTable.ValueLookup(19156), ConstantTable.ValueLookup(19160));
             this.valueToggle.Name = Strings.GetString(2632);
             this.valueToggle.Size = new Size(ConstantTable.ValueLookup(19164), ConstantTable.ValueLookup(19168));
@@ -390,7 +390,7 @@ namespace App
             this.optionToggle.Checked = ConstantTable.ValueLookup(19180) != 0;
             this.optionToggle.Font = new Font(Strings.GetString(349), ConstantTable.FloatLookup(19184), (FontStyle)ConstantTable.ValueLookup(19188), (GraphicsUnit)ConstantTable.ValueLookup(19192), (byte)ConstantTable.ValueLookup(19196));
             this.optionToggle.ForeColor = ServiceHolder100.Invoke();
-            this.optionToggle.PressedImage = null;
+            this.optionToggle.CheckedImage = null;
             this.optionToggle.Location = new Point(ConstantTable.ValueLookup(19200), ConstantTable.ValueLookup(19204));
             this.optionToggle.Name = Strings.GetString(364);
             this.optionToggle.Size = new Size(ConstantTable.ValueLookup(19208), ConstantTable.ValueLookup(19212));
@@ -521,7 +521,7 @@ namespace App
             this.frameToggle.Checked = ConstantTable.ValueLookup(19584) != 0;
             this.frameToggle.Font = new Font(Strings.GetString(349), ConstantTable.FloatLookup(19588), (FontStyle)ConstantTable.ValueLookup(19592), (GraphicsUnit)ConstantTable.ValueLookup(19596), (byte)ConstantTable.ValueLookup(19600));
             this.frameToggle.ForeColor = ServiceHolder100.Invoke();
-            this.frameToggle.PressedImage = null;
+            this.frameToggle.CheckedImage = null;
             this.frameToggle.Location = new Point(ConstantTable.ValueLookup(19604), ConstantTable.ValueLookup(19608));
             this.frameToggle.Name = Strings.GetString(598);
             this.frameToggle.Size = new Size(ConstantTable.ValueLookup(19612), ConstantTable.ValueLookup(19616));

@@ -311,7 +311,7 @@ namespace App {
          enabledButton.Checked = ConstantTable.ValueLookup(29644) != 0;
          InstanceHolder22.Apply(enabledButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(29648), (FontStyle)ConstantTable.ValueLookup(29652), (GraphicsUnit)ConstantTable.ValueLookup(29656), (byte)ConstantTable.ValueLookup(29660)));
          SingletonHolder134.Apply(enabledButton, ServiceHolder100.Invoke());
-         enabledButton.PressedImage = null;
+         enabledButton.CheckedImage = null;
          QuartzCompass.Apply(enabledButton, new Point(ConstantTable.ValueLookup(29664), ConstantTable.ValueLookup(29668)));
          EmberEmitter.Apply(enabledButton, Strings.GetString(364));
          UmberRelay.Apply(enabledButton, new Size(ConstantTable.ValueLookup(29672), ConstantTable.ValueLookup(29676)));
@@ -448,7 +448,7 @@ namespace App {
          pointCountSelector.FieldColor = SingletonHolder024.Invoke();
          QuartzCompass.Apply(pointCountSelector, new Point(ConstantTable.ValueLookup(30120), ConstantTable.ValueLookup(30124)));
          EmberEmitter.Apply(pointCountSelector, Strings.GetString(21465));
-         pointCountSelector.Style = (ListSelector.AlternateVisibility)ConstantTable.ValueLookup(30128);
+         pointCountSelector.Style = (ListSelector.SelectorStyle)ConstantTable.ValueLookup(30128);
          pointCountSelector.Wrap = ConstantTable.ValueLookup(30132) != 0;
          pointCountSelector.SelectedIndex = ConstantTable.ValueLookup(30136);
          UmberRelay.Apply(pointCountSelector, new Size(ConstantTable.ValueLookup(30140), ConstantTable.ValueLookup(30144)));
@@ -467,7 +467,7 @@ namespace App {
          items[ConstantTable.ValueLookup(30188)] = Strings.GetString(21518);
          items[ConstantTable.ValueLookup(30192)] = Strings.GetString(21521);
          pointCountSelector.Items = items;
-         pointCountSelector.SelectionChanged += new EventHandler(OnPointCountChanged);
+         pointCountSelector.SelectedIndexChanged += new EventHandler(OnPointCountChanged);
          // GalleryPanel
          InstanceHolder112.Invoke(this, new SizeF(ConstantTable.FloatLookup(30196), ConstantTable.FloatLookup(30200)));
          SingletonHolder065.Invoke(this, (AutoScaleMode)ConstantTable.ValueLookup(30204));

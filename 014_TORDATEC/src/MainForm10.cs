@@ -89,7 +89,7 @@ namespace App {
             LumenRef.Invoke(activeIcon, ServiceHolder026.Invoke(resetButton));
             activeIcon.IconName = Margin.ToText((Margin.MarkerKind)ConstantTable.ValueLookup(78824));
             string activeName = activeIcon.IconName;
-            MenuPanel2 activePanel = activeIcon;
+            MenuPanel activePanel = activeIcon;
             string[] activeImages = new string[ConstantTable.ValueLookup(78828)];
             activeImages[ConstantTable.ValueLookup(78832)] = Holder080.Get(Strings.GetString(244), activeName);
             activeImages[ConstantTable.ValueLookup(78836)] = Holder080.Get(Strings.GetString(255), activeName);
@@ -100,7 +100,7 @@ namespace App {
             inactiveIcon.Toggled += new System.EventHandler(OnLoad);
             inactiveIcon.IconName = RangeEventArgs.ToText((RangeEventArgs.ArgKind)ConstantTable.ValueLookup(78848));
             string inactiveName = inactiveIcon.IconName;
-            MenuPanel2 inactivePanel = inactiveIcon;
+            MenuPanel inactivePanel = inactiveIcon;
             string[] inactiveImages = new string[ConstantTable.ValueLookup(78852)];
             inactiveImages[ConstantTable.ValueLookup(78856)] = Holder080.Get(Strings.GetString(244), inactiveName);
             inactiveImages[ConstantTable.ValueLookup(78860)] = Holder080.Get(Strings.GetString(255), inactiveName);

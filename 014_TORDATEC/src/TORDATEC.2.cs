@@ -352,7 +352,7 @@ namespace App
             countButton.Checked = ConstantTable.ValueLookup(21104) != 0;
             InstanceHolder22.Apply(countButton, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(21108), (System.Drawing.FontStyle)ConstantTable.ValueLookup(21112), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(21116), (byte)ConstantTable.ValueLookup(21120)));
             SingletonHolder134.Apply(countButton, ServiceHolder100.Call());
-            countButton.PressedImage = null;
+            countButton.CheckedImage = null;
             QuartzCompass.Apply(countButton, new System.Drawing.Point(ConstantTable.ValueLookup(21124), ConstantTable.ValueLookup(21128)));
             EmberEmitter.Apply(countButton, Strings.GetString(2632));
             UmberRelay.Apply(countButton, new System.Drawing.Size(ConstantTable.ValueLookup(21132), ConstantTable.ValueLookup(21136)));
@@ -365,7 +365,7 @@ namespace App
             modeButton.Checked = ConstantTable.ValueLookup(21148) != 0;
             InstanceHolder22.Apply(modeButton, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(21152), (System.Drawing.FontStyle)ConstantTable.ValueLookup(21156), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(21160), (byte)ConstantTable.ValueLookup(21164)));
             SingletonHolder134.Apply(modeButton, ServiceHolder100.Call());
-            modeButton.PressedImage = null;
+            modeButton.CheckedImage = null;
             QuartzCompass.Apply(modeButton, new System.Drawing.Point(ConstantTable.ValueLookup(21168), ConstantTable.ValueLookup(21172)));
             EmberEmitter.Apply(modeButton, Strings.GetString(839));
             UmberRelay.Apply(modeButton, new System.Drawing.Size(ConstantTable.ValueLookup(21176), ConstantTable.ValueLookup(21180)));
@@ -378,7 +378,7 @@ namespace App
             secondaryButton.Checked = ConstantTable.ValueLookup(21192) != 0;
             InstanceHolder22.Apply(secondaryButton, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(21196), (System.Drawing.FontStyle)ConstantTable.ValueLookup(21200), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(21204), (byte)ConstantTable.ValueLookup(21208)));
             SingletonHolder134.Apply(secondaryButton, ServiceHolder100.Call());
-            secondaryButton.PressedImage = null;
+            secondaryButton.CheckedImage = null;
             QuartzCompass.Apply(secondaryButton, new System.Drawing.Point(ConstantTable.ValueLookup(21212), ConstantTable.ValueLookup(21216)));
             EmberEmitter.Apply(secondaryButton, Strings.GetString(598));
             UmberRelay.Apply(secondaryButton, new System.Drawing.Size(ConstantTable.ValueLookup(21220), ConstantTable.ValueLookup(21224)));
@@ -391,7 +391,7 @@ namespace App
             historyButton.Checked = ConstantTable.ValueLookup(21236) != 0;
             InstanceHolder22.Apply(historyButton, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(21240), (System.Drawing.FontStyle)ConstantTable.ValueLookup(21244), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(21248), (byte)ConstantTable.ValueLookup(21252)));
             SingletonHolder134.Apply(historyButton, ServiceHolder100.Call());
-            historyButton.PressedImage = null;
+            historyButton.CheckedImage = null;
             QuartzCompass.Apply(historyButton, new System.Drawing.Point(ConstantTable.ValueLookup(21256), ConstantTable.ValueLookup(21260)));
             EmberEmitter.Apply(historyButton, Strings.GetString(485));
             UmberRelay.Apply(historyButton, new System.Drawing.Size(ConstantTable.ValueLookup(21264), ConstantTable.ValueLookup(21268)));
@@ -404,7 +404,7 @@ namespace App
             firstOptionButton.Checked = ConstantTable.ValueLookup(21280) != 0;
             InstanceHolder22.Apply(firstOptionButton, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(21284), (System.Drawing.FontStyle)ConstantTable.ValueLookup(21288), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(21292), (byte)ConstantTable.ValueLookup(21296)));
             SingletonHolder134.Apply(firstOptionButton, ServiceHolder100.Call());
-            firstOptionButton.PressedImage = null;
+            firstOptionButton.CheckedImage = null;
             QuartzCompass.Apply(firstOptionButton, new System.Drawing.Point(ConstantTable.ValueLookup(21300), ConstantTable.ValueLookup(21304)));
             EmberEmitter.Apply(firstOptionButton, Strings.GetString(364));
             UmberRelay.Apply(firstOptionButton, new System.Drawing.Size(ConstantTable.ValueLookup(21308), ConstantTable.ValueLookup(21312)));

@@ -86,7 +86,7 @@ namespace App
                     firstMarginSelector . SelectedIndex = k ;
                 }
             }
-            secondMarginSelector . Style = (ListSelector.AlternateVisibility)ConstantTable . ValueLookup ( 21944 ) ;
+            secondMarginSelector . Style = (ListSelector.SelectorStyle)ConstantTable . ValueLookup ( 21944 ) ;
             firstFrameGauge . Style = (GaugeControl.GaugeStyle)ConstantTable . ValueLookup ( 21948 ) ;
         }
         void Control_ValueChanged ( object sender , global::System.EventArgs e ) {
@@ -188,7 +188,7 @@ namespace App
             this.optionButton1.Checked = (ConstantTable.ValueLookup(22100) != 0);
             InstanceHolder22.Call(this.optionButton1, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(22104), (System.Drawing.FontStyle)ConstantTable.ValueLookup(22108), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(22112), ((byte)(ConstantTable.ValueLookup(22116)))));
             SingletonHolder134.Call(this.optionButton1, ServiceHolder100.Invoke());
-            this.optionButton1.PressedImage = null;
+            this.optionButton1.CheckedImage = null;
             QuartzCompass.Call(this.optionButton1, new System.Drawing.Point(ConstantTable.ValueLookup(22120), ConstantTable.ValueLookup(22124)));
             EmberEmitter.Call(this.optionButton1, Strings.GetString(364));
             UmberRelay.Call(this.optionButton1, new System.Drawing.Size(ConstantTable.ValueLookup(22128), ConstantTable.ValueLookup(22132)));
@@ -204,7 +204,7 @@ namespace App
             this.valueButton.Checked = (ConstantTable.ValueLookup(22144) != 0);
             InstanceHolder22.Call(this.valueButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(22148), (System.Drawing.FontStyle)ConstantTable.ValueLookup(22152), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(22156), ((byte)(ConstantTable.ValueLookup(22160)))));
             SingletonHolder134.Call(this.valueButton, ServiceHolder100.Invoke());
-            this.valueButton.PressedImage = null;
+            this.valueButton.CheckedImage = null;
             QuartzCompass.Call(this.valueButton, new System.Drawing.Point(ConstantTable.ValueLookup(22164), ConstantTable.ValueLookup(22168)));
             EmberEmitter.Call(this.valueButton, Strings.GetString(2632));
             UmberRelay.Call(this.valueButton, new System.Drawing.Size(ConstantTable.ValueLookup(22172), ConstantTable.ValueLookup(22176)));
@@ -220,7 +220,7 @@ namespace App
             this.optionButton2.Checked = (ConstantTable.ValueLookup(22188) != 0);
             InstanceHolder22.Call(this.optionButton2, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(22192), (System.Drawing.FontStyle)ConstantTable.ValueLookup(22196), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(22200), ((byte)(ConstantTable.ValueLookup(22204)))));
             SingletonHolder134.Call(this.optionButton2, ServiceHolder100.Invoke());
-            this.optionButton2.PressedImage = null;
+            this.optionButton2.CheckedImage = null;
             QuartzCompass.Call(this.optionButton2, new System.Drawing.Point(ConstantTable.ValueLookup(22208), ConstantTable.ValueLookup(22212)));
             EmberEmitter.Call(this.optionButton2, Strings.GetString(485));
             UmberRelay.Call(this.optionButton2, new System.Drawing.Size(ConstantTable.ValueLookup(22216), ConstantTable.ValueLookup(22220)));
@@ -236,7 +236,7 @@ namespace App
             this.secondFrameButton.Checked = (ConstantTable.ValueLookup(22232) != 0);
             InstanceHolder22.Call(this.secondFrameButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(22236), (System.Drawing.FontStyle)ConstantTable.ValueLookup(22240), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(22244), ((byte)(ConstantTable.ValueLookup(22248)))));
             SingletonHolder134.Call(this.secondFrameButton, ServiceHolder100.Invoke());
-            this.secondFrameButton.PressedImage = null;
+            this.secondFrameButton.CheckedImage = null;
             QuartzCompass.Call(this.secondFrameButton, new System.Drawing.Point(ConstantTable.ValueLookup(22252), ConstantTable.ValueLookup(22256)));
             EmberEmitter.Call(this.secondFrameButton, Strings.GetString(598));
             UmberRelay.Call(this.secondFrameButton, new System.Drawing.Size(ConstantTable.ValueLookup(22260), ConstantTable.ValueLookup(22264)));
@@ -275,7 +275,7 @@ namespace App
             this.bindingButton.Checked = (ConstantTable.ValueLookup(22348) != 0);
             InstanceHolder22.Call(this.bindingButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(22352), (System.Drawing.FontStyle)ConstantTable.ValueLookup(22356), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(22360), ((byte)(ConstantTable.ValueLookup(22364)))));
             SingletonHolder134.Call(this.bindingButton, ServiceHolder100.Invoke());
-            this.bindingButton.PressedImage = null;
+            this.bindingButton.CheckedImage = null;
             QuartzCompass.Call(this.bindingButton, new System.Drawing.Point(ConstantTable.ValueLookup(22368), ConstantTable.ValueLookup(22372)));
             EmberEmitter.Call(this.bindingButton, Strings.GetString(839));
             UmberRelay.Call(this.bindingButton, new System.Drawing.Size(ConstantTable.ValueLookup(22376), ConstantTable.ValueLookup(22380)));
@@ -338,8 +338,8 @@ namespace App
             this.firstMarginSelector.CaptionColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(this.firstMarginSelector, new System.Drawing.Point(ConstantTable.ValueLookup(22536), ConstantTable.ValueLookup(22540)));
             EmberEmitter.Call(this.firstMarginSelector, Strings.GetString(1151));
-            this.firstMarginSelector.Style = (ListSelector.AlternateVisibility)ConstantTable.ValueLookup(22544);
-            this.firstMarginSelector.WrapAround = ConstantTable.ValueLookup(22548) != 0;
+            this.firstMarginSelector.Style = (ListSelector.SelectorStyle)ConstantTable.ValueLookup(22544);
+            this.firstMarginSelector.Wrap = ConstantTable.ValueLookup(22548) != 0;
             this.firstMarginSelector.SelectedIndex = ConstantTable.ValueLookup(22552);
             UmberRelay.Call(this.firstMarginSelector, new System.Drawing.Size(ConstantTable.ValueLookup(22556), ConstantTable.ValueLookup(22560)));
             InstanceHolder60.Call(this.firstMarginSelector, ConstantTable.ValueLookup(22564));
@@ -348,7 +348,7 @@ namespace App
             string[] firstSelectorItems = new string[ConstantTable.ValueLookup(22568)];
             firstSelectorItems[ConstantTable.ValueLookup(22572)] = Strings.GetString(1176);
             this.firstMarginSelector.Items = firstSelectorItems;
-            this.firstMarginSelector.SelectionChanged += new System.EventHandler(this.Control_ValueChanged);
+            this.firstMarginSelector.SelectedIndexChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // secondMarginSelector
             // 
@@ -359,8 +359,8 @@ namespace App
             this.secondMarginSelector.CaptionColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(this.secondMarginSelector, new System.Drawing.Point(ConstantTable.ValueLookup(22580), ConstantTable.ValueLookup(22584)));
             EmberEmitter.Call(this.secondMarginSelector, Strings.GetString(1200));
-            this.secondMarginSelector.Style = (ListSelector.AlternateVisibility)ConstantTable.ValueLookup(22588);
-            this.secondMarginSelector.WrapAround = ConstantTable.ValueLookup(22592) != 0;
+            this.secondMarginSelector.Style = (ListSelector.SelectorStyle)ConstantTable.ValueLookup(22588);
+            this.secondMarginSelector.Wrap = ConstantTable.ValueLookup(22592) != 0;
             this.secondMarginSelector.SelectedIndex = ConstantTable.ValueLookup(22596);
             UmberRelay.Call(this.secondMarginSelector, new System.Drawing.Size(ConstantTable.ValueLookup(22600), ConstantTable.ValueLookup(22604)));
             InstanceHolder60.Call(this.secondMarginSelector, ConstantTable.ValueLookup(22608));
@@ -369,7 +369,7 @@ namespace App
             string[] secondSelectorItems = new string[ConstantTable.ValueLookup(22612)];
             secondSelectorItems[ConstantTable.ValueLookup(22616)] = Strings.GetString(1176);
             this.secondMarginSelector.Items = secondSelectorItems;
-            this.secondMarginSelector.SelectionChanged += new System.EventHandler(this.Control_ValueChanged);
+            this.secondMarginSelector.SelectedIndexChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // axisGauge
             // 

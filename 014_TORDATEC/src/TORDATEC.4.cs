@@ -271,7 +271,7 @@ namespace App {
             this.optionButton1.Checked=ConstantTable.ValueLookup(23880)!=0;
             InstanceHolder22.Run(this.optionButton1, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23884), (System.Drawing.FontStyle)ConstantTable.ValueLookup(23888), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(23892), (byte)ConstantTable.ValueLookup(23896)));
             SingletonHolder134.Run(this.optionButton1, ServiceHolder100.Invoke());
-            this.optionButton1.PressedImage=null;
+            this.optionButton1.CheckedImage=null;
             QuartzCompass.Run(this.optionButton1, new System.Drawing.Point(ConstantTable.ValueLookup(23900), ConstantTable.ValueLookup(23904)));
             EmberEmitter.Run(this.optionButton1, Strings.GetString(839));
             UmberRelay.Run(this.optionButton1, new System.Drawing.Size(ConstantTable.ValueLookup(23908), ConstantTable.ValueLookup(23912)));
@@ -284,7 +284,7 @@ namespace App {
             this.optionButton2.Checked=ConstantTable.ValueLookup(23924)!=0;
             InstanceHolder22.Run(this.optionButton2, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23928), (System.Drawing.FontStyle)ConstantTable.ValueLookup(23932), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(23936), (byte)ConstantTable.ValueLookup(23940)));
             SingletonHolder134.Run(this.optionButton2, ServiceHolder100.Invoke());
-            this.optionButton2.PressedImage=null;
+            this.optionButton2.CheckedImage=null;
             QuartzCompass.Run(this.optionButton2, new System.Drawing.Point(ConstantTable.ValueLookup(23944), ConstantTable.ValueLookup(23948)));
             EmberEmitter.Run(this.optionButton2, Strings.GetString(598));
             UmberRelay.Run(this.optionButton2, new System.Drawing.Size(ConstantTable.ValueLookup(23952), ConstantTable.ValueLookup(23956)));
@@ -297,7 +297,7 @@ namespace App {
             this.optionButton3.Checked=ConstantTable.ValueLookup(23968)!=0;
             InstanceHolder22.Run(this.optionButton3, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23972), (System.Drawing.FontStyle)ConstantTable.ValueLookup(23976), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(23980), (byte)ConstantTable.ValueLookup(23984)));
             SingletonHolder134.Run(this.optionButton3, ServiceHolder100.Invoke());
-            this.optionButton3.PressedImage=null;
+            this.optionButton3.CheckedImage=null;
             QuartzCompass.Run(this.optionButton3, new System.Drawing.Point(ConstantTable.ValueLookup(23988), ConstantTable.ValueLookup(23992)));
             EmberEmitter.Run(this.optionButton3, Strings.GetString(485));
             UmberRelay.Run(this.optionButton3, new System.Drawing.Size(ConstantTable.ValueLookup(23996), ConstantTable.ValueLookup(24000)));
@@ -350,7 +350,7 @@ namespace App {
             this.optionButton4.Checked=ConstantTable.ValueLookup(24156)!=0;
             InstanceHolder22.Run(this.optionButton4, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(24160), (System.Drawing.FontStyle)ConstantTable.ValueLookup(24164), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(24168), (byte)ConstantTable.ValueLookup(24172)));
             SingletonHolder134.Run(this.optionButton4, ServiceHolder100.Invoke());
-            this.optionButton4.PressedImage=null;
+            this.optionButton4.CheckedImage=null;
             QuartzCompass.Run(this.optionButton4, new System.Drawing.Point(ConstantTable.ValueLookup(24176), ConstantTable.ValueLookup(24180)));
             EmberEmitter.Run(this.optionButton4, Strings.GetString(364));
             UmberRelay.Run(this.optionButton4, new System.Drawing.Size(ConstantTable.ValueLookup(24184), ConstantTable.ValueLookup(24188)));
@@ -483,7 +483,7 @@ namespace App {
             this.optionButton5.Checked=ConstantTable.ValueLookup(24632)!=0;
             InstanceHolder22.Run(this.optionButton5, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(24636), (System.Drawing.FontStyle)ConstantTable.ValueLookup(24640), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(24644), (byte)ConstantTable.ValueLookup(24648)));
             SingletonHolder134.Run(this.optionButton5, ServiceHolder100.Invoke());
-            this.optionButton5.PressedImage=null;
+            this.optionButton5.CheckedImage=null;
             QuartzCompass.Run(this.optionButton5, new System.Drawing.Point(ConstantTable.ValueLookup(24652), ConstantTable.ValueLookup(24656)));
             EmberEmitter.Run(this.optionButton5, Strings.GetString(2632));
             UmberRelay.Run(this.optionButton5, new System.Drawing.Size(ConstantTable.ValueLookup(24660), ConstantTable.ValueLookup(24664)));

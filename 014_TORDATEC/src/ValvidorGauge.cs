@@ -37,7 +37,7 @@ namespace App
             isEnabled = ConstantTable.ValueLookup(1672) != 0;
 
             state = c as SessionState4;
-            leftButton.Left_select = state.EnableExam1_Left;
+            leftButton.Checked = state.EnableExam1_Left;
             stdLeftGauge.DisplayText = state.StdLeftCoef1.Coef.ToString();
             leftGauge.DisplayText = ServiceHolder012.Apply(state.LeftCoef1);
             rightGauge.DisplayText = state.RightCoef1.ToString();
@@ -49,7 +49,7 @@ namespace App
         {
             if (isEnabled)
             {
-                leftButton.Left_select = state.EnableExam1_Left;
+                leftButton.Checked = state.EnableExam1_Left;
                 state.RightCoef1 = new Quantity(rightGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(1676));
                 state.StdLeftCoef1.Coef = new DataBinding(stdLeftGauge.Value, (DataBinding.BindingMode)ConstantTable.ValueLookup(1680));
                 state.LeftCoef1.Coef = new DataBinding(leftGauge.Value, (DataBinding.BindingMode)ConstantTable.ValueLookup(1684));
@@ -64,7 +64,7 @@ namespace App
         {
             if (isEnabled)
             {
-                state.EnableExam1_Left = leftButton.Left_select;
+                state.EnableExam1_Left = leftButton.Checked;
                 AppSettings2.IsDirty = ConstantTable.ValueLookup(1708) != 0;
             }
         }
@@ -146,10 +146,10 @@ namespace App
             leftButton.BackColor = KestrelJournal.Invoke();
             leftButton.BackgroundImage = (System.Drawing.Image)resources.GetObject(Strings.GetString(284));
             leftButton.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(1856);
-            leftButton.Left_select = ConstantTable.ValueLookup(1860) != 0;
+            leftButton.Checked = ConstantTable.ValueLookup(1860) != 0;
             leftButton.Font = new System.Drawing.Font(Strings.GetString(349), ConstantTable.SingleLookup(1864), (System.Drawing.FontStyle)ConstantTable.ValueLookup(1868), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(1872), (byte)ConstantTable.ValueLookup(1876));
             leftButton.ForeColor = ServiceHolder100.Invoke();
-            leftButton.PressedImage = null;
+            leftButton.CheckedImage = null;
             leftButton.Location = new System.Drawing.Point(ConstantTable.ValueLookup(1880), ConstantTable.ValueLookup(1884));
             leftButton.Name = Strings.GetString(364);
             leftButton.Size = new System.Drawing.Size(ConstantTable.ValueLookup(1888), ConstantTable.ValueLookup(1892));

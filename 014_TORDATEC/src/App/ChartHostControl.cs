@@ -35,7 +35,7 @@ namespace App
 			InstanceHolder22.Invoke(chart, font);
 			chart.AxisXTitle = InstanceHolder42.Call(Localizer.Translate(Strings.GetString(27328)), Strings.GetString(27339), Quantity.GetUnitText((Quantity.ConditionKind)ConstantTable.ValueLookup(36356)));
 			chart.AxisYTitle = InstanceHolder42.Call(Localizer.Translate(Strings.GetString(27350)), Strings.GetString(27339), ColorScheme.GetUnitText((ColorScheme.RangeKind)ConstantTable.ValueLookup(36360)));
-			chart.Title = Localizer.Translate(Strings.GetString(27369));
+			chart.Caption = Localizer.Translate(Strings.GetString(27369));
 			chart.LegendVisible = ConstantTable.ValueLookup(36364) != 0;
 			chart.AutoScaleX = ConstantTable.ValueLookup(36368) != 0;
 			chart.AutoScaleY = ConstantTable.ValueLookup(36372) != 0;
@@ -204,8 +204,8 @@ namespace App
 				gridToggle.Active = active;
 				gridVisible = active;
 			}
-			gridToggle.Checked = gridVisible;
-			markersToggle.Checked = markersVisible;
+			gridToggle.Selected = gridVisible;
+			markersToggle.Selected = markersVisible;
 			chart.GridXVisible = gridVisible;
 			chart.GridYVisible = gridVisible;
 			for (int i = ConstantTable.ValueLookup(36120); i < ConstantTable.ValueLookup(36136); i += ConstantTable.ValueLookup(36132))
@@ -255,7 +255,7 @@ namespace App
 			chart.AutoScaleY = ConstantTable.ValueLookup(36192) != 0;
 			UmberRelay.Invoke(chart, new System.Drawing.Size(ConstantTable.ValueLookup(36196), ConstantTable.ValueLookup(36200)));
 			InstanceHolder60.Invoke(chart, ConstantTable.ValueLookup(36204));
-			chart.Title = "";
+			chart.Caption = "";
 			chart.ShowTitle = ConstantTable.ValueLookup(36208) != 0;
 			chart.SeriesNames = (string[])null;
 			chart.AxisYMaximum = ConstantTable.LabelLookup(36212);
@@ -273,7 +273,7 @@ namespace App
 			QuartzCompass.Invoke(markersToggle, new System.Drawing.Point(ConstantTable.ValueLookup(36252), ConstantTable.ValueLookup(36256)));
 			Marker25.Invoke(markersToggle, new Padding(ConstantTable.ValueLookup(36260)));
 			EmberEmitter.Invoke(markersToggle, Strings.GetString(27268));
-			markersToggle.Checked = ConstantTable.ValueLookup(36264) != 0;
+			markersToggle.Selected = ConstantTable.ValueLookup(36264) != 0;
 			UmberRelay.Invoke(markersToggle, new System.Drawing.Size(ConstantTable.ValueLookup(36268), ConstantTable.ValueLookup(36272)));
 			InstanceHolder60.Invoke(markersToggle, ConstantTable.ValueLookup(36276));
 			KestrelMarker.Invoke(markersToggle, OnMarkersToggle);
@@ -285,7 +285,7 @@ namespace App
 			QuartzCompass.Invoke(gridToggle, new System.Drawing.Point(ConstantTable.ValueLookup(36296), ConstantTable.ValueLookup(36300)));
 			Marker25.Invoke(gridToggle, new Padding(ConstantTable.ValueLookup(36304)));
 			EmberEmitter.Invoke(gridToggle, Strings.GetString(27281));
-			gridToggle.Checked = ConstantTable.ValueLookup(36308) != 0;
+			gridToggle.Selected = ConstantTable.ValueLookup(36308) != 0;
 			UmberRelay.Invoke(gridToggle, new System.Drawing.Size(ConstantTable.ValueLookup(36312), ConstantTable.ValueLookup(36316)));
 			InstanceHolder60.Invoke(gridToggle, ConstantTable.ValueLookup(36320));
 			KestrelMarker.Invoke(gridToggle, OnGridToggle);

@@ -549,7 +549,7 @@ namespace App
             UmberRelay.Invoke(activeButton, new Size(ConstantTable.ValueLookup(16520), ConstantTable.ValueLookup(16524)));
             InstanceHolder60.Invoke(activeButton, ConstantTable.ValueLookup(16528));
             SableBeacon.Invoke(activeButton, Strings.GetString(17413));
-            activeButton.CheckedChanged += new ImageBox.ClickHandler(OnActiveToggled);
+            activeButton.Refreshed += new ImageBox.ClickHandler(OnActiveToggled);
             //
             // ThumbnailGalleryControl
             //

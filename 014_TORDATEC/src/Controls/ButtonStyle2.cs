@@ -29,9 +29,9 @@ namespace App
         Indicator
     }
 
-    public class ButtonStyle2 : ImageButtonBase
+    public class ButtonStyle2 : ImageButton
     {
-        public SwitchState State { get; set; }
+        public new SwitchState State { get; set; }
         public ImagePosition ImagePosition { get; set; }
         public StyleKind Kind { get; set; }
 

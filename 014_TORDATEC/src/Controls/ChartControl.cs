@@ -120,25 +120,17 @@ namespace App
         /// <summary>Automatic X scale: the minimum and maximum follow the data.</summary>
         public bool AutoScaleX { set { if (value) { area.AxisX.Minimum = double.NaN; area.AxisX.Maximum = double.NaN; } } get { return double.IsNaN(area.AxisX.Maximum); } }
         public bool AutoScaleY { set { if (value) { area.AxisY.Minimum = double.NaN; area.AxisY.Maximum = double.NaN; } } get { return double.IsNaN(area.AxisY.Maximum); } }
+        public string[] Labels { get; set; }
 
         public bool AutoScale { get; set; }
         public string[] Headers { get; set; }
         public string[] SeriesNames { get; set; }
         public bool ShowGrid { get; set; }
-        public bool ShowLegend { get; set; }
         public bool ShowMarkers { get; set; }
         public bool ShowPrimaryAxis { get; set; }
         public bool ShowPrimarySeries { get; set; }
         public bool ShowTitle { get; set; }
         public bool ShowToolTips { get; set; }
         public string StyleName { get; set; }
-        public string Title { get; set; }
-        public string XAxisTitle { get; set; }
-        public double XInterval { get; set; }
-        public double XMaximum { get; set; }
-        public double XMinimum { get; set; }
-        public string YAxisTitle { get; set; }
-        public double YMaximum { get; set; }
-        public double YMinimum { get; set; }
     }
 }

@@ -60,13 +60,9 @@ namespace App
             TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.Bottom);
         }
 
-        public bool AutoCheck { get; set; }
         public bool AutoHighlight { get; set; }
         public bool AutoReset { get; set; }
-        public bool BorderVisible { get; set; }
         public ImageLayout CheckImageLayout { get; set; }
-        public bool Checked { get; set; }
-        public bool DrawBorder { get; set; }
         public bool Expanded { get; set; }
         public bool Flat { get; set; }
         public bool Glow { get; set; }
@@ -75,13 +71,10 @@ namespace App
         public ImageLayout ImageLayout { get; set; }
         public ImageLayout ImageLayoutMode { get; set; }
         public ImageLayout ImageMode { get; set; }
-        public bool IsActive { get; set; }
-        public bool IsChecked { get; set; }
         public bool Pressed { get; set; }
         public bool ShowFocus { get; set; }
         public bool ShowImage { get; set; }
         public ImageLayout StateImageLayout { get; set; }
-        public Image[] StateImages { get; set; }
         public bool Toggle { get; set; }
         public bool UseAnimation { get; set; }
         public bool UseHoverImage { get; set; }

@@ -70,10 +70,6 @@ namespace App
             }
         }
 
-        public Image AlternateImage { get; set; }
-        public Image IconImage { get; set; }
-        public bool Left_select { get; set; }
         public Image OverlayImage { get; set; }
-        public Image PressedImage { get; set; }
     }
 }

@@ -7,7 +7,11 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 namespace App
 {
-    public class ImageButton : UserControl
+    /// <summary>
+    /// A button drawn with images (Images by Mode, HoverImage under the mouse) that can also take typed text:
+    /// Value is the text, ValueChanged follows each key, Enter/Escape end the edit (EditFinished OK/Cancel).
+    /// </summary>
+    public class ImageButton : ImageButtonBase
     {
         public enum AxisState
         {
@@ -36,29 +40,76 @@ namespace App
         public event ValueChangedHandler ValueChanged;
         public event EditFinishedHandler EditFinished;
 
-        private readonly TextBox box = new TextBox { BorderStyle = BorderStyle.None };
+        private string value = "";
+        private bool hover;
 
         public ImageButton()
         {
-            box.Dock = DockStyle.Fill;
-            box.TextChanged += (s, e) => ValueChanged?.Invoke(this, e);
-            box.KeyDown += (s, e) =>
-            {
-                if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape)
-                {
-                    EditFinished?.Invoke(e.KeyCode == Keys.Enter ? DialogResult.OK : DialogResult.Cancel);
-                    e.SuppressKeyPress = true;
-                }
-            };
-            Controls.Add(box);
-            Size = new Size(160, 24);
+            SetStyle(ControlStyles.Selectable, true);
+            MaxLength = 32767;
         }
 
         /// <summary>The text typed in.</summary>
-        public string Value { get { return box.Text; } set { box.Text = value; } }
-        public int MaxLength { get { return box.MaxLength; } set { box.MaxLength = value; } }
-        public bool PasswordMode { get { return box.UseSystemPasswordChar; } set { box.UseSystemPasswordChar = value; } }
+        public string Value
+        {
+            get { return value; }
+            set { this.value = value ?? ""; Invalidate(); ValueChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public int MaxLength { get; set; }
+        public bool PasswordMode { get; set; }
+        public Image HoverImage { get; set; }
         public ButtonStyle Style { get; set; }
+        public ButtonState Mode { get; set; }
+        public AxisState State { get; set; }
+        public Image[] Images { get; set; }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.KeyChar == '\b')
+            {
+                if (value.Length > 0)
+                {
+                    Value = value.Substring(0, value.Length - 1);
+                }
+            }
+            else if (e.KeyChar == '\r' || e.KeyChar == (char)27)
+            {
+                EditFinished?.Invoke(e.KeyChar == '\r' ? DialogResult.OK : DialogResult.Cancel);
+            }
+            else if (!char.IsControl(e.KeyChar) && value.Length < MaxLength)
+            {
+                Value = value + e.KeyChar;
+            }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Focus();
+        }
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            hover = true;
+            Invalidate();
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            hover = false;
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Image image = hover && HoverImage != null ? HoverImage : Images != null && Images.Length > (int)Mode ? Images[(int)Mode] : Image;
+            string text = value.Length > 0 ? (PasswordMode ? new string('*', value.Length) : value) : Text;
+            ControlExtensions.DrawCell(e.Graphics, this, image, null, text, ShowUnit ? Unit : null);
+        }
 
         public bool AllowKeyboard { get; set; }
         public int Angle { get; set; }
@@ -67,16 +118,12 @@ namespace App
         public int BorderWidth { get; set; }
         public string Caption { get; set; }
         public bool Clearable { get; set; }
-        public Image HoverImage { get; set; }
-        public Image[] Images { get; set; }
         public bool IsRadio { get; set; }
-        public ButtonState Mode { get; set; }
         public double Opacity { get; set; }
         public bool SelectOnEnter { get; set; }
         public bool ShowCaption { get; set; }
         public bool ShowText { get; set; }
         public bool ShowUnit { get; set; }
-        public AxisState State { get; set; }
         public Color TextColor { get; set; }
         public string TextFormat { get; set; }
         public double TextSize { get; set; }

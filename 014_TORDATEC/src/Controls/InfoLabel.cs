@@ -41,7 +41,7 @@ namespace App
         public bool HasBorder { get; set; }
         public bool HasShadow { get; set; }
         public double Resolution { get; set; }
-        public LabelBase.LabelStyle ScaleStyle { get; set; }
+        public LabelStyle ScaleStyle { get; set; }
         public bool ShowCaption { get; set; }
         public string Unit { get; set; }
         public Color UnitColor { get; set; }

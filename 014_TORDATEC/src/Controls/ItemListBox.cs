@@ -23,6 +23,11 @@ namespace App
         private readonly List<ItemState> states = new List<ItemState>();
         private int selected = -1;
 
+        public ItemListBox(System.ComponentModel.IContainer container) : this()
+        {
+            container.Add(this);
+        }
+
         public ItemListBox()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);

@@ -63,6 +63,7 @@ namespace App
         public bool c30ad2619388140daa80de3b6faa354d0 { get; set; }
         public TileAlignment c50367607bf2033bf9ad60d04d73b9436 { get; set; }
         public double c665f3b95f544d2f9f7e15493675138d4 { get; set; }
+        public Color c71546fe5a5a1797d7d854f63e77df9b2 { get; set; }
         public bool cb154881f0055643baabb1b36da594f8c { get; set; }
         public string cbdeed1ac19acdfd553ba35a8d4005be7 { get; set; }
         public bool cc5225e7e388fe39631fdde7129f67257 { get; set; }
@@ -70,6 +71,7 @@ namespace App
         public int cd98f637741e650307e75000e3274a32b { get; set; }
         public bool ce1623b63c5dfb37a57681165345420c3 { get; set; }
         public string ce8cf9c1e923e94d8e4dee88507404f8d { get; set; }
+        public Color ce91cc011b50805e9b43a2e6d9849557c { get; set; }
         public double cf8e2656ced36b3440dd20114ad3bc4dd { get; set; }
     }
 }

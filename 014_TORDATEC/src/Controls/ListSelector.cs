@@ -130,22 +130,15 @@ namespace App
         public bool AllowCustom { get; set; }
         public Color BorderColor { get; set; }
         public Color CaptionColor { get; set; }
-        public Color CaptionForeColor { get; set; }
         public Padding CaptionPadding { get; set; }
-        public string CaptionText { get; set; }
         public bool DropDownOnly { get; set; }
         public Color FieldColor { get; set; }
         public Color FrameColor { get; set; }
-        public string Label { get; set; }
-        public Color LabelColor { get; set; }
         public string Prefix { get; set; }
         public string Prompt { get; set; }
         public Color TextColor { get; set; }
-        public string Title { get; set; }
         public Color UnitColor { get; set; }
         public Color ValueColor { get; set; }
-        public Color ValueForeColor { get; set; }
         public Padding ValuePadding { get; set; }
-        public bool WrapAround { get; set; }
     }
 }

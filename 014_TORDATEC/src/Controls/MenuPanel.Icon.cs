@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace App
 {
-    /// <summary>The icon side of MenuPanel (MainForm10 used it as MenuPanel2): a named icon that toggles between its images.</summary>
+    /// <summary>The icon side of MenuPanel (MainForm10 used it as MenuPanel): a named icon that toggles between its images.</summary>
     public sealed partial class MenuPanel : UserControl
     {
         public event EventHandler Toggled;

@@ -24,6 +24,11 @@ namespace App
         private readonly List<RowStyle> styles = new List<RowStyle>();
         private int selectedIndex = -1;
 
+        public PageStripControl(System.ComponentModel.IContainer container) : this()
+        {
+            container.Add(this);
+        }
+
         public PageStripControl()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);

@@ -56,10 +56,17 @@ namespace App
         public double CornerRadius { get; set; }
         public string Format { get; set; }
 
+        private string displayText = "";
+
+        /// <summary>The text shown in place of the formatted value, while it is not empty.</summary>
         public string DisplayText
         {
-            get { return string.IsNullOrEmpty(Format) ? value.ToString("F" + Decimals) : value.ToString(Format); }
+            get { return displayText.Length > 0 ? displayText : string.IsNullOrEmpty(Format) ? value.ToString("F" + Decimals) : value.ToString(Format); }
+            set { displayText = value ?? ""; Invalidate(); }
         }
+        public Image ButtonPressed { get; set; }
+        public Color ValueStyle { get; set; }
+        public Color LabelStyle { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -83,9 +90,13 @@ namespace App
         public Color BorderColor { get; set; }
         public bool BorderVisible { get; set; }
         public int BorderWidth { get; set; }
+        public event EventHandler BoundsChanged;
+        public event EventHandler ButtonClicked;
         public Color CaptionColor { get; set; }
         public double CaptionSize { get; set; }
         public int CaptionWidth { get; set; }
+        public event EventHandler Clicked;
+        public event EventHandler CloseIdentifyBarcode;
         public int ContentIndex { get; set; }
         public int DecimalPlaces { get; set; }
         public int Divisions { get; set; }
@@ -120,8 +131,10 @@ namespace App
         public string Label { get; set; }
         public Color LabelColor { get; set; }
         public double LabelScale { get; set; }
+        public event EventHandler LayoutChanged;
         public Color LineColor { get; set; }
         public int LineWidth { get; set; }
+        public event EventHandler LoadBarcodeHandle;
         public bool LockValue { get; set; }
         public bool Locked { get; set; }
         public double MajorStep { get; set; }
@@ -139,12 +152,14 @@ namespace App
         public int PointSize { get; set; }
         public BorderKind PressKind { get; set; }
         public Color PrimaryColor { get; set; }
+        public event EventHandler RangeChanged;
         public double Scale { get; set; }
         public double ScaleFactor { get; set; }
         public Color SecondaryColor { get; set; }
         public bool Selectable { get; set; }
         public bool Selected { get; set; }
         public Color SelectedColor { get; set; }
+        public event EventHandler SelectionChanged;
         public bool ShowBorder { get; set; }
         public bool ShowButtons { get; set; }
         public bool ShowCaption { get; set; }
@@ -170,6 +185,7 @@ namespace App
         public bool ShowValue { get; set; }
         public bool ShowValues { get; set; }
         public BorderKind State { get; set; }
+        public event EventHandler StateChanged;
         public Image[] StateImages { get; set; }
         public double Step { get; set; }
         public double StepSize { get; set; }
@@ -190,6 +206,7 @@ namespace App
         public Color TitleColor { get; set; }
         public double TitleFontSize { get; set; }
         public string Tolerance { get; set; }
+        public event EventHandler ToleranceChanged;
         public string ToolTipText { get; set; }
         public Color UnitColor { get; set; }
         public string UnitText { get; set; }
@@ -201,24 +218,33 @@ namespace App
         public string ValueFormat { get; set; }
         public string ValueText { get; set; }
         public bool ValueVisible { get; set; }
+        public event EventHandler ValuesChanged;
         public bool Wrap { get; set; }
         public bool WrapText { get; set; }
+        public Color c0481ab7dd59bfd143efbd505d15884e6 { get; set; }
         public bool c066f98dd156640543fc53775c60a4ca0 { get; set; }
+        public event EventHandler c0e20648dfc3838a72c97c9fcc3440edb;
         public int c154a0e9eb9e5f067c6e504188bd0499f { get; set; }
         public bool c1f7ecffca0f3b2a4a497420dd10fc374 { get; set; }
         public PanelBorderStyle c1fb116e5587a918c2e207a5a9fe085ec { get; set; }
+        public event EventHandler c20d6ec0b46d3afcc55b090c841d5fe54;
         public string c36b97b2536543ddf81dc9e7859885d56 { get; set; }
         public int c416563b9b9641ad3a5028c3888376d4a { get; set; }
         public bool c4c3b51d5fdc620d175b44c79bdbf3b43 { get; set; }
         public BorderKind c50367607bf2033bf9ad60d04d73b9436 { get; set; }
         public bool c6343a1fec2e1702a6818446f7ee33425 { get; set; }
         public string c803d48f51d7f08e7cdb5c9e38ea3423a { get; set; }
+        public Color c8348ab68aff481c369ec2bb5d51f619a { get; set; }
         public double c87b59abc95bafe547431543d27a45a98 { get; set; }
+        public Color c9577e183d51d14218cc5e93abc11d349 { get; set; }
         public double cae5aad8f3cd5b1c4e1612bda1b9dc339 { get; set; }
         public bool cb7b530906e06cabc7afb491d574e0df1 { get; set; }
+        public Color cbcad084b9d2603932d61bcf48e11f8dc { get; set; }
         public bool cbf0b270950268288106e0d5876123200 { get; set; }
         public Image[] cc102dcbba8d28f86756bd85ac0becf50 { get; set; }
         public double ccc34696dfb284a12499710e121b4a1c0 { get; set; }
+        public Color cf5542b4218a93c4ceccd0dcd97889178 { get; set; }
+        public Color cfc62c97b006a2a8af6d93f478a5c7efe { get; set; }
         public string cff079e5c0faa888aa7989264a5b73fec { get; set; }
     }
 }

@@ -27,6 +27,11 @@ namespace App
 
         private readonly List<bool> enabled = new List<bool>();
 
+        public ValueSpinner(System.ComponentModel.IContainer container) : this()
+        {
+            container.Add(this);
+        }
+
         public ValueSpinner()
         {
             CheckOnClick = true;
@@ -37,7 +42,7 @@ namespace App
                     e.NewValue = e.CurrentValue;
                     return;
                 }
-                ItemChecked?.Invoke(this, new ItemCheckedEventArgs(e.Index, e.NewValue == CheckState.Checked));
+                ItemChecked?.Invoke(this, new ItemCheckedEventArgs(e.Index, e.NewValue == System.Windows.Forms.CheckState.Checked));
             };
         }
 

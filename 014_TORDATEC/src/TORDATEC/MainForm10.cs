@@ -48,11 +48,11 @@ namespace App
         private PageStripControl pager;
         private AnimatedButton ownerColumn;
         private AnimatedButton reasonColumn;
-        private MenuPanel2 activeIcon;
+        private MenuPanel activeIcon;
         private System.Windows.Forms.Panel footerPanel;
         private PageView2 pageView;
         private AnimatedButton refreshButton;
-        private MenuPanel2 inactiveIcon;
+        private MenuPanel inactiveIcon;
 
         public MainForm10()
         {

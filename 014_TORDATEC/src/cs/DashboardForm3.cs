@@ -410,7 +410,7 @@ namespace App
 			prefs.Field6 = new ProgressBinding( gauge6.Value, (ProgressBinding.ProgressKind) ConstantTable.ValueLookup( 55452   ) );
 			prefs.Field7 = new Choice( gauge7.Value, (Choice.FormatKind) ConstantTable.ValueLookup( 55456   ) );
 			prefs.Field8 = new ColorScheme( gauge8.Value, ConstantTable.LabelLookup( 55460 ), (ColorScheme.RangeKind) ConstantTable.ValueLookup( 55468 ) );
-			prefs.StatusEnabled = statusButton.Toggled;
+			prefs.StatusEnabled = statusButton.Checked;
 		}
 
 		private void LoadPreferences( UserPreferences prefs )
@@ -655,7 +655,7 @@ namespace App
 			InstanceHolder114.Apply( statusButton, KestrelJournal.Invoke(  ) );
 			RavenJournal.Apply( statusButton, (Image) SingletonHolder123.Apply( resources, Strings.GetString( 49895 ) ) );
 			QuartzRelay.Apply( statusButton, (ImageLayout) ConstantTable.ValueLookup( 56052 ) );
-			statusButton.Toggled = ConstantTable.ValueLookup( 56056 ) != 0;
+			statusButton.Checked = ConstantTable.ValueLookup( 56056 ) != 0;
 			InstanceHolder22.Apply( statusButton, HollowTicket.Invoke( Strings.GetString( 349 ), ConstantTable.FloatLookup( 56060 ), (FontStyle) ConstantTable.ValueLookup( 56064 ), (GraphicsUnit) ConstantTable.ValueLookup( 56068 ), (byte) ConstantTable.ValueLookup( 56072 ) ) );
 			SingletonHolder134.Apply( statusButton, ServiceHolder100.Invoke(  ) );
 			statusButton.Image = null;

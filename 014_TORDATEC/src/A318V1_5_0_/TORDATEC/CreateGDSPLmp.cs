@@ -176,7 +176,7 @@ namespace App
             gauge13.DisplayText = settings.Value13.Format(gauge13.Decimals);
             gauge12.DisplayText = settings.Value12.Format(gauge12.Decimals);
 
-            listSelector.SelectionChanged -= new EventHandler(OnValueChanged);
+            listSelector.SelectedIndexChanged -= new EventHandler(OnValueChanged);
             double parsed = ConstantTable.LabelLookup(56992);
             for (int i = ConstantTable.ValueLookup(57000); i < listSelector.Items.Length; i += ConstantTable.ValueLookup(57008))
             {
@@ -189,7 +189,7 @@ namespace App
                 }
                 listSelector.CustomText = settings.SelectorValue.Amount.ToString();
             }
-            listSelector.SelectionChanged += new EventHandler(OnValueChanged);
+            listSelector.SelectedIndexChanged += new EventHandler(OnValueChanged);
             FillModeList();
         }
 
@@ -646,8 +646,8 @@ namespace App
             //
             InstanceHolder114.Call(listSelector, Holder091.Invoke());
             QuartzRelay.Call(listSelector, (ImageLayout)ConstantTable.ValueLookup(58216));
-            listSelector.Label = Strings.GetString(51231);
-            listSelector.LabelColor = ServiceHolder100.Invoke();
+            listSelector.Caption = Strings.GetString(51231);
+            listSelector.CaptionColor = ServiceHolder100.Invoke();
             listSelector.BorderColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(listSelector, new Point(ConstantTable.ValueLookup(58220), ConstantTable.ValueLookup(58224)));
             EmberEmitter.Call(listSelector, Strings.GetString(51270));

@@ -435,7 +435,7 @@ namespace App
             Holder131.Apply(this.pageStrip, null);
             UmberRelay.Apply(this.pageStrip, new System.Drawing.Size(ConstantTable.ValueLookup(35068), ConstantTable.ValueLookup(35072)));
             InstanceHolder60.Apply(this.pageStrip, ConstantTable.ValueLookup(35076));
-            this.pageStrip.SelectionChanged += new System.EventHandler(this.OnSelectionChanged);
+            this.pageStrip.SelectedIndexChanged += new System.EventHandler(this.OnSelectionChanged);
             VelvetCursor.Apply(this.pageStrip, new System.Windows.Forms.PaintEventHandler(this.OnGridPaint));
             #endregion << 欄表頭 >>
             #region << 欄 : 判定 >>

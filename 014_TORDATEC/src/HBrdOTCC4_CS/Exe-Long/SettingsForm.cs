@@ -217,10 +217,10 @@ namespace App
         {
             if (!enabled)
             {
-                control.Style = (ListSelector.AlternateVisibility)ConstantTable.ValueLookup(58628);
+                control.Style = (ListSelector.SelectorStyle)ConstantTable.ValueLookup(58628);
                 return;
             }
-            control.Style = (int)control.Style != ConstantTable.ValueLookup(58632) ? control.Style : (ListSelector.AlternateVisibility)ConstantTable.ValueLookup(58636);
+            control.Style = (int)control.Style != ConstantTable.ValueLookup(58632) ? control.Style : (ListSelector.SelectorStyle)ConstantTable.ValueLookup(58636);
         }
 
         private void UpdateEnabledStates()
@@ -675,7 +675,7 @@ namespace App
             this.countSelector.FrameColor = SingletonHolder024.Call();
             QuartzCompass.Invoke(this.countSelector, new System.Drawing.Point(ConstantTable.ValueLookup(59816), ConstantTable.ValueLookup(59820)));
             EmberEmitter.Invoke(this.countSelector, Strings.GetString(51715));
-            this.countSelector.Style = (ListSelector.AlternateVisibility)ConstantTable.ValueLookup(59824);
+            this.countSelector.Style = (ListSelector.SelectorStyle)ConstantTable.ValueLookup(59824);
             this.countSelector.AllowCustom = ConstantTable.ValueLookup(59828) != 0;
             this.countSelector.SelectedIndex = ConstantTable.ValueLookup(59832);
             UmberRelay.Invoke(this.countSelector, new System.Drawing.Size(ConstantTable.ValueLookup(59836), ConstantTable.ValueLookup(59840)));
@@ -697,7 +697,7 @@ namespace App
             this.marginSelector.FrameColor = SingletonHolder024.Call();
             QuartzCompass.Invoke(this.marginSelector, new System.Drawing.Point(ConstantTable.ValueLookup(59876), ConstantTable.ValueLookup(59880)));
             EmberEmitter.Invoke(this.marginSelector, Strings.GetString(51270));
-            this.marginSelector.Style = (ListSelector.AlternateVisibility)ConstantTable.ValueLookup(59884);
+            this.marginSelector.Style = (ListSelector.SelectorStyle)ConstantTable.ValueLookup(59884);
             this.marginSelector.AllowCustom = ConstantTable.ValueLookup(59888) != 0;
             this.marginSelector.SelectedIndex = ConstantTable.ValueLookup(59892);
             UmberRelay.Invoke(this.marginSelector, new System.Drawing.Size(ConstantTable.ValueLookup(59896), ConstantTable.ValueLookup(59900)));
@@ -722,7 +722,7 @@ namespace App
             this.languageSelector.FrameColor = SingletonHolder024.Call();
             QuartzCompass.Invoke(this.languageSelector, new System.Drawing.Point(ConstantTable.ValueLookup(59948), ConstantTable.ValueLookup(59952)));
             EmberEmitter.Invoke(this.languageSelector, Strings.GetString(51787));
-            this.languageSelector.Style = (ListSelector.AlternateVisibility)ConstantTable.ValueLookup(59956);
+            this.languageSelector.Style = (ListSelector.SelectorStyle)ConstantTable.ValueLookup(59956);
             this.languageSelector.AllowCustom = ConstantTable.ValueLookup(59960) != 0;
             this.languageSelector.SelectedIndex = ConstantTable.ValueLookup(59964);
             UmberRelay.Invoke(this.languageSelector, new System.Drawing.Size(ConstantTable.ValueLookup(59968), ConstantTable.ValueLookup(59972)));

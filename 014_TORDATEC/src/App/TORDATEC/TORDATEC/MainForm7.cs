@@ -55,12 +55,12 @@ namespace App {
 			for (int i = ConstantTable.ValueLookup(44168); i < upperChecks.Length; i += ConstantTable.ValueLookup(44208)) {
 				upperChecks[i].Images = CheckImages.Images;
 				upperChecks[i].Visible = ConstantTable.ValueLookup(44172) != 0;
-				upperChecks[i].IsActive = ConstantTable.ValueLookup(44176) != 0;
+				upperChecks[i].Active = ConstantTable.ValueLookup(44176) != 0;
 				upperChecks[i].AutoToggle = ConstantTable.ValueLookup(44180) != 0;
 				upperChecks[i].ImageMode = (ImageLayout)ConstantTable.ValueLookup(44184);
 				lowerChecks[i].Images = PlaceholderResources.Images;
 				lowerChecks[i].Visible = ConstantTable.ValueLookup(44188) != 0;
-				lowerChecks[i].IsActive = ConstantTable.ValueLookup(44192) != 0;
+				lowerChecks[i].Active = ConstantTable.ValueLookup(44192) != 0;
 				lowerChecks[i].AutoToggle = ConstantTable.ValueLookup(44196) != 0;
 				lowerChecks[i].ImageMode = (ImageLayout)ConstantTable.ValueLookup(44200);
 				statusPictures[i].Image = ImageFactory.GetActiveImage((uint)(i + ConstantTable.ValueLookup(44204)));
@@ -138,7 +138,7 @@ namespace App {
 			for (int i = ConstantTable.ValueLookup(42272); i < upperChecks.Length; i += ConstantTable.ValueLookup(42288)) {
 				upperChecks[i].Selected = lowerChecks[i].Selected = ConstantTable.ValueLookup(42276) != 0;
 				upperChecks[i].AutoToggle = lowerChecks[i].AutoToggle = ConstantTable.ValueLookup(42280) != 0;
-				upperChecks[i].IsActive = lowerChecks[i].IsActive = ConstantTable.ValueLookup(42284) != 0;
+				upperChecks[i].Active = lowerChecks[i].Active = ConstantTable.ValueLookup(42284) != 0;
 			}
 			SelectionContext.Refresh();
 		}
@@ -169,7 +169,7 @@ namespace App {
 
 		private void OnResetClick(object sender, EventArgs e) {
 			resetButton.Selected = ConstantTable.ValueLookup(42340) != 0;
-			resetButton.IsActive = ConstantTable.ValueLookup(42344) != 0;
+			resetButton.Active = ConstantTable.ValueLookup(42344) != 0;
 			SelectionContext.Refresh();
 		}
 

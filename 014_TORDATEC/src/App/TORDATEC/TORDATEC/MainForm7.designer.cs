@@ -118,8 +118,8 @@ namespace App {
             this.upperCheck0.AutoToggle = ConstantTable.ValueLookup(42628) != 0;
             this.upperCheck0.AutoHighlight = ConstantTable.ValueLookup(42632) != 0;
             this.upperCheck0.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42636);
-            this.upperCheck0.DrawBorder = ConstantTable.ValueLookup(42640) != 0;
-            this.upperCheck0.IsActive = ConstantTable.ValueLookup(42644) != 0;
+            this.upperCheck0.ShowBorder = ConstantTable.ValueLookup(42640) != 0;
+            this.upperCheck0.Active = ConstantTable.ValueLookup(42644) != 0;
             this.upperCheck0.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42648);
             this.upperCheck0.Images = null;
             this.upperCheck0.Location = new System.Drawing.Point(ConstantTable.ValueLookup(42652), ConstantTable.ValueLookup(42656));
@@ -133,8 +133,8 @@ namespace App {
             this.lowerCheck0.AutoToggle = ConstantTable.ValueLookup(42680) != 0;
             this.lowerCheck0.AutoHighlight = ConstantTable.ValueLookup(42684) != 0;
             this.lowerCheck0.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42688);
-            this.lowerCheck0.DrawBorder = ConstantTable.ValueLookup(42692) != 0;
-            this.lowerCheck0.IsActive = ConstantTable.ValueLookup(42696) != 0;
+            this.lowerCheck0.ShowBorder = ConstantTable.ValueLookup(42692) != 0;
+            this.lowerCheck0.Active = ConstantTable.ValueLookup(42696) != 0;
             this.lowerCheck0.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42700);
             this.lowerCheck0.Images = null;
             this.lowerCheck0.Location = new System.Drawing.Point(ConstantTable.ValueLookup(42704), ConstantTable.ValueLookup(42708));
@@ -156,8 +156,8 @@ namespace App {
             this.resetButton.AutoToggle = ConstantTable.ValueLookup(42764) != 0;
             this.resetButton.AutoHighlight = ConstantTable.ValueLookup(42768) != 0;
             this.resetButton.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42772);
-            this.resetButton.DrawBorder = ConstantTable.ValueLookup(42776) != 0;
-            this.resetButton.IsActive = ConstantTable.ValueLookup(42780) != 0;
+            this.resetButton.ShowBorder = ConstantTable.ValueLookup(42776) != 0;
+            this.resetButton.Active = ConstantTable.ValueLookup(42780) != 0;
             this.resetButton.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42784);
             this.resetButton.Images = null;
             this.resetButton.Location = new System.Drawing.Point(ConstantTable.ValueLookup(42788), ConstantTable.ValueLookup(42792));
@@ -275,8 +275,8 @@ namespace App {
             this.upperCheck1.AutoToggle = ConstantTable.ValueLookup(43168) != 0;
             this.upperCheck1.AutoHighlight = ConstantTable.ValueLookup(43172) != 0;
             this.upperCheck1.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43176);
-            this.upperCheck1.DrawBorder = ConstantTable.ValueLookup(43180) != 0;
-            this.upperCheck1.IsActive = ConstantTable.ValueLookup(43184) != 0;
+            this.upperCheck1.ShowBorder = ConstantTable.ValueLookup(43180) != 0;
+            this.upperCheck1.Active = ConstantTable.ValueLookup(43184) != 0;
             this.upperCheck1.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43188);
             this.upperCheck1.Images = null;
             this.upperCheck1.Location = new System.Drawing.Point(ConstantTable.ValueLookup(43192), ConstantTable.ValueLookup(43196));
@@ -290,8 +290,8 @@ namespace App {
             this.lowerCheck1.AutoToggle = ConstantTable.ValueLookup(43220) != 0;
             this.lowerCheck1.AutoHighlight = ConstantTable.ValueLookup(43224) != 0;
             this.lowerCheck1.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43228);
-            this.lowerCheck1.DrawBorder = ConstantTable.ValueLookup(43232) != 0;
-            this.lowerCheck1.IsActive = ConstantTable.ValueLookup(43236) != 0;
+            this.lowerCheck1.ShowBorder = ConstantTable.ValueLookup(43232) != 0;
+            this.lowerCheck1.Active = ConstantTable.ValueLookup(43236) != 0;
             this.lowerCheck1.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43240);
             this.lowerCheck1.Images = null;
             this.lowerCheck1.Location = new System.Drawing.Point(ConstantTable.ValueLookup(43244), ConstantTable.ValueLookup(43248));
@@ -305,8 +305,8 @@ namespace App {
             this.upperCheck2.AutoToggle = ConstantTable.ValueLookup(43272) != 0;
             this.upperCheck2.AutoHighlight = ConstantTable.ValueLookup(43276) != 0;
             this.upperCheck2.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43280);
-            this.upperCheck2.DrawBorder = ConstantTable.ValueLookup(43284) != 0;
-            this.upperCheck2.IsActive = ConstantTable.ValueLookup(43288) != 0;
+            this.upperCheck2.ShowBorder = ConstantTable.ValueLookup(43284) != 0;
+            this.upperCheck2.Active = ConstantTable.ValueLookup(43288) != 0;
             this.upperCheck2.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43292);
             this.upperCheck2.Images = null;
             this.upperCheck2.Location = new System.Drawing.Point(ConstantTable.ValueLookup(43296), ConstantTable.ValueLookup(43300));
@@ -320,8 +320,8 @@ namespace App {
             this.lowerCheck2.AutoToggle = ConstantTable.ValueLookup(43324) != 0;
             this.lowerCheck2.AutoHighlight = ConstantTable.ValueLookup(43328) != 0;
             this.lowerCheck2.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43332);
-            this.lowerCheck2.DrawBorder = ConstantTable.ValueLookup(43336) != 0;
-            this.lowerCheck2.IsActive = ConstantTable.ValueLookup(43340) != 0;
+            this.lowerCheck2.ShowBorder = ConstantTable.ValueLookup(43336) != 0;
+            this.lowerCheck2.Active = ConstantTable.ValueLookup(43340) != 0;
             this.lowerCheck2.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43344);
             this.lowerCheck2.Images = null;
             this.lowerCheck2.Location = new System.Drawing.Point(ConstantTable.ValueLookup(43348), ConstantTable.ValueLookup(43352));
@@ -335,8 +335,8 @@ namespace App {
             this.upperCheck3.AutoToggle = ConstantTable.ValueLookup(43376) != 0;
             this.upperCheck3.AutoHighlight = ConstantTable.ValueLookup(43380) != 0;
             this.upperCheck3.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43384);
-            this.upperCheck3.DrawBorder = ConstantTable.ValueLookup(43388) != 0;
-            this.upperCheck3.IsActive = ConstantTable.ValueLookup(43392) != 0;
+            this.upperCheck3.ShowBorder = ConstantTable.ValueLookup(43388) != 0;
+            this.upperCheck3.Active = ConstantTable.ValueLookup(43392) != 0;
             this.upperCheck3.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43396);
             this.upperCheck3.Images = null;
             this.upperCheck3.Location = new System.Drawing.Point(ConstantTable.ValueLookup(43400), ConstantTable.ValueLookup(43404));
@@ -350,8 +350,8 @@ namespace App {
             this.lowerCheck3.AutoToggle = ConstantTable.ValueLookup(43428) != 0;
             this.lowerCheck3.AutoHighlight = ConstantTable.ValueLookup(43432) != 0;
             this.lowerCheck3.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43436);
-            this.lowerCheck3.DrawBorder = ConstantTable.ValueLookup(43440) != 0;
-            this.lowerCheck3.IsActive = ConstantTable.ValueLookup(43444) != 0;
+            this.lowerCheck3.ShowBorder = ConstantTable.ValueLookup(43440) != 0;
+            this.lowerCheck3.Active = ConstantTable.ValueLookup(43444) != 0;
             this.lowerCheck3.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43448);
             this.lowerCheck3.Images = null;
             this.lowerCheck3.Location = new System.Drawing.Point(ConstantTable.ValueLookup(43452), ConstantTable.ValueLookup(43456));

@@ -275,7 +275,7 @@ namespace App
             this.modeToggle.Checked = ConstantTable.ValueLookup(2408) != 0;
             InstanceHolder22.Apply(this.modeToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.SingleLookup(2412), (System.Drawing.FontStyle)ConstantTable.ValueLookup(2416), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(2420), (byte)ConstantTable.ValueLookup(2424)));
             SingletonHolder134.Apply(this.modeToggle, ServiceHolder100.Invoke());
-            this.modeToggle.PressedImage = null;
+            this.modeToggle.CheckedImage = null;
             QuartzCompass.Apply(this.modeToggle, new System.Drawing.Point(ConstantTable.ValueLookup(2428), ConstantTable.ValueLookup(2432)));
             EmberEmitter.Apply(this.modeToggle, Strings.GetString(839));
             UmberRelay.Apply(this.modeToggle, new System.Drawing.Size(ConstantTable.ValueLookup(2436), ConstantTable.ValueLookup(2440)));
@@ -291,7 +291,7 @@ namespace App
             this.historyToggle.Checked = ConstantTable.ValueLookup(2452) != 0;
             InstanceHolder22.Apply(this.historyToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.SingleLookup(2456), (System.Drawing.FontStyle)ConstantTable.ValueLookup(2460), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(2464), (byte)ConstantTable.ValueLookup(2468)));
             SingletonHolder134.Apply(this.historyToggle, ServiceHolder100.Invoke());
-            this.historyToggle.PressedImage = null;
+            this.historyToggle.CheckedImage = null;
             QuartzCompass.Apply(this.historyToggle, new System.Drawing.Point(ConstantTable.ValueLookup(2472), ConstantTable.ValueLookup(2476)));
             EmberEmitter.Apply(this.historyToggle, Strings.GetString(485));
             UmberRelay.Apply(this.historyToggle, new System.Drawing.Size(ConstantTable.ValueLookup(2480), ConstantTable.ValueLookup(2484)));
@@ -307,7 +307,7 @@ namespace App
             this.generalToggle.Checked = ConstantTable.ValueLookup(2496) != 0;
             InstanceHolder22.Apply(this.generalToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.SingleLookup(2500), (System.Drawing.FontStyle)ConstantTable.ValueLookup(2504), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(2508), (byte)ConstantTable.ValueLookup(2512)));
             SingletonHolder134.Apply(this.generalToggle, ServiceHolder100.Invoke());
-            this.generalToggle.PressedImage = null;
+            this.generalToggle.CheckedImage = null;
             QuartzCompass.Apply(this.generalToggle, new System.Drawing.Point(ConstantTable.ValueLookup(2516), ConstantTable.ValueLookup(2520)));
             EmberEmitter.Apply(this.generalToggle, Strings.GetString(364));
             UmberRelay.Apply(this.generalToggle, new System.Drawing.Size(ConstantTable.ValueLookup(2524), ConstantTable.ValueLookup(2528)));
@@ -438,7 +438,7 @@ namespace App
             this.frameSpecToggle.Checked = ConstantTable.ValueLookup(2900) != 0;
             InstanceHolder22.Apply(this.frameSpecToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.SingleLookup(2904), (System.Drawing.FontStyle)ConstantTable.ValueLookup(2908), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(2912), (byte)ConstantTable.ValueLookup(2916)));
             SingletonHolder134.Apply(this.frameSpecToggle, ServiceHolder100.Invoke());
-            this.frameSpecToggle.PressedImage = null;
+            this.frameSpecToggle.CheckedImage = null;
             QuartzCompass.Apply(this.frameSpecToggle, new System.Drawing.Point(ConstantTable.ValueLookup(2920), ConstantTable.ValueLookup(2924)));
             EmberEmitter.Apply(this.frameSpecToggle, Strings.GetString(598));
             UmberRelay.Apply(this.frameSpecToggle, new System.Drawing.Size(ConstantTable.ValueLookup(2928), ConstantTable.ValueLookup(2932)));
@@ -454,7 +454,7 @@ namespace App
             this.auxiliaryToggle.Checked = ConstantTable.ValueLookup(2944) != 0;
             InstanceHolder22.Apply(this.auxiliaryToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.SingleLookup(2948), (System.Drawing.FontStyle)ConstantTable.ValueLookup(2952), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(2956), (byte)ConstantTable.ValueLookup(2960)));
             SingletonHolder134.Apply(this.auxiliaryToggle, ServiceHolder100.Invoke());
-            this.auxiliaryToggle.PressedImage = null;
+            this.auxiliaryToggle.CheckedImage = null;
             QuartzCompass.Apply(this.auxiliaryToggle, new System.Drawing.Point(ConstantTable.ValueLookup(2964), ConstantTable.ValueLookup(2968)));
             EmberEmitter.Apply(this.auxiliaryToggle, Strings.GetString(2632));
             UmberRelay.Apply(this.auxiliaryToggle, new System.Drawing.Size(ConstantTable.ValueLookup(2972), ConstantTable.ValueLookup(2976)));

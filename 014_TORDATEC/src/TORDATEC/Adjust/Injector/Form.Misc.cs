@@ -172,7 +172,7 @@ namespace App
         private void OnPanelClick(object c, System.EventArgs d)
         {
             this.page.Start();
-            this.expandablePanel.Checked = ConstantTable.ValueLookup(41940) != 0;
+            this.expandablePanel.Selected = ConstantTable.ValueLookup(41940) != 0;
         }
         private void OnPanelEvent(object c, System.EventArgs d)
         {
@@ -239,7 +239,7 @@ namespace App
             this.seriesItem.ShowUnits = ConstantTable.ValueLookup(42064) != 0;
             this.seriesItem.Scale = ConstantTable.LabelLookup(42068);
             this.seriesItem.Units = Strings.GetString(8547);
-            this.expandablePanel.AutoCheck = ConstantTable.ValueLookup(42076) != 0;
+            this.expandablePanel.AutoToggle = ConstantTable.ValueLookup(42076) != 0;
             this.expandablePanel.ShowImage = ConstantTable.ValueLookup(42080) != 0;
             QuartzRelay.Apply(this.expandablePanel, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42084));
             InstanceHolder117.Apply(this.expandablePanel, ConstantTable.ValueLookup(42088) != 0);
@@ -250,7 +250,7 @@ namespace App
             QuartzCompass.Apply(this.expandablePanel, new System.Drawing.Point(ConstantTable.ValueLookup(42104), ConstantTable.ValueLookup(42108)));
             Marker25.Apply(this.expandablePanel, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(42112)));
             EmberEmitter.Apply(this.expandablePanel, Strings.GetString(33319));
-            this.expandablePanel.Checked = ConstantTable.ValueLookup(42116) != 0;
+            this.expandablePanel.Selected = ConstantTable.ValueLookup(42116) != 0;
             UmberRelay.Apply(this.expandablePanel, new System.Drawing.Size(ConstantTable.ValueLookup(42120), ConstantTable.ValueLookup(42124)));
             InstanceHolder60.Apply(this.expandablePanel, ConstantTable.ValueLookup(42128));
             this.expandablePanel.HoverEffect = ConstantTable.ValueLookup(42132) != 0;

@@ -95,16 +95,16 @@ namespace App
             Font font = new Font(Strings.GetString(27317), ConstantTable.FloatLookup(39888));
             InstanceHolder22.Apply(chartBody, font);
             SingletonHolder134.Apply(chartBody, ServiceHolder100.Invoke());
-            chartBody.Title = Localizer.Translate(Strings.GetString(31159));
+            chartBody.Caption = Localizer.Translate(Strings.GetString(31159));
             chartBody.AxisYTitle = InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(27350)), Strings.GetString(27339), SeriesLbp[ConstantTable.ValueLookup(39892)].UnitText);
             chartBody.AxisXTitle = Localizer.Translate(Strings.GetString(31180));
             chartBody.AutoScaleX = ConstantTable.ValueLookup(39896) != 0;
             chartBody.AutoScaleY = ConstantTable.ValueLookup(39900) != 0;
-            chartBody.ShowLegend = ConstantTable.ValueLookup(39904) != 0;
-            chartBody.XInterval = ConstantTable.LabelLookup(39908);
-            chartBody.XMaximum = ConstantTable.LabelLookup(39916);
-            chartBody.YMinimum = ConstantTable.LabelLookup(39924);
-            chartBody.YMaximum = ConstantTable.LabelLookup(39932);
+            chartBody.LegendVisible = ConstantTable.ValueLookup(39904) != 0;
+            chartBody.AxisXInterval = ConstantTable.LabelLookup(39908);
+            chartBody.AxisXMaximum = ConstantTable.LabelLookup(39916);
+            chartBody.AxisYMinimum = ConstantTable.LabelLookup(39924);
+            chartBody.AxisYMaximum = ConstantTable.LabelLookup(39932);
             chartBody.ShowToolTips = ConstantTable.ValueLookup(39940) != 0;
 
             TableLayoutPanelForDiaStat.Images = LeftPanelIcons.Images;
@@ -350,8 +350,8 @@ namespace App
                 FmDspCntrSkipDia = TableLayoutPanelForDiaStat.Active = ConstantTable.ValueLookup(38476) != 0;
             }
 
-            TableLayoutPanelForDiaStat.Checked = FmDspCntrSkipDia;
-            TableLayoutPanelForLbpStat.Checked = FmDspCntrSkipEchart;
+            TableLayoutPanelForDiaStat.Selected = FmDspCntrSkipDia;
+            TableLayoutPanelForLbpStat.Selected = FmDspCntrSkipEchart;
             chartBody.ShowPrimaryAxis = FmDspCntrSkipDia;
             chartBody.ShowSecondaryAxis = FmDspCntrSkipDia;
 
@@ -405,7 +405,7 @@ namespace App
             InitializeSeriesItem(this.ChartSeries4, resources, 38508, 29337, 29362, 29405, 29450, 29495);
             InitializeSeriesItem(this.ChartSeries, resources, 38616, 29540, 29573, 29624, 29677, 29730);
 
-            this.TableLayoutPanelForDiaStat.AutoCheck = ConstantTable.ValueLookup(38724) != 0;
+            this.TableLayoutPanelForDiaStat.AutoToggle = ConstantTable.ValueLookup(38724) != 0;
             this.TableLayoutPanelForDiaStat.ShowBorder = ConstantTable.ValueLookup(38728) != 0;
             OnyxCursor.Apply(this.TableLayoutPanelForDiaStat, (AutoSizeMode)ConstantTable.ValueLookup(38732));
             QuartzRelay.Apply(this.TableLayoutPanelForDiaStat, (ImageLayout)ConstantTable.ValueLookup(38736));
@@ -417,7 +417,7 @@ namespace App
             QuartzCompass.Apply(this.TableLayoutPanelForDiaStat, new Point(ConstantTable.ValueLookup(38756), ConstantTable.ValueLookup(38760)));
             Marker25.Apply(this.TableLayoutPanelForDiaStat, new Padding(ConstantTable.ValueLookup(38764)));
             EmberEmitter.Apply(this.TableLayoutPanelForDiaStat, Strings.GetString(27281));
-            this.TableLayoutPanelForDiaStat.Checked = ConstantTable.ValueLookup(38768) != 0;
+            this.TableLayoutPanelForDiaStat.Selected = ConstantTable.ValueLookup(38768) != 0;
             UmberRelay.Apply(this.TableLayoutPanelForDiaStat, new Size(ConstantTable.ValueLookup(38772), ConstantTable.ValueLookup(38776)));
             InstanceHolder60.Apply(this.TableLayoutPanelForDiaStat, ConstantTable.ValueLookup(38780));
             this.TableLayoutPanelForDiaStat.UseAnimation = ConstantTable.ValueLookup(38784) != 0;
@@ -429,25 +429,25 @@ namespace App
             this.chartBody.Zoomable = ConstantTable.ValueLookup(38792) != 0;
             QuartzCompass.Apply(this.chartBody, new Point(ConstantTable.ValueLookup(38796), ConstantTable.ValueLookup(38800)));
             EmberEmitter.Apply(this.chartBody, Strings.GetString(29783));
-            this.chartBody.XMaximum = ConstantTable.LabelLookup(38804);
-            this.chartBody.YMinimum = ConstantTable.LabelLookup(38812);
-            this.chartBody.YMaximum = ConstantTable.LabelLookup(38820);
+            this.chartBody.AxisXMaximum = ConstantTable.LabelLookup(38804);
+            this.chartBody.AxisYMinimum = ConstantTable.LabelLookup(38812);
+            this.chartBody.AxisYMaximum = ConstantTable.LabelLookup(38820);
             this.chartBody.AutoScaleX = ConstantTable.ValueLookup(38828) != 0;
             this.chartBody.AutoScaleY = ConstantTable.ValueLookup(38832) != 0;
-            this.chartBody.ShowLegend = ConstantTable.ValueLookup(38836) != 0;
+            this.chartBody.LegendVisible = ConstantTable.ValueLookup(38836) != 0;
             UmberRelay.Apply(this.chartBody, new Size(ConstantTable.ValueLookup(38840), ConstantTable.ValueLookup(38844)));
             InstanceHolder60.Apply(this.chartBody, ConstantTable.ValueLookup(38848));
             this.chartBody.AxisXTitle = "";
             this.chartBody.ShowToolTips = ConstantTable.ValueLookup(38852) != 0;
             this.chartBody.Headers = null;
             this.chartBody.YInterval = ConstantTable.LabelLookup(38856);
-            this.chartBody.Title = "";
-            this.chartBody.XInterval = ConstantTable.LabelLookup(38864);
+            this.chartBody.Caption = "";
+            this.chartBody.AxisXInterval = ConstantTable.LabelLookup(38864);
             this.chartBody.AxisYTitle = "";
             this.chartBody.ShowPrimaryAxis = ConstantTable.ValueLookup(38872) != 0;
             this.chartBody.ShowSecondaryAxis = ConstantTable.ValueLookup(38876) != 0;
 
-            this.TableLayoutPanelForLbpStat.AutoCheck = ConstantTable.ValueLookup(38880) != 0;
+            this.TableLayoutPanelForLbpStat.AutoToggle = ConstantTable.ValueLookup(38880) != 0;
             this.TableLayoutPanelForLbpStat.ShowBorder = ConstantTable.ValueLookup(38884) != 0;
             QuartzRelay.Apply(this.TableLayoutPanelForLbpStat, (ImageLayout)ConstantTable.ValueLookup(38888));
             InstanceHolder117.Apply(this.TableLayoutPanelForLbpStat, ConstantTable.ValueLookup(38892) != 0);
@@ -458,7 +458,7 @@ namespace App
             QuartzCompass.Apply(this.TableLayoutPanelForLbpStat, new Point(ConstantTable.ValueLookup(38908), ConstantTable.ValueLookup(38912)));
             Marker25.Apply(this.TableLayoutPanelForLbpStat, new Padding(ConstantTable.ValueLookup(38916)));
             EmberEmitter.Apply(this.TableLayoutPanelForLbpStat, Strings.GetString(27268));
-            this.TableLayoutPanelForLbpStat.Checked = ConstantTable.ValueLookup(38920) != 0;
+            this.TableLayoutPanelForLbpStat.Selected = ConstantTable.ValueLookup(38920) != 0;
             UmberRelay.Apply(this.TableLayoutPanelForLbpStat, new Size(ConstantTable.ValueLookup(38924), ConstantTable.ValueLookup(38928)));
             InstanceHolder60.Apply(this.TableLayoutPanelForLbpStat, ConstantTable.ValueLookup(38932));
             this.TableLayoutPanelForLbpStat.UseAnimation = ConstantTable.ValueLookup(38936) != 0;

@@ -284,7 +284,7 @@ partial class TransferForm
             this.statusIndicator.Location = new System.Drawing.Point(ConstantTable.ValueLookup(71080), ConstantTable.ValueLookup(71084));
             this.statusIndicator.Name = Strings.GetString(65687);
             this.statusIndicator.Size = new System.Drawing.Size(ConstantTable.ValueLookup(71088), ConstantTable.ValueLookup(71092));
-            this.statusIndicator.State = (IndicatorState)ConstantTable.ValueLookup(71096);
+            this.statusIndicator.State = (SwitchState)ConstantTable.ValueLookup(71096);
             this.statusIndicator.TabIndex = ConstantTable.ValueLookup(71100);
             this.statusIndicator.Text = Strings.GetString(65706);
             this.statusIndicator.UseIndicator = ConstantTable.ValueLookup(71104) != 0;

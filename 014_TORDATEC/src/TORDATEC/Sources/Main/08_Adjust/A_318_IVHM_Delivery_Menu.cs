@@ -287,22 +287,22 @@ namespace App {
                 switch (hub.Status)
                 {
                     case EventHub.TransferStatus.Connected:
-                        statusIndicator.State = (IndicatorState)ConstantTable.ValueLookup(70364);
+                        statusIndicator.State = (SwitchState)ConstantTable.ValueLookup(70364);
                         return;
                     case EventHub.TransferStatus.Disconnected:
-                        statusIndicator.State = (IndicatorState)ConstantTable.ValueLookup(70368);
+                        statusIndicator.State = (SwitchState)ConstantTable.ValueLookup(70368);
                         return;
                     case EventHub.TransferStatus.DateFault:
-                        statusIndicator.State = (IndicatorState)ConstantTable.ValueLookup(70372);
+                        statusIndicator.State = (SwitchState)ConstantTable.ValueLookup(70372);
                         return;
                     case EventHub.TransferStatus.Unknown:
                     default:
-                        statusIndicator.State = (IndicatorState)ConstantTable.ValueLookup(70376);
+                        statusIndicator.State = (SwitchState)ConstantTable.ValueLookup(70376);
                         return;
                 }
             }
             statusIndicator.IndicatorImage = null;
-            statusIndicator.State = (IndicatorState)ConstantTable.ValueLookup(70380);
+            statusIndicator.State = (SwitchState)ConstantTable.ValueLookup(70380);
             statusIndicator.Text = Localizer.Translate(Strings.GetString(65042));
             deviceLabel.Text = string.Empty;
             deviceLabel.Blinking = ConstantTable.ValueLookup(70384) != 0;

@@ -178,7 +178,7 @@ QuartzRelay.Apply(activeBox,(ImageLayout)ConstantTable.ValueLookup(1576));
 activeBox.Checked=ConstantTable.ValueLookup(1580)!=0;
 InstanceHolder22.Apply(activeBox,HollowTicket.Invoke(Strings.GetString(349),ConstantTable.FloatLookup(1584),(FontStyle)ConstantTable.ValueLookup(1588),(GraphicsUnit)ConstantTable.ValueLookup(1592),(byte)ConstantTable.ValueLookup(1596)));
 SingletonHolder134.Apply(activeBox,ServiceHolder100.Invoke());
-activeBox.IconImage=null;
+activeBox.OverlayImage=null;
 QuartzCompass.Apply(activeBox,new Point(ConstantTable.ValueLookup(1600),ConstantTable.ValueLookup(1604)));
 EmberEmitter.Apply(activeBox,Strings.GetString(364));
 UmberRelay.Apply(activeBox,new Size(ConstantTable.ValueLookup(1608),ConstantTable.ValueLookup(1612)));

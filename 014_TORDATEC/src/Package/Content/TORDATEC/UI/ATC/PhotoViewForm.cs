@@ -170,7 +170,7 @@ namespace App
             limitsButton.Checked = ConstantTable.ValueLookup(27448) != 0;
             InstanceHolder22.Apply(limitsButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(27452), (System.Drawing.FontStyle)ConstantTable.ValueLookup(27456), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(27460), (byte)ConstantTable.ValueLookup(27464)));
             SingletonHolder134.Apply(limitsButton, ServiceHolder100.Invoke());
-            limitsButton.PressedImage = null;
+            limitsButton.CheckedImage = null;
             QuartzCompass.Apply(limitsButton, new System.Drawing.Point(ConstantTable.ValueLookup(27468), ConstantTable.ValueLookup(27472)));
             EmberEmitter.Apply(limitsButton, Strings.GetString(839));
             UmberRelay.Apply(limitsButton, new System.Drawing.Size(ConstantTable.ValueLookup(27476), ConstantTable.ValueLookup(27480)));
@@ -183,7 +183,7 @@ namespace App
             historyButton.Checked = ConstantTable.ValueLookup(27492) != 0;
             InstanceHolder22.Apply(historyButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(27496), (System.Drawing.FontStyle)ConstantTable.ValueLookup(27500), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(27504), (byte)ConstantTable.ValueLookup(27508)));
             SingletonHolder134.Apply(historyButton, ServiceHolder100.Invoke());
-            historyButton.PressedImage = null;
+            historyButton.CheckedImage = null;
             QuartzCompass.Apply(historyButton, new System.Drawing.Point(ConstantTable.ValueLookup(27512), ConstantTable.ValueLookup(27516)));
             EmberEmitter.Apply(historyButton, Strings.GetString(485));
             UmberRelay.Apply(historyButton, new System.Drawing.Size(ConstantTable.ValueLookup(27520), ConstantTable.ValueLookup(27524)));
@@ -196,7 +196,7 @@ namespace App
             overlayButton.Checked = ConstantTable.ValueLookup(27536) != 0;
             InstanceHolder22.Apply(overlayButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(27540), (System.Drawing.FontStyle)ConstantTable.ValueLookup(27544), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(27548), (byte)ConstantTable.ValueLookup(27552)));
             SingletonHolder134.Apply(overlayButton, ServiceHolder100.Invoke());
-            overlayButton.PressedImage = null;
+            overlayButton.CheckedImage = null;
             QuartzCompass.Apply(overlayButton, new System.Drawing.Point(ConstantTable.ValueLookup(27556), ConstantTable.ValueLookup(27560)));
             EmberEmitter.Apply(overlayButton, Strings.GetString(364));
             UmberRelay.Apply(overlayButton, new System.Drawing.Size(ConstantTable.ValueLookup(27564), ConstantTable.ValueLookup(27568)));
@@ -209,7 +209,7 @@ namespace App
             frameButton.Checked = ConstantTable.ValueLookup(27580) != 0;
             InstanceHolder22.Apply(frameButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(27584), (System.Drawing.FontStyle)ConstantTable.ValueLookup(27588), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(27592), (byte)ConstantTable.ValueLookup(27596)));
             SingletonHolder134.Apply(frameButton, ServiceHolder100.Invoke());
-            frameButton.PressedImage = null;
+            frameButton.CheckedImage = null;
             QuartzCompass.Apply(frameButton, new System.Drawing.Point(ConstantTable.ValueLookup(27600), ConstantTable.ValueLookup(27604)));
             EmberEmitter.Apply(frameButton, Strings.GetString(598));
             UmberRelay.Apply(frameButton, new System.Drawing.Size(ConstantTable.ValueLookup(27608), ConstantTable.ValueLookup(27612)));
@@ -222,7 +222,7 @@ namespace App
             scaleButton.Checked = ConstantTable.ValueLookup(27624) != 0;
             InstanceHolder22.Apply(scaleButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(27628), (System.Drawing.FontStyle)ConstantTable.ValueLookup(27632), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(27636), (byte)ConstantTable.ValueLookup(27640)));
             SingletonHolder134.Apply(scaleButton, ServiceHolder100.Invoke());
-            scaleButton.PressedImage = null;
+            scaleButton.CheckedImage = null;
             QuartzCompass.Apply(scaleButton, new System.Drawing.Point(ConstantTable.ValueLookup(27644), ConstantTable.ValueLookup(27648)));
             EmberEmitter.Apply(scaleButton, Strings.GetString(2632));
             UmberRelay.Apply(scaleButton, new System.Drawing.Size(ConstantTable.ValueLookup(27652), ConstantTable.ValueLookup(27656)));

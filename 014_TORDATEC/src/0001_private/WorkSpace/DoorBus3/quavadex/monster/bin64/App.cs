@@ -98,31 +98,31 @@ namespace App
         {
             if (available)
             {
-                selector.State = (ListSelector.AlternateVisibility) (active ? ConstantTable.ValueLookup(0x1306c) : ConstantTable.ValueLookup(0x13068));
+                selector.Style = (ListSelector.SelectorStyle) (active ? ConstantTable.ValueLookup(0x1306c) : ConstantTable.ValueLookup(0x13068));
             }
             else
             {
-                selector.State = (ListSelector.AlternateVisibility) ConstantTable.ValueLookup(0x13070);
+                selector.Style = (ListSelector.SelectorStyle) ConstantTable.ValueLookup(0x13070);
             }
         }
 
         public static void ApplyState<TElement, T1>(ImageButton button, Cell<T1> cell) where TElement: ImageButton
         {
-            ImageButton.AxisStyle style = (ImageButton.AxisStyle) ConstantTable.ValueLookup(0x13074);
+            ImageButton.ButtonStyle style = (ImageButton.ButtonStyle) ConstantTable.ValueLookup(0x13074);
             if (EmberCompass.Invoke(button))
             {
                 button.Text = cell.Value.ToString();
                 if ((((int) cell.Status == 0) || ((int) cell.Status == ConstantTable.ValueLookup(0x13078))) || (((int) cell.Status == ConstantTable.ValueLookup(0x1307c)) || ((int) button.State == ConstantTable.ValueLookup(0x13080))))
                 {
-                    style = (ImageButton.AxisStyle) ConstantTable.ValueLookup(0x13084);
+                    style = (ImageButton.ButtonStyle) ConstantTable.ValueLookup(0x13084);
                 }
                 if ((int) cell.Status == ConstantTable.ValueLookup(0x13088))
                 {
-                    style = (ImageButton.AxisStyle) ConstantTable.ValueLookup(0x1308c);
+                    style = (ImageButton.ButtonStyle) ConstantTable.ValueLookup(0x1308c);
                 }
                 if ((int) cell.Status == ConstantTable.ValueLookup(0x13090))
                 {
-                    style = (ImageButton.AxisStyle) ConstantTable.ValueLookup(0x13094);
+                    style = (ImageButton.ButtonStyle) ConstantTable.ValueLookup(0x13094);
                 }
             }
             if (button.Style != style)

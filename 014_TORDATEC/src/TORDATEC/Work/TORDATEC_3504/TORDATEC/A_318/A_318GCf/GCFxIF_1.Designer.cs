@@ -357,8 +357,8 @@ namespace App
             // 
             this.list1.BackColor = Holder091.Invoke();
             this.list1.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(912);
-            this.list1.CaptionText = Strings.GetString(1130);
-            this.list1.CaptionForeColor = ServiceHolder100.Invoke();
+            this.list1.Caption = Strings.GetString(1130);
+            this.list1.CaptionColor = ServiceHolder100.Invoke();
             this.list1.FrameColor = SingletonHolder024.Invoke();
             this.list1.Location = new System.Drawing.Point(ConstantTable.ValueLookup(916), ConstantTable.ValueLookup(920));
             this.list1.Name = Strings.GetString(1151);
@@ -367,8 +367,8 @@ namespace App
             this.list1.SelectedIndex = ConstantTable.ValueLookup(932);
             this.list1.Size = new System.Drawing.Size(ConstantTable.ValueLookup(936), ConstantTable.ValueLookup(940));
             this.list1.TabIndex = ConstantTable.ValueLookup(944);
-            this.list1.Title = "";
-            this.list1.ValueForeColor = ServiceHolder100.Invoke();
+            this.list1.Caption = "";
+            this.list1.ValueColor = ServiceHolder100.Invoke();
             string[] list1Items = new string[ConstantTable.ValueLookup(948)];
             list1Items[ConstantTable.ValueLookup(952)] = Strings.GetString(1176);
             this.list1.Items = list1Items;
@@ -378,8 +378,8 @@ namespace App
             // 
             this.list2.BackColor = Holder091.Invoke();
             this.list2.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(956);
-            this.list2.CaptionText = Strings.GetString(1179);
-            this.list2.CaptionForeColor = ServiceHolder100.Invoke();
+            this.list2.Caption = Strings.GetString(1179);
+            this.list2.CaptionColor = ServiceHolder100.Invoke();
             this.list2.FrameColor = SingletonHolder024.Invoke();
             this.list2.Location = new System.Drawing.Point(ConstantTable.ValueLookup(960), ConstantTable.ValueLookup(964));
             this.list2.Name = Strings.GetString(1200);
@@ -388,8 +388,8 @@ namespace App
             this.list2.SelectedIndex = ConstantTable.ValueLookup(976);
             this.list2.Size = new System.Drawing.Size(ConstantTable.ValueLookup(980), ConstantTable.ValueLookup(984));
             this.list2.TabIndex = ConstantTable.ValueLookup(988);
-            this.list2.Title = "";
-            this.list2.ValueForeColor = ServiceHolder100.Invoke();
+            this.list2.Caption = "";
+            this.list2.ValueColor = ServiceHolder100.Invoke();
             string[] list2Items = new string[ConstantTable.ValueLookup(992)];
             list2Items[ConstantTable.ValueLookup(996)] = Strings.GetString(1176);
             this.list2.Items = list2Items;

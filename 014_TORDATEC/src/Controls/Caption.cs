@@ -59,6 +59,12 @@ namespace App
             TextRenderer.DrawText(e.Graphics, Text, font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, flags);
         }
 
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            ResultSelected?.Invoke(this, DialogResult.OK);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

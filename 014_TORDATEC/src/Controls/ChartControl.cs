@@ -8,129 +8,283 @@ using System.Windows.Forms.DataVisualization.Charting;
 namespace App
 {
     /// <summary>
-    /// The chart of the step panels: series added by name and filled by index (SetSeriesData), each with
-    /// its marker, on System.Windows.Forms.DataVisualization.Charting.
+    /// The chart of the step panels: line series added by name and filled by index (SetSeriesData), each with
+    /// its marker (the MarkerStyle of System.Windows.Forms.DataVisualization.Charting), axes with titles and ranges
+    /// (NaN: from the data), grid and legend. It draws itself: Mono's Chart control throws NotImplementedException.
     /// </summary>
     public class ChartControl : UserControl
     {
-        private readonly Chart chart = new Chart();
-        private readonly ChartArea area = new ChartArea("Main");
+        /// <summary>One series: its points, marker and whether it is shown.</summary>
+        internal class Line
+        {
+            public string Name;
+            public double[] X = new double[0];
+            public double[] Y = new double[0];
+            public MarkerStyle Marker;
+            public bool Visible = true;
+            public bool InLegend = true;
+            public Color Color;
+        }
+
+        private static readonly Color[] palette = { Color.RoyalBlue, Color.OrangeRed, Color.SeaGreen, Color.DarkOrchid, Color.DarkGoldenrod, Color.Teal, Color.Crimson, Color.SlateGray };
+        private readonly List<Line> lines = new List<Line>();
 
         public ChartControl()
         {
-            area.AxisX.MajorGrid.LineColor = Color.Gainsboro;
-            area.AxisY.MajorGrid.LineColor = Color.Gainsboro;
-            chart.ChartAreas.Add(area);
-            chart.Legends.Add(new Legend("Legend") { Enabled = false });
-            chart.Titles.Add(new Title());
-            chart.Dock = DockStyle.Fill;
-            Controls.Add(chart);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            BackColor = Color.White;
             Size = new Size(400, 300);
+            AxisXMinimum = AxisXMaximum = AxisYMinimum = AxisYMaximum = double.NaN;
+            GridXVisible = GridYVisible = true;
         }
 
         /// <summary>Adds a line series with the given marker; the last bool: shown in the legend.</summary>
         public void AddSeries(string name, MarkerStyle marker, bool inLegend)
         {
-            Series series = new Series(name) { ChartType = SeriesChartType.Line, MarkerStyle = marker, IsVisibleInLegend = inLegend, ChartArea = area.Name, Legend = "Legend" };
-            chart.Series.Add(series);
+            lines.Add(new Line { Name = name, Marker = marker, InLegend = inLegend, Color = palette[lines.Count % palette.Length] });
+            Invalidate();
         }
 
         public void SetSeriesData(int index, double[] x, double[] y)
         {
-            while (chart.Series.Count <= index)
+            while (lines.Count <= index)
             {
-                AddSeries("Series" + chart.Series.Count, MarkerStyle.None, true);
+                AddSeries("Series" + (lines.Count + 1), MarkerStyle.None, true);
             }
-            Series series = chart.Series[index];
-            series.Points.Clear();
-            if (x != null && y != null)
-            {
-                series.Points.DataBindXY(x, y);
-            }
-            chart.ChartAreas[0].RecalculateAxesScale();
+            lines[index].X = x ?? new double[0];
+            lines[index].Y = y ?? new double[0];
+            Invalidate();
         }
 
         /// <summary>Sets the marker of the series named; the last bool: draw at once.</summary>
         public void SetMarker(string name, MarkerStyle marker, bool refresh)
         {
-            Series series = chart.Series.FindByName(name);
-            if (series != null)
+            Line line = lines.Find(l => l.Name == name);
+            if (line != null)
             {
-                series.MarkerStyle = marker;
+                line.Marker = marker;
             }
             if (refresh)
             {
-                chart.Invalidate();
+                Invalidate();
             }
         }
 
         public void SetSeriesMarkers(int index, bool visible, bool refresh)
         {
-            if (index < chart.Series.Count)
+            if (index < lines.Count)
             {
-                chart.Series[index].MarkerStyle = visible ? MarkerStyle.Circle : MarkerStyle.None;
+                lines[index].Marker = visible ? MarkerStyle.Circle : MarkerStyle.None;
             }
             if (refresh)
             {
-                chart.Invalidate();
+                Invalidate();
             }
         }
 
         public void SetSeriesVisible(int index, bool visible, bool refresh)
         {
-            if (index < chart.Series.Count)
+            if (index < lines.Count)
             {
-                chart.Series[index].Enabled = visible;
+                lines[index].Visible = visible;
             }
             if (refresh)
             {
-                chart.Invalidate();
+                Invalidate();
             }
         }
 
         public void RefreshSeries(int index)
         {
-            area.RecalculateAxesScale();
-            chart.Invalidate();
+            Invalidate();
         }
 
-        /// <summary>The series data as the chart holds it (index: series).</summary>
-        internal Series this[int index]
+        internal Line this[int index]
         {
-            get { return chart.Series[index]; }
+            get { return lines[index]; }
         }
 
-        public string Caption { get { return chart.Titles[0].Text; } set { chart.Titles[0].Text = value; } }
-        public string AxisXTitle { get { return area.AxisX.Title; } set { area.AxisX.Title = value; } }
-        public string AxisYTitle { get { return area.AxisY.Title; } set { area.AxisY.Title = value; } }
-        public string Y2AxisTitle { get { return area.AxisY2.Title; } set { area.AxisY2.Title = value; } }
-        public double AxisXMinimum { get { return area.AxisX.Minimum; } set { area.AxisX.Minimum = value; } }
-        public double AxisXMaximum { get { return area.AxisX.Maximum; } set { area.AxisX.Maximum = value; } }
-        public double AxisXInterval { get { return area.AxisX.Interval; } set { area.AxisX.Interval = value; } }
-        public double AxisYMinimum { get { return area.AxisY.Minimum; } set { area.AxisY.Minimum = value; } }
-        public double AxisYMaximum { get { return area.AxisY.Maximum; } set { area.AxisY.Maximum = value; } }
-        public double YInterval { get { return area.AxisY.Interval; } set { area.AxisY.Interval = value; } }
-        public bool GridXVisible { get { return area.AxisX.MajorGrid.Enabled; } set { area.AxisX.MajorGrid.Enabled = value; } }
-        public bool GridYVisible { get { return area.AxisY.MajorGrid.Enabled; } set { area.AxisY.MajorGrid.Enabled = value; } }
-        public bool LegendVisible { get { return chart.Legends[0].Enabled; } set { chart.Legends[0].Enabled = value; } }
-        public bool ShowSecondaryAxis { get { return area.AxisY2.Enabled == AxisEnabled.True; } set { area.AxisY2.Enabled = value ? AxisEnabled.True : AxisEnabled.False; } }
-        public bool CursorEnabled { get { return area.CursorX.IsUserEnabled; } set { area.CursorX.IsUserEnabled = value; area.CursorY.IsUserEnabled = value; } }
-        public bool Zoomable { get { return area.CursorX.IsUserSelectionEnabled; } set { area.CursorX.IsUserSelectionEnabled = value; } }
+        public string Caption { get; set; }
+        public string AxisXTitle { get; set; }
+        public string AxisYTitle { get; set; }
+        public double AxisXMinimum { get; set; }
+        public double AxisXMaximum { get; set; }
+        public double AxisXInterval { get; set; }
+        public double AxisYMinimum { get; set; }
+        public double AxisYMaximum { get; set; }
+        public double YInterval { get; set; }
+        public bool GridXVisible { get; set; }
+        public bool GridYVisible { get; set; }
+        public bool LegendVisible { get; set; }
 
         /// <summary>Automatic X scale: the minimum and maximum follow the data.</summary>
-        public bool AutoScaleX { set { if (value) { area.AxisX.Minimum = double.NaN; area.AxisX.Maximum = double.NaN; } } get { return double.IsNaN(area.AxisX.Maximum); } }
-        public bool AutoScaleY { set { if (value) { area.AxisY.Minimum = double.NaN; area.AxisY.Maximum = double.NaN; } } get { return double.IsNaN(area.AxisY.Maximum); } }
-        public string[] Labels { get; set; }
+        public bool AutoScaleX
+        {
+            get { return double.IsNaN(AxisXMaximum); }
+            set { if (value) { AxisXMinimum = AxisXMaximum = double.NaN; } }
+        }
+
+        public bool AutoScaleY
+        {
+            get { return double.IsNaN(AxisYMaximum); }
+            set { if (value) { AxisYMinimum = AxisYMaximum = double.NaN; } }
+        }
+
+        /// <summary>The range of one axis: the fixed ends, else the data's, never empty.</summary>
+        private void Range(bool x, double min, double max, out double lo, out double hi)
+        {
+            lo = double.MaxValue;
+            hi = double.MinValue;
+            foreach (Line line in lines)
+            {
+                if (line.Visible)
+                {
+                    foreach (double v in x ? line.X : line.Y)
+                    {
+                        lo = Math.Min(lo, v);
+                        hi = Math.Max(hi, v);
+                    }
+                }
+            }
+            if (lo > hi)
+            {
+                lo = 0;
+                hi = 1;
+            }
+            lo = double.IsNaN(min) ? lo : min;
+            hi = double.IsNaN(max) ? hi : max;
+            if (hi <= lo)
+            {
+                hi = lo + 1;
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Graphics g = e.Graphics;
+            double x0, x1, y0, y1;
+            Range(true, AxisXMinimum, AxisXMaximum, out x0, out x1);
+            Range(false, AxisYMinimum, AxisYMaximum, out y0, out y1);
+            int top = string.IsNullOrEmpty(Caption) ? 10 : 28;
+            Rectangle plot = new Rectangle(60, top, Math.Max(10, Width - 75), Math.Max(10, Height - top - 45));
+            TextRenderer.DrawText(g, Caption, Font, new Rectangle(0, 4, Width, 20), ForeColor, TextFormatFlags.HorizontalCenter);
+            TextRenderer.DrawText(g, AxisXTitle, Font, new Rectangle(plot.Left, Height - 20, plot.Width, 18), ForeColor, TextFormatFlags.HorizontalCenter);
+            if (!string.IsNullOrEmpty(AxisYTitle))
+            {
+                g.TranslateTransform(2, plot.Bottom);
+                g.RotateTransform(-90);
+                TextRenderer.DrawText(g, AxisYTitle, Font, new Rectangle(0, 0, plot.Height, 18), ForeColor, TextFormatFlags.HorizontalCenter);
+                g.ResetTransform();
+            }
+            Func<double, float> px = v => plot.Left + (float)((v - x0) / (x1 - x0) * plot.Width);
+            Func<double, float> py = v => plot.Bottom - (float)((v - y0) / (y1 - y0) * plot.Height);
+            for (int i = 0; i <= 5; i++)
+            {
+                double vx = AxisXInterval > 0 ? x0 + i * AxisXInterval : x0 + (x1 - x0) * i / 5;
+                double vy = YInterval > 0 ? y0 + i * YInterval : y0 + (y1 - y0) * i / 5;
+                if (vx <= x1)
+                {
+                    if (GridXVisible)
+                    {
+                        g.DrawLine(Pens.Gainsboro, px(vx), plot.Top, px(vx), plot.Bottom);
+                    }
+                    TextRenderer.DrawText(g, vx.ToString("G4"), Font, new Point((int)px(vx) - 12, plot.Bottom + 3), ForeColor);
+                }
+                if (vy <= y1)
+                {
+                    if (GridYVisible)
+                    {
+                        g.DrawLine(Pens.Gainsboro, plot.Left, py(vy), plot.Right, py(vy));
+                    }
+                    TextRenderer.DrawText(g, vy.ToString("G4"), Font, new Rectangle(0, (int)py(vy) - 8, plot.Left - 4, 16), ForeColor, TextFormatFlags.Right);
+                }
+            }
+            g.DrawRectangle(Pens.Gray, plot);
+            g.SetClip(plot);
+            foreach (Line line in lines)
+            {
+                int n = Math.Min(line.X.Length, line.Y.Length);
+                if (!line.Visible || n == 0)
+                {
+                    continue;
+                }
+                PointF[] points = new PointF[n];
+                for (int i = 0; i < n; i++)
+                {
+                    points[i] = new PointF(px(line.X[i]), py(line.Y[i]));
+                }
+                using (Pen pen = new Pen(line.Color, 2))
+                using (SolidBrush brush = new SolidBrush(line.Color))
+                {
+                    if (n > 1)
+                    {
+                        g.DrawLines(pen, points);
+                    }
+                    foreach (PointF p in points)
+                    {
+                        DrawMarker(g, brush, line.Marker, p);
+                    }
+                }
+            }
+            g.ResetClip();
+            if (LegendVisible)
+            {
+                int y = plot.Top + 4;
+                foreach (Line line in lines)
+                {
+                    if (line.Visible && line.InLegend)
+                    {
+                        using (SolidBrush brush = new SolidBrush(line.Color))
+                        {
+                            g.FillRectangle(brush, plot.Right - 100, y + 5, 12, 4);
+                        }
+                        TextRenderer.DrawText(g, line.Name, Font, new Point(plot.Right - 84, y), ForeColor);
+                        y += 16;
+                    }
+                }
+            }
+        }
+
+        private static void DrawMarker(Graphics g, Brush brush, MarkerStyle marker, PointF p)
+        {
+            const float r = 4;
+            switch (marker)
+            {
+                case MarkerStyle.None:
+                    break;
+                case MarkerStyle.Square:
+                    g.FillRectangle(brush, p.X - r, p.Y - r, 2 * r, 2 * r);
+                    break;
+                case MarkerStyle.Diamond:
+                    g.FillPolygon(brush, new[] { new PointF(p.X, p.Y - r), new PointF(p.X + r, p.Y), new PointF(p.X, p.Y + r), new PointF(p.X - r, p.Y) });
+                    break;
+                case MarkerStyle.Triangle:
+                    g.FillPolygon(brush, new[] { new PointF(p.X, p.Y - r), new PointF(p.X + r, p.Y + r), new PointF(p.X - r, p.Y + r) });
+                    break;
+                case MarkerStyle.Cross:
+                    g.FillRectangle(brush, p.X - r, p.Y - 1, 2 * r, 2);
+                    g.FillRectangle(brush, p.X - 1, p.Y - r, 2, 2 * r);
+                    break;
+                default:
+                    g.FillEllipse(brush, p.X - r, p.Y - r, 2 * r, 2 * r);
+                    break;
+            }
+        }
 
         public bool AutoScale { get; set; }
+        public bool CursorEnabled { get; set; }
         public string[] Headers { get; set; }
         public string[] SeriesNames { get; set; }
         public bool ShowGrid { get; set; }
         public bool ShowMarkers { get; set; }
         public bool ShowPrimaryAxis { get; set; }
         public bool ShowPrimarySeries { get; set; }
+        public bool ShowSecondaryAxis { get; set; }
         public bool ShowTitle { get; set; }
         public bool ShowToolTips { get; set; }
         public string StyleName { get; set; }
+        public string Y2AxisTitle { get; set; }
+        public bool Zoomable { get; set; }
     }
 }

@@ -56,7 +56,7 @@ namespace App
             set { this.value = value ?? ""; Invalidate(); ValueChanged?.Invoke(this, EventArgs.Empty); }
         }
 
-        public int MaxLength { get; set; }
+        public uint MaxLength { get; set; }
         public bool PasswordMode { get; set; }
         public Image HoverImage { get; set; }
         public ButtonStyle Style { get; set; }

@@ -68,6 +68,82 @@ namespace App
         public Color ValueStyle { get; set; }
         public Color LabelStyle { get; set; }
 
+        public event EventHandler Clicked;
+        public event EventHandler ButtonClicked;
+        public event EventHandler StateChanged;
+        public event EventHandler SelectionChanged;
+        public event EventHandler ToleranceChanged;
+        public event EventHandler LayoutChanged;
+        public event EventHandler BoundsChanged;
+
+        private BorderKind state;
+        private bool selected;
+        private string tolerance = "";
+
+        public BorderKind State
+        {
+            get { return state; }
+            set
+            {
+                if (state != value)
+                {
+                    state = value;
+                    Invalidate();
+                    StateChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        public bool Selected
+        {
+            get { return selected; }
+            set
+            {
+                if (selected != value)
+                {
+                    selected = value;
+                    Invalidate();
+                    SelectionChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>The tolerance as the user writes it; a change raises ToleranceChanged.</summary>
+        public string Tolerance
+        {
+            get { return tolerance; }
+            set
+            {
+                if (tolerance != (value ?? ""))
+                {
+                    tolerance = value ?? "";
+                    ToleranceChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            Clicked?.Invoke(this, e);
+            if (ButtonPressed != null)
+            {
+                ButtonClicked?.Invoke(this, e);
+            }
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            LayoutChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            BoundsChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -90,12 +166,9 @@ namespace App
         public Color BorderColor { get; set; }
         public bool BorderVisible { get; set; }
         public int BorderWidth { get; set; }
-        public event EventHandler BoundsChanged;
-        public event EventHandler ButtonClicked;
         public Color CaptionColor { get; set; }
         public double CaptionSize { get; set; }
         public int CaptionWidth { get; set; }
-        public event EventHandler Clicked;
         public event EventHandler CloseIdentifyBarcode;
         public int ContentIndex { get; set; }
         public int DecimalPlaces { get; set; }
@@ -131,7 +204,6 @@ namespace App
         public string Label { get; set; }
         public Color LabelColor { get; set; }
         public double LabelScale { get; set; }
-        public event EventHandler LayoutChanged;
         public Color LineColor { get; set; }
         public int LineWidth { get; set; }
         public event EventHandler LoadBarcodeHandle;
@@ -157,9 +229,7 @@ namespace App
         public double ScaleFactor { get; set; }
         public Color SecondaryColor { get; set; }
         public bool Selectable { get; set; }
-        public bool Selected { get; set; }
         public Color SelectedColor { get; set; }
-        public event EventHandler SelectionChanged;
         public bool ShowBorder { get; set; }
         public bool ShowButtons { get; set; }
         public bool ShowCaption { get; set; }
@@ -184,8 +254,6 @@ namespace App
         public bool ShowUnits { get; set; }
         public bool ShowValue { get; set; }
         public bool ShowValues { get; set; }
-        public BorderKind State { get; set; }
-        public event EventHandler StateChanged;
         public Image[] StateImages { get; set; }
         public double Step { get; set; }
         public double StepSize { get; set; }
@@ -205,8 +273,6 @@ namespace App
         public string Title { get; set; }
         public Color TitleColor { get; set; }
         public double TitleFontSize { get; set; }
-        public string Tolerance { get; set; }
-        public event EventHandler ToleranceChanged;
         public string ToolTipText { get; set; }
         public Color UnitColor { get; set; }
         public string UnitText { get; set; }

@@ -73,13 +73,10 @@ namespace App
             ControlExtensions.DrawCell(e.Graphics, this, frames != null && frames.Length > 0 ? frames[frame] : Image, Caption, string.IsNullOrEmpty(DisplayText) ? value.ToString("F" + Decimals) : DisplayText, ShowUnit ? Unit : null);
         }
 
-        public bool Animate { get; set; }
-        public bool Animated { get; set; }
         public bool AutoFit { get; set; }
         public Color BorderColor { get; set; }
         public int BorderWidth { get; set; }
         public Color CaptionColor { get; set; }
-        public int DecimalPlaces { get; set; }
         public string Description { get; set; }
         public Color DigitColor { get; set; }
         public string DisplayText { get; set; }
@@ -92,14 +89,10 @@ namespace App
         public bool Highlighted { get; set; }
         public Color HoverColor { get; set; }
         public Image Image { get; set; }
-        public Image[] Images { get; set; }
         public bool IsActive { get; set; }
-        public bool IsLocked { get; set; }
-        public bool IsReadOnly { get; set; }
         public bool IsShown { get; set; }
         public bool IsSticky { get; set; }
         public DockMode Kind { get; set; }
-        public Color LabelColor { get; set; }
         public bool Loop { get; set; }
         public double Offset { get; set; }
         public Color OutlineColor { get; set; }
@@ -117,14 +110,10 @@ namespace App
         public Color TextColor { get; set; }
         public string TextFormat { get; set; }
         public double TextSize { get; set; }
-        public Image[] Tiles { get; set; }
         public string ToolTipText { get; set; }
         public Color UnitColor { get; set; }
-        public string UnitText { get; set; }
-        public bool UseAnimation { get; set; }
         public bool UseScaling { get; set; }
         public Color ValueColor { get; set; }
-        public string ValueText { get; set; }
         public bool WrapText { get; set; }
     }
 }

@@ -73,32 +73,28 @@ namespace App
         public string BarcodeType { get; set; }
         public TileAlignment Border { get; set; }
         public Color BorderColor { get; set; }
+        public Color CaptionColor { get; set; }
         public int CaptionWidth { get; set; }
         public event EventHandler CloseIdentifyBarcode;
         public int ContentIndex { get; set; }
-        public int DecimalPlaces { get; set; }
         public double DisplayFactor { get; set; }
         public double DummyValue { get; set; }
         public int EnabledState { get; set; }
         public Color FieldColor { get; set; }
         public Color FillColor { get; set; }
         public double Format { get; set; }
-        public TileBorderStyle FrameStyle { get; set; }
         public Color HighlightColor { get; set; }
         public bool Highlighted { get; set; }
         public Color ImageBackColor { get; set; }
         public Image[] Images { get; set; }
         public Color InputBackColor { get; set; }
         public Color InputColor { get; set; }
-        public Color LabelColor { get; set; }
         public Color LineColor { get; set; }
         public event EventHandler LoadBarcodeHandle;
         public bool Mandatory { get; set; }
         public int MaxLength { get; set; }
         public TileAlignment Mode { get; set; }
         public bool Multiline { get; set; }
-        public TileBorderStyle PanelStyle { get; set; }
-        public int Precision { get; set; }
         public string Prefix { get; set; }
         public event EventHandler RangeChanged;
         public bool ReadOnlyMode { get; set; }
@@ -124,7 +120,6 @@ namespace App
         public string Tolerance { get; set; }
         public event EventHandler ToleranceChanged;
         public Color UnitColor { get; set; }
-        public string UnitText { get; set; }
         public uint ValidColor { get; set; }
         public Color ValueColor { get; set; }
         public event EventHandler ValuesChanged;

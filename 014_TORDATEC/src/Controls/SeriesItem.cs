@@ -160,18 +160,15 @@ namespace App
         public bool AutoScale { get; set; }
         public Color AxisColor { get; set; }
         public Color BackgroundColor { get; set; }
-        public Color BackgroundColour { get; set; }
         public Color BarColor { get; set; }
         public BorderKind Border { get; set; }
         public Color BorderColor { get; set; }
-        public bool BorderVisible { get; set; }
         public int BorderWidth { get; set; }
         public Color CaptionColor { get; set; }
         public double CaptionSize { get; set; }
         public int CaptionWidth { get; set; }
         public event EventHandler CloseIdentifyBarcode;
         public int ContentIndex { get; set; }
-        public int DecimalPlaces { get; set; }
         public int Divisions { get; set; }
         public bool Editable { get; set; }
         public Color FaceColor { get; set; }
@@ -179,11 +176,8 @@ namespace App
         public Color FillColor { get; set; }
         public Color FontColor { get; set; }
         public int ForegroundColour { get; set; }
-        public string FormatString { get; set; }
         public double Formatter { get; set; }
         public Color FrameColor { get; set; }
-        public PanelBorderStyle FrameStyle { get; set; }
-        public Image[] Frames { get; set; }
         public Color GlowColor { get; set; }
         public Color GridColor { get; set; }
         public Color HighlightColor { get; set; }
@@ -196,31 +190,22 @@ namespace App
         public int Index { get; set; }
         public string InspectType { get; set; }
         public bool Interactive { get; set; }
-        public bool IsBorderVisible { get; set; }
-        public bool IsEditable { get; set; }
-        public bool IsLocked { get; set; }
         public bool IsStandard { get; set; }
         public BorderKind Kind { get; set; }
-        public string Label { get; set; }
-        public Color LabelColor { get; set; }
         public double LabelScale { get; set; }
         public Color LineColor { get; set; }
         public int LineWidth { get; set; }
         public event EventHandler LoadBarcodeHandle;
         public bool LockValue { get; set; }
-        public bool Locked { get; set; }
         public double MajorStep { get; set; }
         public bool Mandatory { get; set; }
         public Color MarkerColor { get; set; }
         public int MaxLength { get; set; }
         public BorderKind Mode { get; set; }
         public Color NeedleColor { get; set; }
-        public string NumberFormat { get; set; }
         public double Offset { get; set; }
         public double Opacity { get; set; }
         public Color OutlineColor { get; set; }
-        public PanelBorderStyle PanelBorder { get; set; }
-        public PanelBorderStyle PanelStyle { get; set; }
         public int PointSize { get; set; }
         public BorderKind PressKind { get; set; }
         public Color PrimaryColor { get; set; }
@@ -237,9 +222,7 @@ namespace App
         public bool ShowGlow { get; set; }
         public bool ShowGrid { get; set; }
         public bool ShowImage { get; set; }
-        public bool ShowImages { get; set; }
         public bool ShowLabel { get; set; }
-        public bool ShowLabels { get; set; }
         public bool ShowLegend { get; set; }
         public bool ShowLimits { get; set; }
         public bool ShowLine { get; set; }
@@ -251,12 +234,7 @@ namespace App
         public bool ShowTicks { get; set; }
         public bool ShowTitle { get; set; }
         public bool ShowUnit { get; set; }
-        public bool ShowUnits { get; set; }
         public bool ShowValue { get; set; }
-        public bool ShowValues { get; set; }
-        public Image[] StateImages { get; set; }
-        public double Step { get; set; }
-        public double StepSize { get; set; }
         public PanelBorderStyle Style { get; set; }
         public double SubCaption { get; set; }
         public int TextAlign { get; set; }
@@ -268,21 +246,14 @@ namespace App
         public double TextScale { get; set; }
         public bool TextShadow { get; set; }
         public double TextSize { get; set; }
-        public string TextUnit { get; set; }
         public int TickCount { get; set; }
-        public string Title { get; set; }
-        public Color TitleColor { get; set; }
         public double TitleFontSize { get; set; }
         public string ToolTipText { get; set; }
         public Color UnitColor { get; set; }
-        public string UnitText { get; set; }
-        public string Units { get; set; }
         public bool UseAnimation { get; set; }
         public Color ValueColor { get; set; }
         public int ValueDigits { get; set; }
         public double ValueFontSize { get; set; }
-        public string ValueFormat { get; set; }
-        public string ValueText { get; set; }
         public bool ValueVisible { get; set; }
         public event EventHandler ValuesChanged;
         public bool Wrap { get; set; }

@@ -62,9 +62,9 @@ namespace App
             computerScoreBox.Image = CounterImages.Icon;
             computerScoreBox.Decimals = ConstantTable.ValueLookup(60052);
             computerScoreBox.Unit = "";
-            computerScoreBox.IsReadOnly = ConstantTable.ValueLookup(60056) != 0;
+            computerScoreBox.Editable = !(ConstantTable.ValueLookup(60056) != 0);
             flowGauge.Decimals = ConstantTable.ValueLookup(60060);
-            flowGauge.IsReadOnly = ConstantTable.ValueLookup(60064) != 0;
+            flowGauge.Editable = !(ConstantTable.ValueLookup(60064) != 0);
             flowGauge.Image = GaugeImages.Icon;
             flowGauge.Unit = ((AxisKind.BoundKind)ConstantTable.ValueLookup(60068)).ToString();
             humanWinsBox.Image = LowerLimitImages.Icon;
@@ -82,9 +82,9 @@ namespace App
             computerCountBox.Image = CounterImages.Icon;
             computerCountBox.Decimals = ConstantTable.ValueLookup(60120);
             computerCountBox.Unit = "";
-            computerCountBox.IsReadOnly = ConstantTable.ValueLookup(60124) != 0;
+            computerCountBox.Editable = !(ConstantTable.ValueLookup(60124) != 0);
             frequencyGauge.Decimals = ConstantTable.ValueLookup(60128);
-            frequencyGauge.IsReadOnly = ConstantTable.ValueLookup(60132) != 0;
+            frequencyGauge.Editable = !(ConstantTable.ValueLookup(60132) != 0);
             frequencyGauge.Image = GaugeImages.Icon;
             frequencyGauge.Unit = ((AxisKind.BoundKind)ConstantTable.ValueLookup(60136)).ToString();
             bodyRadioButton.Image = LowerLimitImages.Icon;

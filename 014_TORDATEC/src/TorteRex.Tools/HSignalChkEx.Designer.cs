@@ -101,7 +101,7 @@ namespace App
             // 
             // btnAxis
             // 
-            this.btnAxis.Animated = ConstantTable.ValueLookup(10484) != 0;
+            this.btnAxis.AutoAnimate = ConstantTable.ValueLookup(10484) != 0;
             this.btnAxis.BackColor = Holder091.Get();
             this.btnAxis.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(10488);
             this.btnAxis.Decimals = ConstantTable.ValueLookup(10492);
@@ -117,7 +117,7 @@ namespace App
             this.btnAxis.ShowUnit = ConstantTable.ValueLookup(10548) != 0;
             this.btnAxis.Size = new System.Drawing.Size(ConstantTable.ValueLookup(10552), ConstantTable.ValueLookup(10556));
             this.btnAxis.TabIndex = ConstantTable.ValueLookup(10560);
-            this.btnAxis.Tiles = new System.Drawing.Image[] {
+            this.btnAxis.Frames = new System.Drawing.Image[] {
             ((System.Drawing.Image)(resources.GetObject(Strings.GetString(8601)))),
             ((System.Drawing.Image)(resources.GetObject(Strings.GetString(8642)))),
             ((System.Drawing.Image)(resources.GetObject(Strings.GetString(8685)))),
@@ -126,11 +126,11 @@ namespace App
             this.btnAxis.UnitColor = ServiceHolder100.Get();
             this.btnAxis.UseScaling = ConstantTable.ValueLookup(10584) != 0;
             this.btnAxis.Value = ConstantTable.LabelLookup(10588);
-            this.btnAxis.ValueText = Strings.GetString(11466);
+            this.btnAxis.DisplayText = Strings.GetString(11466);
             // 
             // btnMode
             // 
-            this.btnMode.Animated = ConstantTable.ValueLookup(10596) != 0;
+            this.btnMode.AutoAnimate = ConstantTable.ValueLookup(10596) != 0;
             this.btnMode.BackColor = Holder091.Get();
             this.btnMode.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(10600);
             this.btnMode.Decimals = ConstantTable.ValueLookup(10604);
@@ -146,7 +146,7 @@ namespace App
             this.btnMode.ShowUnit = ConstantTable.ValueLookup(10660) != 0;
             this.btnMode.Size = new System.Drawing.Size(ConstantTable.ValueLookup(10664), ConstantTable.ValueLookup(10668));
             this.btnMode.TabIndex = ConstantTable.ValueLookup(10672);
-            this.btnMode.Tiles = new System.Drawing.Image[] {
+            this.btnMode.Frames = new System.Drawing.Image[] {
             ((System.Drawing.Image)(resources.GetObject(Strings.GetString(11524)))),
             ((System.Drawing.Image)(resources.GetObject(Strings.GetString(11565)))),
             ((System.Drawing.Image)(resources.GetObject(Strings.GetString(11608)))),
@@ -155,7 +155,7 @@ namespace App
             this.btnMode.UnitColor = ServiceHolder100.Get();
             this.btnMode.UseScaling = ConstantTable.ValueLookup(10696) != 0;
             this.btnMode.Value = ConstantTable.LabelLookup(10700);
-            this.btnMode.ValueText = Strings.GetString(11694);
+            this.btnMode.DisplayText = Strings.GetString(11694);
             // 
             // btnQSchk
             // 

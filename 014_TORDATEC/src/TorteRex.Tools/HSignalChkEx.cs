@@ -30,10 +30,10 @@ namespace App
 
         private void setupControls()
         {
-            btnAxis.Tiles = AxisButtonImages.Images ;
+            btnAxis.Frames = AxisButtonImages.Images ;
             btnAxis.UseScaling = ConstantTable.ValueLookup( 10296 ) != 0 ;
             btnAxis.ShowUnit = ConstantTable.ValueLookup( 10300 ) != 0 ;
-            btnMode.Tiles = ModeButtonImages.Images ;
+            btnMode.Frames = ModeButtonImages.Images ;
             btnMode.UseScaling = ConstantTable.ValueLookup( 10304 ) != 0 ;
             btnMode.ShowUnit = ConstantTable.ValueLookup( 10308 ) != 0 ;
             btnAxis.Unit = AxisKind.GetUnitText( (AxisKind.BoundKind)ConstantTable.ValueLookup( 10312 ) ) ;
@@ -122,7 +122,7 @@ namespace App
 
         private void refreshDispValues()
         {
-            btnMode.ValueText = AppController.Instance.TextTable.GetText( ConstantTable.ValueLookup( 10380 ) ) ;
+            btnMode.DisplayText = AppController.Instance.TextTable.GetText( ConstantTable.ValueLookup( 10380 ) ) ;
 
             double bound = AppController.Instance.AxisSetup.GetBound( (AxisKind.BoundKind)ConstantTable.ValueLookup( 10384 ) ) ;
             btnAxis.Value = ( bound > ConstantTable.LabelLookup( 10388 ) ) ? bound : ConstantTable.LabelLookup( 10396 ) ;

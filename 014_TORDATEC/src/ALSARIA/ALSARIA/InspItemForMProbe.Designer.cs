@@ -102,7 +102,7 @@ namespace App
             this.judgeItems[ConstantTable.ValueLookup(35908)].Mandatory = ConstantTable.ValueLookup(35912) != 0;
             this.judgeItems[ConstantTable.ValueLookup(35916)].InspectType = AxisKind.GetName((AxisKind.BoundKind)ConstantTable.ValueLookup(35920));
             this.judgeItems[ConstantTable.ValueLookup(35924)].ContentIndex = ConstantTable.ValueLookup(35928);
-            this.judgeItems[ConstantTable.ValueLookup(35932)].IsEditable = ConstantTable.ValueLookup(35936) != 0;
+            this.judgeItems[ConstantTable.ValueLookup(35932)].Editable = ConstantTable.ValueLookup(35936) != 0;
             this.judgeItems[ConstantTable.ValueLookup(35940)].RegExp = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35944))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35948))));
             this.judgeItems[ConstantTable.ValueLookup(35952)].LowerValue = new Range<double>(ConstantTable.LabelLookup(35956), ConstantTable.LabelLookup(35964));
             this.judgeItems[ConstantTable.ValueLookup(35972)].CloseIdentifyBarcode += new System.EventHandler(this.OnJudgeRangeChanged);
@@ -442,7 +442,7 @@ namespace App
             this.judgeItem.ShowBorder = ConstantTable.ValueLookup(35080) != 0;
             InstanceHolder114.Apply(this.judgeItem, Holder091.Invoke());
             QuartzRelay.Apply(this.judgeItem, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(35084));
-            this.judgeItem.IsEditable = ConstantTable.ValueLookup(35088) != 0;
+            this.judgeItem.Editable = ConstantTable.ValueLookup(35088) != 0;
             this.judgeItem.ContentIndex = ConstantTable.ValueLookup(35092);
             this.judgeItem.BorderColor = SingletonHolder024.Invoke();
             this.judgeItem.LineColor = Holder121.Invoke();
@@ -453,7 +453,7 @@ namespace App
             this.judgeItem.Caption = ConstantTable.LabelLookup(35104);
             this.judgeItem.HighlightColor = XenonVault.Invoke();
             this.judgeItem.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(35112);
-            this.judgeItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(35116);
+            this.judgeItem.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(35116);
             this.judgeItem.ShowLine = ConstantTable.ValueLookup(35120) != 0;
             this.judgeItem.ShowFrame = ConstantTable.ValueLookup(35124) != 0;
             this.judgeItem.ShowImage = ConstantTable.ValueLookup(35128) != 0;
@@ -499,7 +499,7 @@ namespace App
             this.contentSlot.Caption = ConstantTable.LabelLookup(35240);
             this.contentSlot.HighlightColor = XenonVault.Invoke();
             this.contentSlot.Border = (LabelSlot.TileAlignment)ConstantTable.ValueLookup(35248);
-            this.contentSlot.PanelStyle = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35252);
+            this.contentSlot.Style = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35252);
             this.contentSlot.ShowLine = ConstantTable.ValueLookup(35256) != 0;
             this.contentSlot.ShowFrame = ConstantTable.ValueLookup(35260) != 0;
             this.contentSlot.ShowValue = ConstantTable.ValueLookup(35264) != 0;
@@ -548,7 +548,7 @@ namespace App
             this.judgeSpecSlot.Caption = ConstantTable.LabelLookup(35376);
             this.judgeSpecSlot.HighlightColor = XenonVault.Invoke();
             this.judgeSpecSlot.Border = (LabelSlot.TileAlignment)ConstantTable.ValueLookup(35384);
-            this.judgeSpecSlot.PanelStyle = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35388);
+            this.judgeSpecSlot.Style = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35388);
             this.judgeSpecSlot.ShowLine = ConstantTable.ValueLookup(35392) != 0;
             this.judgeSpecSlot.ShowFrame = ConstantTable.ValueLookup(35396) != 0;
             this.judgeSpecSlot.ShowValue = ConstantTable.ValueLookup(35400) != 0;
@@ -588,7 +588,7 @@ namespace App
             this.measureSpecSlot.Caption = ConstantTable.LabelLookup(35484);
             this.measureSpecSlot.HighlightColor = XenonVault.Invoke();
             this.measureSpecSlot.Border = (LabelSlot.TileAlignment)ConstantTable.ValueLookup(35492);
-            this.measureSpecSlot.PanelStyle = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35496);
+            this.measureSpecSlot.Style = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35496);
             this.measureSpecSlot.ShowLine = ConstantTable.ValueLookup(35500) != 0;
             this.measureSpecSlot.ShowFrame = ConstantTable.ValueLookup(35504) != 0;
             this.measureSpecSlot.ShowValue = ConstantTable.ValueLookup(35508) != 0;
@@ -628,7 +628,7 @@ namespace App
             this.imageSlot.Caption = ConstantTable.LabelLookup(35592);
             this.imageSlot.HighlightColor = XenonVault.Invoke();
             this.imageSlot.Border = (LabelSlot.TileAlignment)ConstantTable.ValueLookup(35600);
-            this.imageSlot.PanelStyle = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35604);
+            this.imageSlot.Style = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35604);
             this.imageSlot.ShowLine = ConstantTable.ValueLookup(35608) != 0;
             this.imageSlot.ShowFrame = ConstantTable.ValueLookup(35612) != 0;
             this.imageSlot.ShowValue = ConstantTable.ValueLookup(35616) != 0;

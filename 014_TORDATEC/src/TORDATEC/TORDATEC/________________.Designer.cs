@@ -116,7 +116,7 @@ namespace App
                 if (series != null)
                 {
                     base.Refresh();
-                    chart.Title = series.Captions.GetCaption(ConstantTable.ValueLookup(6316));
+                    chart.Caption = series.Captions.GetCaption(ConstantTable.ValueLookup(6316));
                     chart.ValueRange = new Range<double>(series.Axes.XAxis.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(6320)), series.Axes.YAxis.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(6324)));
                     UpdateItems();
                 }
@@ -246,14 +246,14 @@ namespace App
             chart.Opacity = ConstantTable.LabelLookup(6552);
             chart.BorderColor = XenonVault.Call();
             chart.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(6560);
-            chart.PanelBorder = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(6564);
+            chart.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(6564);
             chart.ShowTitle = ConstantTable.ValueLookup(6568) != 0;
-            chart.ShowLabels = ConstantTable.ValueLookup(6572) != 0;
-            chart.ShowValues = ConstantTable.ValueLookup(6576) != 0;
+            chart.ShowLabel = ConstantTable.ValueLookup(6572) != 0;
+            chart.ShowValue = ConstantTable.ValueLookup(6576) != 0;
             UmberRelay.Invoke(chart, new System.Drawing.Size(ConstantTable.ValueLookup(6580), ConstantTable.ValueLookup(6584)));
             InstanceHolder60.Invoke(chart, ConstantTable.ValueLookup(6588));
             chart.PointSize = ConstantTable.ValueLookup(6592);
-            chart.UnitText = Strings.GetString(1176);
+            chart.Unit = Strings.GetString(1176);
             chart.LabelScale = ConstantTable.LabelLookup(6596);
             System.Drawing.Image[] images = new System.Drawing.Image[ConstantTable.ValueLookup(6604)];
             images[ConstantTable.ValueLookup(6608)] = (System.Drawing.Image)SingletonHolder123.Invoke(resources, Strings.GetString(5264));
@@ -262,10 +262,10 @@ namespace App
             images[ConstantTable.ValueLookup(6620)] = (System.Drawing.Image)SingletonHolder123.Invoke(resources, Strings.GetString(5415));
             chart.Images = images;
             chart.Caption = Strings.GetString(2916);
-            chart.TitleColor = ServiceHolder100.Call();
-            chart.ShowImages = ConstantTable.ValueLookup(6624) != 0;
+            chart.CaptionColor = ServiceHolder100.Call();
+            chart.ShowImage = ConstantTable.ValueLookup(6624) != 0;
             chart.Format = ConstantTable.LabelLookup(6628);
-            chart.Title = Strings.GetString(5698);
+            chart.Caption = Strings.GetString(5698);
             SingletonHolder065.Call(this, (System.Windows.Forms.AutoScaleMode)ConstantTable.ValueLookup(6636));
             InstanceHolder114.Invoke(this, SingletonHolder1282.Call());
             QuartzRelay.Invoke(this, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(6640));

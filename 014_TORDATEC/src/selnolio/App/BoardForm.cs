@@ -66,18 +66,18 @@ namespace App
                 for (int y = ConstantTable.ValueLookup(47052); y < primaryCells[ConstantTable.ValueLookup(47132)].Length; y += ConstantTable.ValueLookup(47128))
                 {
                     primaryCells[x][y].ButtonPressed = PrintIcons.Default;
-                    primaryCells[x][y].BackgroundColour = ((Coordinate.Axis)ConstantTable.ValueLookup(47056)).ToString();
+                    primaryCells[x][y].BackgroundColor = ((Coordinate.Axis)ConstantTable.ValueLookup(47056)).ToString();
                     primaryCells[x][y].ForegroundColour = ConstantTable.ValueLookup(47060);
                     primaryCells[x][y].BrushInfo = new Range<double>(InstanceHolder142.Invoke(PewterLantern.Invoke().First.Get((Coordinate.Axis)ConstantTable.ValueLookup(47064))), InstanceHolder142.Invoke(PewterLantern.Invoke().Second.Get((Coordinate.Axis)ConstantTable.ValueLookup(47068))));
                     primaryCells[x][y].PenInfo = new Range<double>(ConstantTable.LabelLookup(47072), ConstantTable.LabelLookup(47080));
-                    primaryCells[x][y].IsBorderVisible = ConstantTable.ValueLookup(47088) != 0;
+                    primaryCells[x][y].ShowBorder = ConstantTable.ValueLookup(47088) != 0;
 
                     secondaryCells[x][y].ButtonPressed = CopyIcons.Default;
-                    secondaryCells[x][y].BackgroundColour = Bound.NameOf((Bound.Kind)ConstantTable.ValueLookup(47092));
+                    secondaryCells[x][y].BackgroundColor = Bound.NameOf((Bound.Kind)ConstantTable.ValueLookup(47092));
                     secondaryCells[x][y].ForegroundColour = ConstantTable.ValueLookup(47096);
                     secondaryCells[x][y].BrushInfo = new Range<double>(InstanceHolder142.Invoke(SingletonHolder92.Invoke().First.Get((Bound.Kind)ConstantTable.ValueLookup(47100))), InstanceHolder142.Invoke(SingletonHolder92.Invoke().Second.Get((Bound.Kind)ConstantTable.ValueLookup(47104))));
                     secondaryCells[x][y].PenInfo = new Range<double>(ConstantTable.LabelLookup(47108), ConstantTable.LabelLookup(47116));
-                    secondaryCells[x][y].IsBorderVisible = ConstantTable.ValueLookup(47124) != 0;
+                    secondaryCells[x][y].ShowBorder = ConstantTable.ValueLookup(47124) != 0;
 
                         if (x == 0)
                         {

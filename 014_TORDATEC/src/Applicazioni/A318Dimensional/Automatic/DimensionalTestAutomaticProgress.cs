@@ -31,12 +31,12 @@ namespace App
 
             for (int i = ConstantTable.ValueLookup(44784); i < _elements.Length; i += ConstantTable.ValueLookup(44824))
             {
-                _elements[i].Frames = ThemeIcons.DefaultFrames;
+                _elements[i].Images = ThemeIcons.DefaultFrames;
                 _elements[i].ValueRange = new Range<double>(
                     InstanceHolder142.Invoke(InstanceHolder12.Invoke().Low.ValueIn((Capacitance.Unit)ConstantTable.ValueLookup(44788))),
                     InstanceHolder142.Invoke(InstanceHolder12.Invoke().High.ValueIn((Capacitance.Unit)ConstantTable.ValueLookup(44792))));
                 _elements[i].DisplayRange = new Range<double>(ConstantTable.LabelLookup(44796), ConstantTable.LabelLookup(44804));
-                _elements[i].UnitText = Capacitance.UnitSymbol((Capacitance.Unit)ConstantTable.ValueLookup(44812));
+                _elements[i].Unit = Capacitance.UnitSymbol((Capacitance.Unit)ConstantTable.ValueLookup(44812));
                 _elements[i].Decimals = ConstantTable.ValueLookup(44816);
                 _elements[i].ShowValue = ConstantTable.ValueLookup(44820) != 0;
                 _elements[i].RangeChanged += new EventHandler(OnElementRangeChanged);
@@ -193,26 +193,26 @@ namespace App
             seriesItem1.MajorStep = ConstantTable.LabelLookup(44328);
             seriesItem1.NeedleColor = XenonVault.Invoke();
             seriesItem1.Kind = (SeriesItem.BorderKind)ConstantTable.ValueLookup(44336);
-            seriesItem1.PanelBorder = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44340);
+            seriesItem1.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44340);
             seriesItem1.ShowGrid = ConstantTable.ValueLookup(44344) != 0;
-            seriesItem1.ShowLabels = ConstantTable.ValueLookup(44348) != 0;
+            seriesItem1.ShowLabel = ConstantTable.ValueLookup(44348) != 0;
             seriesItem1.ShowTicks = ConstantTable.ValueLookup(44352) != 0;
             seriesItem1.Size = new Size(ConstantTable.ValueLookup(44356), ConstantTable.ValueLookup(44360));
             seriesItem1.TabIndex = ConstantTable.ValueLookup(44364);
             seriesItem1.TickCount = ConstantTable.ValueLookup(44368);
-            seriesItem1.Title = Strings.GetString(1176);
+            seriesItem1.Caption = Strings.GetString(1176);
             seriesItem1.TitleFontSize = ConstantTable.LabelLookup(44372);
             Image[] frames1 = new Image[ConstantTable.ValueLookup(44380)];
             frames1[ConstantTable.ValueLookup(44384)] = (Image)resources.GetObject(Strings.GetString(35287));
             frames1[ConstantTable.ValueLookup(44388)] = (Image)resources.GetObject(Strings.GetString(35336));
             frames1[ConstantTable.ValueLookup(44392)] = (Image)resources.GetObject(Strings.GetString(35387));
             frames1[ConstantTable.ValueLookup(44396)] = (Image)resources.GetObject(Strings.GetString(35438));
-            seriesItem1.Frames = frames1;
-            seriesItem1.UnitText = Strings.GetString(8526);
+            seriesItem1.Images = frames1;
+            seriesItem1.Unit = Strings.GetString(8526);
             seriesItem1.ValueColor = ServiceHolder100.Invoke();
             seriesItem1.ValueVisible = ConstantTable.ValueLookup(44400) != 0;
             seriesItem1.ValueFontSize = ConstantTable.LabelLookup(44404);
-            seriesItem1.ValueFormat = Strings.GetString(8547);
+            seriesItem1.Format = Strings.GetString(8547);
             seriesItem1.RangeChanged += new EventHandler(OnElementRangeChanged);
             seriesItem1.LayoutChanged += new EventHandler(OnElementLayoutChanged);
 
@@ -230,26 +230,26 @@ namespace App
             seriesItem2.MajorStep = ConstantTable.LabelLookup(44436);
             seriesItem2.NeedleColor = XenonVault.Invoke();
             seriesItem2.Kind = (SeriesItem.BorderKind)ConstantTable.ValueLookup(44444);
-            seriesItem2.PanelBorder = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44448);
+            seriesItem2.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44448);
             seriesItem2.ShowGrid = ConstantTable.ValueLookup(44452) != 0;
-            seriesItem2.ShowLabels = ConstantTable.ValueLookup(44456) != 0;
+            seriesItem2.ShowLabel = ConstantTable.ValueLookup(44456) != 0;
             seriesItem2.ShowTicks = ConstantTable.ValueLookup(44460) != 0;
             seriesItem2.Size = new Size(ConstantTable.ValueLookup(44464), ConstantTable.ValueLookup(44468));
             seriesItem2.TabIndex = ConstantTable.ValueLookup(44472);
             seriesItem2.TickCount = ConstantTable.ValueLookup(44476);
-            seriesItem2.Title = Strings.GetString(1176);
+            seriesItem2.Caption = Strings.GetString(1176);
             seriesItem2.TitleFontSize = ConstantTable.LabelLookup(44480);
             Image[] frames2 = new Image[ConstantTable.ValueLookup(44488)];
             frames2[ConstantTable.ValueLookup(44492)] = (Image)resources.GetObject(Strings.GetString(35520));
             frames2[ConstantTable.ValueLookup(44496)] = (Image)resources.GetObject(Strings.GetString(35569));
             frames2[ConstantTable.ValueLookup(44500)] = (Image)resources.GetObject(Strings.GetString(35620));
             frames2[ConstantTable.ValueLookup(44504)] = (Image)resources.GetObject(Strings.GetString(35671));
-            seriesItem2.Frames = frames2;
-            seriesItem2.UnitText = Strings.GetString(8526);
+            seriesItem2.Images = frames2;
+            seriesItem2.Unit = Strings.GetString(8526);
             seriesItem2.ValueColor = ServiceHolder100.Invoke();
             seriesItem2.ValueVisible = ConstantTable.ValueLookup(44508) != 0;
             seriesItem2.ValueFontSize = ConstantTable.LabelLookup(44512);
-            seriesItem2.ValueFormat = Strings.GetString(8547);
+            seriesItem2.Format = Strings.GetString(8547);
 
             seriesItem3.AllowAnimation = ConstantTable.ValueLookup(44520) != 0;
             seriesItem3.BackColor = Holder091.Invoke();
@@ -265,26 +265,26 @@ namespace App
             seriesItem3.MajorStep = ConstantTable.LabelLookup(44544);
             seriesItem3.NeedleColor = XenonVault.Invoke();
             seriesItem3.Kind = (SeriesItem.BorderKind)ConstantTable.ValueLookup(44552);
-            seriesItem3.PanelBorder = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44556);
+            seriesItem3.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44556);
             seriesItem3.ShowGrid = ConstantTable.ValueLookup(44560) != 0;
-            seriesItem3.ShowLabels = ConstantTable.ValueLookup(44564) != 0;
+            seriesItem3.ShowLabel = ConstantTable.ValueLookup(44564) != 0;
             seriesItem3.ShowTicks = ConstantTable.ValueLookup(44568) != 0;
             seriesItem3.Size = new Size(ConstantTable.ValueLookup(44572), ConstantTable.ValueLookup(44576));
             seriesItem3.TabIndex = ConstantTable.ValueLookup(44580);
             seriesItem3.TickCount = ConstantTable.ValueLookup(44584);
-            seriesItem3.Title = Strings.GetString(1176);
+            seriesItem3.Caption = Strings.GetString(1176);
             seriesItem3.TitleFontSize = ConstantTable.LabelLookup(44588);
             Image[] frames3 = new Image[ConstantTable.ValueLookup(44596)];
             frames3[ConstantTable.ValueLookup(44600)] = (Image)resources.GetObject(Strings.GetString(35753));
             frames3[ConstantTable.ValueLookup(44604)] = (Image)resources.GetObject(Strings.GetString(35802));
             frames3[ConstantTable.ValueLookup(44608)] = (Image)resources.GetObject(Strings.GetString(35853));
             frames3[ConstantTable.ValueLookup(44612)] = (Image)resources.GetObject(Strings.GetString(35904));
-            seriesItem3.Frames = frames3;
-            seriesItem3.UnitText = Strings.GetString(8526);
+            seriesItem3.Images = frames3;
+            seriesItem3.Unit = Strings.GetString(8526);
             seriesItem3.ValueColor = ServiceHolder100.Invoke();
             seriesItem3.ValueVisible = ConstantTable.ValueLookup(44616) != 0;
             seriesItem3.ValueFontSize = ConstantTable.LabelLookup(44620);
-            seriesItem3.ValueFormat = Strings.GetString(8547);
+            seriesItem3.Format = Strings.GetString(8547);
 
             seriesItem4.AllowAnimation = ConstantTable.ValueLookup(44628) != 0;
             seriesItem4.BackColor = Holder091.Invoke();
@@ -300,26 +300,26 @@ namespace App
             seriesItem4.MajorStep = ConstantTable.LabelLookup(44652);
             seriesItem4.NeedleColor = XenonVault.Invoke();
             seriesItem4.Kind = (SeriesItem.BorderKind)ConstantTable.ValueLookup(44660);
-            seriesItem4.PanelBorder = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44664);
+            seriesItem4.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44664);
             seriesItem4.ShowGrid = ConstantTable.ValueLookup(44668) != 0;
-            seriesItem4.ShowLabels = ConstantTable.ValueLookup(44672) != 0;
+            seriesItem4.ShowLabel = ConstantTable.ValueLookup(44672) != 0;
             seriesItem4.ShowTicks = ConstantTable.ValueLookup(44676) != 0;
             seriesItem4.Size = new Size(ConstantTable.ValueLookup(44680), ConstantTable.ValueLookup(44684));
             seriesItem4.TabIndex = ConstantTable.ValueLookup(44688);
             seriesItem4.TickCount = ConstantTable.ValueLookup(44692);
-            seriesItem4.Title = Strings.GetString(1176);
+            seriesItem4.Caption = Strings.GetString(1176);
             seriesItem4.TitleFontSize = ConstantTable.LabelLookup(44696);
             Image[] frames4 = new Image[ConstantTable.ValueLookup(44704)];
             frames4[ConstantTable.ValueLookup(44708)] = (Image)resources.GetObject(Strings.GetString(35986));
             frames4[ConstantTable.ValueLookup(44712)] = (Image)resources.GetObject(Strings.GetString(36035));
             frames4[ConstantTable.ValueLookup(44716)] = (Image)resources.GetObject(Strings.GetString(36086));
             frames4[ConstantTable.ValueLookup(44720)] = (Image)resources.GetObject(Strings.GetString(36137));
-            seriesItem4.Frames = frames4;
-            seriesItem4.UnitText = Strings.GetString(8526);
+            seriesItem4.Images = frames4;
+            seriesItem4.Unit = Strings.GetString(8526);
             seriesItem4.ValueColor = ServiceHolder100.Invoke();
             seriesItem4.ValueVisible = ConstantTable.ValueLookup(44724) != 0;
             seriesItem4.ValueFontSize = ConstantTable.LabelLookup(44728);
-            seriesItem4.ValueFormat = Strings.GetString(8547);
+            seriesItem4.Format = Strings.GetString(8547);
 
             AutoScaleMode = (AutoScaleMode)ConstantTable.ValueLookup(44736);
             BackColor = SingletonHolder1282.Invoke();

@@ -69,10 +69,10 @@ namespace App
             pageSwitcher.Initialize();
 
             lblTestTitle.Frames = ProgressImagesA.Images;
-            lblTestTitle.Animate = ConstantTable.ValueLookup(63880) != 0;
+            lblTestTitle.AutoAnimate = ConstantTable.ValueLookup(63880) != 0;
             lblTestTitle.Loop = ConstantTable.ValueLookup(63884) != 0;
             lblTest2Title.Frames = ProgressImagesB.Images;
-            lblTest2Title.Animate = ConstantTable.ValueLookup(63888) != 0;
+            lblTest2Title.AutoAnimate = ConstantTable.ValueLookup(63888) != 0;
             lblTest2Title.Loop = ConstantTable.ValueLookup(63892) != 0;
             lblTestTitle.Caption = AxisKind.GetName((AxisKind.BoundKind)ConstantTable.ValueLookup(63896));
             lblTestTitle.FrameInterval = ConstantTable.ValueLookup(63900);
@@ -389,7 +389,7 @@ namespace App
             lblTestTitle.Frames = testTitleFrames;
             lblTestTitle.Caption = Strings.GetString(3155);
             lblTestTitle.CaptionColor = ServiceHolder100.Call();
-            lblTestTitle.Animate = ConstantTable.ValueLookup(64540) != 0;
+            lblTestTitle.AutoAnimate = ConstantTable.ValueLookup(64540) != 0;
             lblTestTitle.Progress = ConstantTable.LabelLookup(64544);
             lblTestTitle.Description = Strings.GetString(11466);
             // 
@@ -419,7 +419,7 @@ namespace App
             lblTest2Title.Frames = test2TitleFrames;
             lblTest2Title.Caption = Strings.GetString(3155);
             lblTest2Title.CaptionColor = ServiceHolder100.Call();
-            lblTest2Title.Animate = ConstantTable.ValueLookup(64652) != 0;
+            lblTest2Title.AutoAnimate = ConstantTable.ValueLookup(64652) != 0;
             lblTest2Title.Progress = ConstantTable.LabelLookup(64656);
             lblTest2Title.Description = Strings.GetString(11694);
             // 

@@ -72,7 +72,7 @@ namespace App
                 double minimum = InstanceHolder142.Invoke(lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(39796)));
                 AxisKind upper = CalibrationLimits.Current.Max;
                 Series[idx].ValueRange = new Range<double>(minimum, InstanceHolder142.Invoke(upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(39800))));
-                Series[idx].UnitText = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(39804));
+                Series[idx].Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(39804));
                 Series[idx].Decimals = ConstantTable.ValueLookup(39808);
                 Series[idx].Editable = ConstantTable.ValueLookup(39812) != 0;
                 Series[idx].LimitRange = new Range<double>(ConstantTable.LabelLookup(39816), ConstantTable.LabelLookup(39824));
@@ -84,7 +84,7 @@ namespace App
                 double lbpMinimum = InstanceHolder142.Invoke(lowerScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(39832), ConstantTable.LabelLookup(39836)));
                 ColorScheme upperScheme = SingletonHolder1272.Invoke().Max;
                 SeriesLbp[idx].ValueRange = new Range<double>(lbpMinimum, InstanceHolder142.Invoke(upperScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(39844), ConstantTable.LabelLookup(39848))));
-                SeriesLbp[idx].UnitText = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(39856));
+                SeriesLbp[idx].Unit = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(39856));
                 SeriesLbp[idx].Decimals = ConstantTable.ValueLookup(39860);
                 SeriesLbp[idx].Editable = ConstantTable.ValueLookup(39864) != 0;
                 SeriesLbp[idx].LimitRange = new Range<double>(ConstantTable.LabelLookup(39868), ConstantTable.LabelLookup(39876));
@@ -96,7 +96,7 @@ namespace App
             InstanceHolder22.Apply(chartBody, font);
             SingletonHolder134.Apply(chartBody, ServiceHolder100.Invoke());
             chartBody.Caption = Localizer.Translate(Strings.GetString(31159));
-            chartBody.AxisYTitle = InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(27350)), Strings.GetString(27339), SeriesLbp[ConstantTable.ValueLookup(39892)].UnitText);
+            chartBody.AxisYTitle = InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(27350)), Strings.GetString(27339), SeriesLbp[ConstantTable.ValueLookup(39892)].Unit);
             chartBody.AxisXTitle = Localizer.Translate(Strings.GetString(31180));
             chartBody.AutoScaleX = ConstantTable.ValueLookup(39896) != 0;
             chartBody.AutoScaleY = ConstantTable.ValueLookup(39900) != 0;
@@ -134,8 +134,8 @@ namespace App
                 {
                     for (int idx = ConstantTable.ValueLookup(38176); idx < ConstantTable.ValueLookup(38188); idx += ConstantTable.ValueLookup(38184))
                     {
-                        Series[idx].ValueText = SelectionContext.Data.PrimaryValues[idx].Formatter.ToString();
-                        SeriesLbp[idx].ValueText = SelectionContext.Data.SecondaryValues[idx].Formatter.ToString();
+                        Series[idx].DisplayText = SelectionContext.Data.PrimaryValues[idx].Formatter.ToString();
+                        SeriesLbp[idx].DisplayText = SelectionContext.Data.SecondaryValues[idx].Formatter.ToString();
                         ChkDrawCount[idx] = ConstantTable.ValueLookup(38180);
                     }
                     chartFlush_Recurr();
@@ -514,33 +514,33 @@ namespace App
             item.Decimals = ConstantTable.ValueLookup(baseId + 12);
             item.LabelStyle = SingletonHolder024.Invoke();
             item.ValueStyle = Holder121.Invoke();
-            item.LabelColor = ServiceHolder100.Invoke();
+            item.CaptionColor = ServiceHolder100.Invoke();
             item.ValueColor = XenonVault.Invoke();
             QuartzCompass.Apply(item, new Point(ConstantTable.ValueLookup(baseId + 16), ConstantTable.ValueLookup(baseId + 20)));
             EmberEmitter.Apply(item, Strings.GetString(nameId));
             item.Increment = ConstantTable.LabelLookup(baseId + 24);
             item.BorderColor = XenonVault.Invoke();
             item.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(baseId + 32);
-            item.PanelBorder = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(baseId + 36);
+            item.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(baseId + 36);
             item.ShowUnit = ConstantTable.ValueLookup(baseId + 40) != 0;
             item.ShowButtons = ConstantTable.ValueLookup(baseId + 44) != 0;
             item.LockValue = ConstantTable.ValueLookup(baseId + 48) != 0;
             UmberRelay.Apply(item, new Size(ConstantTable.ValueLookup(baseId + 52), ConstantTable.ValueLookup(baseId + 56)));
             InstanceHolder60.Apply(item, ConstantTable.ValueLookup(baseId + 60));
             item.MaxLength = ConstantTable.ValueLookup(baseId + 64);
-            item.FormatString = Strings.GetString(1176);
-            item.Step = ConstantTable.LabelLookup(baseId + 68);
+            item.Format = Strings.GetString(1176);
+            item.Increment = ConstantTable.LabelLookup(baseId + 68);
             Image[] images = new Image[ConstantTable.ValueLookup(baseId + 76)];
             images[ConstantTable.ValueLookup(baseId + 80)] = (Image)SingletonHolder123.Apply(resources, Strings.GetString(imageIds[0]));
             images[ConstantTable.ValueLookup(baseId + 84)] = (Image)SingletonHolder123.Apply(resources, Strings.GetString(imageIds[1]));
             images[ConstantTable.ValueLookup(baseId + 88)] = (Image)SingletonHolder123.Apply(resources, Strings.GetString(imageIds[2]));
             images[ConstantTable.ValueLookup(baseId + 92)] = (Image)SingletonHolder123.Apply(resources, Strings.GetString(imageIds[3]));
             item.Images = images;
-            item.UnitText = Strings.GetString(8526);
+            item.Unit = Strings.GetString(8526);
             item.UnitColor = ServiceHolder100.Invoke();
             item.ShowRange = ConstantTable.ValueLookup(baseId + 96) != 0;
             item.Formatter = ConstantTable.LabelLookup(baseId + 100);
-            item.ValueText = Strings.GetString(8547);
+            item.DisplayText = Strings.GetString(8547);
         }
 
         private static void InitializeStatusBox(PictureBox box, int baseId, int nameId)

@@ -54,11 +54,11 @@ namespace App
 			for (int i = ConstantTable.ValueLookup(4520); i < ConstantTable.ValueLookup(4532); i += ConstantTable.ValueLookup(4528))
 			{
 				seriesItems[i].BorderWidth = ConstantTable.ValueLookup(4524);
-				seriesItems[i].Frames = SeriesFrameSet.Frames;
+				seriesItems[i].Images = SeriesFrameSet.Frames;
 				headerButtons[i].Frames = ButtonFrameSet.Frames;
 				footerButtons[i].Frames = ButtonFrameSet.Frames;
 			}
-			totalItem.Frames = TotalFrameSet.Frames;
+			totalItem.Images = TotalFrameSet.Frames;
 			totalItem.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(4536);
 			((IGalleryEvents)AppSettings2.GalleryEvents).Cleared += new IGalleryEvents.ClearedHandler(OnGalleryCleared);
 			((IGalleryEvents)AppSettings2.GalleryEvents).ItemHovered += new IGalleryEvents.ItemHoveredHandler(OnItemHovered);
@@ -197,14 +197,14 @@ namespace App
 			seriesItem1.Size = new Size(ConstantTable.ValueLookup(3304), ConstantTable.ValueLookup(3308));
 			seriesItem1.TabIndex = ConstantTable.ValueLookup(3312);
 			seriesItem1.Decimals = ConstantTable.ValueLookup(3316);
-			seriesItem1.NumberFormat = Strings.GetString(1176);
+			seriesItem1.Format = Strings.GetString(1176);
 			seriesItem1.Unit = ConstantTable.LabelLookup(3320);
 			Image[] seriesFrames1 = new Image[ConstantTable.ValueLookup(3328)];
 			seriesFrames1[ConstantTable.ValueLookup(3332)] = (Image)resources.GetObject(Strings.GetString(2738));
 			seriesFrames1[ConstantTable.ValueLookup(3336)] = (Image)resources.GetObject(Strings.GetString(2781));
 			seriesFrames1[ConstantTable.ValueLookup(3340)] = (Image)resources.GetObject(Strings.GetString(2826));
 			seriesFrames1[ConstantTable.ValueLookup(3344)] = (Image)resources.GetObject(Strings.GetString(2871));
-			seriesItem1.Frames = seriesFrames1;
+			seriesItem1.Images = seriesFrames1;
 			seriesItem1.TextFormat = Strings.GetString(2916);
 			seriesItem1.TextColor = ServiceHolder100.Invoke();
 			seriesItem1.WrapText = ConstantTable.ValueLookup(3348) != 0;
@@ -346,14 +346,14 @@ namespace App
 			seriesItem2.Size = new Size(ConstantTable.ValueLookup(3732), ConstantTable.ValueLookup(3736));
 			seriesItem2.TabIndex = ConstantTable.ValueLookup(3740);
 			seriesItem2.Decimals = ConstantTable.ValueLookup(3744);
-			seriesItem2.NumberFormat = Strings.GetString(1176);
+			seriesItem2.Format = Strings.GetString(1176);
 			seriesItem2.Unit = ConstantTable.LabelLookup(3748);
 			Image[] seriesFrames2 = new Image[ConstantTable.ValueLookup(3756)];
 			seriesFrames2[ConstantTable.ValueLookup(3760)] = (Image)resources.GetObject(Strings.GetString(3837));
 			seriesFrames2[ConstantTable.ValueLookup(3764)] = (Image)resources.GetObject(Strings.GetString(3880));
 			seriesFrames2[ConstantTable.ValueLookup(3768)] = (Image)resources.GetObject(Strings.GetString(3925));
 			seriesFrames2[ConstantTable.ValueLookup(3772)] = (Image)resources.GetObject(Strings.GetString(3970));
-			seriesItem2.Frames = seriesFrames2;
+			seriesItem2.Images = seriesFrames2;
 			seriesItem2.TextFormat = Strings.GetString(2916);
 			seriesItem2.TextColor = ServiceHolder100.Invoke();
 			seriesItem2.WrapText = ConstantTable.ValueLookup(3776) != 0;
@@ -439,14 +439,14 @@ namespace App
 			seriesItem3.Size = new Size(ConstantTable.ValueLookup(4000), ConstantTable.ValueLookup(4004));
 			seriesItem3.TabIndex = ConstantTable.ValueLookup(4008);
 			seriesItem3.Decimals = ConstantTable.ValueLookup(4012);
-			seriesItem3.NumberFormat = Strings.GetString(1176);
+			seriesItem3.Format = Strings.GetString(1176);
 			seriesItem3.Unit = ConstantTable.LabelLookup(4016);
 			Image[] seriesFrames3 = new Image[ConstantTable.ValueLookup(4024)];
 			seriesFrames3[ConstantTable.ValueLookup(4028)] = (Image)resources.GetObject(Strings.GetString(4446));
 			seriesFrames3[ConstantTable.ValueLookup(4032)] = (Image)resources.GetObject(Strings.GetString(4489));
 			seriesFrames3[ConstantTable.ValueLookup(4036)] = (Image)resources.GetObject(Strings.GetString(4534));
 			seriesFrames3[ConstantTable.ValueLookup(4040)] = (Image)resources.GetObject(Strings.GetString(4579));
-			seriesItem3.Frames = seriesFrames3;
+			seriesItem3.Images = seriesFrames3;
 			seriesItem3.TextFormat = Strings.GetString(2916);
 			seriesItem3.TextColor = ServiceHolder100.Invoke();
 			seriesItem3.WrapText = ConstantTable.ValueLookup(4044) != 0;
@@ -532,14 +532,14 @@ namespace App
 			seriesItem4.Size = new Size(ConstantTable.ValueLookup(4268), ConstantTable.ValueLookup(4272));
 			seriesItem4.TabIndex = ConstantTable.ValueLookup(4276);
 			seriesItem4.Decimals = ConstantTable.ValueLookup(4280);
-			seriesItem4.NumberFormat = Strings.GetString(1176);
+			seriesItem4.Format = Strings.GetString(1176);
 			seriesItem4.Unit = ConstantTable.LabelLookup(4284);
 			Image[] seriesFrames4 = new Image[ConstantTable.ValueLookup(4292)];
 			seriesFrames4[ConstantTable.ValueLookup(4296)] = (Image)resources.GetObject(Strings.GetString(5055));
 			seriesFrames4[ConstantTable.ValueLookup(4300)] = (Image)resources.GetObject(Strings.GetString(5098));
 			seriesFrames4[ConstantTable.ValueLookup(4304)] = (Image)resources.GetObject(Strings.GetString(5143));
 			seriesFrames4[ConstantTable.ValueLookup(4308)] = (Image)resources.GetObject(Strings.GetString(5188));
-			seriesItem4.Frames = seriesFrames4;
+			seriesItem4.Images = seriesFrames4;
 			seriesItem4.TextFormat = Strings.GetString(2916);
 			seriesItem4.TextColor = ServiceHolder100.Invoke();
 			seriesItem4.WrapText = ConstantTable.ValueLookup(4312) != 0;
@@ -569,14 +569,14 @@ namespace App
 			totalItem.Size = new Size(ConstantTable.ValueLookup(4376), ConstantTable.ValueLookup(4380));
 			totalItem.TabIndex = ConstantTable.ValueLookup(4384);
 			totalItem.Decimals = ConstantTable.ValueLookup(4388);
-			totalItem.NumberFormat = Strings.GetString(1176);
+			totalItem.Format = Strings.GetString(1176);
 			totalItem.Unit = ConstantTable.LabelLookup(4392);
 			Image[] totalFrames = new Image[ConstantTable.ValueLookup(4400)];
 			totalFrames[ConstantTable.ValueLookup(4404)] = (Image)resources.GetObject(Strings.GetString(5264));
 			totalFrames[ConstantTable.ValueLookup(4408)] = (Image)resources.GetObject(Strings.GetString(5313));
 			totalFrames[ConstantTable.ValueLookup(4412)] = (Image)resources.GetObject(Strings.GetString(5364));
 			totalFrames[ConstantTable.ValueLookup(4416)] = (Image)resources.GetObject(Strings.GetString(5415));
-			totalItem.Frames = totalFrames;
+			totalItem.Images = totalFrames;
 			totalItem.TextFormat = Strings.GetString(2916);
 			totalItem.TextColor = ServiceHolder100.Invoke();
 			totalItem.WrapText = ConstantTable.ValueLookup(4420) != 0;

@@ -50,7 +50,7 @@ namespace App
             this.secondaryBottomCell.AutoFit = ConstantTable.ValueLookup(45144) != 0;
             this.secondaryBottomCell.BackColor = global::App.Holder091.Get();
             this.secondaryBottomCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(45148);
-            this.secondaryBottomCell.BorderVisible = ConstantTable.ValueLookup(45152) != 0;
+            this.secondaryBottomCell.ShowBorder = ConstantTable.ValueLookup(45152) != 0;
             this.secondaryBottomCell.BorderWidth = ConstantTable.ValueLookup(45156);
             this.secondaryBottomCell.BorderColor = global::App.SingletonHolder024.Get();
             this.secondaryBottomCell.FaceColor = global::App.Holder121.Get();
@@ -61,7 +61,7 @@ namespace App
             this.secondaryBottomCell.Opacity = ConstantTable.LabelLookup(45168);
             this.secondaryBottomCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryBottomCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45176);
-            this.secondaryBottomCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45180);
+            this.secondaryBottomCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45180);
             this.secondaryBottomCell.ShowGlow = ConstantTable.ValueLookup(45184) != 0;
             this.secondaryBottomCell.ShowImage = ConstantTable.ValueLookup(45188) != 0;
             this.secondaryBottomCell.ShowOutline = ConstantTable.ValueLookup(45192) != 0;
@@ -75,19 +75,19 @@ namespace App
             secondaryBottomImages[ConstantTable.ValueLookup(45228)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(36333));
             secondaryBottomImages[ConstantTable.ValueLookup(45232)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(36390));
             secondaryBottomImages[ConstantTable.ValueLookup(45236)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(36447));
-            this.secondaryBottomCell.StateImages = secondaryBottomImages;
+            this.secondaryBottomCell.Images = secondaryBottomImages;
             this.secondaryBottomCell.TextFontName = Strings.GetString(8526);
             this.secondaryBottomCell.TextColor = global::App.ServiceHolder100.Get();
             this.secondaryBottomCell.TextShadow = ConstantTable.ValueLookup(45240) != 0;
             this.secondaryBottomCell.TextFontSize = ConstantTable.LabelLookup(45244);
-            this.secondaryBottomCell.TextUnit = Strings.GetString(8547);
+            this.secondaryBottomCell.Unit = Strings.GetString(8547);
             // 
             // primaryBottomCell
             // 
             this.primaryBottomCell.AutoFit = ConstantTable.ValueLookup(45252) != 0;
             this.primaryBottomCell.BackColor = global::App.Holder091.Get();
             this.primaryBottomCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(45256);
-            this.primaryBottomCell.BorderVisible = ConstantTable.ValueLookup(45260) != 0;
+            this.primaryBottomCell.ShowBorder = ConstantTable.ValueLookup(45260) != 0;
             this.primaryBottomCell.BorderWidth = ConstantTable.ValueLookup(45264);
             this.primaryBottomCell.BorderColor = global::App.SingletonHolder024.Get();
             this.primaryBottomCell.FaceColor = global::App.Holder121.Get();
@@ -98,7 +98,7 @@ namespace App
             this.primaryBottomCell.Opacity = ConstantTable.LabelLookup(45276);
             this.primaryBottomCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryBottomCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45284);
-            this.primaryBottomCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45288);
+            this.primaryBottomCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45288);
             this.primaryBottomCell.ShowGlow = ConstantTable.ValueLookup(45292) != 0;
             this.primaryBottomCell.ShowImage = ConstantTable.ValueLookup(45296) != 0;
             this.primaryBottomCell.ShowOutline = ConstantTable.ValueLookup(45300) != 0;
@@ -112,19 +112,19 @@ namespace App
             primaryBottomImages[ConstantTable.ValueLookup(45336)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(36596));
             primaryBottomImages[ConstantTable.ValueLookup(45340)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(36653));
             primaryBottomImages[ConstantTable.ValueLookup(45344)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(36710));
-            this.primaryBottomCell.StateImages = primaryBottomImages;
+            this.primaryBottomCell.Images = primaryBottomImages;
             this.primaryBottomCell.TextFontName = Strings.GetString(8526);
             this.primaryBottomCell.TextColor = global::App.ServiceHolder100.Get();
             this.primaryBottomCell.TextShadow = ConstantTable.ValueLookup(45348) != 0;
             this.primaryBottomCell.TextFontSize = ConstantTable.LabelLookup(45352);
-            this.primaryBottomCell.TextUnit = Strings.GetString(8547);
+            this.primaryBottomCell.Unit = Strings.GetString(8547);
             // 
             // secondaryExtraCell
             // 
             this.secondaryExtraCell.AutoFit = ConstantTable.ValueLookup(45360) != 0;
             this.secondaryExtraCell.BackColor = global::App.Holder091.Get();
             this.secondaryExtraCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(45364);
-            this.secondaryExtraCell.BorderVisible = ConstantTable.ValueLookup(45368) != 0;
+            this.secondaryExtraCell.ShowBorder = ConstantTable.ValueLookup(45368) != 0;
             this.secondaryExtraCell.BorderWidth = ConstantTable.ValueLookup(45372);
             this.secondaryExtraCell.BorderColor = global::App.SingletonHolder024.Get();
             this.secondaryExtraCell.FaceColor = global::App.Holder121.Get();
@@ -135,7 +135,7 @@ namespace App
             this.secondaryExtraCell.Opacity = ConstantTable.LabelLookup(45384);
             this.secondaryExtraCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryExtraCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45392);
-            this.secondaryExtraCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45396);
+            this.secondaryExtraCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45396);
             this.secondaryExtraCell.ShowGlow = ConstantTable.ValueLookup(45400) != 0;
             this.secondaryExtraCell.ShowImage = ConstantTable.ValueLookup(45404) != 0;
             this.secondaryExtraCell.ShowOutline = ConstantTable.ValueLookup(45408) != 0;
@@ -149,19 +149,19 @@ namespace App
             secondaryExtraImages[ConstantTable.ValueLookup(45444)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(36859));
             secondaryExtraImages[ConstantTable.ValueLookup(45448)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(36916));
             secondaryExtraImages[ConstantTable.ValueLookup(45452)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(36973));
-            this.secondaryExtraCell.StateImages = secondaryExtraImages;
+            this.secondaryExtraCell.Images = secondaryExtraImages;
             this.secondaryExtraCell.TextFontName = Strings.GetString(8526);
             this.secondaryExtraCell.TextColor = global::App.ServiceHolder100.Get();
             this.secondaryExtraCell.TextShadow = ConstantTable.ValueLookup(45456) != 0;
             this.secondaryExtraCell.TextFontSize = ConstantTable.LabelLookup(45460);
-            this.secondaryExtraCell.TextUnit = Strings.GetString(8547);
+            this.secondaryExtraCell.Unit = Strings.GetString(8547);
             // 
             // primaryExtraCell
             // 
             this.primaryExtraCell.AutoFit = ConstantTable.ValueLookup(45468) != 0;
             this.primaryExtraCell.BackColor = global::App.Holder091.Get();
             this.primaryExtraCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(45472);
-            this.primaryExtraCell.BorderVisible = ConstantTable.ValueLookup(45476) != 0;
+            this.primaryExtraCell.ShowBorder = ConstantTable.ValueLookup(45476) != 0;
             this.primaryExtraCell.BorderWidth = ConstantTable.ValueLookup(45480);
             this.primaryExtraCell.BorderColor = global::App.SingletonHolder024.Get();
             this.primaryExtraCell.FaceColor = global::App.Holder121.Get();
@@ -172,7 +172,7 @@ namespace App
             this.primaryExtraCell.Opacity = ConstantTable.LabelLookup(45492);
             this.primaryExtraCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryExtraCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45500);
-            this.primaryExtraCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45504);
+            this.primaryExtraCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45504);
             this.primaryExtraCell.ShowGlow = ConstantTable.ValueLookup(45508) != 0;
             this.primaryExtraCell.ShowImage = ConstantTable.ValueLookup(45512) != 0;
             this.primaryExtraCell.ShowOutline = ConstantTable.ValueLookup(45516) != 0;
@@ -186,19 +186,19 @@ namespace App
             primaryExtraImages[ConstantTable.ValueLookup(45552)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(37122));
             primaryExtraImages[ConstantTable.ValueLookup(45556)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(37179));
             primaryExtraImages[ConstantTable.ValueLookup(45560)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(37236));
-            this.primaryExtraCell.StateImages = primaryExtraImages;
+            this.primaryExtraCell.Images = primaryExtraImages;
             this.primaryExtraCell.TextFontName = Strings.GetString(8526);
             this.primaryExtraCell.TextColor = global::App.ServiceHolder100.Get();
             this.primaryExtraCell.TextShadow = ConstantTable.ValueLookup(45564) != 0;
             this.primaryExtraCell.TextFontSize = ConstantTable.LabelLookup(45568);
-            this.primaryExtraCell.TextUnit = Strings.GetString(8547);
+            this.primaryExtraCell.Unit = Strings.GetString(8547);
             // 
             // secondaryLeftCell
             // 
             this.secondaryLeftCell.AutoFit = ConstantTable.ValueLookup(45576) != 0;
             this.secondaryLeftCell.BackColor = global::App.Holder091.Get();
             this.secondaryLeftCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(45580);
-            this.secondaryLeftCell.BorderVisible = ConstantTable.ValueLookup(45584) != 0;
+            this.secondaryLeftCell.ShowBorder = ConstantTable.ValueLookup(45584) != 0;
             this.secondaryLeftCell.BorderWidth = ConstantTable.ValueLookup(45588);
             this.secondaryLeftCell.BorderColor = global::App.SingletonHolder024.Get();
             this.secondaryLeftCell.FaceColor = global::App.Holder121.Get();
@@ -209,7 +209,7 @@ namespace App
             this.secondaryLeftCell.Opacity = ConstantTable.LabelLookup(45600);
             this.secondaryLeftCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryLeftCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45608);
-            this.secondaryLeftCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45612);
+            this.secondaryLeftCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45612);
             this.secondaryLeftCell.ShowGlow = ConstantTable.ValueLookup(45616) != 0;
             this.secondaryLeftCell.ShowImage = ConstantTable.ValueLookup(45620) != 0;
             this.secondaryLeftCell.ShowOutline = ConstantTable.ValueLookup(45624) != 0;
@@ -223,19 +223,19 @@ namespace App
             secondaryLeftImages[ConstantTable.ValueLookup(45660)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(37385));
             secondaryLeftImages[ConstantTable.ValueLookup(45664)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(37442));
             secondaryLeftImages[ConstantTable.ValueLookup(45668)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(37499));
-            this.secondaryLeftCell.StateImages = secondaryLeftImages;
+            this.secondaryLeftCell.Images = secondaryLeftImages;
             this.secondaryLeftCell.TextFontName = Strings.GetString(8526);
             this.secondaryLeftCell.TextColor = global::App.ServiceHolder100.Get();
             this.secondaryLeftCell.TextShadow = ConstantTable.ValueLookup(45672) != 0;
             this.secondaryLeftCell.TextFontSize = ConstantTable.LabelLookup(45676);
-            this.secondaryLeftCell.TextUnit = Strings.GetString(8547);
+            this.secondaryLeftCell.Unit = Strings.GetString(8547);
             // 
             // primaryLeftCell
             // 
             this.primaryLeftCell.AutoFit = ConstantTable.ValueLookup(45684) != 0;
             this.primaryLeftCell.BackColor = global::App.Holder091.Get();
             this.primaryLeftCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(45688);
-            this.primaryLeftCell.BorderVisible = ConstantTable.ValueLookup(45692) != 0;
+            this.primaryLeftCell.ShowBorder = ConstantTable.ValueLookup(45692) != 0;
             this.primaryLeftCell.BorderWidth = ConstantTable.ValueLookup(45696);
             this.primaryLeftCell.BorderColor = global::App.SingletonHolder024.Get();
             this.primaryLeftCell.FaceColor = global::App.Holder121.Get();
@@ -246,7 +246,7 @@ namespace App
             this.primaryLeftCell.Opacity = ConstantTable.LabelLookup(45708);
             this.primaryLeftCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryLeftCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45716);
-            this.primaryLeftCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45720);
+            this.primaryLeftCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45720);
             this.primaryLeftCell.ShowGlow = ConstantTable.ValueLookup(45724) != 0;
             this.primaryLeftCell.ShowImage = ConstantTable.ValueLookup(45728) != 0;
             this.primaryLeftCell.ShowOutline = ConstantTable.ValueLookup(45732) != 0;
@@ -260,19 +260,19 @@ namespace App
             primaryLeftImages[ConstantTable.ValueLookup(45768)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(37648));
             primaryLeftImages[ConstantTable.ValueLookup(45772)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(37705));
             primaryLeftImages[ConstantTable.ValueLookup(45776)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(37762));
-            this.primaryLeftCell.StateImages = primaryLeftImages;
+            this.primaryLeftCell.Images = primaryLeftImages;
             this.primaryLeftCell.TextFontName = Strings.GetString(8526);
             this.primaryLeftCell.TextColor = global::App.ServiceHolder100.Get();
             this.primaryLeftCell.TextShadow = ConstantTable.ValueLookup(45780) != 0;
             this.primaryLeftCell.TextFontSize = ConstantTable.LabelLookup(45784);
-            this.primaryLeftCell.TextUnit = Strings.GetString(8547);
+            this.primaryLeftCell.Unit = Strings.GetString(8547);
             // 
             // secondaryRightCell
             // 
             this.secondaryRightCell.AutoFit = ConstantTable.ValueLookup(45792) != 0;
             this.secondaryRightCell.BackColor = global::App.Holder091.Get();
             this.secondaryRightCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(45796);
-            this.secondaryRightCell.BorderVisible = ConstantTable.ValueLookup(45800) != 0;
+            this.secondaryRightCell.ShowBorder = ConstantTable.ValueLookup(45800) != 0;
             this.secondaryRightCell.BorderWidth = ConstantTable.ValueLookup(45804);
             this.secondaryRightCell.BorderColor = global::App.SingletonHolder024.Get();
             this.secondaryRightCell.FaceColor = global::App.Holder121.Get();
@@ -283,7 +283,7 @@ namespace App
             this.secondaryRightCell.Opacity = ConstantTable.LabelLookup(45816);
             this.secondaryRightCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryRightCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45824);
-            this.secondaryRightCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45828);
+            this.secondaryRightCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45828);
             this.secondaryRightCell.ShowGlow = ConstantTable.ValueLookup(45832) != 0;
             this.secondaryRightCell.ShowImage = ConstantTable.ValueLookup(45836) != 0;
             this.secondaryRightCell.ShowOutline = ConstantTable.ValueLookup(45840) != 0;
@@ -297,19 +297,19 @@ namespace App
             secondaryRightImages[ConstantTable.ValueLookup(45876)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(37911));
             secondaryRightImages[ConstantTable.ValueLookup(45880)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(37968));
             secondaryRightImages[ConstantTable.ValueLookup(45884)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(38025));
-            this.secondaryRightCell.StateImages = secondaryRightImages;
+            this.secondaryRightCell.Images = secondaryRightImages;
             this.secondaryRightCell.TextFontName = Strings.GetString(8526);
             this.secondaryRightCell.TextColor = global::App.ServiceHolder100.Get();
             this.secondaryRightCell.TextShadow = ConstantTable.ValueLookup(45888) != 0;
             this.secondaryRightCell.TextFontSize = ConstantTable.LabelLookup(45892);
-            this.secondaryRightCell.TextUnit = Strings.GetString(8547);
+            this.secondaryRightCell.Unit = Strings.GetString(8547);
             // 
             // primaryRightCell
             // 
             this.primaryRightCell.AutoFit = ConstantTable.ValueLookup(45900) != 0;
             this.primaryRightCell.BackColor = global::App.Holder091.Get();
             this.primaryRightCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(45904);
-            this.primaryRightCell.BorderVisible = ConstantTable.ValueLookup(45908) != 0;
+            this.primaryRightCell.ShowBorder = ConstantTable.ValueLookup(45908) != 0;
             this.primaryRightCell.BorderWidth = ConstantTable.ValueLookup(45912);
             this.primaryRightCell.BorderColor = global::App.SingletonHolder024.Get();
             this.primaryRightCell.FaceColor = global::App.Holder121.Get();
@@ -320,7 +320,7 @@ namespace App
             this.primaryRightCell.Opacity = ConstantTable.LabelLookup(45924);
             this.primaryRightCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryRightCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45932);
-            this.primaryRightCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45936);
+            this.primaryRightCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45936);
             this.primaryRightCell.ShowGlow = ConstantTable.ValueLookup(45940) != 0;
             this.primaryRightCell.ShowImage = ConstantTable.ValueLookup(45944) != 0;
             this.primaryRightCell.ShowOutline = ConstantTable.ValueLookup(45948) != 0;
@@ -334,19 +334,19 @@ namespace App
             primaryRightImages[ConstantTable.ValueLookup(45984)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(38174));
             primaryRightImages[ConstantTable.ValueLookup(45988)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(38231));
             primaryRightImages[ConstantTable.ValueLookup(45992)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(38288));
-            this.primaryRightCell.StateImages = primaryRightImages;
+            this.primaryRightCell.Images = primaryRightImages;
             this.primaryRightCell.TextFontName = Strings.GetString(8526);
             this.primaryRightCell.TextColor = global::App.ServiceHolder100.Get();
             this.primaryRightCell.TextShadow = ConstantTable.ValueLookup(45996) != 0;
             this.primaryRightCell.TextFontSize = ConstantTable.LabelLookup(46000);
-            this.primaryRightCell.TextUnit = Strings.GetString(8547);
+            this.primaryRightCell.Unit = Strings.GetString(8547);
             // 
             // secondaryUpperCell
             // 
             this.secondaryUpperCell.AutoFit = ConstantTable.ValueLookup(46008) != 0;
             this.secondaryUpperCell.BackColor = global::App.Holder091.Get();
             this.secondaryUpperCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(46012);
-            this.secondaryUpperCell.BorderVisible = ConstantTable.ValueLookup(46016) != 0;
+            this.secondaryUpperCell.ShowBorder = ConstantTable.ValueLookup(46016) != 0;
             this.secondaryUpperCell.BorderWidth = ConstantTable.ValueLookup(46020);
             this.secondaryUpperCell.BorderColor = global::App.SingletonHolder024.Get();
             this.secondaryUpperCell.FaceColor = global::App.Holder121.Get();
@@ -357,7 +357,7 @@ namespace App
             this.secondaryUpperCell.Opacity = ConstantTable.LabelLookup(46032);
             this.secondaryUpperCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryUpperCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46040);
-            this.secondaryUpperCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46044);
+            this.secondaryUpperCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46044);
             this.secondaryUpperCell.ShowGlow = ConstantTable.ValueLookup(46048) != 0;
             this.secondaryUpperCell.ShowImage = ConstantTable.ValueLookup(46052) != 0;
             this.secondaryUpperCell.ShowOutline = ConstantTable.ValueLookup(46056) != 0;
@@ -371,12 +371,12 @@ namespace App
             secondaryUpperImages[ConstantTable.ValueLookup(46092)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(38437));
             secondaryUpperImages[ConstantTable.ValueLookup(46096)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(38494));
             secondaryUpperImages[ConstantTable.ValueLookup(46100)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(38551));
-            this.secondaryUpperCell.StateImages = secondaryUpperImages;
+            this.secondaryUpperCell.Images = secondaryUpperImages;
             this.secondaryUpperCell.TextFontName = Strings.GetString(8526);
             this.secondaryUpperCell.TextColor = global::App.ServiceHolder100.Get();
             this.secondaryUpperCell.TextShadow = ConstantTable.ValueLookup(46104) != 0;
             this.secondaryUpperCell.TextFontSize = ConstantTable.LabelLookup(46108);
-            this.secondaryUpperCell.TextUnit = Strings.GetString(8547);
+            this.secondaryUpperCell.Unit = Strings.GetString(8547);
             this.secondaryUpperCell.Visible = ConstantTable.ValueLookup(46116) != 0;
             // 
             // primaryUpperCell
@@ -384,7 +384,7 @@ namespace App
             this.primaryUpperCell.AutoFit = ConstantTable.ValueLookup(46120) != 0;
             this.primaryUpperCell.BackColor = global::App.Holder091.Get();
             this.primaryUpperCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(46124);
-            this.primaryUpperCell.BorderVisible = ConstantTable.ValueLookup(46128) != 0;
+            this.primaryUpperCell.ShowBorder = ConstantTable.ValueLookup(46128) != 0;
             this.primaryUpperCell.BorderWidth = ConstantTable.ValueLookup(46132);
             this.primaryUpperCell.BorderColor = global::App.SingletonHolder024.Get();
             this.primaryUpperCell.FaceColor = global::App.Holder121.Get();
@@ -395,7 +395,7 @@ namespace App
             this.primaryUpperCell.Opacity = ConstantTable.LabelLookup(46144);
             this.primaryUpperCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryUpperCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46152);
-            this.primaryUpperCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46156);
+            this.primaryUpperCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46156);
             this.primaryUpperCell.ShowGlow = ConstantTable.ValueLookup(46160) != 0;
             this.primaryUpperCell.ShowImage = ConstantTable.ValueLookup(46164) != 0;
             this.primaryUpperCell.ShowOutline = ConstantTable.ValueLookup(46168) != 0;
@@ -409,12 +409,12 @@ namespace App
             primaryUpperImages[ConstantTable.ValueLookup(46204)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(38700));
             primaryUpperImages[ConstantTable.ValueLookup(46208)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(38757));
             primaryUpperImages[ConstantTable.ValueLookup(46212)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(38814));
-            this.primaryUpperCell.StateImages = primaryUpperImages;
+            this.primaryUpperCell.Images = primaryUpperImages;
             this.primaryUpperCell.TextFontName = Strings.GetString(8526);
             this.primaryUpperCell.TextColor = global::App.ServiceHolder100.Get();
             this.primaryUpperCell.TextShadow = ConstantTable.ValueLookup(46216) != 0;
             this.primaryUpperCell.TextFontSize = ConstantTable.LabelLookup(46220);
-            this.primaryUpperCell.TextUnit = Strings.GetString(8547);
+            this.primaryUpperCell.Unit = Strings.GetString(8547);
             this.primaryUpperCell.Visible = ConstantTable.ValueLookup(46228) != 0;
             // 
             // secondaryLowerCell
@@ -422,7 +422,7 @@ namespace App
             this.secondaryLowerCell.AutoFit = ConstantTable.ValueLookup(46232) != 0;
             this.secondaryLowerCell.BackColor = global::App.Holder091.Get();
             this.secondaryLowerCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(46236);
-            this.secondaryLowerCell.BorderVisible = ConstantTable.ValueLookup(46240) != 0;
+            this.secondaryLowerCell.ShowBorder = ConstantTable.ValueLookup(46240) != 0;
             this.secondaryLowerCell.BorderWidth = ConstantTable.ValueLookup(46244);
             this.secondaryLowerCell.BorderColor = global::App.SingletonHolder024.Get();
             this.secondaryLowerCell.FaceColor = global::App.Holder121.Get();
@@ -433,7 +433,7 @@ namespace App
             this.secondaryLowerCell.Opacity = ConstantTable.LabelLookup(46256);
             this.secondaryLowerCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryLowerCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46264);
-            this.secondaryLowerCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46268);
+            this.secondaryLowerCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46268);
             this.secondaryLowerCell.ShowGlow = ConstantTable.ValueLookup(46272) != 0;
             this.secondaryLowerCell.ShowImage = ConstantTable.ValueLookup(46276) != 0;
             this.secondaryLowerCell.ShowOutline = ConstantTable.ValueLookup(46280) != 0;
@@ -447,12 +447,12 @@ namespace App
             secondaryLowerImages[ConstantTable.ValueLookup(46316)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(38963));
             secondaryLowerImages[ConstantTable.ValueLookup(46320)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(39020));
             secondaryLowerImages[ConstantTable.ValueLookup(46324)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(39077));
-            this.secondaryLowerCell.StateImages = secondaryLowerImages;
+            this.secondaryLowerCell.Images = secondaryLowerImages;
             this.secondaryLowerCell.TextFontName = Strings.GetString(8526);
             this.secondaryLowerCell.TextColor = global::App.ServiceHolder100.Get();
             this.secondaryLowerCell.TextShadow = ConstantTable.ValueLookup(46328) != 0;
             this.secondaryLowerCell.TextFontSize = ConstantTable.LabelLookup(46332);
-            this.secondaryLowerCell.TextUnit = Strings.GetString(8547);
+            this.secondaryLowerCell.Unit = Strings.GetString(8547);
             this.secondaryLowerCell.Visible = ConstantTable.ValueLookup(46340) != 0;
             // 
             // primaryLowerCell
@@ -460,7 +460,7 @@ namespace App
             this.primaryLowerCell.AutoFit = ConstantTable.ValueLookup(46344) != 0;
             this.primaryLowerCell.BackColor = global::App.Holder091.Get();
             this.primaryLowerCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(46348);
-            this.primaryLowerCell.BorderVisible = ConstantTable.ValueLookup(46352) != 0;
+            this.primaryLowerCell.ShowBorder = ConstantTable.ValueLookup(46352) != 0;
             this.primaryLowerCell.BorderWidth = ConstantTable.ValueLookup(46356);
             this.primaryLowerCell.BorderColor = global::App.SingletonHolder024.Get();
             this.primaryLowerCell.FaceColor = global::App.Holder121.Get();
@@ -471,7 +471,7 @@ namespace App
             this.primaryLowerCell.Opacity = ConstantTable.LabelLookup(46368);
             this.primaryLowerCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryLowerCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46376);
-            this.primaryLowerCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46380);
+            this.primaryLowerCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46380);
             this.primaryLowerCell.ShowGlow = ConstantTable.ValueLookup(46384) != 0;
             this.primaryLowerCell.ShowImage = ConstantTable.ValueLookup(46388) != 0;
             this.primaryLowerCell.ShowOutline = ConstantTable.ValueLookup(46392) != 0;
@@ -485,12 +485,12 @@ namespace App
             primaryLowerImages[ConstantTable.ValueLookup(46428)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(39226));
             primaryLowerImages[ConstantTable.ValueLookup(46432)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(39283));
             primaryLowerImages[ConstantTable.ValueLookup(46436)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(39340));
-            this.primaryLowerCell.StateImages = primaryLowerImages;
+            this.primaryLowerCell.Images = primaryLowerImages;
             this.primaryLowerCell.TextFontName = Strings.GetString(8526);
             this.primaryLowerCell.TextColor = global::App.ServiceHolder100.Get();
             this.primaryLowerCell.TextShadow = ConstantTable.ValueLookup(46440) != 0;
             this.primaryLowerCell.TextFontSize = ConstantTable.LabelLookup(46444);
-            this.primaryLowerCell.TextUnit = Strings.GetString(8547);
+            this.primaryLowerCell.Unit = Strings.GetString(8547);
             this.primaryLowerCell.Visible = ConstantTable.ValueLookup(46452) != 0;
             // 
             // secondaryMiddleCell
@@ -498,7 +498,7 @@ namespace App
             this.secondaryMiddleCell.AutoFit = ConstantTable.ValueLookup(46456) != 0;
             this.secondaryMiddleCell.BackColor = global::App.Holder091.Get();
             this.secondaryMiddleCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(46460);
-            this.secondaryMiddleCell.BorderVisible = ConstantTable.ValueLookup(46464) != 0;
+            this.secondaryMiddleCell.ShowBorder = ConstantTable.ValueLookup(46464) != 0;
             this.secondaryMiddleCell.BorderWidth = ConstantTable.ValueLookup(46468);
             this.secondaryMiddleCell.BorderColor = global::App.SingletonHolder024.Get();
             this.secondaryMiddleCell.FaceColor = global::App.Holder121.Get();
@@ -509,7 +509,7 @@ namespace App
             this.secondaryMiddleCell.Opacity = ConstantTable.LabelLookup(46480);
             this.secondaryMiddleCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryMiddleCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46488);
-            this.secondaryMiddleCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46492);
+            this.secondaryMiddleCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46492);
             this.secondaryMiddleCell.ShowGlow = ConstantTable.ValueLookup(46496) != 0;
             this.secondaryMiddleCell.ShowImage = ConstantTable.ValueLookup(46500) != 0;
             this.secondaryMiddleCell.ShowOutline = ConstantTable.ValueLookup(46504) != 0;
@@ -523,19 +523,19 @@ namespace App
             secondaryMiddleImages[ConstantTable.ValueLookup(46540)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(39489));
             secondaryMiddleImages[ConstantTable.ValueLookup(46544)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(39546));
             secondaryMiddleImages[ConstantTable.ValueLookup(46548)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(39603));
-            this.secondaryMiddleCell.StateImages = secondaryMiddleImages;
+            this.secondaryMiddleCell.Images = secondaryMiddleImages;
             this.secondaryMiddleCell.TextFontName = Strings.GetString(8526);
             this.secondaryMiddleCell.TextColor = global::App.ServiceHolder100.Get();
             this.secondaryMiddleCell.TextShadow = ConstantTable.ValueLookup(46552) != 0;
             this.secondaryMiddleCell.TextFontSize = ConstantTable.LabelLookup(46556);
-            this.secondaryMiddleCell.TextUnit = Strings.GetString(8547);
+            this.secondaryMiddleCell.Unit = Strings.GetString(8547);
             // 
             // primaryMiddleCell
             // 
             this.primaryMiddleCell.AutoFit = ConstantTable.ValueLookup(46564) != 0;
             this.primaryMiddleCell.BackColor = global::App.Holder091.Get();
             this.primaryMiddleCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(46568);
-            this.primaryMiddleCell.BorderVisible = ConstantTable.ValueLookup(46572) != 0;
+            this.primaryMiddleCell.ShowBorder = ConstantTable.ValueLookup(46572) != 0;
             this.primaryMiddleCell.BorderWidth = ConstantTable.ValueLookup(46576);
             this.primaryMiddleCell.BorderColor = global::App.SingletonHolder024.Get();
             this.primaryMiddleCell.FaceColor = global::App.Holder121.Get();
@@ -546,7 +546,7 @@ namespace App
             this.primaryMiddleCell.Opacity = ConstantTable.LabelLookup(46588);
             this.primaryMiddleCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryMiddleCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46596);
-            this.primaryMiddleCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46600);
+            this.primaryMiddleCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46600);
             this.primaryMiddleCell.ShowGlow = ConstantTable.ValueLookup(46604) != 0;
             this.primaryMiddleCell.ShowImage = ConstantTable.ValueLookup(46608) != 0;
             this.primaryMiddleCell.ShowOutline = ConstantTable.ValueLookup(46612) != 0;
@@ -560,19 +560,19 @@ namespace App
             primaryMiddleImages[ConstantTable.ValueLookup(46648)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(39752));
             primaryMiddleImages[ConstantTable.ValueLookup(46652)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(39809));
             primaryMiddleImages[ConstantTable.ValueLookup(46656)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(39866));
-            this.primaryMiddleCell.StateImages = primaryMiddleImages;
+            this.primaryMiddleCell.Images = primaryMiddleImages;
             this.primaryMiddleCell.TextFontName = Strings.GetString(8526);
             this.primaryMiddleCell.TextColor = global::App.ServiceHolder100.Get();
             this.primaryMiddleCell.TextShadow = ConstantTable.ValueLookup(46660) != 0;
             this.primaryMiddleCell.TextFontSize = ConstantTable.LabelLookup(46664);
-            this.primaryMiddleCell.TextUnit = Strings.GetString(8547);
+            this.primaryMiddleCell.Unit = Strings.GetString(8547);
             // 
             // secondaryTopCell
             // 
             this.secondaryTopCell.AutoFit = ConstantTable.ValueLookup(46672) != 0;
             this.secondaryTopCell.BackColor = global::App.Holder091.Get();
             this.secondaryTopCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(46676);
-            this.secondaryTopCell.BorderVisible = ConstantTable.ValueLookup(46680) != 0;
+            this.secondaryTopCell.ShowBorder = ConstantTable.ValueLookup(46680) != 0;
             this.secondaryTopCell.BorderWidth = ConstantTable.ValueLookup(46684);
             this.secondaryTopCell.BorderColor = global::App.SingletonHolder024.Get();
             this.secondaryTopCell.FaceColor = global::App.Holder121.Get();
@@ -583,7 +583,7 @@ namespace App
             this.secondaryTopCell.Opacity = ConstantTable.LabelLookup(46696);
             this.secondaryTopCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryTopCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46704);
-            this.secondaryTopCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46708);
+            this.secondaryTopCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46708);
             this.secondaryTopCell.ShowGlow = ConstantTable.ValueLookup(46712) != 0;
             this.secondaryTopCell.ShowImage = ConstantTable.ValueLookup(46716) != 0;
             this.secondaryTopCell.ShowOutline = ConstantTable.ValueLookup(46720) != 0;
@@ -597,12 +597,12 @@ namespace App
             secondaryTopImages[ConstantTable.ValueLookup(46756)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(40015));
             secondaryTopImages[ConstantTable.ValueLookup(46760)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(40072));
             secondaryTopImages[ConstantTable.ValueLookup(46764)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(40129));
-            this.secondaryTopCell.StateImages = secondaryTopImages;
+            this.secondaryTopCell.Images = secondaryTopImages;
             this.secondaryTopCell.TextFontName = Strings.GetString(8526);
             this.secondaryTopCell.TextColor = global::App.ServiceHolder100.Get();
             this.secondaryTopCell.TextShadow = ConstantTable.ValueLookup(46768) != 0;
             this.secondaryTopCell.TextFontSize = ConstantTable.LabelLookup(46772);
-            this.secondaryTopCell.TextUnit = Strings.GetString(8547);
+            this.secondaryTopCell.Unit = Strings.GetString(8547);
             this.secondaryTopCell.ButtonClicked += new global::System.EventHandler(this.OnAltCellClicked);
             this.secondaryTopCell.StateChanged += new global::System.EventHandler(this.HandleSeriesRemoved);
             // 
@@ -611,7 +611,7 @@ namespace App
             this.primaryTopCell.AutoFit = ConstantTable.ValueLookup(46780) != 0;
             this.primaryTopCell.BackColor = global::App.Holder091.Get();
             this.primaryTopCell.BackgroundImageLayout = (global::System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(46784);
-            this.primaryTopCell.BorderVisible = ConstantTable.ValueLookup(46788) != 0;
+            this.primaryTopCell.ShowBorder = ConstantTable.ValueLookup(46788) != 0;
             this.primaryTopCell.BorderWidth = ConstantTable.ValueLookup(46792);
             this.primaryTopCell.BorderColor = global::App.SingletonHolder024.Get();
             this.primaryTopCell.FaceColor = global::App.Holder121.Get();
@@ -622,7 +622,7 @@ namespace App
             this.primaryTopCell.Opacity = ConstantTable.LabelLookup(46804);
             this.primaryTopCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryTopCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46812);
-            this.primaryTopCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46816);
+            this.primaryTopCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46816);
             this.primaryTopCell.ShowGlow = ConstantTable.ValueLookup(46820) != 0;
             this.primaryTopCell.ShowImage = ConstantTable.ValueLookup(46824) != 0;
             this.primaryTopCell.ShowOutline = ConstantTable.ValueLookup(46828) != 0;
@@ -636,12 +636,12 @@ namespace App
             primaryTopImages[ConstantTable.ValueLookup(46864)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(40278));
             primaryTopImages[ConstantTable.ValueLookup(46868)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(40335));
             primaryTopImages[ConstantTable.ValueLookup(46872)] = (global::System.Drawing.Image)resources.GetObject(Strings.GetString(40392));
-            this.primaryTopCell.StateImages = primaryTopImages;
+            this.primaryTopCell.Images = primaryTopImages;
             this.primaryTopCell.TextFontName = Strings.GetString(8526);
             this.primaryTopCell.TextColor = global::App.ServiceHolder100.Get();
             this.primaryTopCell.TextShadow = ConstantTable.ValueLookup(46876) != 0;
             this.primaryTopCell.TextFontSize = ConstantTable.LabelLookup(46880);
-            this.primaryTopCell.TextUnit = Strings.GetString(8547);
+            this.primaryTopCell.Unit = Strings.GetString(8547);
             this.primaryTopCell.Visible = ConstantTable.ValueLookup(46888) != 0;
             this.primaryTopCell.ButtonClicked += new global::System.EventHandler(this.OnPrimaryCellClicked);
             this.primaryTopCell.StateChanged += new global::System.EventHandler(this.OnPrimaryCellChanged);

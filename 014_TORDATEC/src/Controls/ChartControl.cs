@@ -116,6 +116,7 @@ namespace App
         public bool GridXVisible { get; set; }
         public bool GridYVisible { get; set; }
         public bool LegendVisible { get; set; }
+        public string[] Labels { get; set; }
 
         /// <summary>Automatic X scale: the minimum and maximum follow the data.</summary>
         public bool AutoScaleX

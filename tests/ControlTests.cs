@@ -45,7 +45,7 @@ namespace Program.Tests
         private static GaugeControl Gauge()
         {
             // As the screens set it up (GalleryPanel: caption, unit, decimals, upper limit, editing).
-            return new GaugeControl { Caption = "Pressure", Unit = "kPa", Decimals = 1, MaxValue = 100, Size = new Size(220, 28) };
+            return new GaugeControl { Caption = "Pressure", Unit = "kPa", DecimalPlaces = 1, MaxValue = 100, Size = new Size(220, 28) };
         }
 
         // A value over the range is drawn in red; inside the range nothing is red.

@@ -93,7 +93,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			valueGauge.ShowScale=ConstantTable.ValueLookup(18148)!=0;
 			InstanceHolder114.Apply(valueGauge, Holder091.Invoke());
 			QuartzRelay.Apply(valueGauge, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(18152));
-			valueGauge.Decimals = ConstantTable.ValueLookup(18156);
+			valueGauge.DecimalPlaces = ConstantTable.ValueLookup(18156);
 			valueGauge.Caption = Strings.GetString(15705);
 			valueGauge.CaptionColor = ServiceHolder100.Invoke();
 			valueGauge.BarColor = HavenRef.Invoke(ConstantTable.ValueLookup(18160), ConstantTable.ValueLookup(18164), ConstantTable.ValueLookup(18168));
@@ -116,7 +116,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			firstButton.Checked=ConstantTable.ValueLookup(18224)!=0;
 			InstanceHolder22.Apply(firstButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(18228), (System.Drawing.FontStyle) ConstantTable.ValueLookup(18232), (System.Drawing.GraphicsUnit) ConstantTable.ValueLookup(18236), (byte) ConstantTable.ValueLookup(18240)));
 			SingletonHolder134.Apply(firstButton, ServiceHolder100.Invoke());
-			firstButton.CheckedImage=(System.Drawing.Image) null;
+			firstButton.PressedImage=(System.Drawing.Image) null;
 			QuartzCompass.Apply(firstButton, new System.Drawing.Point(ConstantTable.ValueLookup(18244), ConstantTable.ValueLookup(18248)));
 			EmberEmitter.Apply(firstButton, Strings.GetString(16402));
 			UmberRelay.Apply(firstButton, new System.Drawing.Size(ConstantTable.ValueLookup(18252), ConstantTable.ValueLookup(18256)));
@@ -129,7 +129,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			secondButton.Checked=ConstantTable.ValueLookup(18268)!=0;
 			InstanceHolder22.Apply(secondButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(18272), (System.Drawing.FontStyle) ConstantTable.ValueLookup(18276), (System.Drawing.GraphicsUnit) ConstantTable.ValueLookup(18280), (byte) ConstantTable.ValueLookup(18284)));
 			SingletonHolder134.Apply(secondButton, ServiceHolder100.Invoke());
-			secondButton.CheckedImage=(System.Drawing.Image) null;
+			secondButton.PressedImage=(System.Drawing.Image) null;
 			QuartzCompass.Apply(secondButton, new System.Drawing.Point(ConstantTable.ValueLookup(18288), ConstantTable.ValueLookup(18292)));
 			EmberEmitter.Apply(secondButton, Strings.GetString(16239));
 			UmberRelay.Apply(secondButton, new System.Drawing.Size(ConstantTable.ValueLookup(18296), ConstantTable.ValueLookup(18300)));

@@ -189,7 +189,7 @@ namespace App
             this.bindingGaugeA.Editable = ConstantTable.ValueLookup(18560) != 0;
             this.bindingGaugeA.BackColor = Holder091.Invoke();
             this.bindingGaugeA.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18564);
-            this.bindingGaugeA.Decimals = ConstantTable.ValueLookup(18568);
+            this.bindingGaugeA.DecimalPlaces = ConstantTable.ValueLookup(18568);
             this.bindingGaugeA.Caption = Strings.GetString(921);
             this.bindingGaugeA.CaptionColor = ServiceHolder100.Invoke();
             this.bindingGaugeA.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(18572), ConstantTable.ValueLookup(18576), ConstantTable.ValueLookup(18580));
@@ -212,7 +212,7 @@ namespace App
             this.frameGauge.Editable = ConstantTable.ValueLookup(18632) != 0;
             this.frameGauge.BackColor = Holder091.Invoke();
             this.frameGauge.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18636);
-            this.frameGauge.Decimals = ConstantTable.ValueLookup(18640);
+            this.frameGauge.DecimalPlaces = ConstantTable.ValueLookup(18640);
             this.frameGauge.Caption = Strings.GetString(660);
             this.frameGauge.CaptionColor = ServiceHolder100.Invoke();
             this.frameGauge.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(18644), ConstantTable.ValueLookup(18648), ConstantTable.ValueLookup(18652));
@@ -238,7 +238,7 @@ namespace App
             this.bindingToggle.Checked = ConstantTable.ValueLookup(18708) != 0;
             this.bindingToggle.Font = new Font(Strings.GetString(349), ConstantTable.FloatLookup(18712), (FontStyle)ConstantTable.ValueLookup(18716), (GraphicsUnit)ConstantTable.ValueLookup(18720), (byte)ConstantTable.ValueLookup(18724));
             this.bindingToggle.ForeColor = ServiceHolder100.Invoke();
-            this.bindingToggle.CheckedImage = null;
+            this.bindingToggle.PressedImage = null;
             this.bindingToggle.Location = new Point(ConstantTable.ValueLookup(18728), ConstantTable.ValueLookup(18732));
             this.bindingToggle.Name = Strings.GetString(839);
             this.bindingToggle.Size = new Size(ConstantTable.ValueLookup(18736), ConstantTable.ValueLookup(18740));
@@ -263,7 +263,7 @@ namespace App
             this.marginGaugeB.Editable = ConstantTable.ValueLookup(18800) != 0;
             this.marginGaugeB.BackColor = Holder091.Invoke();
             this.marginGaugeB.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18804);
-            this.marginGaugeB.Decimals = ConstantTable.ValueLookup(18808);
+            this.marginGaugeB.DecimalPlaces = ConstantTable.ValueLookup(18808);
             this.marginGaugeB.Caption = Strings.GetString(18857);
             this.marginGaugeB.CaptionColor = ServiceHolder100.Invoke();
             this.marginGaugeB.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(18812), ConstantTable.ValueLookup(18816), ConstantTable.ValueLookup(18820));
@@ -286,7 +286,7 @@ namespace App
             this.marginGaugeA.Editable = ConstantTable.ValueLookup(18872) != 0;
             this.marginGaugeA.BackColor = Holder091.Invoke();
             this.marginGaugeA.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18876);
-            this.marginGaugeA.Decimals = ConstantTable.ValueLookup(18880);
+            this.marginGaugeA.DecimalPlaces = ConstantTable.ValueLookup(18880);
             this.marginGaugeA.Caption = Strings.GetString(18955);
             this.marginGaugeA.CaptionColor = ServiceHolder100.Invoke();
             this.marginGaugeA.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(18884), ConstantTable.ValueLookup(18888), ConstantTable.ValueLookup(18892));
@@ -309,7 +309,7 @@ namespace App
             this.valueGauge.Editable = ConstantTable.ValueLookup(18944) != 0;
             this.valueGauge.BackColor = Holder091.Invoke();
             this.valueGauge.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18948);
-            this.valueGauge.Decimals = ConstantTable.ValueLookup(18952);
+            this.valueGauge.DecimalPlaces = ConstantTable.ValueLookup(18952);
             this.valueGauge.Caption = Strings.GetString(2111);
             this.valueGauge.CaptionColor = ServiceHolder100.Invoke();
             this.valueGauge.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(18956), ConstantTable.ValueLookup(18960), ConstantTable.ValueLookup(18964));
@@ -332,7 +332,7 @@ namespace App
             this.choiceGaugeB.Editable = ConstantTable.ValueLookup(19016) != 0;
             this.choiceGaugeB.BackColor = Holder091.Invoke();
             this.choiceGaugeB.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19020);
-            this.choiceGaugeB.Decimals = ConstantTable.ValueLookup(19024);
+            this.choiceGaugeB.DecimalPlaces = ConstantTable.ValueLookup(19024);
             this.choiceGaugeB.Caption = Strings.GetString(16793);
             this.choiceGaugeB.CaptionColor = ServiceHolder100.Invoke();
             this.choiceGaugeB.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(19028), ConstantTable.ValueLookup(19032), ConstantTable.ValueLookup(19036));
@@ -358,7 +358,7 @@ namespace App
             this.historyToggle.Checked = ConstantTable.ValueLookup(19092) != 0;
             this.historyToggle.Font = new Font(Strings.GetString(349), ConstantTable.FloatLookup(19096), (FontStyle)ConstantTable.ValueLookup(19100), (GraphicsUnit)ConstantTable.ValueLookup(19104), (byte)ConstantTable.ValueLookup(19108));
             this.historyToggle.ForeColor = ServiceHolder100.Invoke();
-            this.historyToggle.CheckedImage = null;
+            this.historyToggle.PressedImage = null;
             this.historyToggle.Location = new Point(ConstantTable.ValueLookup(19112), ConstantTable.ValueLookup(19116));
             this.historyToggle.Name = Strings.GetString(485);
             this.historyToggle.Size = new Size(ConstantTable.ValueLookup(19120), ConstantTable.ValueLookup(19124));
@@ -374,7 +374,7 @@ namespace App
             this.valueToggle.Checked = ConstantTable.ValueLookup(19136) != 0;
             this.valueToggle.Font = new Font(Strings.GetString(349), ConstantTable.FloatLookup(19140), (FontStyle)ConstantTable.ValueLookup(19144), (GraphicsUnit)ConstantTable.ValueLookup(19148), (byte)ConstantTable.ValueLookup(19152));
             this.valueToggle.ForeColor = ServiceHolder100.Invoke();
-            this.valueToggle.CheckedImage = null;
+            this.valueToggle.PressedImage = null;
             this.valueToggle.Location = new Point(ConstantTable.ValueLookup(19156), ConstantTable.ValueLookup(19160));
             this.valueToggle.Name = Strings.GetString(2632);
             this.valueToggle.Size = new Size(ConstantTable.ValueLookup(19164), ConstantTable.ValueLookup(19168));
@@ -390,7 +390,7 @@ namespace App
             this.optionToggle.Checked = ConstantTable.ValueLookup(19180) != 0;
             this.optionToggle.Font = new Font(Strings.GetString(349), ConstantTable.FloatLookup(19184), (FontStyle)ConstantTable.ValueLookup(19188), (GraphicsUnit)ConstantTable.ValueLookup(19192), (byte)ConstantTable.ValueLookup(19196));
             this.optionToggle.ForeColor = ServiceHolder100.Invoke();
-            this.optionToggle.CheckedImage = null;
+            this.optionToggle.PressedImage = null;
             this.optionToggle.Location = new Point(ConstantTable.ValueLookup(19200), ConstantTable.ValueLookup(19204));
             this.optionToggle.Name = Strings.GetString(364);
             this.optionToggle.Size = new Size(ConstantTable.ValueLookup(19208), ConstantTable.ValueLookup(19212));
@@ -403,7 +403,7 @@ namespace App
             this.rangeGauge.Editable = ConstantTable.ValueLookup(19220) != 0;
             this.rangeGauge.BackColor = Holder091.Invoke();
             this.rangeGauge.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19224);
-            this.rangeGauge.Decimals = ConstantTable.ValueLookup(19228);
+            this.rangeGauge.DecimalPlaces = ConstantTable.ValueLookup(19228);
             this.rangeGauge.Caption = Strings.GetString(19037);
             this.rangeGauge.CaptionColor = ServiceHolder100.Invoke();
             this.rangeGauge.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(19232), ConstantTable.ValueLookup(19236), ConstantTable.ValueLookup(19240));
@@ -426,7 +426,7 @@ namespace App
             this.choiceGaugeA.Editable = ConstantTable.ValueLookup(19292) != 0;
             this.choiceGaugeA.BackColor = Holder091.Invoke();
             this.choiceGaugeA.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19296);
-            this.choiceGaugeA.Decimals = ConstantTable.ValueLookup(19300);
+            this.choiceGaugeA.DecimalPlaces = ConstantTable.ValueLookup(19300);
             this.choiceGaugeA.Caption = Strings.GetString(19115);
             this.choiceGaugeA.CaptionColor = ServiceHolder100.Invoke();
             this.choiceGaugeA.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(19304), ConstantTable.ValueLookup(19308), ConstantTable.ValueLookup(19312));
@@ -449,7 +449,7 @@ namespace App
             this.quantityGauge.Editable = ConstantTable.ValueLookup(19364) != 0;
             this.quantityGauge.BackColor = Holder091.Invoke();
             this.quantityGauge.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19368);
-            this.quantityGauge.Decimals = ConstantTable.ValueLookup(19372);
+            this.quantityGauge.DecimalPlaces = ConstantTable.ValueLookup(19372);
             this.quantityGauge.Caption = Strings.GetString(17795);
             this.quantityGauge.CaptionColor = ServiceHolder100.Invoke();
             this.quantityGauge.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(19376), ConstantTable.ValueLookup(19380), ConstantTable.ValueLookup(19384));
@@ -472,7 +472,7 @@ namespace App
             this.columnGaugeB.Editable = ConstantTable.ValueLookup(19436) != 0;
             this.columnGaugeB.BackColor = Holder091.Invoke();
             this.columnGaugeB.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19440);
-            this.columnGaugeB.Decimals = ConstantTable.ValueLookup(19444);
+            this.columnGaugeB.DecimalPlaces = ConstantTable.ValueLookup(19444);
             this.columnGaugeB.Caption = Strings.GetString(19210);
             this.columnGaugeB.CaptionColor = ServiceHolder100.Invoke();
             this.columnGaugeB.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(19448), ConstantTable.ValueLookup(19452), ConstantTable.ValueLookup(19456));
@@ -495,7 +495,7 @@ namespace App
             this.columnGaugeA.Editable = ConstantTable.ValueLookup(19508) != 0;
             this.columnGaugeA.BackColor = Holder091.Invoke();
             this.columnGaugeA.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19512);
-            this.columnGaugeA.Decimals = ConstantTable.ValueLookup(19516);
+            this.columnGaugeA.DecimalPlaces = ConstantTable.ValueLookup(19516);
             this.columnGaugeA.Caption = Strings.GetString(19308);
             this.columnGaugeA.CaptionColor = ServiceHolder100.Invoke();
             this.columnGaugeA.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(19520), ConstantTable.ValueLookup(19524), ConstantTable.ValueLookup(19528));
@@ -521,7 +521,7 @@ namespace App
             this.frameToggle.Checked = ConstantTable.ValueLookup(19584) != 0;
             this.frameToggle.Font = new Font(Strings.GetString(349), ConstantTable.FloatLookup(19588), (FontStyle)ConstantTable.ValueLookup(19592), (GraphicsUnit)ConstantTable.ValueLookup(19596), (byte)ConstantTable.ValueLookup(19600));
             this.frameToggle.ForeColor = ServiceHolder100.Invoke();
-            this.frameToggle.CheckedImage = null;
+            this.frameToggle.PressedImage = null;
             this.frameToggle.Location = new Point(ConstantTable.ValueLookup(19604), ConstantTable.ValueLookup(19608));
             this.frameToggle.Name = Strings.GetString(598);
             this.frameToggle.Size = new Size(ConstantTable.ValueLookup(19612), ConstantTable.ValueLookup(19616));
@@ -534,7 +534,7 @@ namespace App
             this.bindingGaugeB.Editable = ConstantTable.ValueLookup(19624) != 0;
             this.bindingGaugeB.BackColor = Holder091.Invoke();
             this.bindingGaugeB.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19628);
-            this.bindingGaugeB.Decimals = ConstantTable.ValueLookup(19632);
+            this.bindingGaugeB.DecimalPlaces = ConstantTable.ValueLookup(19632);
             this.bindingGaugeB.Caption = Strings.GetString(1322);
             this.bindingGaugeB.CaptionColor = ServiceHolder100.Invoke();
             this.bindingGaugeB.FaceColor = SingletonHolder024.Invoke();
@@ -558,7 +558,7 @@ namespace App
             this.bindingGaugeC.Editable = ConstantTable.ValueLookup(19688) != 0;
             this.bindingGaugeC.BackColor = Holder091.Invoke();
             this.bindingGaugeC.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19692);
-            this.bindingGaugeC.Decimals = ConstantTable.ValueLookup(19696);
+            this.bindingGaugeC.DecimalPlaces = ConstantTable.ValueLookup(19696);
             this.bindingGaugeC.Caption = Strings.GetString(1420);
             this.bindingGaugeC.CaptionColor = ServiceHolder100.Invoke();
             this.bindingGaugeC.FaceColor = SingletonHolder024.Invoke();

@@ -166,7 +166,7 @@ namespace App {
          referenceBox.Editable = ConstantTable.ValueLookup(29136) != 0;
          InstanceHolder114.Apply(referenceBox, Holder091.Invoke());
          QuartzRelay.Apply(referenceBox, (ImageLayout)ConstantTable.ValueLookup(29140));
-         referenceBox.Decimals = ConstantTable.ValueLookup(29144);
+         referenceBox.DecimalPlaces = ConstantTable.ValueLookup(29144);
          referenceBox.Caption = Strings.GetString(1563);
          referenceBox.CaptionColor = ServiceHolder100.Invoke();
          referenceBox.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29148), ConstantTable.ValueLookup(29152), ConstantTable.ValueLookup(29156));
@@ -187,7 +187,7 @@ namespace App {
          point1Box.Editable = ConstantTable.ValueLookup(29208) != 0;
          InstanceHolder114.Apply(point1Box, Holder091.Invoke());
          QuartzRelay.Apply(point1Box, (ImageLayout)ConstantTable.ValueLookup(29212));
-         point1Box.Decimals = ConstantTable.ValueLookup(29216);
+         point1Box.DecimalPlaces = ConstantTable.ValueLookup(29216);
          point1Box.Caption = Strings.GetString(1664);
          point1Box.CaptionColor = ServiceHolder100.Invoke();
          point1Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29220), ConstantTable.ValueLookup(29224), ConstantTable.ValueLookup(29228));
@@ -208,7 +208,7 @@ namespace App {
          point2Box.Editable = ConstantTable.ValueLookup(29280) != 0;
          InstanceHolder114.Apply(point2Box, Holder091.Invoke());
          QuartzRelay.Apply(point2Box, (ImageLayout)ConstantTable.ValueLookup(29284));
-         point2Box.Decimals = ConstantTable.ValueLookup(29288);
+         point2Box.DecimalPlaces = ConstantTable.ValueLookup(29288);
          point2Box.Caption = Strings.GetString(1664);
          point2Box.CaptionColor = ServiceHolder100.Invoke();
          point2Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29292), ConstantTable.ValueLookup(29296), ConstantTable.ValueLookup(29300));
@@ -228,7 +228,7 @@ namespace App {
          point3Box.Editable = ConstantTable.ValueLookup(29352) != 0;
          InstanceHolder114.Apply(point3Box, Holder091.Invoke());
          QuartzRelay.Apply(point3Box, (ImageLayout)ConstantTable.ValueLookup(29356));
-         point3Box.Decimals = ConstantTable.ValueLookup(29360);
+         point3Box.DecimalPlaces = ConstantTable.ValueLookup(29360);
          point3Box.Caption = Strings.GetString(1664);
          point3Box.CaptionColor = ServiceHolder100.Invoke();
          point3Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29364), ConstantTable.ValueLookup(29368), ConstantTable.ValueLookup(29372));
@@ -248,7 +248,7 @@ namespace App {
          point4Box.Editable = ConstantTable.ValueLookup(29424) != 0;
          InstanceHolder114.Apply(point4Box, Holder091.Invoke());
          QuartzRelay.Apply(point4Box, (ImageLayout)ConstantTable.ValueLookup(29428));
-         point4Box.Decimals = ConstantTable.ValueLookup(29432);
+         point4Box.DecimalPlaces = ConstantTable.ValueLookup(29432);
          point4Box.Caption = Strings.GetString(1664);
          point4Box.CaptionColor = ServiceHolder100.Invoke();
          point4Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29436), ConstantTable.ValueLookup(29440), ConstantTable.ValueLookup(29444));
@@ -268,7 +268,7 @@ namespace App {
          point5Box.Editable = ConstantTable.ValueLookup(29496) != 0;
          InstanceHolder114.Apply(point5Box, Holder091.Invoke());
          QuartzRelay.Apply(point5Box, (ImageLayout)ConstantTable.ValueLookup(29500));
-         point5Box.Decimals = ConstantTable.ValueLookup(29504);
+         point5Box.DecimalPlaces = ConstantTable.ValueLookup(29504);
          point5Box.Caption = Strings.GetString(1664);
          point5Box.CaptionColor = ServiceHolder100.Invoke();
          point5Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29508), ConstantTable.ValueLookup(29512), ConstantTable.ValueLookup(29516));
@@ -288,7 +288,7 @@ namespace App {
          point6Box.Editable = ConstantTable.ValueLookup(29568) != 0;
          InstanceHolder114.Apply(point6Box, Holder091.Invoke());
          QuartzRelay.Apply(point6Box, (ImageLayout)ConstantTable.ValueLookup(29572));
-         point6Box.Decimals = ConstantTable.ValueLookup(29576);
+         point6Box.DecimalPlaces = ConstantTable.ValueLookup(29576);
          point6Box.Caption = Strings.GetString(1664);
          point6Box.CaptionColor = ServiceHolder100.Invoke();
          point6Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29580), ConstantTable.ValueLookup(29584), ConstantTable.ValueLookup(29588));
@@ -311,7 +311,7 @@ namespace App {
          enabledButton.Checked = ConstantTable.ValueLookup(29644) != 0;
          InstanceHolder22.Apply(enabledButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(29648), (FontStyle)ConstantTable.ValueLookup(29652), (GraphicsUnit)ConstantTable.ValueLookup(29656), (byte)ConstantTable.ValueLookup(29660)));
          SingletonHolder134.Apply(enabledButton, ServiceHolder100.Invoke());
-         enabledButton.CheckedImage = null;
+         enabledButton.PressedImage = null;
          QuartzCompass.Apply(enabledButton, new Point(ConstantTable.ValueLookup(29664), ConstantTable.ValueLookup(29668)));
          EmberEmitter.Apply(enabledButton, Strings.GetString(364));
          UmberRelay.Apply(enabledButton, new Size(ConstantTable.ValueLookup(29672), ConstantTable.ValueLookup(29676)));
@@ -322,7 +322,7 @@ namespace App {
          borderBox.Editable = ConstantTable.ValueLookup(29684) != 0;
          InstanceHolder114.Apply(borderBox, Holder091.Invoke());
          QuartzRelay.Apply(borderBox, (ImageLayout)ConstantTable.ValueLookup(29688));
-         borderBox.Decimals = ConstantTable.ValueLookup(29692);
+         borderBox.DecimalPlaces = ConstantTable.ValueLookup(29692);
          borderBox.Caption = Strings.GetString(1745);
          borderBox.CaptionColor = ServiceHolder100.Invoke();
          borderBox.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29696), ConstantTable.ValueLookup(29700), ConstantTable.ValueLookup(29704));
@@ -343,7 +343,7 @@ namespace App {
          amountBox.Editable = ConstantTable.ValueLookup(29756) != 0;
          InstanceHolder114.Apply(amountBox, Holder091.Invoke());
          QuartzRelay.Apply(amountBox, (ImageLayout)ConstantTable.ValueLookup(29760));
-         amountBox.Decimals = ConstantTable.ValueLookup(29764);
+         amountBox.DecimalPlaces = ConstantTable.ValueLookup(29764);
          amountBox.Caption = Strings.GetString(1799);
          amountBox.CaptionColor = ServiceHolder100.Invoke();
          amountBox.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29768), ConstantTable.ValueLookup(29772), ConstantTable.ValueLookup(29776));
@@ -364,7 +364,7 @@ namespace App {
          point9Box.Editable = ConstantTable.ValueLookup(29828) != 0;
          InstanceHolder114.Apply(point9Box, Holder091.Invoke());
          QuartzRelay.Apply(point9Box, (ImageLayout)ConstantTable.ValueLookup(29832));
-         point9Box.Decimals = ConstantTable.ValueLookup(29836);
+         point9Box.DecimalPlaces = ConstantTable.ValueLookup(29836);
          point9Box.Caption = Strings.GetString(1664);
          point9Box.CaptionColor = ServiceHolder100.Invoke();
          point9Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29840), ConstantTable.ValueLookup(29844), ConstantTable.ValueLookup(29848));
@@ -384,7 +384,7 @@ namespace App {
          point8Box.Editable = ConstantTable.ValueLookup(29900) != 0;
          InstanceHolder114.Apply(point8Box, Holder091.Invoke());
          QuartzRelay.Apply(point8Box, (ImageLayout)ConstantTable.ValueLookup(29904));
-         point8Box.Decimals = ConstantTable.ValueLookup(29908);
+         point8Box.DecimalPlaces = ConstantTable.ValueLookup(29908);
          point8Box.Caption = Strings.GetString(1664);
          point8Box.CaptionColor = ServiceHolder100.Invoke();
          point8Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29912), ConstantTable.ValueLookup(29916), ConstantTable.ValueLookup(29920));
@@ -404,7 +404,7 @@ namespace App {
          point7Box.Editable = ConstantTable.ValueLookup(29972) != 0;
          InstanceHolder114.Apply(point7Box, Holder091.Invoke());
          QuartzRelay.Apply(point7Box, (ImageLayout)ConstantTable.ValueLookup(29976));
-         point7Box.Decimals = ConstantTable.ValueLookup(29980);
+         point7Box.DecimalPlaces = ConstantTable.ValueLookup(29980);
          point7Box.Caption = Strings.GetString(1664);
          point7Box.CaptionColor = ServiceHolder100.Invoke();
          point7Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29984), ConstantTable.ValueLookup(29988), ConstantTable.ValueLookup(29992));
@@ -424,7 +424,7 @@ namespace App {
          point10Box.Editable = ConstantTable.ValueLookup(30044) != 0;
          InstanceHolder114.Apply(point10Box, Holder091.Invoke());
          QuartzRelay.Apply(point10Box, (ImageLayout)ConstantTable.ValueLookup(30048));
-         point10Box.Decimals = ConstantTable.ValueLookup(30052);
+         point10Box.DecimalPlaces = ConstantTable.ValueLookup(30052);
          point10Box.Caption = Strings.GetString(1664);
          point10Box.CaptionColor = ServiceHolder100.Invoke();
          point10Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(30056), ConstantTable.ValueLookup(30060), ConstantTable.ValueLookup(30064));

@@ -230,7 +230,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeType.Editable = ConstantTable.ValueLookup(16808)!=0;
 		InstanceHolder114.Apply(this.tGaugeType, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeType, (ImageLayout)ConstantTable.ValueLookup(16812));
-		this.tGaugeType.Decimals = ConstantTable.ValueLookup(16816);
+		this.tGaugeType.DecimalPlaces = ConstantTable.ValueLookup(16816);
 		this.tGaugeType.Caption = Strings.GetString(17497);
 		this.tGaugeType.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeType.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(16820), ConstantTable.ValueLookup(16824), ConstantTable.ValueLookup(16828));
@@ -285,7 +285,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tMeasurementN.Editable = ConstantTable.ValueLookup(16968)!=0;
 		InstanceHolder114.Apply(this.tMeasurementN, Holder091.Invoke());
 		QuartzRelay.Apply(this.tMeasurementN, (ImageLayout)ConstantTable.ValueLookup(16972));
-		this.tMeasurementN.Decimals = ConstantTable.ValueLookup(16976);
+		this.tMeasurementN.DecimalPlaces = ConstantTable.ValueLookup(16976);
 		this.tMeasurementN.Caption = Strings.GetString(2111);
 		this.tMeasurementN.CaptionColor = ServiceHolder100.Invoke();
 		this.tMeasurementN.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(16980), ConstantTable.ValueLookup(16984), ConstantTable.ValueLookup(16988));
@@ -308,7 +308,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tMeasIdI.Editable = ConstantTable.ValueLookup(17040)!=0;
 		InstanceHolder114.Apply(this.tMeasIdI, Holder091.Invoke());
 		QuartzRelay.Apply(this.tMeasIdI, (ImageLayout)ConstantTable.ValueLookup(17044));
-		this.tMeasIdI.Decimals = ConstantTable.ValueLookup(17048);
+		this.tMeasIdI.DecimalPlaces = ConstantTable.ValueLookup(17048);
 		this.tMeasIdI.Caption = Strings.GetString(17579);
 		this.tMeasIdI.CaptionColor = ServiceHolder100.Invoke();
 		this.tMeasIdI.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17052), ConstantTable.ValueLookup(17056), ConstantTable.ValueLookup(17060));
@@ -347,7 +347,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tMeasIdT.Editable = ConstantTable.ValueLookup(17156)!=0;
 		InstanceHolder114.Apply(this.tMeasIdT, Holder091.Invoke());
 		QuartzRelay.Apply(this.tMeasIdT, (ImageLayout)ConstantTable.ValueLookup(17160));
-		this.tMeasIdT.Decimals = ConstantTable.ValueLookup(17164);
+		this.tMeasIdT.DecimalPlaces = ConstantTable.ValueLookup(17164);
 		this.tMeasIdT.Caption = Strings.GetString(17673);
 		this.tMeasIdT.CaptionColor = ServiceHolder100.Invoke();
 		this.tMeasIdT.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17168), ConstantTable.ValueLookup(17172), ConstantTable.ValueLookup(17176));
@@ -370,7 +370,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeTool.Editable = ConstantTable.ValueLookup(17228)!=0;
 		InstanceHolder114.Apply(this.tGaugeTool, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeTool, (ImageLayout)ConstantTable.ValueLookup(17232));
-		this.tGaugeTool.Decimals = ConstantTable.ValueLookup(17236);
+		this.tGaugeTool.DecimalPlaces = ConstantTable.ValueLookup(17236);
 		this.tGaugeTool.Caption = Strings.GetString(17743);
 		this.tGaugeTool.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeTool.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17240), ConstantTable.ValueLookup(17244), ConstantTable.ValueLookup(17248));
@@ -393,7 +393,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeSerial.Editable = ConstantTable.ValueLookup(17300)!=0;
 		InstanceHolder114.Apply(this.tGaugeSerial, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeSerial, (ImageLayout)ConstantTable.ValueLookup(17304));
-		this.tGaugeSerial.Decimals = ConstantTable.ValueLookup(17308);
+		this.tGaugeSerial.DecimalPlaces = ConstantTable.ValueLookup(17308);
 		this.tGaugeSerial.Caption = Strings.GetString(17795);
 		this.tGaugeSerial.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeSerial.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17312), ConstantTable.ValueLookup(17316), ConstantTable.ValueLookup(17320));
@@ -416,7 +416,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeA.Editable = ConstantTable.ValueLookup(17372)!=0;
 		InstanceHolder114.Apply(this.tGaugeA, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeA, (ImageLayout)ConstantTable.ValueLookup(17376));
-		this.tGaugeA.Decimals = ConstantTable.ValueLookup(17380);
+		this.tGaugeA.DecimalPlaces = ConstantTable.ValueLookup(17380);
 		this.tGaugeA.Caption = Strings.GetString(921);
 		this.tGaugeA.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeA.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17384), ConstantTable.ValueLookup(17388), ConstantTable.ValueLookup(17392));
@@ -439,7 +439,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeN.Editable = ConstantTable.ValueLookup(17444)!=0;
 		InstanceHolder114.Apply(this.tGaugeN, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeN, (ImageLayout)ConstantTable.ValueLookup(17448));
-		this.tGaugeN.Decimals = ConstantTable.ValueLookup(17452);
+		this.tGaugeN.DecimalPlaces = ConstantTable.ValueLookup(17452);
 		this.tGaugeN.Caption = Strings.GetString(660);
 		this.tGaugeN.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeN.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17456), ConstantTable.ValueLookup(17460), ConstantTable.ValueLookup(17464));
@@ -462,7 +462,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeNGot.Editable = ConstantTable.ValueLookup(17516)!=0;
 		InstanceHolder114.Apply(this.tGaugeNGot, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeNGot, (ImageLayout)ConstantTable.ValueLookup(17520));
-		this.tGaugeNGot.Decimals = ConstantTable.ValueLookup(17524);
+		this.tGaugeNGot.DecimalPlaces = ConstantTable.ValueLookup(17524);
 		this.tGaugeNGot.Caption = Strings.GetString(1034);
 		this.tGaugeNGot.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeNGot.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17528), ConstantTable.ValueLookup(17532), ConstantTable.ValueLookup(17536));
@@ -485,7 +485,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tGaugeAGot.Editable = ConstantTable.ValueLookup(17588)!=0;
 		InstanceHolder114.Apply(this.tGaugeAGot, Holder091.Invoke());
 		QuartzRelay.Apply(this.tGaugeAGot, (ImageLayout)ConstantTable.ValueLookup(17592));
-		this.tGaugeAGot.Decimals = ConstantTable.ValueLookup(17596);
+		this.tGaugeAGot.DecimalPlaces = ConstantTable.ValueLookup(17596);
 		this.tGaugeAGot.Caption = Strings.GetString(1322);
 		this.tGaugeAGot.CaptionColor = ServiceHolder100.Invoke();
 		this.tGaugeAGot.ValueBackColor = SingletonHolder024.Invoke();
@@ -508,7 +508,7 @@ public sealed class DashboardForm : BaseForm2
 		this.lGaugeDate.Editable = ConstantTable.ValueLookup(17648)!=0;
 		InstanceHolder114.Apply(this.lGaugeDate, Holder091.Invoke());
 		QuartzRelay.Apply(this.lGaugeDate, (ImageLayout)ConstantTable.ValueLookup(17652));
-		this.lGaugeDate.Decimals = ConstantTable.ValueLookup(17656);
+		this.lGaugeDate.DecimalPlaces = ConstantTable.ValueLookup(17656);
 		this.lGaugeDate.Caption = Strings.GetString(1420);
 		this.lGaugeDate.CaptionColor = ServiceHolder100.Invoke();
 		this.lGaugeDate.ValueBackColor = SingletonHolder024.Invoke();
@@ -531,7 +531,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tLTLspring.Editable = ConstantTable.ValueLookup(17708)!=0;
 		InstanceHolder114.Apply(this.tLTLspring, Holder091.Invoke());
 		QuartzRelay.Apply(this.tLTLspring, (ImageLayout)ConstantTable.ValueLookup(17712));
-		this.tLTLspring.Decimals = ConstantTable.ValueLookup(17716);
+		this.tLTLspring.DecimalPlaces = ConstantTable.ValueLookup(17716);
 		this.tLTLspring.Caption = Strings.GetString(17885);
 		this.tLTLspring.CaptionColor = ServiceHolder100.Invoke();
 		this.tLTLspring.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17720), ConstantTable.ValueLookup(17724), ConstantTable.ValueLookup(17728));
@@ -554,7 +554,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tLTLage.Editable = ConstantTable.ValueLookup(17780)!=0;
 		InstanceHolder114.Apply(this.tLTLage, Holder091.Invoke());
 		QuartzRelay.Apply(this.tLTLage, (ImageLayout)ConstantTable.ValueLookup(17784));
-		this.tLTLage.Decimals = ConstantTable.ValueLookup(17788);
+		this.tLTLage.DecimalPlaces = ConstantTable.ValueLookup(17788);
 		this.tLTLage.Caption = Strings.GetString(17968);
 		this.tLTLage.CaptionColor = ServiceHolder100.Invoke();
 		this.tLTLage.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17792), ConstantTable.ValueLookup(17796), ConstantTable.ValueLookup(17800));
@@ -577,7 +577,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tLTLtemp.Editable = ConstantTable.ValueLookup(17852)!=0;
 		InstanceHolder114.Apply(this.tLTLtemp, Holder091.Invoke());
 		QuartzRelay.Apply(this.tLTLtemp, (ImageLayout)ConstantTable.ValueLookup(17856));
-		this.tLTLtemp.Decimals = ConstantTable.ValueLookup(17860);
+		this.tLTLtemp.DecimalPlaces = ConstantTable.ValueLookup(17860);
 		this.tLTLtemp.Caption = Strings.GetString(18030);
 		this.tLTLtemp.CaptionColor = ServiceHolder100.Invoke();
 		this.tLTLtemp.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17864), ConstantTable.ValueLookup(17868), ConstantTable.ValueLookup(17872));
@@ -615,7 +615,7 @@ public sealed class DashboardForm : BaseForm2
 		this.tMeasIdDate.Editable = ConstantTable.ValueLookup(17968)!=0;
 		InstanceHolder114.Apply(this.tMeasIdDate, Holder091.Invoke());
 		QuartzRelay.Apply(this.tMeasIdDate, (ImageLayout)ConstantTable.ValueLookup(17972));
-		this.tMeasIdDate.Decimals = ConstantTable.ValueLookup(17976);
+		this.tMeasIdDate.DecimalPlaces = ConstantTable.ValueLookup(17976);
 		this.tMeasIdDate.Caption = Strings.GetString(18225);
 		this.tMeasIdDate.CaptionColor = ServiceHolder100.Invoke();
 		this.tMeasIdDate.ValueBackColor = HavenRef.Invoke(ConstantTable.ValueLookup(17980), ConstantTable.ValueLookup(17984), ConstantTable.ValueLookup(17988));

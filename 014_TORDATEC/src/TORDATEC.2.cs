@@ -249,7 +249,7 @@ namespace App
             primaryModeGauge.Editable = ConstantTable.ValueLookup(20740) != 0;
             InstanceHolder114.Apply(primaryModeGauge, Holder091.Call());
             QuartzRelay.Apply(primaryModeGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(20744));
-            primaryModeGauge.Decimals = ConstantTable.ValueLookup(20748);
+            primaryModeGauge.DecimalPlaces = ConstantTable.ValueLookup(20748);
             primaryModeGauge.Caption = Strings.GetString(921);
             primaryModeGauge.CaptionColor = ServiceHolder100.Call();
             primaryModeGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(20752), ConstantTable.ValueLookup(20756), ConstantTable.ValueLookup(20760));
@@ -269,7 +269,7 @@ namespace App
             primarySpecGauge.Editable = ConstantTable.ValueLookup(20812) != 0;
             InstanceHolder114.Apply(primarySpecGauge, Holder091.Call());
             QuartzRelay.Apply(primarySpecGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(20816));
-            primarySpecGauge.Decimals = ConstantTable.ValueLookup(20820);
+            primarySpecGauge.DecimalPlaces = ConstantTable.ValueLookup(20820);
             primarySpecGauge.Caption = Strings.GetString(660);
             primarySpecGauge.CaptionColor = ServiceHolder100.Call();
             primarySpecGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(20824), ConstantTable.ValueLookup(20828), ConstantTable.ValueLookup(20832));
@@ -289,7 +289,7 @@ namespace App
             countGauge.Editable = ConstantTable.ValueLookup(20884) != 0;
             InstanceHolder114.Apply(countGauge, Holder091.Call());
             QuartzRelay.Apply(countGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(20888));
-            countGauge.Decimals = ConstantTable.ValueLookup(20892);
+            countGauge.DecimalPlaces = ConstantTable.ValueLookup(20892);
             countGauge.Caption = Strings.GetString(2111);
             countGauge.CaptionColor = ServiceHolder100.Call();
             countGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(20896), ConstantTable.ValueLookup(20900), ConstantTable.ValueLookup(20904));
@@ -309,7 +309,7 @@ namespace App
             axisGauge.Editable = ConstantTable.ValueLookup(20956) != 0;
             InstanceHolder114.Apply(axisGauge, Holder091.Call());
             QuartzRelay.Apply(axisGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(20960));
-            axisGauge.Decimals = ConstantTable.ValueLookup(20964);
+            axisGauge.DecimalPlaces = ConstantTable.ValueLookup(20964);
             axisGauge.Caption = Strings.GetString(19920);
             axisGauge.CaptionColor = ServiceHolder100.Call();
             axisGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(20968), ConstantTable.ValueLookup(20972), ConstantTable.ValueLookup(20976));
@@ -329,7 +329,7 @@ namespace App
             secondarySpecGauge.Editable = ConstantTable.ValueLookup(21028) != 0;
             InstanceHolder114.Apply(secondarySpecGauge, Holder091.Call());
             QuartzRelay.Apply(secondarySpecGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21032));
-            secondarySpecGauge.Decimals = ConstantTable.ValueLookup(21036);
+            secondarySpecGauge.DecimalPlaces = ConstantTable.ValueLookup(21036);
             secondarySpecGauge.Caption = Strings.GetString(1034);
             secondarySpecGauge.CaptionColor = ServiceHolder100.Call();
             secondarySpecGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(21040), ConstantTable.ValueLookup(21044), ConstantTable.ValueLookup(21048));
@@ -352,7 +352,7 @@ namespace App
             countButton.Checked = ConstantTable.ValueLookup(21104) != 0;
             InstanceHolder22.Apply(countButton, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(21108), (System.Drawing.FontStyle)ConstantTable.ValueLookup(21112), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(21116), (byte)ConstantTable.ValueLookup(21120)));
             SingletonHolder134.Apply(countButton, ServiceHolder100.Call());
-            countButton.CheckedImage = null;
+            countButton.PressedImage = null;
             QuartzCompass.Apply(countButton, new System.Drawing.Point(ConstantTable.ValueLookup(21124), ConstantTable.ValueLookup(21128)));
             EmberEmitter.Apply(countButton, Strings.GetString(2632));
             UmberRelay.Apply(countButton, new System.Drawing.Size(ConstantTable.ValueLookup(21132), ConstantTable.ValueLookup(21136)));
@@ -365,7 +365,7 @@ namespace App
             modeButton.Checked = ConstantTable.ValueLookup(21148) != 0;
             InstanceHolder22.Apply(modeButton, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(21152), (System.Drawing.FontStyle)ConstantTable.ValueLookup(21156), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(21160), (byte)ConstantTable.ValueLookup(21164)));
             SingletonHolder134.Apply(modeButton, ServiceHolder100.Call());
-            modeButton.CheckedImage = null;
+            modeButton.PressedImage = null;
             QuartzCompass.Apply(modeButton, new System.Drawing.Point(ConstantTable.ValueLookup(21168), ConstantTable.ValueLookup(21172)));
             EmberEmitter.Apply(modeButton, Strings.GetString(839));
             UmberRelay.Apply(modeButton, new System.Drawing.Size(ConstantTable.ValueLookup(21176), ConstantTable.ValueLookup(21180)));
@@ -378,7 +378,7 @@ namespace App
             secondaryButton.Checked = ConstantTable.ValueLookup(21192) != 0;
             InstanceHolder22.Apply(secondaryButton, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(21196), (System.Drawing.FontStyle)ConstantTable.ValueLookup(21200), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(21204), (byte)ConstantTable.ValueLookup(21208)));
             SingletonHolder134.Apply(secondaryButton, ServiceHolder100.Call());
-            secondaryButton.CheckedImage = null;
+            secondaryButton.PressedImage = null;
             QuartzCompass.Apply(secondaryButton, new System.Drawing.Point(ConstantTable.ValueLookup(21212), ConstantTable.ValueLookup(21216)));
             EmberEmitter.Apply(secondaryButton, Strings.GetString(598));
             UmberRelay.Apply(secondaryButton, new System.Drawing.Size(ConstantTable.ValueLookup(21220), ConstantTable.ValueLookup(21224)));
@@ -391,7 +391,7 @@ namespace App
             historyButton.Checked = ConstantTable.ValueLookup(21236) != 0;
             InstanceHolder22.Apply(historyButton, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(21240), (System.Drawing.FontStyle)ConstantTable.ValueLookup(21244), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(21248), (byte)ConstantTable.ValueLookup(21252)));
             SingletonHolder134.Apply(historyButton, ServiceHolder100.Call());
-            historyButton.CheckedImage = null;
+            historyButton.PressedImage = null;
             QuartzCompass.Apply(historyButton, new System.Drawing.Point(ConstantTable.ValueLookup(21256), ConstantTable.ValueLookup(21260)));
             EmberEmitter.Apply(historyButton, Strings.GetString(485));
             UmberRelay.Apply(historyButton, new System.Drawing.Size(ConstantTable.ValueLookup(21264), ConstantTable.ValueLookup(21268)));
@@ -404,7 +404,7 @@ namespace App
             firstOptionButton.Checked = ConstantTable.ValueLookup(21280) != 0;
             InstanceHolder22.Apply(firstOptionButton, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(21284), (System.Drawing.FontStyle)ConstantTable.ValueLookup(21288), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(21292), (byte)ConstantTable.ValueLookup(21296)));
             SingletonHolder134.Apply(firstOptionButton, ServiceHolder100.Call());
-            firstOptionButton.CheckedImage = null;
+            firstOptionButton.PressedImage = null;
             QuartzCompass.Apply(firstOptionButton, new System.Drawing.Point(ConstantTable.ValueLookup(21300), ConstantTable.ValueLookup(21304)));
             EmberEmitter.Apply(firstOptionButton, Strings.GetString(364));
             UmberRelay.Apply(firstOptionButton, new System.Drawing.Size(ConstantTable.ValueLookup(21308), ConstantTable.ValueLookup(21312)));
@@ -450,7 +450,7 @@ namespace App
             secondaryModeGauge.Editable = ConstantTable.ValueLookup(21408) != 0;
             InstanceHolder114.Apply(secondaryModeGauge, Holder091.Call());
             QuartzRelay.Apply(secondaryModeGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21412));
-            secondaryModeGauge.Decimals = ConstantTable.ValueLookup(21416);
+            secondaryModeGauge.DecimalPlaces = ConstantTable.ValueLookup(21416);
             secondaryModeGauge.Caption = Strings.GetString(1322);
             secondaryModeGauge.CaptionColor = ServiceHolder100.Call();
             secondaryModeGauge.FrameColor = SingletonHolder024.Call();
@@ -470,7 +470,7 @@ namespace App
             auxGauge1.Editable = ConstantTable.ValueLookup(21468) != 0;
             InstanceHolder114.Apply(auxGauge1, Holder091.Call());
             QuartzRelay.Apply(auxGauge1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21472));
-            auxGauge1.Decimals = ConstantTable.ValueLookup(21476);
+            auxGauge1.DecimalPlaces = ConstantTable.ValueLookup(21476);
             auxGauge1.Caption = Strings.GetString(1420);
             auxGauge1.CaptionColor = ServiceHolder100.Call();
             auxGauge1.FrameColor = SingletonHolder024.Call();
@@ -489,7 +489,7 @@ namespace App
             auxGauge2.Editable = ConstantTable.ValueLookup(21528) != 0;
             InstanceHolder114.Apply(auxGauge2, Holder091.Call());
             QuartzRelay.Apply(auxGauge2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21532));
-            auxGauge2.Decimals = ConstantTable.ValueLookup(21536);
+            auxGauge2.DecimalPlaces = ConstantTable.ValueLookup(21536);
             auxGauge2.Caption = Strings.GetString(1322);
             auxGauge2.CaptionColor = ServiceHolder100.Call();
             auxGauge2.FrameColor = SingletonHolder024.Call();
@@ -508,7 +508,7 @@ namespace App
             auxGauge3.Editable = ConstantTable.ValueLookup(21588) != 0;
             InstanceHolder114.Apply(auxGauge3, Holder091.Call());
             QuartzRelay.Apply(auxGauge3, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21592));
-            auxGauge3.Decimals = ConstantTable.ValueLookup(21596);
+            auxGauge3.DecimalPlaces = ConstantTable.ValueLookup(21596);
             auxGauge3.Caption = Strings.GetString(19920);
             auxGauge3.CaptionColor = ServiceHolder100.Call();
             auxGauge3.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(21600), ConstantTable.ValueLookup(21604), ConstantTable.ValueLookup(21608));
@@ -527,7 +527,7 @@ namespace App
             tertiaryModeGauge.Editable = ConstantTable.ValueLookup(21660) != 0;
             InstanceHolder114.Apply(tertiaryModeGauge, Holder091.Call());
             QuartzRelay.Apply(tertiaryModeGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21664));
-            tertiaryModeGauge.Decimals = ConstantTable.ValueLookup(21668);
+            tertiaryModeGauge.DecimalPlaces = ConstantTable.ValueLookup(21668);
             tertiaryModeGauge.Caption = Strings.GetString(1420);
             tertiaryModeGauge.CaptionColor = ServiceHolder100.Call();
             tertiaryModeGauge.FrameColor = SingletonHolder024.Call();

@@ -162,7 +162,7 @@ namespace App
             this.valueGauge.ShowScale = (ConstantTable.ValueLookup(22024) != 0);
             InstanceHolder114.Call(this.valueGauge, Marker71.Invoke());
             QuartzRelay.Call(this.valueGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22028));
-            this.valueGauge.Decimals = ConstantTable.ValueLookup(22032);
+            this.valueGauge.DecimalPlaces = ConstantTable.ValueLookup(22032);
             this.valueGauge.Caption = Strings.GetString(2111);
             this.valueGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.valueGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22036), ConstantTable.ValueLookup(22040), ConstantTable.ValueLookup(22044));
@@ -188,7 +188,7 @@ namespace App
             this.optionButton1.Checked = (ConstantTable.ValueLookup(22100) != 0);
             InstanceHolder22.Call(this.optionButton1, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(22104), (System.Drawing.FontStyle)ConstantTable.ValueLookup(22108), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(22112), ((byte)(ConstantTable.ValueLookup(22116)))));
             SingletonHolder134.Call(this.optionButton1, ServiceHolder100.Invoke());
-            this.optionButton1.CheckedImage = null;
+            this.optionButton1.PressedImage = null;
             QuartzCompass.Call(this.optionButton1, new System.Drawing.Point(ConstantTable.ValueLookup(22120), ConstantTable.ValueLookup(22124)));
             EmberEmitter.Call(this.optionButton1, Strings.GetString(364));
             UmberRelay.Call(this.optionButton1, new System.Drawing.Size(ConstantTable.ValueLookup(22128), ConstantTable.ValueLookup(22132)));
@@ -204,7 +204,7 @@ namespace App
             this.valueButton.Checked = (ConstantTable.ValueLookup(22144) != 0);
             InstanceHolder22.Call(this.valueButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(22148), (System.Drawing.FontStyle)ConstantTable.ValueLookup(22152), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(22156), ((byte)(ConstantTable.ValueLookup(22160)))));
             SingletonHolder134.Call(this.valueButton, ServiceHolder100.Invoke());
-            this.valueButton.CheckedImage = null;
+            this.valueButton.PressedImage = null;
             QuartzCompass.Call(this.valueButton, new System.Drawing.Point(ConstantTable.ValueLookup(22164), ConstantTable.ValueLookup(22168)));
             EmberEmitter.Call(this.valueButton, Strings.GetString(2632));
             UmberRelay.Call(this.valueButton, new System.Drawing.Size(ConstantTable.ValueLookup(22172), ConstantTable.ValueLookup(22176)));
@@ -220,7 +220,7 @@ namespace App
             this.optionButton2.Checked = (ConstantTable.ValueLookup(22188) != 0);
             InstanceHolder22.Call(this.optionButton2, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(22192), (System.Drawing.FontStyle)ConstantTable.ValueLookup(22196), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(22200), ((byte)(ConstantTable.ValueLookup(22204)))));
             SingletonHolder134.Call(this.optionButton2, ServiceHolder100.Invoke());
-            this.optionButton2.CheckedImage = null;
+            this.optionButton2.PressedImage = null;
             QuartzCompass.Call(this.optionButton2, new System.Drawing.Point(ConstantTable.ValueLookup(22208), ConstantTable.ValueLookup(22212)));
             EmberEmitter.Call(this.optionButton2, Strings.GetString(485));
             UmberRelay.Call(this.optionButton2, new System.Drawing.Size(ConstantTable.ValueLookup(22216), ConstantTable.ValueLookup(22220)));
@@ -236,7 +236,7 @@ namespace App
             this.secondFrameButton.Checked = (ConstantTable.ValueLookup(22232) != 0);
             InstanceHolder22.Call(this.secondFrameButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(22236), (System.Drawing.FontStyle)ConstantTable.ValueLookup(22240), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(22244), ((byte)(ConstantTable.ValueLookup(22248)))));
             SingletonHolder134.Call(this.secondFrameButton, ServiceHolder100.Invoke());
-            this.secondFrameButton.CheckedImage = null;
+            this.secondFrameButton.PressedImage = null;
             QuartzCompass.Call(this.secondFrameButton, new System.Drawing.Point(ConstantTable.ValueLookup(22252), ConstantTable.ValueLookup(22256)));
             EmberEmitter.Call(this.secondFrameButton, Strings.GetString(598));
             UmberRelay.Call(this.secondFrameButton, new System.Drawing.Size(ConstantTable.ValueLookup(22260), ConstantTable.ValueLookup(22264)));
@@ -249,7 +249,7 @@ namespace App
             this.firstFrameGauge.ShowScale = (ConstantTable.ValueLookup(22272) != 0);
             InstanceHolder114.Call(this.firstFrameGauge, Holder091.Invoke());
             QuartzRelay.Call(this.firstFrameGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22276));
-            this.firstFrameGauge.Decimals = ConstantTable.ValueLookup(22280);
+            this.firstFrameGauge.DecimalPlaces = ConstantTable.ValueLookup(22280);
             this.firstFrameGauge.Caption = Strings.GetString(660);
             this.firstFrameGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.firstFrameGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22284), ConstantTable.ValueLookup(22288), ConstantTable.ValueLookup(22292));
@@ -275,7 +275,7 @@ namespace App
             this.bindingButton.Checked = (ConstantTable.ValueLookup(22348) != 0);
             InstanceHolder22.Call(this.bindingButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(22352), (System.Drawing.FontStyle)ConstantTable.ValueLookup(22356), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(22360), ((byte)(ConstantTable.ValueLookup(22364)))));
             SingletonHolder134.Call(this.bindingButton, ServiceHolder100.Invoke());
-            this.bindingButton.CheckedImage = null;
+            this.bindingButton.PressedImage = null;
             QuartzCompass.Call(this.bindingButton, new System.Drawing.Point(ConstantTable.ValueLookup(22368), ConstantTable.ValueLookup(22372)));
             EmberEmitter.Call(this.bindingButton, Strings.GetString(839));
             UmberRelay.Call(this.bindingButton, new System.Drawing.Size(ConstantTable.ValueLookup(22376), ConstantTable.ValueLookup(22380)));
@@ -288,7 +288,7 @@ namespace App
             this.firstBindingGauge.ShowScale = (ConstantTable.ValueLookup(22388) != 0);
             InstanceHolder114.Call(this.firstBindingGauge, Holder091.Invoke());
             QuartzRelay.Call(this.firstBindingGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22392));
-            this.firstBindingGauge.Decimals = ConstantTable.ValueLookup(22396);
+            this.firstBindingGauge.DecimalPlaces = ConstantTable.ValueLookup(22396);
             this.firstBindingGauge.Caption = Strings.GetString(921);
             this.firstBindingGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.firstBindingGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22400), ConstantTable.ValueLookup(22404), ConstantTable.ValueLookup(22408));
@@ -311,7 +311,7 @@ namespace App
             this.secondFrameGauge.ShowScale = (ConstantTable.ValueLookup(22460) != 0);
             InstanceHolder114.Call(this.secondFrameGauge, Holder091.Invoke());
             QuartzRelay.Call(this.secondFrameGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22464));
-            this.secondFrameGauge.Decimals = ConstantTable.ValueLookup(22468);
+            this.secondFrameGauge.DecimalPlaces = ConstantTable.ValueLookup(22468);
             this.secondFrameGauge.Caption = Strings.GetString(1034);
             this.secondFrameGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.secondFrameGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22472), ConstantTable.ValueLookup(22476), ConstantTable.ValueLookup(22480));
@@ -376,7 +376,7 @@ namespace App
             this.axisGauge.ShowScale = (ConstantTable.ValueLookup(22620) != 0);
             InstanceHolder114.Call(this.axisGauge, Holder091.Invoke());
             QuartzRelay.Call(this.axisGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22624));
-            this.axisGauge.Decimals = ConstantTable.ValueLookup(22628);
+            this.axisGauge.DecimalPlaces = ConstantTable.ValueLookup(22628);
             this.axisGauge.Caption = Strings.GetString(1225);
             this.axisGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.axisGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22632), ConstantTable.ValueLookup(22636), ConstantTable.ValueLookup(22640));
@@ -399,7 +399,7 @@ namespace App
             this.secondBindingGauge.ShowScale = (ConstantTable.ValueLookup(22692) != 0);
             InstanceHolder114.Call(this.secondBindingGauge, Holder091.Invoke());
             QuartzRelay.Call(this.secondBindingGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22696));
-            this.secondBindingGauge.Decimals = ConstantTable.ValueLookup(22700);
+            this.secondBindingGauge.DecimalPlaces = ConstantTable.ValueLookup(22700);
             this.secondBindingGauge.Caption = Strings.GetString(1322);
             this.secondBindingGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.secondBindingGauge.CaptionColor = SingletonHolder024.Invoke();
@@ -422,7 +422,7 @@ namespace App
             this.thirdBindingGauge.ShowScale = (ConstantTable.ValueLookup(22752) != 0);
             InstanceHolder114.Call(this.thirdBindingGauge, Holder091.Invoke());
             QuartzRelay.Call(this.thirdBindingGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22756));
-            this.thirdBindingGauge.Decimals = ConstantTable.ValueLookup(22760);
+            this.thirdBindingGauge.DecimalPlaces = ConstantTable.ValueLookup(22760);
             this.thirdBindingGauge.Caption = Strings.GetString(1420);
             this.thirdBindingGauge.CaptionPadding = ServiceHolder100.Invoke();
             this.thirdBindingGauge.CaptionColor = SingletonHolder024.Invoke();

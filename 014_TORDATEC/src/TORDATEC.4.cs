@@ -208,7 +208,7 @@ namespace App {
             this.valueBox1.Editable=!(ConstantTable.ValueLookup(23660)!=0);
             InstanceHolder114.Run(this.valueBox1, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(23664));
-            this.valueBox1.Decimals=ConstantTable.ValueLookup(23668);
+            this.valueBox1.DecimalPlaces=ConstantTable.ValueLookup(23668);
             this.valueBox1.Caption=Strings.GetString(921);
             this.valueBox1.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox1.BoxColor=HavenRef.Invoke(ConstantTable.ValueLookup(23672), ConstantTable.ValueLookup(23676), ConstantTable.ValueLookup(23680));
@@ -228,7 +228,7 @@ namespace App {
             this.valueBox2.Editable=!(ConstantTable.ValueLookup(23732)!=0);
             InstanceHolder114.Run(this.valueBox2, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(23736));
-            this.valueBox2.Decimals=ConstantTable.ValueLookup(23740);
+            this.valueBox2.DecimalPlaces=ConstantTable.ValueLookup(23740);
             this.valueBox2.Caption=Strings.GetString(660);
             this.valueBox2.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox2.BoxColor=HavenRef.Invoke(ConstantTable.ValueLookup(23744), ConstantTable.ValueLookup(23748), ConstantTable.ValueLookup(23752));
@@ -248,7 +248,7 @@ namespace App {
             this.valueBox3.Editable=!(ConstantTable.ValueLookup(23804)!=0);
             InstanceHolder114.Run(this.valueBox3, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox3, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(23808));
-            this.valueBox3.Decimals=ConstantTable.ValueLookup(23812);
+            this.valueBox3.DecimalPlaces=ConstantTable.ValueLookup(23812);
             this.valueBox3.Caption=Strings.GetString(2111);
             this.valueBox3.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox3.BoxColor=HavenRef.Invoke(ConstantTable.ValueLookup(23816), ConstantTable.ValueLookup(23820), ConstantTable.ValueLookup(23824));
@@ -271,7 +271,7 @@ namespace App {
             this.optionButton1.Checked=ConstantTable.ValueLookup(23880)!=0;
             InstanceHolder22.Run(this.optionButton1, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23884), (System.Drawing.FontStyle)ConstantTable.ValueLookup(23888), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(23892), (byte)ConstantTable.ValueLookup(23896)));
             SingletonHolder134.Run(this.optionButton1, ServiceHolder100.Invoke());
-            this.optionButton1.CheckedImage=null;
+            this.optionButton1.PressedImage=null;
             QuartzCompass.Run(this.optionButton1, new System.Drawing.Point(ConstantTable.ValueLookup(23900), ConstantTable.ValueLookup(23904)));
             EmberEmitter.Run(this.optionButton1, Strings.GetString(839));
             UmberRelay.Run(this.optionButton1, new System.Drawing.Size(ConstantTable.ValueLookup(23908), ConstantTable.ValueLookup(23912)));
@@ -284,7 +284,7 @@ namespace App {
             this.optionButton2.Checked=ConstantTable.ValueLookup(23924)!=0;
             InstanceHolder22.Run(this.optionButton2, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23928), (System.Drawing.FontStyle)ConstantTable.ValueLookup(23932), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(23936), (byte)ConstantTable.ValueLookup(23940)));
             SingletonHolder134.Run(this.optionButton2, ServiceHolder100.Invoke());
-            this.optionButton2.CheckedImage=null;
+            this.optionButton2.PressedImage=null;
             QuartzCompass.Run(this.optionButton2, new System.Drawing.Point(ConstantTable.ValueLookup(23944), ConstantTable.ValueLookup(23948)));
             EmberEmitter.Run(this.optionButton2, Strings.GetString(598));
             UmberRelay.Run(this.optionButton2, new System.Drawing.Size(ConstantTable.ValueLookup(23952), ConstantTable.ValueLookup(23956)));
@@ -297,7 +297,7 @@ namespace App {
             this.optionButton3.Checked=ConstantTable.ValueLookup(23968)!=0;
             InstanceHolder22.Run(this.optionButton3, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23972), (System.Drawing.FontStyle)ConstantTable.ValueLookup(23976), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(23980), (byte)ConstantTable.ValueLookup(23984)));
             SingletonHolder134.Run(this.optionButton3, ServiceHolder100.Invoke());
-            this.optionButton3.CheckedImage=null;
+            this.optionButton3.PressedImage=null;
             QuartzCompass.Run(this.optionButton3, new System.Drawing.Point(ConstantTable.ValueLookup(23988), ConstantTable.ValueLookup(23992)));
             EmberEmitter.Run(this.optionButton3, Strings.GetString(485));
             UmberRelay.Run(this.optionButton3, new System.Drawing.Size(ConstantTable.ValueLookup(23996), ConstantTable.ValueLookup(24000)));
@@ -307,7 +307,7 @@ namespace App {
             this.valueBox4.Editable=!(ConstantTable.ValueLookup(24008)!=0);
             InstanceHolder114.Run(this.valueBox4, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox4, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(24012));
-            this.valueBox4.Decimals=ConstantTable.ValueLookup(24016);
+            this.valueBox4.DecimalPlaces=ConstantTable.ValueLookup(24016);
             this.valueBox4.Caption=Strings.GetString(20120);
             this.valueBox4.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox4.BoxColor=HavenRef.Invoke(ConstantTable.ValueLookup(24020), ConstantTable.ValueLookup(24024), ConstantTable.ValueLookup(24028));
@@ -327,7 +327,7 @@ namespace App {
             this.valueBox5.Editable=!(ConstantTable.ValueLookup(24080)!=0);
             InstanceHolder114.Run(this.valueBox5, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox5, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(24084));
-            this.valueBox5.Decimals=ConstantTable.ValueLookup(24088);
+            this.valueBox5.DecimalPlaces=ConstantTable.ValueLookup(24088);
             this.valueBox5.Caption=Strings.GetString(20167);
             this.valueBox5.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox5.BoxColor=HavenRef.Invoke(ConstantTable.ValueLookup(24092), ConstantTable.ValueLookup(24096), ConstantTable.ValueLookup(24100));
@@ -350,7 +350,7 @@ namespace App {
             this.optionButton4.Checked=ConstantTable.ValueLookup(24156)!=0;
             InstanceHolder22.Run(this.optionButton4, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(24160), (System.Drawing.FontStyle)ConstantTable.ValueLookup(24164), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(24168), (byte)ConstantTable.ValueLookup(24172)));
             SingletonHolder134.Run(this.optionButton4, ServiceHolder100.Invoke());
-            this.optionButton4.CheckedImage=null;
+            this.optionButton4.PressedImage=null;
             QuartzCompass.Run(this.optionButton4, new System.Drawing.Point(ConstantTable.ValueLookup(24176), ConstantTable.ValueLookup(24180)));
             EmberEmitter.Run(this.optionButton4, Strings.GetString(364));
             UmberRelay.Run(this.optionButton4, new System.Drawing.Size(ConstantTable.ValueLookup(24184), ConstantTable.ValueLookup(24188)));
@@ -360,7 +360,7 @@ namespace App {
             this.valueBox6.Editable=!(ConstantTable.ValueLookup(24196)!=0);
             InstanceHolder114.Run(this.valueBox6, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox6, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(24200));
-            this.valueBox6.Decimals=ConstantTable.ValueLookup(24204);
+            this.valueBox6.DecimalPlaces=ConstantTable.ValueLookup(24204);
             this.valueBox6.Caption=Strings.GetString(20210);
             this.valueBox6.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox6.BoxColor=HavenRef.Invoke(ConstantTable.ValueLookup(24208), ConstantTable.ValueLookup(24212), ConstantTable.ValueLookup(24216));
@@ -380,7 +380,7 @@ namespace App {
             this.valueBox7.Editable=!(ConstantTable.ValueLookup(24268)!=0);
             InstanceHolder114.Run(this.valueBox7, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox7, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(24272));
-            this.valueBox7.Decimals=ConstantTable.ValueLookup(24276);
+            this.valueBox7.DecimalPlaces=ConstantTable.ValueLookup(24276);
             this.valueBox7.Caption=Strings.GetString(20241);
             this.valueBox7.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox7.BoxColor=HavenRef.Invoke(ConstantTable.ValueLookup(24280), ConstantTable.ValueLookup(24284), ConstantTable.ValueLookup(24288));
@@ -400,7 +400,7 @@ namespace App {
             this.valueBox8.Editable=!(ConstantTable.ValueLookup(24340)!=0);
             InstanceHolder114.Run(this.valueBox8, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox8, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(24344));
-            this.valueBox8.Decimals=ConstantTable.ValueLookup(24348);
+            this.valueBox8.DecimalPlaces=ConstantTable.ValueLookup(24348);
             this.valueBox8.Caption=Strings.GetString(20284);
             this.valueBox8.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox8.BoxColor=HavenRef.Invoke(ConstantTable.ValueLookup(24352), ConstantTable.ValueLookup(24356), ConstantTable.ValueLookup(24360));
@@ -420,7 +420,7 @@ namespace App {
             this.valueBox9.Editable=!(ConstantTable.ValueLookup(24412)!=0);
             InstanceHolder114.Run(this.valueBox9, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox9, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(24416));
-            this.valueBox9.Decimals=ConstantTable.ValueLookup(24420);
+            this.valueBox9.DecimalPlaces=ConstantTable.ValueLookup(24420);
             this.valueBox9.Caption=Strings.GetString(20331);
             this.valueBox9.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox9.BoxColor=HavenRef.Invoke(ConstantTable.ValueLookup(24424), ConstantTable.ValueLookup(24428), ConstantTable.ValueLookup(24432));
@@ -440,7 +440,7 @@ namespace App {
             this.valueBox10.Editable=!(ConstantTable.ValueLookup(24484)!=0);
             InstanceHolder114.Run(this.valueBox10, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox10, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(24488));
-            this.valueBox10.Decimals=ConstantTable.ValueLookup(24492);
+            this.valueBox10.DecimalPlaces=ConstantTable.ValueLookup(24492);
             this.valueBox10.Caption=Strings.GetString(20364);
             this.valueBox10.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox10.BoxColor=HavenRef.Invoke(ConstantTable.ValueLookup(24496), ConstantTable.ValueLookup(24500), ConstantTable.ValueLookup(24504));
@@ -460,7 +460,7 @@ namespace App {
             this.valueBox11.Editable=!(ConstantTable.ValueLookup(24556)!=0);
             InstanceHolder114.Run(this.valueBox11, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox11, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(24560));
-            this.valueBox11.Decimals=ConstantTable.ValueLookup(24564);
+            this.valueBox11.DecimalPlaces=ConstantTable.ValueLookup(24564);
             this.valueBox11.Caption=Strings.GetString(20397);
             this.valueBox11.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox11.BoxColor=HavenRef.Invoke(ConstantTable.ValueLookup(24568), ConstantTable.ValueLookup(24572), ConstantTable.ValueLookup(24576));
@@ -483,7 +483,7 @@ namespace App {
             this.optionButton5.Checked=ConstantTable.ValueLookup(24632)!=0;
             InstanceHolder22.Run(this.optionButton5, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(24636), (System.Drawing.FontStyle)ConstantTable.ValueLookup(24640), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(24644), (byte)ConstantTable.ValueLookup(24648)));
             SingletonHolder134.Run(this.optionButton5, ServiceHolder100.Invoke());
-            this.optionButton5.CheckedImage=null;
+            this.optionButton5.PressedImage=null;
             QuartzCompass.Run(this.optionButton5, new System.Drawing.Point(ConstantTable.ValueLookup(24652), ConstantTable.ValueLookup(24656)));
             EmberEmitter.Run(this.optionButton5, Strings.GetString(2632));
             UmberRelay.Run(this.optionButton5, new System.Drawing.Size(ConstantTable.ValueLookup(24660), ConstantTable.ValueLookup(24664)));
@@ -493,7 +493,7 @@ namespace App {
             this.valueBox12.Editable=!(ConstantTable.ValueLookup(24672)!=0);
             InstanceHolder114.Run(this.valueBox12, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox12, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(24676));
-            this.valueBox12.Decimals=ConstantTable.ValueLookup(24680);
+            this.valueBox12.DecimalPlaces=ConstantTable.ValueLookup(24680);
             this.valueBox12.Caption=Strings.GetString(1034);
             this.valueBox12.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox12.BoxColor=HavenRef.Invoke(ConstantTable.ValueLookup(24684), ConstantTable.ValueLookup(24688), ConstantTable.ValueLookup(24692));
@@ -513,7 +513,7 @@ namespace App {
             this.valueBox13.Editable=!(ConstantTable.ValueLookup(24744)!=0);
             InstanceHolder114.Run(this.valueBox13, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox13, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(24748));
-            this.valueBox13.Decimals=ConstantTable.ValueLookup(24752);
+            this.valueBox13.DecimalPlaces=ConstantTable.ValueLookup(24752);
             this.valueBox13.Caption=Strings.GetString(1322);
             this.valueBox13.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox13.BoxColor=SingletonHolder024.Invoke();
@@ -533,7 +533,7 @@ namespace App {
             this.valueBox14.Editable=!(ConstantTable.ValueLookup(24804)!=0);
             InstanceHolder114.Run(this.valueBox14, Holder091.Invoke());
             QuartzRelay.Run(this.valueBox14, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(24808));
-            this.valueBox14.Decimals=ConstantTable.ValueLookup(24812);
+            this.valueBox14.DecimalPlaces=ConstantTable.ValueLookup(24812);
             this.valueBox14.Caption=Strings.GetString(1420);
             this.valueBox14.CaptionColor=ServiceHolder100.Invoke();
             this.valueBox14.BoxColor=SingletonHolder024.Invoke();

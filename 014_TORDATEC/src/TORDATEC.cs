@@ -325,7 +325,7 @@ namespace App {
 			itemControlButton.Checked = ConstantTable.ValueLookup(20008) != 0;
 			InstanceHolder22.Invoke(itemControlButton, HollowTicket.Execute(Strings.GetString(349), ConstantTable.FloatLookup(20012), (System.Drawing.FontStyle)ConstantTable.ValueLookup(20016), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(20020), (byte)ConstantTable.ValueLookup(20024)));
 			SingletonHolder134.Invoke(itemControlButton, ServiceHolder100.Execute());
-			itemControlButton.CheckedImage = null;
+			itemControlButton.PressedImage = null;
 			QuartzCompass.Invoke(itemControlButton, new System.Drawing.Point(ConstantTable.ValueLookup(20028), ConstantTable.ValueLookup(20032)));
 			EmberEmitter.Invoke(itemControlButton, Strings.GetString(364));
 			UmberRelay.Invoke(itemControlButton, new System.Drawing.Size(ConstantTable.ValueLookup(20036), ConstantTable.ValueLookup(20040)));

@@ -149,7 +149,7 @@ namespace App
             leftButton.Checked = ConstantTable.ValueLookup(1860) != 0;
             leftButton.Font = new System.Drawing.Font(Strings.GetString(349), ConstantTable.SingleLookup(1864), (System.Drawing.FontStyle)ConstantTable.ValueLookup(1868), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(1872), (byte)ConstantTable.ValueLookup(1876));
             leftButton.ForeColor = ServiceHolder100.Invoke();
-            leftButton.CheckedImage = null;
+            leftButton.PressedImage = null;
             leftButton.Location = new System.Drawing.Point(ConstantTable.ValueLookup(1880), ConstantTable.ValueLookup(1884));
             leftButton.Name = Strings.GetString(364);
             leftButton.Size = new System.Drawing.Size(ConstantTable.ValueLookup(1888), ConstantTable.ValueLookup(1892));

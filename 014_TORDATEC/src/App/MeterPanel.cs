@@ -204,7 +204,7 @@ public sealed partial class MeterPanel : BaseForm {
 		footerPanel.AutoScale = ConstantTable.ValueLookup(56220) != 0;
 		InstanceHolder114.Call(footerPanel, Holder091.Invoke());
 		QuartzRelay.Call(footerPanel, (ImageLayout)ConstantTable.ValueLookup(56224));
-		footerPanel.Decimals = ConstantTable.ValueLookup(56228);
+		footerPanel.DecimalPlaces = ConstantTable.ValueLookup(56228);
 		footerPanel.Caption = Strings.GetString(49469);
 		
 		footerPanel.CaptionColor = ServiceHolder100.Invoke();
@@ -233,7 +233,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(gaugeLeft, Holder091.Invoke());
 		QuartzRelay.Call(gaugeLeft, (ImageLayout)ConstantTable.ValueLookup(56284));
 
-		gaugeLeft.Decimals = ConstantTable.ValueLookup(56288);
+		gaugeLeft.DecimalPlaces = ConstantTable.ValueLookup(56288);
 		gaugeLeft.Caption = Strings.GetString(48598);
 		
 		gaugeLeft.CaptionColor = ServiceHolder100.Invoke();
@@ -262,7 +262,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(bottomPanel, Holder091.Invoke());
 		QuartzRelay.Call(bottomPanel, (ImageLayout)ConstantTable.ValueLookup(56344));
 
-		bottomPanel.Decimals = ConstantTable.ValueLookup(56348);
+		bottomPanel.DecimalPlaces = ConstantTable.ValueLookup(56348);
 		bottomPanel.Caption = Strings.GetString(48427);
 		
 		bottomPanel.CaptionColor = ServiceHolder100.Invoke();
@@ -291,7 +291,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(gaugeTop, Holder091.Invoke());
 		QuartzRelay.Call(gaugeTop, (ImageLayout)ConstantTable.ValueLookup(56404));
 
-		gaugeTop.Decimals = ConstantTable.ValueLookup(56408);
+		gaugeTop.DecimalPlaces = ConstantTable.ValueLookup(56408);
 		gaugeTop.Caption = Strings.GetString(48512);
 		
 		gaugeTop.CaptionColor = ServiceHolder100.Invoke();
@@ -320,7 +320,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(gaugeBottom, Holder091.Invoke());
 		QuartzRelay.Call(gaugeBottom, (ImageLayout)ConstantTable.ValueLookup(56464));
 
-		gaugeBottom.Decimals = ConstantTable.ValueLookup(56468);
+		gaugeBottom.DecimalPlaces = ConstantTable.ValueLookup(56468);
 		gaugeBottom.Caption = Strings.GetString(48330);
 		
 		gaugeBottom.CaptionColor = ServiceHolder100.Invoke();
@@ -350,7 +350,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(gaugeDial, Holder091.Invoke());
 		QuartzRelay.Call(gaugeDial, (ImageLayout)ConstantTable.ValueLookup(56524));
 
-		gaugeDial.Decimals = ConstantTable.ValueLookup(56528);
+		gaugeDial.DecimalPlaces = ConstantTable.ValueLookup(56528);
 		gaugeDial.Caption = Strings.GetString(48280);
 		
 		gaugeDial.CaptionColor = ServiceHolder100.Invoke();
@@ -380,7 +380,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(gaugeSecond, Holder091.Invoke());
 		QuartzRelay.Call(gaugeSecond, (ImageLayout)ConstantTable.ValueLookup(56584));
 
-		gaugeSecond.Decimals = ConstantTable.ValueLookup(56588);
+		gaugeSecond.DecimalPlaces = ConstantTable.ValueLookup(56588);
 		gaugeSecond.Caption = Strings.GetString(48189);
 		
 		gaugeSecond.CaptionColor = ServiceHolder100.Invoke();
@@ -410,7 +410,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(gaugeThird, Holder091.Invoke());
 		QuartzRelay.Call(gaugeThird, (ImageLayout)ConstantTable.ValueLookup(56644));
 
-		gaugeThird.Decimals = ConstantTable.ValueLookup(56648);
+		gaugeThird.DecimalPlaces = ConstantTable.ValueLookup(56648);
 		gaugeThird.Caption = Strings.GetString(50074);
 		
 		gaugeThird.CaptionColor = ServiceHolder100.Invoke();
@@ -439,7 +439,7 @@ public sealed partial class MeterPanel : BaseForm {
 		InstanceHolder114.Call(contentPanel, Holder091.Invoke());
 		QuartzRelay.Call(contentPanel, (ImageLayout)ConstantTable.ValueLookup(56704));
 
-		contentPanel.Decimals = ConstantTable.ValueLookup(56708);
+		contentPanel.DecimalPlaces = ConstantTable.ValueLookup(56708);
 		contentPanel.Caption = Strings.GetString(48888);
 		
 		contentPanel.CaptionColor = ServiceHolder100.Invoke();

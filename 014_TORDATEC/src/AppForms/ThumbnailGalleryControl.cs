@@ -543,7 +543,7 @@ namespace App
             activeButton.Checked = ConstantTable.ValueLookup(16492) != 0;
             InstanceHolder22.Invoke(activeButton, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(16496), (FontStyle)ConstantTable.ValueLookup(16500), (GraphicsUnit)ConstantTable.ValueLookup(16504), (byte)ConstantTable.ValueLookup(16508)));
             SingletonHolder134.Invoke(activeButton, ServiceHolder100.Call());
-            activeButton.CheckedImage = null;
+            activeButton.PressedImage = null;
             QuartzCompass.Invoke(activeButton, new Point(ConstantTable.ValueLookup(16512), ConstantTable.ValueLookup(16516)));
             EmberEmitter.Invoke(activeButton, Strings.GetString(17372));
             UmberRelay.Invoke(activeButton, new Size(ConstantTable.ValueLookup(16520), ConstantTable.ValueLookup(16524)));

@@ -34,7 +34,7 @@ namespace App
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = Color.White;
             Size = new Size(400, 300);
-            AxisXMinimum = AxisXMaximum = AxisYMinimum = AxisYMaximum = double.NaN;
+            XMinimum = XMaximum = YMinimum = YMaximum = double.NaN;
             GridXVisible = GridYVisible = true;
         }
 
@@ -104,31 +104,31 @@ namespace App
             get { return lines[index]; }
         }
 
-        public string Caption { get; set; }
+        public string Title { get; set; }
         public string AxisXTitle { get; set; }
         public string AxisYTitle { get; set; }
-        public double AxisXMinimum { get; set; }
-        public double AxisXMaximum { get; set; }
-        public double AxisXInterval { get; set; }
-        public double AxisYMinimum { get; set; }
-        public double AxisYMaximum { get; set; }
+        public double XMinimum { get; set; }
+        public double XMaximum { get; set; }
+        public double XInterval { get; set; }
+        public double YMinimum { get; set; }
+        public double YMaximum { get; set; }
         public double YInterval { get; set; }
         public bool GridXVisible { get; set; }
         public bool GridYVisible { get; set; }
-        public bool LegendVisible { get; set; }
+        public bool ShowLegend { get; set; }
         public string[] Labels { get; set; }
 
         /// <summary>Automatic X scale: the minimum and maximum follow the data.</summary>
         public bool AutoScaleX
         {
-            get { return double.IsNaN(AxisXMaximum); }
-            set { if (value) { AxisXMinimum = AxisXMaximum = double.NaN; } }
+            get { return double.IsNaN(XMaximum); }
+            set { if (value) { XMinimum = XMaximum = double.NaN; } }
         }
 
         public bool AutoScaleY
         {
-            get { return double.IsNaN(AxisYMaximum); }
-            set { if (value) { AxisYMinimum = AxisYMaximum = double.NaN; } }
+            get { return double.IsNaN(YMaximum); }
+            set { if (value) { YMinimum = YMaximum = double.NaN; } }
         }
 
         /// <summary>The range of one axis: the fixed ends, else the data's, never empty.</summary>
@@ -165,11 +165,11 @@ namespace App
             base.OnPaint(e);
             Graphics g = e.Graphics;
             double x0, x1, y0, y1;
-            Range(true, AxisXMinimum, AxisXMaximum, out x0, out x1);
-            Range(false, AxisYMinimum, AxisYMaximum, out y0, out y1);
-            int top = string.IsNullOrEmpty(Caption) ? 10 : 28;
+            Range(true, XMinimum, XMaximum, out x0, out x1);
+            Range(false, YMinimum, YMaximum, out y0, out y1);
+            int top = string.IsNullOrEmpty(Title) ? 10 : 28;
             Rectangle plot = new Rectangle(60, top, Math.Max(10, Width - 75), Math.Max(10, Height - top - 45));
-            TextRenderer.DrawText(g, Caption, Font, new Rectangle(0, 4, Width, 20), ForeColor, TextFormatFlags.HorizontalCenter);
+            TextRenderer.DrawText(g, Title, Font, new Rectangle(0, 4, Width, 20), ForeColor, TextFormatFlags.HorizontalCenter);
             TextRenderer.DrawText(g, AxisXTitle, Font, new Rectangle(plot.Left, Height - 20, plot.Width, 18), ForeColor, TextFormatFlags.HorizontalCenter);
             if (!string.IsNullOrEmpty(AxisYTitle))
             {
@@ -182,7 +182,7 @@ namespace App
             Func<double, float> py = v => plot.Bottom - (float)((v - y0) / (y1 - y0) * plot.Height);
             for (int i = 0; i <= 5; i++)
             {
-                double vx = AxisXInterval > 0 ? x0 + i * AxisXInterval : x0 + (x1 - x0) * i / 5;
+                double vx = XInterval > 0 ? x0 + i * XInterval : x0 + (x1 - x0) * i / 5;
                 double vy = YInterval > 0 ? y0 + i * YInterval : y0 + (y1 - y0) * i / 5;
                 if (vx <= x1)
                 {
@@ -229,7 +229,7 @@ namespace App
                 }
             }
             g.ResetClip();
-            if (LegendVisible)
+            if (ShowLegend)
             {
                 int y = plot.Top + 4;
                 foreach (Line line in lines)

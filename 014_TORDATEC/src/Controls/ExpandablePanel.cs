@@ -25,7 +25,7 @@ namespace App
         public bool AutoToggle { get; set; }
         public bool Active { get { return active; } set { active = value; Invalidate(); } }
         public bool Selected { get { return selected; } set { selected = value; Invalidate(); } }
-        public bool ShowBorder { get; set; }
+        public bool DrawBorder { get; set; }
 
         protected override void OnClick(EventArgs e)
         {
@@ -50,7 +50,7 @@ namespace App
             {
                 e.Graphics.DrawImage(image, ClientRectangle);
             }
-            if (ShowBorder || selected || active)
+            if (DrawBorder || selected || active)
             {
                 using (Pen pen = new Pen(active ? Color.DodgerBlue : selected ? Color.Orange : Color.Gray, selected || active ? 2 : 1))
                 {

@@ -80,7 +80,7 @@ namespace App
         public string Caption { get { return caption; } set { caption = value ?? ""; Invalidate(); } }
         public string Unit { get { return unit; } set { unit = value ?? ""; Invalidate(); } }
         public string Format { get { return format; } set { format = value ?? ""; Invalidate(); } }
-        public int Decimals { get { return decimals; } set { decimals = Math.Max(0, value); Invalidate(); } }
+        public int DecimalPlaces { get { return decimals; } set { decimals = Math.Max(0, value); Invalidate(); } }
         public GaugeStyle Style { get { return style; } set { style = value; Invalidate(); } }
         public bool ShowCaption { get { return showCaption; } set { showCaption = value; Invalidate(); } }
         public bool ShowUnit { get { return showUnit; } set { showUnit = value; Invalidate(); } }

@@ -16,7 +16,7 @@ namespace App
 
         private bool isChecked;
         private Image image;
-        private Image checkedImage;
+        private Image pressedImage;
 
         public ImageBox()
         {
@@ -35,7 +35,7 @@ namespace App
         public Image Image { get { return image; } set { image = value; Invalidate(); } }
 
         /// <summary>The image while checked.</summary>
-        public Image CheckedImage { get { return checkedImage; } set { checkedImage = value; Invalidate(); } }
+        public Image PressedImage { get { return pressedImage; } set { pressedImage = value; Invalidate(); } }
 
         protected override void OnClick(EventArgs e)
         {
@@ -49,7 +49,7 @@ namespace App
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Image shown = isChecked && checkedImage != null ? checkedImage : image;
+            Image shown = isChecked && pressedImage != null ? pressedImage : image;
             Rectangle box = new Rectangle(0, 0, Width - 1, Height - 1);
             if (shown != null)
             {

@@ -51,14 +51,14 @@ namespace App
 
         public string Caption { get; set; }
         public string Unit { get; set; }
-        public int Decimals { get; set; }
+        public int DecimalPlaces { get; set; }
         public TileAlignment State { get; set; }
         public TileBorderStyle Style { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            ControlExtensions.DrawCell(e.Graphics, this, Images != null && Images.Length > 0 ? Images[Math.Min(Images.Length - 1, (int)State)] : null, Caption, value.ToString("F" + Decimals), Unit);
+            ControlExtensions.DrawCell(e.Graphics, this, Images != null && Images.Length > 0 ? Images[Math.Min(Images.Length - 1, (int)State)] : null, Caption, value.ToString("F" + DecimalPlaces), Unit);
         }
 
         public bool Active { get; set; }
@@ -73,7 +73,6 @@ namespace App
         public string BarcodeType { get; set; }
         public TileAlignment Border { get; set; }
         public Color BorderColor { get; set; }
-        public Color CaptionColor { get; set; }
         public int CaptionWidth { get; set; }
         public event EventHandler CloseIdentifyBarcode;
         public int ContentIndex { get; set; }
@@ -89,6 +88,7 @@ namespace App
         public Image[] Images { get; set; }
         public Color InputBackColor { get; set; }
         public Color InputColor { get; set; }
+        public Color LabelColor { get; set; }
         public Color LineColor { get; set; }
         public event EventHandler LoadBarcodeHandle;
         public bool Mandatory { get; set; }

@@ -34,7 +34,7 @@ namespace App
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             Size = new Size(200, 28);
             CaptionColor = Color.Black;
-            ValueColor = Color.Black;
+            ValueForeColor = Color.Black;
         }
 
         public string[] Items
@@ -124,7 +124,7 @@ namespace App
             ControlPaint.DrawScrollButton(g, new Rectangle(box.Left, box.Top, a, a), ScrollButton.Left, off ? ButtonState.Inactive : ButtonState.Flat);
             ControlPaint.DrawScrollButton(g, new Rectangle(box.Right - a, box.Top, a, a), ScrollButton.Right, off ? ButtonState.Inactive : ButtonState.Flat);
             string text = selectedIndex >= 0 ? items[selectedIndex] : customText;
-            TextRenderer.DrawText(g, text, Font, Rectangle.Inflate(box, -a, 0), off ? SystemColors.GrayText : ValueColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            TextRenderer.DrawText(g, text, Font, Rectangle.Inflate(box, -a, 0), off ? SystemColors.GrayText : ValueForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
 
         public bool AllowCustom { get; set; }
@@ -138,7 +138,7 @@ namespace App
         public string Prompt { get; set; }
         public Color TextColor { get; set; }
         public Color UnitColor { get; set; }
-        public Color ValueColor { get; set; }
+        public Color ValueForeColor { get; set; }
         public Padding ValuePadding { get; set; }
     }
 }

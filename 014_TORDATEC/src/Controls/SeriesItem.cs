@@ -148,6 +148,14 @@ namespace App
         {
             base.OnPaint(e);
             ControlExtensions.DrawCell(e.Graphics, this, Images != null && Images.Length > 0 ? Images[Math.Min(Images.Length - 1, (int)State)] : null, Caption, DisplayText, Unit);
+            Color frame = PanelStyle == PanelBorderStyle.Error ? Color.Red : PanelStyle == PanelBorderStyle.Warning ? Color.Orange : PanelStyle == PanelBorderStyle.Selected || selected ? Color.DodgerBlue : Color.Empty;
+            if (!frame.IsEmpty)
+            {
+                using (Pen pen = new Pen(frame, 2))
+                {
+                    e.Graphics.DrawRectangle(pen, 1, 1, Width - 2, Height - 2);
+                }
+            }
         }
 
         public Color AccentColor { get; set; }
@@ -206,6 +214,7 @@ namespace App
         public double Offset { get; set; }
         public double Opacity { get; set; }
         public Color OutlineColor { get; set; }
+        public PanelBorderStyle PanelStyle { get; set; }
         public int PointSize { get; set; }
         public BorderKind PressKind { get; set; }
         public Color PrimaryColor { get; set; }
@@ -222,7 +231,7 @@ namespace App
         public bool ShowGlow { get; set; }
         public bool ShowGrid { get; set; }
         public bool ShowImage { get; set; }
-        public bool ShowLabel { get; set; }
+        public bool ShowLabels { get; set; }
         public bool ShowLegend { get; set; }
         public bool ShowLimits { get; set; }
         public bool ShowLine { get; set; }
@@ -235,7 +244,6 @@ namespace App
         public bool ShowTitle { get; set; }
         public bool ShowUnit { get; set; }
         public bool ShowValue { get; set; }
-        public PanelBorderStyle Style { get; set; }
         public double SubCaption { get; set; }
         public int TextAlign { get; set; }
         public Color TextColor { get; set; }

@@ -144,7 +144,7 @@ namespace App {
             gauge3.Editable = ConstantTable.ValueLookup(26424) != 0;
             InstanceHolder114.Apply(gauge3, Holder091.Invoke());
             QuartzRelay.Apply(gauge3, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(26428));
-            gauge3.Decimals = ConstantTable.ValueLookup(26432);
+            gauge3.DecimalPlaces = ConstantTable.ValueLookup(26432);
             gauge3.Caption = Strings.GetString(20531);
             gauge3.CaptionColor = ServiceHolder100.Invoke();
             gauge3.GaugeColor = SingletonHolder024.Invoke();
@@ -164,7 +164,7 @@ namespace App {
             gauge2.Editable = ConstantTable.ValueLookup(26484) != 0;
             InstanceHolder114.Apply(gauge2, Holder091.Invoke());
             QuartzRelay.Apply(gauge2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(26488));
-            gauge2.Decimals = ConstantTable.ValueLookup(26492);
+            gauge2.DecimalPlaces = ConstantTable.ValueLookup(26492);
             gauge2.Caption = Strings.GetString(20581);
             gauge2.CaptionColor = ServiceHolder100.Invoke();
             gauge2.GaugeColor = SingletonHolder024.Invoke();
@@ -184,7 +184,7 @@ namespace App {
             gauge1.Editable = ConstantTable.ValueLookup(26544) != 0;
             InstanceHolder114.Apply(gauge1, Holder091.Invoke());
             QuartzRelay.Apply(gauge1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(26548));
-            gauge1.Decimals = ConstantTable.ValueLookup(26552);
+            gauge1.DecimalPlaces = ConstantTable.ValueLookup(26552);
             gauge1.Caption = Strings.GetString(20631);
             gauge1.CaptionColor = ServiceHolder100.Invoke();
             gauge1.GaugeColor = SingletonHolder024.Invoke();
@@ -217,7 +217,7 @@ namespace App {
             gauge4.Editable = ConstantTable.ValueLookup(26648) != 0;
             InstanceHolder114.Apply(gauge4, Holder091.Invoke());
             QuartzRelay.Apply(gauge4, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(26652));
-            gauge4.Decimals = ConstantTable.ValueLookup(26656);
+            gauge4.DecimalPlaces = ConstantTable.ValueLookup(26656);
             gauge4.Caption = Strings.GetString(921);
             gauge4.CaptionColor = ServiceHolder100.Invoke();
             gauge4.GaugeColor = HavenRef.Invoke(ConstantTable.ValueLookup(26660), ConstantTable.ValueLookup(26664), ConstantTable.ValueLookup(26668));
@@ -237,7 +237,7 @@ namespace App {
             gauge5.Editable = ConstantTable.ValueLookup(26720) != 0;
             InstanceHolder114.Apply(gauge5, Holder091.Invoke());
             QuartzRelay.Apply(gauge5, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(26724));
-            gauge5.Decimals = ConstantTable.ValueLookup(26728);
+            gauge5.DecimalPlaces = ConstantTable.ValueLookup(26728);
             gauge5.Caption = Strings.GetString(660);
             gauge5.CaptionColor = ServiceHolder100.Invoke();
             gauge5.GaugeColor = HavenRef.Invoke(ConstantTable.ValueLookup(26732), ConstantTable.ValueLookup(26736), ConstantTable.ValueLookup(26740));
@@ -257,7 +257,7 @@ namespace App {
             gauge6.Editable = ConstantTable.ValueLookup(26792) != 0;
             InstanceHolder114.Apply(gauge6, Marker71.Invoke());
             QuartzRelay.Apply(gauge6, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(26796));
-            gauge6.Decimals = ConstantTable.ValueLookup(26800);
+            gauge6.DecimalPlaces = ConstantTable.ValueLookup(26800);
             gauge6.Caption = Strings.GetString(2111);
             gauge6.CaptionColor = ServiceHolder100.Invoke();
             gauge6.GaugeColor = HavenRef.Invoke(ConstantTable.ValueLookup(26804), ConstantTable.ValueLookup(26808), ConstantTable.ValueLookup(26812));
@@ -316,7 +316,7 @@ namespace App {
             gauge7.Editable = ConstantTable.ValueLookup(26996) != 0;
             InstanceHolder114.Apply(gauge7, Holder091.Invoke());
             QuartzRelay.Apply(gauge7, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(27000));
-            gauge7.Decimals = ConstantTable.ValueLookup(27004);
+            gauge7.DecimalPlaces = ConstantTable.ValueLookup(27004);
             gauge7.Caption = Strings.GetString(1322);
             gauge7.CaptionColor = ServiceHolder100.Invoke();
             gauge7.GaugeColor = SingletonHolder024.Invoke();
@@ -336,7 +336,7 @@ namespace App {
             gauge8.Editable = ConstantTable.ValueLookup(27056) != 0;
             InstanceHolder114.Apply(gauge8, Holder091.Invoke());
             QuartzRelay.Apply(gauge8, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(27060));
-            gauge8.Decimals = ConstantTable.ValueLookup(27064);
+            gauge8.DecimalPlaces = ConstantTable.ValueLookup(27064);
             gauge8.Caption = Strings.GetString(1420);
             gauge8.CaptionColor = ServiceHolder100.Invoke();
             gauge8.GaugeColor = SingletonHolder024.Invoke();

@@ -67,7 +67,7 @@ namespace App
 			gauge1.Caption =
 				Localizer.Translate( Strings.GetString( 49154 ) );
 
-			gauge1.Decimals =
+			gauge1.DecimalPlaces =
 				ConstantTable.ValueLookup( 55200  );
 
 			gauge1.ValueRange =
@@ -80,7 +80,7 @@ namespace App
 			gauge2.Caption =
 				Localizer.Translate( Strings.GetString( 49187 ) );
 
-			gauge2.Decimals =
+			gauge2.DecimalPlaces =
 				ConstantTable.ValueLookup( 55212  );
 
 			gauge2.ValueRange =
@@ -93,7 +93,7 @@ namespace App
 			gauge3.Caption =
 				Localizer.Translate( Strings.GetString( 49220 ) );
 
-			gauge3.Decimals =
+			gauge3.DecimalPlaces =
 				ConstantTable.ValueLookup( 55224  );
 
 			gauge3.ValueRange =
@@ -106,7 +106,7 @@ namespace App
 			gauge4.Caption =
 				Localizer.Translate( Strings.GetString( 49253 ) );
 
-			gauge4.Decimals =
+			gauge4.DecimalPlaces =
 				ConstantTable.ValueLookup( 55236  );
 
 			gauge4.ValueRange =
@@ -119,7 +119,7 @@ namespace App
 			gauge5.Caption =
 				Localizer.Translate( Strings.GetString( 49288 ) );
 
-			gauge5.Decimals =
+			gauge5.DecimalPlaces =
 				ConstantTable.ValueLookup( 55248  );
 
 			gauge5.ValueRange =
@@ -132,7 +132,7 @@ namespace App
 			gauge6.Caption =
 				Localizer.Translate( Strings.GetString( 49325 ) );
 
-			gauge6.Decimals =
+			gauge6.DecimalPlaces =
 				ConstantTable.ValueLookup( 55260  );
 
 			gauge7.ValueChanged +=
@@ -141,7 +141,7 @@ namespace App
 			gauge7.Caption =
 				Localizer.Translate( Strings.GetString( 46612 ) );
 
-			gauge7.Decimals =
+			gauge7.DecimalPlaces =
 				ConstantTable.ValueLookup( 55264  );
 
 			gauge7.ValueRange =
@@ -154,7 +154,7 @@ namespace App
 			gauge8.Caption =
 				Localizer.Translate( Strings.GetString( 49348 ) );
 
-			gauge8.Decimals =
+			gauge8.DecimalPlaces =
 				ConstantTable.ValueLookup( 55276  );
 		}
 
@@ -495,7 +495,7 @@ namespace App
 			gauge1.ShowBorder = ConstantTable.ValueLookup( 55572 ) != 0;
 			InstanceHolder114.Apply( gauge1, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge1, (ImageLayout) ConstantTable.ValueLookup( 55576 ) );
-			gauge1.Decimals = ConstantTable.ValueLookup( 55580 );
+			gauge1.DecimalPlaces = ConstantTable.ValueLookup( 55580 );
 			gauge1.Caption = Strings.GetString( 49469 );
 			gauge1.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge1.ValueColor = SingletonHolder024.Invoke(  );
@@ -515,7 +515,7 @@ namespace App
 			gauge7.ShowBorder = ConstantTable.ValueLookup( 55632 ) != 0;
 			InstanceHolder114.Apply( gauge7, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge7, (ImageLayout) ConstantTable.ValueLookup( 55636 ) );
-			gauge7.Decimals = ConstantTable.ValueLookup( 55640 );
+			gauge7.DecimalPlaces = ConstantTable.ValueLookup( 55640 );
 			gauge7.Caption = Strings.GetString( 49469 );
 			gauge7.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge7.ValueColor = SingletonHolder024.Invoke(  );
@@ -535,7 +535,7 @@ namespace App
 			gauge8.ShowBorder = ConstantTable.ValueLookup( 55692 ) != 0;
 			InstanceHolder114.Apply( gauge8, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge8, (ImageLayout) ConstantTable.ValueLookup( 55696 ) );
-			gauge8.Decimals = ConstantTable.ValueLookup( 55700 );
+			gauge8.DecimalPlaces = ConstantTable.ValueLookup( 55700 );
 			gauge8.Caption = Strings.GetString( 49469 );
 			gauge8.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge8.ValueColor = SingletonHolder024.Invoke(  );
@@ -555,7 +555,7 @@ namespace App
 			gauge2.ShowBorder = ConstantTable.ValueLookup( 55752 ) != 0;
 			InstanceHolder114.Apply( gauge2, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge2, (ImageLayout) ConstantTable.ValueLookup( 55756 ) );
-			gauge2.Decimals = ConstantTable.ValueLookup( 55760 );
+			gauge2.DecimalPlaces = ConstantTable.ValueLookup( 55760 );
 			gauge2.Caption = Strings.GetString( 49469 );
 			gauge2.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge2.ValueColor = SingletonHolder024.Invoke(  );
@@ -575,7 +575,7 @@ namespace App
 			gauge3.ShowBorder = ConstantTable.ValueLookup( 55812 ) != 0;
 			InstanceHolder114.Apply( gauge3, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge3, (ImageLayout) ConstantTable.ValueLookup( 55816 ) );
-			gauge3.Decimals = ConstantTable.ValueLookup( 55820 );
+			gauge3.DecimalPlaces = ConstantTable.ValueLookup( 55820 );
 			gauge3.Caption = Strings.GetString( 49469 );
 			gauge3.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge3.ValueColor = SingletonHolder024.Invoke(  );
@@ -595,7 +595,7 @@ namespace App
 			gauge4.ShowBorder = ConstantTable.ValueLookup( 55872 ) != 0;
 			InstanceHolder114.Apply( gauge4, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge4, (ImageLayout) ConstantTable.ValueLookup( 55876 ) );
-			gauge4.Decimals = ConstantTable.ValueLookup( 55880 );
+			gauge4.DecimalPlaces = ConstantTable.ValueLookup( 55880 );
 			gauge4.Caption = Strings.GetString( 49469 );
 			gauge4.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge4.ValueColor = SingletonHolder024.Invoke(  );
@@ -615,7 +615,7 @@ namespace App
 			gauge5.ShowBorder = ConstantTable.ValueLookup( 55932 ) != 0;
 			InstanceHolder114.Apply( gauge5, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge5, (ImageLayout) ConstantTable.ValueLookup( 55936 ) );
-			gauge5.Decimals = ConstantTable.ValueLookup( 55940 );
+			gauge5.DecimalPlaces = ConstantTable.ValueLookup( 55940 );
 			gauge5.Caption = Strings.GetString( 49469 );
 			gauge5.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge5.ValueColor = SingletonHolder024.Invoke(  );
@@ -635,7 +635,7 @@ namespace App
 			gauge6.ShowBorder = ConstantTable.ValueLookup( 55992 ) != 0;
 			InstanceHolder114.Apply( gauge6, Holder091.Invoke(  ) );
 			QuartzRelay.Apply( gauge6, (ImageLayout) ConstantTable.ValueLookup( 55996 ) );
-			gauge6.Decimals = ConstantTable.ValueLookup( 56000 );
+			gauge6.DecimalPlaces = ConstantTable.ValueLookup( 56000 );
 			gauge6.Caption = Strings.GetString( 49469 );
 			gauge6.CaptionColor = ServiceHolder100.Invoke(  );
 			gauge6.ValueColor = SingletonHolder024.Invoke(  );

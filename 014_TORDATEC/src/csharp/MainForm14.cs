@@ -150,7 +150,7 @@ namespace App
             modeGauge1.Editable = ConstantTable.ValueLookup(25052) != 0;
             InstanceHolder114.Call(modeGauge1, Holder091.Invoke());
             QuartzRelay.Call(modeGauge1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(25056));
-            modeGauge1.Decimals = ConstantTable.ValueLookup(25060);
+            modeGauge1.DecimalPlaces = ConstantTable.ValueLookup(25060);
             modeGauge1.Caption = Strings.GetString(921);
             modeGauge1.CaptionColor = ServiceHolder100.Invoke();
             modeGauge1.FaceColor = HavenRef.Invoke(ConstantTable.ValueLookup(25064), ConstantTable.ValueLookup(25068), ConstantTable.ValueLookup(25072));
@@ -170,7 +170,7 @@ namespace App
             frameGauge1.Editable = ConstantTable.ValueLookup(25124) != 0;
             InstanceHolder114.Call(frameGauge1, Holder091.Invoke());
             QuartzRelay.Call(frameGauge1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(25128));
-            frameGauge1.Decimals = ConstantTable.ValueLookup(25132);
+            frameGauge1.DecimalPlaces = ConstantTable.ValueLookup(25132);
             frameGauge1.Caption = Strings.GetString(660);
             frameGauge1.CaptionColor = ServiceHolder100.Invoke();
             frameGauge1.FaceColor = HavenRef.Invoke(ConstantTable.ValueLookup(25136), ConstantTable.ValueLookup(25140), ConstantTable.ValueLookup(25144));
@@ -190,7 +190,7 @@ namespace App
             extraGauge.Editable = ConstantTable.ValueLookup(25196) != 0;
             InstanceHolder114.Call(extraGauge, Holder091.Invoke());
             QuartzRelay.Call(extraGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(25200));
-            extraGauge.Decimals = ConstantTable.ValueLookup(25204);
+            extraGauge.DecimalPlaces = ConstantTable.ValueLookup(25204);
             extraGauge.Caption = Strings.GetString(2111);
             extraGauge.CaptionColor = ServiceHolder100.Invoke();
             extraGauge.FaceColor = HavenRef.Invoke(ConstantTable.ValueLookup(25208), ConstantTable.ValueLookup(25212), ConstantTable.ValueLookup(25216));
@@ -213,7 +213,7 @@ namespace App
             modeToggle.Checked = ConstantTable.ValueLookup(25272) != 0;
             InstanceHolder22.Call(modeToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(25276), (System.Drawing.FontStyle)ConstantTable.ValueLookup(25280), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(25284), (byte)ConstantTable.ValueLookup(25288)));
             SingletonHolder134.Call(modeToggle, ServiceHolder100.Invoke());
-            modeToggle.CheckedImage = (System.Drawing.Image)null;
+            modeToggle.PressedImage = (System.Drawing.Image)null;
             QuartzCompass.Call(modeToggle, new System.Drawing.Point(ConstantTable.ValueLookup(25292), ConstantTable.ValueLookup(25296)));
             EmberEmitter.Call(modeToggle, Strings.GetString(839));
             UmberRelay.Call(modeToggle, new System.Drawing.Size(ConstantTable.ValueLookup(25300), ConstantTable.ValueLookup(25304)));
@@ -226,7 +226,7 @@ namespace App
             frameToggle.Checked = ConstantTable.ValueLookup(25316) != 0;
             InstanceHolder22.Call(frameToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(25320), (System.Drawing.FontStyle)ConstantTable.ValueLookup(25324), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(25328), (byte)ConstantTable.ValueLookup(25332)));
             SingletonHolder134.Call(frameToggle, ServiceHolder100.Invoke());
-            frameToggle.CheckedImage = (System.Drawing.Image)null;
+            frameToggle.PressedImage = (System.Drawing.Image)null;
             QuartzCompass.Call(frameToggle, new System.Drawing.Point(ConstantTable.ValueLookup(25336), ConstantTable.ValueLookup(25340)));
             EmberEmitter.Call(frameToggle, Strings.GetString(598));
             UmberRelay.Call(frameToggle, new System.Drawing.Size(ConstantTable.ValueLookup(25344), ConstantTable.ValueLookup(25348)));
@@ -239,7 +239,7 @@ namespace App
             storeToggle.Checked = ConstantTable.ValueLookup(25360) != 0;
             InstanceHolder22.Call(storeToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(25364), (System.Drawing.FontStyle)ConstantTable.ValueLookup(25368), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(25372), (byte)ConstantTable.ValueLookup(25376)));
             SingletonHolder134.Call(storeToggle, ServiceHolder100.Invoke());
-            storeToggle.CheckedImage = (System.Drawing.Image)null;
+            storeToggle.PressedImage = (System.Drawing.Image)null;
             QuartzCompass.Call(storeToggle, new System.Drawing.Point(ConstantTable.ValueLookup(25380), ConstantTable.ValueLookup(25384)));
             EmberEmitter.Call(storeToggle, Strings.GetString(485));
             UmberRelay.Call(storeToggle, new System.Drawing.Size(ConstantTable.ValueLookup(25388), ConstantTable.ValueLookup(25392)));
@@ -249,7 +249,7 @@ namespace App
             schemeGauge3.Editable = ConstantTable.ValueLookup(25400) != 0;
             InstanceHolder114.Call(schemeGauge3, Holder091.Invoke());
             QuartzRelay.Call(schemeGauge3, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(25404));
-            schemeGauge3.Decimals = ConstantTable.ValueLookup(25408);
+            schemeGauge3.DecimalPlaces = ConstantTable.ValueLookup(25408);
             schemeGauge3.Caption = Strings.GetString(16532);
             schemeGauge3.CaptionColor = ServiceHolder100.Invoke();
             schemeGauge3.FaceColor = HavenRef.Invoke(ConstantTable.ValueLookup(25412), ConstantTable.ValueLookup(25416), ConstantTable.ValueLookup(25420));
@@ -269,7 +269,7 @@ namespace App
             schemeGauge2.Editable = ConstantTable.ValueLookup(25472) != 0;
             InstanceHolder114.Call(schemeGauge2, Holder091.Invoke());
             QuartzRelay.Call(schemeGauge2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(25476));
-            schemeGauge2.Decimals = ConstantTable.ValueLookup(25480);
+            schemeGauge2.DecimalPlaces = ConstantTable.ValueLookup(25480);
             schemeGauge2.Caption = Strings.GetString(16641);
             schemeGauge2.CaptionColor = ServiceHolder100.Invoke();
             schemeGauge2.FaceColor = HavenRef.Invoke(ConstantTable.ValueLookup(25484), ConstantTable.ValueLookup(25488), ConstantTable.ValueLookup(25492));
@@ -292,7 +292,7 @@ namespace App
             mainToggle.Checked = ConstantTable.ValueLookup(25548) != 0;
             InstanceHolder22.Call(mainToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(25552), (System.Drawing.FontStyle)ConstantTable.ValueLookup(25556), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(25560), (byte)ConstantTable.ValueLookup(25564)));
             SingletonHolder134.Call(mainToggle, ServiceHolder100.Invoke());
-            mainToggle.CheckedImage = (System.Drawing.Image)null;
+            mainToggle.PressedImage = (System.Drawing.Image)null;
             QuartzCompass.Call(mainToggle, new System.Drawing.Point(ConstantTable.ValueLookup(25568), ConstantTable.ValueLookup(25572)));
             EmberEmitter.Call(mainToggle, Strings.GetString(364));
             UmberRelay.Call(mainToggle, new System.Drawing.Size(ConstantTable.ValueLookup(25576), ConstantTable.ValueLookup(25580)));
@@ -302,7 +302,7 @@ namespace App
             axisGauge.Editable = ConstantTable.ValueLookup(25588) != 0;
             InstanceHolder114.Call(axisGauge, Holder091.Invoke());
             QuartzRelay.Call(axisGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(25592));
-            axisGauge.Decimals = ConstantTable.ValueLookup(25596);
+            axisGauge.DecimalPlaces = ConstantTable.ValueLookup(25596);
             axisGauge.Caption = Strings.GetString(19920);
             axisGauge.CaptionColor = ServiceHolder100.Invoke();
             axisGauge.FaceColor = HavenRef.Invoke(ConstantTable.ValueLookup(25600), ConstantTable.ValueLookup(25604), ConstantTable.ValueLookup(25608));
@@ -322,7 +322,7 @@ namespace App
             choiceGauge.Editable = ConstantTable.ValueLookup(25660) != 0;
             InstanceHolder114.Call(choiceGauge, Holder091.Invoke());
             QuartzRelay.Call(choiceGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(25664));
-            choiceGauge.Decimals = ConstantTable.ValueLookup(25668);
+            choiceGauge.DecimalPlaces = ConstantTable.ValueLookup(25668);
             choiceGauge.Caption = Strings.GetString(16793);
             choiceGauge.CaptionColor = ServiceHolder100.Invoke();
             choiceGauge.FaceColor = HavenRef.Invoke(ConstantTable.ValueLookup(25672), ConstantTable.ValueLookup(25676), ConstantTable.ValueLookup(25680));
@@ -342,7 +342,7 @@ namespace App
             schemeGauge1.Editable = ConstantTable.ValueLookup(25732) != 0;
             InstanceHolder114.Call(schemeGauge1, Holder091.Invoke());
             QuartzRelay.Call(schemeGauge1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(25736));
-            schemeGauge1.Decimals = ConstantTable.ValueLookup(25740);
+            schemeGauge1.DecimalPlaces = ConstantTable.ValueLookup(25740);
             schemeGauge1.Caption = Strings.GetString(16877);
             schemeGauge1.CaptionColor = ServiceHolder100.Invoke();
             schemeGauge1.FaceColor = HavenRef.Invoke(ConstantTable.ValueLookup(25744), ConstantTable.ValueLookup(25748), ConstantTable.ValueLookup(25752));
@@ -362,7 +362,7 @@ namespace App
             quantityGauge2.Editable = ConstantTable.ValueLookup(25804) != 0;
             InstanceHolder114.Call(quantityGauge2, Holder091.Invoke());
             QuartzRelay.Call(quantityGauge2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(25808));
-            quantityGauge2.Decimals = ConstantTable.ValueLookup(25812);
+            quantityGauge2.DecimalPlaces = ConstantTable.ValueLookup(25812);
             quantityGauge2.Caption = Strings.GetString(16969);
             quantityGauge2.CaptionColor = ServiceHolder100.Invoke();
             quantityGauge2.FaceColor = HavenRef.Invoke(ConstantTable.ValueLookup(25816), ConstantTable.ValueLookup(25820), ConstantTable.ValueLookup(25824));
@@ -382,7 +382,7 @@ namespace App
             quantityGauge1.Editable = ConstantTable.ValueLookup(25876) != 0;
             InstanceHolder114.Call(quantityGauge1, Holder091.Invoke());
             QuartzRelay.Call(quantityGauge1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(25880));
-            quantityGauge1.Decimals = ConstantTable.ValueLookup(25884);
+            quantityGauge1.DecimalPlaces = ConstantTable.ValueLookup(25884);
             quantityGauge1.Caption = Strings.GetString(17033);
             quantityGauge1.CaptionColor = ServiceHolder100.Invoke();
             quantityGauge1.FaceColor = HavenRef.Invoke(ConstantTable.ValueLookup(25888), ConstantTable.ValueLookup(25892), ConstantTable.ValueLookup(25896));
@@ -402,7 +402,7 @@ namespace App
             optionGauge.Editable = ConstantTable.ValueLookup(25948) != 0;
             InstanceHolder114.Call(optionGauge, Holder091.Invoke());
             QuartzRelay.Call(optionGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(25952));
-            optionGauge.Decimals = ConstantTable.ValueLookup(25956);
+            optionGauge.DecimalPlaces = ConstantTable.ValueLookup(25956);
             optionGauge.Caption = Strings.GetString(17097);
             optionGauge.CaptionColor = ServiceHolder100.Invoke();
             optionGauge.FaceColor = HavenRef.Invoke(ConstantTable.ValueLookup(25960), ConstantTable.ValueLookup(25964), ConstantTable.ValueLookup(25968));
@@ -425,7 +425,7 @@ namespace App
             extraToggle.Checked = ConstantTable.ValueLookup(26024) != 0;
             InstanceHolder22.Call(extraToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(26028), (System.Drawing.FontStyle)ConstantTable.ValueLookup(26032), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(26036), (byte)ConstantTable.ValueLookup(26040)));
             SingletonHolder134.Call(extraToggle, ServiceHolder100.Invoke());
-            extraToggle.CheckedImage = (System.Drawing.Image)null;
+            extraToggle.PressedImage = (System.Drawing.Image)null;
             QuartzCompass.Call(extraToggle, new System.Drawing.Point(ConstantTable.ValueLookup(26044), ConstantTable.ValueLookup(26048)));
             EmberEmitter.Call(extraToggle, Strings.GetString(2632));
             UmberRelay.Call(extraToggle, new System.Drawing.Size(ConstantTable.ValueLookup(26052), ConstantTable.ValueLookup(26056)));
@@ -435,7 +435,7 @@ namespace App
             frameGauge2.Editable = ConstantTable.ValueLookup(26064) != 0;
             InstanceHolder114.Call(frameGauge2, Holder091.Invoke());
             QuartzRelay.Call(frameGauge2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(26068));
-            frameGauge2.Decimals = ConstantTable.ValueLookup(26072);
+            frameGauge2.DecimalPlaces = ConstantTable.ValueLookup(26072);
             frameGauge2.Caption = Strings.GetString(1034);
             frameGauge2.CaptionColor = ServiceHolder100.Invoke();
             frameGauge2.FaceColor = HavenRef.Invoke(ConstantTable.ValueLookup(26076), ConstantTable.ValueLookup(26080), ConstantTable.ValueLookup(26084));
@@ -455,7 +455,7 @@ namespace App
             modeGauge2.Editable = ConstantTable.ValueLookup(26136) != 0;
             InstanceHolder114.Call(modeGauge2, Holder091.Invoke());
             QuartzRelay.Call(modeGauge2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(26140));
-            modeGauge2.Decimals = ConstantTable.ValueLookup(26144);
+            modeGauge2.DecimalPlaces = ConstantTable.ValueLookup(26144);
             modeGauge2.Caption = Strings.GetString(1322);
             modeGauge2.CaptionColor = ServiceHolder100.Invoke();
             modeGauge2.FaceColor = SingletonHolder024.Invoke();
@@ -475,7 +475,7 @@ namespace App
             modeGauge3.Editable = ConstantTable.ValueLookup(26196) != 0;
             InstanceHolder114.Call(modeGauge3, Holder091.Invoke());
             QuartzRelay.Call(modeGauge3, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(26200));
-            modeGauge3.Decimals = ConstantTable.ValueLookup(26204);
+            modeGauge3.DecimalPlaces = ConstantTable.ValueLookup(26204);
             modeGauge3.Caption = Strings.GetString(1420);
             modeGauge3.CaptionColor = ServiceHolder100.Invoke();
             modeGauge3.FaceColor = SingletonHolder024.Invoke();

@@ -162,19 +162,19 @@ namespace App
 
         private void ShowSettings(UserSettings settings)
         {
-            gauge1.DisplayText = settings.Value1.Format(gauge1.Decimals);
-            gauge2.DisplayText = settings.Value2.Format(gauge2.Decimals);
-            gauge3.DisplayText = settings.Value3.Format(gauge3.Decimals);
-            gauge9.DisplayText = settings.Value9.Format(gauge9.Decimals);
-            gauge10.DisplayText = settings.Value10.Format(gauge10.Decimals);
-            gauge11.DisplayText = settings.Value11.Format(gauge11.Decimals);
-            gauge4.DisplayText = settings.Value4.Format(gauge4.Decimals);
-            gauge5.DisplayText = settings.Value5.Format(gauge5.Decimals);
-            gauge6.DisplayText = settings.Value6.Format(gauge6.Decimals);
-            gauge8.DisplayText = settings.Value8.FormatShort(gauge8.Decimals);
-            gauge7.DisplayText = settings.Value7.FormatShort(gauge7.Decimals);
-            gauge13.DisplayText = settings.Value13.Format(gauge13.Decimals);
-            gauge12.DisplayText = settings.Value12.Format(gauge12.Decimals);
+            gauge1.DisplayText = settings.Value1.Format(gauge1.DecimalPlaces);
+            gauge2.DisplayText = settings.Value2.Format(gauge2.DecimalPlaces);
+            gauge3.DisplayText = settings.Value3.Format(gauge3.DecimalPlaces);
+            gauge9.DisplayText = settings.Value9.Format(gauge9.DecimalPlaces);
+            gauge10.DisplayText = settings.Value10.Format(gauge10.DecimalPlaces);
+            gauge11.DisplayText = settings.Value11.Format(gauge11.DecimalPlaces);
+            gauge4.DisplayText = settings.Value4.Format(gauge4.DecimalPlaces);
+            gauge5.DisplayText = settings.Value5.Format(gauge5.DecimalPlaces);
+            gauge6.DisplayText = settings.Value6.Format(gauge6.DecimalPlaces);
+            gauge8.DisplayText = settings.Value8.FormatShort(gauge8.DecimalPlaces);
+            gauge7.DisplayText = settings.Value7.FormatShort(gauge7.DecimalPlaces);
+            gauge13.DisplayText = settings.Value13.Format(gauge13.DecimalPlaces);
+            gauge12.DisplayText = settings.Value12.Format(gauge12.DecimalPlaces);
 
             listSelector.SelectedIndexChanged -= new EventHandler(OnValueChanged);
             double parsed = ConstantTable.LabelLookup(56992);
@@ -333,7 +333,7 @@ namespace App
             gauge1.Editable = ConstantTable.ValueLookup(57384) != 0;
             InstanceHolder114.Call(gauge1, Holder091.Invoke());
             QuartzRelay.Call(gauge1, (ImageLayout)ConstantTable.ValueLookup(57388));
-            gauge1.Decimals = ConstantTable.ValueLookup(57392);
+            gauge1.DecimalPlaces = ConstantTable.ValueLookup(57392);
             gauge1.Caption = Strings.GetString(50334);
             gauge1.CaptionColor = ServiceHolder100.Invoke();
             gauge1.BorderColor = SingletonHolder024.Invoke();
@@ -356,7 +356,7 @@ namespace App
             gauge2.Editable = ConstantTable.ValueLookup(57444) != 0;
             InstanceHolder114.Call(gauge2, Holder091.Invoke());
             QuartzRelay.Call(gauge2, (ImageLayout)ConstantTable.ValueLookup(57448));
-            gauge2.Decimals = ConstantTable.ValueLookup(57452);
+            gauge2.DecimalPlaces = ConstantTable.ValueLookup(57452);
             gauge2.Caption = Strings.GetString(50392);
             gauge2.CaptionColor = ServiceHolder100.Invoke();
             gauge2.BorderColor = SingletonHolder024.Invoke();
@@ -379,7 +379,7 @@ namespace App
             gauge3.Editable = ConstantTable.ValueLookup(57504) != 0;
             InstanceHolder114.Call(gauge3, Holder091.Invoke());
             QuartzRelay.Call(gauge3, (ImageLayout)ConstantTable.ValueLookup(57508));
-            gauge3.Decimals = ConstantTable.ValueLookup(57512);
+            gauge3.DecimalPlaces = ConstantTable.ValueLookup(57512);
             gauge3.Caption = Strings.GetString(50446);
             gauge3.CaptionColor = ServiceHolder100.Invoke();
             gauge3.BorderColor = SingletonHolder024.Invoke();
@@ -402,7 +402,7 @@ namespace App
             gauge4.Editable = ConstantTable.ValueLookup(57564) != 0;
             InstanceHolder114.Call(gauge4, Holder091.Invoke());
             QuartzRelay.Call(gauge4, (ImageLayout)ConstantTable.ValueLookup(57568));
-            gauge4.Decimals = ConstantTable.ValueLookup(57572);
+            gauge4.DecimalPlaces = ConstantTable.ValueLookup(57572);
             gauge4.Caption = Strings.GetString(50494);
             gauge4.CaptionColor = ServiceHolder100.Invoke();
             gauge4.BorderColor = SingletonHolder024.Invoke();
@@ -425,7 +425,7 @@ namespace App
             gauge5.Editable = ConstantTable.ValueLookup(57624) != 0;
             InstanceHolder114.Call(gauge5, Holder091.Invoke());
             QuartzRelay.Call(gauge5, (ImageLayout)ConstantTable.ValueLookup(57628));
-            gauge5.Decimals = ConstantTable.ValueLookup(57632);
+            gauge5.DecimalPlaces = ConstantTable.ValueLookup(57632);
             gauge5.Caption = Strings.GetString(50574);
             gauge5.CaptionColor = ServiceHolder100.Invoke();
             gauge5.BorderColor = SingletonHolder024.Invoke();
@@ -448,7 +448,7 @@ namespace App
             gauge6.Editable = ConstantTable.ValueLookup(57684) != 0;
             InstanceHolder114.Call(gauge6, Holder091.Invoke());
             QuartzRelay.Call(gauge6, (ImageLayout)ConstantTable.ValueLookup(57688));
-            gauge6.Decimals = ConstantTable.ValueLookup(57692);
+            gauge6.DecimalPlaces = ConstantTable.ValueLookup(57692);
             gauge6.Caption = Strings.GetString(50646);
             gauge6.CaptionColor = ServiceHolder100.Invoke();
             gauge6.BorderColor = SingletonHolder024.Invoke();
@@ -471,7 +471,7 @@ namespace App
             gauge7.Editable = ConstantTable.ValueLookup(57744) != 0;
             InstanceHolder114.Call(gauge7, Holder091.Invoke());
             QuartzRelay.Call(gauge7, (ImageLayout)ConstantTable.ValueLookup(57748));
-            gauge7.Decimals = ConstantTable.ValueLookup(57752);
+            gauge7.DecimalPlaces = ConstantTable.ValueLookup(57752);
             gauge7.Caption = Strings.GetString(50720);
             gauge7.CaptionColor = ServiceHolder100.Invoke();
             gauge7.BorderColor = SingletonHolder024.Invoke();
@@ -494,7 +494,7 @@ namespace App
             gauge8.Editable = ConstantTable.ValueLookup(57804) != 0;
             InstanceHolder114.Call(gauge8, Holder091.Invoke());
             QuartzRelay.Call(gauge8, (ImageLayout)ConstantTable.ValueLookup(57808));
-            gauge8.Decimals = ConstantTable.ValueLookup(57812);
+            gauge8.DecimalPlaces = ConstantTable.ValueLookup(57812);
             gauge8.Caption = Strings.GetString(50646);
             gauge8.CaptionColor = ServiceHolder100.Invoke();
             gauge8.BorderColor = SingletonHolder024.Invoke();
@@ -534,7 +534,7 @@ namespace App
             gauge9.Editable = ConstantTable.ValueLookup(57916) != 0;
             InstanceHolder114.Call(gauge9, Holder091.Invoke());
             QuartzRelay.Call(gauge9, (ImageLayout)ConstantTable.ValueLookup(57920));
-            gauge9.Decimals = ConstantTable.ValueLookup(57924);
+            gauge9.DecimalPlaces = ConstantTable.ValueLookup(57924);
             gauge9.Caption = Strings.GetString(50873);
             gauge9.CaptionColor = ServiceHolder100.Invoke();
             gauge9.BorderColor = SingletonHolder024.Invoke();
@@ -557,7 +557,7 @@ namespace App
             gauge10.Editable = ConstantTable.ValueLookup(57976) != 0;
             InstanceHolder114.Call(gauge10, Holder091.Invoke());
             QuartzRelay.Call(gauge10, (ImageLayout)ConstantTable.ValueLookup(57980));
-            gauge10.Decimals = ConstantTable.ValueLookup(57984);
+            gauge10.DecimalPlaces = ConstantTable.ValueLookup(57984);
             gauge10.Caption = Strings.GetString(50935);
             gauge10.CaptionColor = ServiceHolder100.Invoke();
             gauge10.BorderColor = SingletonHolder024.Invoke();
@@ -580,7 +580,7 @@ namespace App
             gauge11.Editable = ConstantTable.ValueLookup(58036) != 0;
             InstanceHolder114.Call(gauge11, Holder091.Invoke());
             QuartzRelay.Call(gauge11, (ImageLayout)ConstantTable.ValueLookup(58040));
-            gauge11.Decimals = ConstantTable.ValueLookup(58044);
+            gauge11.DecimalPlaces = ConstantTable.ValueLookup(58044);
             gauge11.Caption = Strings.GetString(50999);
             gauge11.CaptionColor = ServiceHolder100.Invoke();
             gauge11.BorderColor = SingletonHolder024.Invoke();
@@ -603,7 +603,7 @@ namespace App
             gauge12.Editable = ConstantTable.ValueLookup(58096) != 0;
             InstanceHolder114.Call(gauge12, Holder091.Invoke());
             QuartzRelay.Call(gauge12, (ImageLayout)ConstantTable.ValueLookup(58100));
-            gauge12.Decimals = ConstantTable.ValueLookup(58104);
+            gauge12.DecimalPlaces = ConstantTable.ValueLookup(58104);
             gauge12.Caption = Strings.GetString(51051);
             gauge12.CaptionColor = ServiceHolder100.Invoke();
             gauge12.BorderColor = SingletonHolder024.Invoke();
@@ -625,7 +625,7 @@ namespace App
             gauge13.Editable = ConstantTable.ValueLookup(58156) != 0;
             InstanceHolder114.Call(gauge13, Holder091.Invoke());
             QuartzRelay.Call(gauge13, (ImageLayout)ConstantTable.ValueLookup(58160));
-            gauge13.Decimals = ConstantTable.ValueLookup(58164);
+            gauge13.DecimalPlaces = ConstantTable.ValueLookup(58164);
             gauge13.Caption = Strings.GetString(51125);
             gauge13.CaptionColor = ServiceHolder100.Invoke();
             gauge13.BorderColor = SingletonHolder024.Invoke();
@@ -657,7 +657,7 @@ namespace App
             UmberRelay.Call(listSelector, new Size(ConstantTable.ValueLookup(58240), ConstantTable.ValueLookup(58244)));
             InstanceHolder60.Call(listSelector, ConstantTable.ValueLookup(58248));
             listSelector.CustomText = "";
-            listSelector.ValueColor = ServiceHolder100.Invoke();
+            listSelector.ValueForeColor = ServiceHolder100.Invoke();
             string[] selectorItems = new string[ConstantTable.ValueLookup(58252)];
             selectorItems[ConstantTable.ValueLookup(58256)] = Strings.GetString(1176);
             selectorItems[ConstantTable.ValueLookup(58260)] = Strings.GetString(51303);

@@ -453,7 +453,7 @@ namespace App
             this.judgeItem.Caption = ConstantTable.LabelLookup(35104);
             this.judgeItem.HighlightColor = XenonVault.Invoke();
             this.judgeItem.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(35112);
-            this.judgeItem.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(35116);
+            this.judgeItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(35116);
             this.judgeItem.ShowLine = ConstantTable.ValueLookup(35120) != 0;
             this.judgeItem.ShowFrame = ConstantTable.ValueLookup(35124) != 0;
             this.judgeItem.ShowImage = ConstantTable.ValueLookup(35128) != 0;

@@ -84,7 +84,7 @@ namespace App {
       gauge1.ShowBorder = ConstantTable.ValueLookup(14104) != 0;
       InstanceHolder114.Apply(gauge1, Holder091.Invoke());
       QuartzRelay.Apply(gauge1, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14108));
-      gauge1.Decimals = ConstantTable.ValueLookup(14112);
+      gauge1.DecimalPlaces = ConstantTable.ValueLookup(14112);
       gauge1.Caption = Strings.GetString(15333);
       gauge1.CaptionFont = ServiceHolder100.Invoke();
       gauge1.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14116), ConstantTable.ValueLookup(14120), ConstantTable.ValueLookup(14124));
@@ -104,7 +104,7 @@ namespace App {
       gauge2.ShowBorder = ConstantTable.ValueLookup(14176) != 0;
       InstanceHolder114.Apply(gauge2, Holder091.Invoke());
       QuartzRelay.Apply(gauge2, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14180));
-      gauge2.Decimals = ConstantTable.ValueLookup(14184);
+      gauge2.DecimalPlaces = ConstantTable.ValueLookup(14184);
       gauge2.Caption = Strings.GetString(15399);
       gauge2.CaptionFont = ServiceHolder100.Invoke();
       gauge2.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14188), ConstantTable.ValueLookup(14192), ConstantTable.ValueLookup(14196));
@@ -124,7 +124,7 @@ namespace App {
       gauge3.ShowBorder = ConstantTable.ValueLookup(14248) != 0;
       InstanceHolder114.Apply(gauge3, Holder091.Invoke());
       QuartzRelay.Apply(gauge3, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14252));
-      gauge3.Decimals = ConstantTable.ValueLookup(14256);
+      gauge3.DecimalPlaces = ConstantTable.ValueLookup(14256);
       gauge3.Caption = Strings.GetString(15462);
       gauge3.CaptionFont = ServiceHolder100.Invoke();
       gauge3.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14260), ConstantTable.ValueLookup(14264), ConstantTable.ValueLookup(14268));
@@ -144,7 +144,7 @@ namespace App {
       gauge4.ShowBorder = ConstantTable.ValueLookup(14320) != 0;
       InstanceHolder114.Apply(gauge4, Holder091.Invoke());
       QuartzRelay.Apply(gauge4, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14324));
-      gauge4.Decimals = ConstantTable.ValueLookup(14328);
+      gauge4.DecimalPlaces = ConstantTable.ValueLookup(14328);
       gauge4.Caption = Strings.GetString(15512);
       gauge4.CaptionFont = ServiceHolder100.Invoke();
       gauge4.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14332), ConstantTable.ValueLookup(14336), ConstantTable.ValueLookup(14340));
@@ -164,7 +164,7 @@ namespace App {
       gauge5.ShowBorder = ConstantTable.ValueLookup(14392) != 0;
       InstanceHolder114.Apply(gauge5, Holder091.Invoke());
       QuartzRelay.Apply(gauge5, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14396));
-      gauge5.Decimals = ConstantTable.ValueLookup(14400);
+      gauge5.DecimalPlaces = ConstantTable.ValueLookup(14400);
       gauge5.Caption = Strings.GetString(15554);
       gauge5.CaptionFont = ServiceHolder100.Invoke();
       gauge5.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14404), ConstantTable.ValueLookup(14408), ConstantTable.ValueLookup(14412));
@@ -184,7 +184,7 @@ namespace App {
       gauge6.ShowBorder = ConstantTable.ValueLookup(14464) != 0;
       InstanceHolder114.Apply(gauge6, Holder091.Invoke());
       QuartzRelay.Apply(gauge6, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14468));
-      gauge6.Decimals = ConstantTable.ValueLookup(14472);
+      gauge6.DecimalPlaces = ConstantTable.ValueLookup(14472);
       gauge6.Caption = Strings.GetString(15604);
       gauge6.CaptionFont = ServiceHolder100.Invoke();
       gauge6.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14476), ConstantTable.ValueLookup(14480), ConstantTable.ValueLookup(14484));

@@ -130,19 +130,19 @@ namespace App
         
         private void LoadFromSettings(UserSettings settings)
         {
-            this.gauge1.DisplayText = settings.Limit1.Format(this.gauge1.Decimals);
-            this.gauge2.DisplayText = settings.Limit2.Format(this.gauge2.Decimals);
-            this.gauge3.DisplayText = settings.Limit3.Format(this.gauge3.Decimals);
-            this.gauge9.DisplayText = settings.Limit9.Format(this.gauge9.Decimals);
-            this.gauge10.DisplayText = settings.Limit10.Format(this.gauge10.Decimals);
-            this.gauge11.DisplayText = settings.Limit11.Format(this.gauge11.Decimals);
-            this.gauge4.DisplayText = settings.Limit4.Format(this.gauge4.Decimals);
-            this.gauge5.DisplayText = settings.Limit5.Format(this.gauge5.Decimals);
-            this.gauge6.DisplayText = settings.Limit6.Format(this.gauge6.Decimals);
-            this.gauge7.DisplayText = settings.Limit7.FormatShort(this.gauge7.Decimals);
-            this.gauge8.DisplayText = settings.Limit8.FormatShort(this.gauge8.Decimals);
-            this.gauge13.DisplayText = settings.Limit13.Format(this.gauge13.Decimals);
-            this.gauge12.DisplayText = settings.Limit12.Format(this.gauge12.Decimals);
+            this.gauge1.DisplayText = settings.Limit1.Format(this.gauge1.DecimalPlaces);
+            this.gauge2.DisplayText = settings.Limit2.Format(this.gauge2.DecimalPlaces);
+            this.gauge3.DisplayText = settings.Limit3.Format(this.gauge3.DecimalPlaces);
+            this.gauge9.DisplayText = settings.Limit9.Format(this.gauge9.DecimalPlaces);
+            this.gauge10.DisplayText = settings.Limit10.Format(this.gauge10.DecimalPlaces);
+            this.gauge11.DisplayText = settings.Limit11.Format(this.gauge11.DecimalPlaces);
+            this.gauge4.DisplayText = settings.Limit4.Format(this.gauge4.DecimalPlaces);
+            this.gauge5.DisplayText = settings.Limit5.Format(this.gauge5.DecimalPlaces);
+            this.gauge6.DisplayText = settings.Limit6.Format(this.gauge6.DecimalPlaces);
+            this.gauge7.DisplayText = settings.Limit7.FormatShort(this.gauge7.DecimalPlaces);
+            this.gauge8.DisplayText = settings.Limit8.FormatShort(this.gauge8.DecimalPlaces);
+            this.gauge13.DisplayText = settings.Limit13.Format(this.gauge13.DecimalPlaces);
+            this.gauge12.DisplayText = settings.Limit12.Format(this.gauge12.DecimalPlaces);
             this.countSelector.SelectedIndexChanged -= new EventHandler(this.Control_ValueChanged);
             this.countSelector.SelectedIndex = (int)UserSettings.SampleCount;
             this.countSelector.SelectedIndexChanged += new EventHandler(this.Control_ValueChanged);
@@ -399,7 +399,7 @@ namespace App
             this.gauge11.ShowButtons = ConstantTable.ValueLookup(59032) != 0;
             InstanceHolder114.Invoke(this.gauge11, Holder091.Call());
             QuartzRelay.Invoke(this.gauge11, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59036));
-            this.gauge11.Decimals = ConstantTable.ValueLookup(59040);
+            this.gauge11.DecimalPlaces = ConstantTable.ValueLookup(59040);
             this.gauge11.Caption = Strings.GetString(50999);
             this.gauge11.CaptionColor = ServiceHolder100.Call();
             this.gauge11.FrameColor = SingletonHolder024.Call();
@@ -420,7 +420,7 @@ namespace App
             this.gauge10.ShowButtons = ConstantTable.ValueLookup(59092) != 0;
             InstanceHolder114.Invoke(this.gauge10, Holder091.Call());
             QuartzRelay.Invoke(this.gauge10, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59096));
-            this.gauge10.Decimals = ConstantTable.ValueLookup(59100);
+            this.gauge10.DecimalPlaces = ConstantTable.ValueLookup(59100);
             this.gauge10.Caption = Strings.GetString(51626);
             this.gauge10.CaptionColor = ServiceHolder100.Call();
             this.gauge10.FrameColor = SingletonHolder024.Call();
@@ -441,7 +441,7 @@ namespace App
             this.gauge9.ShowButtons = ConstantTable.ValueLookup(59152) != 0;
             InstanceHolder114.Invoke(this.gauge9, Holder091.Call());
             QuartzRelay.Invoke(this.gauge9, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59156));
-            this.gauge9.Decimals = ConstantTable.ValueLookup(59160);
+            this.gauge9.DecimalPlaces = ConstantTable.ValueLookup(59160);
             this.gauge9.Caption = Strings.GetString(50873);
             this.gauge9.CaptionColor = ServiceHolder100.Call();
             this.gauge9.FrameColor = SingletonHolder024.Call();
@@ -462,7 +462,7 @@ namespace App
             this.gauge8.ShowButtons = ConstantTable.ValueLookup(59212) != 0;
             InstanceHolder114.Invoke(this.gauge8, Holder091.Call());
             QuartzRelay.Invoke(this.gauge8, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59216));
-            this.gauge8.Decimals = ConstantTable.ValueLookup(59220);
+            this.gauge8.DecimalPlaces = ConstantTable.ValueLookup(59220);
             this.gauge8.Caption = Strings.GetString(50720);
             this.gauge8.CaptionColor = ServiceHolder100.Call();
             this.gauge8.FrameColor = SingletonHolder024.Call();
@@ -483,7 +483,7 @@ namespace App
             this.gauge7.ShowButtons = ConstantTable.ValueLookup(59272) != 0;
             InstanceHolder114.Invoke(this.gauge7, Holder091.Call());
             QuartzRelay.Invoke(this.gauge7, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59276));
-            this.gauge7.Decimals = ConstantTable.ValueLookup(59280);
+            this.gauge7.DecimalPlaces = ConstantTable.ValueLookup(59280);
             this.gauge7.Caption = Strings.GetString(50646);
             this.gauge7.CaptionColor = ServiceHolder100.Call();
             this.gauge7.FrameColor = SingletonHolder024.Call();
@@ -504,7 +504,7 @@ namespace App
             this.gauge6.ShowButtons = ConstantTable.ValueLookup(59332) != 0;
             InstanceHolder114.Invoke(this.gauge6, Holder091.Call());
             QuartzRelay.Invoke(this.gauge6, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59336));
-            this.gauge6.Decimals = ConstantTable.ValueLookup(59340);
+            this.gauge6.DecimalPlaces = ConstantTable.ValueLookup(59340);
             this.gauge6.Caption = Strings.GetString(51653);
             this.gauge6.CaptionColor = ServiceHolder100.Call();
             this.gauge6.FrameColor = SingletonHolder024.Call();
@@ -525,7 +525,7 @@ namespace App
             this.gauge5.ShowButtons = ConstantTable.ValueLookup(59392) != 0;
             InstanceHolder114.Invoke(this.gauge5, Holder091.Call());
             QuartzRelay.Invoke(this.gauge5, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59396));
-            this.gauge5.Decimals = ConstantTable.ValueLookup(59400);
+            this.gauge5.DecimalPlaces = ConstantTable.ValueLookup(59400);
             this.gauge5.Caption = Strings.GetString(50574);
             this.gauge5.CaptionColor = ServiceHolder100.Call();
             this.gauge5.FrameColor = SingletonHolder024.Call();
@@ -546,7 +546,7 @@ namespace App
             this.gauge4.ShowButtons = ConstantTable.ValueLookup(59452) != 0;
             InstanceHolder114.Invoke(this.gauge4, Holder091.Call());
             QuartzRelay.Invoke(this.gauge4, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59456));
-            this.gauge4.Decimals = ConstantTable.ValueLookup(59460);
+            this.gauge4.DecimalPlaces = ConstantTable.ValueLookup(59460);
             this.gauge4.Caption = Strings.GetString(50494);
             this.gauge4.CaptionColor = ServiceHolder100.Call();
             this.gauge4.FrameColor = SingletonHolder024.Call();
@@ -567,7 +567,7 @@ namespace App
             this.gauge3.ShowButtons = ConstantTable.ValueLookup(59512) != 0;
             InstanceHolder114.Invoke(this.gauge3, Holder091.Call());
             QuartzRelay.Invoke(this.gauge3, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59516));
-            this.gauge3.Decimals = ConstantTable.ValueLookup(59520);
+            this.gauge3.DecimalPlaces = ConstantTable.ValueLookup(59520);
             this.gauge3.Caption = Strings.GetString(50446);
             this.gauge3.CaptionColor = ServiceHolder100.Call();
             this.gauge3.FrameColor = SingletonHolder024.Call();
@@ -588,7 +588,7 @@ namespace App
             this.gauge2.ShowButtons = ConstantTable.ValueLookup(59572) != 0;
             InstanceHolder114.Invoke(this.gauge2, Holder091.Call());
             QuartzRelay.Invoke(this.gauge2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59576));
-            this.gauge2.Decimals = ConstantTable.ValueLookup(59580);
+            this.gauge2.DecimalPlaces = ConstantTable.ValueLookup(59580);
             this.gauge2.Caption = Strings.GetString(50392);
             this.gauge2.CaptionColor = ServiceHolder100.Call();
             this.gauge2.FrameColor = SingletonHolder024.Call();
@@ -609,7 +609,7 @@ namespace App
             this.gauge1.ShowButtons = ConstantTable.ValueLookup(59632) != 0;
             InstanceHolder114.Invoke(this.gauge1, Holder091.Call());
             QuartzRelay.Invoke(this.gauge1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59636));
-            this.gauge1.Decimals = ConstantTable.ValueLookup(59640);
+            this.gauge1.DecimalPlaces = ConstantTable.ValueLookup(59640);
             this.gauge1.Caption = Strings.GetString(50334);
             this.gauge1.CaptionColor = ServiceHolder100.Call();
             this.gauge1.FrameColor = SingletonHolder024.Call();
@@ -630,7 +630,7 @@ namespace App
             this.gauge12.ShowButtons = ConstantTable.ValueLookup(59692) != 0;
             InstanceHolder114.Invoke(this.gauge12, Holder091.Call());
             QuartzRelay.Invoke(this.gauge12, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59696));
-            this.gauge12.Decimals = ConstantTable.ValueLookup(59700);
+            this.gauge12.DecimalPlaces = ConstantTable.ValueLookup(59700);
             this.gauge12.Caption = Strings.GetString(51051);
             this.gauge12.CaptionColor = ServiceHolder100.Call();
             this.gauge12.FrameColor = SingletonHolder024.Call();
@@ -651,7 +651,7 @@ namespace App
             this.gauge13.ShowButtons = ConstantTable.ValueLookup(59752) != 0;
             InstanceHolder114.Invoke(this.gauge13, Holder091.Call());
             QuartzRelay.Invoke(this.gauge13, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(59756));
-            this.gauge13.Decimals = ConstantTable.ValueLookup(59760);
+            this.gauge13.DecimalPlaces = ConstantTable.ValueLookup(59760);
             this.gauge13.Caption = Strings.GetString(51125);
             this.gauge13.CaptionColor = ServiceHolder100.Call();
             this.gauge13.FrameColor = SingletonHolder024.Call();

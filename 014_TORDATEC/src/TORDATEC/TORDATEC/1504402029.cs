@@ -158,7 +158,7 @@ namespace App
 			this.rangeItem.Caption = ConstantTable.LabelLookup(4644);
 			this.rangeItem.CaptionColor = XenonVault.Invoke();
 			this.rangeItem.Kind = (SeriesItem.BorderKind)ConstantTable.ValueLookup(4652);
-			this.rangeItem.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(4656);
+			this.rangeItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(4656);
 			this.rangeItem.ShowCaption = (ConstantTable.ValueLookup(4660) != 0);
 			this.rangeItem.ShowValue = (ConstantTable.ValueLookup(4664) != 0);
 			this.rangeItem.Selectable = (ConstantTable.ValueLookup(4668) != 0);
@@ -217,7 +217,7 @@ namespace App
 			this.resultItem.Caption = ConstantTable.LabelLookup(4832);
 			this.resultItem.CaptionColor = XenonVault.Invoke();
 			this.resultItem.Kind = (SeriesItem.BorderKind)ConstantTable.ValueLookup(4840);
-			this.resultItem.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(4844);
+			this.resultItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(4844);
 			this.resultItem.ShowCaption = (ConstantTable.ValueLookup(4848) != 0);
 			this.resultItem.ShowValue = (ConstantTable.ValueLookup(4852) != 0);
 			this.resultItem.Selectable = (ConstantTable.ValueLookup(4856) != 0);

@@ -246,9 +246,9 @@ namespace App
             chart.Opacity = ConstantTable.LabelLookup(6552);
             chart.BorderColor = XenonVault.Call();
             chart.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(6560);
-            chart.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(6564);
+            chart.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(6564);
             chart.ShowTitle = ConstantTable.ValueLookup(6568) != 0;
-            chart.ShowLabel = ConstantTable.ValueLookup(6572) != 0;
+            chart.ShowLabels = ConstantTable.ValueLookup(6572) != 0;
             chart.ShowValue = ConstantTable.ValueLookup(6576) != 0;
             UmberRelay.Invoke(chart, new System.Drawing.Size(ConstantTable.ValueLookup(6580), ConstantTable.ValueLookup(6584)));
             InstanceHolder60.Invoke(chart, ConstantTable.ValueLookup(6588));

@@ -94,7 +94,7 @@ namespace App {
             this.mainChart.Opacity = ConstantTable.LabelLookup(42544);
             this.mainChart.MarkerColor = XenonVault.Invoke();
             this.mainChart.Mode = (App.SeriesItem.BorderKind)ConstantTable.ValueLookup(42552);
-            this.mainChart.Style = (App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(42556);
+            this.mainChart.PanelStyle = (App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(42556);
             this.mainChart.ShowGrid = ConstantTable.ValueLookup(42560) != 0;
             this.mainChart.ShowMarkers = ConstantTable.ValueLookup(42564) != 0;
             this.mainChart.ShowText = ConstantTable.ValueLookup(42568) != 0;
@@ -118,7 +118,7 @@ namespace App {
             this.upperCheck0.AutoToggle = ConstantTable.ValueLookup(42628) != 0;
             this.upperCheck0.AutoHighlight = ConstantTable.ValueLookup(42632) != 0;
             this.upperCheck0.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42636);
-            this.upperCheck0.ShowBorder = ConstantTable.ValueLookup(42640) != 0;
+            this.upperCheck0.DrawBorder = ConstantTable.ValueLookup(42640) != 0;
             this.upperCheck0.Active = ConstantTable.ValueLookup(42644) != 0;
             this.upperCheck0.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42648);
             this.upperCheck0.Images = null;
@@ -133,7 +133,7 @@ namespace App {
             this.lowerCheck0.AutoToggle = ConstantTable.ValueLookup(42680) != 0;
             this.lowerCheck0.AutoHighlight = ConstantTable.ValueLookup(42684) != 0;
             this.lowerCheck0.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42688);
-            this.lowerCheck0.ShowBorder = ConstantTable.ValueLookup(42692) != 0;
+            this.lowerCheck0.DrawBorder = ConstantTable.ValueLookup(42692) != 0;
             this.lowerCheck0.Active = ConstantTable.ValueLookup(42696) != 0;
             this.lowerCheck0.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42700);
             this.lowerCheck0.Images = null;
@@ -156,7 +156,7 @@ namespace App {
             this.resetButton.AutoToggle = ConstantTable.ValueLookup(42764) != 0;
             this.resetButton.AutoHighlight = ConstantTable.ValueLookup(42768) != 0;
             this.resetButton.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42772);
-            this.resetButton.ShowBorder = ConstantTable.ValueLookup(42776) != 0;
+            this.resetButton.DrawBorder = ConstantTable.ValueLookup(42776) != 0;
             this.resetButton.Active = ConstantTable.ValueLookup(42780) != 0;
             this.resetButton.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42784);
             this.resetButton.Images = null;
@@ -275,7 +275,7 @@ namespace App {
             this.upperCheck1.AutoToggle = ConstantTable.ValueLookup(43168) != 0;
             this.upperCheck1.AutoHighlight = ConstantTable.ValueLookup(43172) != 0;
             this.upperCheck1.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43176);
-            this.upperCheck1.ShowBorder = ConstantTable.ValueLookup(43180) != 0;
+            this.upperCheck1.DrawBorder = ConstantTable.ValueLookup(43180) != 0;
             this.upperCheck1.Active = ConstantTable.ValueLookup(43184) != 0;
             this.upperCheck1.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43188);
             this.upperCheck1.Images = null;
@@ -290,7 +290,7 @@ namespace App {
             this.lowerCheck1.AutoToggle = ConstantTable.ValueLookup(43220) != 0;
             this.lowerCheck1.AutoHighlight = ConstantTable.ValueLookup(43224) != 0;
             this.lowerCheck1.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43228);
-            this.lowerCheck1.ShowBorder = ConstantTable.ValueLookup(43232) != 0;
+            this.lowerCheck1.DrawBorder = ConstantTable.ValueLookup(43232) != 0;
             this.lowerCheck1.Active = ConstantTable.ValueLookup(43236) != 0;
             this.lowerCheck1.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43240);
             this.lowerCheck1.Images = null;
@@ -305,7 +305,7 @@ namespace App {
             this.upperCheck2.AutoToggle = ConstantTable.ValueLookup(43272) != 0;
             this.upperCheck2.AutoHighlight = ConstantTable.ValueLookup(43276) != 0;
             this.upperCheck2.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43280);
-            this.upperCheck2.ShowBorder = ConstantTable.ValueLookup(43284) != 0;
+            this.upperCheck2.DrawBorder = ConstantTable.ValueLookup(43284) != 0;
             this.upperCheck2.Active = ConstantTable.ValueLookup(43288) != 0;
             this.upperCheck2.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43292);
             this.upperCheck2.Images = null;
@@ -320,7 +320,7 @@ namespace App {
             this.lowerCheck2.AutoToggle = ConstantTable.ValueLookup(43324) != 0;
             this.lowerCheck2.AutoHighlight = ConstantTable.ValueLookup(43328) != 0;
             this.lowerCheck2.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43332);
-            this.lowerCheck2.ShowBorder = ConstantTable.ValueLookup(43336) != 0;
+            this.lowerCheck2.DrawBorder = ConstantTable.ValueLookup(43336) != 0;
             this.lowerCheck2.Active = ConstantTable.ValueLookup(43340) != 0;
             this.lowerCheck2.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43344);
             this.lowerCheck2.Images = null;
@@ -335,7 +335,7 @@ namespace App {
             this.upperCheck3.AutoToggle = ConstantTable.ValueLookup(43376) != 0;
             this.upperCheck3.AutoHighlight = ConstantTable.ValueLookup(43380) != 0;
             this.upperCheck3.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43384);
-            this.upperCheck3.ShowBorder = ConstantTable.ValueLookup(43388) != 0;
+            this.upperCheck3.DrawBorder = ConstantTable.ValueLookup(43388) != 0;
             this.upperCheck3.Active = ConstantTable.ValueLookup(43392) != 0;
             this.upperCheck3.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43396);
             this.upperCheck3.Images = null;
@@ -350,7 +350,7 @@ namespace App {
             this.lowerCheck3.AutoToggle = ConstantTable.ValueLookup(43428) != 0;
             this.lowerCheck3.AutoHighlight = ConstantTable.ValueLookup(43432) != 0;
             this.lowerCheck3.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43436);
-            this.lowerCheck3.ShowBorder = ConstantTable.ValueLookup(43440) != 0;
+            this.lowerCheck3.DrawBorder = ConstantTable.ValueLookup(43440) != 0;
             this.lowerCheck3.Active = ConstantTable.ValueLookup(43444) != 0;
             this.lowerCheck3.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(43448);
             this.lowerCheck3.Images = null;
@@ -404,7 +404,7 @@ namespace App {
             this.seriesItem0.Opacity = ConstantTable.LabelLookup(43616);
             this.seriesItem0.MarkerColor = XenonVault.Invoke();
             this.seriesItem0.Mode = (App.SeriesItem.BorderKind)ConstantTable.ValueLookup(43624);
-            this.seriesItem0.Style = (App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(43628);
+            this.seriesItem0.PanelStyle = (App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(43628);
             this.seriesItem0.ShowGrid = ConstantTable.ValueLookup(43632) != 0;
             this.seriesItem0.ShowMarkers = ConstantTable.ValueLookup(43636) != 0;
             this.seriesItem0.ShowText = ConstantTable.ValueLookup(43640) != 0;
@@ -439,7 +439,7 @@ namespace App {
             this.seriesItem1.Opacity = ConstantTable.LabelLookup(43724);
             this.seriesItem1.MarkerColor = XenonVault.Invoke();
             this.seriesItem1.Mode = (App.SeriesItem.BorderKind)ConstantTable.ValueLookup(43732);
-            this.seriesItem1.Style = (App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(43736);
+            this.seriesItem1.PanelStyle = (App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(43736);
             this.seriesItem1.ShowGrid = ConstantTable.ValueLookup(43740) != 0;
             this.seriesItem1.ShowMarkers = ConstantTable.ValueLookup(43744) != 0;
             this.seriesItem1.ShowText = ConstantTable.ValueLookup(43748) != 0;
@@ -474,7 +474,7 @@ namespace App {
             this.seriesItem2.Opacity = ConstantTable.LabelLookup(43832);
             this.seriesItem2.MarkerColor = XenonVault.Invoke();
             this.seriesItem2.Mode = (App.SeriesItem.BorderKind)ConstantTable.ValueLookup(43840);
-            this.seriesItem2.Style = (App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(43844);
+            this.seriesItem2.PanelStyle = (App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(43844);
             this.seriesItem2.ShowGrid = ConstantTable.ValueLookup(43848) != 0;
             this.seriesItem2.ShowMarkers = ConstantTable.ValueLookup(43852) != 0;
             this.seriesItem2.ShowText = ConstantTable.ValueLookup(43856) != 0;
@@ -509,7 +509,7 @@ namespace App {
             this.seriesItem3.Opacity = ConstantTable.LabelLookup(43940);
             this.seriesItem3.MarkerColor = XenonVault.Invoke();
             this.seriesItem3.Mode = (App.SeriesItem.BorderKind)ConstantTable.ValueLookup(43948);
-            this.seriesItem3.Style = (App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(43952);
+            this.seriesItem3.PanelStyle = (App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(43952);
             this.seriesItem3.ShowGrid = ConstantTable.ValueLookup(43956) != 0;
             this.seriesItem3.ShowMarkers = ConstantTable.ValueLookup(43960) != 0;
             this.seriesItem3.ShowText = ConstantTable.ValueLookup(43964) != 0;

@@ -193,9 +193,9 @@ namespace App
             seriesItem1.MajorStep = ConstantTable.LabelLookup(44328);
             seriesItem1.NeedleColor = XenonVault.Invoke();
             seriesItem1.Kind = (SeriesItem.BorderKind)ConstantTable.ValueLookup(44336);
-            seriesItem1.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44340);
+            seriesItem1.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44340);
             seriesItem1.ShowGrid = ConstantTable.ValueLookup(44344) != 0;
-            seriesItem1.ShowLabel = ConstantTable.ValueLookup(44348) != 0;
+            seriesItem1.ShowLabels = ConstantTable.ValueLookup(44348) != 0;
             seriesItem1.ShowTicks = ConstantTable.ValueLookup(44352) != 0;
             seriesItem1.Size = new Size(ConstantTable.ValueLookup(44356), ConstantTable.ValueLookup(44360));
             seriesItem1.TabIndex = ConstantTable.ValueLookup(44364);
@@ -230,9 +230,9 @@ namespace App
             seriesItem2.MajorStep = ConstantTable.LabelLookup(44436);
             seriesItem2.NeedleColor = XenonVault.Invoke();
             seriesItem2.Kind = (SeriesItem.BorderKind)ConstantTable.ValueLookup(44444);
-            seriesItem2.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44448);
+            seriesItem2.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44448);
             seriesItem2.ShowGrid = ConstantTable.ValueLookup(44452) != 0;
-            seriesItem2.ShowLabel = ConstantTable.ValueLookup(44456) != 0;
+            seriesItem2.ShowLabels = ConstantTable.ValueLookup(44456) != 0;
             seriesItem2.ShowTicks = ConstantTable.ValueLookup(44460) != 0;
             seriesItem2.Size = new Size(ConstantTable.ValueLookup(44464), ConstantTable.ValueLookup(44468));
             seriesItem2.TabIndex = ConstantTable.ValueLookup(44472);
@@ -265,9 +265,9 @@ namespace App
             seriesItem3.MajorStep = ConstantTable.LabelLookup(44544);
             seriesItem3.NeedleColor = XenonVault.Invoke();
             seriesItem3.Kind = (SeriesItem.BorderKind)ConstantTable.ValueLookup(44552);
-            seriesItem3.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44556);
+            seriesItem3.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44556);
             seriesItem3.ShowGrid = ConstantTable.ValueLookup(44560) != 0;
-            seriesItem3.ShowLabel = ConstantTable.ValueLookup(44564) != 0;
+            seriesItem3.ShowLabels = ConstantTable.ValueLookup(44564) != 0;
             seriesItem3.ShowTicks = ConstantTable.ValueLookup(44568) != 0;
             seriesItem3.Size = new Size(ConstantTable.ValueLookup(44572), ConstantTable.ValueLookup(44576));
             seriesItem3.TabIndex = ConstantTable.ValueLookup(44580);
@@ -300,9 +300,9 @@ namespace App
             seriesItem4.MajorStep = ConstantTable.LabelLookup(44652);
             seriesItem4.NeedleColor = XenonVault.Invoke();
             seriesItem4.Kind = (SeriesItem.BorderKind)ConstantTable.ValueLookup(44660);
-            seriesItem4.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44664);
+            seriesItem4.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(44664);
             seriesItem4.ShowGrid = ConstantTable.ValueLookup(44668) != 0;
-            seriesItem4.ShowLabel = ConstantTable.ValueLookup(44672) != 0;
+            seriesItem4.ShowLabels = ConstantTable.ValueLookup(44672) != 0;
             seriesItem4.ShowTicks = ConstantTable.ValueLookup(44676) != 0;
             seriesItem4.Size = new Size(ConstantTable.ValueLookup(44680), ConstantTable.ValueLookup(44684));
             seriesItem4.TabIndex = ConstantTable.ValueLookup(44688);

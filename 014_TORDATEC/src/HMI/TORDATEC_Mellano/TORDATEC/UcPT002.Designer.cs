@@ -203,7 +203,7 @@ namespace App
             this.firstModeGauge.DecimalEnabled = ConstantTable.ValueLookup(2188) != 0;
             InstanceHolder114.Apply(this.firstModeGauge, Holder091.Invoke());
             QuartzRelay.Apply(this.firstModeGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(2192));
-            this.firstModeGauge.Decimals = ConstantTable.ValueLookup(2196);
+            this.firstModeGauge.DecimalPlaces = ConstantTable.ValueLookup(2196);
             this.firstModeGauge.Caption = Strings.GetString(921);
             this.firstModeGauge.CaptionColor = ServiceHolder100.Invoke();
             this.firstModeGauge.FrameColor = HavenRef.Invoke(ConstantTable.ValueLookup(2200), ConstantTable.ValueLookup(2204), ConstantTable.ValueLookup(2208));
@@ -226,7 +226,7 @@ namespace App
             this.frameSpecGauge.DecimalEnabled = ConstantTable.ValueLookup(2260) != 0;
             InstanceHolder114.Apply(this.frameSpecGauge, Holder091.Invoke());
             QuartzRelay.Apply(this.frameSpecGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(2264));
-            this.frameSpecGauge.Decimals = ConstantTable.ValueLookup(2268);
+            this.frameSpecGauge.DecimalPlaces = ConstantTable.ValueLookup(2268);
             this.frameSpecGauge.Caption = Strings.GetString(660);
             this.frameSpecGauge.CaptionColor = ServiceHolder100.Invoke();
             this.frameSpecGauge.FrameColor = HavenRef.Invoke(ConstantTable.ValueLookup(2272), ConstantTable.ValueLookup(2276), ConstantTable.ValueLookup(2280));
@@ -249,7 +249,7 @@ namespace App
             this.auxiliaryGauge.DecimalEnabled = ConstantTable.ValueLookup(2332) != 0;
             InstanceHolder114.Apply(this.auxiliaryGauge, Holder091.Invoke());
             QuartzRelay.Apply(this.auxiliaryGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(2336));
-            this.auxiliaryGauge.Decimals = ConstantTable.ValueLookup(2340);
+            this.auxiliaryGauge.DecimalPlaces = ConstantTable.ValueLookup(2340);
             this.auxiliaryGauge.Caption = Strings.GetString(2111);
             this.auxiliaryGauge.CaptionColor = ServiceHolder100.Invoke();
             this.auxiliaryGauge.FrameColor = HavenRef.Invoke(ConstantTable.ValueLookup(2344), ConstantTable.ValueLookup(2348), ConstantTable.ValueLookup(2352));
@@ -275,7 +275,7 @@ namespace App
             this.modeToggle.Checked = ConstantTable.ValueLookup(2408) != 0;
             InstanceHolder22.Apply(this.modeToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.SingleLookup(2412), (System.Drawing.FontStyle)ConstantTable.ValueLookup(2416), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(2420), (byte)ConstantTable.ValueLookup(2424)));
             SingletonHolder134.Apply(this.modeToggle, ServiceHolder100.Invoke());
-            this.modeToggle.CheckedImage = null;
+            this.modeToggle.PressedImage = null;
             QuartzCompass.Apply(this.modeToggle, new System.Drawing.Point(ConstantTable.ValueLookup(2428), ConstantTable.ValueLookup(2432)));
             EmberEmitter.Apply(this.modeToggle, Strings.GetString(839));
             UmberRelay.Apply(this.modeToggle, new System.Drawing.Size(ConstantTable.ValueLookup(2436), ConstantTable.ValueLookup(2440)));
@@ -291,7 +291,7 @@ namespace App
             this.historyToggle.Checked = ConstantTable.ValueLookup(2452) != 0;
             InstanceHolder22.Apply(this.historyToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.SingleLookup(2456), (System.Drawing.FontStyle)ConstantTable.ValueLookup(2460), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(2464), (byte)ConstantTable.ValueLookup(2468)));
             SingletonHolder134.Apply(this.historyToggle, ServiceHolder100.Invoke());
-            this.historyToggle.CheckedImage = null;
+            this.historyToggle.PressedImage = null;
             QuartzCompass.Apply(this.historyToggle, new System.Drawing.Point(ConstantTable.ValueLookup(2472), ConstantTable.ValueLookup(2476)));
             EmberEmitter.Apply(this.historyToggle, Strings.GetString(485));
             UmberRelay.Apply(this.historyToggle, new System.Drawing.Size(ConstantTable.ValueLookup(2480), ConstantTable.ValueLookup(2484)));
@@ -307,7 +307,7 @@ namespace App
             this.generalToggle.Checked = ConstantTable.ValueLookup(2496) != 0;
             InstanceHolder22.Apply(this.generalToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.SingleLookup(2500), (System.Drawing.FontStyle)ConstantTable.ValueLookup(2504), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(2508), (byte)ConstantTable.ValueLookup(2512)));
             SingletonHolder134.Apply(this.generalToggle, ServiceHolder100.Invoke());
-            this.generalToggle.CheckedImage = null;
+            this.generalToggle.PressedImage = null;
             QuartzCompass.Apply(this.generalToggle, new System.Drawing.Point(ConstantTable.ValueLookup(2516), ConstantTable.ValueLookup(2520)));
             EmberEmitter.Apply(this.generalToggle, Strings.GetString(364));
             UmberRelay.Apply(this.generalToggle, new System.Drawing.Size(ConstantTable.ValueLookup(2524), ConstantTable.ValueLookup(2528)));
@@ -320,7 +320,7 @@ namespace App
             this.thirdQuantityGauge.DecimalEnabled = ConstantTable.ValueLookup(2536) != 0;
             InstanceHolder114.Apply(this.thirdQuantityGauge, Holder091.Invoke());
             QuartzRelay.Apply(this.thirdQuantityGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(2540));
-            this.thirdQuantityGauge.Decimals = ConstantTable.ValueLookup(2544);
+            this.thirdQuantityGauge.DecimalPlaces = ConstantTable.ValueLookup(2544);
             this.thirdQuantityGauge.Caption = Strings.GetString(2169);
             this.thirdQuantityGauge.CaptionColor = ServiceHolder100.Invoke();
             this.thirdQuantityGauge.FrameColor = HavenRef.Invoke(ConstantTable.ValueLookup(2548), ConstantTable.ValueLookup(2552), ConstantTable.ValueLookup(2556));
@@ -343,7 +343,7 @@ namespace App
             this.secondQuantityGauge.DecimalEnabled = ConstantTable.ValueLookup(2608) != 0;
             InstanceHolder114.Apply(this.secondQuantityGauge, Holder091.Invoke());
             QuartzRelay.Apply(this.secondQuantityGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(2612));
-            this.secondQuantityGauge.Decimals = ConstantTable.ValueLookup(2616);
+            this.secondQuantityGauge.DecimalPlaces = ConstantTable.ValueLookup(2616);
             this.secondQuantityGauge.Caption = Strings.GetString(2227);
             this.secondQuantityGauge.CaptionColor = ServiceHolder100.Invoke();
             this.secondQuantityGauge.FrameColor = HavenRef.Invoke(ConstantTable.ValueLookup(2620), ConstantTable.ValueLookup(2624), ConstantTable.ValueLookup(2628));
@@ -366,7 +366,7 @@ namespace App
             this.firstQuantityGauge.DecimalEnabled = ConstantTable.ValueLookup(2680) != 0;
             InstanceHolder114.Apply(this.firstQuantityGauge, Holder091.Invoke());
             QuartzRelay.Apply(this.firstQuantityGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(2684));
-            this.firstQuantityGauge.Decimals = ConstantTable.ValueLookup(2688);
+            this.firstQuantityGauge.DecimalPlaces = ConstantTable.ValueLookup(2688);
             this.firstQuantityGauge.Caption = Strings.GetString(2309);
             this.firstQuantityGauge.CaptionColor = ServiceHolder100.Invoke();
             this.firstQuantityGauge.FrameColor = HavenRef.Invoke(ConstantTable.ValueLookup(2692), ConstantTable.ValueLookup(2696), ConstantTable.ValueLookup(2700));
@@ -389,7 +389,7 @@ namespace App
             this.rangeEndGauge.DecimalEnabled = ConstantTable.ValueLookup(2752) != 0;
             InstanceHolder114.Apply(this.rangeEndGauge, Holder091.Invoke());
             QuartzRelay.Apply(this.rangeEndGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(2756));
-            this.rangeEndGauge.Decimals = ConstantTable.ValueLookup(2760);
+            this.rangeEndGauge.DecimalPlaces = ConstantTable.ValueLookup(2760);
             this.rangeEndGauge.Caption = Strings.GetString(2383);
             this.rangeEndGauge.CaptionColor = ServiceHolder100.Invoke();
             this.rangeEndGauge.FrameColor = HavenRef.Invoke(ConstantTable.ValueLookup(2764), ConstantTable.ValueLookup(2768), ConstantTable.ValueLookup(2772));
@@ -412,7 +412,7 @@ namespace App
             this.rangeStartGauge.DecimalEnabled = ConstantTable.ValueLookup(2824) != 0;
             InstanceHolder114.Apply(this.rangeStartGauge, Holder091.Invoke());
             QuartzRelay.Apply(this.rangeStartGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(2828));
-            this.rangeStartGauge.Decimals = ConstantTable.ValueLookup(2832);
+            this.rangeStartGauge.DecimalPlaces = ConstantTable.ValueLookup(2832);
             this.rangeStartGauge.Caption = Strings.GetString(2477);
             this.rangeStartGauge.CaptionColor = ServiceHolder100.Invoke();
             this.rangeStartGauge.FrameColor = HavenRef.Invoke(ConstantTable.ValueLookup(2836), ConstantTable.ValueLookup(2840), ConstantTable.ValueLookup(2844));
@@ -438,7 +438,7 @@ namespace App
             this.frameSpecToggle.Checked = ConstantTable.ValueLookup(2900) != 0;
             InstanceHolder22.Apply(this.frameSpecToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.SingleLookup(2904), (System.Drawing.FontStyle)ConstantTable.ValueLookup(2908), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(2912), (byte)ConstantTable.ValueLookup(2916)));
             SingletonHolder134.Apply(this.frameSpecToggle, ServiceHolder100.Invoke());
-            this.frameSpecToggle.CheckedImage = null;
+            this.frameSpecToggle.PressedImage = null;
             QuartzCompass.Apply(this.frameSpecToggle, new System.Drawing.Point(ConstantTable.ValueLookup(2920), ConstantTable.ValueLookup(2924)));
             EmberEmitter.Apply(this.frameSpecToggle, Strings.GetString(598));
             UmberRelay.Apply(this.frameSpecToggle, new System.Drawing.Size(ConstantTable.ValueLookup(2928), ConstantTable.ValueLookup(2932)));
@@ -454,7 +454,7 @@ namespace App
             this.auxiliaryToggle.Checked = ConstantTable.ValueLookup(2944) != 0;
             InstanceHolder22.Apply(this.auxiliaryToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.SingleLookup(2948), (System.Drawing.FontStyle)ConstantTable.ValueLookup(2952), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(2956), (byte)ConstantTable.ValueLookup(2960)));
             SingletonHolder134.Apply(this.auxiliaryToggle, ServiceHolder100.Invoke());
-            this.auxiliaryToggle.CheckedImage = null;
+            this.auxiliaryToggle.PressedImage = null;
             QuartzCompass.Apply(this.auxiliaryToggle, new System.Drawing.Point(ConstantTable.ValueLookup(2964), ConstantTable.ValueLookup(2968)));
             EmberEmitter.Apply(this.auxiliaryToggle, Strings.GetString(2632));
             UmberRelay.Apply(this.auxiliaryToggle, new System.Drawing.Size(ConstantTable.ValueLookup(2972), ConstantTable.ValueLookup(2976)));
@@ -467,7 +467,7 @@ namespace App
             this.secondModeGauge.DecimalEnabled = ConstantTable.ValueLookup(2984) != 0;
             InstanceHolder114.Apply(this.secondModeGauge, Holder091.Invoke());
             QuartzRelay.Apply(this.secondModeGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(2988));
-            this.secondModeGauge.Decimals = ConstantTable.ValueLookup(2992);
+            this.secondModeGauge.DecimalPlaces = ConstantTable.ValueLookup(2992);
             this.secondModeGauge.Caption = Strings.GetString(1322);
             this.secondModeGauge.CaptionColor = ServiceHolder100.Invoke();
             this.secondModeGauge.FrameColor = SingletonHolder024.Invoke();
@@ -490,7 +490,7 @@ namespace App
             this.thirdModeGauge.DecimalEnabled = ConstantTable.ValueLookup(3044) != 0;
             InstanceHolder114.Apply(this.thirdModeGauge, Holder091.Invoke());
             QuartzRelay.Apply(this.thirdModeGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(3048));
-            this.thirdModeGauge.Decimals = ConstantTable.ValueLookup(3052);
+            this.thirdModeGauge.DecimalPlaces = ConstantTable.ValueLookup(3052);
             this.thirdModeGauge.Caption = Strings.GetString(1420);
             this.thirdModeGauge.CaptionColor = ServiceHolder100.Invoke();
             this.thirdModeGauge.FrameColor = SingletonHolder024.Invoke();

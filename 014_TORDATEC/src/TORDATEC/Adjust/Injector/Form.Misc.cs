@@ -219,9 +219,9 @@ namespace App
             this.seriesItem.Increment = ConstantTable.LabelLookup(41992);
             this.seriesItem.GridColor = XenonVault.Invoke();
             this.seriesItem.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(42000);
-            this.seriesItem.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(42004);
+            this.seriesItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(42004);
             this.seriesItem.ShowGrid = ConstantTable.ValueLookup(42008) != 0;
-            this.seriesItem.ShowLabel = ConstantTable.ValueLookup(42012) != 0;
+            this.seriesItem.ShowLabels = ConstantTable.ValueLookup(42012) != 0;
             this.seriesItem.ShowTicks = ConstantTable.ValueLookup(42016) != 0;
             UmberRelay.Apply(this.seriesItem, new System.Drawing.Size(ConstantTable.ValueLookup(42020), ConstantTable.ValueLookup(42024)));
             InstanceHolder60.Apply(this.seriesItem, ConstantTable.ValueLookup(42028));
@@ -243,7 +243,7 @@ namespace App
             this.expandablePanel.ShowImage = ConstantTable.ValueLookup(42080) != 0;
             QuartzRelay.Apply(this.expandablePanel, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42084));
             InstanceHolder117.Apply(this.expandablePanel, ConstantTable.ValueLookup(42088) != 0);
-            this.expandablePanel.ShowBorder = ConstantTable.ValueLookup(42092) != 0;
+            this.expandablePanel.DrawBorder = ConstantTable.ValueLookup(42092) != 0;
             this.expandablePanel.Expanded = ConstantTable.ValueLookup(42096) != 0;
             this.expandablePanel.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42100);
             this.expandablePanel.Images = null;

@@ -108,7 +108,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 
 			labels[index].IsRadio = ConstantTable.ValueLookup(33772) != 0;
 
-			leftBars[index].Style =
+			leftBars[index].PanelStyle =
 				DefaultColors.Default;
 
 			leftBars[index].Caption =
@@ -144,7 +144,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				ConstantTable.LabelLookup(33796),
 				ConstantTable.LabelLookup(33804));
 
-			rightBars[index].Style =
+			rightBars[index].PanelStyle =
 				ColorKind.Default;
 
 			rightBars[index].Caption =

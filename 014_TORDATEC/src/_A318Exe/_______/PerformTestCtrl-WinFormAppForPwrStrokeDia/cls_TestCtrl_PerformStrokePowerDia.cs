@@ -95,16 +95,16 @@ namespace App
             Font font = new Font(Strings.GetString(27317), ConstantTable.FloatLookup(39888));
             InstanceHolder22.Apply(chartBody, font);
             SingletonHolder134.Apply(chartBody, ServiceHolder100.Invoke());
-            chartBody.Caption = Localizer.Translate(Strings.GetString(31159));
+            chartBody.Title = Localizer.Translate(Strings.GetString(31159));
             chartBody.AxisYTitle = InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(27350)), Strings.GetString(27339), SeriesLbp[ConstantTable.ValueLookup(39892)].Unit);
             chartBody.AxisXTitle = Localizer.Translate(Strings.GetString(31180));
             chartBody.AutoScaleX = ConstantTable.ValueLookup(39896) != 0;
             chartBody.AutoScaleY = ConstantTable.ValueLookup(39900) != 0;
-            chartBody.LegendVisible = ConstantTable.ValueLookup(39904) != 0;
-            chartBody.AxisXInterval = ConstantTable.LabelLookup(39908);
-            chartBody.AxisXMaximum = ConstantTable.LabelLookup(39916);
-            chartBody.AxisYMinimum = ConstantTable.LabelLookup(39924);
-            chartBody.AxisYMaximum = ConstantTable.LabelLookup(39932);
+            chartBody.ShowLegend = ConstantTable.ValueLookup(39904) != 0;
+            chartBody.XInterval = ConstantTable.LabelLookup(39908);
+            chartBody.XMaximum = ConstantTable.LabelLookup(39916);
+            chartBody.YMinimum = ConstantTable.LabelLookup(39924);
+            chartBody.YMaximum = ConstantTable.LabelLookup(39932);
             chartBody.ShowToolTips = ConstantTable.ValueLookup(39940) != 0;
 
             TableLayoutPanelForDiaStat.Images = LeftPanelIcons.Images;
@@ -406,7 +406,7 @@ namespace App
             InitializeSeriesItem(this.ChartSeries, resources, 38616, 29540, 29573, 29624, 29677, 29730);
 
             this.TableLayoutPanelForDiaStat.AutoToggle = ConstantTable.ValueLookup(38724) != 0;
-            this.TableLayoutPanelForDiaStat.ShowBorder = ConstantTable.ValueLookup(38728) != 0;
+            this.TableLayoutPanelForDiaStat.DrawBorder = ConstantTable.ValueLookup(38728) != 0;
             OnyxCursor.Apply(this.TableLayoutPanelForDiaStat, (AutoSizeMode)ConstantTable.ValueLookup(38732));
             QuartzRelay.Apply(this.TableLayoutPanelForDiaStat, (ImageLayout)ConstantTable.ValueLookup(38736));
             InstanceHolder117.Apply(this.TableLayoutPanelForDiaStat, ConstantTable.ValueLookup(38740) != 0);
@@ -429,26 +429,26 @@ namespace App
             this.chartBody.Zoomable = ConstantTable.ValueLookup(38792) != 0;
             QuartzCompass.Apply(this.chartBody, new Point(ConstantTable.ValueLookup(38796), ConstantTable.ValueLookup(38800)));
             EmberEmitter.Apply(this.chartBody, Strings.GetString(29783));
-            this.chartBody.AxisXMaximum = ConstantTable.LabelLookup(38804);
-            this.chartBody.AxisYMinimum = ConstantTable.LabelLookup(38812);
-            this.chartBody.AxisYMaximum = ConstantTable.LabelLookup(38820);
+            this.chartBody.XMaximum = ConstantTable.LabelLookup(38804);
+            this.chartBody.YMinimum = ConstantTable.LabelLookup(38812);
+            this.chartBody.YMaximum = ConstantTable.LabelLookup(38820);
             this.chartBody.AutoScaleX = ConstantTable.ValueLookup(38828) != 0;
             this.chartBody.AutoScaleY = ConstantTable.ValueLookup(38832) != 0;
-            this.chartBody.LegendVisible = ConstantTable.ValueLookup(38836) != 0;
+            this.chartBody.ShowLegend = ConstantTable.ValueLookup(38836) != 0;
             UmberRelay.Apply(this.chartBody, new Size(ConstantTable.ValueLookup(38840), ConstantTable.ValueLookup(38844)));
             InstanceHolder60.Apply(this.chartBody, ConstantTable.ValueLookup(38848));
             this.chartBody.AxisXTitle = "";
             this.chartBody.ShowToolTips = ConstantTable.ValueLookup(38852) != 0;
             this.chartBody.Headers = null;
             this.chartBody.YInterval = ConstantTable.LabelLookup(38856);
-            this.chartBody.Caption = "";
-            this.chartBody.AxisXInterval = ConstantTable.LabelLookup(38864);
+            this.chartBody.Title = "";
+            this.chartBody.XInterval = ConstantTable.LabelLookup(38864);
             this.chartBody.AxisYTitle = "";
             this.chartBody.ShowPrimaryAxis = ConstantTable.ValueLookup(38872) != 0;
             this.chartBody.ShowSecondaryAxis = ConstantTable.ValueLookup(38876) != 0;
 
             this.TableLayoutPanelForLbpStat.AutoToggle = ConstantTable.ValueLookup(38880) != 0;
-            this.TableLayoutPanelForLbpStat.ShowBorder = ConstantTable.ValueLookup(38884) != 0;
+            this.TableLayoutPanelForLbpStat.DrawBorder = ConstantTable.ValueLookup(38884) != 0;
             QuartzRelay.Apply(this.TableLayoutPanelForLbpStat, (ImageLayout)ConstantTable.ValueLookup(38888));
             InstanceHolder117.Apply(this.TableLayoutPanelForLbpStat, ConstantTable.ValueLookup(38892) != 0);
             this.TableLayoutPanelForLbpStat.ShowFocus = ConstantTable.ValueLookup(38896) != 0;
@@ -507,7 +507,7 @@ namespace App
 
         private static void InitializeSeriesItem(SeriesItem item, ComponentResourceManager resources, int baseId, int nameId, params int[] imageIds)
         {
-            item.ShowLabel = ConstantTable.ValueLookup(baseId) != 0;
+            item.ShowLabels = ConstantTable.ValueLookup(baseId) != 0;
             InstanceHolder114.Apply(item, Holder091.Invoke());
             QuartzRelay.Apply(item, (ImageLayout)ConstantTable.ValueLookup(baseId + 4));
             item.Editable = ConstantTable.ValueLookup(baseId + 8) != 0;
@@ -521,7 +521,7 @@ namespace App
             item.Increment = ConstantTable.LabelLookup(baseId + 24);
             item.BorderColor = XenonVault.Invoke();
             item.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(baseId + 32);
-            item.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(baseId + 36);
+            item.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(baseId + 36);
             item.ShowUnit = ConstantTable.ValueLookup(baseId + 40) != 0;
             item.ShowButtons = ConstantTable.ValueLookup(baseId + 44) != 0;
             item.LockValue = ConstantTable.ValueLookup(baseId + 48) != 0;

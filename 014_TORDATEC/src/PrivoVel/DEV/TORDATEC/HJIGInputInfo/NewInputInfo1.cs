@@ -128,7 +128,7 @@ namespace App
             firstQuantityGauge.ShowBorder = ConstantTable.ValueLookup(14704) != 0;
             InstanceHolder114.Call(firstQuantityGauge, Holder091.Invoke());
             QuartzRelay.Call(firstQuantityGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(14708));
-            firstQuantityGauge.Decimals = ConstantTable.ValueLookup(14712);
+            firstQuantityGauge.DecimalPlaces = ConstantTable.ValueLookup(14712);
             firstQuantityGauge.Caption = Strings.GetString(15705);
             firstQuantityGauge.CaptionColor = ServiceHolder100.Invoke();
             firstQuantityGauge.BarColor = HavenRef.Invoke(ConstantTable.ValueLookup(14716), ConstantTable.ValueLookup(14720), ConstantTable.ValueLookup(14724));
@@ -148,7 +148,7 @@ namespace App
             secondQuantityGauge.ShowBorder = ConstantTable.ValueLookup(14776) != 0;
             InstanceHolder114.Call(secondQuantityGauge, Holder091.Invoke());
             QuartzRelay.Call(secondQuantityGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(14780));
-            secondQuantityGauge.Decimals = ConstantTable.ValueLookup(14784);
+            secondQuantityGauge.DecimalPlaces = ConstantTable.ValueLookup(14784);
             secondQuantityGauge.Caption = Strings.GetString(15747);
             secondQuantityGauge.CaptionColor = ServiceHolder100.Invoke();
             secondQuantityGauge.BarColor = HavenRef.Invoke(ConstantTable.ValueLookup(14788), ConstantTable.ValueLookup(14792), ConstantTable.ValueLookup(14796));
@@ -168,7 +168,7 @@ namespace App
             firstValueGauge.ShowBorder = ConstantTable.ValueLookup(14848) != 0;
             InstanceHolder114.Call(firstValueGauge, Holder091.Invoke());
             QuartzRelay.Call(firstValueGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(14852));
-            firstValueGauge.Decimals = ConstantTable.ValueLookup(14856);
+            firstValueGauge.DecimalPlaces = ConstantTable.ValueLookup(14856);
             firstValueGauge.Caption = Strings.GetString(15817);
             firstValueGauge.CaptionColor = ServiceHolder100.Invoke();
             firstValueGauge.BarColor = HavenRef.Invoke(ConstantTable.ValueLookup(14860), ConstantTable.ValueLookup(14864), ConstantTable.ValueLookup(14868));
@@ -188,7 +188,7 @@ namespace App
             secondValueGauge.ShowBorder = ConstantTable.ValueLookup(14920) != 0;
             InstanceHolder114.Call(secondValueGauge, Holder091.Invoke());
             QuartzRelay.Call(secondValueGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(14924));
-            secondValueGauge.Decimals = ConstantTable.ValueLookup(14928);
+            secondValueGauge.DecimalPlaces = ConstantTable.ValueLookup(14928);
             secondValueGauge.Caption = Strings.GetString(15884);
             secondValueGauge.CaptionColor = ServiceHolder100.Invoke();
             secondValueGauge.BarColor = HavenRef.Invoke(ConstantTable.ValueLookup(14932), ConstantTable.ValueLookup(14936), ConstantTable.ValueLookup(14940));
@@ -208,7 +208,7 @@ namespace App
             thirdValueGauge.ShowBorder = ConstantTable.ValueLookup(14992) != 0;
             InstanceHolder114.Call(thirdValueGauge, Holder091.Invoke());
             QuartzRelay.Call(thirdValueGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(14996));
-            thirdValueGauge.Decimals = ConstantTable.ValueLookup(15000);
+            thirdValueGauge.DecimalPlaces = ConstantTable.ValueLookup(15000);
             thirdValueGauge.Caption = Strings.GetString(15948);
             thirdValueGauge.CaptionColor = ServiceHolder100.Invoke();
             thirdValueGauge.BarColor = HavenRef.Invoke(ConstantTable.ValueLookup(15004), ConstantTable.ValueLookup(15008), ConstantTable.ValueLookup(15012));
@@ -238,7 +238,7 @@ namespace App
             extraToggle.Checked = ConstantTable.ValueLookup(15108) != 0;
             InstanceHolder22.Call(extraToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(15112), (System.Drawing.FontStyle)ConstantTable.ValueLookup(15116), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(15120), (byte)ConstantTable.ValueLookup(15124)));
             SingletonHolder134.Call(extraToggle, ServiceHolder100.Invoke());
-            extraToggle.CheckedImage = null;
+            extraToggle.PressedImage = null;
             QuartzCompass.Call(extraToggle, new System.Drawing.Point(ConstantTable.ValueLookup(15128), ConstantTable.ValueLookup(15132)));
             EmberEmitter.Call(extraToggle, Strings.GetString(16106));
             UmberRelay.Call(extraToggle, new System.Drawing.Size(ConstantTable.ValueLookup(15136), ConstantTable.ValueLookup(15140)));
@@ -252,7 +252,7 @@ namespace App
             firstOptionToggle.Checked = ConstantTable.ValueLookup(15156) != 0;
             InstanceHolder22.Call(firstOptionToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(15160), (System.Drawing.FontStyle)ConstantTable.ValueLookup(15164), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(15168), (byte)ConstantTable.ValueLookup(15172)));
             SingletonHolder134.Call(firstOptionToggle, ServiceHolder100.Invoke());
-            firstOptionToggle.CheckedImage = null;
+            firstOptionToggle.PressedImage = null;
             QuartzCompass.Call(firstOptionToggle, new System.Drawing.Point(ConstantTable.ValueLookup(15176), ConstantTable.ValueLookup(15180)));
             EmberEmitter.Call(firstOptionToggle, Strings.GetString(16239));
             UmberRelay.Call(firstOptionToggle, new System.Drawing.Size(ConstantTable.ValueLookup(15184), ConstantTable.ValueLookup(15188)));
@@ -265,7 +265,7 @@ namespace App
             secondOptionToggle.Checked = ConstantTable.ValueLookup(15200) != 0;
             InstanceHolder22.Call(secondOptionToggle, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(15204), (System.Drawing.FontStyle)ConstantTable.ValueLookup(15208), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(15212), (byte)ConstantTable.ValueLookup(15216)));
             SingletonHolder134.Call(secondOptionToggle, ServiceHolder100.Invoke());
-            secondOptionToggle.CheckedImage = null;
+            secondOptionToggle.PressedImage = null;
             QuartzCompass.Call(secondOptionToggle, new System.Drawing.Point(ConstantTable.ValueLookup(15220), ConstantTable.ValueLookup(15224)));
             EmberEmitter.Call(secondOptionToggle, Strings.GetString(16402));
             UmberRelay.Call(secondOptionToggle, new System.Drawing.Size(ConstantTable.ValueLookup(15228), ConstantTable.ValueLookup(15232)));

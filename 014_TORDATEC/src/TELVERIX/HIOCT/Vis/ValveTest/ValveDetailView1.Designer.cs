@@ -190,7 +190,7 @@ namespace App
 			seriesItem1.Caption = ConstantTable.LabelLookup(3276);
 			seriesItem1.CaptionColor = XenonVault.Invoke();
 			seriesItem1.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(3284);
-			seriesItem1.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(3288);
+			seriesItem1.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(3288);
 			seriesItem1.ShowScale = ConstantTable.ValueLookup(3292) != 0;
 			seriesItem1.ShowLimits = ConstantTable.ValueLookup(3296) != 0;
 			seriesItem1.ShowCaption = ConstantTable.ValueLookup(3300) != 0;
@@ -339,7 +339,7 @@ namespace App
 			seriesItem2.Caption = ConstantTable.LabelLookup(3704);
 			seriesItem2.CaptionColor = XenonVault.Invoke();
 			seriesItem2.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(3712);
-			seriesItem2.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(3716);
+			seriesItem2.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(3716);
 			seriesItem2.ShowScale = ConstantTable.ValueLookup(3720) != 0;
 			seriesItem2.ShowLimits = ConstantTable.ValueLookup(3724) != 0;
 			seriesItem2.ShowCaption = ConstantTable.ValueLookup(3728) != 0;
@@ -432,7 +432,7 @@ namespace App
 			seriesItem3.Caption = ConstantTable.LabelLookup(3972);
 			seriesItem3.CaptionColor = XenonVault.Invoke();
 			seriesItem3.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(3980);
-			seriesItem3.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(3984);
+			seriesItem3.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(3984);
 			seriesItem3.ShowScale = ConstantTable.ValueLookup(3988) != 0;
 			seriesItem3.ShowLimits = ConstantTable.ValueLookup(3992) != 0;
 			seriesItem3.ShowCaption = ConstantTable.ValueLookup(3996) != 0;
@@ -525,7 +525,7 @@ namespace App
 			seriesItem4.Caption = ConstantTable.LabelLookup(4240);
 			seriesItem4.CaptionColor = XenonVault.Invoke();
 			seriesItem4.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(4248);
-			seriesItem4.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(4252);
+			seriesItem4.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(4252);
 			seriesItem4.ShowScale = ConstantTable.ValueLookup(4256) != 0;
 			seriesItem4.ShowLimits = ConstantTable.ValueLookup(4260) != 0;
 			seriesItem4.ShowCaption = ConstantTable.ValueLookup(4264) != 0;
@@ -562,7 +562,7 @@ namespace App
 			totalItem.Caption = ConstantTable.LabelLookup(4348);
 			totalItem.CaptionColor = XenonVault.Invoke();
 			totalItem.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(4356);
-			totalItem.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(4360);
+			totalItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(4360);
 			totalItem.ShowScale = ConstantTable.ValueLookup(4364) != 0;
 			totalItem.ShowLimits = ConstantTable.ValueLookup(4368) != 0;
 			totalItem.ShowCaption = ConstantTable.ValueLookup(4372) != 0;

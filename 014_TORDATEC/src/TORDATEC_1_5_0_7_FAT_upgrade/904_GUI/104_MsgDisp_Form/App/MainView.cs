@@ -81,7 +81,7 @@ namespace App
 
         private void LoadFromSettings(UserSettings settings)
         {
-            this.gaugeLeft.DisplayText = settings.LeftValue.Format(this.gaugeLeft.Decimals);
+            this.gaugeLeft.DisplayText = settings.LeftValue.Format(this.gaugeLeft.DecimalPlaces);
             this.gaugeSecond.DisplayText = settings.SecondValue.ToString();
             this.gaugeDial.Value = settings.DialValue;
             this.gaugeDial.RangeText = string.Empty;
@@ -169,7 +169,7 @@ namespace App
             this.gaugeSecond.AutoEvaluate = ConstantTable.ValueLookup(54628) != 0;
             this.gaugeSecond.BackgroundImage = Holder091.GetImage();
             this.gaugeSecond.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54632);
-            this.gaugeSecond.Decimals = ConstantTable.ValueLookup(54636);
+            this.gaugeSecond.DecimalPlaces = ConstantTable.ValueLookup(54636);
             this.gaugeSecond.ButtonText = StringTable.GetString(48189);
             this.gaugeSecond.PrimaryStyle = ServiceHolder100.GetStyle();
             this.gaugeSecond.TriggerKey = SingletonHolder024.GetKey();
@@ -189,7 +189,7 @@ namespace App
             this.gaugeDial.AutoEvaluate = ConstantTable.ValueLookup(54688) != 0;
             this.gaugeDial.BackgroundImage = Holder091.GetImage();
             this.gaugeDial.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54692);
-            this.gaugeDial.Decimals = ConstantTable.ValueLookup(54696);
+            this.gaugeDial.DecimalPlaces = ConstantTable.ValueLookup(54696);
             this.gaugeDial.ButtonText = StringTable.GetString(48280);
             this.gaugeDial.PrimaryStyle = ServiceHolder100.GetStyle();
             this.gaugeDial.TriggerKey = SingletonHolder024.GetKey();
@@ -209,7 +209,7 @@ namespace App
             this.gaugeBottom.AutoEvaluate = ConstantTable.ValueLookup(54748) != 0;
             this.gaugeBottom.BackgroundImage = Holder091.GetImage();
             this.gaugeBottom.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54752);
-            this.gaugeBottom.Decimals = ConstantTable.ValueLookup(54756);
+            this.gaugeBottom.DecimalPlaces = ConstantTable.ValueLookup(54756);
             this.gaugeBottom.ButtonText = StringTable.GetString(48330);
             this.gaugeBottom.PrimaryStyle = ServiceHolder100.GetStyle();
             this.gaugeBottom.TriggerKey = SingletonHolder024.GetKey();
@@ -229,7 +229,7 @@ namespace App
             this.bottomPanel.AutoEvaluate = ConstantTable.ValueLookup(54808) != 0;
             this.bottomPanel.BackgroundImage = Holder091.GetImage();
             this.bottomPanel.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54812);
-            this.bottomPanel.Decimals = ConstantTable.ValueLookup(54816);
+            this.bottomPanel.DecimalPlaces = ConstantTable.ValueLookup(54816);
             this.bottomPanel.ButtonText = StringTable.GetString(48427);
             this.bottomPanel.PrimaryStyle = ServiceHolder100.GetStyle();
             this.bottomPanel.TriggerKey = SingletonHolder024.GetKey();
@@ -249,7 +249,7 @@ namespace App
             this.gaugeTop.AutoEvaluate = ConstantTable.ValueLookup(54868) != 0;
             this.gaugeTop.BackgroundImage = Holder091.GetImage();
             this.gaugeTop.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54872);
-            this.gaugeTop.Decimals = ConstantTable.ValueLookup(54876);
+            this.gaugeTop.DecimalPlaces = ConstantTable.ValueLookup(54876);
             this.gaugeTop.ButtonText = StringTable.GetString(48512);
             this.gaugeTop.PrimaryStyle = ServiceHolder100.GetStyle();
             this.gaugeTop.TriggerKey = SingletonHolder024.GetKey();
@@ -269,7 +269,7 @@ namespace App
             this.gaugeLeft.AutoEvaluate = ConstantTable.ValueLookup(54928) != 0;
             this.gaugeLeft.BackgroundImage = Holder091.GetImage();
             this.gaugeLeft.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54932);
-            this.gaugeLeft.Decimals = ConstantTable.ValueLookup(54936);
+            this.gaugeLeft.DecimalPlaces = ConstantTable.ValueLookup(54936);
             this.gaugeLeft.ButtonText = StringTable.GetString(48598);
             this.gaugeLeft.PrimaryStyle = ServiceHolder100.GetStyle();
             this.gaugeLeft.TriggerKey = SingletonHolder024.GetKey();
@@ -289,7 +289,7 @@ namespace App
             this.footerPanel.AutoEvaluate = ConstantTable.ValueLookup(54988) != 0;
             this.footerPanel.BackgroundImage = Holder091.GetImage();
             this.footerPanel.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54992);
-            this.footerPanel.Decimals = ConstantTable.ValueLookup(54996);
+            this.footerPanel.DecimalPlaces = ConstantTable.ValueLookup(54996);
             this.footerPanel.ButtonText = StringTable.GetString(48660);
             this.footerPanel.PrimaryStyle = ServiceHolder100.GetStyle();
             this.footerPanel.TriggerKey = SingletonHolder024.GetKey();
@@ -309,7 +309,7 @@ namespace App
             this.gaugeThird.AutoEvaluate = ConstantTable.ValueLookup(55048) != 0;
             this.gaugeThird.BackgroundImage = Holder091.GetImage();
             this.gaugeThird.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(55052);
-            this.gaugeThird.Decimals = ConstantTable.ValueLookup(55056);
+            this.gaugeThird.DecimalPlaces = ConstantTable.ValueLookup(55056);
             this.gaugeThird.ButtonText = StringTable.GetString(48772);
             this.gaugeThird.PrimaryStyle = ServiceHolder100.GetStyle();
             this.gaugeThird.TriggerKey = SingletonHolder024.GetKey();
@@ -329,7 +329,7 @@ namespace App
             this.contentPanel.AutoEvaluate = ConstantTable.ValueLookup(55108) != 0;
             this.contentPanel.BackgroundImage = Holder091.GetImage();
             this.contentPanel.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(55112);
-            this.contentPanel.Decimals = ConstantTable.ValueLookup(55116);
+            this.contentPanel.DecimalPlaces = ConstantTable.ValueLookup(55116);
             this.contentPanel.ButtonText = StringTable.GetString(48888);
             this.contentPanel.PrimaryStyle = ServiceHolder100.GetStyle();
             this.contentPanel.TriggerKey = SingletonHolder024.GetKey();

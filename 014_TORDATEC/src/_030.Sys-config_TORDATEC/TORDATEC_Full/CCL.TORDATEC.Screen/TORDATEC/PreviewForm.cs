@@ -101,7 +101,7 @@ namespace App
 			this.gauge1.AutoRange = ConstantTable.ValueLookup(22912) != 0;
 			InstanceHolder114.Apply(this.gauge1, Holder091.Invoke());
 			QuartzRelay.Apply(this.gauge1, ((System.Windows.Forms.ImageLayout)(ConstantTable.ValueLookup(22916))));
-			this.gauge1.Decimals = ConstantTable.ValueLookup(22920);
+			this.gauge1.DecimalPlaces = ConstantTable.ValueLookup(22920);
 			this.gauge1.Caption = Strings.GetString(921);
 			this.gauge1.CaptionColor = ServiceHolder100.Invoke();
 			this.gauge1.FrameColor = HavenRef.Invoke(((ConstantTable.ValueLookup(22924))), ((ConstantTable.ValueLookup(22928))), ((ConstantTable.ValueLookup(22932))));
@@ -121,7 +121,7 @@ namespace App
 			this.gauge2.AutoRange = ConstantTable.ValueLookup(22984) != 0;
 			InstanceHolder114.Apply(this.gauge2, Holder091.Invoke());
 			QuartzRelay.Apply(this.gauge2, ((System.Windows.Forms.ImageLayout)(ConstantTable.ValueLookup(22988))));
-			this.gauge2.Decimals = ConstantTable.ValueLookup(22992);
+			this.gauge2.DecimalPlaces = ConstantTable.ValueLookup(22992);
 			this.gauge2.Caption = Strings.GetString(660);
 			this.gauge2.CaptionColor = ServiceHolder100.Invoke();
 			this.gauge2.FrameColor = HavenRef.Invoke(((ConstantTable.ValueLookup(22996))), ((ConstantTable.ValueLookup(23000))), ((ConstantTable.ValueLookup(23004))));
@@ -141,7 +141,7 @@ namespace App
 			this.gauge3.AutoRange = ConstantTable.ValueLookup(23056) != 0;
 			InstanceHolder114.Apply(this.gauge3, Holder091.Invoke());
 			QuartzRelay.Apply(this.gauge3, ((System.Windows.Forms.ImageLayout)(ConstantTable.ValueLookup(23060))));
-			this.gauge3.Decimals = ConstantTable.ValueLookup(23064);
+			this.gauge3.DecimalPlaces = ConstantTable.ValueLookup(23064);
 			this.gauge3.Caption = Strings.GetString(2111);
 			this.gauge3.CaptionColor = ServiceHolder100.Invoke();
 			this.gauge3.FrameColor = HavenRef.Invoke(((ConstantTable.ValueLookup(23068))), ((ConstantTable.ValueLookup(23072))), ((ConstantTable.ValueLookup(23076))));
@@ -164,7 +164,7 @@ namespace App
 			this.button3.Checked = ConstantTable.ValueLookup(23132) != 0;
 			InstanceHolder22.Apply(this.button3, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23136), ((System.Drawing.FontStyle)(ConstantTable.ValueLookup(23140))), ((System.Drawing.GraphicsUnit)(ConstantTable.ValueLookup(23144))), ((byte)(ConstantTable.ValueLookup(23148)))));
 			SingletonHolder134.Apply(this.button3, ServiceHolder100.Invoke());
-			this.button3.CheckedImage = ((System.Drawing.Image)(null));
+			this.button3.PressedImage = ((System.Drawing.Image)(null));
 			QuartzCompass.Apply(this.button3, new System.Drawing.Point((ConstantTable.ValueLookup(23152)), (ConstantTable.ValueLookup(23156))));
 			EmberEmitter.Apply(this.button3, Strings.GetString(839));
 			UmberRelay.Apply(this.button3, new System.Drawing.Size((ConstantTable.ValueLookup(23160)), (ConstantTable.ValueLookup(23164))));
@@ -177,7 +177,7 @@ namespace App
 			this.button2.Checked = ConstantTable.ValueLookup(23176) != 0;
 			InstanceHolder22.Apply(this.button2, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23180), ((System.Drawing.FontStyle)(ConstantTable.ValueLookup(23184))), ((System.Drawing.GraphicsUnit)(ConstantTable.ValueLookup(23188))), ((byte)(ConstantTable.ValueLookup(23192)))));
 			SingletonHolder134.Apply(this.button2, ServiceHolder100.Invoke());
-			this.button2.CheckedImage = ((System.Drawing.Image)(null));
+			this.button2.PressedImage = ((System.Drawing.Image)(null));
 			QuartzCompass.Apply(this.button2, new System.Drawing.Point((ConstantTable.ValueLookup(23196)), (ConstantTable.ValueLookup(23200))));
 			EmberEmitter.Apply(this.button2, Strings.GetString(485));
 			UmberRelay.Apply(this.button2, new System.Drawing.Size((ConstantTable.ValueLookup(23204)), (ConstantTable.ValueLookup(23208))));
@@ -190,7 +190,7 @@ namespace App
 			this.button1.Checked = ConstantTable.ValueLookup(23220) != 0;
 			InstanceHolder22.Apply(this.button1, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23224), ((System.Drawing.FontStyle)(ConstantTable.ValueLookup(23228))), ((System.Drawing.GraphicsUnit)(ConstantTable.ValueLookup(23232))), ((byte)(ConstantTable.ValueLookup(23236)))));
 			SingletonHolder134.Apply(this.button1, ServiceHolder100.Invoke());
-			this.button1.CheckedImage = ((System.Drawing.Image)(null));
+			this.button1.PressedImage = ((System.Drawing.Image)(null));
 			QuartzCompass.Apply(this.button1, new System.Drawing.Point((ConstantTable.ValueLookup(23240)), (ConstantTable.ValueLookup(23244))));
 			EmberEmitter.Apply(this.button1, Strings.GetString(364));
 			UmberRelay.Apply(this.button1, new System.Drawing.Size((ConstantTable.ValueLookup(23248)), (ConstantTable.ValueLookup(23252))));
@@ -203,7 +203,7 @@ namespace App
 			this.button4.Checked = ConstantTable.ValueLookup(23264) != 0;
 			InstanceHolder22.Apply(this.button4, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23268), ((System.Drawing.FontStyle)(ConstantTable.ValueLookup(23272))), ((System.Drawing.GraphicsUnit)(ConstantTable.ValueLookup(23276))), ((byte)(ConstantTable.ValueLookup(23280)))));
 			SingletonHolder134.Apply(this.button4, ServiceHolder100.Invoke());
-			this.button4.CheckedImage = ((System.Drawing.Image)(null));
+			this.button4.PressedImage = ((System.Drawing.Image)(null));
 			QuartzCompass.Apply(this.button4, new System.Drawing.Point((ConstantTable.ValueLookup(23284)), (ConstantTable.ValueLookup(23288))));
 			EmberEmitter.Apply(this.button4, Strings.GetString(598));
 			UmberRelay.Apply(this.button4, new System.Drawing.Size((ConstantTable.ValueLookup(23292)), (ConstantTable.ValueLookup(23296))));
@@ -216,7 +216,7 @@ namespace App
 			this.button5.Checked = ConstantTable.ValueLookup(23308) != 0;
 			InstanceHolder22.Apply(this.button5, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23312), ((System.Drawing.FontStyle)(ConstantTable.ValueLookup(23316))), ((System.Drawing.GraphicsUnit)(ConstantTable.ValueLookup(23320))), ((byte)(ConstantTable.ValueLookup(23324)))));
 			SingletonHolder134.Apply(this.button5, ServiceHolder100.Invoke());
-			this.button5.CheckedImage = ((System.Drawing.Image)(null));
+			this.button5.PressedImage = ((System.Drawing.Image)(null));
 			QuartzCompass.Apply(this.button5, new System.Drawing.Point((ConstantTable.ValueLookup(23328)), (ConstantTable.ValueLookup(23332))));
 			EmberEmitter.Apply(this.button5, Strings.GetString(2632));
 			UmberRelay.Apply(this.button5, new System.Drawing.Size((ConstantTable.ValueLookup(23336)), (ConstantTable.ValueLookup(23340))));
@@ -226,7 +226,7 @@ namespace App
 			this.gauge4.AutoRange = ConstantTable.ValueLookup(23348) != 0;
 			InstanceHolder114.Apply(this.gauge4, Holder091.Invoke());
 			QuartzRelay.Apply(this.gauge4, ((System.Windows.Forms.ImageLayout)(ConstantTable.ValueLookup(23352))));
-			this.gauge4.Decimals = ConstantTable.ValueLookup(23356);
+			this.gauge4.DecimalPlaces = ConstantTable.ValueLookup(23356);
 			this.gauge4.Caption = Strings.GetString(1322);
 			this.gauge4.CaptionColor = ServiceHolder100.Invoke();
 			this.gauge4.FrameColor = HavenRef.Invoke(((ConstantTable.ValueLookup(23360))), ((ConstantTable.ValueLookup(23364))), ((ConstantTable.ValueLookup(23368))));
@@ -245,7 +245,7 @@ namespace App
 			this.gauge5.AutoRange = ConstantTable.ValueLookup(23420) != 0;
 			InstanceHolder114.Apply(this.gauge5, Holder091.Invoke());
 			QuartzRelay.Apply(this.gauge5, ((System.Windows.Forms.ImageLayout)(ConstantTable.ValueLookup(23424))));
-			this.gauge5.Decimals = ConstantTable.ValueLookup(23428);
+			this.gauge5.DecimalPlaces = ConstantTable.ValueLookup(23428);
 			this.gauge5.Caption = Strings.GetString(1420);
 			this.gauge5.CaptionColor = ServiceHolder100.Invoke();
 			this.gauge5.FrameColor = SingletonHolder024.Invoke();

@@ -68,11 +68,11 @@ namespace App
 			quantityItem.Decimals = ConstantTable.ValueLookup(8344);
 			quantityItem.ShowUnit = ConstantTable.ValueLookup(8348) != 0;
 			schemeSlot.Unit = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(8352));
-			schemeSlot.Decimals = ConstantTable.ValueLookup(8356);
+			schemeSlot.DecimalPlaces = ConstantTable.ValueLookup(8356);
 			schemeSlot.AltDecimalPlaces = ConstantTable.ValueLookup(8360);
 			schemeSlot.AltUnitText = BindingMode.GetUnit((BindingMode.FontFamilyName)ConstantTable.ValueLookup(8364));
 			pointSlot.Unit = DataPoint.GetUnit((DataPoint.StringFormat)ConstantTable.ValueLookup(8368));
-			pointSlot.Decimals = ConstantTable.ValueLookup(8372);
+			pointSlot.DecimalPlaces = ConstantTable.ValueLookup(8372);
 			pointSlot.AltDecimalPlaces = ConstantTable.ValueLookup(8376);
 			pointSlot.AltUnitText = BindingMode.GetUnit((BindingMode.FontFamilyName)ConstantTable.ValueLookup(8380));
 			schemeSlot.DisplayFactor = ConstantTable.LabelLookup(8384);
@@ -462,7 +462,7 @@ namespace App
 			quantityItem.TextSize = ConstantTable.LabelLookup(7552);
 			quantityItem.BorderColor = XenonVault.Invoke();
 			quantityItem.Mode = (SeriesItem.BorderKind)ConstantTable.ValueLookup(7560);
-			quantityItem.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(7564);
+			quantityItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(7564);
 			quantityItem.ShowBorder = ConstantTable.ValueLookup(7568) != 0;
 			quantityItem.ShowCaption = ConstantTable.ValueLookup(7572) != 0;
 			quantityItem.Editable = !(ConstantTable.ValueLookup(7576) != 0);
@@ -499,7 +499,7 @@ namespace App
 			axisItem.TextSize = ConstantTable.LabelLookup(7660);
 			axisItem.BorderColor = XenonVault.Invoke();
 			axisItem.Mode = (SeriesItem.BorderKind)ConstantTable.ValueLookup(7668);
-			axisItem.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(7672);
+			axisItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(7672);
 			axisItem.ShowBorder = ConstantTable.ValueLookup(7676) != 0;
 			axisItem.ShowCaption = ConstantTable.ValueLookup(7680) != 0;
 			axisItem.Editable = !(ConstantTable.ValueLookup(7684) != 0);
@@ -531,8 +531,8 @@ namespace App
 			pointSlot.AltCaption = Strings.GetString(8776);
 			pointSlot.AltEnabled = ConstantTable.ValueLookup(7760) != 0;
 			InstanceHolder114.Apply(pointSlot, KestrelJournal.Invoke());
-			pointSlot.Decimals = ConstantTable.ValueLookup(7764);
-			pointSlot.CaptionColor = SingletonHolder024.Invoke();
+			pointSlot.DecimalPlaces = ConstantTable.ValueLookup(7764);
+			pointSlot.LabelColor = SingletonHolder024.Invoke();
 			pointSlot.ShowFactor = ConstantTable.ValueLookup(7768) != 0;
 			pointSlot.DisplayFactor = ConstantTable.LabelLookup(7772);
 			pointSlot.ValueColor = Holder121.Invoke();
@@ -569,8 +569,8 @@ namespace App
 			schemeSlot.AltCaption = Strings.GetString(8776);
 			schemeSlot.AltEnabled = ConstantTable.ValueLookup(7868) != 0;
 			InstanceHolder114.Apply(schemeSlot, KestrelJournal.Invoke());
-			schemeSlot.Decimals = ConstantTable.ValueLookup(7872);
-			schemeSlot.CaptionColor = SingletonHolder024.Invoke();
+			schemeSlot.DecimalPlaces = ConstantTable.ValueLookup(7872);
+			schemeSlot.LabelColor = SingletonHolder024.Invoke();
 			schemeSlot.ShowFactor = ConstantTable.ValueLookup(7876) != 0;
 			schemeSlot.DisplayFactor = ConstantTable.LabelLookup(7880);
 			schemeSlot.ValueColor = Holder121.Invoke();
@@ -619,7 +619,7 @@ namespace App
 			secondBorderItem.TextSize = ConstantTable.LabelLookup(8024);
 			secondBorderItem.BorderColor = XenonVault.Invoke();
 			secondBorderItem.Mode = (SeriesItem.BorderKind)ConstantTable.ValueLookup(8032);
-			secondBorderItem.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(8036);
+			secondBorderItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(8036);
 			secondBorderItem.ShowBorder = ConstantTable.ValueLookup(8040) != 0;
 			secondBorderItem.ShowCaption = ConstantTable.ValueLookup(8044) != 0;
 			secondBorderItem.Editable = !(ConstantTable.ValueLookup(8048) != 0);
@@ -654,7 +654,7 @@ namespace App
 			firstBorderItem.TextSize = ConstantTable.LabelLookup(8132);
 			firstBorderItem.BorderColor = XenonVault.Invoke();
 			firstBorderItem.Mode = (SeriesItem.BorderKind)ConstantTable.ValueLookup(8140);
-			firstBorderItem.Style = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(8144);
+			firstBorderItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(8144);
 			firstBorderItem.ShowBorder = ConstantTable.ValueLookup(8148) != 0;
 			firstBorderItem.ShowCaption = ConstantTable.ValueLookup(8152) != 0;
 			firstBorderItem.Editable = !(ConstantTable.ValueLookup(8156) != 0);

@@ -61,7 +61,7 @@ namespace App
             this.secondaryBottomCell.Opacity = ConstantTable.LabelLookup(45168);
             this.secondaryBottomCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryBottomCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45176);
-            this.secondaryBottomCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45180);
+            this.secondaryBottomCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45180);
             this.secondaryBottomCell.ShowGlow = ConstantTable.ValueLookup(45184) != 0;
             this.secondaryBottomCell.ShowImage = ConstantTable.ValueLookup(45188) != 0;
             this.secondaryBottomCell.ShowOutline = ConstantTable.ValueLookup(45192) != 0;
@@ -98,7 +98,7 @@ namespace App
             this.primaryBottomCell.Opacity = ConstantTable.LabelLookup(45276);
             this.primaryBottomCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryBottomCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45284);
-            this.primaryBottomCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45288);
+            this.primaryBottomCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45288);
             this.primaryBottomCell.ShowGlow = ConstantTable.ValueLookup(45292) != 0;
             this.primaryBottomCell.ShowImage = ConstantTable.ValueLookup(45296) != 0;
             this.primaryBottomCell.ShowOutline = ConstantTable.ValueLookup(45300) != 0;
@@ -135,7 +135,7 @@ namespace App
             this.secondaryExtraCell.Opacity = ConstantTable.LabelLookup(45384);
             this.secondaryExtraCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryExtraCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45392);
-            this.secondaryExtraCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45396);
+            this.secondaryExtraCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45396);
             this.secondaryExtraCell.ShowGlow = ConstantTable.ValueLookup(45400) != 0;
             this.secondaryExtraCell.ShowImage = ConstantTable.ValueLookup(45404) != 0;
             this.secondaryExtraCell.ShowOutline = ConstantTable.ValueLookup(45408) != 0;
@@ -172,7 +172,7 @@ namespace App
             this.primaryExtraCell.Opacity = ConstantTable.LabelLookup(45492);
             this.primaryExtraCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryExtraCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45500);
-            this.primaryExtraCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45504);
+            this.primaryExtraCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45504);
             this.primaryExtraCell.ShowGlow = ConstantTable.ValueLookup(45508) != 0;
             this.primaryExtraCell.ShowImage = ConstantTable.ValueLookup(45512) != 0;
             this.primaryExtraCell.ShowOutline = ConstantTable.ValueLookup(45516) != 0;
@@ -209,7 +209,7 @@ namespace App
             this.secondaryLeftCell.Opacity = ConstantTable.LabelLookup(45600);
             this.secondaryLeftCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryLeftCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45608);
-            this.secondaryLeftCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45612);
+            this.secondaryLeftCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45612);
             this.secondaryLeftCell.ShowGlow = ConstantTable.ValueLookup(45616) != 0;
             this.secondaryLeftCell.ShowImage = ConstantTable.ValueLookup(45620) != 0;
             this.secondaryLeftCell.ShowOutline = ConstantTable.ValueLookup(45624) != 0;
@@ -246,7 +246,7 @@ namespace App
             this.primaryLeftCell.Opacity = ConstantTable.LabelLookup(45708);
             this.primaryLeftCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryLeftCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45716);
-            this.primaryLeftCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45720);
+            this.primaryLeftCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45720);
             this.primaryLeftCell.ShowGlow = ConstantTable.ValueLookup(45724) != 0;
             this.primaryLeftCell.ShowImage = ConstantTable.ValueLookup(45728) != 0;
             this.primaryLeftCell.ShowOutline = ConstantTable.ValueLookup(45732) != 0;
@@ -283,7 +283,7 @@ namespace App
             this.secondaryRightCell.Opacity = ConstantTable.LabelLookup(45816);
             this.secondaryRightCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryRightCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45824);
-            this.secondaryRightCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45828);
+            this.secondaryRightCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45828);
             this.secondaryRightCell.ShowGlow = ConstantTable.ValueLookup(45832) != 0;
             this.secondaryRightCell.ShowImage = ConstantTable.ValueLookup(45836) != 0;
             this.secondaryRightCell.ShowOutline = ConstantTable.ValueLookup(45840) != 0;
@@ -320,7 +320,7 @@ namespace App
             this.primaryRightCell.Opacity = ConstantTable.LabelLookup(45924);
             this.primaryRightCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryRightCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(45932);
-            this.primaryRightCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45936);
+            this.primaryRightCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(45936);
             this.primaryRightCell.ShowGlow = ConstantTable.ValueLookup(45940) != 0;
             this.primaryRightCell.ShowImage = ConstantTable.ValueLookup(45944) != 0;
             this.primaryRightCell.ShowOutline = ConstantTable.ValueLookup(45948) != 0;
@@ -357,7 +357,7 @@ namespace App
             this.secondaryUpperCell.Opacity = ConstantTable.LabelLookup(46032);
             this.secondaryUpperCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryUpperCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46040);
-            this.secondaryUpperCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46044);
+            this.secondaryUpperCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46044);
             this.secondaryUpperCell.ShowGlow = ConstantTable.ValueLookup(46048) != 0;
             this.secondaryUpperCell.ShowImage = ConstantTable.ValueLookup(46052) != 0;
             this.secondaryUpperCell.ShowOutline = ConstantTable.ValueLookup(46056) != 0;
@@ -395,7 +395,7 @@ namespace App
             this.primaryUpperCell.Opacity = ConstantTable.LabelLookup(46144);
             this.primaryUpperCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryUpperCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46152);
-            this.primaryUpperCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46156);
+            this.primaryUpperCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46156);
             this.primaryUpperCell.ShowGlow = ConstantTable.ValueLookup(46160) != 0;
             this.primaryUpperCell.ShowImage = ConstantTable.ValueLookup(46164) != 0;
             this.primaryUpperCell.ShowOutline = ConstantTable.ValueLookup(46168) != 0;
@@ -433,7 +433,7 @@ namespace App
             this.secondaryLowerCell.Opacity = ConstantTable.LabelLookup(46256);
             this.secondaryLowerCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryLowerCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46264);
-            this.secondaryLowerCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46268);
+            this.secondaryLowerCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46268);
             this.secondaryLowerCell.ShowGlow = ConstantTable.ValueLookup(46272) != 0;
             this.secondaryLowerCell.ShowImage = ConstantTable.ValueLookup(46276) != 0;
             this.secondaryLowerCell.ShowOutline = ConstantTable.ValueLookup(46280) != 0;
@@ -471,7 +471,7 @@ namespace App
             this.primaryLowerCell.Opacity = ConstantTable.LabelLookup(46368);
             this.primaryLowerCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryLowerCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46376);
-            this.primaryLowerCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46380);
+            this.primaryLowerCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46380);
             this.primaryLowerCell.ShowGlow = ConstantTable.ValueLookup(46384) != 0;
             this.primaryLowerCell.ShowImage = ConstantTable.ValueLookup(46388) != 0;
             this.primaryLowerCell.ShowOutline = ConstantTable.ValueLookup(46392) != 0;
@@ -509,7 +509,7 @@ namespace App
             this.secondaryMiddleCell.Opacity = ConstantTable.LabelLookup(46480);
             this.secondaryMiddleCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryMiddleCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46488);
-            this.secondaryMiddleCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46492);
+            this.secondaryMiddleCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46492);
             this.secondaryMiddleCell.ShowGlow = ConstantTable.ValueLookup(46496) != 0;
             this.secondaryMiddleCell.ShowImage = ConstantTable.ValueLookup(46500) != 0;
             this.secondaryMiddleCell.ShowOutline = ConstantTable.ValueLookup(46504) != 0;
@@ -546,7 +546,7 @@ namespace App
             this.primaryMiddleCell.Opacity = ConstantTable.LabelLookup(46588);
             this.primaryMiddleCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryMiddleCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46596);
-            this.primaryMiddleCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46600);
+            this.primaryMiddleCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46600);
             this.primaryMiddleCell.ShowGlow = ConstantTable.ValueLookup(46604) != 0;
             this.primaryMiddleCell.ShowImage = ConstantTable.ValueLookup(46608) != 0;
             this.primaryMiddleCell.ShowOutline = ConstantTable.ValueLookup(46612) != 0;
@@ -583,7 +583,7 @@ namespace App
             this.secondaryTopCell.Opacity = ConstantTable.LabelLookup(46696);
             this.secondaryTopCell.OutlineColor = global::App.XenonVault.Get();
             this.secondaryTopCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46704);
-            this.secondaryTopCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46708);
+            this.secondaryTopCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46708);
             this.secondaryTopCell.ShowGlow = ConstantTable.ValueLookup(46712) != 0;
             this.secondaryTopCell.ShowImage = ConstantTable.ValueLookup(46716) != 0;
             this.secondaryTopCell.ShowOutline = ConstantTable.ValueLookup(46720) != 0;
@@ -622,7 +622,7 @@ namespace App
             this.primaryTopCell.Opacity = ConstantTable.LabelLookup(46804);
             this.primaryTopCell.OutlineColor = global::App.XenonVault.Get();
             this.primaryTopCell.PressKind = (global::App.SeriesItem.BorderKind)ConstantTable.ValueLookup(46812);
-            this.primaryTopCell.Style = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46816);
+            this.primaryTopCell.PanelStyle = (global::App.SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(46816);
             this.primaryTopCell.ShowGlow = ConstantTable.ValueLookup(46820) != 0;
             this.primaryTopCell.ShowImage = ConstantTable.ValueLookup(46824) != 0;
             this.primaryTopCell.ShowOutline = ConstantTable.ValueLookup(46828) != 0;

@@ -107,7 +107,7 @@ namespace App
             limitBox1.Rounded = ConstantTable.ValueLookup(27228) != 0;
             InstanceHolder114.Apply(limitBox1, Holder091.Invoke());
             QuartzRelay.Apply(limitBox1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(27232));
-            limitBox1.Decimals = ConstantTable.ValueLookup(27236);
+            limitBox1.DecimalPlaces = ConstantTable.ValueLookup(27236);
             limitBox1.Caption = Strings.GetString(921);
             limitBox1.CaptionColor = ServiceHolder100.Invoke();
             limitBox1.BorderColor = HavenRef.Invoke(ConstantTable.ValueLookup(27240), ConstantTable.ValueLookup(27244), ConstantTable.ValueLookup(27248));
@@ -127,7 +127,7 @@ namespace App
             frameBox.Rounded = ConstantTable.ValueLookup(27300) != 0;
             InstanceHolder114.Apply(frameBox, Holder091.Invoke());
             QuartzRelay.Apply(frameBox, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(27304));
-            frameBox.Decimals = ConstantTable.ValueLookup(27308);
+            frameBox.DecimalPlaces = ConstantTable.ValueLookup(27308);
             frameBox.Caption = Strings.GetString(660);
             frameBox.CaptionColor = ServiceHolder100.Invoke();
             frameBox.BorderColor = HavenRef.Invoke(ConstantTable.ValueLookup(27312), ConstantTable.ValueLookup(27316), ConstantTable.ValueLookup(27320));
@@ -147,7 +147,7 @@ namespace App
             scaleBox.Rounded = ConstantTable.ValueLookup(27372) != 0;
             InstanceHolder114.Apply(scaleBox, Holder091.Invoke());
             QuartzRelay.Apply(scaleBox, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(27376));
-            scaleBox.Decimals = ConstantTable.ValueLookup(27380);
+            scaleBox.DecimalPlaces = ConstantTable.ValueLookup(27380);
             scaleBox.Caption = Strings.GetString(2111);
             scaleBox.CaptionColor = ServiceHolder100.Invoke();
             scaleBox.BorderColor = HavenRef.Invoke(ConstantTable.ValueLookup(27384), ConstantTable.ValueLookup(27388), ConstantTable.ValueLookup(27392));
@@ -170,7 +170,7 @@ namespace App
             limitsButton.Checked = ConstantTable.ValueLookup(27448) != 0;
             InstanceHolder22.Apply(limitsButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(27452), (System.Drawing.FontStyle)ConstantTable.ValueLookup(27456), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(27460), (byte)ConstantTable.ValueLookup(27464)));
             SingletonHolder134.Apply(limitsButton, ServiceHolder100.Invoke());
-            limitsButton.CheckedImage = null;
+            limitsButton.PressedImage = null;
             QuartzCompass.Apply(limitsButton, new System.Drawing.Point(ConstantTable.ValueLookup(27468), ConstantTable.ValueLookup(27472)));
             EmberEmitter.Apply(limitsButton, Strings.GetString(839));
             UmberRelay.Apply(limitsButton, new System.Drawing.Size(ConstantTable.ValueLookup(27476), ConstantTable.ValueLookup(27480)));
@@ -183,7 +183,7 @@ namespace App
             historyButton.Checked = ConstantTable.ValueLookup(27492) != 0;
             InstanceHolder22.Apply(historyButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(27496), (System.Drawing.FontStyle)ConstantTable.ValueLookup(27500), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(27504), (byte)ConstantTable.ValueLookup(27508)));
             SingletonHolder134.Apply(historyButton, ServiceHolder100.Invoke());
-            historyButton.CheckedImage = null;
+            historyButton.PressedImage = null;
             QuartzCompass.Apply(historyButton, new System.Drawing.Point(ConstantTable.ValueLookup(27512), ConstantTable.ValueLookup(27516)));
             EmberEmitter.Apply(historyButton, Strings.GetString(485));
             UmberRelay.Apply(historyButton, new System.Drawing.Size(ConstantTable.ValueLookup(27520), ConstantTable.ValueLookup(27524)));
@@ -196,7 +196,7 @@ namespace App
             overlayButton.Checked = ConstantTable.ValueLookup(27536) != 0;
             InstanceHolder22.Apply(overlayButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(27540), (System.Drawing.FontStyle)ConstantTable.ValueLookup(27544), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(27548), (byte)ConstantTable.ValueLookup(27552)));
             SingletonHolder134.Apply(overlayButton, ServiceHolder100.Invoke());
-            overlayButton.CheckedImage = null;
+            overlayButton.PressedImage = null;
             QuartzCompass.Apply(overlayButton, new System.Drawing.Point(ConstantTable.ValueLookup(27556), ConstantTable.ValueLookup(27560)));
             EmberEmitter.Apply(overlayButton, Strings.GetString(364));
             UmberRelay.Apply(overlayButton, new System.Drawing.Size(ConstantTable.ValueLookup(27564), ConstantTable.ValueLookup(27568)));
@@ -209,7 +209,7 @@ namespace App
             frameButton.Checked = ConstantTable.ValueLookup(27580) != 0;
             InstanceHolder22.Apply(frameButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(27584), (System.Drawing.FontStyle)ConstantTable.ValueLookup(27588), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(27592), (byte)ConstantTable.ValueLookup(27596)));
             SingletonHolder134.Apply(frameButton, ServiceHolder100.Invoke());
-            frameButton.CheckedImage = null;
+            frameButton.PressedImage = null;
             QuartzCompass.Apply(frameButton, new System.Drawing.Point(ConstantTable.ValueLookup(27600), ConstantTable.ValueLookup(27604)));
             EmberEmitter.Apply(frameButton, Strings.GetString(598));
             UmberRelay.Apply(frameButton, new System.Drawing.Size(ConstantTable.ValueLookup(27608), ConstantTable.ValueLookup(27612)));
@@ -222,7 +222,7 @@ namespace App
             scaleButton.Checked = ConstantTable.ValueLookup(27624) != 0;
             InstanceHolder22.Apply(scaleButton, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(27628), (System.Drawing.FontStyle)ConstantTable.ValueLookup(27632), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(27636), (byte)ConstantTable.ValueLookup(27640)));
             SingletonHolder134.Apply(scaleButton, ServiceHolder100.Invoke());
-            scaleButton.CheckedImage = null;
+            scaleButton.PressedImage = null;
             QuartzCompass.Apply(scaleButton, new System.Drawing.Point(ConstantTable.ValueLookup(27644), ConstantTable.ValueLookup(27648)));
             EmberEmitter.Apply(scaleButton, Strings.GetString(2632));
             UmberRelay.Apply(scaleButton, new System.Drawing.Size(ConstantTable.ValueLookup(27652), ConstantTable.ValueLookup(27656)));
@@ -232,7 +232,7 @@ namespace App
             limitBox2.Rounded = ConstantTable.ValueLookup(27664) != 0;
             InstanceHolder114.Apply(limitBox2, Holder091.Invoke());
             QuartzRelay.Apply(limitBox2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(27668));
-            limitBox2.Decimals = ConstantTable.ValueLookup(27672);
+            limitBox2.DecimalPlaces = ConstantTable.ValueLookup(27672);
             limitBox2.Caption = Strings.GetString(1322);
             limitBox2.CaptionColor = ServiceHolder100.Invoke();
             limitBox2.BorderColor = SingletonHolder024.Invoke();
@@ -252,7 +252,7 @@ namespace App
             limitBox3.Rounded = ConstantTable.ValueLookup(27724) != 0;
             InstanceHolder114.Apply(limitBox3, Holder091.Invoke());
             QuartzRelay.Apply(limitBox3, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(27728));
-            limitBox3.Decimals = ConstantTable.ValueLookup(27732);
+            limitBox3.DecimalPlaces = ConstantTable.ValueLookup(27732);
             limitBox3.Caption = Strings.GetString(1420);
             limitBox3.CaptionColor = ServiceHolder100.Invoke();
             limitBox3.BorderColor = SingletonHolder024.Invoke();

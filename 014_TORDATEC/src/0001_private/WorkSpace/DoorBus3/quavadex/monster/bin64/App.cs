@@ -42,9 +42,9 @@ namespace App
                         style = (SeriesItem.PanelBorderStyle) ConstantTable.ValueLookup(0x13034);
                     }
                 }
-                if (element.Style != style)
+                if (element.PanelStyle != style)
                 {
-                    element.Style = style;
+                    element.PanelStyle = style;
                 }
             }
         }
@@ -55,7 +55,7 @@ namespace App
             {
                 if (((int) element.State != ConstantTable.ValueLookup(0x13038)) && !enabled)
                 {
-                    element.Style = (SeriesItem.PanelBorderStyle) ConstantTable.ValueLookup(0x1303c);
+                    element.PanelStyle = (SeriesItem.PanelBorderStyle) ConstantTable.ValueLookup(0x1303c);
                     element.State = (SeriesItem.BorderKind) ConstantTable.ValueLookup(0x13040);
                 }
                 else if ((((int) element.State) == ConstantTable.ValueLookup(0x13044)) & enabled)

@@ -368,7 +368,7 @@ namespace App
             this.list1.Size = new System.Drawing.Size(ConstantTable.ValueLookup(936), ConstantTable.ValueLookup(940));
             this.list1.TabIndex = ConstantTable.ValueLookup(944);
             this.list1.Caption = "";
-            this.list1.ValueColor = ServiceHolder100.Invoke();
+            this.list1.ValueForeColor = ServiceHolder100.Invoke();
             string[] list1Items = new string[ConstantTable.ValueLookup(948)];
             list1Items[ConstantTable.ValueLookup(952)] = Strings.GetString(1176);
             this.list1.Items = list1Items;
@@ -389,7 +389,7 @@ namespace App
             this.list2.Size = new System.Drawing.Size(ConstantTable.ValueLookup(980), ConstantTable.ValueLookup(984));
             this.list2.TabIndex = ConstantTable.ValueLookup(988);
             this.list2.Caption = "";
-            this.list2.ValueColor = ServiceHolder100.Invoke();
+            this.list2.ValueForeColor = ServiceHolder100.Invoke();
             string[] list2Items = new string[ConstantTable.ValueLookup(992)];
             list2Items[ConstantTable.ValueLookup(996)] = Strings.GetString(1176);
             this.list2.Items = list2Items;

@@ -170,7 +170,7 @@ namespace App { partial class MainForm12 {
             this.btn_Close.Active = ConstantTable.ValueLookup(50500) != 0;
             this.btn_Close.AutoReset = ConstantTable.ValueLookup(50504) != 0;
             this.btn_Close.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(50508);
-            this.btn_Close.ShowBorder = ConstantTable.ValueLookup(50512) != 0;
+            this.btn_Close.DrawBorder = ConstantTable.ValueLookup(50512) != 0;
             this.btn_Close.Clickable = ConstantTable.ValueLookup(50516) != 0;
             this.btn_Close.ImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(50520);
             this.btn_Close.Images = null;
@@ -187,7 +187,7 @@ namespace App { partial class MainForm12 {
             this.btn_Report.Active = ConstantTable.ValueLookup(50552) != 0;
             this.btn_Report.AutoReset = ConstantTable.ValueLookup(50556) != 0;
             this.btn_Report.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(50560);
-            this.btn_Report.ShowBorder = ConstantTable.ValueLookup(50564) != 0;
+            this.btn_Report.DrawBorder = ConstantTable.ValueLookup(50564) != 0;
             this.btn_Report.Clickable = ConstantTable.ValueLookup(50568) != 0;
             this.btn_Report.ImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(50572);
             this.btn_Report.Images = null;
@@ -323,7 +323,7 @@ namespace App { partial class MainForm12 {
             this.btn_Back.Active = ConstantTable.ValueLookup(51040) != 0;
             this.btn_Back.AutoReset = ConstantTable.ValueLookup(51044) != 0;
             this.btn_Back.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(51048);
-            this.btn_Back.ShowBorder = ConstantTable.ValueLookup(51052) != 0;
+            this.btn_Back.DrawBorder = ConstantTable.ValueLookup(51052) != 0;
             this.btn_Back.Clickable = ConstantTable.ValueLookup(51056) != 0;
             this.btn_Back.ImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(51060);
             this.btn_Back.Images = null;

@@ -186,10 +186,10 @@ namespace App
             // 
             // bindingGaugeA
             // 
-            this.bindingGaugeA.AllowEdit = ConstantTable.ValueLookup(18560) != 0;
+            this.bindingGaugeA.Editable = ConstantTable.ValueLookup(18560) != 0;
             this.bindingGaugeA.BackColor = Holder091.Invoke();
             this.bindingGaugeA.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18564);
-            this.bindingGaugeA.Decimals = ConstantTable.ValueLookup(18568);
+            this.bindingGaugeA.DecimalPlaces = ConstantTable.ValueLookup(18568);
             this.bindingGaugeA.Caption = Strings.GetString(921);
             this.bindingGaugeA.CaptionColor = ServiceHolder100.Invoke();
             this.bindingGaugeA.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(18572), ConstantTable.ValueLookup(18576), ConstantTable.ValueLookup(18580));
@@ -209,10 +209,10 @@ namespace App
             // 
             // frameGauge
             // 
-            this.frameGauge.AllowEdit = ConstantTable.ValueLookup(18632) != 0;
+            this.frameGauge.Editable = ConstantTable.ValueLookup(18632) != 0;
             this.frameGauge.BackColor = Holder091.Invoke();
             this.frameGauge.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18636);
-            this.frameGauge.Decimals = ConstantTable.ValueLookup(18640);
+            this.frameGauge.DecimalPlaces = ConstantTable.ValueLookup(18640);
             this.frameGauge.Caption = Strings.GetString(660);
             this.frameGauge.CaptionColor = ServiceHolder100.Invoke();
             this.frameGauge.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(18644), ConstantTable.ValueLookup(18648), ConstantTable.ValueLookup(18652));
@@ -260,10 +260,10 @@ namespace App
             // 
             // marginGaugeB
             // 
-            this.marginGaugeB.AllowEdit = ConstantTable.ValueLookup(18800) != 0;
+            this.marginGaugeB.Editable = ConstantTable.ValueLookup(18800) != 0;
             this.marginGaugeB.BackColor = Holder091.Invoke();
             this.marginGaugeB.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18804);
-            this.marginGaugeB.Decimals = ConstantTable.ValueLookup(18808);
+            this.marginGaugeB.DecimalPlaces = ConstantTable.ValueLookup(18808);
             this.marginGaugeB.Caption = Strings.GetString(18857);
             this.marginGaugeB.CaptionColor = ServiceHolder100.Invoke();
             this.marginGaugeB.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(18812), ConstantTable.ValueLookup(18816), ConstantTable.ValueLookup(18820));
@@ -283,10 +283,10 @@ namespace App
             // 
             // marginGaugeA
             // 
-            this.marginGaugeA.AllowEdit = ConstantTable.ValueLookup(18872) != 0;
+            this.marginGaugeA.Editable = ConstantTable.ValueLookup(18872) != 0;
             this.marginGaugeA.BackColor = Holder091.Invoke();
             this.marginGaugeA.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18876);
-            this.marginGaugeA.Decimals = ConstantTable.ValueLookup(18880);
+            this.marginGaugeA.DecimalPlaces = ConstantTable.ValueLookup(18880);
             this.marginGaugeA.Caption = Strings.GetString(18955);
             this.marginGaugeA.CaptionColor = ServiceHolder100.Invoke();
             this.marginGaugeA.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(18884), ConstantTable.ValueLookup(18888), ConstantTable.ValueLookup(18892));
@@ -306,10 +306,10 @@ namespace App
             // 
             // valueGauge
             // 
-            this.valueGauge.AllowEdit = ConstantTable.ValueLookup(18944) != 0;
+            this.valueGauge.Editable = ConstantTable.ValueLookup(18944) != 0;
             this.valueGauge.BackColor = Holder091.Invoke();
             this.valueGauge.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(18948);
-            this.valueGauge.Decimals = ConstantTable.ValueLookup(18952);
+            this.valueGauge.DecimalPlaces = ConstantTable.ValueLookup(18952);
             this.valueGauge.Caption = Strings.GetString(2111);
             this.valueGauge.CaptionColor = ServiceHolder100.Invoke();
             this.valueGauge.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(18956), ConstantTable.ValueLookup(18960), ConstantTable.ValueLookup(18964));
@@ -329,10 +329,10 @@ namespace App
             // 
             // choiceGaugeB
             // 
-            this.choiceGaugeB.AllowEdit = ConstantTable.ValueLookup(19016) != 0;
+            this.choiceGaugeB.Editable = ConstantTable.ValueLookup(19016) != 0;
             this.choiceGaugeB.BackColor = Holder091.Invoke();
             this.choiceGaugeB.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19020);
-            this.choiceGaugeB.Decimals = ConstantTable.ValueLookup(19024);
+            this.choiceGaugeB.DecimalPlaces = ConstantTable.ValueLookup(19024);
             this.choiceGaugeB.Caption = Strings.GetString(16793);
             this.choiceGaugeB.CaptionColor = ServiceHolder100.Invoke();
             this.choiceGaugeB.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(19028), ConstantTable.ValueLookup(19032), ConstantTable.ValueLookup(19036));
@@ -400,10 +400,10 @@ namespace App
             // 
             // rangeGauge
             // 
-            this.rangeGauge.AllowEdit = ConstantTable.ValueLookup(19220) != 0;
+            this.rangeGauge.Editable = ConstantTable.ValueLookup(19220) != 0;
             this.rangeGauge.BackColor = Holder091.Invoke();
             this.rangeGauge.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19224);
-            this.rangeGauge.Decimals = ConstantTable.ValueLookup(19228);
+            this.rangeGauge.DecimalPlaces = ConstantTable.ValueLookup(19228);
             this.rangeGauge.Caption = Strings.GetString(19037);
             this.rangeGauge.CaptionColor = ServiceHolder100.Invoke();
             this.rangeGauge.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(19232), ConstantTable.ValueLookup(19236), ConstantTable.ValueLookup(19240));
@@ -423,10 +423,10 @@ namespace App
             // 
             // choiceGaugeA
             // 
-            this.choiceGaugeA.AllowEdit = ConstantTable.ValueLookup(19292) != 0;
+            this.choiceGaugeA.Editable = ConstantTable.ValueLookup(19292) != 0;
             this.choiceGaugeA.BackColor = Holder091.Invoke();
             this.choiceGaugeA.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19296);
-            this.choiceGaugeA.Decimals = ConstantTable.ValueLookup(19300);
+            this.choiceGaugeA.DecimalPlaces = ConstantTable.ValueLookup(19300);
             this.choiceGaugeA.Caption = Strings.GetString(19115);
             this.choiceGaugeA.CaptionColor = ServiceHolder100.Invoke();
             this.choiceGaugeA.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(19304), ConstantTable.ValueLookup(19308), ConstantTable.ValueLookup(19312));
@@ -446,10 +446,10 @@ namespace App
             // 
             // quantityGauge
             // 
-            this.quantityGauge.AllowEdit = ConstantTable.ValueLookup(19364) != 0;
+            this.quantityGauge.Editable = ConstantTable.ValueLookup(19364) != 0;
             this.quantityGauge.BackColor = Holder091.Invoke();
             this.quantityGauge.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19368);
-            this.quantityGauge.Decimals = ConstantTable.ValueLookup(19372);
+            this.quantityGauge.DecimalPlaces = ConstantTable.ValueLookup(19372);
             this.quantityGauge.Caption = Strings.GetString(17795);
             this.quantityGauge.CaptionColor = ServiceHolder100.Invoke();
             this.quantityGauge.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(19376), ConstantTable.ValueLookup(19380), ConstantTable.ValueLookup(19384));
@@ -469,10 +469,10 @@ namespace App
             // 
             // columnGaugeB
             // 
-            this.columnGaugeB.AllowEdit = ConstantTable.ValueLookup(19436) != 0;
+            this.columnGaugeB.Editable = ConstantTable.ValueLookup(19436) != 0;
             this.columnGaugeB.BackColor = Holder091.Invoke();
             this.columnGaugeB.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19440);
-            this.columnGaugeB.Decimals = ConstantTable.ValueLookup(19444);
+            this.columnGaugeB.DecimalPlaces = ConstantTable.ValueLookup(19444);
             this.columnGaugeB.Caption = Strings.GetString(19210);
             this.columnGaugeB.CaptionColor = ServiceHolder100.Invoke();
             this.columnGaugeB.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(19448), ConstantTable.ValueLookup(19452), ConstantTable.ValueLookup(19456));
@@ -492,10 +492,10 @@ namespace App
             // 
             // columnGaugeA
             // 
-            this.columnGaugeA.AllowEdit = ConstantTable.ValueLookup(19508) != 0;
+            this.columnGaugeA.Editable = ConstantTable.ValueLookup(19508) != 0;
             this.columnGaugeA.BackColor = Holder091.Invoke();
             this.columnGaugeA.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19512);
-            this.columnGaugeA.Decimals = ConstantTable.ValueLookup(19516);
+            this.columnGaugeA.DecimalPlaces = ConstantTable.ValueLookup(19516);
             this.columnGaugeA.Caption = Strings.GetString(19308);
             this.columnGaugeA.CaptionColor = ServiceHolder100.Invoke();
             this.columnGaugeA.FaceColor = Color.FromArgb(ConstantTable.ValueLookup(19520), ConstantTable.ValueLookup(19524), ConstantTable.ValueLookup(19528));
@@ -531,10 +531,10 @@ namespace App
             // 
             // bindingGaugeB
             // 
-            this.bindingGaugeB.AllowEdit = ConstantTable.ValueLookup(19624) != 0;
+            this.bindingGaugeB.Editable = ConstantTable.ValueLookup(19624) != 0;
             this.bindingGaugeB.BackColor = Holder091.Invoke();
             this.bindingGaugeB.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19628);
-            this.bindingGaugeB.Decimals = ConstantTable.ValueLookup(19632);
+            this.bindingGaugeB.DecimalPlaces = ConstantTable.ValueLookup(19632);
             this.bindingGaugeB.Caption = Strings.GetString(1322);
             this.bindingGaugeB.CaptionColor = ServiceHolder100.Invoke();
             this.bindingGaugeB.FaceColor = SingletonHolder024.Invoke();
@@ -555,10 +555,10 @@ namespace App
             // bindingGaugeC
             // 
             GaleVault.Apply(this.bindingGaugeC, ConstantTable.ValueLookup(19684) != 0);
-            this.bindingGaugeC.AllowEdit = ConstantTable.ValueLookup(19688) != 0;
+            this.bindingGaugeC.Editable = ConstantTable.ValueLookup(19688) != 0;
             this.bindingGaugeC.BackColor = Holder091.Invoke();
             this.bindingGaugeC.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19692);
-            this.bindingGaugeC.Decimals = ConstantTable.ValueLookup(19696);
+            this.bindingGaugeC.DecimalPlaces = ConstantTable.ValueLookup(19696);
             this.bindingGaugeC.Caption = Strings.GetString(1420);
             this.bindingGaugeC.CaptionColor = ServiceHolder100.Invoke();
             this.bindingGaugeC.FaceColor = SingletonHolder024.Invoke();

@@ -74,11 +74,11 @@ namespace App {
          for (int index = ConstantTable.ValueLookup(29064);
               index < pointBoxes.Length;
               index += ConstantTable.ValueLookup(29068))
-            pointBoxes[index].ValueText = series.GetPoint(index).ToString();
+            pointBoxes[index].DisplayText = series.GetPoint(index).ToString();
 
-         referenceBox.ValueText = series.Reference.ToString();
-         amountBox.ValueText = series.Amount.ToString();
-         borderBox.ValueText = series.Border.ToString();
+         referenceBox.DisplayText = series.Reference.ToString();
+         amountBox.DisplayText = series.Amount.ToString();
+         borderBox.DisplayText = series.Border.ToString();
          if (series.PointCount <= ConstantTable.ValueLookup(29072)) series.PointCount = ConstantTable.ValueLookup(29076);
          pointCountSelector.SelectedIndex = series.PointCount - ConstantTable.ValueLookup(29080);
          UpdatePointVisibility();
@@ -166,7 +166,7 @@ namespace App {
          referenceBox.Editable = ConstantTable.ValueLookup(29136) != 0;
          InstanceHolder114.Apply(referenceBox, Holder091.Invoke());
          QuartzRelay.Apply(referenceBox, (ImageLayout)ConstantTable.ValueLookup(29140));
-         referenceBox.Decimals = ConstantTable.ValueLookup(29144);
+         referenceBox.DecimalPlaces = ConstantTable.ValueLookup(29144);
          referenceBox.Caption = Strings.GetString(1563);
          referenceBox.CaptionColor = ServiceHolder100.Invoke();
          referenceBox.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29148), ConstantTable.ValueLookup(29152), ConstantTable.ValueLookup(29156));
@@ -181,13 +181,13 @@ namespace App {
          referenceBox.UnitColor = ServiceHolder100.Invoke();
          referenceBox.AllowNegative = ConstantTable.ValueLookup(29196) != 0;
          referenceBox.Value = ConstantTable.LabelLookup(29200);
-         referenceBox.ValueText = Strings.GetString(1645);
+         referenceBox.DisplayText = Strings.GetString(1645);
          referenceBox.ValueChanged += new EventHandler(OnSettingChanged);
          // point1Box
          point1Box.Editable = ConstantTable.ValueLookup(29208) != 0;
          InstanceHolder114.Apply(point1Box, Holder091.Invoke());
          QuartzRelay.Apply(point1Box, (ImageLayout)ConstantTable.ValueLookup(29212));
-         point1Box.Decimals = ConstantTable.ValueLookup(29216);
+         point1Box.DecimalPlaces = ConstantTable.ValueLookup(29216);
          point1Box.Caption = Strings.GetString(1664);
          point1Box.CaptionColor = ServiceHolder100.Invoke();
          point1Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29220), ConstantTable.ValueLookup(29224), ConstantTable.ValueLookup(29228));
@@ -202,13 +202,13 @@ namespace App {
          point1Box.UnitColor = ServiceHolder100.Invoke();
          point1Box.AllowNegative = ConstantTable.ValueLookup(29268) != 0;
          point1Box.Value = ConstantTable.LabelLookup(29272);
-         point1Box.ValueText = Strings.GetString(1728);
+         point1Box.DisplayText = Strings.GetString(1728);
          point1Box.ValueChanged += new EventHandler(OnSettingChanged);
          // point2Box
          point2Box.Editable = ConstantTable.ValueLookup(29280) != 0;
          InstanceHolder114.Apply(point2Box, Holder091.Invoke());
          QuartzRelay.Apply(point2Box, (ImageLayout)ConstantTable.ValueLookup(29284));
-         point2Box.Decimals = ConstantTable.ValueLookup(29288);
+         point2Box.DecimalPlaces = ConstantTable.ValueLookup(29288);
          point2Box.Caption = Strings.GetString(1664);
          point2Box.CaptionColor = ServiceHolder100.Invoke();
          point2Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29292), ConstantTable.ValueLookup(29296), ConstantTable.ValueLookup(29300));
@@ -223,12 +223,12 @@ namespace App {
          point2Box.UnitColor = ServiceHolder100.Invoke();
          point2Box.AllowNegative = ConstantTable.ValueLookup(29340) != 0;
          point2Box.Value = ConstantTable.LabelLookup(29344);
-         point2Box.ValueText = Strings.GetString(1728);
+         point2Box.DisplayText = Strings.GetString(1728);
          // point3Box
          point3Box.Editable = ConstantTable.ValueLookup(29352) != 0;
          InstanceHolder114.Apply(point3Box, Holder091.Invoke());
          QuartzRelay.Apply(point3Box, (ImageLayout)ConstantTable.ValueLookup(29356));
-         point3Box.Decimals = ConstantTable.ValueLookup(29360);
+         point3Box.DecimalPlaces = ConstantTable.ValueLookup(29360);
          point3Box.Caption = Strings.GetString(1664);
          point3Box.CaptionColor = ServiceHolder100.Invoke();
          point3Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29364), ConstantTable.ValueLookup(29368), ConstantTable.ValueLookup(29372));
@@ -243,12 +243,12 @@ namespace App {
          point3Box.UnitColor = ServiceHolder100.Invoke();
          point3Box.AllowNegative = ConstantTable.ValueLookup(29412) != 0;
          point3Box.Value = ConstantTable.LabelLookup(29416);
-         point3Box.ValueText = Strings.GetString(1728);
+         point3Box.DisplayText = Strings.GetString(1728);
          // point4Box
          point4Box.Editable = ConstantTable.ValueLookup(29424) != 0;
          InstanceHolder114.Apply(point4Box, Holder091.Invoke());
          QuartzRelay.Apply(point4Box, (ImageLayout)ConstantTable.ValueLookup(29428));
-         point4Box.Decimals = ConstantTable.ValueLookup(29432);
+         point4Box.DecimalPlaces = ConstantTable.ValueLookup(29432);
          point4Box.Caption = Strings.GetString(1664);
          point4Box.CaptionColor = ServiceHolder100.Invoke();
          point4Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29436), ConstantTable.ValueLookup(29440), ConstantTable.ValueLookup(29444));
@@ -263,12 +263,12 @@ namespace App {
          point4Box.UnitColor = ServiceHolder100.Invoke();
          point4Box.AllowNegative = ConstantTable.ValueLookup(29484) != 0;
          point4Box.Value = ConstantTable.LabelLookup(29488);
-         point4Box.ValueText = Strings.GetString(1728);
+         point4Box.DisplayText = Strings.GetString(1728);
          // point5Box
          point5Box.Editable = ConstantTable.ValueLookup(29496) != 0;
          InstanceHolder114.Apply(point5Box, Holder091.Invoke());
          QuartzRelay.Apply(point5Box, (ImageLayout)ConstantTable.ValueLookup(29500));
-         point5Box.Decimals = ConstantTable.ValueLookup(29504);
+         point5Box.DecimalPlaces = ConstantTable.ValueLookup(29504);
          point5Box.Caption = Strings.GetString(1664);
          point5Box.CaptionColor = ServiceHolder100.Invoke();
          point5Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29508), ConstantTable.ValueLookup(29512), ConstantTable.ValueLookup(29516));
@@ -283,12 +283,12 @@ namespace App {
          point5Box.UnitColor = ServiceHolder100.Invoke();
          point5Box.AllowNegative = ConstantTable.ValueLookup(29556) != 0;
          point5Box.Value = ConstantTable.LabelLookup(29560);
-         point5Box.ValueText = Strings.GetString(1728);
+         point5Box.DisplayText = Strings.GetString(1728);
          // point6Box
          point6Box.Editable = ConstantTable.ValueLookup(29568) != 0;
          InstanceHolder114.Apply(point6Box, Holder091.Invoke());
          QuartzRelay.Apply(point6Box, (ImageLayout)ConstantTable.ValueLookup(29572));
-         point6Box.Decimals = ConstantTable.ValueLookup(29576);
+         point6Box.DecimalPlaces = ConstantTable.ValueLookup(29576);
          point6Box.Caption = Strings.GetString(1664);
          point6Box.CaptionColor = ServiceHolder100.Invoke();
          point6Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29580), ConstantTable.ValueLookup(29584), ConstantTable.ValueLookup(29588));
@@ -303,7 +303,7 @@ namespace App {
          point6Box.UnitColor = ServiceHolder100.Invoke();
          point6Box.AllowNegative = ConstantTable.ValueLookup(29628) != 0;
          point6Box.Value = ConstantTable.LabelLookup(29632);
-         point6Box.ValueText = Strings.GetString(1728);
+         point6Box.DisplayText = Strings.GetString(1728);
          // enabledButton
          InstanceHolder114.Apply(enabledButton, KestrelJournal.Invoke());
          RavenJournal.Apply(enabledButton, (Image)SingletonHolder123.Apply(resources, Strings.GetString(284)));
@@ -322,7 +322,7 @@ namespace App {
          borderBox.Editable = ConstantTable.ValueLookup(29684) != 0;
          InstanceHolder114.Apply(borderBox, Holder091.Invoke());
          QuartzRelay.Apply(borderBox, (ImageLayout)ConstantTable.ValueLookup(29688));
-         borderBox.Decimals = ConstantTable.ValueLookup(29692);
+         borderBox.DecimalPlaces = ConstantTable.ValueLookup(29692);
          borderBox.Caption = Strings.GetString(1745);
          borderBox.CaptionColor = ServiceHolder100.Invoke();
          borderBox.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29696), ConstantTable.ValueLookup(29700), ConstantTable.ValueLookup(29704));
@@ -337,13 +337,13 @@ namespace App {
          borderBox.UnitColor = ServiceHolder100.Invoke();
          borderBox.AllowNegative = ConstantTable.ValueLookup(29744) != 0;
          borderBox.Value = ConstantTable.LabelLookup(29748);
-         borderBox.ValueText = Strings.GetString(1728);
+         borderBox.DisplayText = Strings.GetString(1728);
          borderBox.ValueChanged += new EventHandler(OnSettingChanged);
          // amountBox
          amountBox.Editable = ConstantTable.ValueLookup(29756) != 0;
          InstanceHolder114.Apply(amountBox, Holder091.Invoke());
          QuartzRelay.Apply(amountBox, (ImageLayout)ConstantTable.ValueLookup(29760));
-         amountBox.Decimals = ConstantTable.ValueLookup(29764);
+         amountBox.DecimalPlaces = ConstantTable.ValueLookup(29764);
          amountBox.Caption = Strings.GetString(1799);
          amountBox.CaptionColor = ServiceHolder100.Invoke();
          amountBox.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29768), ConstantTable.ValueLookup(29772), ConstantTable.ValueLookup(29776));
@@ -358,13 +358,13 @@ namespace App {
          amountBox.UnitColor = ServiceHolder100.Invoke();
          amountBox.AllowNegative = ConstantTable.ValueLookup(29816) != 0;
          amountBox.Value = ConstantTable.LabelLookup(29820);
-         amountBox.ValueText = Strings.GetString(1728);
+         amountBox.DisplayText = Strings.GetString(1728);
          amountBox.ValueChanged += new EventHandler(OnSettingChanged);
          // point9Box
          point9Box.Editable = ConstantTable.ValueLookup(29828) != 0;
          InstanceHolder114.Apply(point9Box, Holder091.Invoke());
          QuartzRelay.Apply(point9Box, (ImageLayout)ConstantTable.ValueLookup(29832));
-         point9Box.Decimals = ConstantTable.ValueLookup(29836);
+         point9Box.DecimalPlaces = ConstantTable.ValueLookup(29836);
          point9Box.Caption = Strings.GetString(1664);
          point9Box.CaptionColor = ServiceHolder100.Invoke();
          point9Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29840), ConstantTable.ValueLookup(29844), ConstantTable.ValueLookup(29848));
@@ -379,12 +379,12 @@ namespace App {
          point9Box.UnitColor = ServiceHolder100.Invoke();
          point9Box.AllowNegative = ConstantTable.ValueLookup(29888) != 0;
          point9Box.Value = ConstantTable.LabelLookup(29892);
-         point9Box.ValueText = Strings.GetString(1728);
+         point9Box.DisplayText = Strings.GetString(1728);
          // point8Box
          point8Box.Editable = ConstantTable.ValueLookup(29900) != 0;
          InstanceHolder114.Apply(point8Box, Holder091.Invoke());
          QuartzRelay.Apply(point8Box, (ImageLayout)ConstantTable.ValueLookup(29904));
-         point8Box.Decimals = ConstantTable.ValueLookup(29908);
+         point8Box.DecimalPlaces = ConstantTable.ValueLookup(29908);
          point8Box.Caption = Strings.GetString(1664);
          point8Box.CaptionColor = ServiceHolder100.Invoke();
          point8Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29912), ConstantTable.ValueLookup(29916), ConstantTable.ValueLookup(29920));
@@ -399,12 +399,12 @@ namespace App {
          point8Box.UnitColor = ServiceHolder100.Invoke();
          point8Box.AllowNegative = ConstantTable.ValueLookup(29960) != 0;
          point8Box.Value = ConstantTable.LabelLookup(29964);
-         point8Box.ValueText = Strings.GetString(1728);
+         point8Box.DisplayText = Strings.GetString(1728);
          // point7Box
          point7Box.Editable = ConstantTable.ValueLookup(29972) != 0;
          InstanceHolder114.Apply(point7Box, Holder091.Invoke());
          QuartzRelay.Apply(point7Box, (ImageLayout)ConstantTable.ValueLookup(29976));
-         point7Box.Decimals = ConstantTable.ValueLookup(29980);
+         point7Box.DecimalPlaces = ConstantTable.ValueLookup(29980);
          point7Box.Caption = Strings.GetString(1664);
          point7Box.CaptionColor = ServiceHolder100.Invoke();
          point7Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(29984), ConstantTable.ValueLookup(29988), ConstantTable.ValueLookup(29992));
@@ -419,12 +419,12 @@ namespace App {
          point7Box.UnitColor = ServiceHolder100.Invoke();
          point7Box.AllowNegative = ConstantTable.ValueLookup(30032) != 0;
          point7Box.Value = ConstantTable.LabelLookup(30036);
-         point7Box.ValueText = Strings.GetString(1728);
+         point7Box.DisplayText = Strings.GetString(1728);
          // point10Box
          point10Box.Editable = ConstantTable.ValueLookup(30044) != 0;
          InstanceHolder114.Apply(point10Box, Holder091.Invoke());
          QuartzRelay.Apply(point10Box, (ImageLayout)ConstantTable.ValueLookup(30048));
-         point10Box.Decimals = ConstantTable.ValueLookup(30052);
+         point10Box.DecimalPlaces = ConstantTable.ValueLookup(30052);
          point10Box.Caption = Strings.GetString(1664);
          point10Box.CaptionColor = ServiceHolder100.Invoke();
          point10Box.FieldColor = HavenRef.Invoke(ConstantTable.ValueLookup(30056), ConstantTable.ValueLookup(30060), ConstantTable.ValueLookup(30064));
@@ -439,7 +439,7 @@ namespace App {
          point10Box.UnitColor = ServiceHolder100.Invoke();
          point10Box.AllowNegative = ConstantTable.ValueLookup(30104) != 0;
          point10Box.Value = ConstantTable.LabelLookup(30108);
-         point10Box.ValueText = Strings.GetString(1728);
+         point10Box.DisplayText = Strings.GetString(1728);
          // pointCountSelector
          InstanceHolder114.Apply(pointCountSelector, Holder091.Invoke());
          QuartzRelay.Apply(pointCountSelector, (ImageLayout)ConstantTable.ValueLookup(30116));
@@ -448,7 +448,7 @@ namespace App {
          pointCountSelector.FieldColor = SingletonHolder024.Invoke();
          QuartzCompass.Apply(pointCountSelector, new Point(ConstantTable.ValueLookup(30120), ConstantTable.ValueLookup(30124)));
          EmberEmitter.Apply(pointCountSelector, Strings.GetString(21465));
-         pointCountSelector.Style = (ListSelector.AlternateVisibility)ConstantTable.ValueLookup(30128);
+         pointCountSelector.Style = (ListSelector.SelectorStyle)ConstantTable.ValueLookup(30128);
          pointCountSelector.Wrap = ConstantTable.ValueLookup(30132) != 0;
          pointCountSelector.SelectedIndex = ConstantTable.ValueLookup(30136);
          UmberRelay.Apply(pointCountSelector, new Size(ConstantTable.ValueLookup(30140), ConstantTable.ValueLookup(30144)));
@@ -467,7 +467,7 @@ namespace App {
          items[ConstantTable.ValueLookup(30188)] = Strings.GetString(21518);
          items[ConstantTable.ValueLookup(30192)] = Strings.GetString(21521);
          pointCountSelector.Items = items;
-         pointCountSelector.SelectionChanged += new EventHandler(OnPointCountChanged);
+         pointCountSelector.SelectedIndexChanged += new EventHandler(OnPointCountChanged);
          // GalleryPanel
          InstanceHolder112.Invoke(this, new SizeF(ConstantTable.FloatLookup(30196), ConstantTable.FloatLookup(30200)));
          SingletonHolder065.Invoke(this, (AutoScaleMode)ConstantTable.ValueLookup(30204));

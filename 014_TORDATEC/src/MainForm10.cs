@@ -26,17 +26,17 @@ namespace App {
             inner.Start();
             prevButton.Style = NavButtonStyle.Default;
             prevButton.IsShown = ConstantTable.ValueLookup(78632) != 0;
-            prevButton.IsLocked = ConstantTable.ValueLookup(78636) != 0;
+            prevButton.Editable = !(ConstantTable.ValueLookup(78636) != 0);
             prevButton.Caption = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(78640));
             prevButton.SortOrder = ConstantTable.ValueLookup(78644);
             nextButton.Style = NextButtonStyle.Default;
             nextButton.IsShown = ConstantTable.ValueLookup(78648) != 0;
-            nextButton.IsLocked = ConstantTable.ValueLookup(78652) != 0;
+            nextButton.Editable = !(ConstantTable.ValueLookup(78652) != 0);
             nextButton.Caption = BindingMode.GetUnit((BindingMode.FontFamilyName)ConstantTable.ValueLookup(78656));
             nextButton.SortOrder = ConstantTable.ValueLookup(78660);
             refreshButton.Style = ActionButtonStyle.Default;
             refreshButton.IsShown = ConstantTable.ValueLookup(78664) != 0;
-            refreshButton.IsLocked = ConstantTable.ValueLookup(78668) != 0;
+            refreshButton.Editable = !(ConstantTable.ValueLookup(78668) != 0);
             refreshButton.Caption = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(78672));
             refreshButton.SortOrder = ConstantTable.ValueLookup(78676);
             nameColumn.Style = NavButtonStyle.Default;
@@ -89,7 +89,7 @@ namespace App {
             LumenRef.Invoke(activeIcon, ServiceHolder026.Invoke(resetButton));
             activeIcon.IconName = Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78824));
             string activeName = activeIcon.IconName;
-            MenuPanel2 activePanel = activeIcon;
+            MenuPanel activePanel = activeIcon;
             string[] activeImages = new string[ConstantTable.ValueLookup(78828)];
             activeImages[ConstantTable.ValueLookup(78832)] = Holder080.Get(Strings.GetString(244), activeName);
             activeImages[ConstantTable.ValueLookup(78836)] = Holder080.Get(Strings.GetString(255), activeName);
@@ -100,7 +100,7 @@ namespace App {
             inactiveIcon.Toggled += new System.EventHandler(OnLoad);
             inactiveIcon.IconName = RangeEventArgs.GetUnit((RangeEventArgs.Kind)ConstantTable.ValueLookup(78848));
             string inactiveName = inactiveIcon.IconName;
-            MenuPanel2 inactivePanel = inactiveIcon;
+            MenuPanel inactivePanel = inactiveIcon;
             string[] inactiveImages = new string[ConstantTable.ValueLookup(78852)];
             inactiveImages[ConstantTable.ValueLookup(78856)] = Holder080.Get(Strings.GetString(244), inactiveName);
             inactiveImages[ConstantTable.ValueLookup(78860)] = Holder080.Get(Strings.GetString(255), inactiveName);

@@ -58,12 +58,12 @@ namespace App
             bindingButton . Checked = settings . BindingEnabled ;
             SingletonHolder63 . Call ( optionButton2 , StoreRefresher . HistoryStore . Current ) ;
             valueGauge . Value = (double)settings . Value ;
-            firstFrameGauge . UnitLabel = settings . FirstFrame . ToText ( ConstantTable . ValueLookup ( 21840 ) ) ;
-            secondFrameGauge . UnitLabel = settings . SecondFrame . ToText ( ConstantTable . ValueLookup ( 21844 ) ) ;
-            firstBindingGauge . UnitLabel = settings . FirstBinding . ToText ( ConstantTable . ValueLookup ( 21848 ) ) ;
-            secondBindingGauge . UnitLabel = settings . SecondBinding . ToText ( ConstantTable . ValueLookup ( 21852 ) ) ;
-            thirdBindingGauge . UnitLabel = settings . ThirdBinding . ToText ( ConstantTable . ValueLookup ( 21856 ) ) ;
-            axisGauge . UnitLabel = settings . Axis . ToText ( ConstantTable . ValueLookup ( 21860 ) ) ;
+            firstFrameGauge . Unit = settings . FirstFrame . ToText ( ConstantTable . ValueLookup ( 21840 ) ) ;
+            secondFrameGauge . Unit = settings . SecondFrame . ToText ( ConstantTable . ValueLookup ( 21844 ) ) ;
+            firstBindingGauge . Unit = settings . FirstBinding . ToText ( ConstantTable . ValueLookup ( 21848 ) ) ;
+            secondBindingGauge . Unit = settings . SecondBinding . ToText ( ConstantTable . ValueLookup ( 21852 ) ) ;
+            thirdBindingGauge . Unit = settings . ThirdBinding . ToText ( ConstantTable . ValueLookup ( 21856 ) ) ;
+            axisGauge . Unit = settings . Axis . ToText ( ConstantTable . ValueLookup ( 21860 ) ) ;
             for ( int i = ConstantTable . ValueLookup ( 21864 ) ; i < secondMarginSelector . Items . Length ; i += ConstantTable . ValueLookup ( 21900 ) ) {
                 char [ ] itemSeparator = new char [ ConstantTable . ValueLookup ( 21868 ) ];
                 itemSeparator [ ConstantTable . ValueLookup ( 21872 ) ] = (char)ConstantTable . ValueLookup ( 21876 ) ;
@@ -86,7 +86,7 @@ namespace App
                     firstMarginSelector . SelectedIndex = k ;
                 }
             }
-            secondMarginSelector . Style = (ListSelector.AlternateVisibility)ConstantTable . ValueLookup ( 21944 ) ;
+            secondMarginSelector . Style = (ListSelector.SelectorStyle)ConstantTable . ValueLookup ( 21944 ) ;
             firstFrameGauge . Style = (GaugeControl.GaugeStyle)ConstantTable . ValueLookup ( 21948 ) ;
         }
         void Control_ValueChanged ( object sender , global::System.EventArgs e ) {
@@ -168,16 +168,16 @@ namespace App
             this.valueGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22036), ConstantTable.ValueLookup(22040), ConstantTable.ValueLookup(22044));
             QuartzCompass.Call(this.valueGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22048), ConstantTable.ValueLookup(22052)));
             EmberEmitter.Call(this.valueGauge, Strings.GetString(2138));
-            this.valueGauge.Step = ConstantTable.LabelLookup(22056);
+            this.valueGauge.Increment = ConstantTable.LabelLookup(22056);
             this.valueGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22064);
             this.valueGauge.ShowButtons = ConstantTable.ValueLookup(22068) != 0;
             UmberRelay.Call(this.valueGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22072), ConstantTable.ValueLookup(22076)));
             InstanceHolder60.Call(this.valueGauge, ConstantTable.ValueLookup(22080));
-            this.valueGauge.FormatText = Strings.GetString(748);
+            this.valueGauge.Format = Strings.GetString(748);
             this.valueGauge.ValuePadding = ServiceHolder035.Invoke();
-            this.valueGauge.AllowInput = ConstantTable.ValueLookup(22084) != 0;
+            this.valueGauge.Editable = ConstantTable.ValueLookup(22084) != 0;
             this.valueGauge.Value = ConstantTable.LabelLookup(22088);
-            this.valueGauge.UnitLabel = Strings.GetString(751);
+            this.valueGauge.Unit = Strings.GetString(751);
             this.valueGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // optionButton1
@@ -255,16 +255,16 @@ namespace App
             this.firstFrameGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22284), ConstantTable.ValueLookup(22288), ConstantTable.ValueLookup(22292));
             QuartzCompass.Call(this.firstFrameGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22296), ConstantTable.ValueLookup(22300)));
             EmberEmitter.Call(this.firstFrameGauge, Strings.GetString(707));
-            this.firstFrameGauge.Step = ConstantTable.LabelLookup(22304);
+            this.firstFrameGauge.Increment = ConstantTable.LabelLookup(22304);
             this.firstFrameGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22312);
             this.firstFrameGauge.ShowButtons = ConstantTable.ValueLookup(22316) != 0;
             UmberRelay.Call(this.firstFrameGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22320), ConstantTable.ValueLookup(22324)));
             InstanceHolder60.Call(this.firstFrameGauge, ConstantTable.ValueLookup(22328));
-            this.firstFrameGauge.FormatText = Strings.GetString(748);
+            this.firstFrameGauge.Format = Strings.GetString(748);
             this.firstFrameGauge.ValuePadding = ServiceHolder100.Invoke();
-            this.firstFrameGauge.AllowInput = ConstantTable.ValueLookup(22332) != 0;
+            this.firstFrameGauge.Editable = ConstantTable.ValueLookup(22332) != 0;
             this.firstFrameGauge.Value = ConstantTable.LabelLookup(22336);
-            this.firstFrameGauge.UnitLabel = Strings.GetString(751);
+            this.firstFrameGauge.Unit = Strings.GetString(751);
             this.firstFrameGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // bindingButton
@@ -294,16 +294,16 @@ namespace App
             this.firstBindingGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22400), ConstantTable.ValueLookup(22404), ConstantTable.ValueLookup(22408));
             QuartzCompass.Call(this.firstBindingGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22412), ConstantTable.ValueLookup(22416)));
             EmberEmitter.Call(this.firstBindingGauge, Strings.GetString(962));
-            this.firstBindingGauge.Step = ConstantTable.LabelLookup(22420);
+            this.firstBindingGauge.Increment = ConstantTable.LabelLookup(22420);
             this.firstBindingGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22428);
             this.firstBindingGauge.ShowButtons = ConstantTable.ValueLookup(22432) != 0;
             UmberRelay.Call(this.firstBindingGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22436), ConstantTable.ValueLookup(22440)));
             InstanceHolder60.Call(this.firstBindingGauge, ConstantTable.ValueLookup(22444));
-            this.firstBindingGauge.FormatText = Strings.GetString(748);
+            this.firstBindingGauge.Format = Strings.GetString(748);
             this.firstBindingGauge.ValuePadding = ServiceHolder100.Invoke();
-            this.firstBindingGauge.AllowInput = ConstantTable.ValueLookup(22448) != 0;
+            this.firstBindingGauge.Editable = ConstantTable.ValueLookup(22448) != 0;
             this.firstBindingGauge.Value = ConstantTable.LabelLookup(22452);
-            this.firstBindingGauge.UnitLabel = Strings.GetString(1017);
+            this.firstBindingGauge.Unit = Strings.GetString(1017);
             this.firstBindingGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // secondFrameGauge
@@ -317,16 +317,16 @@ namespace App
             this.secondFrameGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22472), ConstantTable.ValueLookup(22476), ConstantTable.ValueLookup(22480));
             QuartzCompass.Call(this.secondFrameGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22484), ConstantTable.ValueLookup(22488)));
             EmberEmitter.Call(this.secondFrameGauge, Strings.GetString(1085));
-            this.secondFrameGauge.Step = ConstantTable.LabelLookup(22492);
+            this.secondFrameGauge.Increment = ConstantTable.LabelLookup(22492);
             this.secondFrameGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22500);
             this.secondFrameGauge.ShowButtons = ConstantTable.ValueLookup(22504) != 0;
             UmberRelay.Call(this.secondFrameGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22508), ConstantTable.ValueLookup(22512)));
             InstanceHolder60.Call(this.secondFrameGauge, ConstantTable.ValueLookup(22516));
-            this.secondFrameGauge.FormatText = Strings.GetString(748);
+            this.secondFrameGauge.Format = Strings.GetString(748);
             this.secondFrameGauge.ValuePadding = ServiceHolder100.Invoke();
-            this.secondFrameGauge.AllowInput = ConstantTable.ValueLookup(22520) != 0;
+            this.secondFrameGauge.Editable = ConstantTable.ValueLookup(22520) != 0;
             this.secondFrameGauge.Value = ConstantTable.LabelLookup(22524);
-            this.secondFrameGauge.UnitLabel = Strings.GetString(751);
+            this.secondFrameGauge.Unit = Strings.GetString(751);
             this.secondFrameGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // firstMarginSelector
@@ -338,8 +338,8 @@ namespace App
             this.firstMarginSelector.CaptionColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(this.firstMarginSelector, new System.Drawing.Point(ConstantTable.ValueLookup(22536), ConstantTable.ValueLookup(22540)));
             EmberEmitter.Call(this.firstMarginSelector, Strings.GetString(1151));
-            this.firstMarginSelector.Style = (ListSelector.AlternateVisibility)ConstantTable.ValueLookup(22544);
-            this.firstMarginSelector.WrapAround = ConstantTable.ValueLookup(22548) != 0;
+            this.firstMarginSelector.Style = (ListSelector.SelectorStyle)ConstantTable.ValueLookup(22544);
+            this.firstMarginSelector.Wrap = ConstantTable.ValueLookup(22548) != 0;
             this.firstMarginSelector.SelectedIndex = ConstantTable.ValueLookup(22552);
             UmberRelay.Call(this.firstMarginSelector, new System.Drawing.Size(ConstantTable.ValueLookup(22556), ConstantTable.ValueLookup(22560)));
             InstanceHolder60.Call(this.firstMarginSelector, ConstantTable.ValueLookup(22564));
@@ -348,7 +348,7 @@ namespace App
             string[] firstSelectorItems = new string[ConstantTable.ValueLookup(22568)];
             firstSelectorItems[ConstantTable.ValueLookup(22572)] = Strings.GetString(1176);
             this.firstMarginSelector.Items = firstSelectorItems;
-            this.firstMarginSelector.SelectionChanged += new System.EventHandler(this.Control_ValueChanged);
+            this.firstMarginSelector.SelectedIndexChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // secondMarginSelector
             // 
@@ -359,8 +359,8 @@ namespace App
             this.secondMarginSelector.CaptionColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(this.secondMarginSelector, new System.Drawing.Point(ConstantTable.ValueLookup(22580), ConstantTable.ValueLookup(22584)));
             EmberEmitter.Call(this.secondMarginSelector, Strings.GetString(1200));
-            this.secondMarginSelector.Style = (ListSelector.AlternateVisibility)ConstantTable.ValueLookup(22588);
-            this.secondMarginSelector.WrapAround = ConstantTable.ValueLookup(22592) != 0;
+            this.secondMarginSelector.Style = (ListSelector.SelectorStyle)ConstantTable.ValueLookup(22588);
+            this.secondMarginSelector.Wrap = ConstantTable.ValueLookup(22592) != 0;
             this.secondMarginSelector.SelectedIndex = ConstantTable.ValueLookup(22596);
             UmberRelay.Call(this.secondMarginSelector, new System.Drawing.Size(ConstantTable.ValueLookup(22600), ConstantTable.ValueLookup(22604)));
             InstanceHolder60.Call(this.secondMarginSelector, ConstantTable.ValueLookup(22608));
@@ -369,7 +369,7 @@ namespace App
             string[] secondSelectorItems = new string[ConstantTable.ValueLookup(22612)];
             secondSelectorItems[ConstantTable.ValueLookup(22616)] = Strings.GetString(1176);
             this.secondMarginSelector.Items = secondSelectorItems;
-            this.secondMarginSelector.SelectionChanged += new System.EventHandler(this.Control_ValueChanged);
+            this.secondMarginSelector.SelectedIndexChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // axisGauge
             // 
@@ -382,16 +382,16 @@ namespace App
             this.axisGauge.CaptionColor = HavenRef.Invoke(ConstantTable.ValueLookup(22632), ConstantTable.ValueLookup(22636), ConstantTable.ValueLookup(22640));
             QuartzCompass.Call(this.axisGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22644), ConstantTable.ValueLookup(22648)));
             EmberEmitter.Call(this.axisGauge, Strings.GetString(1270));
-            this.axisGauge.Step = ConstantTable.LabelLookup(22652);
+            this.axisGauge.Increment = ConstantTable.LabelLookup(22652);
             this.axisGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22660);
             this.axisGauge.ShowButtons = ConstantTable.ValueLookup(22664) != 0;
             UmberRelay.Call(this.axisGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22668), ConstantTable.ValueLookup(22672)));
             InstanceHolder60.Call(this.axisGauge, ConstantTable.ValueLookup(22676));
-            this.axisGauge.FormatText = Strings.GetString(748);
+            this.axisGauge.Format = Strings.GetString(748);
             this.axisGauge.ValuePadding = ServiceHolder100.Invoke();
-            this.axisGauge.AllowInput = ConstantTable.ValueLookup(22680) != 0;
+            this.axisGauge.Editable = ConstantTable.ValueLookup(22680) != 0;
             this.axisGauge.Value = ConstantTable.LabelLookup(22684);
-            this.axisGauge.UnitLabel = Strings.GetString(1309);
+            this.axisGauge.Unit = Strings.GetString(1309);
             this.axisGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // secondBindingGauge
@@ -405,16 +405,16 @@ namespace App
             this.secondBindingGauge.CaptionColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(this.secondBindingGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22704), ConstantTable.ValueLookup(22708)));
             EmberEmitter.Call(this.secondBindingGauge, Strings.GetString(1365));
-            this.secondBindingGauge.Step = ConstantTable.LabelLookup(22712);
+            this.secondBindingGauge.Increment = ConstantTable.LabelLookup(22712);
             this.secondBindingGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22720);
             this.secondBindingGauge.ShowButtons = ConstantTable.ValueLookup(22724) != 0;
             UmberRelay.Call(this.secondBindingGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22728), ConstantTable.ValueLookup(22732)));
             InstanceHolder60.Call(this.secondBindingGauge, ConstantTable.ValueLookup(22736));
-            this.secondBindingGauge.FormatText = Strings.GetString(748);
+            this.secondBindingGauge.Format = Strings.GetString(748);
             this.secondBindingGauge.ValuePadding = ServiceHolder100.Invoke();
-            this.secondBindingGauge.AllowInput = ConstantTable.ValueLookup(22740) != 0;
+            this.secondBindingGauge.Editable = ConstantTable.ValueLookup(22740) != 0;
             this.secondBindingGauge.Value = ConstantTable.LabelLookup(22744);
-            this.secondBindingGauge.UnitLabel = Strings.GetString(1017);
+            this.secondBindingGauge.Unit = Strings.GetString(1017);
             this.secondBindingGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // thirdBindingGauge
@@ -428,16 +428,16 @@ namespace App
             this.thirdBindingGauge.CaptionColor = SingletonHolder024.Invoke();
             QuartzCompass.Call(this.thirdBindingGauge, new System.Drawing.Point(ConstantTable.ValueLookup(22764), ConstantTable.ValueLookup(22768)));
             EmberEmitter.Call(this.thirdBindingGauge, Strings.GetString(1471));
-            this.thirdBindingGauge.Step = ConstantTable.LabelLookup(22772);
+            this.thirdBindingGauge.Increment = ConstantTable.LabelLookup(22772);
             this.thirdBindingGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(22780);
             this.thirdBindingGauge.ShowButtons = ConstantTable.ValueLookup(22784) != 0;
             UmberRelay.Call(this.thirdBindingGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22788), ConstantTable.ValueLookup(22792)));
             InstanceHolder60.Call(this.thirdBindingGauge, ConstantTable.ValueLookup(22796));
-            this.thirdBindingGauge.FormatText = Strings.GetString(748);
+            this.thirdBindingGauge.Format = Strings.GetString(748);
             this.thirdBindingGauge.ValuePadding = ServiceHolder100.Invoke();
-            this.thirdBindingGauge.AllowInput = ConstantTable.ValueLookup(22800) != 0;
+            this.thirdBindingGauge.Editable = ConstantTable.ValueLookup(22800) != 0;
             this.thirdBindingGauge.Value = ConstantTable.LabelLookup(22804);
-            this.thirdBindingGauge.UnitLabel = Strings.GetString(1017);
+            this.thirdBindingGauge.Unit = Strings.GetString(1017);
             this.thirdBindingGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // MainForm8

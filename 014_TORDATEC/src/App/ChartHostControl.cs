@@ -36,13 +36,13 @@ namespace App
 			chart.AxisXTitle = InstanceHolder42.Call(Localizer.Translate(Strings.GetString(27328)), Strings.GetString(27339), Quantity.GetUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(36356)));
 			chart.AxisYTitle = InstanceHolder42.Call(Localizer.Translate(Strings.GetString(27350)), Strings.GetString(27339), ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(36360)));
 			chart.Title = Localizer.Translate(Strings.GetString(27369));
-			chart.LegendVisible = ConstantTable.ValueLookup(36364) != 0;
+			chart.ShowLegend = ConstantTable.ValueLookup(36364) != 0;
 			chart.AutoScaleX = ConstantTable.ValueLookup(36368) != 0;
 			chart.AutoScaleY = ConstantTable.ValueLookup(36372) != 0;
-			chart.AxisXInterval = ConstantTable.LabelLookup(36376);
-			chart.AxisXMinimum = ConstantTable.LabelLookup(36384);
-			chart.AxisXMaximum = ConstantTable.LabelLookup(36392);
-			chart.AxisYMinimum = ConstantTable.LabelLookup(36400);
+			chart.XInterval = ConstantTable.LabelLookup(36376);
+			chart.XMinimum = ConstantTable.LabelLookup(36384);
+			chart.XMaximum = ConstantTable.LabelLookup(36392);
+			chart.YMinimum = ConstantTable.LabelLookup(36400);
 			chart.CursorEnabled = ConstantTable.ValueLookup(36408) != 0;
 			gridToggle.Images = GridToggleImages.Images;
 			gridToggle.Active = ConstantTable.ValueLookup(36412) != 0;
@@ -204,8 +204,8 @@ namespace App
 				gridToggle.Active = active;
 				gridVisible = active;
 			}
-			gridToggle.Checked = gridVisible;
-			markersToggle.Checked = markersVisible;
+			gridToggle.Selected = gridVisible;
+			markersToggle.Selected = markersVisible;
 			chart.GridXVisible = gridVisible;
 			chart.GridYVisible = gridVisible;
 			for (int i = ConstantTable.ValueLookup(36120); i < ConstantTable.ValueLookup(36136); i += ConstantTable.ValueLookup(36132))
@@ -243,14 +243,14 @@ namespace App
 			gridToggle = new ExpandablePanel();
 			SingletonHolder1202.Call(this);
 			InstanceHolder114.Invoke(chart, KestrelJournal.Call());
-			chart.Caption = Strings.GetString(15046);
+			chart.Title = Strings.GetString(15046);
 			chart.CursorEnabled = ConstantTable.ValueLookup(36148) != 0;
 			QuartzCompass.Invoke(chart, new System.Drawing.Point(ConstantTable.ValueLookup(36152), ConstantTable.ValueLookup(36156)));
 			EmberEmitter.Invoke(chart, Strings.GetString(27245));
-			chart.AxisXMinimum = ConstantTable.LabelLookup(36160);
-			chart.AxisXMaximum = ConstantTable.LabelLookup(36168);
-			chart.AxisYMinimum = ConstantTable.LabelLookup(36176);
-			chart.LegendVisible = ConstantTable.ValueLookup(36184) != 0;
+			chart.XMinimum = ConstantTable.LabelLookup(36160);
+			chart.XMaximum = ConstantTable.LabelLookup(36168);
+			chart.YMinimum = ConstantTable.LabelLookup(36176);
+			chart.ShowLegend = ConstantTable.ValueLookup(36184) != 0;
 			chart.AutoScaleX = ConstantTable.ValueLookup(36188) != 0;
 			chart.AutoScaleY = ConstantTable.ValueLookup(36192) != 0;
 			UmberRelay.Invoke(chart, new System.Drawing.Size(ConstantTable.ValueLookup(36196), ConstantTable.ValueLookup(36200)));
@@ -258,9 +258,9 @@ namespace App
 			chart.Title = "";
 			chart.ShowTitle = ConstantTable.ValueLookup(36208) != 0;
 			chart.SeriesNames = (string[])null;
-			chart.AxisYMaximum = ConstantTable.LabelLookup(36212);
+			chart.YMaximum = ConstantTable.LabelLookup(36212);
 			chart.AxisXTitle = "";
-			chart.AxisXInterval = ConstantTable.LabelLookup(36220);
+			chart.XInterval = ConstantTable.LabelLookup(36220);
 			chart.AxisYTitle = "";
 			chart.GridXVisible = ConstantTable.ValueLookup(36228) != 0;
 			chart.GridYVisible = ConstantTable.ValueLookup(36232) != 0;
@@ -273,7 +273,7 @@ namespace App
 			QuartzCompass.Invoke(markersToggle, new System.Drawing.Point(ConstantTable.ValueLookup(36252), ConstantTable.ValueLookup(36256)));
 			Marker25.Invoke(markersToggle, new Padding(ConstantTable.ValueLookup(36260)));
 			EmberEmitter.Invoke(markersToggle, Strings.GetString(27268));
-			markersToggle.Checked = ConstantTable.ValueLookup(36264) != 0;
+			markersToggle.Selected = ConstantTable.ValueLookup(36264) != 0;
 			UmberRelay.Invoke(markersToggle, new System.Drawing.Size(ConstantTable.ValueLookup(36268), ConstantTable.ValueLookup(36272)));
 			InstanceHolder60.Invoke(markersToggle, ConstantTable.ValueLookup(36276));
 			KestrelMarker.Invoke(markersToggle, OnMarkersToggle);
@@ -285,7 +285,7 @@ namespace App
 			QuartzCompass.Invoke(gridToggle, new System.Drawing.Point(ConstantTable.ValueLookup(36296), ConstantTable.ValueLookup(36300)));
 			Marker25.Invoke(gridToggle, new Padding(ConstantTable.ValueLookup(36304)));
 			EmberEmitter.Invoke(gridToggle, Strings.GetString(27281));
-			gridToggle.Checked = ConstantTable.ValueLookup(36308) != 0;
+			gridToggle.Selected = ConstantTable.ValueLookup(36308) != 0;
 			UmberRelay.Invoke(gridToggle, new System.Drawing.Size(ConstantTable.ValueLookup(36312), ConstantTable.ValueLookup(36316)));
 			InstanceHolder60.Invoke(gridToggle, ConstantTable.ValueLookup(36320));
 			KestrelMarker.Invoke(gridToggle, OnGridToggle);

@@ -253,9 +253,9 @@ namespace App
             tertiaryGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(15572), ConstantTable.ValueLookup(15576), ConstantTable.ValueLookup(15580));
             QuartzCompass.Invoke(tertiaryGauge, new Point(ConstantTable.ValueLookup(15584), ConstantTable.ValueLookup(15588)));
             EmberEmitter.Invoke(tertiaryGauge, Strings.GetString(16579));
-            tertiaryGauge.Step = ConstantTable.LabelLookup(15592);
+            tertiaryGauge.Increment = ConstantTable.LabelLookup(15592);
             tertiaryGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(15600);
-            tertiaryGauge.Locked = ConstantTable.ValueLookup(15604) != 0;
+            tertiaryGauge.Editable = !(ConstantTable.ValueLookup(15604) != 0);
             UmberRelay.Invoke(tertiaryGauge, new Size(ConstantTable.ValueLookup(15608), ConstantTable.ValueLookup(15612)));
             InstanceHolder60.Invoke(tertiaryGauge, ConstantTable.ValueLookup(15616));
             tertiaryGauge.Unit = Strings.GetString(748);
@@ -276,9 +276,9 @@ namespace App
             secondaryGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(15644), ConstantTable.ValueLookup(15648), ConstantTable.ValueLookup(15652));
             QuartzCompass.Invoke(secondaryGauge, new Point(ConstantTable.ValueLookup(15656), ConstantTable.ValueLookup(15660)));
             EmberEmitter.Invoke(secondaryGauge, Strings.GetString(16684));
-            secondaryGauge.Step = ConstantTable.LabelLookup(15664);
+            secondaryGauge.Increment = ConstantTable.LabelLookup(15664);
             secondaryGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(15672);
-            secondaryGauge.Locked = ConstantTable.ValueLookup(15676) != 0;
+            secondaryGauge.Editable = !(ConstantTable.ValueLookup(15676) != 0);
             UmberRelay.Invoke(secondaryGauge, new Size(ConstantTable.ValueLookup(15680), ConstantTable.ValueLookup(15684)));
             InstanceHolder60.Invoke(secondaryGauge, ConstantTable.ValueLookup(15688));
             secondaryGauge.Unit = Strings.GetString(748);
@@ -299,9 +299,9 @@ namespace App
             delayGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(15716), ConstantTable.ValueLookup(15720), ConstantTable.ValueLookup(15724));
             QuartzCompass.Invoke(delayGauge, new Point(ConstantTable.ValueLookup(15728), ConstantTable.ValueLookup(15732)));
             EmberEmitter.Invoke(delayGauge, Strings.GetString(16752));
-            delayGauge.Step = ConstantTable.LabelLookup(15736);
+            delayGauge.Increment = ConstantTable.LabelLookup(15736);
             delayGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(15744);
-            delayGauge.Locked = ConstantTable.ValueLookup(15748) != 0;
+            delayGauge.Editable = !(ConstantTable.ValueLookup(15748) != 0);
             UmberRelay.Invoke(delayGauge, new Size(ConstantTable.ValueLookup(15752), ConstantTable.ValueLookup(15756)));
             InstanceHolder60.Invoke(delayGauge, ConstantTable.ValueLookup(15760));
             delayGauge.Unit = Strings.GetString(748);
@@ -322,9 +322,9 @@ namespace App
             choiceGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(15788), ConstantTable.ValueLookup(15792), ConstantTable.ValueLookup(15796));
             QuartzCompass.Invoke(choiceGauge, new Point(ConstantTable.ValueLookup(15800), ConstantTable.ValueLookup(15804)));
             EmberEmitter.Invoke(choiceGauge, Strings.GetString(16836));
-            choiceGauge.Step = ConstantTable.LabelLookup(15808);
+            choiceGauge.Increment = ConstantTable.LabelLookup(15808);
             choiceGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(15816);
-            choiceGauge.Locked = ConstantTable.ValueLookup(15820) != 0;
+            choiceGauge.Editable = !(ConstantTable.ValueLookup(15820) != 0);
             UmberRelay.Invoke(choiceGauge, new Size(ConstantTable.ValueLookup(15824), ConstantTable.ValueLookup(15828)));
             InstanceHolder60.Invoke(choiceGauge, ConstantTable.ValueLookup(15832));
             choiceGauge.Unit = Strings.GetString(748);
@@ -345,9 +345,9 @@ namespace App
             primaryGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(15860), ConstantTable.ValueLookup(15864), ConstantTable.ValueLookup(15868));
             QuartzCompass.Invoke(primaryGauge, new Point(ConstantTable.ValueLookup(15872), ConstantTable.ValueLookup(15876)));
             EmberEmitter.Invoke(primaryGauge, Strings.GetString(16924));
-            primaryGauge.Step = ConstantTable.LabelLookup(15880);
+            primaryGauge.Increment = ConstantTable.LabelLookup(15880);
             primaryGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(15888);
-            primaryGauge.Locked = ConstantTable.ValueLookup(15892) != 0;
+            primaryGauge.Editable = !(ConstantTable.ValueLookup(15892) != 0);
             UmberRelay.Invoke(primaryGauge, new Size(ConstantTable.ValueLookup(15896), ConstantTable.ValueLookup(15900)));
             InstanceHolder60.Invoke(primaryGauge, ConstantTable.ValueLookup(15904));
             primaryGauge.Unit = Strings.GetString(748);
@@ -368,9 +368,9 @@ namespace App
             upperLimitGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(15932), ConstantTable.ValueLookup(15936), ConstantTable.ValueLookup(15940));
             QuartzCompass.Invoke(upperLimitGauge, new Point(ConstantTable.ValueLookup(15944), ConstantTable.ValueLookup(15948)));
             EmberEmitter.Invoke(upperLimitGauge, Strings.GetString(17002));
-            upperLimitGauge.Step = ConstantTable.LabelLookup(15952);
+            upperLimitGauge.Increment = ConstantTable.LabelLookup(15952);
             upperLimitGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(15960);
-            upperLimitGauge.Locked = ConstantTable.ValueLookup(15964) != 0;
+            upperLimitGauge.Editable = !(ConstantTable.ValueLookup(15964) != 0);
             UmberRelay.Invoke(upperLimitGauge, new Size(ConstantTable.ValueLookup(15968), ConstantTable.ValueLookup(15972)));
             InstanceHolder60.Invoke(upperLimitGauge, ConstantTable.ValueLookup(15976));
             upperLimitGauge.Unit = Strings.GetString(748);
@@ -391,9 +391,9 @@ namespace App
             lowerLimitGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(16004), ConstantTable.ValueLookup(16008), ConstantTable.ValueLookup(16012));
             QuartzCompass.Invoke(lowerLimitGauge, new Point(ConstantTable.ValueLookup(16016), ConstantTable.ValueLookup(16020)));
             EmberEmitter.Invoke(lowerLimitGauge, Strings.GetString(17066));
-            lowerLimitGauge.Step = ConstantTable.LabelLookup(16024);
+            lowerLimitGauge.Increment = ConstantTable.LabelLookup(16024);
             lowerLimitGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(16032);
-            lowerLimitGauge.Locked = ConstantTable.ValueLookup(16036) != 0;
+            lowerLimitGauge.Editable = !(ConstantTable.ValueLookup(16036) != 0);
             UmberRelay.Invoke(lowerLimitGauge, new Size(ConstantTable.ValueLookup(16040), ConstantTable.ValueLookup(16044)));
             InstanceHolder60.Invoke(lowerLimitGauge, ConstantTable.ValueLookup(16048));
             lowerLimitGauge.Unit = Strings.GetString(748);
@@ -414,9 +414,9 @@ namespace App
             bindingGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(16076), ConstantTable.ValueLookup(16080), ConstantTable.ValueLookup(16084));
             QuartzCompass.Invoke(bindingGauge, new Point(ConstantTable.ValueLookup(16088), ConstantTable.ValueLookup(16092)));
             EmberEmitter.Invoke(bindingGauge, Strings.GetString(17134));
-            bindingGauge.Step = ConstantTable.LabelLookup(16096);
+            bindingGauge.Increment = ConstantTable.LabelLookup(16096);
             bindingGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(16104);
-            bindingGauge.Locked = ConstantTable.ValueLookup(16108) != 0;
+            bindingGauge.Editable = !(ConstantTable.ValueLookup(16108) != 0);
             UmberRelay.Invoke(bindingGauge, new Size(ConstantTable.ValueLookup(16112), ConstantTable.ValueLookup(16116)));
             InstanceHolder60.Invoke(bindingGauge, ConstantTable.ValueLookup(16120));
             bindingGauge.Unit = Strings.GetString(748);
@@ -523,9 +523,9 @@ namespace App
             scaleGauge.FrameColor = HavenRef.Call(ConstantTable.ValueLookup(16428), ConstantTable.ValueLookup(16432), ConstantTable.ValueLookup(16436));
             QuartzCompass.Invoke(scaleGauge, new Point(ConstantTable.ValueLookup(16440), ConstantTable.ValueLookup(16444)));
             EmberEmitter.Invoke(scaleGauge, Strings.GetString(17266));
-            scaleGauge.Step = ConstantTable.LabelLookup(16448);
+            scaleGauge.Increment = ConstantTable.LabelLookup(16448);
             scaleGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(16456);
-            scaleGauge.Locked = ConstantTable.ValueLookup(16460) != 0;
+            scaleGauge.Editable = !(ConstantTable.ValueLookup(16460) != 0);
             UmberRelay.Invoke(scaleGauge, new Size(ConstantTable.ValueLookup(16464), ConstantTable.ValueLookup(16468)));
             InstanceHolder60.Invoke(scaleGauge, ConstantTable.ValueLookup(16472));
             scaleGauge.Unit = Strings.GetString(748);
@@ -543,13 +543,13 @@ namespace App
             activeButton.Checked = ConstantTable.ValueLookup(16492) != 0;
             InstanceHolder22.Invoke(activeButton, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(16496), (FontStyle)ConstantTable.ValueLookup(16500), (GraphicsUnit)ConstantTable.ValueLookup(16504), (byte)ConstantTable.ValueLookup(16508)));
             SingletonHolder134.Invoke(activeButton, ServiceHolder100.Call());
-            activeButton.CheckedImage = null;
+            activeButton.PressedImage = null;
             QuartzCompass.Invoke(activeButton, new Point(ConstantTable.ValueLookup(16512), ConstantTable.ValueLookup(16516)));
             EmberEmitter.Invoke(activeButton, Strings.GetString(17372));
             UmberRelay.Invoke(activeButton, new Size(ConstantTable.ValueLookup(16520), ConstantTable.ValueLookup(16524)));
             InstanceHolder60.Invoke(activeButton, ConstantTable.ValueLookup(16528));
             SableBeacon.Invoke(activeButton, Strings.GetString(17413));
-            activeButton.CheckedChanged += new ImageBox.ClickHandler(OnActiveToggled);
+            activeButton.Refreshed += new ImageBox.ClickHandler(OnActiveToggled);
             //
             // ThumbnailGalleryControl
             //

@@ -106,9 +106,9 @@ namespace App
 			}
 			chartFont = new System.Drawing.Font(Strings.GetString(27317), ConstantTable.SingleLookup(41660));
 			InstanceHolder22.Apply(chart, chartFont);
-			chart.YAxisTitle = InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(33091)), Strings.GetString(27339), axisItem1.Unit);
+			chart.AxisYTitle = InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(33091)), Strings.GetString(27339), axisItem1.Unit);
 			chart.Y2AxisTitle = InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(27350)), Strings.GetString(27339), schemeItem1.Unit);
-			chart.XAxisTitle = Localizer.Translate(Strings.GetString(33110));
+			chart.AxisXTitle = Localizer.Translate(Strings.GetString(33110));
 			chart.ShowLegend = ConstantTable.ValueLookup(41664) != 0;
 			chart.ShowGrid = ConstantTable.ValueLookup(41668) != 0;
 			chart.ShowMarkers = ConstantTable.ValueLookup(41672) != 0;
@@ -117,9 +117,9 @@ namespace App
 			chart.YMinimum = ConstantTable.LabelLookup(41692);
 			chart.YMaximum = ConstantTable.LabelLookup(41700);
 			chart.AutoScale = ConstantTable.ValueLookup(41708) != 0;
-			primaryToggle.StateImages = PrimaryToggleIcons.Images;
+			primaryToggle.Images = PrimaryToggleIcons.Images;
 			primaryToggle.Active = ConstantTable.ValueLookup(41712) != 0;
-			secondaryToggle.StateImages = SecondaryToggleIcons.Images;
+			secondaryToggle.Images = SecondaryToggleIcons.Images;
 			secondaryToggle.Active = ConstantTable.ValueLookup(41716) != 0;
 			((IGalleryEvents)AppSettings2.Gallery).PageChanged += OnPageChanged;
 			((IGalleryEvents)AppSettings2.Gallery).Cleared += OnGalleryCleared;
@@ -382,8 +382,8 @@ namespace App
 				primary.Active = primaryValue != 0;
 				primaryOwner.primaryChecked = state;
 			}
-			primaryToggle.IsChecked = primaryChecked;
-			secondaryToggle.IsChecked = secondaryChecked;
+			primaryToggle.Selected = primaryChecked;
+			secondaryToggle.Selected = secondaryChecked;
 			chart.ShowPrimaryAxis = primaryChecked;
 			chart.ShowPrimarySeries = primaryChecked;
 			for (int series = ConstantTable.ValueLookup(40248); (long)series < (long)ConstantTable.ValueLookup(40264); series += ConstantTable.ValueLookup(40260))
@@ -437,7 +437,7 @@ namespace App
 			SingletonHolder1452.Apply(pictureBox2);
 			SingletonHolder1452.Apply(pictureBox1);
 			SingletonHolder1202.Invoke(this);
-			schemeItem1.Locked = ConstantTable.ValueLookup(40276) != 0;
+			schemeItem1.Editable = !(ConstantTable.ValueLookup(40276) != 0);
 			InstanceHolder114.Apply(schemeItem1, Holder091.Invoke());
 			QuartzRelay.Apply(schemeItem1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(40280));
 			schemeItem1.Editable = ConstantTable.ValueLookup(40284) != 0;
@@ -453,7 +453,7 @@ namespace App
 			schemeItem1.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(40308);
 			schemeItem1.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(40312);
 			schemeItem1.ShowBorder = ConstantTable.ValueLookup(40316) != 0;
-			schemeItem1.ShowImages = ConstantTable.ValueLookup(40320) != 0;
+			schemeItem1.ShowImage = ConstantTable.ValueLookup(40320) != 0;
 			schemeItem1.ShowValue = ConstantTable.ValueLookup(40324) != 0;
 			UmberRelay.Apply(schemeItem1, new System.Drawing.Size(ConstantTable.ValueLookup(40328), ConstantTable.ValueLookup(40332)));
 			InstanceHolder60.Apply(schemeItem1, ConstantTable.ValueLookup(40336));
@@ -471,8 +471,8 @@ namespace App
 			schemeItem1.ValueColor = ServiceHolder100.Invoke();
 			schemeItem1.Wrap = ConstantTable.ValueLookup(40372) != 0;
 			schemeItem1.Value = ConstantTable.LabelLookup(40376);
-			schemeItem1.Label = Strings.GetString(8547);
-			axisItem1.Locked = ConstantTable.ValueLookup(40384) != 0;
+			schemeItem1.Caption = Strings.GetString(8547);
+			axisItem1.Editable = !(ConstantTable.ValueLookup(40384) != 0);
 			InstanceHolder114.Apply(axisItem1, Holder091.Invoke());
 			QuartzRelay.Apply(axisItem1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(40388));
 			axisItem1.Editable = ConstantTable.ValueLookup(40392) != 0;
@@ -488,7 +488,7 @@ namespace App
 			axisItem1.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(40416);
 			axisItem1.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(40420);
 			axisItem1.ShowBorder = ConstantTable.ValueLookup(40424) != 0;
-			axisItem1.ShowImages = ConstantTable.ValueLookup(40428) != 0;
+			axisItem1.ShowImage = ConstantTable.ValueLookup(40428) != 0;
 			axisItem1.ShowValue = ConstantTable.ValueLookup(40432) != 0;
 			UmberRelay.Apply(axisItem1, new System.Drawing.Size(ConstantTable.ValueLookup(40436), ConstantTable.ValueLookup(40440)));
 			InstanceHolder60.Apply(axisItem1, ConstantTable.ValueLookup(40444));
@@ -506,7 +506,7 @@ namespace App
 			axisItem1.ValueColor = ServiceHolder100.Invoke();
 			axisItem1.Wrap = ConstantTable.ValueLookup(40480) != 0;
 			axisItem1.Value = ConstantTable.LabelLookup(40484);
-			axisItem1.Label = Strings.GetString(8547);
+			axisItem1.Caption = Strings.GetString(8547);
 			primaryToggle.AutoToggle = ConstantTable.ValueLookup(40492) != 0;
 			primaryToggle.ShowFocus = ConstantTable.ValueLookup(40496) != 0;
 			OnyxCursor.Apply(primaryToggle, (System.Windows.Forms.AutoSizeMode)ConstantTable.ValueLookup(40500));
@@ -515,17 +515,17 @@ namespace App
 			primaryToggle.Flat = ConstantTable.ValueLookup(40512) != 0;
 			primaryToggle.Active = ConstantTable.ValueLookup(40516) != 0;
 			primaryToggle.StateImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(40520);
-			primaryToggle.StateImages = null;
+			primaryToggle.Images = null;
 			QuartzCompass.Apply(primaryToggle, new System.Drawing.Point(ConstantTable.ValueLookup(40524), ConstantTable.ValueLookup(40528)));
 			Marker25.Apply(primaryToggle, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(40532)));
 			EmberEmitter.Apply(primaryToggle, Strings.GetString(27281));
-			primaryToggle.IsChecked = ConstantTable.ValueLookup(40536) != 0;
+			primaryToggle.Selected = ConstantTable.ValueLookup(40536) != 0;
 			UmberRelay.Apply(primaryToggle, new System.Drawing.Size(ConstantTable.ValueLookup(40540), ConstantTable.ValueLookup(40544)));
 			InstanceHolder60.Apply(primaryToggle, ConstantTable.ValueLookup(40548));
 			primaryToggle.UseImages = ConstantTable.ValueLookup(40552) != 0;
 			KestrelMarker.Apply(primaryToggle, new System.EventHandler(PrimaryToggle_Click));
 			InstanceHolder117.Apply(chart, ConstantTable.ValueLookup(40556) != 0);
-			chart.Caption = Strings.GetString(15046);
+			chart.Title = Strings.GetString(15046);
 			chart.AutoScale = ConstantTable.ValueLookup(40560) != 0;
 			QuartzCompass.Apply(chart, new System.Drawing.Point(ConstantTable.ValueLookup(40564), ConstantTable.ValueLookup(40568)));
 			EmberEmitter.Apply(chart, Strings.GetString(31655));
@@ -537,11 +537,11 @@ namespace App
 			chart.ShowMarkers = ConstantTable.ValueLookup(40604) != 0;
 			UmberRelay.Apply(chart, new System.Drawing.Size(ConstantTable.ValueLookup(40608), ConstantTable.ValueLookup(40612)));
 			InstanceHolder60.Apply(chart, ConstantTable.ValueLookup(40616));
-			chart.XAxisTitle = "";
+			chart.AxisXTitle = "";
 			chart.ShowTitle = ConstantTable.ValueLookup(40620) != 0;
 			chart.Labels = null;
 			chart.XInterval = ConstantTable.LabelLookup(40624);
-			chart.YAxisTitle = "";
+			chart.AxisYTitle = "";
 			chart.XMaximum = ConstantTable.LabelLookup(40632);
 			chart.Y2AxisTitle = "";
 			chart.ShowPrimaryAxis = ConstantTable.ValueLookup(40640) != 0;
@@ -553,11 +553,11 @@ namespace App
 			secondaryToggle.Flat = ConstantTable.ValueLookup(40664) != 0;
 			secondaryToggle.Active = ConstantTable.ValueLookup(40668) != 0;
 			secondaryToggle.StateImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(40672);
-			secondaryToggle.StateImages = null;
+			secondaryToggle.Images = null;
 			QuartzCompass.Apply(secondaryToggle, new System.Drawing.Point(ConstantTable.ValueLookup(40676), ConstantTable.ValueLookup(40680)));
 			Marker25.Apply(secondaryToggle, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(40684)));
 			EmberEmitter.Apply(secondaryToggle, Strings.GetString(27268));
-			secondaryToggle.IsChecked = ConstantTable.ValueLookup(40688) != 0;
+			secondaryToggle.Selected = ConstantTable.ValueLookup(40688) != 0;
 			UmberRelay.Apply(secondaryToggle, new System.Drawing.Size(ConstantTable.ValueLookup(40692), ConstantTable.ValueLookup(40696)));
 			InstanceHolder60.Apply(secondaryToggle, ConstantTable.ValueLookup(40700));
 			secondaryToggle.UseImages = ConstantTable.ValueLookup(40704) != 0;
@@ -586,7 +586,7 @@ namespace App
 			UmberRelay.Apply(pictureBox1, new System.Drawing.Size(ConstantTable.ValueLookup(40804), ConstantTable.ValueLookup(40808)));
 			InstanceHolder83.Apply(pictureBox1, ConstantTable.ValueLookup(40812));
 			Marker24.Apply(pictureBox1, ConstantTable.ValueLookup(40816) != 0);
-			schemeItem2.Locked = ConstantTable.ValueLookup(40820) != 0;
+			schemeItem2.Editable = !(ConstantTable.ValueLookup(40820) != 0);
 			InstanceHolder114.Apply(schemeItem2, Holder091.Invoke());
 			QuartzRelay.Apply(schemeItem2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(40824));
 			schemeItem2.Editable = ConstantTable.ValueLookup(40828) != 0;
@@ -602,7 +602,7 @@ namespace App
 			schemeItem2.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(40852);
 			schemeItem2.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(40856);
 			schemeItem2.ShowBorder = ConstantTable.ValueLookup(40860) != 0;
-			schemeItem2.ShowImages = ConstantTable.ValueLookup(40864) != 0;
+			schemeItem2.ShowImage = ConstantTable.ValueLookup(40864) != 0;
 			schemeItem2.ShowValue = ConstantTable.ValueLookup(40868) != 0;
 			UmberRelay.Apply(schemeItem2, new System.Drawing.Size(ConstantTable.ValueLookup(40872), ConstantTable.ValueLookup(40876)));
 			InstanceHolder60.Apply(schemeItem2, ConstantTable.ValueLookup(40880));
@@ -620,8 +620,8 @@ namespace App
 			schemeItem2.ValueColor = ServiceHolder100.Invoke();
 			schemeItem2.Wrap = ConstantTable.ValueLookup(40916) != 0;
 			schemeItem2.Value = ConstantTable.LabelLookup(40920);
-			schemeItem2.Label = Strings.GetString(8547);
-			axisItem2.Locked = ConstantTable.ValueLookup(40928) != 0;
+			schemeItem2.Caption = Strings.GetString(8547);
+			axisItem2.Editable = !(ConstantTable.ValueLookup(40928) != 0);
 			InstanceHolder114.Apply(axisItem2, Holder091.Invoke());
 			QuartzRelay.Apply(axisItem2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(40932));
 			axisItem2.Editable = ConstantTable.ValueLookup(40936) != 0;
@@ -637,7 +637,7 @@ namespace App
 			axisItem2.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(40960);
 			axisItem2.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(40964);
 			axisItem2.ShowBorder = ConstantTable.ValueLookup(40968) != 0;
-			axisItem2.ShowImages = ConstantTable.ValueLookup(40972) != 0;
+			axisItem2.ShowImage = ConstantTable.ValueLookup(40972) != 0;
 			axisItem2.ShowValue = ConstantTable.ValueLookup(40976) != 0;
 			UmberRelay.Apply(axisItem2, new System.Drawing.Size(ConstantTable.ValueLookup(40980), ConstantTable.ValueLookup(40984)));
 			InstanceHolder60.Apply(axisItem2, ConstantTable.ValueLookup(40988));
@@ -655,8 +655,8 @@ namespace App
 			axisItem2.ValueColor = ServiceHolder100.Invoke();
 			axisItem2.Wrap = ConstantTable.ValueLookup(41024) != 0;
 			axisItem2.Value = ConstantTable.LabelLookup(41028);
-			axisItem2.Label = Strings.GetString(8547);
-			schemeItem3.Locked = ConstantTable.ValueLookup(41036) != 0;
+			axisItem2.Caption = Strings.GetString(8547);
+			schemeItem3.Editable = !(ConstantTable.ValueLookup(41036) != 0);
 			InstanceHolder114.Apply(schemeItem3, Holder091.Invoke());
 			QuartzRelay.Apply(schemeItem3, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(41040));
 			schemeItem3.Editable = ConstantTable.ValueLookup(41044) != 0;
@@ -672,7 +672,7 @@ namespace App
 			schemeItem3.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(41068);
 			schemeItem3.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(41072);
 			schemeItem3.ShowBorder = ConstantTable.ValueLookup(41076) != 0;
-			schemeItem3.ShowImages = ConstantTable.ValueLookup(41080) != 0;
+			schemeItem3.ShowImage = ConstantTable.ValueLookup(41080) != 0;
 			schemeItem3.ShowValue = ConstantTable.ValueLookup(41084) != 0;
 			UmberRelay.Apply(schemeItem3, new System.Drawing.Size(ConstantTable.ValueLookup(41088), ConstantTable.ValueLookup(41092)));
 			InstanceHolder60.Apply(schemeItem3, ConstantTable.ValueLookup(41096));
@@ -690,8 +690,8 @@ namespace App
 			schemeItem3.ValueColor = ServiceHolder100.Invoke();
 			schemeItem3.Wrap = ConstantTable.ValueLookup(41132) != 0;
 			schemeItem3.Value = ConstantTable.LabelLookup(41136);
-			schemeItem3.Label = Strings.GetString(8547);
-			axisItem3.Locked = ConstantTable.ValueLookup(41144) != 0;
+			schemeItem3.Caption = Strings.GetString(8547);
+			axisItem3.Editable = !(ConstantTable.ValueLookup(41144) != 0);
 			InstanceHolder114.Apply(axisItem3, Holder091.Invoke());
 			QuartzRelay.Apply(axisItem3, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(41148));
 			axisItem3.Editable = ConstantTable.ValueLookup(41152) != 0;
@@ -707,7 +707,7 @@ namespace App
 			axisItem3.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(41176);
 			axisItem3.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(41180);
 			axisItem3.ShowBorder = ConstantTable.ValueLookup(41184) != 0;
-			axisItem3.ShowImages = ConstantTable.ValueLookup(41188) != 0;
+			axisItem3.ShowImage = ConstantTable.ValueLookup(41188) != 0;
 			axisItem3.ShowValue = ConstantTable.ValueLookup(41192) != 0;
 			UmberRelay.Apply(axisItem3, new System.Drawing.Size(ConstantTable.ValueLookup(41196), ConstantTable.ValueLookup(41200)));
 			InstanceHolder60.Apply(axisItem3, ConstantTable.ValueLookup(41204));
@@ -725,8 +725,8 @@ namespace App
 			axisItem3.ValueColor = ServiceHolder100.Invoke();
 			axisItem3.Wrap = ConstantTable.ValueLookup(41240) != 0;
 			axisItem3.Value = ConstantTable.LabelLookup(41244);
-			axisItem3.Label = Strings.GetString(8547);
-			schemeItem4.Locked = ConstantTable.ValueLookup(41252) != 0;
+			axisItem3.Caption = Strings.GetString(8547);
+			schemeItem4.Editable = !(ConstantTable.ValueLookup(41252) != 0);
 			InstanceHolder114.Apply(schemeItem4, Holder091.Invoke());
 			QuartzRelay.Apply(schemeItem4, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(41256));
 			schemeItem4.Editable = ConstantTable.ValueLookup(41260) != 0;
@@ -742,7 +742,7 @@ namespace App
 			schemeItem4.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(41284);
 			schemeItem4.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(41288);
 			schemeItem4.ShowBorder = ConstantTable.ValueLookup(41292) != 0;
-			schemeItem4.ShowImages = ConstantTable.ValueLookup(41296) != 0;
+			schemeItem4.ShowImage = ConstantTable.ValueLookup(41296) != 0;
 			schemeItem4.ShowValue = ConstantTable.ValueLookup(41300) != 0;
 			UmberRelay.Apply(schemeItem4, new System.Drawing.Size(ConstantTable.ValueLookup(41304), ConstantTable.ValueLookup(41308)));
 			InstanceHolder60.Apply(schemeItem4, ConstantTable.ValueLookup(41312));
@@ -760,8 +760,8 @@ namespace App
 			schemeItem4.ValueColor = ServiceHolder100.Invoke();
 			schemeItem4.Wrap = ConstantTable.ValueLookup(41348) != 0;
 			schemeItem4.Value = ConstantTable.LabelLookup(41352);
-			schemeItem4.Label = Strings.GetString(8547);
-			axisItem4.Locked = ConstantTable.ValueLookup(41360) != 0;
+			schemeItem4.Caption = Strings.GetString(8547);
+			axisItem4.Editable = !(ConstantTable.ValueLookup(41360) != 0);
 			InstanceHolder114.Apply(axisItem4, Holder091.Invoke());
 			QuartzRelay.Apply(axisItem4, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(41364));
 			axisItem4.Editable = ConstantTable.ValueLookup(41368) != 0;
@@ -777,7 +777,7 @@ namespace App
 			axisItem4.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(41392);
 			axisItem4.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(41396);
 			axisItem4.ShowBorder = ConstantTable.ValueLookup(41400) != 0;
-			axisItem4.ShowImages = ConstantTable.ValueLookup(41404) != 0;
+			axisItem4.ShowImage = ConstantTable.ValueLookup(41404) != 0;
 			axisItem4.ShowValue = ConstantTable.ValueLookup(41408) != 0;
 			UmberRelay.Apply(axisItem4, new System.Drawing.Size(ConstantTable.ValueLookup(41412), ConstantTable.ValueLookup(41416)));
 			InstanceHolder60.Apply(axisItem4, ConstantTable.ValueLookup(41420));
@@ -795,7 +795,7 @@ namespace App
 			axisItem4.ValueColor = ServiceHolder100.Invoke();
 			axisItem4.Wrap = ConstantTable.ValueLookup(41456) != 0;
 			axisItem4.Value = ConstantTable.LabelLookup(41460);
-			axisItem4.Label = Strings.GetString(8547);
+			axisItem4.Caption = Strings.GetString(8547);
 			SingletonHolder065.Invoke(this, (System.Windows.Forms.AutoScaleMode)ConstantTable.ValueLookup(41468));
 			InstanceHolder114.Apply(this, SingletonHolder1282.Invoke());
 			QuartzRelay.Apply(this, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(41472));

@@ -102,7 +102,7 @@ namespace App
             this.judgeItems[ConstantTable.ValueLookup(35908)].Mandatory = ConstantTable.ValueLookup(35912) != 0;
             this.judgeItems[ConstantTable.ValueLookup(35916)].InspectType = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(35920));
             this.judgeItems[ConstantTable.ValueLookup(35924)].ContentIndex = ConstantTable.ValueLookup(35928);
-            this.judgeItems[ConstantTable.ValueLookup(35932)].IsEditable = ConstantTable.ValueLookup(35936) != 0;
+            this.judgeItems[ConstantTable.ValueLookup(35932)].Editable = ConstantTable.ValueLookup(35936) != 0;
             this.judgeItems[ConstantTable.ValueLookup(35940)].RegExp = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35944))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35948))));
             this.judgeItems[ConstantTable.ValueLookup(35952)].LowerValue = new Range<double>(ConstantTable.LabelLookup(35956), ConstantTable.LabelLookup(35964));
             this.judgeItems[ConstantTable.ValueLookup(35972)].CloseIdentifyBarcode += new System.EventHandler(this.OnJudgeRangeChanged);
@@ -435,14 +435,14 @@ namespace App
             Holder131.Apply(this.pageStrip, null);
             UmberRelay.Apply(this.pageStrip, new System.Drawing.Size(ConstantTable.ValueLookup(35068), ConstantTable.ValueLookup(35072)));
             InstanceHolder60.Apply(this.pageStrip, ConstantTable.ValueLookup(35076));
-            this.pageStrip.SelectionChanged += new System.EventHandler(this.OnSelectionChanged);
+            this.pageStrip.SelectedIndexChanged += new System.EventHandler(this.OnSelectionChanged);
             VelvetCursor.Apply(this.pageStrip, new System.Windows.Forms.PaintEventHandler(this.OnGridPaint));
             #endregion << 欄表頭 >>
             #region << 欄 : 判定 >>
             this.judgeItem.ShowBorder = ConstantTable.ValueLookup(35080) != 0;
             InstanceHolder114.Apply(this.judgeItem, Holder091.Invoke());
             QuartzRelay.Apply(this.judgeItem, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(35084));
-            this.judgeItem.IsEditable = ConstantTable.ValueLookup(35088) != 0;
+            this.judgeItem.Editable = ConstantTable.ValueLookup(35088) != 0;
             this.judgeItem.ContentIndex = ConstantTable.ValueLookup(35092);
             this.judgeItem.BorderColor = SingletonHolder024.Invoke();
             this.judgeItem.LineColor = Holder121.Invoke();
@@ -499,7 +499,7 @@ namespace App
             this.contentSlot.Caption = ConstantTable.LabelLookup(35240);
             this.contentSlot.HighlightColor = XenonVault.Invoke();
             this.contentSlot.Border = (LabelSlot.TileAlignment)ConstantTable.ValueLookup(35248);
-            this.contentSlot.PanelStyle = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35252);
+            this.contentSlot.Style = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35252);
             this.contentSlot.ShowLine = ConstantTable.ValueLookup(35256) != 0;
             this.contentSlot.ShowFrame = ConstantTable.ValueLookup(35260) != 0;
             this.contentSlot.ShowValue = ConstantTable.ValueLookup(35264) != 0;
@@ -548,7 +548,7 @@ namespace App
             this.judgeSpecSlot.Caption = ConstantTable.LabelLookup(35376);
             this.judgeSpecSlot.HighlightColor = XenonVault.Invoke();
             this.judgeSpecSlot.Border = (LabelSlot.TileAlignment)ConstantTable.ValueLookup(35384);
-            this.judgeSpecSlot.PanelStyle = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35388);
+            this.judgeSpecSlot.Style = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35388);
             this.judgeSpecSlot.ShowLine = ConstantTable.ValueLookup(35392) != 0;
             this.judgeSpecSlot.ShowFrame = ConstantTable.ValueLookup(35396) != 0;
             this.judgeSpecSlot.ShowValue = ConstantTable.ValueLookup(35400) != 0;
@@ -588,7 +588,7 @@ namespace App
             this.measureSpecSlot.Caption = ConstantTable.LabelLookup(35484);
             this.measureSpecSlot.HighlightColor = XenonVault.Invoke();
             this.measureSpecSlot.Border = (LabelSlot.TileAlignment)ConstantTable.ValueLookup(35492);
-            this.measureSpecSlot.PanelStyle = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35496);
+            this.measureSpecSlot.Style = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35496);
             this.measureSpecSlot.ShowLine = ConstantTable.ValueLookup(35500) != 0;
             this.measureSpecSlot.ShowFrame = ConstantTable.ValueLookup(35504) != 0;
             this.measureSpecSlot.ShowValue = ConstantTable.ValueLookup(35508) != 0;
@@ -628,7 +628,7 @@ namespace App
             this.imageSlot.Caption = ConstantTable.LabelLookup(35592);
             this.imageSlot.HighlightColor = XenonVault.Invoke();
             this.imageSlot.Border = (LabelSlot.TileAlignment)ConstantTable.ValueLookup(35600);
-            this.imageSlot.PanelStyle = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35604);
+            this.imageSlot.Style = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35604);
             this.imageSlot.ShowLine = ConstantTable.ValueLookup(35608) != 0;
             this.imageSlot.ShowFrame = ConstantTable.ValueLookup(35612) != 0;
             this.imageSlot.ShowValue = ConstantTable.ValueLookup(35616) != 0;

@@ -92,7 +92,7 @@ namespace App {
       EmberEmitter.Apply(gauge1, Strings.GetString(15364));
       gauge1.Increment = ConstantTable.LabelLookup(14136);
       gauge1.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(14144);
-      gauge1.ReadOnly = ConstantTable.ValueLookup(14148) != 0;
+      gauge1.Editable = !(ConstantTable.ValueLookup(14148) != 0);
       UmberRelay.Apply(gauge1, new System.Drawing.Size(ConstantTable.ValueLookup(14152), ConstantTable.ValueLookup(14156)));
       InstanceHolder60.Apply(gauge1, ConstantTable.ValueLookup(14160));
       gauge1.Format = Strings.GetString(748);
@@ -112,7 +112,7 @@ namespace App {
       EmberEmitter.Apply(gauge2, Strings.GetString(15422));
       gauge2.Increment = ConstantTable.LabelLookup(14208);
       gauge2.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(14216);
-      gauge2.ReadOnly = ConstantTable.ValueLookup(14220) != 0;
+      gauge2.Editable = !(ConstantTable.ValueLookup(14220) != 0);
       UmberRelay.Apply(gauge2, new System.Drawing.Size(ConstantTable.ValueLookup(14224), ConstantTable.ValueLookup(14228)));
       InstanceHolder60.Apply(gauge2, ConstantTable.ValueLookup(14232));
       gauge2.Format = Strings.GetString(748);
@@ -132,7 +132,7 @@ namespace App {
       EmberEmitter.Apply(gauge3, Strings.GetString(15485));
       gauge3.Increment = ConstantTable.LabelLookup(14280);
       gauge3.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(14288);
-      gauge3.ReadOnly = ConstantTable.ValueLookup(14292) != 0;
+      gauge3.Editable = !(ConstantTable.ValueLookup(14292) != 0);
       UmberRelay.Apply(gauge3, new System.Drawing.Size(ConstantTable.ValueLookup(14296), ConstantTable.ValueLookup(14300)));
       InstanceHolder60.Apply(gauge3, ConstantTable.ValueLookup(14304));
       gauge3.Format = Strings.GetString(748);
@@ -152,7 +152,7 @@ namespace App {
       EmberEmitter.Apply(gauge4, Strings.GetString(15531));
       gauge4.Increment = ConstantTable.LabelLookup(14352);
       gauge4.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(14360);
-      gauge4.ReadOnly = ConstantTable.ValueLookup(14364) != 0;
+      gauge4.Editable = !(ConstantTable.ValueLookup(14364) != 0);
       UmberRelay.Apply(gauge4, new System.Drawing.Size(ConstantTable.ValueLookup(14368), ConstantTable.ValueLookup(14372)));
       InstanceHolder60.Apply(gauge4, ConstantTable.ValueLookup(14376));
       gauge4.Format = Strings.GetString(748);
@@ -172,7 +172,7 @@ namespace App {
       EmberEmitter.Apply(gauge5, Strings.GetString(15577));
       gauge5.Increment = ConstantTable.LabelLookup(14424);
       gauge5.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(14432);
-      gauge5.ReadOnly = ConstantTable.ValueLookup(14436) != 0;
+      gauge5.Editable = !(ConstantTable.ValueLookup(14436) != 0);
       UmberRelay.Apply(gauge5, new System.Drawing.Size(ConstantTable.ValueLookup(14440), ConstantTable.ValueLookup(14444)));
       InstanceHolder60.Apply(gauge5, ConstantTable.ValueLookup(14448));
       gauge5.Format = Strings.GetString(748);
@@ -192,7 +192,7 @@ namespace App {
       EmberEmitter.Apply(gauge6, Strings.GetString(15627));
       gauge6.Increment = ConstantTable.LabelLookup(14496);
       gauge6.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(14504);
-      gauge6.ReadOnly = ConstantTable.ValueLookup(14508) != 0;
+      gauge6.Editable = !(ConstantTable.ValueLookup(14508) != 0);
       UmberRelay.Apply(gauge6, new System.Drawing.Size(ConstantTable.ValueLookup(14512), ConstantTable.ValueLookup(14516)));
       InstanceHolder60.Apply(gauge6, ConstantTable.ValueLookup(14520));
       gauge6.Format = Strings.GetString(748);

@@ -26,7 +26,7 @@ namespace App
             seriesItem.LimitRange = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42196))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42200))));
             seriesItem.DisplayRange = new Range<double>(ConstantTable.LabelLookup(42204), ConstantTable.LabelLookup(42212));
             seriesItem.Caption = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(42220));
-            seriesItem.DecimalPlaces = ConstantTable.ValueLookup(42224);
+            seriesItem.Decimals = ConstantTable.ValueLookup(42224);
             seriesItem.ShowValue = ConstantTable.ValueLookup(42228) != 0;
             ((IGalleryEvents)AppSettings2.Gallery).Cleared += new IGalleryEvents.ClearedHandler(this.OnCleared);
             ((IGalleryEvents)AppSettings2.Gallery).ItemHovered += new IGalleryEvents.ItemHoveredHandler(this.OnItemHovered);
@@ -172,7 +172,7 @@ namespace App
         private void OnPanelClick(object c, System.EventArgs d)
         {
             this.page.Start();
-            this.expandablePanel.Checked = ConstantTable.ValueLookup(41940) != 0;
+            this.expandablePanel.Selected = ConstantTable.ValueLookup(41940) != 0;
         }
         private void OnPanelEvent(object c, System.EventArgs d)
         {
@@ -209,14 +209,14 @@ namespace App
             InstanceHolder114.Apply(this.seriesItem, Holder091.Invoke());
             QuartzRelay.Apply(this.seriesItem, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(41972));
             this.seriesItem.ShowValue = ConstantTable.ValueLookup(41976) != 0;
-            this.seriesItem.DecimalPlaces = ConstantTable.ValueLookup(41980);
+            this.seriesItem.Decimals = ConstantTable.ValueLookup(41980);
             this.seriesItem.AccentColor = SingletonHolder024.Invoke();
             this.seriesItem.MarkerColor = Holder121.Invoke();
             this.seriesItem.LineColor = ServiceHolder100.Invoke();
             this.seriesItem.FillColor = XenonVault.Invoke();
             QuartzCompass.Apply(this.seriesItem, new System.Drawing.Point(ConstantTable.ValueLookup(41984), ConstantTable.ValueLookup(41988)));
             EmberEmitter.Apply(this.seriesItem, Strings.GetString(8578));
-            this.seriesItem.StepSize = ConstantTable.LabelLookup(41992);
+            this.seriesItem.Increment = ConstantTable.LabelLookup(41992);
             this.seriesItem.GridColor = XenonVault.Invoke();
             this.seriesItem.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(42000);
             this.seriesItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(42004);
@@ -236,21 +236,21 @@ namespace App
             this.seriesItem.Images = images;
             this.seriesItem.Caption = Strings.GetString(8526);
             this.seriesItem.TextColor = ServiceHolder100.Invoke();
-            this.seriesItem.ShowUnits = ConstantTable.ValueLookup(42064) != 0;
+            this.seriesItem.ShowUnit = ConstantTable.ValueLookup(42064) != 0;
             this.seriesItem.Scale = ConstantTable.LabelLookup(42068);
-            this.seriesItem.Units = Strings.GetString(8547);
-            this.expandablePanel.AutoCheck = ConstantTable.ValueLookup(42076) != 0;
+            this.seriesItem.Unit = Strings.GetString(8547);
+            this.expandablePanel.AutoToggle = ConstantTable.ValueLookup(42076) != 0;
             this.expandablePanel.ShowImage = ConstantTable.ValueLookup(42080) != 0;
             QuartzRelay.Apply(this.expandablePanel, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42084));
             InstanceHolder117.Apply(this.expandablePanel, ConstantTable.ValueLookup(42088) != 0);
-            this.expandablePanel.ShowBorder = ConstantTable.ValueLookup(42092) != 0;
+            this.expandablePanel.DrawBorder = ConstantTable.ValueLookup(42092) != 0;
             this.expandablePanel.Expanded = ConstantTable.ValueLookup(42096) != 0;
             this.expandablePanel.ImageMode = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42100);
             this.expandablePanel.Images = null;
             QuartzCompass.Apply(this.expandablePanel, new System.Drawing.Point(ConstantTable.ValueLookup(42104), ConstantTable.ValueLookup(42108)));
             Marker25.Apply(this.expandablePanel, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(42112)));
             EmberEmitter.Apply(this.expandablePanel, Strings.GetString(33319));
-            this.expandablePanel.Checked = ConstantTable.ValueLookup(42116) != 0;
+            this.expandablePanel.Selected = ConstantTable.ValueLookup(42116) != 0;
             UmberRelay.Apply(this.expandablePanel, new System.Drawing.Size(ConstantTable.ValueLookup(42120), ConstantTable.ValueLookup(42124)));
             InstanceHolder60.Apply(this.expandablePanel, ConstantTable.ValueLookup(42128));
             this.expandablePanel.HoverEffect = ConstantTable.ValueLookup(42132) != 0;

@@ -72,7 +72,7 @@ namespace App
                 double minimum = InstanceHolder142.Invoke(lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(39796)));
                 AxisKind upper = CalibrationLimits.Current.Max;
                 Series[idx].ValueRange = new Range<double>(minimum, InstanceHolder142.Invoke(upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(39800))));
-                Series[idx].UnitText = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(39804));
+                Series[idx].Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(39804));
                 Series[idx].Decimals = ConstantTable.ValueLookup(39808);
                 Series[idx].Editable = ConstantTable.ValueLookup(39812) != 0;
                 Series[idx].LimitRange = new Range<double>(ConstantTable.LabelLookup(39816), ConstantTable.LabelLookup(39824));
@@ -84,7 +84,7 @@ namespace App
                 double lbpMinimum = InstanceHolder142.Invoke(lowerScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(39832), ConstantTable.LabelLookup(39836)));
                 ColorScheme upperScheme = SingletonHolder1272.Invoke().Max;
                 SeriesLbp[idx].ValueRange = new Range<double>(lbpMinimum, InstanceHolder142.Invoke(upperScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(39844), ConstantTable.LabelLookup(39848))));
-                SeriesLbp[idx].UnitText = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(39856));
+                SeriesLbp[idx].Unit = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(39856));
                 SeriesLbp[idx].Decimals = ConstantTable.ValueLookup(39860);
                 SeriesLbp[idx].Editable = ConstantTable.ValueLookup(39864) != 0;
                 SeriesLbp[idx].LimitRange = new Range<double>(ConstantTable.LabelLookup(39868), ConstantTable.LabelLookup(39876));
@@ -96,7 +96,7 @@ namespace App
             InstanceHolder22.Apply(chartBody, font);
             SingletonHolder134.Apply(chartBody, ServiceHolder100.Invoke());
             chartBody.Title = Localizer.Translate(Strings.GetString(31159));
-            chartBody.AxisYTitle = InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(27350)), Strings.GetString(27339), SeriesLbp[ConstantTable.ValueLookup(39892)].UnitText);
+            chartBody.AxisYTitle = InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(27350)), Strings.GetString(27339), SeriesLbp[ConstantTable.ValueLookup(39892)].Unit);
             chartBody.AxisXTitle = Localizer.Translate(Strings.GetString(31180));
             chartBody.AutoScaleX = ConstantTable.ValueLookup(39896) != 0;
             chartBody.AutoScaleY = ConstantTable.ValueLookup(39900) != 0;
@@ -134,8 +134,8 @@ namespace App
                 {
                     for (int idx = ConstantTable.ValueLookup(38176); idx < ConstantTable.ValueLookup(38188); idx += ConstantTable.ValueLookup(38184))
                     {
-                        Series[idx].ValueText = SelectionContext.Data.PrimaryValues[idx].Formatter.ToString();
-                        SeriesLbp[idx].ValueText = SelectionContext.Data.SecondaryValues[idx].Formatter.ToString();
+                        Series[idx].DisplayText = SelectionContext.Data.PrimaryValues[idx].Formatter.ToString();
+                        SeriesLbp[idx].DisplayText = SelectionContext.Data.SecondaryValues[idx].Formatter.ToString();
                         ChkDrawCount[idx] = ConstantTable.ValueLookup(38180);
                     }
                     chartFlush_Recurr();
@@ -350,8 +350,8 @@ namespace App
                 FmDspCntrSkipDia = TableLayoutPanelForDiaStat.Active = ConstantTable.ValueLookup(38476) != 0;
             }
 
-            TableLayoutPanelForDiaStat.Checked = FmDspCntrSkipDia;
-            TableLayoutPanelForLbpStat.Checked = FmDspCntrSkipEchart;
+            TableLayoutPanelForDiaStat.Selected = FmDspCntrSkipDia;
+            TableLayoutPanelForLbpStat.Selected = FmDspCntrSkipEchart;
             chartBody.ShowPrimaryAxis = FmDspCntrSkipDia;
             chartBody.ShowSecondaryAxis = FmDspCntrSkipDia;
 
@@ -405,8 +405,8 @@ namespace App
             InitializeSeriesItem(this.ChartSeries4, resources, 38508, 29337, 29362, 29405, 29450, 29495);
             InitializeSeriesItem(this.ChartSeries, resources, 38616, 29540, 29573, 29624, 29677, 29730);
 
-            this.TableLayoutPanelForDiaStat.AutoCheck = ConstantTable.ValueLookup(38724) != 0;
-            this.TableLayoutPanelForDiaStat.ShowBorder = ConstantTable.ValueLookup(38728) != 0;
+            this.TableLayoutPanelForDiaStat.AutoToggle = ConstantTable.ValueLookup(38724) != 0;
+            this.TableLayoutPanelForDiaStat.DrawBorder = ConstantTable.ValueLookup(38728) != 0;
             OnyxCursor.Apply(this.TableLayoutPanelForDiaStat, (AutoSizeMode)ConstantTable.ValueLookup(38732));
             QuartzRelay.Apply(this.TableLayoutPanelForDiaStat, (ImageLayout)ConstantTable.ValueLookup(38736));
             InstanceHolder117.Apply(this.TableLayoutPanelForDiaStat, ConstantTable.ValueLookup(38740) != 0);
@@ -417,7 +417,7 @@ namespace App
             QuartzCompass.Apply(this.TableLayoutPanelForDiaStat, new Point(ConstantTable.ValueLookup(38756), ConstantTable.ValueLookup(38760)));
             Marker25.Apply(this.TableLayoutPanelForDiaStat, new Padding(ConstantTable.ValueLookup(38764)));
             EmberEmitter.Apply(this.TableLayoutPanelForDiaStat, Strings.GetString(27281));
-            this.TableLayoutPanelForDiaStat.Checked = ConstantTable.ValueLookup(38768) != 0;
+            this.TableLayoutPanelForDiaStat.Selected = ConstantTable.ValueLookup(38768) != 0;
             UmberRelay.Apply(this.TableLayoutPanelForDiaStat, new Size(ConstantTable.ValueLookup(38772), ConstantTable.ValueLookup(38776)));
             InstanceHolder60.Apply(this.TableLayoutPanelForDiaStat, ConstantTable.ValueLookup(38780));
             this.TableLayoutPanelForDiaStat.UseAnimation = ConstantTable.ValueLookup(38784) != 0;
@@ -447,8 +447,8 @@ namespace App
             this.chartBody.ShowPrimaryAxis = ConstantTable.ValueLookup(38872) != 0;
             this.chartBody.ShowSecondaryAxis = ConstantTable.ValueLookup(38876) != 0;
 
-            this.TableLayoutPanelForLbpStat.AutoCheck = ConstantTable.ValueLookup(38880) != 0;
-            this.TableLayoutPanelForLbpStat.ShowBorder = ConstantTable.ValueLookup(38884) != 0;
+            this.TableLayoutPanelForLbpStat.AutoToggle = ConstantTable.ValueLookup(38880) != 0;
+            this.TableLayoutPanelForLbpStat.DrawBorder = ConstantTable.ValueLookup(38884) != 0;
             QuartzRelay.Apply(this.TableLayoutPanelForLbpStat, (ImageLayout)ConstantTable.ValueLookup(38888));
             InstanceHolder117.Apply(this.TableLayoutPanelForLbpStat, ConstantTable.ValueLookup(38892) != 0);
             this.TableLayoutPanelForLbpStat.ShowFocus = ConstantTable.ValueLookup(38896) != 0;
@@ -458,7 +458,7 @@ namespace App
             QuartzCompass.Apply(this.TableLayoutPanelForLbpStat, new Point(ConstantTable.ValueLookup(38908), ConstantTable.ValueLookup(38912)));
             Marker25.Apply(this.TableLayoutPanelForLbpStat, new Padding(ConstantTable.ValueLookup(38916)));
             EmberEmitter.Apply(this.TableLayoutPanelForLbpStat, Strings.GetString(27268));
-            this.TableLayoutPanelForLbpStat.Checked = ConstantTable.ValueLookup(38920) != 0;
+            this.TableLayoutPanelForLbpStat.Selected = ConstantTable.ValueLookup(38920) != 0;
             UmberRelay.Apply(this.TableLayoutPanelForLbpStat, new Size(ConstantTable.ValueLookup(38924), ConstantTable.ValueLookup(38928)));
             InstanceHolder60.Apply(this.TableLayoutPanelForLbpStat, ConstantTable.ValueLookup(38932));
             this.TableLayoutPanelForLbpStat.UseAnimation = ConstantTable.ValueLookup(38936) != 0;
@@ -507,40 +507,40 @@ namespace App
 
         private static void InitializeSeriesItem(SeriesItem item, ComponentResourceManager resources, int baseId, int nameId, params int[] imageIds)
         {
-            item.ShowLabel = ConstantTable.ValueLookup(baseId) != 0;
+            item.ShowLabels = ConstantTable.ValueLookup(baseId) != 0;
             InstanceHolder114.Apply(item, Holder091.Invoke());
             QuartzRelay.Apply(item, (ImageLayout)ConstantTable.ValueLookup(baseId + 4));
             item.Editable = ConstantTable.ValueLookup(baseId + 8) != 0;
             item.Decimals = ConstantTable.ValueLookup(baseId + 12);
             item.LabelStyle = SingletonHolder024.Invoke();
             item.ValueStyle = Holder121.Invoke();
-            item.LabelColor = ServiceHolder100.Invoke();
+            item.CaptionColor = ServiceHolder100.Invoke();
             item.ValueColor = XenonVault.Invoke();
             QuartzCompass.Apply(item, new Point(ConstantTable.ValueLookup(baseId + 16), ConstantTable.ValueLookup(baseId + 20)));
             EmberEmitter.Apply(item, Strings.GetString(nameId));
             item.Increment = ConstantTable.LabelLookup(baseId + 24);
             item.BorderColor = XenonVault.Invoke();
             item.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(baseId + 32);
-            item.PanelBorder = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(baseId + 36);
+            item.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(baseId + 36);
             item.ShowUnit = ConstantTable.ValueLookup(baseId + 40) != 0;
             item.ShowButtons = ConstantTable.ValueLookup(baseId + 44) != 0;
             item.LockValue = ConstantTable.ValueLookup(baseId + 48) != 0;
             UmberRelay.Apply(item, new Size(ConstantTable.ValueLookup(baseId + 52), ConstantTable.ValueLookup(baseId + 56)));
             InstanceHolder60.Apply(item, ConstantTable.ValueLookup(baseId + 60));
             item.MaxLength = ConstantTable.ValueLookup(baseId + 64);
-            item.FormatString = Strings.GetString(1176);
-            item.Step = ConstantTable.LabelLookup(baseId + 68);
+            item.Format = Strings.GetString(1176);
+            item.Increment = ConstantTable.LabelLookup(baseId + 68);
             Image[] images = new Image[ConstantTable.ValueLookup(baseId + 76)];
             images[ConstantTable.ValueLookup(baseId + 80)] = (Image)SingletonHolder123.Apply(resources, Strings.GetString(imageIds[0]));
             images[ConstantTable.ValueLookup(baseId + 84)] = (Image)SingletonHolder123.Apply(resources, Strings.GetString(imageIds[1]));
             images[ConstantTable.ValueLookup(baseId + 88)] = (Image)SingletonHolder123.Apply(resources, Strings.GetString(imageIds[2]));
             images[ConstantTable.ValueLookup(baseId + 92)] = (Image)SingletonHolder123.Apply(resources, Strings.GetString(imageIds[3]));
             item.Images = images;
-            item.UnitText = Strings.GetString(8526);
+            item.Unit = Strings.GetString(8526);
             item.UnitColor = ServiceHolder100.Invoke();
             item.ShowRange = ConstantTable.ValueLookup(baseId + 96) != 0;
             item.Formatter = ConstantTable.LabelLookup(baseId + 100);
-            item.ValueText = Strings.GetString(8547);
+            item.DisplayText = Strings.GetString(8547);
         }
 
         private static void InitializeStatusBox(PictureBox box, int baseId, int nameId)

@@ -81,7 +81,7 @@ namespace App
 
         private void LoadFromSettings(UserSettings settings)
         {
-            this.gaugeLeft.DisplayText = settings.LeftValue.Format(this.gaugeLeft.Decimals);
+            this.gaugeLeft.DisplayText = settings.LeftValue.Format(this.gaugeLeft.DecimalPlaces);
             this.gaugeSecond.DisplayText = settings.SecondValue.ToString();
             this.gaugeDial.Value = settings.DialValue;
             this.gaugeDial.RangeText = string.Empty;
@@ -169,7 +169,7 @@ namespace App
             this.gaugeSecond.AutoEvaluate = ConstantTable.ValueLookup(54628) != 0;
             this.gaugeSecond.BackgroundImage = Holder091.GetImage();
             this.gaugeSecond.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54632);
-            this.gaugeSecond.Decimals = ConstantTable.ValueLookup(54636);
+            this.gaugeSecond.DecimalPlaces = ConstantTable.ValueLookup(54636);
             this.gaugeSecond.ButtonText = StringTable.GetString(48189);
             this.gaugeSecond.PrimaryStyle = ServiceHolder100.GetStyle();
             this.gaugeSecond.TriggerKey = SingletonHolder024.GetKey();
@@ -177,7 +177,7 @@ namespace App
             this.gaugeSecond.Name = StringTable.GetString(48230);
             this.gaugeSecond.Threshold = ConstantTable.LabelLookup(54648);
             this.gaugeSecond.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54656);
-            this.gaugeSecond.ShowArrow = ConstantTable.ValueLookup(54660) != 0;
+            this.gaugeSecond.ShowButtons = ConstantTable.ValueLookup(54660) != 0;
             this.gaugeSecond.Size = new Size(ConstantTable.ValueLookup(54664), ConstantTable.ValueLookup(54668));
             this.gaugeSecond.TabIndex = ConstantTable.ValueLookup(54672);
             this.gaugeSecond.RangeText = StringTable.GetString(17857);
@@ -189,7 +189,7 @@ namespace App
             this.gaugeDial.AutoEvaluate = ConstantTable.ValueLookup(54688) != 0;
             this.gaugeDial.BackgroundImage = Holder091.GetImage();
             this.gaugeDial.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54692);
-            this.gaugeDial.Decimals = ConstantTable.ValueLookup(54696);
+            this.gaugeDial.DecimalPlaces = ConstantTable.ValueLookup(54696);
             this.gaugeDial.ButtonText = StringTable.GetString(48280);
             this.gaugeDial.PrimaryStyle = ServiceHolder100.GetStyle();
             this.gaugeDial.TriggerKey = SingletonHolder024.GetKey();
@@ -197,7 +197,7 @@ namespace App
             this.gaugeDial.Name = StringTable.GetString(48303);
             this.gaugeDial.Threshold = ConstantTable.LabelLookup(54708);
             this.gaugeDial.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54716);
-            this.gaugeDial.ShowArrow = ConstantTable.ValueLookup(54720) != 0;
+            this.gaugeDial.ShowButtons = ConstantTable.ValueLookup(54720) != 0;
             this.gaugeDial.Size = new Size(ConstantTable.ValueLookup(54724), ConstantTable.ValueLookup(54728));
             this.gaugeDial.TabIndex = ConstantTable.ValueLookup(54732);
             this.gaugeDial.RangeText = StringTable.GetString(17857);
@@ -209,7 +209,7 @@ namespace App
             this.gaugeBottom.AutoEvaluate = ConstantTable.ValueLookup(54748) != 0;
             this.gaugeBottom.BackgroundImage = Holder091.GetImage();
             this.gaugeBottom.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54752);
-            this.gaugeBottom.Decimals = ConstantTable.ValueLookup(54756);
+            this.gaugeBottom.DecimalPlaces = ConstantTable.ValueLookup(54756);
             this.gaugeBottom.ButtonText = StringTable.GetString(48330);
             this.gaugeBottom.PrimaryStyle = ServiceHolder100.GetStyle();
             this.gaugeBottom.TriggerKey = SingletonHolder024.GetKey();
@@ -217,7 +217,7 @@ namespace App
             this.gaugeBottom.Name = StringTable.GetString(48367);
             this.gaugeBottom.Threshold = ConstantTable.LabelLookup(54768);
             this.gaugeBottom.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54776);
-            this.gaugeBottom.ShowArrow = ConstantTable.ValueLookup(54780) != 0;
+            this.gaugeBottom.ShowButtons = ConstantTable.ValueLookup(54780) != 0;
             this.gaugeBottom.Size = new Size(ConstantTable.ValueLookup(54784), ConstantTable.ValueLookup(54788));
             this.gaugeBottom.TabIndex = ConstantTable.ValueLookup(54792);
             this.gaugeBottom.RangeText = StringTable.GetString(17857);
@@ -229,7 +229,7 @@ namespace App
             this.bottomPanel.AutoEvaluate = ConstantTable.ValueLookup(54808) != 0;
             this.bottomPanel.BackgroundImage = Holder091.GetImage();
             this.bottomPanel.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54812);
-            this.bottomPanel.Decimals = ConstantTable.ValueLookup(54816);
+            this.bottomPanel.DecimalPlaces = ConstantTable.ValueLookup(54816);
             this.bottomPanel.ButtonText = StringTable.GetString(48427);
             this.bottomPanel.PrimaryStyle = ServiceHolder100.GetStyle();
             this.bottomPanel.TriggerKey = SingletonHolder024.GetKey();
@@ -237,7 +237,7 @@ namespace App
             this.bottomPanel.Name = StringTable.GetString(48454);
             this.bottomPanel.Threshold = ConstantTable.LabelLookup(54828);
             this.bottomPanel.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54836);
-            this.bottomPanel.ShowArrow = ConstantTable.ValueLookup(54840) != 0;
+            this.bottomPanel.ShowButtons = ConstantTable.ValueLookup(54840) != 0;
             this.bottomPanel.Size = new Size(ConstantTable.ValueLookup(54844), ConstantTable.ValueLookup(54848));
             this.bottomPanel.TabIndex = ConstantTable.ValueLookup(54852);
             this.bottomPanel.RangeText = StringTable.GetString(17857);
@@ -249,7 +249,7 @@ namespace App
             this.gaugeTop.AutoEvaluate = ConstantTable.ValueLookup(54868) != 0;
             this.gaugeTop.BackgroundImage = Holder091.GetImage();
             this.gaugeTop.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54872);
-            this.gaugeTop.Decimals = ConstantTable.ValueLookup(54876);
+            this.gaugeTop.DecimalPlaces = ConstantTable.ValueLookup(54876);
             this.gaugeTop.ButtonText = StringTable.GetString(48512);
             this.gaugeTop.PrimaryStyle = ServiceHolder100.GetStyle();
             this.gaugeTop.TriggerKey = SingletonHolder024.GetKey();
@@ -257,7 +257,7 @@ namespace App
             this.gaugeTop.Name = StringTable.GetString(48553);
             this.gaugeTop.Threshold = ConstantTable.LabelLookup(54888);
             this.gaugeTop.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54896);
-            this.gaugeTop.ShowArrow = ConstantTable.ValueLookup(54900) != 0;
+            this.gaugeTop.ShowButtons = ConstantTable.ValueLookup(54900) != 0;
             this.gaugeTop.Size = new Size(ConstantTable.ValueLookup(54904), ConstantTable.ValueLookup(54908));
             this.gaugeTop.TabIndex = ConstantTable.ValueLookup(54912);
             this.gaugeTop.RangeText = StringTable.GetString(17857);
@@ -269,7 +269,7 @@ namespace App
             this.gaugeLeft.AutoEvaluate = ConstantTable.ValueLookup(54928) != 0;
             this.gaugeLeft.BackgroundImage = Holder091.GetImage();
             this.gaugeLeft.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54932);
-            this.gaugeLeft.Decimals = ConstantTable.ValueLookup(54936);
+            this.gaugeLeft.DecimalPlaces = ConstantTable.ValueLookup(54936);
             this.gaugeLeft.ButtonText = StringTable.GetString(48598);
             this.gaugeLeft.PrimaryStyle = ServiceHolder100.GetStyle();
             this.gaugeLeft.TriggerKey = SingletonHolder024.GetKey();
@@ -277,7 +277,7 @@ namespace App
             this.gaugeLeft.Name = StringTable.GetString(48631);
             this.gaugeLeft.Threshold = ConstantTable.LabelLookup(54948);
             this.gaugeLeft.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54956);
-            this.gaugeLeft.ShowArrow = ConstantTable.ValueLookup(54960) != 0;
+            this.gaugeLeft.ShowButtons = ConstantTable.ValueLookup(54960) != 0;
             this.gaugeLeft.Size = new Size(ConstantTable.ValueLookup(54964), ConstantTable.ValueLookup(54968));
             this.gaugeLeft.TabIndex = ConstantTable.ValueLookup(54972);
             this.gaugeLeft.RangeText = StringTable.GetString(17857);
@@ -289,7 +289,7 @@ namespace App
             this.footerPanel.AutoEvaluate = ConstantTable.ValueLookup(54988) != 0;
             this.footerPanel.BackgroundImage = Holder091.GetImage();
             this.footerPanel.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54992);
-            this.footerPanel.Decimals = ConstantTable.ValueLookup(54996);
+            this.footerPanel.DecimalPlaces = ConstantTable.ValueLookup(54996);
             this.footerPanel.ButtonText = StringTable.GetString(48660);
             this.footerPanel.PrimaryStyle = ServiceHolder100.GetStyle();
             this.footerPanel.TriggerKey = SingletonHolder024.GetKey();
@@ -297,7 +297,7 @@ namespace App
             this.footerPanel.Name = StringTable.GetString(48717);
             this.footerPanel.Threshold = ConstantTable.LabelLookup(55008);
             this.footerPanel.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(55016);
-            this.footerPanel.ShowArrow = ConstantTable.ValueLookup(55020) != 0;
+            this.footerPanel.ShowButtons = ConstantTable.ValueLookup(55020) != 0;
             this.footerPanel.Size = new Size(ConstantTable.ValueLookup(55024), ConstantTable.ValueLookup(55028));
             this.footerPanel.TabIndex = ConstantTable.ValueLookup(55032);
             this.footerPanel.RangeText = StringTable.GetString(17857);
@@ -309,7 +309,7 @@ namespace App
             this.gaugeThird.AutoEvaluate = ConstantTable.ValueLookup(55048) != 0;
             this.gaugeThird.BackgroundImage = Holder091.GetImage();
             this.gaugeThird.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(55052);
-            this.gaugeThird.Decimals = ConstantTable.ValueLookup(55056);
+            this.gaugeThird.DecimalPlaces = ConstantTable.ValueLookup(55056);
             this.gaugeThird.ButtonText = StringTable.GetString(48772);
             this.gaugeThird.PrimaryStyle = ServiceHolder100.GetStyle();
             this.gaugeThird.TriggerKey = SingletonHolder024.GetKey();
@@ -317,7 +317,7 @@ namespace App
             this.gaugeThird.Name = StringTable.GetString(48831);
             this.gaugeThird.Threshold = ConstantTable.LabelLookup(55068);
             this.gaugeThird.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(55076);
-            this.gaugeThird.ShowArrow = ConstantTable.ValueLookup(55080) != 0;
+            this.gaugeThird.ShowButtons = ConstantTable.ValueLookup(55080) != 0;
             this.gaugeThird.Size = new Size(ConstantTable.ValueLookup(55084), ConstantTable.ValueLookup(55088));
             this.gaugeThird.TabIndex = ConstantTable.ValueLookup(55092);
             this.gaugeThird.RangeText = StringTable.GetString(17857);
@@ -329,7 +329,7 @@ namespace App
             this.contentPanel.AutoEvaluate = ConstantTable.ValueLookup(55108) != 0;
             this.contentPanel.BackgroundImage = Holder091.GetImage();
             this.contentPanel.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(55112);
-            this.contentPanel.Decimals = ConstantTable.ValueLookup(55116);
+            this.contentPanel.DecimalPlaces = ConstantTable.ValueLookup(55116);
             this.contentPanel.ButtonText = StringTable.GetString(48888);
             this.contentPanel.PrimaryStyle = ServiceHolder100.GetStyle();
             this.contentPanel.TriggerKey = SingletonHolder024.GetKey();
@@ -337,7 +337,7 @@ namespace App
             this.contentPanel.Name = StringTable.GetString(48949);
             this.contentPanel.Threshold = ConstantTable.LabelLookup(55128);
             this.contentPanel.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(55136);
-            this.contentPanel.ShowArrow = ConstantTable.ValueLookup(55140) != 0;
+            this.contentPanel.ShowButtons = ConstantTable.ValueLookup(55140) != 0;
             this.contentPanel.Size = new Size(ConstantTable.ValueLookup(55144), ConstantTable.ValueLookup(55148));
             this.contentPanel.TabIndex = ConstantTable.ValueLookup(55152);
             this.contentPanel.RangeText = StringTable.GetString(17857);

@@ -7,10 +7,10 @@ namespace App
 			InitializeComponent();
 			WillowMarker.Invoke(this, ConstantTable.ValueLookup(23504) != 0);
 			Holder035.Invoke(this, new System.EventHandler(PreviewForm_Load));
-			gauge3.Limits = new Range<double>(ConstantTable.LabelLookup(23508), ConstantTable.LabelLookup(23516));
-			gauge1.Limits = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Minimum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23524))), InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Maximum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23528))));
-			gauge4.Limits = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Minimum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23532))), InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Maximum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23536))));
-			gauge5.Limits = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Minimum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23540))), InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Maximum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23544))));
+			gauge3.ValueRange = new Range<double>(ConstantTable.LabelLookup(23508), ConstantTable.LabelLookup(23516));
+			gauge1.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Minimum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23524))), InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Maximum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23528))));
+			gauge4.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Minimum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23532))), InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Maximum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23536))));
+			gauge5.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Minimum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23540))), InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Maximum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23544))));
 		}
 		private void PreviewForm_Load(object c, System.EventArgs d)
 		{
@@ -107,14 +107,14 @@ namespace App
 			this.gauge1.FrameColor = HavenRef.Invoke(((ConstantTable.ValueLookup(22924))), ((ConstantTable.ValueLookup(22928))), ((ConstantTable.ValueLookup(22932))));
 			QuartzCompass.Apply(this.gauge1, new System.Drawing.Point((ConstantTable.ValueLookup(22936)), (ConstantTable.ValueLookup(22940))));
 			EmberEmitter.Apply(this.gauge1, Strings.GetString(962));
-			this.gauge1.Step = ConstantTable.LabelLookup(22944);
+			this.gauge1.Increment = ConstantTable.LabelLookup(22944);
 			this.gauge1.Style = ((App.GaugeControl.GaugeStyle)(ConstantTable.ValueLookup(22952)));
 			this.gauge1.ShowCaption = ConstantTable.ValueLookup(22956) != 0;
 			UmberRelay.Apply(this.gauge1, new System.Drawing.Size((ConstantTable.ValueLookup(22960)), (ConstantTable.ValueLookup(22964))));
 			InstanceHolder60.Apply(this.gauge1, (ConstantTable.ValueLookup(22968)));
 			this.gauge1.Unit = Strings.GetString(748);
 			this.gauge1.UnitColor = ServiceHolder100.Invoke();
-			this.gauge1.Locked = ConstantTable.ValueLookup(22972) != 0;
+			this.gauge1.Editable = !(ConstantTable.ValueLookup(22972) != 0);
 			this.gauge1.Value = ConstantTable.LabelLookup(22976);
 			this.gauge1.DisplayText = Strings.GetString(1017);
 			this.gauge1.ValueChanged += new System.EventHandler(Gauge_ValueChanged);
@@ -127,14 +127,14 @@ namespace App
 			this.gauge2.FrameColor = HavenRef.Invoke(((ConstantTable.ValueLookup(22996))), ((ConstantTable.ValueLookup(23000))), ((ConstantTable.ValueLookup(23004))));
 			QuartzCompass.Apply(this.gauge2, new System.Drawing.Point((ConstantTable.ValueLookup(23008)), (ConstantTable.ValueLookup(23012))));
 			EmberEmitter.Apply(this.gauge2, Strings.GetString(707));
-			this.gauge2.Step = ConstantTable.LabelLookup(23016);
+			this.gauge2.Increment = ConstantTable.LabelLookup(23016);
 			this.gauge2.Style = ((App.GaugeControl.GaugeStyle)(ConstantTable.ValueLookup(23024)));
 			this.gauge2.ShowCaption = ConstantTable.ValueLookup(23028) != 0;
 			UmberRelay.Apply(this.gauge2, new System.Drawing.Size((ConstantTable.ValueLookup(23032)), (ConstantTable.ValueLookup(23036))));
 			InstanceHolder60.Apply(this.gauge2, (ConstantTable.ValueLookup(23040)));
 			this.gauge2.Unit = Strings.GetString(748);
 			this.gauge2.UnitColor = ServiceHolder100.Invoke();
-			this.gauge2.Locked = ConstantTable.ValueLookup(23044) != 0;
+			this.gauge2.Editable = !(ConstantTable.ValueLookup(23044) != 0);
 			this.gauge2.Value = ConstantTable.LabelLookup(23048);
 			this.gauge2.DisplayText = Strings.GetString(751);
 			this.gauge2.ValueChanged += new System.EventHandler(Gauge_ValueChanged);
@@ -147,14 +147,14 @@ namespace App
 			this.gauge3.FrameColor = HavenRef.Invoke(((ConstantTable.ValueLookup(23068))), ((ConstantTable.ValueLookup(23072))), ((ConstantTable.ValueLookup(23076))));
 			QuartzCompass.Apply(this.gauge3, new System.Drawing.Point((ConstantTable.ValueLookup(23080)), (ConstantTable.ValueLookup(23084))));
 			EmberEmitter.Apply(this.gauge3, Strings.GetString(2138));
-			this.gauge3.Step = ConstantTable.LabelLookup(23088);
+			this.gauge3.Increment = ConstantTable.LabelLookup(23088);
 			this.gauge3.Style = ((App.GaugeControl.GaugeStyle)(ConstantTable.ValueLookup(23096)));
 			this.gauge3.ShowCaption = ConstantTable.ValueLookup(23100) != 0;
 			UmberRelay.Apply(this.gauge3, new System.Drawing.Size((ConstantTable.ValueLookup(23104)), (ConstantTable.ValueLookup(23108))));
 			InstanceHolder60.Apply(this.gauge3, (ConstantTable.ValueLookup(23112)));
 			this.gauge3.Unit = Strings.GetString(748);
 			this.gauge3.UnitColor = ServiceHolder100.Invoke();
-			this.gauge3.Locked = ConstantTable.ValueLookup(23116) != 0;
+			this.gauge3.Editable = !(ConstantTable.ValueLookup(23116) != 0);
 			this.gauge3.Value = ConstantTable.LabelLookup(23120);
 			this.gauge3.DisplayText = Strings.GetString(751);
 			this.gauge3.ValueChanged += new System.EventHandler(Gauge_ValueChanged);
@@ -164,7 +164,7 @@ namespace App
 			this.button3.Checked = ConstantTable.ValueLookup(23132) != 0;
 			InstanceHolder22.Apply(this.button3, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23136), ((System.Drawing.FontStyle)(ConstantTable.ValueLookup(23140))), ((System.Drawing.GraphicsUnit)(ConstantTable.ValueLookup(23144))), ((byte)(ConstantTable.ValueLookup(23148)))));
 			SingletonHolder134.Apply(this.button3, ServiceHolder100.Invoke());
-			this.button3.CheckedImage = ((System.Drawing.Image)(null));
+			this.button3.PressedImage = ((System.Drawing.Image)(null));
 			QuartzCompass.Apply(this.button3, new System.Drawing.Point((ConstantTable.ValueLookup(23152)), (ConstantTable.ValueLookup(23156))));
 			EmberEmitter.Apply(this.button3, Strings.GetString(839));
 			UmberRelay.Apply(this.button3, new System.Drawing.Size((ConstantTable.ValueLookup(23160)), (ConstantTable.ValueLookup(23164))));
@@ -177,7 +177,7 @@ namespace App
 			this.button2.Checked = ConstantTable.ValueLookup(23176) != 0;
 			InstanceHolder22.Apply(this.button2, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23180), ((System.Drawing.FontStyle)(ConstantTable.ValueLookup(23184))), ((System.Drawing.GraphicsUnit)(ConstantTable.ValueLookup(23188))), ((byte)(ConstantTable.ValueLookup(23192)))));
 			SingletonHolder134.Apply(this.button2, ServiceHolder100.Invoke());
-			this.button2.CheckedImage = ((System.Drawing.Image)(null));
+			this.button2.PressedImage = ((System.Drawing.Image)(null));
 			QuartzCompass.Apply(this.button2, new System.Drawing.Point((ConstantTable.ValueLookup(23196)), (ConstantTable.ValueLookup(23200))));
 			EmberEmitter.Apply(this.button2, Strings.GetString(485));
 			UmberRelay.Apply(this.button2, new System.Drawing.Size((ConstantTable.ValueLookup(23204)), (ConstantTable.ValueLookup(23208))));
@@ -190,7 +190,7 @@ namespace App
 			this.button1.Checked = ConstantTable.ValueLookup(23220) != 0;
 			InstanceHolder22.Apply(this.button1, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23224), ((System.Drawing.FontStyle)(ConstantTable.ValueLookup(23228))), ((System.Drawing.GraphicsUnit)(ConstantTable.ValueLookup(23232))), ((byte)(ConstantTable.ValueLookup(23236)))));
 			SingletonHolder134.Apply(this.button1, ServiceHolder100.Invoke());
-			this.button1.CheckedImage = ((System.Drawing.Image)(null));
+			this.button1.PressedImage = ((System.Drawing.Image)(null));
 			QuartzCompass.Apply(this.button1, new System.Drawing.Point((ConstantTable.ValueLookup(23240)), (ConstantTable.ValueLookup(23244))));
 			EmberEmitter.Apply(this.button1, Strings.GetString(364));
 			UmberRelay.Apply(this.button1, new System.Drawing.Size((ConstantTable.ValueLookup(23248)), (ConstantTable.ValueLookup(23252))));
@@ -203,7 +203,7 @@ namespace App
 			this.button4.Checked = ConstantTable.ValueLookup(23264) != 0;
 			InstanceHolder22.Apply(this.button4, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23268), ((System.Drawing.FontStyle)(ConstantTable.ValueLookup(23272))), ((System.Drawing.GraphicsUnit)(ConstantTable.ValueLookup(23276))), ((byte)(ConstantTable.ValueLookup(23280)))));
 			SingletonHolder134.Apply(this.button4, ServiceHolder100.Invoke());
-			this.button4.CheckedImage = ((System.Drawing.Image)(null));
+			this.button4.PressedImage = ((System.Drawing.Image)(null));
 			QuartzCompass.Apply(this.button4, new System.Drawing.Point((ConstantTable.ValueLookup(23284)), (ConstantTable.ValueLookup(23288))));
 			EmberEmitter.Apply(this.button4, Strings.GetString(598));
 			UmberRelay.Apply(this.button4, new System.Drawing.Size((ConstantTable.ValueLookup(23292)), (ConstantTable.ValueLookup(23296))));
@@ -216,7 +216,7 @@ namespace App
 			this.button5.Checked = ConstantTable.ValueLookup(23308) != 0;
 			InstanceHolder22.Apply(this.button5, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(23312), ((System.Drawing.FontStyle)(ConstantTable.ValueLookup(23316))), ((System.Drawing.GraphicsUnit)(ConstantTable.ValueLookup(23320))), ((byte)(ConstantTable.ValueLookup(23324)))));
 			SingletonHolder134.Apply(this.button5, ServiceHolder100.Invoke());
-			this.button5.CheckedImage = ((System.Drawing.Image)(null));
+			this.button5.PressedImage = ((System.Drawing.Image)(null));
 			QuartzCompass.Apply(this.button5, new System.Drawing.Point((ConstantTable.ValueLookup(23328)), (ConstantTable.ValueLookup(23332))));
 			EmberEmitter.Apply(this.button5, Strings.GetString(2632));
 			UmberRelay.Apply(this.button5, new System.Drawing.Size((ConstantTable.ValueLookup(23336)), (ConstantTable.ValueLookup(23340))));
@@ -232,14 +232,14 @@ namespace App
 			this.gauge4.FrameColor = HavenRef.Invoke(((ConstantTable.ValueLookup(23360))), ((ConstantTable.ValueLookup(23364))), ((ConstantTable.ValueLookup(23368))));
 			QuartzCompass.Apply(this.gauge4, new System.Drawing.Point((ConstantTable.ValueLookup(23372)), (ConstantTable.ValueLookup(23376))));
 			EmberEmitter.Apply(this.gauge4, Strings.GetString(1365));
-			this.gauge4.Step = ConstantTable.LabelLookup(23380);
+			this.gauge4.Increment = ConstantTable.LabelLookup(23380);
 			this.gauge4.Style = ((App.GaugeControl.GaugeStyle)(ConstantTable.ValueLookup(23388)));
 			this.gauge4.ShowCaption = ConstantTable.ValueLookup(23392) != 0;
 			UmberRelay.Apply(this.gauge4, new System.Drawing.Size((ConstantTable.ValueLookup(23396)), (ConstantTable.ValueLookup(23400))));
 			InstanceHolder60.Apply(this.gauge4, (ConstantTable.ValueLookup(23404)));
 			this.gauge4.Unit = Strings.GetString(748);
 			this.gauge4.UnitColor = ServiceHolder100.Invoke();
-			this.gauge4.Locked = ConstantTable.ValueLookup(23408) != 0;
+			this.gauge4.Editable = !(ConstantTable.ValueLookup(23408) != 0);
 			this.gauge4.Value = ConstantTable.LabelLookup(23412);
 			this.gauge4.DisplayText = Strings.GetString(1017);
 			this.gauge5.AutoRange = ConstantTable.ValueLookup(23420) != 0;
@@ -251,14 +251,14 @@ namespace App
 			this.gauge5.FrameColor = SingletonHolder024.Invoke();
 			QuartzCompass.Apply(this.gauge5, new System.Drawing.Point((ConstantTable.ValueLookup(23432)), (ConstantTable.ValueLookup(23436))));
 			EmberEmitter.Apply(this.gauge5, Strings.GetString(1471));
-			this.gauge5.Step = ConstantTable.LabelLookup(23440);
+			this.gauge5.Increment = ConstantTable.LabelLookup(23440);
 			this.gauge5.Style = ((App.GaugeControl.GaugeStyle)(ConstantTable.ValueLookup(23448)));
 			this.gauge5.ShowCaption = ConstantTable.ValueLookup(23452) != 0;
 			UmberRelay.Apply(this.gauge5, new System.Drawing.Size((ConstantTable.ValueLookup(23456)), (ConstantTable.ValueLookup(23460))));
 			InstanceHolder60.Apply(this.gauge5, (ConstantTable.ValueLookup(23464)));
 			this.gauge5.Unit = Strings.GetString(748);
 			this.gauge5.UnitColor = ServiceHolder100.Invoke();
-			this.gauge5.Locked = ConstantTable.ValueLookup(23468) != 0;
+			this.gauge5.Editable = !(ConstantTable.ValueLookup(23468) != 0);
 			this.gauge5.Value = ConstantTable.LabelLookup(23472);
 			this.gauge5.DisplayText = Strings.GetString(1017);
 			this.gauge5.ValueChanged += new System.EventHandler(Gauge_ValueChanged);

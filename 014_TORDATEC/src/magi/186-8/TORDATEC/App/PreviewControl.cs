@@ -88,7 +88,7 @@ amountGauge=new GaugeControl();
 activeBox=new ImageBox();
 SingletonHolder1202.Invoke(this);
 
-secondaryGauge.Locked=ConstantTable.ValueLookup(1288)!=0;
+secondaryGauge.Editable=!(ConstantTable.ValueLookup(1288)!=0);
 InstanceHolder114.Apply(secondaryGauge,Holder091.Invoke());
 QuartzRelay.Apply(secondaryGauge,(ImageLayout)ConstantTable.ValueLookup(1292));
 secondaryGauge.DecimalPlaces=ConstantTable.ValueLookup(1296);
@@ -109,7 +109,7 @@ secondaryGauge.Value=ConstantTable.LabelLookup(1352);
 secondaryGauge.DisplayText=Strings.GetString(1645);
 secondaryGauge.ValueChanged+=new EventHandler(OnValueChanged);
 
-primaryGauge.Locked=ConstantTable.ValueLookup(1360)!=0;
+primaryGauge.Editable=!(ConstantTable.ValueLookup(1360)!=0);
 InstanceHolder114.Apply(primaryGauge,Holder091.Invoke());
 QuartzRelay.Apply(primaryGauge,(ImageLayout)ConstantTable.ValueLookup(1364));
 primaryGauge.DecimalPlaces=ConstantTable.ValueLookup(1368);
@@ -130,7 +130,7 @@ primaryGauge.Value=ConstantTable.LabelLookup(1424);
 primaryGauge.DisplayText=Strings.GetString(1728);
 primaryGauge.ValueChanged+=new EventHandler(OnValueChanged);
 
-limitGauge.Locked=ConstantTable.ValueLookup(1432)!=0;
+limitGauge.Editable=!(ConstantTable.ValueLookup(1432)!=0);
 InstanceHolder114.Apply(limitGauge,Holder091.Invoke());
 QuartzRelay.Apply(limitGauge,(ImageLayout)ConstantTable.ValueLookup(1436));
 limitGauge.DecimalPlaces=ConstantTable.ValueLookup(1440);
@@ -151,7 +151,7 @@ limitGauge.Value=ConstantTable.LabelLookup(1496);
 limitGauge.DisplayText=Strings.GetString(1728);
 limitGauge.ValueChanged+=new EventHandler(OnValueChanged);
 
-amountGauge.Locked=ConstantTable.ValueLookup(1504)!=0;
+amountGauge.Editable=!(ConstantTable.ValueLookup(1504)!=0);
 InstanceHolder114.Apply(amountGauge,Holder091.Invoke());
 QuartzRelay.Apply(amountGauge,(ImageLayout)ConstantTable.ValueLookup(1508));
 amountGauge.DecimalPlaces=ConstantTable.ValueLookup(1512);
@@ -178,7 +178,7 @@ QuartzRelay.Apply(activeBox,(ImageLayout)ConstantTable.ValueLookup(1576));
 activeBox.Checked=ConstantTable.ValueLookup(1580)!=0;
 InstanceHolder22.Apply(activeBox,HollowTicket.Invoke(Strings.GetString(349),ConstantTable.FloatLookup(1584),(FontStyle)ConstantTable.ValueLookup(1588),(GraphicsUnit)ConstantTable.ValueLookup(1592),(byte)ConstantTable.ValueLookup(1596)));
 SingletonHolder134.Apply(activeBox,ServiceHolder100.Invoke());
-activeBox.IconImage=null;
+activeBox.OverlayImage=null;
 QuartzCompass.Apply(activeBox,new Point(ConstantTable.ValueLookup(1600),ConstantTable.ValueLookup(1604)));
 EmberEmitter.Apply(activeBox,Strings.GetString(364));
 UmberRelay.Apply(activeBox,new Size(ConstantTable.ValueLookup(1608),ConstantTable.ValueLookup(1612)));

@@ -99,4 +99,36 @@ namespace App
     {
         internal static string AddSuffix(string name, string suffix) => string.Concat(name, suffix);
     }
+
+    // ---- proxies 1 ----
+
+    // ---- end of proxies 1 ----
+
+    // ---- proxies 2 ----
+
+    // ---- end of proxies 2 ----
+
+    // ---- proxies 3 ----
+
+    // ---- end of proxies 3 ----
+
+    // ---- screen framework (issue 3) ----
+
+    // ---- end of screen framework (issue 3) ----
+
+    // ---- application state (issue 6) ----
+
+    // ---- end of application state (issue 6) ----
+
+    // ---- test program (issue 7) ----
+
+    // ---- end of test program (issue 7) ----
+
+    // ---- devices (issue 8) ----
+
+    // ---- end of devices (issue 8) ----
+
+    // ---- state machines (issue 9) ----
+
+    // ---- end of state machines (issue 9) ----
 }

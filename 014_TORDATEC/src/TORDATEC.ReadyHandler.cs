@@ -1,6 +1,6 @@
 using HClsGenFn;
 using HDevIoLib;
-using HIOCtrlFn;
+using DataLogger;
 using HMotorCtrlFn;
 using HProgInfo;
 using HSIdata;

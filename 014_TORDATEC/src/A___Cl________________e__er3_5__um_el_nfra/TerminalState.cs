@@ -4,7 +4,6 @@ using H;
 using Hx;
 using App;
 using B;
-using HOString = B.BArray;
 
 namespace App
 {

@@ -27,15 +27,15 @@ namespace App
                 return this.columns.Indices;
             }
             [System.Runtime.CompilerServices.SpecialName]
-            internal void set_Transport(Transport a)
+            internal void set_Transport(RecordLayout a)
             {
                 this.columns = default(SensorDevice.ChannelBuffer2.ColumnSet);
-                this.count = a.get_ColumnCount();
-                this.columns.Indices = a.get_Indices();
-                this.columns.Offsets = a.get_Offsets();
+                this.count = a.ColumnCount;
+                this.columns.Indices = a.Indices;
+                this.columns.Offsets = a.Offsets;
             }
             [System.Runtime.CompilerServices.SpecialName]
-            internal void set_Session(Session a)
+            internal void set_Session(ProfileSettings a)
             {
                 this.entries = new SensorDevice.ChannelBuffer2.Sample[(long)this.count];
                 for (uint b = (uint)EmbeddedData.ReadInt32(8960); b < this.count; b += (uint)EmbeddedData.ReadInt32(8976))
@@ -324,28 +324,27 @@ namespace App
             }
 
             [System.Runtime.CompilerServices.SpecialName]
-            internal void set_Transport(Transport a)
+            internal void set_Transport(RecordLayout a)
             {
                 this.validator = default(SensorDevice.ChannelReader.SampleRecord);
-                this.rowCount = a.get_RowCount();
-                this.validator.FirstCount = a.get_FirstCount();
-                this.validator.SecondCount = a.get_SecondCount();
-                this.validator.FirstRatio = a.get_FirstRatio();
-                this.validator.SecondRatio = a.get_SecondRatio();
-                this.validator.Weight = a.get_Weight();
+                this.rowCount = a.RowCount;
+                this.validator.FirstCount = a.FirstCount;
+                this.validator.SecondCount = a.SecondCount;
+                this.validator.FirstRatio = a.FirstRatio;
+                this.validator.SecondRatio = a.SecondRatio;
+                this.validator.Weight = a.Weight;
             }
 
             [System.Runtime.CompilerServices.SpecialName]
-            internal void set_Session(Session a)
+            internal void set_Session(ProfileSettings a)
             {
                 this.entries = new SensorDevice.ChannelReader.Bounds[(long)this.rowCount];
                 for (uint b = (uint)EmbeddedData.ReadInt32(9168); b < this.rowCount; b += (uint)EmbeddedData.ReadInt32(9176))
                 {
-                    this.entries[b].Primary = a.get_Limits
-                        ()[
+                    this.entries[b].Primary = a.Limits[
                             b].Primary;
                     ref SensorDevice.ChannelReader.Bounds c = ref this.entries[b];
-                    c.Secondary = a.get_Limits()[b].Secondary;
+                    c.Secondary = a.Limits[b].Secondary;
                     this.entries[b].Time = System.DateTime.MinValue;
                     this.entries[b].IsValid = EmbeddedData.ReadInt32(9172) != 0;
                 }

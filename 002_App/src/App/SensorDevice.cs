@@ -144,7 +144,7 @@ namespace App
 				string[] vals = new string[0];
 				if ((uint)index == 0u || ((int)(uint)index == EmbeddedData.ReadInt32(4980) || (int)(uint)index == EmbeddedData.ReadInt32(4984)))
 				{
-					if (Validators.TraceValidator.Validate(index2))
+					if (this.block.Tolerance.Validate(index2))
 					{
 						int idx = (int)index;
 						string arg1 = Wisp.Format(ref idx);
@@ -191,7 +191,7 @@ namespace App
 				string[] vals = new string[0];
 				if ((uint)index == 0u || ((int)(uint)index == EmbeddedData.ReadInt32(5040) || (int)(uint)index == EmbeddedData.ReadInt32(5044)))
 				{
-					if (Validators.CurveValidator.Validate(index2))
+					if (this.block.Offset.Validate(index2))
 					{
 						int idx = (int)index;
 						string arg1 = Wisp.Format(ref idx);
@@ -231,7 +231,7 @@ namespace App
 				get { return primaryPayload; }
 				set
 				{
-					if (Validators.MeterValueValidator.Validate(value))
+					if (this.block.MinValue.Validate(value))
 					{
 						double _val1 = value.GetValue((LabeledOffset.LabeledOffsetKind)EmbeddedData.ReadInt32(5096));
 						string strVal1 = Ledger.Format(ref _val1, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5100)), NumberParser.InvariantCulture);
@@ -255,7 +255,7 @@ namespace App
 				get { return secondaryPayload; }
 				set
 				{
-					if (Validators.MeterLimitValidator.Validate(value))
+					if (this.block.MaxValue.Validate(value))
 					{
 						double _val1 = value.GetValue((LabeledOffset.LabeledOffsetKind)EmbeddedData.ReadInt32(5112));
 						string strVal1 = Ledger.Format(ref _val1, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5116)), NumberParser.InvariantCulture);
@@ -286,7 +286,7 @@ namespace App
 				string[] vals = new string[0];
 				if ((uint)index == 0u || ((int)(uint)index == EmbeddedData.ReadInt32(5132) || (int)(uint)index == EmbeddedData.ReadInt32(5136)))
 				{
-					if (Validators.ChannelValidator.Validate(index2))
+					if (this.block.Calibration.Validate(index2))
 					{
 						int idx = (int)index;
 						string arg1 = Wisp.Format(ref idx);

@@ -41,7 +41,7 @@ public sealed partial class SensorDevice : ConfigBase
             uint index = id - (uint)EmbeddedData.ReadInt32(4424);
             double number = NumberParser.ParseDouble(value, EmbeddedData.ReadInt32(4428) + (int)id);
         
-            blockEntries[index].Assign(number, EmbeddedData.ReadDouble(4432), (FlagSetting.FlagMode)EmbeddedData.ReadInt32(4440));
+            blockEntries[index].Assign(number, EmbeddedData.ReadDouble(4432), (BlockEntry.FlagMode)EmbeddedData.ReadInt32(4440));
         
             return EmbeddedData.ReadInt32(4444) != 0;
         }

@@ -28,7 +28,7 @@ namespace App
                         value = Lumen.Invoke(arg, arg2, Ledger.Invoke(ref num2, StringTable.GetString(4493), Frame.InvariantCulture));
                         text = string.Empty;
                         id = EmbeddedData.ReadInt32(10004);
-                        if (Frame.TryQuery(id, StringTable.GetString(4507), value, ref text))
+                        if (Frame.TryQuery(id, StringTable.GetString(4507), value, out text))
                         {
                             if (ConfigurationBase.TrySplit(text, ref array) && array.Length == EmbeddedData.ReadInt32(10008))
                             {
@@ -75,7 +75,7 @@ namespace App
                         string arg = Ledger.Invoke(ref num, StringTable.GetString(4493), Frame.InvariantCulture);
                         text = string.Empty;
                         id = EmbeddedData.ReadInt32(10032);
-                        if (Frame.TryQuery(id, StringTable.GetString(4564), arg, ref text))
+                        if (Frame.TryQuery(id, StringTable.GetString(4564), arg, out text))
                         {
                             if (ConfigurationBase.TrySplit(text, ref reply))
                             {
@@ -104,7 +104,7 @@ namespace App
                         string arg = Ledger.Invoke(ref num, StringTable.GetString(4605), Frame.InvariantCulture);
                         text = string.Empty;
                         id = EmbeddedData.ReadInt32(10044);
-                        if (Frame.TryQuery(id, StringTable.GetString(4620), arg, ref text))
+                        if (Frame.TryQuery(id, StringTable.GetString(4620), arg, out text))
                         {
                             if (ConfigurationBase.TrySplit(text, ref reply))
                             {
@@ -133,7 +133,7 @@ namespace App
                         string arg = Ledger.Invoke(ref num, StringTable.GetString(4667), Frame.InvariantCulture);
                         text = string.Empty;
                         id = EmbeddedData.ReadInt32(10056);
-                        if (Frame.TryQuery(id, StringTable.GetString(4680), arg, ref text))
+                        if (Frame.TryQuery(id, StringTable.GetString(4680), arg, out text))
                         {
                             if (ConfigurationBase.TrySplit(text, ref reply))
                             {
@@ -158,7 +158,7 @@ namespace App
                     string arg = StringTable.GetString(4719);
                     int id = EmbeddedData.ReadInt32(10064);
                     string reply = default;
-                    if (Frame.TryQuery(id, arg, value2, ref text))
+                    if (Frame.TryQuery(id, arg, value2, out text))
                     {
                         if (ConfigurationBase.TrySplit(text, ref reply))
                         {
@@ -191,7 +191,7 @@ namespace App
                     string arg = StringTable.GetString(4764);
                     int id = EmbeddedData.ReadInt32(10076);
                     string[] array = (string[])default;
-                    if (Frame.TryQuery(id, arg, value2, ref text))
+                    if (Frame.TryQuery(id, arg, value2, out text))
                     {
                         if (ConfigurationBase.TrySplit(text, ref array))
                         {
@@ -225,7 +225,7 @@ namespace App
             }
         }
 
-        public sealed class ChannelOptions
+        public sealed partial class ChannelOptions
         {
             private struct CommandState
             {
@@ -268,7 +268,7 @@ namespace App
                 }
             }
 
-            internal Transport Link
+            internal RecordLayout Link
 	        {
 		        set
 		        {
@@ -277,7 +277,7 @@ namespace App
                 }
             }
 
-            internal Session ActiveSession
+            internal ProfileSettings ActiveSession
 	        {
 		        set
 		        {
@@ -322,7 +322,7 @@ namespace App
                 string arg = Aspen.Invoke(array);
                 string text2 = string.Empty;
                 string[] values = default;
-                result = owner.TryQuery((int)id, arg, text, ref text2);
+                result = owner.TryQuery((int)id, arg, text, out text2);
                 if (result)
                 {
                     if (ConfigurationBase.TrySplit(text2, ref values))
@@ -388,7 +388,7 @@ namespace App
                 }
             }
 
-            internal Transport Link
+            internal RecordLayout Link
             {
                 set
                 {
@@ -396,7 +396,7 @@ namespace App
                 }
             }
 
-            internal Session ActiveSession
+            internal ProfileSettings ActiveSession
             {
                 set
                 {

@@ -18,14 +18,14 @@ namespace App {
         public sealed class ChannelBuffer {
             private readonly SensorDevice owner;
 
-            internal Session SourceSession {
+            internal ProfileSettings SourceSession {
                 set {
                     primaryValue = value.PrimaryValue;
                     secondaryValue = value.SecondaryValue;
                 }
             }
 
-            internal Transport TransportLayout {
+            internal RecordLayout TransportLayout {
                 set {
                 }
             }

@@ -102,12 +102,12 @@ namespace App
                 get { return modeHolder.ModeSelectorSlot; }
             }
 
-            internal Session ActiveSession {
+            internal ProfileSettings ActiveSession {
                 set {
                     modeSelector = value.ModeSelector;
                 }
             }
-            internal Transport ActiveTransport {
+            internal RecordLayout ActiveTransport {
                 set {
                     modeHolder = new ModeHolder();
                     modeHolder.ModeSelectorSlot = value.ModeSelector;
@@ -261,13 +261,13 @@ namespace App
             private ChannelCodec( )
             { throw new NotSupportedException(StringTable.GetString(3902)); }
 
-            internal Session ActiveSession {
+            internal ProfileSettings ActiveSession {
                 set {
                     bits = (ulong)EmbeddedData.ReadInt32(8576);
                     label = string.Empty;
                 }
             }
-            internal Transport ActiveTransport {
+            internal RecordLayout ActiveTransport {
                 set {
                 }
             }

@@ -32,34 +32,34 @@ namespace App
             {
                 uint index = address - (uint)EmbeddedData.ReadInt32(3960);
                 double number = NumberParser.ParseDouble(value, EmbeddedData.ReadInt32(3964) + (int)address);
-                itemHandles[index].SetValue(number, (Counter.DescriptorMode)EmbeddedData.ReadInt32(3968));
+                itemHandles[index].SetValue(number, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(3968));
                 return EmbeddedData.ReadInt32(3972) != 0;
             }
 
             /// <summary>
             /// Get the D22 X register of node 1
             /// </summary>
-            public Alarm[] Alarms { get { return alarms; } }
+            public App.Channel[] Alarms { get { return alarms; } }
 
             /// <summary>
             /// Get the D22 X800 register of node 1
             /// </summary>
-            public Alarm AlarmOne { get { return alarms[EmbeddedData.ReadInt32(3976)]; } }
+            public App.Channel AlarmOne { get { return alarms[EmbeddedData.ReadInt32(3976)]; } }
 
             /// <summary>
             /// Get the D22 X817 register of node 1
             /// </summary>
-            public Alarm AlarmTwo { get { return alarms[EmbeddedData.ReadInt32(3980)]; } }
+            public App.Channel AlarmTwo { get { return alarms[EmbeddedData.ReadInt32(3980)]; } }
 
             /// <summary>
             /// Get the D22 X818 register of node 1
             /// </summary>
-            public Alarm AlarmThree { get { return alarms[EmbeddedData.ReadInt32(3984)]; } }
+            public App.Channel AlarmThree { get { return alarms[EmbeddedData.ReadInt32(3984)]; } }
 
             /// <summary>
             /// Get the fourth register of node 1
             /// </summary>
-            public Alarm AlarmFour { get { return alarms[EmbeddedData.ReadInt32(3988)]; } }
+            public App.Channel AlarmFour { get { return alarms[EmbeddedData.ReadInt32(3988)]; } }
 
             /// <summary>
             /// Set four control items at once for unique setting
@@ -110,7 +110,7 @@ namespace App
             {
                 uint index = address - (uint)EmbeddedData.ReadInt32(4036);
                 double number = NumberParser.ParseDouble(value, EmbeddedData.ReadInt32(4040) + (int)address);
-                alarms[index].SetValue(number, (Alarm.CounterMode)EmbeddedData.ReadInt32(4044));
+                alarms[index].SetValue(number, (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(4044));
                 return EmbeddedData.ReadInt32(4048) != 0;
             }
 

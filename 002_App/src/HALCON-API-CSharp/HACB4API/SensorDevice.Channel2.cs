@@ -20,15 +20,15 @@ namespace App
 
 			private OutputPort[] outputPorts;
 
-			private Bounds[] nodeEntries;
+			private Accumulator[] nodeEntries;
 
-			private Interval[] tagDescriptors;
+			private Cell[] tagDescriptors;
 
-			private Alarm[] valueEntries;
+			private App.Channel[] valueEntries;
 
-			private global::Counter[] itemHandles;
+			private Column[] itemHandles;
 
-			private Alarm[] alarms;
+			private App.Channel[] alarms;
 
 			private Buffer2[] buffers;
 
@@ -36,67 +36,67 @@ namespace App
 
 			private FrameEntry[] frameEntries;
 
-			private global::Counter[] leftHandles;
+			private Column[] leftHandles;
 
-			private global::Counter[] fourthSlots;
+			private Column[] fourthSlots;
 
-			private global::Counter[] fifthSlots;
+			private Column[] fifthSlots;
 
-			private LinkEntry[] links;
+			private PairSlot[] links;
 
-			private Interval[] seventhSlots;
+			private Cell[] seventhSlots;
 
-			private Bounds rootNode;
+			private Accumulator rootNode;
 
-			private Meter[] payloads;
+			private LabeledOffset[] payloads;
 
-			private Header header;
+			private NamedOffset header;
 
-			private Interval rootTag;
+			private Cell rootTag;
 
 			private PowerMode readMode;
 
-			private Meter primaryPayload;
+			private LabeledOffset primaryPayload;
 
-			private Meter secondaryPayload;
+			private LabeledOffset secondaryPayload;
 
 			private IndexTable indexTable;
 
-			private global::Counter[] itemRefs;
+			private Column[] itemRefs;
 
-			private global::Channel2[] records;
+			private IndexedOffset[] records;
 
-			private Interval[] tags;
+			private Cell[] tags;
 
-			private Alarm[] primaryChannels;
+			private App.Channel[] primaryChannels;
 
-			private global::Counter[] itemSlots;
+			private Column[] itemSlots;
 
-			private Alarm[] secondaryChannels;
+			private App.Channel[] secondaryChannels;
 
-			private Alarm[] tertiaryChannels;
+			private App.Channel[] tertiaryChannels;
 
-			private Alarm[] quaternaryChannels;
+			private App.Channel[] quaternaryChannels;
 
-			private global::Counter[] handleCache;
+			private Column[] handleCache;
 
-			private global::Counter[] handleBuffer;
+			private Column[] handleBuffer;
 
-			private global::Counter[] handleSlots;
+			private Column[] handleSlots;
 
-			private Filter[] readingSinks;
+			private Counter[] readingSinks;
 
-			private EventSink[] eventSinks;
+			private LongOffset[] eventSinks;
 
 			private Anchor flags;
 
-			private global::Counter[] columns;
+			private Column[] columns;
 
-			private Interval defaultTag;
+			private Cell defaultTag;
 
-			private Alarm defaultValue;
+			private App.Channel defaultValue;
 
-			private global::Counter defaultHandle;
+			private Column defaultHandle;
 
 			private uint revision;
 
@@ -118,29 +118,29 @@ namespace App
 
 			private Bucket[] buckets;
 
-			private Interval openTag;
+			private Cell openTag;
 
-			private Interval closeTag;
+			private Cell closeTag;
 
 			private FilterMode firstRow;
 
 			private ColumnIndex extent;
 
-			private Bounds firstNode;
+			private Accumulator firstNode;
 
-			private Bounds endValue;
+			private Accumulator endValue;
 
-			private Bounds[] nodeIndex;
+			private Accumulator[] nodeIndex;
 
 			private bool hasValue;
 
 			private bool isClosed;
 
-			private Interval endTag;
+			private Cell endTag;
 
 			private ChannelBlock block;
 
-			private Interval placeholderTag = new Interval(EmbeddedData.ReadDouble(6464), (Interval.ChannelKind)EmbeddedData.ReadInt32(6472));
+			private Cell placeholderTag = new Cell(EmbeddedData.ReadDouble(6464), (Cell.KindedOffsetKind)EmbeddedData.ReadInt32(6472));
 
 			public Channel2(SensorDevice owner)
 			{
@@ -153,159 +153,159 @@ namespace App
 				get { return this.blockCount; }
 			}
 
-			public Bindable<uint> Address
+			public Observable<uint> Address
 			{
 				get { return this.block.Address; }
 			}
 
-			public Bindable<global::Counter> Gain
+			public Observable<Column> Gain
 			{
 				get { return this.block.Gain; }
 			}
 
-			public Bindable<global::Channel2> Offset
+			public Observable<IndexedOffset> Offset
 			{
 				get { return this.block.Offset; }
 			}
 
-			public Bindable<Meter> MinValue
+			public Observable<LabeledOffset> MinValue
 			{
 				get { return this.block.MinValue; }
 			}
 
-			public Bindable<Meter> MaxValue
+			public Observable<LabeledOffset> MaxValue
 			{
 				get { return this.block.MaxValue; }
 			}
 
-			public Bindable<Interval> Calibration
+			public Observable<Cell> Calibration
 			{
 				get { return this.block.Calibration; }
 			}
 
-			public Bindable<Alarm> Ratio
+			public Observable<App.Channel> Ratio
 			{
 				get { return this.block.Ratio; }
 			}
 
-			public Bindable<global::Counter> Scale
+			public Observable<Column> Scale
 			{
 				get { return this.block.Scale; }
 			}
 
-			public Bindable<Alarm> Threshold
+			public Observable<App.Channel> Threshold
 			{
 				get { return this.block.Threshold; }
 			}
 
-			public Bindable<Alarm> Limit
+			public Observable<App.Channel> Limit
 			{
 				get { return this.block.Limit; }
 			}
 
-			public Bindable<global::Counter> Bias
+			public Observable<Column> Bias
 			{
 				get { return this.block.Bias; }
 			}
 
-			public Bindable<global::Counter> Tolerance
+			public Observable<Column> Tolerance
 			{
 				get { return this.block.Tolerance; }
 			}
 
-			public Bindable<global::Counter> Weight
+			public Observable<Column> Weight
 			{
 				get { return this.block.Weight; }
 			}
 
-			public Bindable<Filter> Filter
+			public Observable<Counter> Filter
 			{
 				get { return this.block.Filter; }
 			}
 
-			public Bindable<EventSink> Smoothing
+			public Observable<LongOffset> Smoothing
 			{
 				get { return this.block.Smoothing; }
 			}
 
-			public Bindable<uint> Flags
+			public Observable<uint> Flags
 			{
 				get { return this.block.Flags; }
 			}
 
-			public Bindable<global::Counter> Step
+			public Observable<Column> Step
 			{
 				get { return this.block.Step; }
 			}
 
-			public Bindable<uint> Divisor
+			public Observable<uint> Divisor
 			{
 				get { return this.block.Divisor; }
 			}
 
-			public Bindable<Interval> Setup
+			public Observable<Cell> Setup
 			{
 				get { return this.block.Setup; }
 			}
 
-			public Bindable<Bounds> Mapping
+			public Observable<Accumulator> Mapping
 			{
 				get { return this.block.Mapping; }
 			}
 
-			public Bindable<Interval> Settings
+			public Observable<Cell> SettingsRange
 			{
 				get { return this.block.Settings; }
 			}
 
-			public Bindable<Bounds> Table
+			public Observable<Accumulator> Table
 			{
 				get { return this.block.Table; }
 			}
 
-			internal Transport Source
+			internal RecordLayout Source
 			{
 				set
 				{
 					this.block = default(ChannelBlock);
 					this.blockCount = value.RecordCount;
 					this.columnCount = value.ColumnCount;
-					this.cellCount = value.Divisor.Value;
+					this.cellCount = value.Divisor.Second;
 					this.blockEntries = new BlockEntry[this.blockCount];
 					this.outputPorts = new OutputPort[this.blockCount];
-					this.nodeEntries = new Bounds[this.blockCount];
-					this.valueEntries = new Alarm[this.blockCount];
-					this.tagDescriptors = new Interval[this.blockCount];
-					this.itemHandles = new global::Counter[this.blockCount];
-					this.alarms = new Alarm[this.blockCount];
+					this.nodeEntries = new Accumulator[this.blockCount];
+					this.valueEntries = new App.Channel[this.blockCount];
+					this.tagDescriptors = new Cell[this.blockCount];
+					this.itemHandles = new Column[this.blockCount];
+					this.alarms = new App.Channel[this.blockCount];
 					this.buffers = new Buffer2[this.blockCount];
 					this.channels = new global::Channel[this.blockCount];
 					this.frameEntries = new FrameEntry[this.blockCount];
-					this.leftHandles = new global::Counter[this.blockCount];
-					this.fourthSlots = new global::Counter[this.blockCount];
-					this.fifthSlots = new global::Counter[this.blockCount];
-					this.links = new LinkEntry[this.blockCount];
-					this.seventhSlots = new Interval[this.blockCount];
-					this.nodeIndex = new Bounds[this.blockCount];
-					this.payloads = new Meter[this.blockCount];
-					this.itemRefs = new global::Counter[this.columnCount];
-					this.records = new global::Channel2[this.columnCount];
-					this.tags = new Interval[this.columnCount];
-					this.primaryChannels = new Alarm[this.columnCount];
-					this.itemSlots = new global::Counter[this.columnCount];
-					this.secondaryChannels = new Alarm[this.columnCount];
-					this.tertiaryChannels = new Alarm[this.columnCount];
-					this.quaternaryChannels = new Alarm[this.columnCount];
-					this.handleCache = new global::Counter[this.columnCount];
-					this.handleBuffer = new global::Counter[this.columnCount];
-					this.handleSlots = new global::Counter[this.columnCount];
-					this.readingSinks = new Filter[this.columnCount];
-					this.eventSinks = new EventSink[this.columnCount];
+					this.leftHandles = new Column[this.blockCount];
+					this.fourthSlots = new Column[this.blockCount];
+					this.fifthSlots = new Column[this.blockCount];
+					this.links = new PairSlot[this.blockCount];
+					this.seventhSlots = new Cell[this.blockCount];
+					this.nodeIndex = new Accumulator[this.blockCount];
+					this.payloads = new LabeledOffset[this.blockCount];
+					this.itemRefs = new Column[this.columnCount];
+					this.records = new IndexedOffset[this.columnCount];
+					this.tags = new Cell[this.columnCount];
+					this.primaryChannels = new App.Channel[this.columnCount];
+					this.itemSlots = new Column[this.columnCount];
+					this.secondaryChannels = new App.Channel[this.columnCount];
+					this.tertiaryChannels = new App.Channel[this.columnCount];
+					this.quaternaryChannels = new App.Channel[this.columnCount];
+					this.handleCache = new Column[this.columnCount];
+					this.handleBuffer = new Column[this.columnCount];
+					this.handleSlots = new Column[this.columnCount];
+					this.readingSinks = new Counter[this.columnCount];
+					this.eventSinks = new LongOffset[this.columnCount];
 					this.flags = (Anchor)EmbeddedData.ReadInt32(3356);
-					this.columns = new global::Counter[this.columnCount];
-					this.defaultTag = new Interval(EmbeddedData.ReadDouble(3360), (Interval.ChannelKind)EmbeddedData.ReadInt32(3368));
-					this.defaultValue = new Alarm(EmbeddedData.ReadDouble(3372), (Alarm.CounterMode)EmbeddedData.ReadInt32(3380));
-					this.defaultHandle = new global::Counter(EmbeddedData.ReadDouble(3384), (global::Counter.DescriptorMode)EmbeddedData.ReadInt32(3392));
+					this.columns = new Column[this.columnCount];
+					this.defaultTag = new Cell(EmbeddedData.ReadDouble(3360), (Cell.KindedOffsetKind)EmbeddedData.ReadInt32(3368));
+					this.defaultValue = new App.Channel(EmbeddedData.ReadDouble(3372), (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(3380));
+					this.defaultHandle = new Column(EmbeddedData.ReadDouble(3384), (Column.TypedOffsetKind)EmbeddedData.ReadInt32(3392));
 					this.isLoaded = new bool[this.blockCount];
 					this.isDirty = new bool[this.blockCount];
 					this.isVisible = new bool[this.blockCount];
@@ -319,9 +319,9 @@ namespace App
 					this.block.Ratio = value.Ratio;
 					this.block.Scale = value.Scale;
 					this.block.Threshold = value.Threshold;
-					this.block.Limit = value.Limit;
+					this.block.Limit = value.BlockLimit;
 					this.block.Bias = value.Bias;
-					this.block.Tolerance = value.Tolerance;
+					this.block.Tolerance = value.BlockTolerance;
 					this.block.Weight = value.Weight;
 					this.block.Filter = value.Filter;
 					this.block.Smoothing = value.Smoothing;

@@ -2,7 +2,7 @@ namespace App {
     /// <summary>
     /// Defines the AcquFG communication memory layout on the host interface.
     /// </summary>
-    public abstract class RecordLayout {
+    public abstract partial class RecordLayout {
         // AcquFG communication memory layout
 
         /// <summary>

@@ -213,12 +213,12 @@ namespace App
                 throw new System.NotSupportedException(StringTable.GetString(6370));
             }
 
-            internal Transport CurrentTransport
+            internal RecordLayout CurrentTransport
             {
                 set { }
             }
 
-            internal Session CurrentSession
+            internal ProfileSettings CurrentSession
             {
                 set { }
             }
@@ -326,7 +326,7 @@ namespace App
                 throw new System.NotSupportedException(StringTable.GetString(6435));
             }
 
-            internal Session CurrentSession
+            internal ProfileSettings CurrentSession
             {
                 set
                 {
@@ -337,7 +337,7 @@ namespace App
                 }
             }
 
-            internal Transport CurrentTransport
+            internal RecordLayout CurrentTransport
             {
                 set { }
             }

@@ -40,16 +40,16 @@ namespace App
                 {
                     if(limits.ValueCheck.Accepts(value))
                     {
-                        string request=Lumen.Format(Linden.Format(ref address),sectionName,Ledger.Format(ref value,CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(7460)),Channel2.NumberParser.InvariantCulture));
+                        string request=Lumen.Format(Linden.Format(ref address),sectionName,Ledger.Format(ref value,CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(7460)),owner.InvariantCulture));
                         string reply=string.Empty;
                         int slot=EmbeddedData.ReadInt32(7464);
-                        if(Channel2.NumberParser.TryReadCell(slot,StringTable.GetString(2865),request,ref reply))
+                        if(owner.TryReadCell(slot,StringTable.GetString(2865),request,ref reply))
                         {
                             string[] parts=null;
                             if(ConfigBase.TrySplit(reply,ref parts)&&parts.Length==EmbeddedData.ReadInt32(7468))
                             {
-                                uint replyAddress=Channel2.NumberParser.ParseUInt(parts[EmbeddedData.ReadInt32(7472)],slot);
-                                double replyValue=Channel2.NumberParser.ParseDouble(parts[EmbeddedData.ReadInt32(7476)],slot);
+                                uint replyAddress=owner.ParseUInt(parts[EmbeddedData.ReadInt32(7472)],slot);
+                                double replyValue=owner.ParseDouble(parts[EmbeddedData.ReadInt32(7476)],slot);
                                 if(limits.AddressCheck.Accepts(replyAddress))
                                 {
                                     uint index=replyAddress-(uint)EmbeddedData.ReadInt32(7480);
@@ -83,16 +83,16 @@ namespace App
                 bool result = EmbeddedData.ReadInt32(7500)!=0;
                 if(limits.AddressCheck.Accepts(address)&&limits.ValueCheck.Accepts(value))
                 {
-                    string request=Lumen.Format(Linden.Format(ref address),sectionName,Ledger.Format(ref value,CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(7504)),Channel2.NumberParser.InvariantCulture));
+                    string request=Lumen.Format(Linden.Format(ref address),sectionName,Ledger.Format(ref value,CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(7504)),owner.InvariantCulture));
                     string reply=string.Empty;
                     int slot=EmbeddedData.ReadInt32(7508);
-                    if(Channel2.NumberParser.TryReadCell(slot,StringTable.GetString(2908),request,ref reply))
+                    if(owner.TryReadCell(slot,StringTable.GetString(2908),request,ref reply))
                     {
                         string[] parts=null;
                         if(ConfigBase.TrySplit(reply,ref parts)&&parts.Length==EmbeddedData.ReadInt32(7512))
                         {
-                            uint replyAddress=Channel2.NumberParser.ParseUInt(parts[EmbeddedData.ReadInt32(7516)],slot);
-                            double replyValue=Channel2.NumberParser.ParseDouble(parts[EmbeddedData.ReadInt32(7520)],slot);
+                            uint replyAddress=owner.ParseUInt(parts[EmbeddedData.ReadInt32(7516)],slot);
+                            double replyValue=owner.ParseDouble(parts[EmbeddedData.ReadInt32(7520)],slot);
                             if(limits.AddressCheck.Accepts(replyAddress))
                             {
                                 uint index=replyAddress-(uint)EmbeddedData.ReadInt32(7524);
@@ -127,16 +127,16 @@ namespace App
                 {
                     if(limits.ValueCheck.Accepts(value))
                     {
-                        string request=Lumen.Format(Linden.Format(ref address),sectionName,Ledger.Format(ref value,CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(7548)),Channel2.NumberParser.InvariantCulture));
+                        string request=Lumen.Format(Linden.Format(ref address),sectionName,Ledger.Format(ref value,CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(7548)),owner.InvariantCulture));
                         string reply=string.Empty;
                         int slot=EmbeddedData.ReadInt32(7552);
-                        if(Channel2.NumberParser.TryReadCell(slot,StringTable.GetString(2943),request,ref reply))
+                        if(owner.TryReadCell(slot,StringTable.GetString(2943),request,ref reply))
                         {
                             string[] parts=null;
                             if(ConfigBase.TrySplit(reply,ref parts)&&parts.Length==EmbeddedData.ReadInt32(7556))
                             {
-                                uint replyAddress=Channel2.NumberParser.ParseUInt(parts[EmbeddedData.ReadInt32(7560)],slot);
-                                double replyValue=Channel2.NumberParser.ParseDouble(parts[EmbeddedData.ReadInt32(7564)],slot);
+                                uint replyAddress=owner.ParseUInt(parts[EmbeddedData.ReadInt32(7560)],slot);
+                                double replyValue=owner.ParseDouble(parts[EmbeddedData.ReadInt32(7564)],slot);
                                 if(limits.AddressCheck.Accepts(replyAddress))
                                 {
                                     uint index=replyAddress-(uint)EmbeddedData.ReadInt32(7568);
@@ -177,13 +177,13 @@ namespace App
                         string request=Vista.Format(Linden.Format(ref address),sectionName,(object)entry.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(7596),EmbeddedData.ReadInt32(7600)));
                         string reply=string.Empty;
                         int slot=EmbeddedData.ReadInt32(7604);
-                        if(Channel2.NumberParser.TryReadCell(slot,StringTable.GetString(2982),request,ref reply))
+                        if(owner.TryReadCell(slot,StringTable.GetString(2982),request,ref reply))
                         {
                             string[] parts=null;
                             if(ConfigBase.TrySplit(reply,ref parts)&&parts.Length==EmbeddedData.ReadInt32(7608))
                             {
-                                uint replyAddress=Channel2.NumberParser.ParseUInt(parts[EmbeddedData.ReadInt32(7612)],slot);
-                                double replyValue=Channel2.NumberParser.ParseDouble(parts[EmbeddedData.ReadInt32(7616)],slot);
+                                uint replyAddress=owner.ParseUInt(parts[EmbeddedData.ReadInt32(7612)],slot);
+                                double replyValue=owner.ParseDouble(parts[EmbeddedData.ReadInt32(7616)],slot);
                                 if(limits.AddressCheck.Accepts(replyAddress))
                                 {
                                     uint index=replyAddress-(uint)EmbeddedData.ReadInt32(7620);

@@ -13,9 +13,9 @@ namespace App
 					string state = (value ? StringTable.GetString(608) : StringTable.GetString(605));
 					string cellText = string.Empty;
 					int address = EmbeddedData.ReadInt32(6444);
-					if (this.owner.TryReadCell(address, StringTable.GetString(2370), state, out cellText))
+					if (this.owner.TryReadCell(address, StringTable.GetString(2370), state, ref cellText))
 					{
-						double parsed;
+						string parsed;
 						if (ConfigBase.TryParseValue(cellText, out parsed))
 						{
 							this.hasValue = this.owner.ParseFlag(parsed, address);
@@ -38,10 +38,10 @@ namespace App
 						int address = EmbeddedData.ReadInt32(6448);
 						string cellText = string.Empty;
 						double current = value.GetValue((Cell.KindedOffsetKind)EmbeddedData.ReadInt32(6452));
-						bool read = this.owner.TryReadCell(address, StringTable.GetString(2407), Ledger.Format(out current, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(6456))), this.owner.InvariantCulture, out cellText);
+						bool read = this.owner.TryReadCell(address, StringTable.GetString(2407), Ledger.Format(ref current, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(6456)), this.owner.InvariantCulture), ref cellText);
 						if (read)
 						{
-							double parsed;
+							string parsed;
 							bool parsedOk = ConfigBase.TryParseValue(cellText, out parsed);
 							if (parsedOk)
 							{
@@ -216,7 +216,7 @@ namespace App
 			public RegisterBank(SensorDevice device)
 			{
 				this.owner = device;
-				this.sectionName = TextConverter.Format<string>(out this.owner.sectionNames[EmbeddedData.ReadInt32(7632)]);
+				this.sectionName = TextConverter.Format<string>(ref this.owner.sectionNames[EmbeddedData.ReadInt32(7632)]);
 			}
 
 			private RegisterBank()

@@ -269,7 +269,7 @@ namespace App
       {
         get
         {
-          return this.hooks.First;
+          return this.hooks.RangeA;
         }
       }
 
@@ -277,7 +277,7 @@ namespace App
       {
         get
         {
-          return this.hooks.Second;
+          return this.hooks.RangeB;
         }
       }
 
@@ -285,7 +285,7 @@ namespace App
       {
         get
         {
-          return this.hooks.Third;
+          return this.hooks.RangeC;
         }
       }
 
@@ -293,7 +293,7 @@ namespace App
       {
         get
         {
-          return this.hooks.Fourth;
+          return this.hooks.Channels;
         }
       }
     }

@@ -10,40 +10,40 @@ namespace App
 
                 if (cValue == 0 || (int)cValue == EmbeddedData.ReadInt32(5532) || (int)cValue == EmbeddedData.ReadInt32(5536))
                 {
-                    if (this.block.Limit.c72e715e5aba88c2436f640b43a57eb0c(alerts))
+                    if (this.block.Limit.Accepts(alerts))
                     {
                         int index = (int)cValue;
-                        var manage_id = Wisp.cc597f04714932fd2a1eaca27aad7fc0f(ref index);
+                        var manage_id = Wisp.Format(ref index);
                         var file_key = this.label;
-                        double log_id = alerts.cb78827780d840467c0ea00af960d473b((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5540));
-                        var file_path = Lumen.cc597f04714932fd2a1eaca27aad7fc0f(manage_id, file_key, Ledger.cc597f04714932fd2a1eaca27aad7fc0f(ref log_id, CultureInfoHolder.cb54bb9ccba6a5016dc8f26fe16c39d13(EmbeddedData.ReadInt32(5544)), this.owner.c587e9272973145f8a740fe584048c0e3));
+                        double log_id = alerts.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5540));
+                        var file_path = Lumen.Format(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5544)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(995);
                         int size = EmbeddedData.ReadInt32(5548);
                         
-                        if (this.owner.c91a05828b3231922511d063adc3eb27b(size, sectionKey, file_path, ref contentErr))
+                        if (this.owner.TryReadCell(size, sectionKey, file_path, ref contentErr))
                         {
                             string[] logDatas = null;
                            
-                            if (ConfigBase.c8745c44b79367e2ae248a9059cf691d6(contentErr, ref logDatas) && logDatas.Length == EmbeddedData.ReadInt32(5552))
+                            if (ConfigBase.TrySplit(contentErr, ref logDatas) && logDatas.Length == EmbeddedData.ReadInt32(5552))
                             {
                                 uint logId;
                                 double pos;
 
-                                logId = this.owner.c4300b00ebc84ab371921b9be2051adba(logDatas[EmbeddedData.ReadInt32(5556)], size);
-                                pos = this.owner.cc8e89f953ef8701dd951f4cabb86c5cc(logDatas[EmbeddedData.ReadInt32(5560)], size);
+                                logId = this.owner.ParseUInt(logDatas[EmbeddedData.ReadInt32(5556)], size);
+                                pos = this.owner.ParseDouble(logDatas[EmbeddedData.ReadInt32(5560)], size);
                                 if (logId == 0)
                                 {
                                     for (uint i = (uint)EmbeddedData.ReadInt32(5564); i < this.columnCount; i += (uint)EmbeddedData.ReadInt32(5572))
                                     {
-                                        this.quaternaryChannels[i].ceed8de708cd217dfd48b2b3609ad7911(pos, (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5568));
+                                        this.quaternaryChannels[i].SetValue(pos, (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5568));
                                     }
                                 }
                                 else
                                 {
                                     uint id = (logId - (uint)EmbeddedData.ReadInt32(5576));
-                                    this.quaternaryChannels[id].ceed8de708cd217dfd48b2b3609ad7911(pos, (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5580));
+                                    this.quaternaryChannels[id].SetValue(pos, (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5580));
                                 }                               
                                 publishValueRes = EmbeddedData.ReadInt32(5584) != 0;
                             }
@@ -68,40 +68,40 @@ namespace App
 
                 if (cValue == 0 || (int)cValue == EmbeddedData.ReadInt32(5592) || (int)cValue == EmbeddedData.ReadInt32(5596))
                 {
-                    if (this.block.Bias.c72e715e5aba88c2436f640b43a57eb0c(alerts))
+                    if (this.block.Bias.Accepts(alerts))
                     {
                         int index = (int)cValue;
-                        var manage_id = Wisp.cc597f04714932fd2a1eaca27aad7fc0f(ref index);
+                        var manage_id = Wisp.Format(ref index);
                         var file_key = this.label;
-                        double log_id = alerts.cb78827780d840467c0ea00af960d473b((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5600));
-                        var file_path = Lumen.cc597f04714932fd2a1eaca27aad7fc0f(manage_id, file_key, Ledger.cc597f04714932fd2a1eaca27aad7fc0f(ref log_id, CultureInfoHolder.cb54bb9ccba6a5016dc8f26fe16c39d13(EmbeddedData.ReadInt32(5604)), this.owner.c587e9272973145f8a740fe584048c0e3));
+                        double log_id = alerts.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5600));
+                        var file_path = Lumen.Format(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5604)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1052);
                         int size = EmbeddedData.ReadInt32(5608);
 
-                        if (this.owner.c91a05828b3231922511d063adc3eb27b(size, sectionKey, file_path, ref contentErr))
+                        if (this.owner.TryReadCell(size, sectionKey, file_path, ref contentErr))
                         {
                             string[] logDatas = null;
 
-                            if (ConfigBase.c8745c44b79367e2ae248a9059cf691d6(contentErr, ref logDatas) && logDatas.Length == EmbeddedData.ReadInt32(5612))
+                            if (ConfigBase.TrySplit(contentErr, ref logDatas) && logDatas.Length == EmbeddedData.ReadInt32(5612))
                             {
                                 uint logId;
                                 double pos;
 
-                                logId = this.owner.c4300b00ebc84ab371921b9be2051adba(logDatas[EmbeddedData.ReadInt32(5616)], size);
-                                pos = this.owner.cc8e89f953ef8701dd951f4cabb86c5cc(logDatas[EmbeddedData.ReadInt32(5620)], size);
+                                logId = this.owner.ParseUInt(logDatas[EmbeddedData.ReadInt32(5616)], size);
+                                pos = this.owner.ParseDouble(logDatas[EmbeddedData.ReadInt32(5620)], size);
                                 if (logId == 0)
                                 {
                                     for (uint i = (uint)EmbeddedData.ReadInt32(5624); i < this.columnCount; i += (uint)EmbeddedData.ReadInt32(5632))
                                     {
-                                        this.handleCache[i].ceed8de708cd217dfd48b2b3609ad7911(pos, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5628));
+                                        this.handleCache[i].SetValue(pos, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5628));
                                     }
                                 }
                                 else
                                 {
                                     uint id = (logId - (uint)EmbeddedData.ReadInt32(5636));
-                                    this.handleCache[id].ceed8de708cd217dfd48b2b3609ad7911(pos, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5640));
+                                    this.handleCache[id].SetValue(pos, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5640));
                                 }
 
                                 publishMetricRes = EmbeddedData.ReadInt32(5644) != 0;
@@ -128,40 +128,40 @@ namespace App
 
                 if (cValue == 0 || (int)cValue == EmbeddedData.ReadInt32(5652) || (int)cValue == EmbeddedData.ReadInt32(5656))
                 {
-                    if (this.block.Tolerance.c72e715e5aba88c2436f640b43a57eb0c(alerts) || Column.c7be564c7c6a0d16080e61d6a6236b53c(alerts, new Column(EmbeddedData.ReadDouble(5660), (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5668))))
+                    if (this.block.Tolerance.Accepts(alerts) || alerts == new Column(EmbeddedData.ReadDouble(5660), (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5668)))
                     {
                         int index = (int)cValue;
-                        var manage_id = Wisp.cc597f04714932fd2a1eaca27aad7fc0f(ref index);
+                        var manage_id = Wisp.Format(ref index);
                         var file_key = this.label;
-                        double log_id = alerts.cb78827780d840467c0ea00af960d473b((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5672));
-                        var file_path = Lumen.cc597f04714932fd2a1eaca27aad7fc0f(manage_id, file_key, Ledger.cc597f04714932fd2a1eaca27aad7fc0f(ref log_id, CultureInfoHolder.cb54bb9ccba6a5016dc8f26fe16c39d13(EmbeddedData.ReadInt32(5676)), this.owner.c587e9272973145f8a740fe584048c0e3));
+                        double log_id = alerts.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5672));
+                        var file_path = Lumen.Format(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5676)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1105);
                         int size = EmbeddedData.ReadInt32(5680);
 
-                        if (this.owner.c91a05828b3231922511d063adc3eb27b(size, sectionKey, file_path, ref contentErr))
+                        if (this.owner.TryReadCell(size, sectionKey, file_path, ref contentErr))
                         {
                             string[] logDatas = null;
 
-                            if (ConfigBase.c8745c44b79367e2ae248a9059cf691d6(contentErr, ref logDatas) && logDatas.Length == EmbeddedData.ReadInt32(5684))
+                            if (ConfigBase.TrySplit(contentErr, ref logDatas) && logDatas.Length == EmbeddedData.ReadInt32(5684))
                             {
                                 uint logId;
                                 double pos;
 
-                                logId = this.owner.c4300b00ebc84ab371921b9be2051adba(logDatas[EmbeddedData.ReadInt32(5688)], size);
-                                pos = this.owner.cc8e89f953ef8701dd951f4cabb86c5cc(logDatas[EmbeddedData.ReadInt32(5692)], size);
+                                logId = this.owner.ParseUInt(logDatas[EmbeddedData.ReadInt32(5688)], size);
+                                pos = this.owner.ParseDouble(logDatas[EmbeddedData.ReadInt32(5692)], size);
                                 if (logId == 0)
                                 {
                                     for (uint i = (uint)EmbeddedData.ReadInt32(5696); i < this.columnCount; i += (uint)EmbeddedData.ReadInt32(5704))
                                     {
-                                        this.handleBuffer[i].ceed8de708cd217dfd48b2b3609ad7911(pos, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5700));
+                                        this.handleBuffer[i].SetValue(pos, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5700));
                                     }
                                 }
                                 else
                                 {
                                     uint id = (logId - (uint)EmbeddedData.ReadInt32(5708));
-                                    this.handleBuffer[id].ceed8de708cd217dfd48b2b3609ad7911(pos, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5712));
+                                    this.handleBuffer[id].SetValue(pos, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5712));
                                 }
 
                                 publishSecondaryMetricRes = EmbeddedData.ReadInt32(5716) != 0;
@@ -187,40 +187,40 @@ namespace App
 
                 if (cValue == 0 || (int)cValue == EmbeddedData.ReadInt32(5724) || (int)cValue == EmbeddedData.ReadInt32(5728))
                 {
-                    if (this.block.Weight.c72e715e5aba88c2436f640b43a57eb0c(alerts))
+                    if (this.block.Weight.Accepts(alerts))
                     {
                         int index = (int)cValue;
-                        var manage_id = Wisp.cc597f04714932fd2a1eaca27aad7fc0f(ref index);
+                        var manage_id = Wisp.Format(ref index);
                         var file_key = this.label;
-                        double log_id = alerts.cb78827780d840467c0ea00af960d473b((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5732));
-                        var file_path = Lumen.cc597f04714932fd2a1eaca27aad7fc0f(manage_id, file_key, Ledger.cc597f04714932fd2a1eaca27aad7fc0f(ref log_id, CultureInfoHolder.cb54bb9ccba6a5016dc8f26fe16c39d13(EmbeddedData.ReadInt32(5736)), this.owner.c587e9272973145f8a740fe584048c0e3));
+                        double log_id = alerts.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5732));
+                        var file_path = Lumen.Format(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5736)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1146);
                         int size = EmbeddedData.ReadInt32(5740);
 
-                        if (this.owner.c91a05828b3231922511d063adc3eb27b(size, sectionKey, file_path, ref contentErr))
+                        if (this.owner.TryReadCell(size, sectionKey, file_path, ref contentErr))
                         {
                             string[] logDatas = null;
 
-                            if (ConfigBase.c8745c44b79367e2ae248a9059cf691d6(contentErr, ref logDatas) && logDatas.Length == EmbeddedData.ReadInt32(5744))
+                            if (ConfigBase.TrySplit(contentErr, ref logDatas) && logDatas.Length == EmbeddedData.ReadInt32(5744))
                             {
                                 uint logId;
                                 double pos;
 
-                                logId = this.owner.c4300b00ebc84ab371921b9be2051adba(logDatas[EmbeddedData.ReadInt32(5748)], size);
-                                pos = this.owner.cc8e89f953ef8701dd951f4cabb86c5cc(logDatas[EmbeddedData.ReadInt32(5752)], size);
+                                logId = this.owner.ParseUInt(logDatas[EmbeddedData.ReadInt32(5748)], size);
+                                pos = this.owner.ParseDouble(logDatas[EmbeddedData.ReadInt32(5752)], size);
                                 if (logId == 0)
                                 {
                                     for (uint i = (uint)EmbeddedData.ReadInt32(5756); i < this.columnCount; i += (uint)EmbeddedData.ReadInt32(5764))
                                     {
-                                        this.handleSlots[i].ceed8de708cd217dfd48b2b3609ad7911(pos, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5760));
+                                        this.handleSlots[i].SetValue(pos, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5760));
                                     }
                                 }
                                 else
                                 {
                                     uint id = (logId - (uint)EmbeddedData.ReadInt32(5768));
-                                    this.handleSlots[id].ceed8de708cd217dfd48b2b3609ad7911(pos, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5772));
+                                    this.handleSlots[id].SetValue(pos, (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5772));
                                 }
 
                                 publishTertiaryMetricRes = EmbeddedData.ReadInt32(5776) != 0;
@@ -246,40 +246,40 @@ namespace App
 
                 if (cValue == 0 || (int)cValue == EmbeddedData.ReadInt32(5784) || (int)cValue == EmbeddedData.ReadInt32(5788))
                 {
-                    if (this.block.Filter.c72e715e5aba88c2436f640b43a57eb0c(alerts))
+                    if (this.block.Filter.Accepts(alerts))
                     {
                         int index = (int)cValue;
-                        var manage_id = Wisp.cc597f04714932fd2a1eaca27aad7fc0f(ref index);
+                        var manage_id = Wisp.Format(ref index);
                         var file_key = this.label;
-                        double log_id = alerts.cb78827780d840467c0ea00af960d473b((Counter.SizedOffsetKind)EmbeddedData.ReadInt32(5792));
-                        var file_path = Lumen.cc597f04714932fd2a1eaca27aad7fc0f(manage_id, file_key, Ledger.cc597f04714932fd2a1eaca27aad7fc0f(ref log_id, CultureInfoHolder.cb54bb9ccba6a5016dc8f26fe16c39d13(EmbeddedData.ReadInt32(5796)), this.owner.c587e9272973145f8a740fe584048c0e3));
+                        double log_id = alerts.GetValue((Counter.SizedOffsetKind)EmbeddedData.ReadInt32(5792));
+                        var file_path = Lumen.Format(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5796)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1179);
                         int size = EmbeddedData.ReadInt32(5800);
 
-                        if (this.owner.c91a05828b3231922511d063adc3eb27b(size, sectionKey, file_path, ref contentErr))
+                        if (this.owner.TryReadCell(size, sectionKey, file_path, ref contentErr))
                         {
                             string[] logDatas = null;
 
-                            if (ConfigBase.c8745c44b79367e2ae248a9059cf691d6(contentErr, ref logDatas) && logDatas.Length == EmbeddedData.ReadInt32(5804))
+                            if (ConfigBase.TrySplit(contentErr, ref logDatas) && logDatas.Length == EmbeddedData.ReadInt32(5804))
                             {
                                 uint logId;
                                 double pos;
 
-                                logId = this.owner.c4300b00ebc84ab371921b9be2051adba(logDatas[EmbeddedData.ReadInt32(5808)], size);
-                                pos = this.owner.cc8e89f953ef8701dd951f4cabb86c5cc(logDatas[EmbeddedData.ReadInt32(5812)], size);
+                                logId = this.owner.ParseUInt(logDatas[EmbeddedData.ReadInt32(5808)], size);
+                                pos = this.owner.ParseDouble(logDatas[EmbeddedData.ReadInt32(5812)], size);
                                 if (logId == 0)
                                 {
                                     for (uint i = (uint)EmbeddedData.ReadInt32(5816); i < this.columnCount; i += (uint)EmbeddedData.ReadInt32(5824))
                                     {
-                                        this.readingSinks[i].ceed8de708cd217dfd48b2b3609ad7911(pos, (Counter.SizedOffsetKind)EmbeddedData.ReadInt32(5820));
+                                        this.readingSinks[i].SetValue(pos, (Counter.SizedOffsetKind)EmbeddedData.ReadInt32(5820));
                                     }
                                 }
                                 else
                                 {
                                     uint id = (logId - (uint)EmbeddedData.ReadInt32(5828));
-                                    this.readingSinks[id].ceed8de708cd217dfd48b2b3609ad7911(pos, (Counter.SizedOffsetKind)EmbeddedData.ReadInt32(5832));
+                                    this.readingSinks[id].SetValue(pos, (Counter.SizedOffsetKind)EmbeddedData.ReadInt32(5832));
                                 }
 
                                 publishReadingRes = EmbeddedData.ReadInt32(5836) != 0;
@@ -305,40 +305,40 @@ namespace App
 
                 if (cValue == 0 || (int)cValue == EmbeddedData.ReadInt32(5844) || (int)cValue == EmbeddedData.ReadInt32(5848))
                 {
-                    if (this.block.Smoothing.c72e715e5aba88c2436f640b43a57eb0c(alerts))
+                    if (this.block.Smoothing.Accepts(alerts))
                     {
                         int index = (int)cValue;
-                        var manage_id = Wisp.cc597f04714932fd2a1eaca27aad7fc0f(ref index);
+                        var manage_id = Wisp.Format(ref index);
                         var file_key = this.label;
-                        double log_id = alerts.cb78827780d840467c0ea00af960d473b((LongOffset.LongOffsetKind)EmbeddedData.ReadInt32(5852));
-                        var file_path = Lumen.cc597f04714932fd2a1eaca27aad7fc0f(manage_id, file_key, Ledger.cc597f04714932fd2a1eaca27aad7fc0f(ref log_id, CultureInfoHolder.cb54bb9ccba6a5016dc8f26fe16c39d13(EmbeddedData.ReadInt32(5856)), this.owner.c587e9272973145f8a740fe584048c0e3));
+                        double log_id = alerts.GetValue((LongOffset.LongOffsetKind)EmbeddedData.ReadInt32(5852));
+                        var file_path = Lumen.Format(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5856)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1218);
                         int size = EmbeddedData.ReadInt32(5860);
 
-                        if (this.owner.c91a05828b3231922511d063adc3eb27b(size, sectionKey, file_path, ref contentErr))
+                        if (this.owner.TryReadCell(size, sectionKey, file_path, ref contentErr))
                         {
                             string[] logDatas = null;
 
-                            if (ConfigBase.c8745c44b79367e2ae248a9059cf691d6(contentErr, ref logDatas) && logDatas.Length == EmbeddedData.ReadInt32(5864))
+                            if (ConfigBase.TrySplit(contentErr, ref logDatas) && logDatas.Length == EmbeddedData.ReadInt32(5864))
                             {
                                 uint logId;
                                 double pos;
 
-                                logId = this.owner.c4300b00ebc84ab371921b9be2051adba(logDatas[EmbeddedData.ReadInt32(5868)], size);
-                                pos = this.owner.cc8e89f953ef8701dd951f4cabb86c5cc(logDatas[EmbeddedData.ReadInt32(5872)], size);
+                                logId = this.owner.ParseUInt(logDatas[EmbeddedData.ReadInt32(5868)], size);
+                                pos = this.owner.ParseDouble(logDatas[EmbeddedData.ReadInt32(5872)], size);
                                 if (logId == 0)
                                 {
                                     for (uint i = (uint)EmbeddedData.ReadInt32(5876); i < this.columnCount; i += (uint)EmbeddedData.ReadInt32(5884))
                                     {
-                                        this.eventSinks[i].ceed8de708cd217dfd48b2b3609ad7911(pos, (LongOffset.LongOffsetKind)EmbeddedData.ReadInt32(5880));
+                                        this.eventSinks[i].SetValue(pos, (LongOffset.LongOffsetKind)EmbeddedData.ReadInt32(5880));
                                     }
                                 }
                                 else
                                 {
                                     uint id = (logId - (uint)EmbeddedData.ReadInt32(5888));
-                                    this.eventSinks[id].ceed8de708cd217dfd48b2b3609ad7911(pos, (LongOffset.LongOffsetKind)EmbeddedData.ReadInt32(5892));
+                                    this.eventSinks[id].SetValue(pos, (LongOffset.LongOffsetKind)EmbeddedData.ReadInt32(5892));
                                 }
 
                                 publishEventRes = EmbeddedData.ReadInt32(5896) != 0;

@@ -11,12 +11,12 @@ namespace App
                 get { return itemSlots; }
             }
 
-            public bool LoadTotalChannel(Channel channel)
+            public bool LoadTotalChannel(App.Channel channel)
             {
                 bool result = (EmbeddedData.ReadInt32(5312) != 0);
                 if (block.Ratio.IsValid(channel))
                 {
-                    double value = channel.GetValue((Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5316));
+                    double value = channel.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5316));
                     string formatted = Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5320)), NumberParser.InvariantCulture);
                     string response = "";
                     string query = StringTable.GetString(674);
@@ -27,7 +27,7 @@ namespace App
                         if (ConfigBase.TryParseResponse(response, ref fields) && fields.Length == EmbeddedData.ReadInt32(5328))
                         {
                             double measured = NumberParser.ParseDouble(fields[EmbeddedData.ReadInt32(5332)], readMode);
-                            defaultValue.SetValue(measured, (Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5336));
+                            defaultValue.SetValue(measured, (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5336));
                             result = (EmbeddedData.ReadInt32(5340) != 0);
                         }
                     }
@@ -103,22 +103,22 @@ namespace App
                     int readMode = EmbeddedData.ReadInt32(5308);
                     if (NumberParser.TryReadCell(readMode, query, setting, ref response))
                     {
-                        string field = string.Empty;
-                        if (ConfigBase.TryParseResponse(response, ref field))
+                        string @field = string.Empty;
+                        if (ConfigBase.TryParseResponse(response, ref @field))
                         {
-                            hasChecksum = NumberParser.ParseBool(field, readMode);
+                            hasChecksum = NumberParser.ParseBool(@field, readMode);
                         }
                     }
                 }
                 get { return hasChecksum; }
             }
 
-            public Channel DefaultValue
+            public App.Channel DefaultValue
             {
                 get { return defaultValue; }
             }
 
-            public Channel[] QuaternaryChannels
+            public App.Channel[] QuaternaryChannels
             {
                 get
                 {
@@ -127,18 +127,18 @@ namespace App
             }
             
 
-            public Channel[] SecondaryChannels
+            public App.Channel[] SecondaryChannels
             {
                 get { return secondaryChannels; }
             }
 
-            public Channel[] TertiaryChannels
+            public App.Channel[] TertiaryChannels
             {
                 get { return tertiaryChannels; }
             }
 
 
-            public bool LoadChannels(CellAddress address, Channel channel)
+            public bool LoadChannels(CellAddress address, App.Channel channel)
             {
                 bool result = (EmbeddedData.ReadInt32(5188) != 0);
                 if (address == 0 ||
@@ -150,7 +150,7 @@ namespace App
                         int addressCode = (int)address;
                         string addressText = Wisp.Format(ref addressCode);
                         string channelLabel = label;
-                        double value = channel.GetValue((Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5200));
+                        double value = channel.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5200));
                         string formatted = Lumen.Format(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5204)), NumberParser.InvariantCulture));
                         string response = "";
                         string query = StringTable.GetString(491);
@@ -166,13 +166,13 @@ namespace App
                                 {
                                     for (uint index = (uint)EmbeddedData.ReadInt32(5224); index < columnCount; index += (uint)EmbeddedData.ReadInt32(5232))
                                     {
-                                        primaryChannels[index].SetValue(measured, (Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5228));
+                                        primaryChannels[index].SetValue(measured, (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5228));
                                     }
                                 }
                                 else
                                 {
                                     uint slot = target - (uint)EmbeddedData.ReadInt32(5236);
-                                    primaryChannels[slot].SetValue(measured, (Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5240));
+                                    primaryChannels[slot].SetValue(measured, (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5240));
                                 }
                                 result = (EmbeddedData.ReadInt32(5244) != 0);
                             }
@@ -226,7 +226,7 @@ namespace App
                 return result;
             }
 
-            public bool LoadSecondaryChannels(CellAddress address, Channel channel)
+            public bool LoadSecondaryChannels(CellAddress address, App.Channel channel)
             {
                 bool result = (EmbeddedData.ReadInt32(5408) != 0);
                 if (address == 0 ||
@@ -238,7 +238,7 @@ namespace App
                         int addressCode = (int)address;
                         string addressText = Wisp.Format(ref addressCode);
                         string channelLabel = label;
-                        double value = channel.GetValue((Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5420));
+                        double value = channel.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5420));
                         string formatted = Lumen.Format(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5424)), NumberParser.InvariantCulture));
                         string response = "";
                         string query = StringTable.GetString(889);
@@ -254,13 +254,13 @@ namespace App
                                 {
                                     for (uint index = (uint)EmbeddedData.ReadInt32(5444); index < columnCount; index += (uint)EmbeddedData.ReadInt32(5452))
                                     {
-                                        secondaryChannels[index].SetValue(measured, (Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5448));
+                                        secondaryChannels[index].SetValue(measured, (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5448));
                                     }
                                 }
                                 else
                                 {
                                     uint slot = target - (uint)EmbeddedData.ReadInt32(5456);
-                                    secondaryChannels[slot].SetValue(measured, (Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5460));
+                                    secondaryChannels[slot].SetValue(measured, (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5460));
                                 }
                                 result = (EmbeddedData.ReadInt32(5464) != 0);
                             }
@@ -270,7 +270,7 @@ namespace App
                 return result;
             }
 
-            public bool LoadTertiaryChannels(CellAddress address, Channel channel)
+            public bool LoadTertiaryChannels(CellAddress address, App.Channel channel)
             {
                 bool result = (EmbeddedData.ReadInt32(5468) != 0);
                 if (address == 0 ||
@@ -282,7 +282,7 @@ namespace App
                         int addressCode = (int)address;
                         string addressText = Wisp.Format(ref addressCode);
                         string channelLabel = label;
-                        double value = channel.GetValue((Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5480));
+                        double value = channel.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5480));
                         string formatted = Lumen.Format(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5484)), NumberParser.InvariantCulture));
                         string response = "";
                         string query = StringTable.GetString(942);
@@ -298,13 +298,13 @@ namespace App
                                 {
                                     for (uint index = (uint)EmbeddedData.ReadInt32(5504); index < columnCount; index += (uint)EmbeddedData.ReadInt32(5512))
                                     {
-                                        tertiaryChannels[index].SetValue(measured, (Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5508));
+                                        tertiaryChannels[index].SetValue(measured, (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5508));
                                     }
                                 }
                                 else
                                 {
                                     uint slot = target - (uint)EmbeddedData.ReadInt32(5516);
-                                    tertiaryChannels[slot].SetValue(measured, (Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5520));
+                                    tertiaryChannels[slot].SetValue(measured, (App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5520));
                                 }
                                 result = (EmbeddedData.ReadInt32(5524) != 0);
                             }

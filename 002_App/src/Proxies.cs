@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+namespace App {
+    internal static class Ledger {
+        internal static string Format(ref double value, string format, IFormatProvider provider) { return value.ToString(format, provider); }
+        internal static string FormatDouble(ref double value, string format, IFormatProvider provider) { return value.ToString(format, provider); }
+        internal static string Invoke(ref double value, string format, IFormatProvider provider) { return value.ToString(format, provider); }
+    }
+
+    internal static class Lumen {
+        internal static string Format(string a, string b, string c) { return string.Concat(a, b, c); }
+        internal static string Concat(string a, string b, string c) { return string.Concat(a, b, c); }
+        internal static string Invoke(string a, string b, string c) { return string.Concat(a, b, c); }
+    }
+
+    internal static class Vista {
+        internal static string Format(object a, object b, object c) { return string.Concat(a, b, c); }
+    }
+
+    internal static class Zephyr {
+        internal static string Format(string a, string b) { return string.Concat(a, b); }
+        internal static string Concat(string a, string b) { return string.Concat(a, b); }
+        internal static string Invoke(string a, string b) { return string.Concat(a, b); }
+    }
+
+    internal static class Aspen {
+        internal static string Invoke(string[] values) { return string.Concat(values); }
+        internal static string Concat(string[] values) { return string.Concat(values); }
+    }
+
+    internal static class Linden {
+        internal static string Format(ref uint value) { return value.ToString(); }
+        internal static string Invoke(ref uint value) { return value.ToString(); }
+        internal static string ToText(ref uint value) { return value.ToString(); }
+    }
+
+    internal static class Wisp {
+        internal static string Format(ref int value) { return value.ToString(); }
+        internal static string Invoke(ref int value) { return value.ToString(); }
+    }
+
+    internal static class Nook {
+        internal static string Invoke(ref uint value, string format) { return value.ToString(format); }
+    }
+
+    internal static class IntegerFormatter {
+        internal static string Format(ref uint value, string format) { return value.ToString(format); }
+        internal static string Format(ref int value, string format) { return value.ToString(format); }
+    }
+
+    internal static class DoubleFormatter {
+        internal static string Invoke(ref double value, string format) { return value.ToString(format); }
+    }
+
+    internal static class Topaz {
+        internal static string Format(ref DateTime value, string format) { return value.ToString(format); }
+    }
+
+    internal static class ObjectFormatter {
+        internal static string Invoke(Enum value, string format) { return value.ToString(format); }
+    }
+
+    internal static class Kestrel {
+        internal static string ToText(object value) { return value.ToString(); }
+        internal static string AsText(object value) { return value.ToString(); }
+    }
+
+    internal static class TextConverter {
+        internal static string ToText<T>(ref T value) { return value.ToString(); }
+        internal static string Format<T>(ref T value) { return value.ToString(); }
+        internal static string Decode<T>(ref T value) { return value.ToString(); }
+    }
+
+    internal static class CultureInfoHolder {
+        /// <summary>The fixed-point format with the given number of decimals.</summary>
+        internal static string GetFormat(int digits) { return "F" + digits.ToString(CultureInfo.InvariantCulture); }
+    }
+
+    internal static class Meadow {
+        internal static bool IsNullOrEmpty(string value) { return string.IsNullOrEmpty(value); }
+        internal static bool Invoke(string value) { return string.IsNullOrEmpty(value); }
+    }
+
+    internal static class Verdant {
+        internal static int GetLength(string value) { return value.Length; }
+    }
+
+    internal static class Summit {
+        internal static bool Invoke(string a, string b) { return string.Equals(a, b); }
+    }
+
+    internal static class Krypton {
+        internal static double Invoke(double value) { return Math.Round(value); }
+    }
+
+    internal static class Xenon {
+        internal static string TrimChars(string value, char[] chars) { return value.Trim(chars); }
+    }
+
+    internal static class Juniper {
+        internal static string Trim(string value) { return value.Trim(); }
+    }
+
+    internal static class Pebble {
+        internal static string[] Split(string value, char[] separators, StringSplitOptions options) { return value.Split(separators, options); }
+    }
+
+    internal static class Flint {
+        internal static string[] Split(string value, char[] separators) { return value.Split(separators); }
+    }
+
+    internal static class TextUtil {
+        internal static string[] Split(string value, char[] separators) { return value.Split(separators); }
+    }
+
+    internal static class DateParser {
+        internal static bool TryParseExact(string s, string format, IFormatProvider provider, DateTimeStyles styles, out DateTime result) { return DateTime.TryParseExact(s, format, provider, styles, out result); }
+    }
+
+    internal static class Fennel {
+        internal static DateTime Now() { return DateTime.Now; }
+    }
+
+    internal static class Walnut {
+        internal static DateTime ParseExact(string s, string format, IFormatProvider provider) { return DateTime.ParseExact(s, format, provider); }
+    }
+
+    internal static class Saddle {
+        internal static bool TryParse(string s, NumberStyles styles, IFormatProvider provider, out double result) { return double.TryParse(s, styles, provider, out result); }
+    }
+
+    internal static class Int32Parser {
+        internal static bool Invoke(string s, NumberStyles styles, IFormatProvider provider, ref int result) { return int.TryParse(s, styles, provider, out result); }
+    }
+
+    internal static class Hazel {
+        internal static ArgumentOutOfRangeException Invoke(string paramName, string message) { return new ArgumentOutOfRangeException(paramName, message); }
+    }
+
+    internal static class Upland {
+        internal static bool Call<K, V>(Dictionary<K, V> map, K key) { return map.ContainsKey(key); }
+    }
+
+    internal static class Dahlia {
+        internal static bool Call<K, V>(Dictionary<K, V> map, K key) { return map.Remove(key); }
+    }
+
+    internal static class Grove {
+        internal static void Call<K, V>(Dictionary<K, V> map, K key, V value) { map.Add(key, value); }
+    }
+
+    internal static class LabelKeyCheck {
+        internal static bool Call<K, V>(Dictionary<K, V> map, K key) { return map.ContainsKey(key); }
+    }
+
+    internal static class LabelRemover {
+        internal static bool Call<K, V>(Dictionary<K, V> map, K key) { return map.Remove(key); }
+    }
+
+    internal static class Ivory {
+        internal static void Call<K, V>(Dictionary<K, V> map, K key, V value) { map.Add(key, value); }
+    }
+}

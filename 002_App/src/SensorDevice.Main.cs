@@ -67,10 +67,65 @@ namespace App {
         /// <summary>The text of the last refused or failed command.</summary>
         public string LastError { get; private set; }
 
+        public RegisterBank Registers { get; private set; }
+        public Channel DigitalIO { get; private set; }
+        public ChannelOptions Feedback { get; private set; }
+        public ChannelBuffer2 Samples { get; private set; }
+        public ChannelReader WideSamples { get; private set; }
+        public ChannelBuffer StatusWords { get; private set; }
+        public Channel2 Nodes { get; private set; }
+        public ChannelRetry Status { get; private set; }
+        public ChannelStatus Series { get; private set; }
+        public ChannelTimer Timer { get; private set; }
+        public ChannelCollection Cells { get; private set; }
+        public ChannelRouter Router { get; private set; }
+        public ChannelQueue Queue { get; private set; }
+        public ChannelSecurity Security { get; private set; }
+        public ChannelCodec Codec { get; private set; }
+        public CalibrateCommand Calibration { get; private set; }
+        public AnalogBank Analog { get; private set; }
+
+        /// <summary>Opens the API on a line link to the board (a serial port's stream).</summary>
         public SensorDevice(Stream link) {
             reader = new StreamReader(link, Encoding.ASCII);
             writer = new StreamWriter(link, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
             LastError = string.Empty;
+
+            RecordLayout layout = new BoardLayout();
+            ProfileSettings profile = new ProfileSettings(layout);
+            Registers = new RegisterBank(this);
+            Registers.ApplyLayout(layout);
+            Registers.ApplyProfile(profile);
+            DigitalIO = new Channel(this) { Link = layout };
+            Feedback = new ChannelOptions(this) { Link = layout, ActiveSession = profile };
+            Samples = new ChannelBuffer2(this);
+            Samples.set_Transport(layout);
+            Samples.set_Session(profile);
+            WideSamples = new ChannelReader(this);
+            WideSamples.set_Transport(layout);
+            WideSamples.set_Session(profile);
+            StatusWords = new ChannelBuffer(this) { TransportLayout = layout, SourceSession = profile };
+            Nodes = new Channel2(this) { Source = layout };
+            Status = new ChannelRetry(this) { Layout = layout, Profile = profile };
+            Series = new ChannelStatus(this) { Link = layout };
+            Timer = new ChannelTimer(this) { Link = layout };
+            Cells = new ChannelCollection(this) { Link = layout, ActiveSession = profile };
+            Router = new ChannelRouter(this) { Link = layout };
+            Queue = new ChannelQueue(this) { Link = layout };
+            Security = new ChannelSecurity(this) { ActiveTransport = layout, ActiveSession = profile };
+            Codec = new ChannelCodec(this) { ActiveTransport = layout, ActiveSession = profile };
+            Calibration = new CalibrateCommand(this) { CurrentTransport = layout, CurrentSession = profile };
+            Analog = new AnalogBank(this) { CurrentTransport = layout, CurrentSession = profile };
+
+            feedbackHandlers.Add(FeedbackCmdID.DigitalOutputs, DigitalIO.SetHashKey);
+            feedbackHandlers.Add(FeedbackCmdID.StatusWord, StatusWords.TryReadPrimary);
+            feedbackHandlers.Add(FeedbackCmdID.StatusWord2, StatusWords.TryReadSecondary);
+            FeedbackHandler[] rows = {
+                Samples.ParseRow01, Samples.ParseRow02, Samples.ParseRow03, Samples.ParseRow04, Samples.ParseRow05,
+                Samples.ParseRow06, Samples.ParseRow07, Samples.ParseRow08, Samples.ParseRow09, Samples.ParseRow10,
+                Samples.ParseRow11, Samples.ParseRow12, Samples.ParseRow13, Samples.ParseRow14, Samples.ParseRow15,
+                Samples.ParseRow16, Samples.ParseRow17, Samples.ParseRow18, Samples.ParseRow19, Samples.ParseRow20 };
+            for (int i = 0; i < rows.Length; i++) feedbackHandlers.Add(FeedbackCmdID.CalData_Pos0 + i, rows[i]);
         }
 
         /// <summary>Sends command <paramref name="cmdNo"/> with its arguments and returns the reply fields.</summary>
@@ -140,7 +195,7 @@ namespace App {
 
         internal DateTime ParseDateTime(string field, int cmdNo) {
             DateTime value;
-            if (!DateTime.TryParseExact(field.Trim(), "yyyy/MM/dd HH:mm:ss", InvariantCulture, DateTimeStyles.None, out value)) throw BadField(field, cmdNo);
+            if (!DateTime.TryParseExact(field.Trim(), "s", InvariantCulture, DateTimeStyles.None, out value)) throw BadField(field, cmdNo);
             return value;
         }
 
@@ -252,6 +307,21 @@ namespace App {
 
         public sealed partial class Channel2 {
             internal SensorDevice NumberParser { get { return owner; } }
+        }
+
+        public sealed partial class ChannelOptions {
+            /// <summary>Reads the feedback group registered under <paramref name="a"/> (SendCommand) and hands each value to its parser.</summary>
+            public bool ReadFeedback(uint a) {
+                FeedbackCmdID[] ids;
+                if (!commandsByKey.TryGetValue(a, out ids)) return false;
+                uint id = (uint)EmbeddedData.ReadInt32(10156) + a - (uint)EmbeddedData.ReadInt32(10160);
+                string reply;
+                string[] values = null;
+                if (!owner.TryQuery((int)id, responsesByKey[a], string.Empty, out reply) || !ConfigurationBase.TrySplit(reply, ref values) || values.Length != ids.Length) return false;
+                bool result = true;
+                for (int i = 0; i < ids.Length; i++) result &= owner.ParseFeedback(ids[i], values[i]);
+                return result;
+            }
         }
     }
 }

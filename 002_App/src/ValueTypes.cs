@@ -5,7 +5,7 @@ public struct Channel : IComparable<Channel>
 {
     public enum ValueMode { Base, Milli, Micro, Kilo }
     private double value;
-    public Channel(double value, ValueMode kind) { this.value = value * App.UnitScale.Of((int)kind); }
+    public Channel(double value, ValueMode kind) : this() { this.value = value * App.UnitScale.Of((int)kind); }
     public double GetValue(ValueMode kind) { return value / App.UnitScale.Of((int)kind); }
     public double GetValue(ValueMode kind, int digits) { return Math.Round(GetValue(kind), digits); }
     public void SetValue(double value, ValueMode kind) { this.value = value * App.UnitScale.Of((int)kind); }
@@ -18,18 +18,26 @@ namespace App
     public struct Cell : IComparable<Cell>
     {
         public enum KindedOffsetKind { Base, Milli, Micro, Kilo }
-        public enum Axis { Base, Milli, Micro, Kilo }
+        public enum Axis { Linear, Milli, Micro, Kilo }
         private double value;
-        public Cell(double value, KindedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        private string label;
+        public Cell(double value, KindedOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
+        public Cell(string label, KindedOffsetKind kind) : this() { this.label = label; }
         public double GetValue(KindedOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(KindedOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, KindedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
         public void Assign(double value, KindedOffsetKind kind) { SetValue(value, kind); }
-        public Cell(double value, Axis kind) { this.value = value * UnitScale.Of((int)kind); }
+        public double ValueIn(KindedOffsetKind kind) { return GetValue(kind); }
+        public void Set(double value, KindedOffsetKind kind) { SetValue(value, kind); }
+        public Cell(double value, Axis kind) : this() { this.value = value * UnitScale.Of((int)kind); }
+        public Cell(string label, Axis kind) : this() { this.label = label; }
         public double GetValue(Axis kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(Axis kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, Axis kind) { this.value = value * UnitScale.Of((int)kind); }
         public void Assign(double value, Axis kind) { SetValue(value, kind); }
+        public double ValueIn(Axis kind) { return GetValue(kind); }
+        public void Set(double value, Axis kind) { SetValue(value, kind); }
+        public string Label { get { return label; } }
         public int CompareTo(Cell other) { return value.CompareTo(other.value); }
     }
 
@@ -37,7 +45,7 @@ namespace App
     {
         public enum TypedOffsetKind { Base, Milli, Micro, Kilo }
         private double value;
-        public Column(double value, TypedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public Column(double value, TypedOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(TypedOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(TypedOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, TypedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -49,35 +57,11 @@ namespace App
         public override int GetHashCode() { return value.GetHashCode(); }
     }
 
-    public struct Interval : IComparable<Interval>
-    {
-        public enum ChannelKind { Base, Milli, Micro, Kilo }
-        public enum Primary { Base, Milli, Micro, Kilo }
-        public enum Kind { Base, Milli, Micro, Kilo }
-        private double value;
-        public Interval(double value, ChannelKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(ChannelKind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(ChannelKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, ChannelKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, ChannelKind kind) { SetValue(value, kind); }
-        public Interval(double value, Primary kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(Primary kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(Primary kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, Primary kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, Primary kind) { SetValue(value, kind); }
-        public Interval(double value, Kind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(Kind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(Kind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, Kind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, Kind kind) { SetValue(value, kind); }
-        public int CompareTo(Interval other) { return value.CompareTo(other.value); }
-    }
-
     public struct LabeledOffset : IComparable<LabeledOffset>
     {
         public enum LabeledOffsetKind { Base, Milli, Micro, Kilo }
         private double value;
-        public LabeledOffset(double value, LabeledOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public LabeledOffset(double value, LabeledOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(LabeledOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(LabeledOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, LabeledOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -85,35 +69,11 @@ namespace App
         public int CompareTo(LabeledOffset other) { return value.CompareTo(other.value); }
     }
 
-    public struct Bounds : IComparable<Bounds>
-    {
-        public enum BoundsKind { Base, Milli, Micro, Kilo }
-        public enum Unit { Base, Milli, Micro, Kilo }
-        public enum Mode { Base, Milli, Micro, Kilo }
-        private double value;
-        public Bounds(double value, BoundsKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(BoundsKind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(BoundsKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, BoundsKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, BoundsKind kind) { SetValue(value, kind); }
-        public Bounds(double value, Unit kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(Unit kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(Unit kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, Unit kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, Unit kind) { SetValue(value, kind); }
-        public Bounds(double value, Mode kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(Mode kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(Mode kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, Mode kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, Mode kind) { SetValue(value, kind); }
-        public int CompareTo(Bounds other) { return value.CompareTo(other.value); }
-    }
-
     public struct Accumulator : IComparable<Accumulator>
     {
         public enum SlotMode { Base, Milli, Micro, Kilo }
         private double value;
-        public Accumulator(double value, SlotMode kind) { this.value = value * UnitScale.Of((int)kind); }
+        public Accumulator(double value, SlotMode kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(SlotMode kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(SlotMode kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, SlotMode kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -125,7 +85,7 @@ namespace App
     {
         public enum ShortOffsetKind { Base, Milli, Micro, Kilo }
         private double value;
-        public Gauge2(double value, ShortOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public Gauge2(double value, ShortOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(ShortOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(ShortOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, ShortOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -138,12 +98,12 @@ namespace App
         public enum ValueKind { Base, Milli, Micro, Kilo }
         public enum ValueMode { Base, Milli, Micro, Kilo }
         private double value;
-        public Buffer2(double value, ValueKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public Buffer2(double value, ValueKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(ValueKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(ValueKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, ValueKind kind) { this.value = value * UnitScale.Of((int)kind); }
         public void Assign(double value, ValueKind kind) { SetValue(value, kind); }
-        public Buffer2(double value, ValueMode kind) { this.value = value * UnitScale.Of((int)kind); }
+        public Buffer2(double value, ValueMode kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(ValueMode kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(ValueMode kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, ValueMode kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -151,101 +111,11 @@ namespace App
         public int CompareTo(Buffer2 other) { return value.CompareTo(other.value); }
     }
 
-    public struct Alarm : IComparable<Alarm>
-    {
-        public enum CounterMode { Base, Milli, Micro, Kilo }
-        private double value;
-        public Alarm(double value, CounterMode kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(CounterMode kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(CounterMode kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, CounterMode kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, CounterMode kind) { SetValue(value, kind); }
-        public int CompareTo(Alarm other) { return value.CompareTo(other.value); }
-    }
-
-    public struct Angle : IComparable<Angle>
-    {
-        public enum AngleKind { Base, Milli, Micro, Kilo }
-        public enum Unit { Base, Milli, Micro, Kilo }
-        private double value;
-        public Angle(double value, AngleKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(AngleKind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(AngleKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, AngleKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, AngleKind kind) { SetValue(value, kind); }
-        public Angle(double value, Unit kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(Unit kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(Unit kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, Unit kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, Unit kind) { SetValue(value, kind); }
-        public int CompareTo(Angle other) { return value.CompareTo(other.value); }
-    }
-
-    public struct Meter : IComparable<Meter>
-    {
-        public enum ValueKind { Base, Milli, Micro, Kilo }
-        private double value;
-        public Meter(double value, ValueKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(ValueKind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(ValueKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, ValueKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, ValueKind kind) { SetValue(value, kind); }
-        public int CompareTo(Meter other) { return value.CompareTo(other.value); }
-    }
-
-    public struct Header : IComparable<Header>
-    {
-        public enum ValueKind { Base, Milli, Micro, Kilo }
-        private double value;
-        public Header(double value, ValueKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(ValueKind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(ValueKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, ValueKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, ValueKind kind) { SetValue(value, kind); }
-        public int CompareTo(Header other) { return value.CompareTo(other.value); }
-    }
-
-    public struct Filter : IComparable<Filter>
-    {
-        public enum ValueKind { Base, Milli, Micro, Kilo }
-        private double value;
-        public Filter(double value, ValueKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(ValueKind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(ValueKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, ValueKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, ValueKind kind) { SetValue(value, kind); }
-        public int CompareTo(Filter other) { return value.CompareTo(other.value); }
-    }
-
-    public struct EventSink : IComparable<EventSink>
-    {
-        public enum ValueKind { Base, Milli, Micro, Kilo }
-        private double value;
-        public EventSink(double value, ValueKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(ValueKind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(ValueKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, ValueKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, ValueKind kind) { SetValue(value, kind); }
-        public int CompareTo(EventSink other) { return value.CompareTo(other.value); }
-    }
-
-    public struct LinkEntry : IComparable<LinkEntry>
-    {
-        public enum ValueKind { Base, Milli, Micro, Kilo }
-        private double value;
-        public LinkEntry(double value, ValueKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(ValueKind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(ValueKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, ValueKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, ValueKind kind) { SetValue(value, kind); }
-        public int CompareTo(LinkEntry other) { return value.CompareTo(other.value); }
-    }
-
     public struct Counter : IComparable<Counter>
     {
         public enum SizedOffsetKind { Base, Milli, Micro, Kilo }
         private double value;
-        public Counter(double value, SizedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public Counter(double value, SizedOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(SizedOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(SizedOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, SizedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -253,23 +123,11 @@ namespace App
         public int CompareTo(Counter other) { return value.CompareTo(other.value); }
     }
 
-    public struct Measurement : IComparable<Measurement>
-    {
-        public enum Axis { Base, Milli, Micro, Kilo }
-        private double value;
-        public Measurement(double value, Axis kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(Axis kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(Axis kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, Axis kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, Axis kind) { SetValue(value, kind); }
-        public int CompareTo(Measurement other) { return value.CompareTo(other.value); }
-    }
-
     public struct IndexedOffset : IComparable<IndexedOffset>
     {
         public enum IndexedOffsetKind { Base, Milli, Micro, Kilo }
         private double value;
-        public IndexedOffset(double value, IndexedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public IndexedOffset(double value, IndexedOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(IndexedOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(IndexedOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, IndexedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -281,7 +139,7 @@ namespace App
     {
         public enum FlaggedOffsetKind { Base, Milli, Micro, Kilo }
         private double value;
-        public Channel(double value, FlaggedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public Channel(double value, FlaggedOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(FlaggedOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(FlaggedOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, FlaggedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -293,7 +151,7 @@ namespace App
     {
         public enum NamedOffsetKind { Base, Milli, Micro, Kilo }
         private double value;
-        public NamedOffset(double value, NamedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public NamedOffset(double value, NamedOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(NamedOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(NamedOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, NamedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -305,7 +163,7 @@ namespace App
     {
         public enum TaggedOffsetKind { Base, Milli, Micro, Kilo }
         private double value;
-        public Gauge(double value, TaggedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public Gauge(double value, TaggedOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(TaggedOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(TaggedOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, TaggedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -317,7 +175,7 @@ namespace App
     {
         public enum LongOffsetKind { Base, Milli, Micro, Kilo }
         private double value;
-        public LongOffset(double value, LongOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public LongOffset(double value, LongOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(LongOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(LongOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, LongOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -325,47 +183,17 @@ namespace App
         public int CompareTo(LongOffset other) { return value.CompareTo(other.value); }
     }
 
-    public struct Cell2 : IComparable<Cell2>
-    {
-        public enum LimitKind { Base, Milli, Micro, Kilo }
-        private double value;
-        public Cell2(double value, LimitKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(LimitKind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(LimitKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, LimitKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, LimitKind kind) { SetValue(value, kind); }
-        public int CompareTo(Cell2 other) { return value.CompareTo(other.value); }
-    }
-
-    public struct Band : IComparable<Band>
-    {
-        public enum BandKind { Base, Milli, Micro, Kilo }
-        public enum Mode { Base, Milli, Micro, Kilo }
-        private double value;
-        public Band(double value, BandKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(BandKind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(BandKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, BandKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, BandKind kind) { SetValue(value, kind); }
-        public Band(double value, Mode kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(Mode kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(Mode kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, Mode kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, Mode kind) { SetValue(value, kind); }
-        public int CompareTo(Band other) { return value.CompareTo(other.value); }
-    }
-
     public struct OutputPort : IComparable<OutputPort>
     {
         public enum ValueColumnKind { Base, Milli, Micro, Kilo }
         private double value;
         private double second;
-        public OutputPort(double value, ValueColumnKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public OutputPort(double value, ValueColumnKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(ValueColumnKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(ValueColumnKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, ValueColumnKind kind) { this.value = value * UnitScale.Of((int)kind); }
         public void Assign(double value, ValueColumnKind kind) { SetValue(value, kind); }
-        public OutputPort(double value, double second, ValueColumnKind kind) { this.value = value * UnitScale.Of((int)kind); this.second = second * UnitScale.Of((int)kind); }
+        public OutputPort(double value, double second, ValueColumnKind kind) : this() { this.value = value * UnitScale.Of((int)kind); this.second = second * UnitScale.Of((int)kind); }
         public void SetValue(double value, double second, ValueColumnKind kind) { this.value = value * UnitScale.Of((int)kind); this.second = second * UnitScale.Of((int)kind); }
         public void Assign(double value, double second, ValueColumnKind kind) { SetValue(value, second, kind); }
         public double GetSecond(ValueColumnKind kind) { return second / UnitScale.Of((int)kind); }
@@ -376,7 +204,7 @@ namespace App
     {
         public enum ValueMode { Base, Milli, Micro, Kilo }
         private double value;
-        public FrameEntry(double value, ValueMode kind) { this.value = value * UnitScale.Of((int)kind); }
+        public FrameEntry(double value, ValueMode kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(ValueMode kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(ValueMode kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, ValueMode kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -388,7 +216,7 @@ namespace App
     {
         public enum CountedOffsetKind { Base, Milli, Micro, Kilo }
         private double value;
-        public CountedOffset(double value, CountedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public CountedOffset(double value, CountedOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(CountedOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(CountedOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, CountedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -400,7 +228,7 @@ namespace App
     {
         public enum PairMode { Base, Milli, Micro, Kilo }
         private double value;
-        public PairSlot(double value, PairMode kind) { this.value = value * UnitScale.Of((int)kind); }
+        public PairSlot(double value, PairMode kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(PairMode kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(PairMode kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, PairMode kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -408,35 +236,17 @@ namespace App
         public int CompareTo(PairSlot other) { return value.CompareTo(other.value); }
     }
 
-    public struct Color : IComparable<Color>
-    {
-        public enum ColorKind { Base, Milli, Micro, Kilo }
-        public enum Kind { Base, Milli, Micro, Kilo }
-        private double value;
-        public Color(double value, ColorKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(ColorKind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(ColorKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, ColorKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, ColorKind kind) { SetValue(value, kind); }
-        public Color(double value, Kind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(Kind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(Kind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, Kind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, Kind kind) { SetValue(value, kind); }
-        public int CompareTo(Color other) { return value.CompareTo(other.value); }
-    }
-
     public struct RetryCounter : IComparable<RetryCounter>
     {
         public enum ValueColumnKind { Base, Milli, Micro, Kilo }
         private double value;
         private double second;
-        public RetryCounter(double value, ValueColumnKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public RetryCounter(double value, ValueColumnKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(ValueColumnKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(ValueColumnKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, ValueColumnKind kind) { this.value = value * UnitScale.Of((int)kind); }
         public void Assign(double value, ValueColumnKind kind) { SetValue(value, kind); }
-        public RetryCounter(double value, double second, ValueColumnKind kind) { this.value = value * UnitScale.Of((int)kind); this.second = second * UnitScale.Of((int)kind); }
+        public RetryCounter(double value, double second, ValueColumnKind kind) : this() { this.value = value * UnitScale.Of((int)kind); this.second = second * UnitScale.Of((int)kind); }
         public void SetValue(double value, double second, ValueColumnKind kind) { this.value = value * UnitScale.Of((int)kind); this.second = second * UnitScale.Of((int)kind); }
         public void Assign(double value, double second, ValueColumnKind kind) { SetValue(value, second, kind); }
         public double GetSecond(ValueColumnKind kind) { return second / UnitScale.Of((int)kind); }
@@ -447,7 +257,7 @@ namespace App
     {
         public enum CodedOffsetKind { Base, Milli, Micro, Kilo }
         private double value;
-        public CodedOffset(double value, CodedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public CodedOffset(double value, CodedOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(CodedOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(CodedOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, CodedOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -455,45 +265,21 @@ namespace App
         public int CompareTo(CodedOffset other) { return value.CompareTo(other.value); }
     }
 
-    public struct DataType : IComparable<DataType>
-    {
-        public enum Kind { Base, Milli, Micro, Kilo }
-        private double value;
-        public DataType(double value, Kind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(Kind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(Kind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, Kind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, Kind kind) { SetValue(value, kind); }
-        public int CompareTo(DataType other) { return value.CompareTo(other.value); }
-    }
-
     public struct ScaledOffset : IComparable<ScaledOffset>
     {
         public enum ScaledOffsetKind { Base, Milli, Micro, Kilo }
         private double value;
         private double second;
-        public ScaledOffset(double value, ScaledOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
+        public ScaledOffset(double value, ScaledOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(ScaledOffsetKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(ScaledOffsetKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, ScaledOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); }
         public void Assign(double value, ScaledOffsetKind kind) { SetValue(value, kind); }
-        public ScaledOffset(double value, double second, ScaledOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); this.second = second * UnitScale.Of((int)kind); }
+        public ScaledOffset(double value, double second, ScaledOffsetKind kind) : this() { this.value = value * UnitScale.Of((int)kind); this.second = second * UnitScale.Of((int)kind); }
         public void SetValue(double value, double second, ScaledOffsetKind kind) { this.value = value * UnitScale.Of((int)kind); this.second = second * UnitScale.Of((int)kind); }
         public void Assign(double value, double second, ScaledOffsetKind kind) { SetValue(value, second, kind); }
         public double GetSecond(ScaledOffsetKind kind) { return second / UnitScale.Of((int)kind); }
         public int CompareTo(ScaledOffset other) { return value.CompareTo(other.value); }
-    }
-
-    public struct Matrix : IComparable<Matrix>
-    {
-        public enum ReadingKind { Base, Milli, Micro, Kilo }
-        private double value;
-        public Matrix(double value, ReadingKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public double GetValue(ReadingKind kind) { return value / UnitScale.Of((int)kind); }
-        public double GetValue(ReadingKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
-        public void SetValue(double value, ReadingKind kind) { this.value = value * UnitScale.Of((int)kind); }
-        public void Assign(double value, ReadingKind kind) { SetValue(value, kind); }
-        public int CompareTo(Matrix other) { return value.CompareTo(other.value); }
     }
 
     public struct BlockEntry : IComparable<BlockEntry>
@@ -501,19 +287,19 @@ namespace App
         public enum FlagMode { Base, Milli, Micro, Kilo }
         private double value;
         private double second;
-        public BlockEntry(double value, FlagMode kind) { this.value = value * UnitScale.Of((int)kind); }
+        public BlockEntry(double value, FlagMode kind) : this() { this.value = value * UnitScale.Of((int)kind); }
         public double GetValue(FlagMode kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(FlagMode kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, FlagMode kind) { this.value = value * UnitScale.Of((int)kind); }
         public void Assign(double value, FlagMode kind) { SetValue(value, kind); }
-        public BlockEntry(double value, double second, FlagMode kind) { this.value = value * UnitScale.Of((int)kind); this.second = second * UnitScale.Of((int)kind); }
+        public BlockEntry(double value, double second, FlagMode kind) : this() { this.value = value * UnitScale.Of((int)kind); this.second = second * UnitScale.Of((int)kind); }
         public void SetValue(double value, double second, FlagMode kind) { this.value = value * UnitScale.Of((int)kind); this.second = second * UnitScale.Of((int)kind); }
         public void Assign(double value, double second, FlagMode kind) { SetValue(value, second, kind); }
         public double GetSecond(FlagMode kind) { return second / UnitScale.Of((int)kind); }
         public int CompareTo(BlockEntry other) { return value.CompareTo(other.value); }
     }
 
-    /// <summary>The scale of a unit kind: Base 1, Milli 1e-3, Micro 1e-6, Kilo 1e3.</summary>
+    /// <summary>The scale of a unit kind: 0 = 1, 1 = 1e-3, 2 = 1e-6, 3 = 1e3.</summary>
     internal static class UnitScale
     {
         internal static double Of(int kind) { return kind == 3 ? 1000.0 : Math.Pow(1000.0, -kind); }

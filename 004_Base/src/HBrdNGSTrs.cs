@@ -1,8 +1,5 @@
 using System;
 using System.Text;
-using HSIdata;
-using HClsGenFn;
-using HDevIoLib;
 
 namespace App
 {
@@ -92,11 +89,11 @@ namespace App
         {
             private Workbook device;
 
-            private Measurement minimum;
+            private Cell minimum;
 
-            private Measurement maximum;
+            private Cell maximum;
 
-            private DataType dataFormat;
+            private Bounds dataFormat;
 
             private uint address;
 
@@ -120,12 +117,12 @@ namespace App
                 throw new System.NotSupportedException(IntegerSource.GetString(2019));
             }
 
-            internal ChannelContext Context
+            internal WorkbookSource Context
             {
                 set
                 {
-                    minimum = new Measurement(Constants.GetValue(1304), (Measurement.Axis)Constants.GetInt32(1312));
-                    maximum = new Measurement(Constants.GetValue(1316), (Measurement.Axis)Constants.GetInt32(1324));
+                    minimum = new Cell(Constants.GetValue(1304), (Cell.Axis)Constants.GetInt32(1312));
+                    maximum = new Cell(Constants.GetValue(1316), (Cell.Axis)Constants.GetInt32(1324));
                     gain = Constants.GetValue(1328);
                     dataFormat = value.DataFormat;
                     address = value.Address;
@@ -150,7 +147,7 @@ namespace App
                 }
             }
 
-            public Binding<Measurement> MinimumBinding
+            public Binding<Cell> MinimumBinding
             {
                 get
                 {
@@ -198,7 +195,7 @@ namespace App
                 }
             }
 
-            public Binding<DataType> DataFormatBinding
+            public Binding<Bounds> DataFormatBinding
             {
                 get
                 {
@@ -206,7 +203,7 @@ namespace App
                 }
             }
 
-            public Measurement Maximum
+            public Cell Maximum
             {
                 get
                 {
@@ -223,7 +220,7 @@ namespace App
                 double reading = Constants.GetValue(1336);
                 if (device.SendCommand((byte)Constants.GetInt32(1344), IntegerSource.GetString(1826), out reading))
                 {
-                    maximum.Set(reading, (Measurement.Axis)Constants.GetInt32(1348));
+                    maximum.Set(reading, (Cell.Axis)Constants.GetInt32(1348));
                     return Constants.GetInt32(1352) != 0;
                 }
                 return Constants.GetInt32(1356) != 0;
@@ -244,7 +241,7 @@ namespace App
                 }
             }
 
-            public DataType DataFormat
+            public Bounds DataFormat
             {
                 get
                 {
@@ -252,7 +249,7 @@ namespace App
                 }
                 set
                 {
-                    double code = value.GetValue((DataType.Kind)Constants.GetInt32(1364));
+                    double code = value.GetValue((Bounds.Unit)Constants.GetInt32(1364));
                     if (device.SendCommand((byte)Constants.GetInt32(1368), IntegerSource.GetString(1900), InstanceHolder45.Get(ref code, IntegerSource.GetString(1100))))
                     {
                         dataFormat = value;
@@ -275,7 +272,7 @@ namespace App
                 }
             }
 
-            public Measurement Minimum
+            public Cell Minimum
             {
                 get
                 {
@@ -283,7 +280,7 @@ namespace App
                 }
                 set
                 {
-                    double level = value.GetValue((Measurement.Axis)Constants.GetInt32(1376));
+                    double level = value.GetValue((Cell.Axis)Constants.GetInt32(1376));
                     if (device.SendCommand((byte)Constants.GetInt32(1380), IntegerSource.GetString(1826), InstanceHolder45.Get(ref level, IntegerSource.GetString(1147))))
                     {
                         minimum = value;
@@ -338,9 +335,9 @@ namespace App
 
             private struct SpriteState
             {
-                public Binding<Measurement> Minimum;
+                public Binding<Cell> Minimum;
 
-                public Binding<DataType> DataFormat;
+                public Binding<Bounds> DataFormat;
 
                 public Binding<uint> Address;
 
@@ -358,11 +355,11 @@ namespace App
         {
             private Workbook workbook;
 
-            private Measurement header;
+            private Cell header;
 
-            private Measurement footer;
+            private Cell footer;
 
-            private LinkKind notes;
+            private Interval notes;
 
             private LayoutBindings bindings;
 
@@ -376,13 +373,13 @@ namespace App
                 throw new System.NotSupportedException(IntegerSource.GetString(2183));
             }
 
-            internal ChannelContext Context
+            internal WorkbookSource Context
             {
                 set
                 {
-                    header.Set(Constants.GetValue(1396), (Measurement.Axis)Constants.GetInt32(1404));
-                    footer.Set(Constants.GetValue(1408), (Measurement.Axis)Constants.GetInt32(1416));
-                    notes.Set(Constants.GetValue(1420), (LinkKind.Primary)Constants.GetInt32(1428));
+                    header.Set(Constants.GetValue(1396), (Cell.Axis)Constants.GetInt32(1404));
+                    footer.Set(Constants.GetValue(1408), (Cell.Axis)Constants.GetInt32(1416));
+                    notes.Set(Constants.GetValue(1420), (Interval.Primary)Constants.GetInt32(1428));
                 }
             }
 
@@ -397,7 +394,7 @@ namespace App
                 }
             }
 
-            public Binding<Measurement> HeaderBinding
+            public Binding<Cell> HeaderBinding
             {
                 get
                 {
@@ -405,7 +402,7 @@ namespace App
                 }
             }
 
-            public Binding<Measurement> FooterBinding
+            public Binding<Cell> FooterBinding
             {
                 get
                 {
@@ -413,19 +410,11 @@ namespace App
                 }
             }
 
-            public Binding<LinkKind> NotesBinding
+            public Binding<Interval> NotesBinding
             {
                 get
                 {
                     return bindings.Notes;
-                }
-            }
-
-            public Measurement Header
-            {
-                get
-                {
-                    return header;
                 }
             }
         }

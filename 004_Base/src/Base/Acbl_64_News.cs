@@ -4,7 +4,7 @@ namespace App
 {
     public sealed partial class Workbook
 #region Implements
-        : DocumentBase
+        : ConnectionBase
 #endregion
     {
         
@@ -12,6 +12,10 @@ namespace App
         {
             public Cell Header
             {
+                get
+                {
+                    return header;
+                }
                 set
                 {
                     double raw = value.ValueIn((Cell.Axis)Constants.GetInt(1432));
@@ -46,7 +50,7 @@ namespace App
                 }
                 set
                 {
-                    double raw = value.ValueIn((Interval.Kind)Constants.GetInt(1448));
+                    double raw = value.ValueIn((Interval.Primary)Constants.GetInt(1448));
                     if (workbook.Transact((byte)Constants.GetInt(1452), TagMarker.GetString(2146), InstanceHolder45.Encode(ref raw, TagMarker.GetString(1100))))
                     {
                         notes = value;
@@ -213,8 +217,8 @@ namespace App
                 set
                 {
                     bindings = default(RangeBindings);
-                    bindings.Start = value.Start;
-                    bindings.End = value.End;
+                    bindings.Start = value.Extent;
+                    bindings.End = value.Range;
                     bindings.Weight = value.Weight;
                     bindings.Count = value.Count;
                 }
@@ -372,6 +376,18 @@ namespace App
             private struct ChartBindings
             {
                 public Binding<Cell> Summary;
+                public Binding<uint> PeriodCount;
+                public Binding<Bounds> Kind;
+                public Binding<Band> Axes;
+                public Binding<Interval> DefaultVariable;
+                public Binding<Interval> Headers;
+                public Binding<Interval> Cells;
+                public Binding<double> Factor;
+                public Binding<uint> Offset;
+                public Binding<uint> Length;
+                public Binding<uint> StartAddress;
+                public Binding<uint> PointCount;
+                public Binding<uint> Status;
             }
             #endregion
         

@@ -4,7 +4,7 @@ namespace App
     using System.Text;
     
 
-    public sealed partial class Workbook  :  DocumentBase
+    public sealed partial class Workbook  : ConnectionBase
     {
         public sealed partial class Chart
         {
@@ -13,15 +13,15 @@ namespace App
             {
                 set
                 {
-                    columns = new Limit("R2Y", Limit.LimitKind.Ratio);
-                    column = new Measurement("Word", Measurement.Axis.Linear);
-                    rows = new Limit("Var", Limit.LimitKind.Variance);
+                    columns = new Cell2("R2Y", Cell2.LimitKind.Ratio);
+                    column = new Cell("Word", Cell.Axis.Linear);
+                    rows = new Cell2("Var", Cell2.LimitKind.Variance);
                     for (int i = 0; i < columnBuffers.Length; i += 1)
                     {
                         ref Color slot = ref columnBuffers[i];
                         slot = new Color("StakePt", Color.Kind.Point);
                     }
-                    header = new LinkKind("uValues", LinkKind.Primary.Normal);
+                    header = new Interval("uValues", Interval.Primary.Normal);
                     minimum = 0;
                     endRow = 0;
                     headers = value.HeaderValues;
@@ -42,7 +42,7 @@ namespace App
                     bindings.PeriodCount = value.PeriodCount;
                     bindings.Kind = value.Series;
                     bindings.Axes = value.Axes;
-                    bindings.DefaultVariable = value.Footer;
+                    bindings.DefaultVariable = value.DefaultVariable;
                     bindings.Headers = value.HeaderValues;
                     bindings.Cells = value.CellValues;
                     bindings.Factor = value.Ratio;
@@ -62,14 +62,14 @@ namespace App
             public Binding<UInt32> OffsetBinding { get { return bindings.Offset; } }
             public Binding<UInt32> StartAddressBinding { get { return bindings.StartAddress; } }
             public Binding<UInt32> PointCountBinding { get { return bindings.PointCount; } }
-            public Binding<LinkKind> HeadersBinding { get { return bindings.Headers; } }
-            public Binding<LinkKind> CellsBinding { get { return bindings.Cells; } }
-            public Binding<LinkKind> DefaultVariableBinding { get { return bindings.DefaultVariable; } }
+            public Binding<Interval> HeadersBinding { get { return bindings.Headers; } }
+            public Binding<Interval> CellsBinding { get { return bindings.Cells; } }
+            public Binding<Interval> DefaultVariableBinding { get { return bindings.DefaultVariable; } }
             public Binding<Bounds> KindBinding { get { return bindings.Kind; } }
             public Binding<Band> AxesBinding { get { return bindings.Axes; } }
             public Binding<Double> FactorBinding { get { return bindings.Factor; } }
 
-            public Limit Columns
+            public Cell2 Columns
             {
                 get { return columns; }
                 internal set { columns = value; }
@@ -79,13 +79,13 @@ namespace App
                 Double val = 0.0;
                 if (workbook.Transfer((byte)Constants.GetInt(1660), TagMarker.GetString(2660), out val))
                 {
-                    columns.SetValue(val, Limit.LimitKind.Ratio);
+                    columns.SetValue(val, Cell2.LimitKind.Ratio);
                     return true;
                 }
                 return false;
             }
 
-            public Measurement Column
+            public Cell Column
             {
                 get { return column; }
                 internal set { column = value; }
@@ -95,13 +95,13 @@ namespace App
                 Double val = 0.0;
                 if (workbook.Transfer((byte)Constants.GetInt(1684), TagMarker.GetString(2697), out val))
                 {
-                    column.SetValue(val, Measurement.Axis.Linear);
+                    column.SetValue(val, Cell.Axis.Linear);
                     return true;
                 }
                 return false;
             }
 
-            public Limit Rows
+            public Cell2 Rows
             {
                 get { return rows; }
                 internal set { rows = value; }
@@ -111,7 +111,7 @@ namespace App
                 Double val = 0.0;
                 if (workbook.Transfer((byte)Constants.GetInt(1708), TagMarker.GetString(2742), out val))
                 {
-                    rows.SetValue(val, Limit.LimitKind.Variance);
+                    rows.SetValue(val, Cell2.LimitKind.Variance);
                     return true;
                 }
                 return false;
@@ -152,7 +152,7 @@ namespace App
                 return busy;
             }
 
-            public LinkKind Header
+            public Interval Header
             {
                 get { return header; }
                 internal set { header = value; }
@@ -162,7 +162,7 @@ namespace App
                 Double val = 0.0;
                 if (workbook.Transfer((byte)Constants.GetInt(1796), TagMarker.GetString(2820), out val))
                 {
-                    header.SetValue(val, LinkKind.Primary.Normal);
+                    header.SetValue(val, Interval.Primary.Normal);
                     return true;
                 }
                 return false;
@@ -195,10 +195,10 @@ namespace App
                 return false;
             }
 
-            public LinkKind[] Headers { get { return headers; } }
-            public LinkKind[] Cells { get { return cellBuffers; } }
+            public Interval[] Headers { get { return headers; } }
+            public Interval[] Cells { get { return cellBuffers; } }
 
-            public Boolean SetKeyValue(UInt32 index, LinkKind key, LinkKind value)
+            public Boolean SetKeyValue(UInt32 index, Interval key, Interval value)
             {
                 if (index <= headers.Length && index <= cellBuffers.Length && index > (UInt32)Constants.GetInt(1848))
                 {
@@ -218,7 +218,7 @@ namespace App
                         String tagValue = null;
                         for (UInt32 i = first; i <= last; i += 1)
                         {
-                            tagValue += String.Format(TagMarker.GetString(2895), i, keys[i - (UInt32)Constants.GetInt(1872)].GetValue(LinkKind.Primary.Raw), axisBuffers[i - (UInt32)Constants.GetInt(1880)].GetValue(LinkKind.Primary.Raw));
+                            tagValue += String.Format(TagMarker.GetString(2895), i, keys[i - (UInt32)Constants.GetInt(1872)].GetValue(Interval.Primary.Raw), axisBuffers[i - (UInt32)Constants.GetInt(1880)].GetValue(Interval.Primary.Raw));
                         }
                         if (workbook.Transfer((byte)Constants.GetInt(1892), TagMarker.GetString(2920), tagValue))
                         {
@@ -240,19 +240,19 @@ namespace App
                     {
                         for (UInt32 i = first; i <= last; i += 1)
                         {
-                            strVals += String.Format(TagMarker.GetString(2895), i, headers[i - (UInt32)Constants.GetInt(1916)].GetValue(LinkKind.Primary.Raw), cellBuffers[i - (UInt32)Constants.GetInt(1924)].GetValue(LinkKind.Primary.Raw));
+                            strVals += String.Format(TagMarker.GetString(2895), i, headers[i - (UInt32)Constants.GetInt(1916)].GetValue(Interval.Primary.Raw), cellBuffers[i - (UInt32)Constants.GetInt(1924)].GetValue(Interval.Primary.Raw));
                         }
                     }
                 }
                 return strVals;
             }
 
-            public LinkKind DefaultVariable
+            public Interval DefaultVariable
             {
                 get { return footer; }
                 set
                 {
-                    double val = value.GetValue(LinkKind.Primary.Raw);
+                    double val = value.GetValue(Interval.Primary.Raw);
                     footer = value;
                 }
             }

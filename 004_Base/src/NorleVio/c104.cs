@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 
 namespace App {
-    public sealed partial class Workbook : DocumentBase {
+    public sealed partial class Workbook : ConnectionBase {
         public sealed partial class DataTable {
             public bool[] CoilStates {
                 get {
@@ -206,7 +206,7 @@ namespace App {
                     this.snapshot.Maximum = value.Bias;
                     this.snapshot.Average = value.Slope;
                     this.snapshot.Current = value.Intercept;
-                    this.snapshot.Reference = value.Scale;
+                    this.snapshot.Reference = value.Anchor;
                 }
             }
 

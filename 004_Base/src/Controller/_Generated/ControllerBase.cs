@@ -2,7 +2,7 @@ using System;
 
 namespace App
 {
-    public abstract class SensorData
+    public abstract partial class SensorData
     {
         protected Binding<Interval> OriginValue;
         protected Binding<double> ScaleValue;

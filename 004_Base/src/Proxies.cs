@@ -1,0 +1,96 @@
+using System;
+using System.Globalization;
+using System.Text;
+
+namespace App {
+    internal static class InstanceHolder01 {
+        internal static int Invoke(string text, char value) { return text.IndexOf(value); }
+    }
+
+    internal static class InstanceHolder03 {
+        internal static string Invoke(string format, object arg0) { return string.Format(format, arg0); }
+    }
+
+    internal static class InstanceHolder10 {
+        internal static string Invoke(string format, object arg0, object arg1) { return string.Format(format, arg0, arg1); }
+    }
+
+    internal static class InstanceHolder13 {
+        internal static string[] Call(string text, char[] separator) { return text.Split(separator); }
+    }
+
+    internal static class InstanceHolder14 {
+        internal static string Call(Encoding encoding, byte[] bytes) { return encoding.GetString(bytes); }
+        internal static string Decode(Encoding encoding, byte[] bytes) { return encoding.GetString(bytes); }
+    }
+
+    internal static class InstanceHolder17 {
+        internal static bool Get(int value) { return Convert.ToBoolean(value); }
+    }
+
+    internal static class InstanceHolder24 {
+        internal static bool Invoke(string a, string b) { return string.Equals(a, b); }
+    }
+
+    internal static class InstanceHolder26 {
+        internal static char Invoke(string text, int index) { return text[index]; }
+    }
+
+    internal static class InstanceHolder35 {
+        internal static Encoding Invoke() { return Encoding.ASCII; }
+        internal static Encoding Get() { return Encoding.ASCII; }
+    }
+
+    internal static class InstanceHolder36 {
+        internal static string Encode(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
+        internal static string Get(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
+        internal static string Invoke<T>(ref T value, string format) where T : IFormattable { return value.ToString(format, CultureInfo.InvariantCulture); }
+    }
+
+    internal static class InstanceHolder37 {
+        internal static void Invoke(Array source, Array destination, int index) { source.CopyTo(destination, index); }
+    }
+
+    internal static class InstanceHolder39 {
+        internal static bool TryParse(string text, ref double value) { return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value); }
+    }
+
+    internal static class InstanceHolder41 {
+        internal static void Invoke(Array source, int sourceIndex, Array destination, int destinationIndex, int length) { Array.Copy(source, sourceIndex, destination, destinationIndex, length); }
+    }
+
+    internal static class InstanceHolder45 {
+        internal static string Encode(ref double value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
+        internal static string Get(ref double value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
+        internal static string Invoke<T>(ref T value, string format) where T : IFormattable { return value.ToString(format, CultureInfo.InvariantCulture); }
+    }
+
+    internal static class InstanceHolder48 {
+        internal static string Invoke(Encoding encoding, byte[] bytes, int index, int count) { return encoding.GetString(bytes, index, count); }
+    }
+
+    internal static class InstanceHolder51 {
+        internal static Encoding Get() { return Encoding.ASCII; }
+    }
+
+    internal static class InstanceHolder60 {
+        internal static char Get(char value) { return char.ToUpperInvariant(value); }
+    }
+
+    internal static class InstanceHolder61 {
+        internal static int Invoke(string text) { return text.Length; }
+        internal static int Run(string text) { return text.Length; }
+    }
+
+    internal static class InstanceHolder65 {
+        internal static string Invoke(string a, string b) { return string.Concat(a, b); }
+    }
+
+    internal static class MarkerSix {
+        internal static int Call(Array array, int dimension) { return array.GetLength(dimension); }
+    }
+
+    internal static class MarkerTwo {
+        internal static byte[] Run(Encoding encoding, string text) { return encoding.GetBytes(text); }
+    }
+}

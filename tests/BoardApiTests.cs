@@ -100,3 +100,65 @@ namespace Program.Tests
         }
     }
 }
+
+namespace Program.Tests
+{
+    // 004_Base: the framed serial protocol (Workbook) against the serial device stand-in.
+    public class SerialFrameTests
+    {
+        private readonly SerialDevice port = new SerialDevice();
+        private readonly Workbook workbook;
+
+        public SerialFrameTests()
+        {
+            workbook = new Workbook(new PageEvents(port));
+        }
+
+        [Fact]
+        public void FrameIsBuiltSentAnsweredAndVerified()
+        {
+            workbook.Table.StartAddress = 5;
+            Assert.Equal("5", port.ReadValue("StartAddress"));
+            Assert.Equal(5u, workbook.Table.StartAddress);
+            Assert.Equal(0, port.Refused);
+        }
+
+        [Fact]
+        public void CoilsAreWrittenAndReadBack()
+        {
+            Assert.True(workbook.Table.SetDiscreteInputs(2, true));
+            Assert.True(port.Coils[1]);
+            Assert.True(workbook.Table.LoadCoils());
+            Assert.True(workbook.Table.CoilStates[1]);
+            Assert.False(workbook.Table.CoilStates[0]);
+        }
+
+        [Fact]
+        public void CorruptedFrameIsRefused()
+        {
+            workbook.Table.StartAddress = 5;
+            port.Noise = true;
+            workbook.Table.StartAddress = 9;
+            Assert.Equal(5u, workbook.Table.StartAddress);
+            Assert.Contains("refused", workbook.LastError);
+        }
+
+        // The rules: the station name travels in the frame; status words are hex; unknown coil states stop the parse.
+        [Fact]
+        public void StationNameTravelsAndIsAnswered()
+        {
+            workbook.StationName = "7";
+            Assert.True(workbook.Table.SetRegisterByte(3, 42));
+            Assert.Equal(42, port.Registers[2]);
+        }
+
+        [Fact]
+        public void StatusMustBeTwoHexDigitsAndCoilsOneOrZero()
+        {
+            Assert.True(workbook.Commands.ParseStatus("5A"));
+            Assert.False(workbook.Commands.ParseStatus("5A0"));
+            Assert.True(workbook.Table.ParseCoils("1,0,1"));
+            Assert.False(workbook.Table.ParseCoils("1,x"));
+        }
+    }
+}

@@ -89,6 +89,33 @@ namespace App {
         private readonly MemoryStream received = new MemoryStream();
         private string lastError = string.Empty;
 
+        public Workbook.DataTable Table { get { return sequenceTracker; } }
+        public Workbook.Channel Analog { get { return responseWaiter; } }
+        public Workbook.RetryPolicy Retries { get { return retryPolicy; } }
+        public Workbook.CommandQueue Commands { get { return commandQueue; } }
+        public Workbook.ChecksumCalculator Layout { get { return checksumCalculator; } }
+        public Workbook.EncryptionContext Summary { get { return encryptionContext; } }
+        public Workbook.KeepAliveTimer Angles { get { return keepAliveTimer; } }
+        public Workbook.Chart Sheet { get { return frameParser; } }
+
+        /// <summary>Gives every part its start values and ranges (MemberCatalog and ValueTable are the device's own).</summary>
+        public void Apply(WorkbookSource source, SensorData data) {
+            encoder = source;
+            decoder = data;
+            responseWaiter.Source = source;
+            responseWaiter.Readings = data;
+            retryPolicy.Context = source;
+            retryPolicy.Data = data;
+            checksumCalculator.Context = source;
+            checksumCalculator.Data = data;
+            encryptionContext.Source = source;
+            encryptionContext.Data = data;
+            keepAliveTimer.Source = source;
+            keepAliveTimer.Data = data;
+            frameParser.Source = source;
+            frameParser.Sensor = data;
+        }
+
         /// <summary>Why the last command failed.</summary>
         public string LastError { get { return lastError; } }
 

@@ -82,7 +82,7 @@ namespace App {
                     if (i == Constants.GetInt(808)) {
                         value = InstanceHolder65.Invoke(value, InstanceHolder10.Invoke(TagMarker.GetString(680), i, this.dataType));
                     } else {
-                        if (this.dirty[i]) {
+                        if (this.dirty[i - 1]) {
                             value = InstanceHolder65.Invoke(value, InstanceHolder03.Invoke(TagMarker.GetString(707), i));
                         } else {
                             value = InstanceHolder65.Invoke(value, InstanceHolder03.Invoke(TagMarker.GetString(720), i));

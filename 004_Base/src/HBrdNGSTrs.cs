@@ -147,7 +147,7 @@ namespace App
                 }
             }
 
-            public Binding<Cell> MinimumBinding
+            public Observable<Cell> MinimumBinding
             {
                 get
                 {
@@ -155,7 +155,7 @@ namespace App
                 }
             }
 
-            public Binding<uint> AddressBinding
+            public Observable<uint> AddressBinding
             {
                 get
                 {
@@ -163,7 +163,7 @@ namespace App
                 }
             }
 
-            public Binding<double> GainBinding
+            public Observable<double> GainBinding
             {
                 get
                 {
@@ -171,7 +171,7 @@ namespace App
                 }
             }
 
-            public Binding<double> BiasBinding
+            public Observable<double> BiasBinding
             {
                 get
                 {
@@ -179,7 +179,7 @@ namespace App
                 }
             }
 
-            public Binding<double> SlopeBinding
+            public Observable<double> SlopeBinding
             {
                 get
                 {
@@ -187,7 +187,7 @@ namespace App
                 }
             }
 
-            public Binding<double> InterceptBinding
+            public Observable<double> InterceptBinding
             {
                 get
                 {
@@ -195,7 +195,7 @@ namespace App
                 }
             }
 
-            public Binding<Bounds> DataFormatBinding
+            public Observable<Bounds> DataFormatBinding
             {
                 get
                 {
@@ -335,19 +335,19 @@ namespace App
 
             private struct SpriteState
             {
-                public Binding<Cell> Minimum;
+                public Observable<Cell> Minimum;
 
-                public Binding<Bounds> DataFormat;
+                public Observable<Bounds> DataFormat;
 
-                public Binding<uint> Address;
+                public Observable<uint> Address;
 
-                public Binding<double> Gain;
+                public Observable<double> Gain;
 
-                public Binding<double> Bias;
+                public Observable<double> Bias;
 
-                public Binding<double> Slope;
+                public Observable<double> Slope;
 
-                public Binding<double> Intercept;
+                public Observable<double> Intercept;
             }
         }
 
@@ -394,7 +394,7 @@ namespace App
                 }
             }
 
-            public Binding<Cell> HeaderBinding
+            public Observable<Cell> HeaderBinding
             {
                 get
                 {
@@ -402,7 +402,7 @@ namespace App
                 }
             }
 
-            public Binding<Cell> FooterBinding
+            public Observable<Cell> FooterBinding
             {
                 get
                 {
@@ -410,7 +410,7 @@ namespace App
                 }
             }
 
-            public Binding<Interval> NotesBinding
+            public Observable<Interval> NotesBinding
             {
                 get
                 {

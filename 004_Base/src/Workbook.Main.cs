@@ -279,41 +279,41 @@ namespace App {
     /// 	<para>The names under which a Workbook's parts read the ranges of SensorData.</para>
     /// </summary>
     public abstract partial class SensorData {
-        internal Binding<Cell> Minimum { get { return PivotValue; } }
-        internal Binding<Bounds> DataType { get { return DirectionValue; } }
-        internal Binding<uint> Address { get { return IdValue; } }
-        internal Binding<double> Slope { get { return TiltValue; } }
-        internal Binding<double> Intercept { get { return PitchValue; } }
-        internal Binding<Bounds> DataFormat { get { return NormalValue; } }
-        internal Binding<Cell> Total { get { return SourceValue; } }
-        internal Binding<uint> Count { get { return KeyValue; } }
-        internal Binding<Cell> Header { get { return DeltaValue; } }
-        internal Binding<Cell> Footer { get { return TargetValue; } }
-        internal Binding<Interval> Notes { get { return CentreValue; } }
-        internal Binding<uint> PeriodCount { get { return IndexValue; } }
-        internal Binding<Bounds> Series { get { return ForwardValue; } }
-        internal Binding<Band> Axes { get { return LimitsValue; } }
-        internal Binding<Interval> DefaultVariable { get { return SpawnValue; } }
-        internal Binding<Interval> HeaderValues { get { return GoalValue; } }
-        internal Binding<Interval> CellValues { get { return HomeValue; } }
-        internal Binding<uint> FirstPoint { get { return LevelValue; } }
-        internal Binding<uint> LastPoint { get { return VersionValue; } }
-        internal Binding<uint> StartAddress { get { return SequenceValue; } }
-        internal Binding<uint> PointTotal { get { return CodeValue; } }
-        internal Binding<uint> Status { get { return FlagsValue; } }
+        internal Observable<Cell> Minimum { get { return PivotValue; } }
+        internal Observable<Bounds> DataType { get { return DirectionValue; } }
+        internal Observable<uint> Address { get { return IdValue; } }
+        internal Observable<double> Slope { get { return TiltValue; } }
+        internal Observable<double> Intercept { get { return PitchValue; } }
+        internal Observable<Bounds> DataFormat { get { return NormalValue; } }
+        internal Observable<Cell> Total { get { return SourceValue; } }
+        internal Observable<uint> Count { get { return KeyValue; } }
+        internal Observable<Cell> Header { get { return DeltaValue; } }
+        internal Observable<Cell> Footer { get { return TargetValue; } }
+        internal Observable<Interval> Notes { get { return CentreValue; } }
+        internal Observable<uint> PeriodCount { get { return IndexValue; } }
+        internal Observable<Bounds> Series { get { return ForwardValue; } }
+        internal Observable<Band> Axes { get { return LimitsValue; } }
+        internal Observable<Interval> DefaultVariable { get { return SpawnValue; } }
+        internal Observable<Interval> HeaderValues { get { return GoalValue; } }
+        internal Observable<Interval> CellValues { get { return HomeValue; } }
+        internal Observable<uint> FirstPoint { get { return LevelValue; } }
+        internal Observable<uint> LastPoint { get { return VersionValue; } }
+        internal Observable<uint> StartAddress { get { return SequenceValue; } }
+        internal Observable<uint> PointTotal { get { return CodeValue; } }
+        internal Observable<uint> Status { get { return FlagsValue; } }
     }
 
     public sealed partial class Workbook {
         public sealed partial class Channel {
             private struct Snapshot {
-                public Binding<Cell> Measure;
-                public Binding<Bounds> Sample;
-                public Binding<uint> Count;
-                public Binding<double> Minimum;
-                public Binding<double> Maximum;
-                public Binding<double> Average;
-                public Binding<double> Current;
-                public Binding<Cell> Reference;
+                public Observable<Cell> Measure;
+                public Observable<Bounds> Sample;
+                public Observable<uint> Count;
+                public Observable<double> Minimum;
+                public Observable<double> Maximum;
+                public Observable<double> Average;
+                public Observable<double> Current;
+                public Observable<Cell> Reference;
             }
         }
     }

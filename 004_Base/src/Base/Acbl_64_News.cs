@@ -61,11 +61,11 @@ namespace App
             #region Structs
             private struct LayoutBindings
             {
-                public Binding<Cell> Header;
+                public Observable<Cell> Header;
                 
-                public Binding<Cell> Footer;
+                public Observable<Cell> Footer;
                 
-                public Binding<Interval> Notes;
+                public Observable<Interval> Notes;
             }
             #endregion
         }
@@ -80,7 +80,7 @@ namespace App
             #region Structs
             private struct SummaryBindings
             {
-                public Binding<Cell> Summary;
+                public Observable<Cell> Summary;
             }
             #endregion
         
@@ -114,7 +114,7 @@ namespace App
                 }
             }
         
-            public Binding<Cell> SummaryBinding
+            public Observable<Cell> SummaryBinding
             {
                 get
                 {
@@ -178,13 +178,13 @@ namespace App
             #region Structs
             private struct RangeBindings
             {
-                public Binding<uint> Count;
+                public Observable<uint> Count;
                 
-                public Binding<Angle> Start;
+                public Observable<Angle> Start;
                 
-                public Binding<double> Weight;
+                public Observable<double> Weight;
                 
-                public Binding<Angle> End;
+                public Observable<Angle> End;
             }
             #endregion
         
@@ -224,7 +224,7 @@ namespace App
                 }
             }
         
-            public Binding<Angle> StartBinding
+            public Observable<Angle> StartBinding
             {
                 get
                 {
@@ -232,7 +232,7 @@ namespace App
                 }
             }
         
-            public Binding<uint> CountBinding
+            public Observable<uint> CountBinding
             {
                 get
                 {
@@ -240,7 +240,7 @@ namespace App
                 }
             }
             
-            public Binding<double> WeightBinding
+            public Observable<double> WeightBinding
             {
                 get
                 {
@@ -248,7 +248,7 @@ namespace App
                 }
             }
         
-            public Binding<Angle> EndBinding
+            public Observable<Angle> EndBinding
             {
                 get
                 {
@@ -375,19 +375,19 @@ namespace App
             #region Structs
             private struct ChartBindings
             {
-                public Binding<Cell> Summary;
-                public Binding<uint> PeriodCount;
-                public Binding<Bounds> Kind;
-                public Binding<Band> Axes;
-                public Binding<Interval> DefaultVariable;
-                public Binding<Interval> Headers;
-                public Binding<Interval> Cells;
-                public Binding<double> Factor;
-                public Binding<uint> Offset;
-                public Binding<uint> Length;
-                public Binding<uint> StartAddress;
-                public Binding<uint> PointCount;
-                public Binding<uint> Status;
+                public Observable<Cell> Summary;
+                public Observable<uint> PeriodCount;
+                public Observable<Bounds> Kind;
+                public Observable<Band> Axes;
+                public Observable<Interval> DefaultVariable;
+                public Observable<Interval> Headers;
+                public Observable<Interval> Cells;
+                public Observable<double> Factor;
+                public Observable<uint> Offset;
+                public Observable<uint> Length;
+                public Observable<uint> StartAddress;
+                public Observable<uint> PointCount;
+                public Observable<uint> Status;
             }
             #endregion
         

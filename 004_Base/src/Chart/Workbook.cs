@@ -57,17 +57,17 @@ namespace App
 
 
             #region Gets and Sets for Instance and Local vars.
-            public Binding<UInt32> PeriodCountBinding { get { return bindings.PeriodCount; } }
-            public Binding<UInt32> LengthBinding { get { return bindings.Length; } }
-            public Binding<UInt32> OffsetBinding { get { return bindings.Offset; } }
-            public Binding<UInt32> StartAddressBinding { get { return bindings.StartAddress; } }
-            public Binding<UInt32> PointCountBinding { get { return bindings.PointCount; } }
-            public Binding<Interval> HeadersBinding { get { return bindings.Headers; } }
-            public Binding<Interval> CellsBinding { get { return bindings.Cells; } }
-            public Binding<Interval> DefaultVariableBinding { get { return bindings.DefaultVariable; } }
-            public Binding<Bounds> KindBinding { get { return bindings.Kind; } }
-            public Binding<Band> AxesBinding { get { return bindings.Axes; } }
-            public Binding<Double> FactorBinding { get { return bindings.Factor; } }
+            public Observable<UInt32> PeriodCountBinding { get { return bindings.PeriodCount; } }
+            public Observable<UInt32> LengthBinding { get { return bindings.Length; } }
+            public Observable<UInt32> OffsetBinding { get { return bindings.Offset; } }
+            public Observable<UInt32> StartAddressBinding { get { return bindings.StartAddress; } }
+            public Observable<UInt32> PointCountBinding { get { return bindings.PointCount; } }
+            public Observable<Interval> HeadersBinding { get { return bindings.Headers; } }
+            public Observable<Interval> CellsBinding { get { return bindings.Cells; } }
+            public Observable<Interval> DefaultVariableBinding { get { return bindings.DefaultVariable; } }
+            public Observable<Bounds> KindBinding { get { return bindings.Kind; } }
+            public Observable<Band> AxesBinding { get { return bindings.Axes; } }
+            public Observable<Double> FactorBinding { get { return bindings.Factor; } }
 
             public Cell2 Columns
             {

@@ -143,11 +143,11 @@ namespace App {
             }
 
             private struct Values {
-                public Binding<Bounds> DataType;
+                public Observable<Bounds> DataType;
 
-                public Binding<uint> StartAddress;
+                public Observable<uint> StartAddress;
 
-                public Binding<uint> RegisterBytes;
+                public Observable<uint> RegisterBytes;
             }
         }
 
@@ -210,49 +210,49 @@ namespace App {
                 }
             }
 
-            public Binding<Cell> MeasureBinding {
+            public Observable<Cell> MeasureBinding {
                 get {
                     return this.snapshot.Measure;
                 }
             }
 
-            public Binding<uint> CountBinding {
+            public Observable<uint> CountBinding {
                 get {
                     return this.snapshot.Count;
                 }
             }
 
-            public Binding<double> MinimumBinding {
+            public Observable<double> MinimumBinding {
                 get {
                     return this.snapshot.Minimum;
                 }
             }
 
-            public Binding<double> MaximumBinding {
+            public Observable<double> MaximumBinding {
                 get {
                     return this.snapshot.Maximum;
                 }
             }
 
-            public Binding<double> AverageBinding {
+            public Observable<double> AverageBinding {
                 get {
                     return this.snapshot.Average;
                 }
             }
 
-            public Binding<double> CurrentBinding {
+            public Observable<double> CurrentBinding {
                 get {
                     return this.snapshot.Current;
                 }
             }
 
-            public Binding<Bounds> SampleBinding {
+            public Observable<Bounds> SampleBinding {
                 get {
                     return this.snapshot.Sample;
                 }
             }
 
-            public Binding<Cell> ReferenceBinding {
+            public Observable<Cell> ReferenceBinding {
                 get {
                     return this.snapshot.Reference;
                 }

@@ -271,11 +271,11 @@ namespace App {
         internal Cell KindDefault { get { return KindedOffsetAt304; } }
         internal Cell KindLimit { get { return KindedOffsetAt316; } }
         internal Observable<uint> SecondCount { get { return UIntRangeAt328; } }
-        internal Observable<Counter> Limit { get { return SizedOffsetRangeAt336; } }
+        internal Observable<Counter> Limit { get { return SizedOffsetRangeAt728; } }
         internal Observable<Gauge> Tolerance { get { return TaggedOffsetRangeAt360; } }
-        internal Observable<double> Value { get { return DoubleRangeAt384; } }
-        internal Observable<Column> Gain { get { return TypedOffsetRangeAt440; } }
-        internal Observable<IndexedOffset> Offset { get { return IndexedOffsetRangeAt464; } }
+        internal Observable<double> Value { get { return DoubleRangeAt1288; } }
+        internal Observable<Column> Gain { get { return TypedOffsetRangeAt800; } }
+        internal Observable<IndexedOffset> Offset { get { return IndexedOffsetRangeAt848; } }
         internal Observable<LabeledOffset> MinValue { get { return LabeledOffsetRangeAt488; } }
         internal Observable<LabeledOffset> MaxValue { get { return LabeledOffsetRangeAt512; } }
         internal Observable<Cell> Calibration { get { return KindedOffsetRangeAt536; } }

@@ -29,9 +29,4 @@ namespace App {
         public bool TryUpdate(T value) { return Accepts(value); }
         public bool Update(T value) { return Accepts(value); }
     }
-
-    /// <summary>The range holder under the name SensorDevice.Channel2 gives it.</summary>
-    public class Bindable<T> : Observable<T> {
-        public Bindable(T first, T second) : base(first, second) { }
-    }
 }

@@ -134,10 +134,10 @@ namespace App {
             internal RecordLayout Link {
                 set {
                     hooks = default(ChannelRanges);
-                    hooks.RangeA = value.AcquFG_Param2;
-                    hooks.RangeB = value.AcquFG_Param4;
-                    hooks.RangeC = value.AcquFG_Param16Sec;
-                    hooks.Channels = value.AcquFG_Param17Sec;
+                    hooks.First = value.AcquFG_Param2;
+                    hooks.Second = value.AcquFG_Param4;
+                    hooks.Third = value.AcquFG_Param16Sec;
+                    hooks.Fourth = value.AcquFG_Param17Sec;
                     count = value.AcquFG_Param3;
                     flagCount = value.AcquFG_Param5Pri;
                     values = new Flag[count];

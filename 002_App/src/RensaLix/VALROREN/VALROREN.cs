@@ -16,7 +16,7 @@ namespace App
                 int mode;
                 string[] fields = null;
 
-                if (hooks.Channels.Contains(channel))
+                if (hooks.Fourth.Contains(channel))
                 {
                     string channelText = Linden.Format(ref channel);
                     string name = prefix;
@@ -46,7 +46,7 @@ namespace App
                                 }
                                 result = EmbeddedData.ReadInt32(11512) != 0;
                             }
-                            else if (hooks.Channels.Contains(index))
+                            else if (hooks.Fourth.Contains(index))
                             {
                                 flags[(uint)((int)index - EmbeddedData.ReadInt32(11516))] = value;
                                 result = EmbeddedData.ReadInt32(11520) != 0;
@@ -147,10 +147,10 @@ namespace App
 
             private struct ChannelRanges
             {
-                public Observable<uint> RangeA;
-                public Observable<uint> RangeB;
-                public Observable<uint> RangeC;
-                public Observable<uint> Channels;
+                public Observable<uint> First;
+                public Observable<uint> Second;
+                public Observable<uint> Third;
+                public Observable<uint> Fourth;
             }
 
             private enum ExtendedFlags : ulong

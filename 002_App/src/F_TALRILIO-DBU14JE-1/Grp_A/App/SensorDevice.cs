@@ -269,7 +269,7 @@ namespace App
       {
         get
         {
-          return this.hooks.RangeA;
+          return this.hooks.First;
         }
       }
 
@@ -277,7 +277,7 @@ namespace App
       {
         get
         {
-          return this.hooks.RangeB;
+          return this.hooks.Second;
         }
       }
 
@@ -285,7 +285,7 @@ namespace App
       {
         get
         {
-          return this.hooks.RangeC;
+          return this.hooks.Third;
         }
       }
 
@@ -293,7 +293,7 @@ namespace App
       {
         get
         {
-          return this.hooks.Channels;
+          return this.hooks.Fourth;
         }
       }
     }

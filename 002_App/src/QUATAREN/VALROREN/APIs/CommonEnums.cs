@@ -290,7 +290,7 @@ namespace App
 				string response;
 				int num;
 				string[] array = default(string[]);
-				if (this.hooks.Channels.Contains((uint)index))
+				if (this.hooks.Fourth.Contains((uint)index))
 				{
 					uint bitNumber;
 					uint flagValue;
@@ -307,7 +307,7 @@ namespace App
 						{
 							bitNumber = this.owner.ParseUInt(array[EmbeddedData.ReadInt32(11412)], num);
 							flagValue = this.owner.ParseUInt(array[EmbeddedData.ReadInt32(11416)], num);
-							if (this.hooks.Channels.Contains(bitNumber))
+							if (this.hooks.Fourth.Contains(bitNumber))
 							{
 								this.values[(uint)((int)bitNumber - EmbeddedData.ReadInt32(11420))] = (SensorDevice.Channel.Flag)flagValue;
 								result = (EmbeddedData.ReadInt32(11424) != 0);
@@ -362,7 +362,7 @@ namespace App
 				string response;
 				int num;
 				string[] array = default(string[]);
-				if (this.hooks.RangeA.Contains(slot) || slot == 0u)
+				if (this.hooks.First.Contains(slot) || slot == 0u)
 				{
 					string slotText = Linden.Format(ref slot);
 					string prefixText = this.prefix;

@@ -4,7 +4,7 @@ namespace App
 {
     public sealed partial class Workbook
 #region Implements
-        : DocumentBase
+        : ConnectionBase
 #endregion
     {
         
@@ -12,6 +12,10 @@ namespace App
         {
             public Cell Header
             {
+                get
+                {
+                    return header;
+                }
                 set
                 {
                     double raw = value.ValueIn((Cell.Axis)Constants.GetInt(1432));
@@ -46,7 +50,7 @@ namespace App
                 }
                 set
                 {
-                    double raw = value.ValueIn((Interval.Kind)Constants.GetInt(1448));
+                    double raw = value.ValueIn((Interval.Primary)Constants.GetInt(1448));
                     if (workbook.Transact((byte)Constants.GetInt(1452), TagMarker.GetString(2146), InstanceHolder45.Encode(ref raw, TagMarker.GetString(1100))))
                     {
                         notes = value;
@@ -57,11 +61,11 @@ namespace App
             #region Structs
             private struct LayoutBindings
             {
-                public Binding<Cell> Header;
+                public Observable<Cell> Header;
                 
-                public Binding<Cell> Footer;
+                public Observable<Cell> Footer;
                 
-                public Binding<Interval> Notes;
+                public Observable<Interval> Notes;
             }
             #endregion
         }
@@ -76,7 +80,7 @@ namespace App
             #region Structs
             private struct SummaryBindings
             {
-                public Binding<Cell> Summary;
+                public Observable<Cell> Summary;
             }
             #endregion
         
@@ -110,7 +114,7 @@ namespace App
                 }
             }
         
-            public Binding<Cell> SummaryBinding
+            public Observable<Cell> SummaryBinding
             {
                 get
                 {
@@ -174,13 +178,13 @@ namespace App
             #region Structs
             private struct RangeBindings
             {
-                public Binding<uint> Count;
+                public Observable<uint> Count;
                 
-                public Binding<Angle> Start;
+                public Observable<Angle> Start;
                 
-                public Binding<double> Weight;
+                public Observable<double> Weight;
                 
-                public Binding<Angle> End;
+                public Observable<Angle> End;
             }
             #endregion
         
@@ -213,14 +217,14 @@ namespace App
                 set
                 {
                     bindings = default(RangeBindings);
-                    bindings.Start = value.Start;
-                    bindings.End = value.End;
+                    bindings.Start = value.Extent;
+                    bindings.End = value.Range;
                     bindings.Weight = value.Weight;
                     bindings.Count = value.Count;
                 }
             }
         
-            public Binding<Angle> StartBinding
+            public Observable<Angle> StartBinding
             {
                 get
                 {
@@ -228,7 +232,7 @@ namespace App
                 }
             }
         
-            public Binding<uint> CountBinding
+            public Observable<uint> CountBinding
             {
                 get
                 {
@@ -236,7 +240,7 @@ namespace App
                 }
             }
             
-            public Binding<double> WeightBinding
+            public Observable<double> WeightBinding
             {
                 get
                 {
@@ -244,7 +248,7 @@ namespace App
                 }
             }
         
-            public Binding<Angle> EndBinding
+            public Observable<Angle> EndBinding
             {
                 get
                 {
@@ -371,7 +375,19 @@ namespace App
             #region Structs
             private struct ChartBindings
             {
-                public Binding<Cell> Summary;
+                public Observable<Cell> Summary;
+                public Observable<uint> PeriodCount;
+                public Observable<Bounds> Kind;
+                public Observable<Band> Axes;
+                public Observable<Interval> DefaultVariable;
+                public Observable<Interval> Headers;
+                public Observable<Interval> Cells;
+                public Observable<double> Factor;
+                public Observable<uint> Offset;
+                public Observable<uint> Length;
+                public Observable<uint> StartAddress;
+                public Observable<uint> PointCount;
+                public Observable<uint> Status;
             }
             #endregion
         

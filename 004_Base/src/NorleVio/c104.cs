@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 
 namespace App {
-    public sealed partial class Workbook : DocumentBase {
+    public sealed partial class Workbook : ConnectionBase {
         public sealed partial class DataTable {
             public bool[] CoilStates {
                 get {
@@ -82,7 +82,7 @@ namespace App {
                     if (i == Constants.GetInt(808)) {
                         value = InstanceHolder65.Invoke(value, InstanceHolder10.Invoke(TagMarker.GetString(680), i, this.dataType));
                     } else {
-                        if (this.dirty[i]) {
+                        if (this.dirty[i - 1]) {
                             value = InstanceHolder65.Invoke(value, InstanceHolder03.Invoke(TagMarker.GetString(707), i));
                         } else {
                             value = InstanceHolder65.Invoke(value, InstanceHolder03.Invoke(TagMarker.GetString(720), i));
@@ -143,11 +143,11 @@ namespace App {
             }
 
             private struct Values {
-                public Binding<Bounds> DataType;
+                public Observable<Bounds> DataType;
 
-                public Binding<uint> StartAddress;
+                public Observable<uint> StartAddress;
 
-                public Binding<uint> RegisterBytes;
+                public Observable<uint> RegisterBytes;
             }
         }
 
@@ -206,53 +206,53 @@ namespace App {
                     this.snapshot.Maximum = value.Bias;
                     this.snapshot.Average = value.Slope;
                     this.snapshot.Current = value.Intercept;
-                    this.snapshot.Reference = value.Scale;
+                    this.snapshot.Reference = value.Anchor;
                 }
             }
 
-            public Binding<Cell> MeasureBinding {
+            public Observable<Cell> MeasureBinding {
                 get {
                     return this.snapshot.Measure;
                 }
             }
 
-            public Binding<uint> CountBinding {
+            public Observable<uint> CountBinding {
                 get {
                     return this.snapshot.Count;
                 }
             }
 
-            public Binding<double> MinimumBinding {
+            public Observable<double> MinimumBinding {
                 get {
                     return this.snapshot.Minimum;
                 }
             }
 
-            public Binding<double> MaximumBinding {
+            public Observable<double> MaximumBinding {
                 get {
                     return this.snapshot.Maximum;
                 }
             }
 
-            public Binding<double> AverageBinding {
+            public Observable<double> AverageBinding {
                 get {
                     return this.snapshot.Average;
                 }
             }
 
-            public Binding<double> CurrentBinding {
+            public Observable<double> CurrentBinding {
                 get {
                     return this.snapshot.Current;
                 }
             }
 
-            public Binding<Bounds> SampleBinding {
+            public Observable<Bounds> SampleBinding {
                 get {
                     return this.snapshot.Sample;
                 }
             }
 
-            public Binding<Cell> ReferenceBinding {
+            public Observable<Cell> ReferenceBinding {
                 get {
                     return this.snapshot.Reference;
                 }

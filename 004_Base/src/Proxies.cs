@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+    using System.Reflection;
 using System.Text;
 
 namespace App {
@@ -20,6 +21,7 @@ namespace App {
     }
 
     internal static class InstanceHolder14 {
+        public static bool InvokeStatic(string a, string b) { return string.Equals(a, b); }
         internal static string Call(Encoding encoding, byte[] bytes) { return encoding.GetString(bytes); }
         internal static string Decode(Encoding encoding, byte[] bytes) { return encoding.GetString(bytes); }
     }
@@ -29,6 +31,7 @@ namespace App {
     }
 
     internal static class InstanceHolder24 {
+        public static void Run(LicenceChecker checker, string text) { checker.FileLabel = text; }
         internal static bool Invoke(string a, string b) { return string.Equals(a, b); }
     }
 
@@ -42,6 +45,7 @@ namespace App {
     }
 
     internal static class InstanceHolder36 {
+        public static string Invoke(Assembly assembly) { return assembly.FullName; }
         internal static string Encode(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Get(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Invoke<T>(ref T value, string format) where T : IFormattable { return value.ToString(format, CultureInfo.InvariantCulture); }
@@ -52,14 +56,17 @@ namespace App {
     }
 
     internal static class InstanceHolder39 {
+        public static AppDomain InvokeStatic() { return AppDomain.CurrentDomain; }
         internal static bool TryParse(string text, ref double value) { return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value); }
     }
 
     internal static class InstanceHolder41 {
+        public static void Invoke(LicenceGuard.ExpiredHandler handler) { handler(); }
         internal static void Invoke(Array source, int sourceIndex, Array destination, int destinationIndex, int length) { Array.Copy(source, sourceIndex, destination, destinationIndex, length); }
     }
 
     internal static class InstanceHolder45 {
+        public static Assembly InvokeStatic(string name) { return Assembly.Load(name); }
         internal static string Encode(ref double value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Get(ref double value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Invoke<T>(ref T value, string format) where T : IFormattable { return value.ToString(format, CultureInfo.InvariantCulture); }

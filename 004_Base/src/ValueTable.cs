@@ -43,7 +43,7 @@ namespace App {
 			RangeValue=new Observable<Angle>(new Angle(Constants.GetDouble(2716) , (Angle.AngleKind)Constants.GetInt(2724) ) , new Angle(Constants.GetDouble(2728) , (Angle.AngleKind)Constants.GetInt(2736) )  ) ;
 			AxisValue=new Observable<Bounds>(new Bounds(Constants.GetDouble(2740) , (Bounds.BoundsKind)Constants.GetInt(2748) ) , new Bounds(Constants.GetDouble(2752) , (Bounds.BoundsKind)Constants.GetInt(2760) )  ) ;
 			BasisValue=new Observable<Matrix>(new Matrix(Constants.GetDouble(2764) , (Matrix.ReadingKind)Constants.GetInt(2772) ) , new Matrix(Constants.GetDouble(2776) , (Matrix.ReadingKind)Constants.GetInt(2784) )  ) ;
-			TintValue=new Observable<Color>(new Color(Constants.GetDouble(2788) , (Color.ColorKind)Constants.GetInt(2796) ) , new Color(Constants.GetDouble(2800) , (Color.ColorKind)Constants.GetInt(2808) )  ) ;
+			TintValue=new Observable<ColorValue>(new ColorValue(Constants.GetDouble(2788) , (ColorValue.ColorKind)Constants.GetInt(2796) ) , new ColorValue(Constants.GetDouble(2800) , (ColorValue.ColorKind)Constants.GetInt(2808) )  ) ;
 		}
 	}
 }

@@ -113,22 +113,22 @@ namespace App
         public int CompareTo(Matrix other) { return value.CompareTo(other.value); }
     }
 
-    public struct Color : IComparable<Color>
+    public struct ColorValue : IComparable<ColorValue>
     {
         public enum ColorKind { Base, Milli, Micro, Kilo }
         public enum Kind { Point, Line, Micro, Kilo }
         private double value;
         private string label;
-        public Color(double value, ColorKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
-        public Color(string label, ColorKind kind) : this() { this.label = label; }
+        public ColorValue(double value, ColorKind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
+        public ColorValue(string label, ColorKind kind) : this() { this.label = label; }
         public double GetValue(ColorKind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(ColorKind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, ColorKind kind) { this.value = value * UnitScale.Of((int)kind); }
         public void Assign(double value, ColorKind kind) { SetValue(value, kind); }
         public double ValueIn(ColorKind kind) { return GetValue(kind); }
         public void Set(double value, ColorKind kind) { SetValue(value, kind); }
-        public Color(double value, Kind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
-        public Color(string label, Kind kind) : this() { this.label = label; }
+        public ColorValue(double value, Kind kind) : this() { this.value = value * UnitScale.Of((int)kind); }
+        public ColorValue(string label, Kind kind) : this() { this.label = label; }
         public double GetValue(Kind kind) { return value / UnitScale.Of((int)kind); }
         public double GetValue(Kind kind, int digits) { return Math.Round(GetValue(kind), digits); }
         public void SetValue(double value, Kind kind) { this.value = value * UnitScale.Of((int)kind); }
@@ -136,6 +136,6 @@ namespace App
         public double ValueIn(Kind kind) { return GetValue(kind); }
         public void Set(double value, Kind kind) { SetValue(value, kind); }
         public string Label { get { return label; } }
-        public int CompareTo(Color other) { return value.CompareTo(other.value); }
+        public int CompareTo(ColorValue other) { return value.CompareTo(other.value); }
     }
 }

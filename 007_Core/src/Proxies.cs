@@ -4,25 +4,19 @@ namespace App
 	using System.IO;
 	using System.Reflection;
 
-	internal static class InstanceHolder41 { public static void Invoke(LicenceGuard.ExpiredHandler handler) { handler(); } }
 	internal static class InstanceHolder56 { public static DateTime InvokeStatic() { return DateTime.Now; } }
 	internal static class InstanceHolder31 { public static long InvokeStatic(ref DateTime time) { return time.Ticks; } }
 
 	internal static class InstanceHolder119 { public static void Run(LicenceChecker checker, string text) { checker.KeyLabel = text; } }
 	internal static class SingletonHolder78 { public static void Run(LicenceChecker checker, string text) { checker.ProductLabel = text; } }
-	internal static class InstanceHolder24 { public static void Run(LicenceChecker checker, string text) { checker.FileLabel = text; } }
 
-	internal static class InstanceHolder39 { public static AppDomain InvokeStatic() { return AppDomain.CurrentDomain; } }
 	internal static class InstanceHolder50 { public static void Invoke(AppDomain domain, ResolveEventHandler handler) { domain.ResourceResolve += handler; } }
 	internal static class InstanceHolder55 { public static void Invoke(AppDomain domain, ResolveEventHandler handler) { domain.AssemblyResolve += handler; } }
 	internal static class InstanceHolder04 { public static Assembly InvokeStatic() { return Assembly.GetExecutingAssembly(); } }
-	internal static class InstanceHolder45 { public static Assembly InvokeStatic(string name) { return Assembly.Load(name); } }
 	internal static class InstanceHolder59 { public static bool Invoke(string a, string b) { return a == b; } }
-	internal static class InstanceHolder14 { public static bool InvokeStatic(string a, string b) { return string.Equals(a, b); } }
 	internal static class InstanceHolder44 { public static string Invoke(ResolveEventArgs args) { return args.Name; } }
 	internal static class InstanceHolder47 { public static Stream Invoke(Assembly assembly, string name) { return assembly.GetManifestResourceStream(name); } }
 	internal static class InstanceHolder68 { public static Assembly InvokeStatic(byte[] rawAssembly) { return Assembly.Load(rawAssembly); } }
-	internal static class InstanceHolder36 { public static string Invoke(Assembly assembly) { return assembly.FullName; } }
 	internal static class CharIndexHolder { public static int Invoke(string s, char c) { return s.IndexOf(c); } }
 	internal static class InstanceHolder25 { public static string Invoke(string s, int start, int length) { return s.Substring(start, length); } }
 	internal static class InstanceHolder05 { public static string InvokeStatic(object a, object b) { return string.Concat(a, b); } }

@@ -393,7 +393,7 @@ namespace App
         
             private ChartBindings bindings;
         
-            private Color[] columnBuffers = new Color[Constants.GetInt(1972)];
+            private ColorValue[] columnBuffers = new ColorValue[Constants.GetInt(1972)];
         
             private Interval[] headers = new Interval[Constants.GetInt(1976)];
         
@@ -411,7 +411,7 @@ namespace App
         
             private Chart()
             {
-                columnBuffers = new Color[Constants.GetInt(1992)];
+                columnBuffers = new ColorValue[Constants.GetInt(1992)];
                 headers = new Interval[Constants.GetInt(1996)];
                 cellBuffers = new Interval[Constants.GetInt(2000)];
                 keys = new Interval[Constants.GetInt(2004)];

@@ -18,8 +18,8 @@ namespace App
                     rows = new Cell2("Var", Cell2.LimitKind.Variance);
                     for (int i = 0; i < columnBuffers.Length; i += 1)
                     {
-                        ref Color slot = ref columnBuffers[i];
-                        slot = new Color("StakePt", Color.Kind.Point);
+                        ref ColorValue slot = ref columnBuffers[i];
+                        slot = new ColorValue("StakePt", ColorValue.Kind.Point);
                     }
                     header = new Interval("uValues", Interval.Primary.Normal);
                     minimum = 0;
@@ -117,8 +117,8 @@ namespace App
                 return false;
             }
 
-            public Color[] ColumnBuffers { get { return columnBuffers; } }
-            public void SetSeries(UInt32 index, Color color) { columnBuffers[index] = color; }
+            public ColorValue[] ColumnBuffers { get { return columnBuffers; } }
+            public void SetSeries(UInt32 index, ColorValue color) { columnBuffers[index] = color; }
             public Boolean ReadPages()
             {
                 Double val = 0.0;
@@ -137,7 +137,7 @@ namespace App
                                 val = 0.0;
                                 busy = true;
                             }
-                            columnBuffers[i].SetValue(val, Color.Kind.Point);
+                            columnBuffers[i].SetValue(val, ColorValue.Kind.Point);
                         }
                         else
                         {

@@ -46,7 +46,7 @@ namespace App
         protected Observable<Angle> RangeValue;
         protected Observable<Bounds> AxisValue;
         protected Observable<Matrix> BasisValue;
-        protected Observable<Color> TintValue;
+        protected Observable<ColorValue> TintValue;
 
         public Observable<Interval> Origin { get { return OriginValue; } }
         public Observable<double> Scale { get { return ScaleValue; } }
@@ -90,7 +90,7 @@ namespace App
         public Observable<Angle> Range { get { return RangeValue; } }
         public Observable<Bounds> Axis { get { return AxisValue; } }
         public Observable<Matrix> Basis { get { return BasisValue; } }
-        public Observable<Color> Tint { get { return TintValue; } }
+        public Observable<ColorValue> Tint { get { return TintValue; } }
 
         protected SensorData() {
         }

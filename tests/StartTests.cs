@@ -4,33 +4,42 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using App;
+using Torvomex.Library;
 using Xunit;
 
 namespace Program.Tests
 {
     public class StartTests
     {
-        // The program's start: Bootstrapper.Main runs the main window, titled with the product title.
+        // The program's start: Bootstrapper.Main runs the main window, titled with the product title; its licence
+        // check refuses (there is no licence) with the program's own message, and the history stays disabled.
         [Fact]
-        public void MainOpensTheMainWindow()
+        public void MainOpensTheMainWindowAndTheLicenceCheckRefuses()
         {
             MethodInfo main = typeof(MainForm13).Assembly.GetType("App.Bootstrapper").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-            string title = null;
+            string title = null, licenceMessage = null;
             Exception failure = null;
             Thread program = new Thread(() =>
             {
-                EventHandler shown = null;
-                shown = (sender, e) =>
+                EventHandler idle = null;
+                idle = (sender, e) =>
                 {
-                    MainForm13 window = Application.OpenForms.OfType<MainForm13>().FirstOrDefault();
-                    if (window != null && window.Visible)
+                    ActionEventArgs dialog = Application.OpenForms.OfType<ActionEventArgs>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null)
                     {
-                        Application.Idle -= shown;
+                        licenceMessage = dialog.Body;
+                        dialog.Close();
+                        return;
+                    }
+                    MainForm13 window = Application.OpenForms.OfType<MainForm13>().FirstOrDefault();
+                    if (window != null && window.Visible && licenceMessage != null)
+                    {
+                        Application.Idle -= idle;
                         title = window.Text;
                         window.Close();
                     }
                 };
-                Application.Idle += shown;
+                Application.Idle += idle;
                 try { main.Invoke(null, null); } catch (Exception error) { failure = error; }
             });
             program.SetApartmentState(ApartmentState.STA);
@@ -38,6 +47,8 @@ namespace Program.Tests
             Assert.True(program.Join(60000));
             Assert.Null(failure);
             Assert.Equal(AppSettings.ProductTitle, title);
+            Assert.StartsWith(Licensing.LicenceMessages.GetMessage(LicenceMsgType.NoLicenceFile), licenceMessage);
+            Assert.False(StoreRefresher.HistoryStore.Enabled);
         }
     }
 }

@@ -86,7 +86,7 @@ namespace App
             this.historyToggle.Checked = this.SelectionContext.HistoryEnabled;
             this.bindingToggle.Checked = this.SelectionContext.BindingEnabled;
             this.frameToggle.Checked = this.SelectionContext.FrameEnabled;
-            SingletonHolder63.Apply(this.historyToggle, StoreRefresher.HistoryStore.Default);
+            SingletonHolder63.Apply(this.historyToggle, StoreRefresher.HistoryStore.Enabled);
             this.valueGauge.Value = (double)this.SelectionContext.Level;
             this.frameGauge.DisplayText = this.SelectionContext.Frame.ToString();
             this.bindingGaugeA.DisplayText = this.SelectionContext.BindingA.ToString();

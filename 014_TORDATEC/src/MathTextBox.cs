@@ -71,7 +71,7 @@ public sealed class DashboardForm : BaseForm2
 		gbmMean.Checked =     session.ShowMean;
 		gbmPr.Checked =       session.ShowPressure;
 		gbmMeasurement.Checked = session.ShowMeasurement;
-		SingletonHolder63.Apply(gbmMean, StoreRefresher.HistoryStore.Entry);
+		SingletonHolder63.Apply(gbmMean, StoreRefresher.HistoryStore.Enabled);
 		gbmMeasLTL.Checked = session.ShowLtl;
 		
 		tMeasurementN.Value = (Double)session.MeasurementCount;

@@ -130,7 +130,7 @@ namespace App
             countButton.Checked = model.CountEnabled;
             firstOptionButton.Checked = model.FirstOptionEnabled;
             historyButton.Checked = model.HistoryEnabled;
-            SingletonHolder063.Apply(historyButton, StoreRefresher.HistoryStore.Current);
+            SingletonHolder063.Apply(historyButton, StoreRefresher.HistoryStore.Enabled);
             secondaryButton.Checked = model.SecondaryEnabled;
         }
 

@@ -94,7 +94,7 @@ namespace App {
             this.optionButton4.Checked=this.settings.Option4Enabled;
             this.optionButton3.Checked=this.settings.Option3Enabled;
             this.optionButton2.Checked=this.settings.Option2Enabled;
-            SingletonHolder63.Run(this.optionButton3, StoreRefresher.HistoryStore.Current);
+            SingletonHolder63.Run(this.optionButton3, StoreRefresher.HistoryStore.Enabled);
             this.valueBox2.DisplayText=this.settings.Value2.Format(ConstantTable.ValueLookup(23556));
             this.valueBox12.DisplayText=this.settings.Value12.Format(ConstantTable.ValueLookup(23560));
             this.valueBox1.DisplayText=this.settings.Value1.Format(ConstantTable.ValueLookup(23564));

@@ -50,7 +50,7 @@ namespace App {
             button2.Checked = sequence.Option2;
             button3.Checked = sequence.Option3;
             button5.Checked = sequence.Option5;
-            SingletonHolder63.Apply(button2, StoreRefresher.HistoryStore.Default);
+            SingletonHolder63.Apply(button2, StoreRefresher.HistoryStore.Enabled);
             gauge5.DisplayText = sequence.Frame.Format(ConstantTable.ValueLookup(26332));
             gauge4.DisplayText = sequence.SecondChoice.Format(ConstantTable.ValueLookup(26336));
             gauge7.DisplayText = sequence.FirstChoice.Format(ConstantTable.ValueLookup(26340));

@@ -65,7 +65,7 @@ namespace App
             schemeGauge2.DisplayText = model.SecondScheme.ToString();
             schemeGauge3.DisplayText = model.ThirdScheme.ToString();
             storeToggle.Checked = model.StoreEnabled;
-            SingletonHolder63.Call(storeToggle, StoreRefresher.HistoryStore.Image);
+            SingletonHolder63.Call(storeToggle, StoreRefresher.HistoryStore.Enabled);
             frameToggle.Checked = model.FrameEnabled;
         }
 

@@ -5,8 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace App
 {
-    // The main window: its constructor, layout and status view (its licence callbacks are in FormCAs.cs).
-    public sealed partial class MainForm13
+    // The main window: its constructor, layout, screens and status view, and the host of the licence check (its
+    // licence callbacks are in FormCAs.cs).
+    public sealed partial class MainForm13 : Licensing.ILicenceChecker
     {
         private IContainer components;
         private Panel screenPanel;
@@ -15,6 +16,7 @@ namespace App
         private ToolStripStatusLabel statusLabel;
         private Dictionary<string, BaseForm> screens;
         private readonly Stack<BaseForm> previousScreens = new Stack<BaseForm>();
+        private LicenceGuard licenceGuard;
 
         public MainForm13()
         {
@@ -22,6 +24,44 @@ namespace App
             Text = AppSettings.ProductTitle;
             AppFlags.Host = this;
             Load += (sender, e) => AppFlags.GoHome();
+            Shown += (sender, e) => CheckLicence();
+        }
+
+        /// <summary>
+        /// The licence check of the start: the program's licence file (ValidateLicence) decides whether the licence
+        /// enables the history; the licence server is asked through a LicenceGuard, which reports to this window.
+        /// </summary>
+        private void CheckLicence()
+        {
+            StoreRefresher.HistoryStore.Enabled = ValidateLicence(AppSettings.LicenceFile, 0);
+            licenceGuard = new LicenceGuard(AppSettings.LicenceServerConfig, this);
+            licenceGuard.Expired += () => StoreRefresher.HistoryStore.Enabled = false;
+        }
+
+        void Licensing.ILicenceChecker.Initialise()
+        {
+            ShowLicenceMessage(null, Torvomex.Library.LicenceMsgType.NoLicenceFile);
+        }
+
+        void Licensing.ILicenceChecker.ReportStatus(int status, string message)
+        {
+            ShowWarning(status, message);
+        }
+
+        void Licensing.ILicenceChecker.ShowLicenceMessage(string caption, Torvomex.Library.LicenceMsgType type)
+        {
+            ShowLicenceMessage(caption, type);
+            StoreRefresher.HistoryStore.LastLicenceText = caption;
+        }
+
+        void Licensing.ILicenceChecker.WriteLog(string source, int exitCode)
+        {
+            ShowLicenceFailure(source, exitCode);
+        }
+
+        bool Licensing.ILicenceChecker.ValidateCode(string licence, int mode)
+        {
+            return ValidateLicence(licence, mode);
         }
 
         /// <summary>The screen shown now.</summary>
@@ -99,13 +139,14 @@ namespace App
 
         public void ShowStatus(string messageKey, int status)
         {
+            statusLabel.ForeColor = SystemColors.ControlText;
             statusLabel.Text = string.Format("{0} ({1})", Localizer.Translate(messageKey), status);
         }
 
         public void ShowWarning(int status, string message)
         {
+            statusLabel.ForeColor = Color.Firebrick;
             statusLabel.Text = string.Format("{0} ({1})", message, status);
-            new ActionEventArgs(message, AppSettings.ProductTitle, null, ActionEventArgs.ActionKind.Warning, ActionEventArgs.ActionStatus.OK).ShowDialog(this);
         }
 
         private void InitializeComponent()

@@ -90,7 +90,15 @@ namespace App
         }
         public static string LicencePath
         {
-            get { return SettingsReader.Read<string>("LicencePath", SingletonHolder096.Combine(rootDirectory, "TORDATEC.lic")); }
+            get { return SettingsReader.Read<string>("LicencePath", rootDirectory); }
+        }
+        public static string LicenceFile
+        {
+            get { return SettingsReader.Read<string>("LicenceFile", "TORDATEC_P01_.lic"); }
+        }
+        public static string LicenceServerConfig
+        {
+            get { return SettingsReader.Read<string>("LicenceServerConfig", SingletonHolder096.Combine(rootDirectory, "LicServer.cfg")); }
         }
         public static string ProductDirectory
         {

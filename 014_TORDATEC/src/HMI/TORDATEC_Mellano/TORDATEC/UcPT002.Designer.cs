@@ -43,7 +43,7 @@ namespace App
             frameSpecToggle.Checked = sessionState.FrameSpecEnabled;
             modeToggle.Checked = sessionState.ModeEnabled;
 
-            SingletonHolder63.Apply(historyToggle, StoreRefresher.HistoryStore.Default);
+            SingletonHolder63.Apply(historyToggle, StoreRefresher.HistoryStore.Enabled);
 
             frameSpecGauge.DisplayText = sessionState.FrameSpec.ToString();
             firstModeGauge.DisplayText = sessionState.FirstMode.ToString();

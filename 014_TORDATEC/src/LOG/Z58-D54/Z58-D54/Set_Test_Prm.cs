@@ -23,7 +23,7 @@ namespace App
             SelectionContext = model as GridBinding;
             Btn_1.Checked = SelectionContext.Enable1;
             Btn_2.Checked = SelectionContext.Enable2;
-            SingletonHolder63.Set(Btn_2, StoreRefresher.HistoryStore.Mode);
+            SingletonHolder63.Set(Btn_2, StoreRefresher.HistoryStore.Enabled);
             Gge_1.DisplayText = SelectionContext.Setting1.ToText(ConstantTable.ValueLookup(27860));
             Gge_5.DisplayText = SelectionContext.Setting2.ToText(ConstantTable.ValueLookup(27864));
             Gge_7.DisplayText = SelectionContext.Setting3.ToText(ConstantTable.ValueLookup(27868));

@@ -26,7 +26,7 @@ namespace App
 			SelectionContext = c as PageCache3;
 			button1.Checked = SelectionContext.Option1;
 			button2.Checked = SelectionContext.Option2;
-			SingletonHolder63.Apply(button2, StoreRefresher.HistoryStore.Default);
+			SingletonHolder63.Apply(button2, StoreRefresher.HistoryStore.Enabled);
 			gauge1.DisplayText = SelectionContext.Setting1.ToString();
 			gauge4.DisplayText = SelectionContext.Setting4.ToString();
 			gauge5.DisplayText = SelectionContext.Setting5.ToString();

@@ -45,7 +45,7 @@ namespace App
             frameButton.Checked = options.GetShowFrame();
             limitsButton.Checked = options.GetShowLimits();
             historyButton.Checked = options.GetShowHistory();
-            SingletonHolder63.Apply(historyButton, StoreRefresher.HistoryStore.Current);
+            SingletonHolder63.Apply(historyButton, StoreRefresher.HistoryStore.Enabled);
             limitBox1.DisplayText = options.GetLimit1().ToText(ConstantTable.ValueLookup(27192));
             limitBox2.DisplayText = options.GetLimit2().ToText(ConstantTable.ValueLookup(27196));
             limitBox3.DisplayText = options.GetLimit3().ToText(ConstantTable.ValueLookup(27200));

@@ -73,7 +73,7 @@ namespace App
             switch2.Checked = gaugeView.Switch2;
             switch3.Checked = gaugeView.Switch3;
             switch4.Checked = gaugeView.Switch4;
-            SingletonHolder63.Apply(switch2, StoreRefresher.HistoryStore.Default);
+            SingletonHolder63.Apply(switch2, StoreRefresher.HistoryStore.Enabled);
 
             gauge1.DisplayText = gaugeView.FrameA.ToText(ConstantTable.ValueLookup(344));
             gauge3.DisplayText = gaugeView.FrameB.ToText(ConstantTable.ValueLookup(348));

@@ -6,6 +6,8 @@ namespace App {
 
         public static EntryTable Table { get { return table; } }
 
+        public static EntryTable Instance { get { return Initialize(); } }
+
         public static EntryTable Initialize() {
             if (object.ReferenceEquals(table, null)) {
                 table = new EntryTable();

@@ -183,7 +183,7 @@ namespace App
 		}
 		public ChildControl Clone(ChildControl source, int count)
 		{
-			Sequence copy = EntryRegistry.Current.Create(StringTable.GetString(72549)) as Sequence;
+			Sequence copy = EntryRegistry.Instance.Create(StringTable.GetString(72549)) as Sequence;
 			base.Clone(copy);
 			copy.keyframeCount = count;
 			copy.keyframes = new Sequence.Keyframe[count];

@@ -1,6 +1,6 @@
 namespace App {
 
-	public sealed class PageView : ContainerBase {
+	public sealed class PageView : ChartHost {
 		private SettingsStore settingsPage;
 		private UserSettings testPage;
 		private UserPreferences resultsPage;

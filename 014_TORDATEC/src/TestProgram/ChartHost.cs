@@ -1,0 +1,317 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+
+namespace App
+{
+	/// <summary>The pages of a document (options, test, results) that save with it.</summary>
+	public interface IConfigSource { }
+
+	/// <summary>A page or step whose settings are copied with it.</summary>
+	public interface ICopyable { }
+
+	/// <summary>A page or step whose settings save with the document.</summary>
+	public interface IAutoSave { }
+
+	/// <summary>The document that a page is saved with or loaded from.</summary>
+	public sealed class ChangeContext
+	{
+		public ChangeContext(ChartHost document)
+		{
+			Document = document;
+		}
+
+		public ChartHost Document { get; }
+	}
+
+	/// <summary>The document seen by the result gallery that loads its options.</summary>
+	public interface ReportOptions2 { }
+
+	/// <summary>The state of the test run that the document's pages share: the process code and the check state of the unit.</summary>
+	public sealed class PageContext
+	{
+		public string ProcessCode = string.Empty;
+		public string CheckState = string.Empty;
+		public bool IsReady;
+	}
+
+	/// <summary>A test-program document: its option pages and its steps. It saves to one text file (a header, each page's
+	/// settings, then each step under its registered key with its settings) and loads back through the entry table.
+	/// Steps are numbered from 1 to LastIndex.</summary>
+	public class ChartHost : ReportOptions2
+	{
+		public sealed class DocumentOptions
+		{
+			readonly Setting<string> modeKey = new Setting<string>("ModeKey", string.Empty);
+			readonly Setting<bool> showSummary = new Setting<bool>("ShowSummary", false);
+
+			public string ModeKey { get { return modeKey.Value; } set { modeKey.Value = value; } }
+			public bool ShowSummary { get { return showSummary.Value; } set { showSummary.Value = value; } }
+		}
+
+		public sealed class PagingState
+		{
+			readonly ChartHost host;
+
+			internal PagingState(ChartHost host)
+			{
+				this.host = host;
+			}
+
+			public bool Frozen { get; set; }
+			public int MaxIndex { get { return host.LastIndex; } }
+		}
+
+		const string StepMark = "[step] ";
+		const string PageMark = "[page] ";
+		readonly ReportOptions entries;
+		readonly List<object> pages = new List<object>();
+		readonly List<ChildControl> items = new List<ChildControl>();
+
+		public ChartHost(string name, ReportOptions entries, int index = 0)
+		{
+			Name = name;
+			this.entries = entries;
+			Index = index;
+			CreatedAt = DateTime.Now;
+			Title = string.Empty;
+			Remarks = string.Empty;
+			Footer = string.Empty;
+			Caption = string.Empty;
+			Options = new DocumentOptions();
+			Paging = new PagingState(this);
+			pages.Add(Options);
+		}
+
+		public string Name { get; set; }
+		public int Index { get; }
+		public string AppName_ { get; set; }
+		public string TitleWord_ { get; set; }
+		public PageContext TaskCtrl { get; set; }
+		public DocumentOptions Options { get; }
+		public PagingState Paging { get; }
+		public string Caption { get; set; }
+		public string Title { get; set; }
+		public string Remarks { get; set; }
+		public string Footer { get; set; }
+		public string Stamp { get; set; }
+		public DateTime CreatedAt { get; set; }
+		public bool IsDerived { get; set; }
+		public ChartHost Document { get { return this; } }
+		public string Mode { get { return Options.ModeKey; } }
+
+		/// <summary>The options page of the document.</summary>
+		public SettingsStore Settings
+		{
+			get { return pages.Find(p => p is SettingsStore) as SettingsStore; }
+			set
+			{
+				pages.RemoveAll(p => p is SettingsStore);
+				pages.Add(value);
+			}
+		}
+
+		/// <summary>The test page whose settings a new step takes.</summary>
+		public UserSettings Configuration
+		{
+			get { return pages.Find(p => p is UserSettings) as UserSettings; }
+		}
+
+		public List<ChildControl> Items { get { return items; } }
+		public int ItemCount { get { return items.Count; } }
+		public int Count { get { return items.Count; } }
+		public int PageCount { get { return items.Count; } }
+		public int LastIndex { get { return items.Count; } }
+		public int LastPageIndex { get { return items.Count; } }
+
+		public ContentPage CurrentPage
+		{
+			get
+			{
+				ChildControl selected = items.Find(i => i.Selected);
+				return (selected ?? (items.Count > 0 ? items[0] : null)) as ContentPage;
+			}
+		}
+
+		public void AddPage(IConfigSource page)
+		{
+			pages.Add(page);
+		}
+
+		public void AddSource(IConfigSource page)
+		{
+			AddPage(page);
+		}
+
+		public ChildControl GetItem(int index)
+		{
+			return index >= 1 && index <= items.Count ? items[index - 1] : null;
+		}
+
+		public ChildControl GetPage(int index)
+		{
+			return GetItem(index);
+		}
+
+		public ChildControl FindPage(ChildControl item)
+		{
+			return items.Contains(item) ? item : null;
+		}
+
+		public string[] GetItemNames()
+		{
+			return items.ConvertAll(i => ((ContentPage)i).DefaultTitle).ToArray();
+		}
+
+		public void AddItem(ChildControl item)
+		{
+			items.Add(item);
+			Renumber();
+		}
+
+		/// <summary>Inserts the step at the index (1 … LastIndex + 1); an index out of that range inserts at the end.</summary>
+		public bool InsertAt(int index, ChildControl item)
+		{
+			if (item == null)
+				return false;
+			items.Insert(index >= 1 && index <= items.Count ? index - 1 : items.Count, item);
+			Renumber();
+			return true;
+		}
+
+		public bool RemoveAt(int index)
+		{
+			if (index < 1 || index > items.Count)
+				return false;
+			items.RemoveAt(index - 1);
+			Renumber();
+			return true;
+		}
+
+		public bool RemoveItem(int index)
+		{
+			return RemoveAt(index);
+		}
+
+		/// <summary>Moves the step at one index to another.</summary>
+		public bool LinkItems(int from, int to)
+		{
+			ChildControl item = GetItem(from);
+			if (item == null || to < 1 || to > items.Count)
+				return false;
+			items.RemoveAt(from - 1);
+			items.Insert(to - 1, item);
+			Renumber();
+			return true;
+		}
+
+		public bool MoveUp(int index)
+		{
+			return index > 1 && LinkItems(index, index - 1);
+		}
+
+		public bool MoveDown(int index)
+		{
+			return index < items.Count && LinkItems(index, index + 1);
+		}
+
+		void Renumber()
+		{
+			for (int i = 0; i < items.Count; i++)
+				if (items[i] is ItemRecord record)
+					record.Index = i + 1;
+		}
+
+		public bool Save()
+		{
+			return Export(Name);
+		}
+
+		/// <summary>Writes the document into the file: the header, each page's settings and each step with its settings.</summary>
+		public bool Export(string fileName)
+		{
+			List<string> lines = new List<string>();
+			lines.Add("Title=" + SettingsText.Format(Title));
+			lines.Add("Remarks=" + SettingsText.Format(Remarks));
+			lines.Add("Footer=" + SettingsText.Format(Footer));
+			lines.Add("Stamp=" + SettingsText.Format(Stamp));
+			lines.Add("CreatedAt=" + CreatedAt.ToString("o", CultureInfo.InvariantCulture));
+			foreach (object page in pages)
+			{
+				lines.Add(PageMark + page.GetType().Name);
+				SettingsText.Write(page, lines);
+			}
+			foreach (ChildControl item in items)
+			{
+				lines.Add(StepMark + ((ContentPage)item).Key);
+				SettingsText.Write(item, lines);
+			}
+			try
+			{
+				File.WriteAllLines(fileName, lines);
+				return true;
+			}
+			catch (IOException)
+			{
+				return false;
+			}
+			catch (UnauthorizedAccessException)
+			{
+				return false;
+			}
+		}
+
+		/// <summary>Reads the document back from its file; the steps are created through the entry table by their keys.</summary>
+		public bool Load()
+		{
+			if (!File.Exists(Name))
+				return false;
+			items.Clear();
+			object target = null;
+			Dictionary<string, string> values = new Dictionary<string, string>();
+			foreach (string line in File.ReadAllLines(Name))
+			{
+				if (line.StartsWith(PageMark) || line.StartsWith(StepMark))
+				{
+					SettingsText.Read(target, values);
+					values.Clear();
+					string name = line.Substring(PageMark.Length);
+					target = line.StartsWith(PageMark) ? pages.Find(p => p.GetType().Name == name) : entries.CreateItem(name);
+					if (target is ChildControl item)
+						items.Add(item);
+					continue;
+				}
+				int split = line.IndexOf('=');
+				if (split > 0)
+					values[line.Substring(0, split)] = line.Substring(split + 1);
+				if (target == null)
+					ReadHeader(line.Substring(0, Math.Max(split, 0)), line.Substring(split + 1));
+			}
+			SettingsText.Read(target, values);
+			Renumber();
+			return true;
+		}
+
+		void ReadHeader(string name, string text)
+		{
+			switch (name)
+			{
+				case "Title": Title = (string)SettingsText.Parse(typeof(string), text); break;
+				case "Remarks": Remarks = (string)SettingsText.Parse(typeof(string), text); break;
+				case "Footer": Footer = (string)SettingsText.Parse(typeof(string), text); break;
+				case "Stamp": Stamp = (string)SettingsText.Parse(typeof(string), text); break;
+				case "CreatedAt": CreatedAt = DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind); break;
+			}
+		}
+
+		/// <summary>Loads the document, writes the stamp into it and saves it again.</summary>
+		public bool SaveStamped(ref string stamp)
+		{
+			if (!Load())
+				return false;
+			Stamp = stamp;
+			return Save();
+		}
+	}
+}

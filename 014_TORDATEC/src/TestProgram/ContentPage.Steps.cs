@@ -16,5 +16,42 @@ namespace App
 		{
 			get { return this.settings != null; }
 		}
+
+		// The channel flags (which channels of the unit the steps test) under the names their readers use.
+		public static bool[] EnabledChannels { get { return PrimaryFlags; } }
+		public static bool[] ActiveChannels { get { return PrimaryFlags; } }
+		public static bool[] ChannelFlags { get { return PrimaryFlags; } }
+		public static bool[] ChannelEnabled { get { return PrimaryFlags; } }
+		public static bool[] VisibleChannels { get { return PrimaryFlags; } }
+		public static bool[] VisibleFlags { get { return PrimaryFlags; } }
+		public static bool[] Indicators { get { return PrimaryFlags; } }
+		public static bool[] SharedFlags { get { return PrimaryFlags; } }
+		public static bool[] RowStates { get { return PrimaryFlags; } }
+		public static bool[] RowEnabled { get { return PrimaryFlags; } }
+		public static bool[] ColumnFlags { get { return PrimaryFlags; } }
+		public static bool[] StepFlags { get { return PrimaryFlags; } }
+		public static bool[] LinkFlags { get { return PrimaryFlags; } }
+		public static bool[] SelectedCells { get { return PrimaryFlags; } }
+
+		/// <summary>The step's key, which its log lines and the editor's menu name it by.</summary>
+		public string Kind { get { return this.Key; } }
+
+		/// <summary>The judgement that the step last reported.</summary>
+		public ContentPage.MessageKind JudgeState { get { return this.CurrentKind; } }
+
+		/// <summary>The result of the step's channels, resolved from their handler slots.</summary>
+		public Alignment ResultState { get { return this.Handler; } }
+
+		public Alignment[] Items { get { return this.Handlers; } }
+
+		public AxisKind Axis { get { return this.Renderer; } }
+
+		public UserSettings Host { get { return this.settings; } }
+
+		public bool IsShown { get { return this.IsVisible; } }
+
+		public bool IsActive { get { return this.Active; } }
+
+		public bool Enabled { get { return this.IsEnabled; } }
 	}
 }

@@ -208,6 +208,36 @@ namespace App
 			public string RemainingText;
 			public Choice Countdown;
 			public MessageHandler WriteMessage;
+			public RunBuffers Buffers = new RunBuffers();
+			public RunResults Results = new RunResults();
+		}
+
+		/// <summary>The device tables that a run reads, as the devices hand them over.</summary>
+		public sealed class RunBuffers
+		{
+			public Buffer Header = new Buffer();
+			public Buffer LoadUpper = new Buffer();
+			public Buffer LoadLower = new Buffer();
+			public Buffer UnloadUpper = new Buffer();
+			public Buffer TempMemory = new Buffer();
+			public Buffer UnloadRegistration = new Buffer();
+		}
+
+		public sealed class Buffer
+		{
+			public object Data;
+		}
+
+		/// <summary>The readings that a run records.</summary>
+		public sealed class RunResults
+		{
+			public Cell<object> Reference = new Cell<object>("Reference");
+			public Cell<object> Channel = new Cell<object>("Channel");
+			public Cell<object> Feedback = new Cell<object>("Feedback");
+			public Cell<object> FeedbackChannel = new Cell<object>("FeedbackChannel");
+			public Cell<object> Controller = new Cell<object>("Controller");
+			public Cell<object> Scale = new Cell<object>("Scale");
+			public Cell<object> Sample = new Cell<object>("Sample");
 		}
 
 		public delegate void MessageHandler(string message);

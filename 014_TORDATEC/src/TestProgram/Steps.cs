@@ -9,6 +9,9 @@ namespace App
 	{
 		public int Index { get; set; }
 		public bool Selected { get; set; }
+
+		/// <summary>The size of the data that the step records, from which a transfer's time is estimated.</summary>
+		public uint DataSize { get; set; }
 	}
 
 	/// <summary>A step of a test program as the document holds it.</summary>

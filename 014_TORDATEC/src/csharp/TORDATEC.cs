@@ -261,7 +261,7 @@ namespace App
 			ChartHost pages = (ServiceHolder124.Call(this) as IGalleryEvents).Pages as ChartHost;
 			canEncode = (byte)ConstantTable.ValueLookup(86912) != 0;
 			int pageIndex = ConstantTable.ValueLookup(86916);
-			while (pageIndex <= pages.Range.Last)
+			while (pageIndex <= pages.LastIndex)
 			{
 				ContentPage page = pages.GetPage(pageIndex) as ContentPage;
 				if ((object)page != this)

@@ -507,7 +507,7 @@ namespace App
             rowResults[c].Status = (Alignment)ValueLookup(99548);
 
             Boolean ready = ValueLookup(99552) != 0;
-            for (Int32 j = ValueLookup(99556); j <= ((ChartHost)view).Pages.LastIndex; j += ValueLookup(99584))
+            for (Int32 j = ValueLookup(99556); j <= ((ChartHost)view).LastIndex; j += ValueLookup(99584))
             {
                 ContentPage page = ((ChartHost)view).GetPage(j) as ContentPage;
                 if (ReferenceEquals(page, this))

@@ -282,7 +282,7 @@ namespace App {
             InitializeSeries();
         }
         public override ChildControl Clone(ChildControl c) {
-            GaugeView d = EntryRegistry.Instance.Create(Strings.GetString(72469)) as GaugeView;
+            GaugeView d = EntryRegistry.Instance.Create(Strings.GetString(72590)) as GaugeView;
             ChildControl f = base.Clone(d);
             d.axisBinding = new Binding<AxisKind>(Strings.GetString(79453), AxisRange.Clone(), AxisOption);
             d.schemeBinding = new Binding<ColorScheme>(Strings.GetString(78937), SchemeRange.Clone(), SchemeOption);

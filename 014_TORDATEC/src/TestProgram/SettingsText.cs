@@ -109,7 +109,7 @@ namespace App
 
 		public static object Parse(Type type, string text)
 		{
-			if (text == "~")
+			if (text == "~" || type == typeof(object))
 				return null;
 			if (type == typeof(string))
 				return Uri.UnescapeDataString(text.Substring(1));

@@ -53,5 +53,18 @@ namespace App
 		public bool IsActive { get { return this.Active; } }
 
 		public bool Enabled { get { return this.IsEnabled; } }
+
+		// The step's own values under the names the step types use for them.
+		protected Quantity CurrentQuantity { get { return this.Anchor; } set { this.Anchor = value; } }
+		protected Quantity StartQuantity { get { return this.Anchor; } }
+		protected Choice CurrentChoice { get { return this.Label; } set { this.Label = value; } }
+		protected Choice SelectedChoice { get { return this.Label; } }
+		protected bool IsSuspended { get { return this.PreferSecondaryMargin; } set { this.PreferSecondaryMargin = value; } }
+		protected UserSettings CurrentSettings { get { return this.settings; } }
+
+		/// <summary>The message of the step's last report, and its code.</summary>
+		public string StatusMessage { get { return this.Title; } set { this.Title = value; } }
+		protected string StatusText { get { return this.Title; } set { this.Title = value; } }
+		protected uint PassCount { get { return this.Revision; } set { this.Revision = value; } }
 	}
 }

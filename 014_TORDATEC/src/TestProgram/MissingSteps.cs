@@ -183,9 +183,8 @@ namespace App
 		public Quantity SecondQuantity { get { return secondQuantity.Value; } set { secondQuantity.Value = value; } }
 		public Quantity ThirdQuantity { get { return thirdQuantity.Value; } set { thirdQuantity.Value = value; } }
 
-		/// <summary>The code of the last run's fault (0: none) and its message.</summary>
+		/// <summary>The code of the last run's fault (0: none).</summary>
 		public uint StatusCode { get { return (uint)this.ActiveKind; } }
-		public string StatusMessage { get { return this.Title; } }
 
 		/// <summary>What the states of a run share.</summary>
 		public sealed class StateContext

@@ -35,6 +35,9 @@ namespace App
         static Setting<uint> sharedCount = new Setting<uint>((Strings.GetString(93929)), ((uint)(ConstantTable.ValueLookup(104464))));
         Option<string> language = new Option<string>((Strings.GetString(93853)), (ServiceHolder012.Lookup((AppSettings.languageCodes[(ConstantTable.ValueLookup(104452))]))), ((ConstantTable.ValueLookup(104456) != 0)));
 
+        /// <summary>How the test page splits the channels; the document sets it from its steps.</summary>
+        public static uint PartitionMode;
+
         public UserSettings()
         {
         }

@@ -738,6 +738,82 @@ namespace App
         internal static bool Invoke(decimal a, decimal b) => a < b;
     }
 
+    internal static class FjordVault
+    {
+        internal static int Invoke<T>(System.Collections.Generic.List<T> list) => list.Count;
+        internal static int GetCount<T>(System.Collections.Generic.List<T> list) => list.Count;
+        internal static int Count<T>(System.Collections.Generic.List<T> list) => list.Count;
+    }
+
+    internal static class NovaRelay
+    {
+        internal static T CellAt<T>(System.Collections.Generic.List<T> list, int index) => list[index];
+        internal static T Invoke<T>(System.Collections.Generic.List<T> list, int index) => list[index];
+    }
+
+    internal static class InstanceHolder80
+    {
+        internal static void Append<T>(System.Collections.Generic.List<T> list, T item) => list.Add(item);
+    }
+
+    internal static class ServiceHolder099
+    {
+        internal static int Apply<T>(System.Collections.Generic.List<T> list) => list.Count;
+    }
+
+    internal static class Marker37
+    {
+        internal static T Apply<T>(System.Collections.Generic.List<T> list, int index) => list[index];
+        internal static T Call<T>(System.Collections.Generic.List<T> list, int index) => list[index];
+    }
+
+    internal static class GraniteVault
+    {
+        internal static void Add<T>(System.Collections.Generic.List<T> list, T item) => list.Add(item);
+    }
+
+    internal static class Holder112
+    {
+        internal static void Invoke(SessionModel.MessageHandler handler, string text) => handler(text);
+    }
+
+    internal static class CedarVault2
+    {
+        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Yellow;
+    }
+
+    internal static class SingletonHolder81
+    {
+        internal static System.Drawing.Color Call() => System.Drawing.SystemColors.ControlText;
+        internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.ControlText;
+    }
+
+    internal static class ServiceHolder016
+    {
+        internal static System.Drawing.Color Call() => System.Drawing.Color.Gray;
+    }
+
+    internal static class Marker48
+    {
+        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Blue;
+    }
+
+    internal static class InstanceHolder74
+    {
+        internal static System.Drawing.Color GetValue() => System.Drawing.SystemColors.Window;
+        internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.Window;
+    }
+
+    internal static class IvoryFixture
+    {
+        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Red;
+    }
+
+    internal static class Holder031
+    {
+        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Lime;
+    }
+
     // ---- end of proxies 2 ----
 
     // ---- proxies 3 ----

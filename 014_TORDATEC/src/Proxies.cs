@@ -814,6 +814,64 @@ namespace App
         internal static System.Drawing.Color Invoke() => System.Drawing.Color.Lime;
     }
 
+    internal static class TimberAnchor
+    {
+        internal static BarGraph.Bar Call() => new BarGraph.Bar();
+    }
+
+    internal static class SingletonHolder043
+    {
+        internal static void Invoke(System.Collections.Generic.List<BarGraph.Bar> bars, BarGraph.Bar bar) => bars.Add(bar);
+    }
+
+    internal static class SingletonHolder117
+    {
+        internal static void Invoke(BarGraph.Bar bar, double value) => bar.Value = value;
+    }
+
+    internal static class LinkStyle
+    {
+        internal static T[] Pack<T>(System.Collections.Generic.List<T> list) => list.ToArray();
+        internal static T[] Call<T>(System.Collections.Generic.List<T> list) => list.ToArray();
+        internal static T[] Apply<T>(System.Collections.Generic.List<T> list) => list.ToArray();
+        internal static T[] ToText<T>(System.Collections.Generic.List<T> list) => list.ToArray();
+    }
+
+    internal static class SingletonHolder1022
+    {
+        internal static void Invoke(System.Text.StringBuilder builder, int capacity) => builder.Capacity = capacity;
+    }
+
+    internal static class LumenRelay
+    {
+        internal static void Invoke<TKey, TValue>(System.Collections.Generic.Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary[key] = value;
+    }
+
+    internal static class InstanceHolder52
+    {
+        internal static void Apply(AxWMPLib.AxWindowsMediaPlayer player, string url) => player.URL = url;
+    }
+
+    internal static class Holder011
+    {
+        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.gotoNextPage();
+    }
+
+    internal static class ZephyrHolder
+    {
+        internal static int Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.numPages;
+    }
+
+    internal static class PewterDispatch
+    {
+        internal static DataGridViewCellStyle Invoke(DataGridView grid) => grid.DefaultCellStyle;
+    }
+
+    internal static class SingletonHolder74
+    {
+        internal static void Invoke(DataGridView grid) => grid.ClearSelection();
+    }
+
     // ---- end of proxies 2 ----
 
     // ---- proxies 3 ----

@@ -268,13 +268,6 @@ namespace App
         internal static ListView.ListViewItemCollection Invoke(ListView listView) => listView.Items;
     }
 
-    internal static class WillowFixture
-    {
-        internal static void Call(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
-        internal static void Apply(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
-        internal static void Append(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
-    }
-
     internal static class InstanceHolder54
     {
         internal static EventArgs Call() => EventArgs.Empty;
@@ -288,8 +281,8 @@ namespace App
 
     internal static class InstanceHolder117
     {
-        internal static void Invoke(Control control, bool value) => control.CausesValidation = value;
-        internal static void Apply(Control control, bool value) => control.CausesValidation = value;
+        internal static void Invoke(Control control, bool value) => control.Enabled = value;
+        internal static void Apply(Control control, bool value) => control.Enabled = value;
     }
 
     internal static class SingletonHolder22
@@ -493,26 +486,6 @@ namespace App
         internal static int Invoke(Array array, int dimension) => array.GetLength(dimension);
     }
 
-    internal static class CobaltEmitter
-    {
-        internal static void Invoke(ISettings settings, char code) => settings.ISACode = code;
-    }
-
-    internal static class LumenSession
-    {
-        internal static bool Invoke(ISettings settings) => settings.useOffsetDelivery;
-    }
-
-    internal static class SingletonHolder1242
-    {
-        internal static string Invoke(ISettings settings) => settings.logPath;
-    }
-
-    internal static class Holder077
-    {
-        internal static void Invoke(IExportSettings settings, double offset) => settings.machineDeliveryOffset = offset;
-    }
-
     internal static class WillowRelay2
     {
         internal static void Apply(ListView listView, EventHandler handler) => listView.SelectedIndexChanged += handler;
@@ -588,11 +561,6 @@ namespace App
         internal static string Invoke(System.Collections.Generic.List<string> list, int index) => list[index];
     }
 
-    internal static class BasaltAnchor
-    {
-        internal static void Invoke(ISettings settings, System.Collections.Generic.List<string> list) => settings.injRefList = list;
-    }
-
     internal static class XenonAnchor
     {
         internal static string Invoke(System.Text.RegularExpressions.Capture capture) => capture.Value;
@@ -634,7 +602,6 @@ namespace App
         internal static int Call(Control control) => control.Height;
     }
 
-
     internal static class ServiceHolder120
     {
         internal static void Invoke(Control control, bool tabStop) => control.TabStop = tabStop;
@@ -668,59 +635,6 @@ namespace App
     internal static class ServiceHolder091
     {
         internal static bool Invoke(EventWaitHandle handle) => handle.Set();
-    }
-
-    internal static class VelvetWorker
-    {
-        internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
-    }
-
-    internal static class CedarRelay
-    {
-        internal static void Invoke(PageCache3.DataHandler handler, string data) => handler(data);
-    }
-
-    internal static class ServiceHolder039
-    {
-        internal static void Relay(SignalChannel.StateChangedHandler handler) => handler();
-    }
-
-    internal static class SingletonHolder037
-    {
-        internal static void Invoke(GridControl.MessageHandler handler, string text) => handler(text);
-        internal static void Send(DeviceChannel.DataHandler handler, string text) => handler(text);
-        internal static void Show(GridControl.MessageHandler handler, string text) => handler(text);
-    }
-
-    internal static class SableHolder
-    {
-        internal static void Dispatch(GridControl.MessageHandler handler, string text) => handler(text);
-        internal static void Log(GridControl.MessageHandler handler, string text) => handler(text);
-    }
-
-    internal static class ServiceHolder104
-    {
-        internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
-    }
-
-    internal static class Marker32
-    {
-        internal static void Raise(SessionModel.ResetHandler handler) => handler();
-    }
-
-    internal static class SingletonHolder50
-    {
-        internal static void Raise(OptionsPanel.ActionHandler handler) => handler();
-    }
-
-    internal static class InstanceHolder134
-    {
-        internal static void Call(AppController.ResumeHandler handler) => handler();
-    }
-
-    internal static class SingletonHolder59
-    {
-        internal static void Call(AppController.StopHandler handler) => handler();
     }
 
     internal static class SingletonHolder1322
@@ -770,11 +684,6 @@ namespace App
     internal static class GraniteVault
     {
         internal static void Add<T>(System.Collections.Generic.List<T> list, T item) => list.Add(item);
-    }
-
-    internal static class Holder112
-    {
-        internal static void Invoke(SessionModel.MessageHandler handler, string text) => handler(text);
     }
 
     internal static class CedarVault2
@@ -845,21 +754,6 @@ namespace App
     internal static class LumenRelay
     {
         internal static void Invoke<TKey, TValue>(System.Collections.Generic.Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary[key] = value;
-    }
-
-    internal static class InstanceHolder52
-    {
-        internal static void Apply(AxWMPLib.AxWindowsMediaPlayer player, string url) => player.URL = url;
-    }
-
-    internal static class Holder011
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.gotoNextPage();
-    }
-
-    internal static class ZephyrHolder
-    {
-        internal static int Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.numPages;
     }
 
     internal static class PewterDispatch

@@ -766,6 +766,11 @@ namespace App
         internal static void Invoke(DataGridView grid) => grid.ClearSelection();
     }
 
+    internal static class UmberMarker
+    {
+        internal static string Invoke(long value) => Convert.ToString(value);
+    }
+
     // ---- end of proxies 2 ----
 
     // ---- proxies 3 ----

@@ -55,7 +55,7 @@ namespace App
 
     internal static class SingletonHolder037
     {
-        internal static void Invoke(GridControl.MessageHandler handler, string text) => handler(text);
+        internal static void Invoke(DeviceChannel.DataHandler handler, string text) => handler(text);
         internal static void Send(DeviceChannel.DataHandler handler, string text) => handler(text);
         internal static void Show(GridControl.MessageHandler handler, string text) => handler(text);
     }

@@ -18,6 +18,9 @@ namespace App {
 
     internal static class InstanceHolder13 {
         internal static string[] Call(string text, char[] separator) { return text.Split(separator); }
+        internal static string Format(string format, params object[] args) => string.Format(format, args);
+        internal static string Invoke(string format, params object[] args) => string.Format(format, args);
+        internal static string Call(string format, params object[] args) => string.Format(format, args);
     }
 
     internal static class InstanceHolder14 {

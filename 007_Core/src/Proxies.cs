@@ -14,7 +14,11 @@ namespace App
 	internal static class InstanceHolder55 { public static void Invoke(AppDomain domain, ResolveEventHandler handler) { domain.AssemblyResolve += handler; } }
 	internal static class InstanceHolder04 { public static Assembly InvokeStatic() { return Assembly.GetExecutingAssembly(); } }
 	internal static class InstanceHolder59 { public static bool Invoke(string a, string b) { return a == b; } }
-	internal static class InstanceHolder44 { public static string Invoke(ResolveEventArgs args) { return args.Name; } }
+	internal static class InstanceHolder44 {
+		public static string Invoke(ResolveEventArgs args) { return args.Name; }
+		public static System.ComponentModel.ComponentResourceManager Invoke(Type type) { return new System.ComponentModel.ComponentResourceManager(type); }
+		public static System.ComponentModel.ComponentResourceManager Call(Type type) { return new System.ComponentModel.ComponentResourceManager(type); }
+	}
 	internal static class InstanceHolder47 { public static Stream Invoke(Assembly assembly, string name) { return assembly.GetManifestResourceStream(name); } }
 	internal static class InstanceHolder68 { public static Assembly InvokeStatic(byte[] rawAssembly) { return Assembly.Load(rawAssembly); } }
 	internal static class CharIndexHolder { public static int Invoke(string s, char c) { return s.IndexOf(c); } }

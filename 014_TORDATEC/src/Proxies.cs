@@ -256,12 +256,6 @@ namespace App
         internal static int Call(ComboBox.ObjectCollection items, object item) => items.Add(item);
     }
 
-    internal static class InstanceHolder13
-    {
-        internal static string Format(string format, params object[] args) => string.Format(format, args);
-        internal static string Invoke(string format, params object[] args) => string.Format(format, args);
-        internal static string Call(string format, params object[] args) => string.Format(format, args);
-    }
 
     internal static class ServiceHolder136
     {

@@ -276,6 +276,11 @@ namespace App
         internal static T Invoke<T>(System.Collections.Generic.List<T> list, int index) => list[index];
     }
 
+    internal static class InstanceHolder16
+    {
+        internal static void Invoke(ComboBox comboBox, bool value) => comboBox.IntegralHeight = value;
+    }
+
     internal static class InstanceHolder26
     {
         internal static T Call<T>(System.Collections.Generic.List<T> list, int index) => list[index];
@@ -315,9 +320,9 @@ namespace App
 
     internal static class Marker02
     {
-        internal static void Apply(Form form, bool value) => form.KeyPreview = value;
-        internal static void Invoke(Form form, bool value) => form.KeyPreview = value;
-        internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Form form, bool value) => form.KeyPreview = value;
+        internal static void Apply(Control control, bool value) => typeof(Control).GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, value, null);
+        internal static void Invoke(Control control, bool value) => typeof(Control).GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, value, null);
+        internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, bool value) => typeof(Control).GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, value, null);
     }
 
     internal static class Marker05
@@ -734,11 +739,6 @@ namespace App
         internal static bool Run(System.Diagnostics.Process process) => process.HasExited;
     }
 
-    internal static class SingletonHolder68
-    {
-        internal static string Invoke() => Application.ProductVersion;
-    }
-
     internal static class SingletonHolder80
     {
         internal static string Invoke(ref DateTime value) => value.ToShortTimeString();
@@ -807,8 +807,8 @@ namespace App
 
     internal static class SableRelay
     {
-        internal static string Format<T>(ref T value) => value.ToString();
-        internal static string Pack<T>(ref T value) => value.ToString();
+        internal static string Format(ref ulong value) => value.ToString();
+        internal static string Pack(ref ulong value) => value.ToString();
     }
 
 

@@ -660,8 +660,8 @@ namespace App
 
     internal static class SingletonHolder1132
     {
-        internal static void Apply(ListView listView, bool value) => listView.AllowColumnReorder = value;
-        internal static void Invoke(ListView listView, bool value) => listView.AllowColumnReorder = value;
+        internal static void Apply(ListView listView, bool value) => listView.AutoArrange = value;
+        internal static void Invoke(ListView listView, bool value) => listView.AutoArrange = value;
     }
 
     internal static class SingletonHolder116

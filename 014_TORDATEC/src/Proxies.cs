@@ -643,11 +643,6 @@ namespace App
         internal static int Invoke<T>(System.Collections.Generic.List<T> list) => list.Count;
     }
 
-    internal static class SingletonHolder093
-    {
-        internal static System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> Invoke() => new System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID>();
-    }
-
     internal static class SingletonHolder102
     {
         internal static bool Invoke(System.Text.RegularExpressions.Match match) => match.Success;
@@ -809,42 +804,6 @@ namespace App
     {
         internal static string Format(ref ulong value) => value.ToString();
         internal static string Pack(ref ulong value) => value.ToString();
-    }
-
-
-    internal static class Holder073
-    {
-        internal static char Invoke(ISettings settings) => settings.ISACode;
-    }
-
-    internal static class JadeOutbox
-    {
-        internal static void Invoke(ISettings settings, double value) => settings.machineDeliveryOffset = value;
-    }
-
-    internal static class Marker29
-    {
-        internal static System.Collections.Generic.List<string> Invoke(ISettings settings) => settings.injRefList;
-    }
-
-    internal static class Marker39
-    {
-        internal static void Invoke(IExportSettings settings, System.Collections.Generic.List<string> value) => settings.injRefList = value;
-    }
-
-    internal static class SingletonHolder019
-    {
-        internal static void Invoke(ISettings settings, bool value) => settings.useOffsetDelivery = value;
-    }
-
-    internal static class Marker56
-    {
-        internal static AxWMPLib.AxWindowsMediaPlayer Invoke() => new AxWMPLib.AxWindowsMediaPlayer();
-    }
-
-    internal static class SingletonHolder045
-    {
-        internal static WMPLib.IWMPSettings Apply(AxWMPLib.AxWindowsMediaPlayer player) => player.settings;
     }
 
     // ---- end of proxies 1 ----

@@ -1,7 +1,8 @@
 using System;
 using System.Globalization;
-    using System.Reflection;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 
 namespace App {
     internal static class InstanceHolder01 {
@@ -40,6 +41,7 @@ namespace App {
 
     internal static class InstanceHolder26 {
         internal static char Invoke(string text, int index) { return text[index]; }
+        internal static T Call<T>(System.Collections.Generic.List<T> list, int index) => list[index];
     }
 
     internal static class InstanceHolder35 {
@@ -85,6 +87,11 @@ namespace App {
 
     internal static class InstanceHolder60 {
         internal static char Get(char value) { return char.ToUpperInvariant(value); }
+        internal static void Apply(Control control, int value) => control.TabIndex = value;
+        internal static void Call(Control control, int value) => control.TabIndex = value;
+        internal static void Invoke(Control control, int value) => control.TabIndex = value;
+        internal static void Run(Control control, int value) => control.TabIndex = value;
+        internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, int value) => control.TabIndex = value;
     }
 
     internal static class InstanceHolder61 {

@@ -281,24 +281,12 @@ namespace App
         internal static void Invoke(ComboBox comboBox, bool value) => comboBox.IntegralHeight = value;
     }
 
-    internal static class InstanceHolder26
-    {
-        internal static T Call<T>(System.Collections.Generic.List<T> list, int index) => list[index];
-    }
 
     internal static class InstanceHolder53
     {
         internal static bool Invoke(string text, string value) => text.StartsWith(value);
     }
 
-    internal static class InstanceHolder60
-    {
-        internal static void Apply(Control control, int value) => control.TabIndex = value;
-        internal static void Call(Control control, int value) => control.TabIndex = value;
-        internal static void Invoke(Control control, int value) => control.TabIndex = value;
-        internal static void Run(Control control, int value) => control.TabIndex = value;
-        internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, int value) => control.TabIndex = value;
-    }
 
     internal static class InstanceHolder94
     {

@@ -110,6 +110,234 @@ namespace App
 
     // ---- proxies 3 ----
 
+    internal static class UmberRelay
+    {
+        internal static void Invoke(Control control, System.Drawing.Size size) => control.Size = size;
+        internal static void Call(Control control, System.Drawing.Size size) => control.Size = size;
+        internal static void Apply(Control control, System.Drawing.Size size) => control.Size = size;
+        internal static void Run(Control control, System.Drawing.Size size) => control.Size = size;
+        internal static void Execute(Control control, System.Drawing.Size size) => control.Size = size;
+        internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, System.Drawing.Size size) => control.Size = size;
+        internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, System.Drawing.Size size) => control.Size = size;
+    }
+
+    internal static class NobleMarker
+    {
+        internal static Control.ControlCollection Invoke(Control control) => control.Controls;
+        internal static Control.ControlCollection Call(Control control) => control.Controls;
+        internal static Control.ControlCollection Apply(Control control) => control.Controls;
+        internal static Control.ControlCollection Execute(Control control) => control.Controls;
+        internal static Control.ControlCollection cc597f04714932fd2a1eaca27aad7fc0f(Control control) => control.Controls;
+    }
+
+    internal static class QuartzRelay
+    {
+        internal static void Invoke(Control control, ImageLayout layout) => control.BackgroundImageLayout = layout;
+        internal static void Call(Control control, ImageLayout layout) => control.BackgroundImageLayout = layout;
+        internal static void Apply(Control control, ImageLayout layout) => control.BackgroundImageLayout = layout;
+        internal static void Run(Control control, ImageLayout layout) => control.BackgroundImageLayout = layout;
+        internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, ImageLayout layout) => control.BackgroundImageLayout = layout;
+    }
+
+    internal static class Holder091
+    {
+        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Transparent;
+        internal static System.Drawing.Color Call() => System.Drawing.Color.Transparent;
+        internal static System.Drawing.Color Get() => System.Drawing.Color.Transparent;
+        internal static System.Drawing.Color Execute() => System.Drawing.Color.Transparent;
+        internal static System.Drawing.Color cc597f04714932fd2a1eaca27aad7fc0f() => System.Drawing.Color.Transparent;
+    }
+
+    internal static class SingletonHolder1282
+    {
+        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Black;
+        internal static System.Drawing.Color Call() => System.Drawing.Color.Black;
+        internal static System.Drawing.Color Get() => System.Drawing.Color.Black;
+        internal static System.Drawing.Color GetValue() => System.Drawing.Color.Black;
+        internal static System.Drawing.Color Execute() => System.Drawing.Color.Black;
+        internal static System.Drawing.Color cc597f04714932fd2a1eaca27aad7fc0f() => System.Drawing.Color.Black;
+    }
+
+    internal static class KestrelJournal
+    {
+        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Gray;
+        internal static System.Drawing.Color Call() => System.Drawing.Color.Gray;
+        internal static System.Drawing.Color Execute() => System.Drawing.Color.Gray;
+        internal static System.Drawing.Color Get() => System.Drawing.Color.Gray;
+        internal static System.Drawing.Color cc597f04714932fd2a1eaca27aad7fc0f() => System.Drawing.Color.Gray;
+    }
+
+    internal static class SingletonHolder134
+    {
+        internal static void Invoke(Control control, System.Drawing.Color color) => control.ForeColor = color;
+        internal static void Call(Control control, System.Drawing.Color color) => control.ForeColor = color;
+        internal static void Apply(Control control, System.Drawing.Color color) => control.ForeColor = color;
+        internal static void Run(Control control, System.Drawing.Color color) => control.ForeColor = color;
+    }
+
+    internal static class EmberCompass
+    {
+        internal static bool Invoke(Control control) => control.Enabled;
+        internal static bool Call(Control control) => control.Enabled;
+        internal static bool Apply(Control control) => control.Enabled;
+        internal static bool Run(Control control) => control.Enabled;
+        internal static bool Execute(Control control) => control.Enabled;
+    }
+
+    internal static class Holder080
+    {
+        internal static string Invoke(string a, string b) => string.Concat(a, b);
+        internal static string Call(string a, string b) => string.Concat(a, b);
+        internal static string Get(string a, string b) => string.Concat(a, b);
+        internal static string Combine(string a, string b) => string.Concat(a, b);
+        internal static string Compose(string a, string b) => string.Concat(a, b);
+        internal static string Concat(string a, string b) => string.Concat(a, b);
+        internal static string Format(string a, string b) => string.Concat(a, b);
+    }
+
+    internal static class SingletonHolder63
+    {
+        internal static void Invoke(Control control, bool enabled) => control.Enabled = enabled;
+        internal static void Call(Control control, bool enabled) => control.Enabled = enabled;
+        internal static void Apply(Control control, bool enabled) => control.Enabled = enabled;
+        internal static void Run(Control control, bool enabled) => control.Enabled = enabled;
+        internal static void Set(Control control, bool enabled) => control.Enabled = enabled;
+    }
+
+    internal static class SingletonHolder1202
+    {
+        internal static void Invoke(Control control) => control.SuspendLayout();
+        internal static void Call(Control control) => control.SuspendLayout();
+        internal static void Apply(Control control) => control.SuspendLayout();
+        internal static void Execute(Control control) => control.SuspendLayout();
+        internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control) => control.SuspendLayout();
+    }
+
+    internal static class SingletonHolder1192
+    {
+        internal static void Invoke(Control control, bool performLayout) => control.ResumeLayout(performLayout);
+        internal static void Call(Control control, bool performLayout) => control.ResumeLayout(performLayout);
+        internal static void Apply(Control control, bool performLayout) => control.ResumeLayout(performLayout);
+        internal static void Execute(Control control, bool performLayout) => control.ResumeLayout(performLayout);
+        internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, bool performLayout) => control.ResumeLayout(performLayout);
+    }
+
+    internal static class Marker04
+    {
+        internal static PictureBox Invoke() => new PictureBox();
+        internal static PictureBox Call() => new PictureBox();
+    }
+
+    internal static class Holder109
+    {
+        internal static int Invoke(ComboBox comboBox) => comboBox.SelectedIndex;
+        internal static int Call(ComboBox comboBox) => comboBox.SelectedIndex;
+        internal static int Apply(ComboBox comboBox) => comboBox.SelectedIndex;
+    }
+
+    internal static class InstanceHolder83
+    {
+        internal static void Invoke(PictureBox pictureBox, int tabIndex) => pictureBox.TabIndex = tabIndex;
+        internal static void Apply(PictureBox pictureBox, int tabIndex) => pictureBox.TabIndex = tabIndex;
+    }
+
+    internal static class Holder054
+    {
+        internal static bool Invoke(Control control) => control.InvokeRequired;
+        internal static bool Apply(Control control) => control.InvokeRequired;
+        internal static bool Execute(Control control) => control.InvokeRequired;
+        internal static bool Check(Control control) => control.InvokeRequired;
+        internal static bool InvokeRequired(Control control) => control.InvokeRequired;
+    }
+
+    internal static class PewterVault
+    {
+        internal static ComboBox.ObjectCollection Invoke(ComboBox comboBox) => comboBox.Items;
+        internal static ComboBox.ObjectCollection Call(ComboBox comboBox) => comboBox.Items;
+        internal static ComboBox.ObjectCollection Apply(ComboBox comboBox) => comboBox.Items;
+    }
+
+    internal static class SingletonHolder128
+    {
+        internal static void Invoke(Form form, bool disposing) => Controls.BaseCall.Of<Action<object, bool>>(typeof(Form), "Dispose", typeof(bool))(form, disposing);
+        internal static void Call(Form form, bool disposing) => Controls.BaseCall.Of<Action<object, bool>>(typeof(Form), "Dispose", typeof(bool))(form, disposing);
+        internal static void Execute(Form form, bool disposing) => Controls.BaseCall.Of<Action<object, bool>>(typeof(Form), "Dispose", typeof(bool))(form, disposing);
+    }
+
+    internal static class HollowJournal
+    {
+        internal static ColumnHeader Invoke() => new ColumnHeader();
+        internal static ColumnHeader Call() => new ColumnHeader();
+    }
+
+    internal static class ServiceHolder022
+    {
+        internal static ListView Invoke() => new ListView();
+        internal static ListView Call() => new ListView();
+    }
+
+    internal static class SingletonHolder12
+    {
+        internal static TextBox Invoke() => new TextBox();
+        internal static TextBox Call() => new TextBox();
+    }
+
+    internal static class SingletonHolder45
+    {
+        internal static Panel Invoke() => new Panel();
+        internal static Panel Call() => new Panel();
+        internal static Panel Execute() => new Panel();
+    }
+
+    internal static class SingletonHolder14
+    {
+        internal static void Invoke(TextBox textBox, bool readOnly) => textBox.ReadOnly = readOnly;
+        internal static void Apply(TextBox textBox, bool readOnly) => textBox.ReadOnly = readOnly;
+    }
+
+    internal static class ServiceHolder141
+    {
+        internal static void Invoke(Control control, System.Drawing.Size size) => control.MinimumSize = size;
+        internal static void Apply(Control control, System.Drawing.Size size) => control.MinimumSize = size;
+    }
+
+    internal static class SingletonHolder66
+    {
+        internal static void Invoke(ListView listView, bool labelWrap) => listView.LabelWrap = labelWrap;
+        internal static void Apply(ListView listView, bool labelWrap) => listView.LabelWrap = labelWrap;
+    }
+
+    internal static class SableMark
+    {
+        internal static ListView.ColumnHeaderCollection Invoke(ListView listView) => listView.Columns;
+        internal static ListView.ColumnHeaderCollection Apply(ListView listView) => listView.Columns;
+    }
+
+    internal static class InstanceHolder57
+    {
+        internal static void Invoke(ColumnHeader header, HorizontalAlignment alignment) => header.TextAlign = alignment;
+        internal static void Apply(ColumnHeader header, HorizontalAlignment alignment) => header.TextAlign = alignment;
+    }
+
+    internal static class SingletonHolder1212
+    {
+        internal static void Call(ComboBox comboBox, ComboBoxStyle style) => comboBox.DropDownStyle = style;
+        internal static void Apply(ComboBox comboBox, ComboBoxStyle style) => comboBox.DropDownStyle = style;
+    }
+
+    internal static class SingletonHolder071
+    {
+        internal static void Invoke(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
+        internal static void Call(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
+        internal static void Apply(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
+    }
+
+    internal static class KestrelMarker
+    {
+        internal static void Invoke(Control control, EventHandler handler) => control.Click += handler;
+        internal static void Apply(Control control, EventHandler handler) => control.Click += handler;
+    }
+
     // ---- end of proxies 3 ----
 
     // ---- screen framework (issue 3) ----

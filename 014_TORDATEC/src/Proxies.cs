@@ -338,6 +338,108 @@ namespace App
         internal static void Apply(Control control, EventHandler handler) => control.Click += handler;
     }
 
+    internal static class SingletonHolder1252
+    {
+        internal static void Invoke(ListView.ListViewItemCollection items) => items.Clear();
+    }
+
+    internal static class SingletonHolder049
+    {
+        internal static int Invoke(ListView.ListViewItemCollection items) => items.Count;
+    }
+
+    internal static class NovaVault
+    {
+        internal static void Invoke(Form form, EventHandler handler) => form.Load += handler;
+        internal static void Call(Form form, EventHandler handler) => form.Load += handler;
+    }
+
+    internal static class SingletonHolder011
+    {
+        internal static void Invoke(Control control, EventHandler handler) => control.DoubleClick += handler;
+    }
+
+    internal static class JuniperMark
+    {
+        internal static int Invoke(string s) => int.Parse(s);
+    }
+
+    internal static class InstanceHolder17
+    {
+        internal static string Call(Control control) => control.Text;
+    }
+
+    internal static class ZenithCompass
+    {
+        internal static string Invoke(Control control) => control.Text;
+        internal static string Call(Control control) => control.Text;
+    }
+
+    internal static class Holder041
+    {
+        internal static void Invoke(string path) => System.IO.File.Delete(path);
+    }
+
+    internal static class UmberBeacon
+    {
+        internal static bool Invoke(string value) => string.IsNullOrEmpty(value);
+    }
+
+    internal static class InstanceHolder61
+    {
+        internal static bool Invoke(string value) => string.IsNullOrEmpty(value);
+    }
+
+    internal static class SingletonHolder066
+    {
+        internal static bool Invoke(Control.ControlCollection controls, Control control) => controls.Contains(control);
+    }
+
+    internal static class XenonHolder
+    {
+        internal static void Invoke(ref System.Drawing.Point point, int y) => point.Y = y;
+        internal static void Call(ref System.Drawing.Point point, int y) => point.Y = y;
+    }
+
+    internal static class IvoryDispatch
+    {
+        internal static void Call(ref System.Drawing.Point point, int x) => point.X = x;
+    }
+
+    internal static class Holder125
+    {
+        internal static double Abs(double value) => Math.Abs(value);
+    }
+
+    internal static class Holder064
+    {
+        internal static int Invoke(double value) => Convert.ToInt32(value);
+        internal static int Call(double value) => Convert.ToInt32(value);
+    }
+
+    internal static class SingletonHolder016
+    {
+        internal static void Invoke(Timeline.MessageHandler handler, string message) => handler(message);
+        internal static void Send(Timeline.MessageHandler handler, string message) => handler(message);
+        internal static void Write(Timeline.MessageHandler handler, string message) => handler(message);
+    }
+
+    internal static class SingletonHolder84
+    {
+        internal static void Write(GridControl.MessageHandler handler, string message) => handler(message);
+    }
+
+    internal static class ServiceHolder128
+    {
+        internal static void Call(SignalNode.Emitter emitter, string message) => emitter(message);
+        internal static void Raise(SignalNode.Emitter emitter, string message) => emitter(message);
+    }
+
+    internal static class SingletonHolder042
+    {
+        internal static void Raise(PagingControl.CompletedHandler handler) => handler();
+    }
+
     // ---- end of proxies 3 ----
 
     // ---- screen framework (issue 3) ----

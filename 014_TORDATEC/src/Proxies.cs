@@ -440,6 +440,108 @@ namespace App
         internal static void Raise(PagingControl.CompletedHandler handler) => handler();
     }
 
+    internal static class InstanceHolder70
+    {
+        internal static Delegate Invoke(Delegate source, Delegate value) => Delegate.Remove(source, value);
+    }
+
+    internal static class InstanceHolder48
+    {
+        internal static string Call(string text) => text.ToLower();
+    }
+
+    internal static class UmberVault2
+    {
+        internal static System.Text.RegularExpressions.Match Invoke(System.Text.RegularExpressions.MatchCollection matches, int index) => matches[index];
+    }
+
+    internal static class TidalMark
+    {
+        internal static System.Text.RegularExpressions.Group Invoke(System.Text.RegularExpressions.GroupCollection groups, int index) => groups[index];
+    }
+
+    internal static class HavenHolder
+    {
+        internal static System.Text.RegularExpressions.GroupCollection Invoke(System.Text.RegularExpressions.Match match) => match.Groups;
+    }
+
+    internal static class PineHolder
+    {
+        internal static string Invoke(string text, int startIndex, int length) => text.Substring(startIndex, length);
+    }
+
+    internal static class ServiceHolder137
+    {
+        internal static string Invoke(string text, char[] trimChars) => text.TrimStart(trimChars);
+    }
+
+    internal static class Marker45
+    {
+        internal static string Invoke(string text, char[] trimChars) => text.TrimEnd(trimChars);
+    }
+
+    internal static class SingletonHolder1222
+    {
+        internal static double Call(ref TimeSpan span) => span.TotalDays;
+    }
+
+    internal static class SingletonHolder113
+    {
+        internal static void Invoke(TableLayoutPanel panel, TableLayoutPanelCellBorderStyle style) => panel.CellBorderStyle = style;
+    }
+
+    internal static class SingletonHolder58
+    {
+        internal static void Invoke(TableLayoutPanel panel, int count) => panel.ColumnCount = count;
+    }
+
+    internal static class Holder002
+    {
+        internal static TableLayoutControlCollection Invoke(TableLayoutPanel panel) => panel.Controls;
+    }
+
+    internal static class SingletonHolder075
+    {
+        internal static System.Diagnostics.ProcessStartInfo Invoke(string fileName) => new System.Diagnostics.ProcessStartInfo(fileName);
+    }
+
+    internal static class SingletonHolder1072
+    {
+        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, bool createNoWindow) => startInfo.CreateNoWindow = createNoWindow;
+    }
+
+    internal static class SingletonHolder139
+    {
+        internal static void Apply(AxHost control, AxHost.State state) => control.OcxState = state;
+    }
+
+    internal static class UmberMark
+    {
+        internal static void Invoke(Control control, int left) => control.Left = left;
+        internal static void Call(Control control, int left) => control.Left = left;
+    }
+
+    internal static class ServiceHolder102
+    {
+        internal static void Invoke(Control control, int top) => control.Top = top;
+        internal static void Call(Control control, int top) => control.Top = top;
+    }
+
+    internal static class InstanceHolder77
+    {
+        internal static int Invoke(Control control) => control.Top;
+    }
+
+    internal static class ServiceHolder006
+    {
+        internal static int Invoke(Control control) => control.Width;
+    }
+
+    internal static class AmberJournal
+    {
+        internal static void Call(Control control, bool visible) => control.Visible = visible;
+    }
+
     // ---- end of proxies 3 ----
 
     // ---- screen framework (issue 3) ----

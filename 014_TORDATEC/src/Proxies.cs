@@ -542,6 +542,165 @@ namespace App
         internal static void Call(Control control, bool visible) => control.Visible = visible;
     }
 
+    internal static class Holder051
+    {
+        internal static void Invoke(ref System.Drawing.Point point, int x, int y) => point = new System.Drawing.Point(x, y);
+    }
+
+    internal static class SingletonHolder020
+    {
+        internal static Control Invoke(Control.ControlCollection controls, int index) => controls[index];
+    }
+
+    internal static class ServiceHolder144
+    {
+        internal static Screen Call() => Screen.PrimaryScreen;
+    }
+
+    internal static class ServiceHolder036
+    {
+        internal static void Apply(Control control, AnchorStyles anchor) => control.Anchor = anchor;
+    }
+
+    internal static class AmberRelay
+    {
+        internal static void Apply(AxHost control, bool enabled) => control.Enabled = enabled;
+    }
+
+    internal static class SingletonHolder04
+    {
+        internal static void Apply(PictureBox pictureBox, string imageLocation) => pictureBox.ImageLocation = imageLocation;
+    }
+
+    internal static class Marker46
+    {
+        internal static bool Call(CheckBox checkBox) => checkBox.Checked;
+    }
+
+    internal static class MapleRelay2
+    {
+        internal static bool Invoke(Type enumType, object value) => Enum.IsDefined(enumType, value);
+    }
+
+    internal static class MapleLedger
+    {
+        internal static Microsoft.Win32.RegistryKey Call(Microsoft.Win32.RegistryKey key, string name, bool writable) => key.OpenSubKey(name, writable);
+    }
+
+    internal static class InstanceHolder37
+    {
+        internal static RowStyle Call(SizeType sizeType, float height) => new RowStyle(sizeType, height);
+    }
+
+    internal static class CobaltLedger
+    {
+        internal static DataGridViewCellStyle Invoke(DataGridView grid) => grid.DefaultCellStyle;
+    }
+
+    internal static class CobaltCompass
+    {
+        internal static DialogResult Invoke(Form dialog, IWin32Window owner) => dialog.ShowDialog(owner);
+    }
+
+    internal static class Holder115
+    {
+        internal static void Invoke(Form form, bool topMost) => form.TopMost = topMost;
+    }
+
+    internal static class Holder079
+    {
+        internal static void Raise(OptionsPanel.DataHandler handler, string data) => handler(data);
+    }
+
+    internal static class ServiceHolder117
+    {
+        internal static void Raise(Sequence.DataHandler handler, string data) => handler(data);
+    }
+
+    internal static class HavenAnchor
+    {
+        internal static void Call(AppController.StartHandler handler) => handler();
+    }
+
+    internal static class InstanceHolder8
+    {
+        internal static void Call(AppController.PauseHandler handler) => handler();
+    }
+
+    internal static class InstanceHolder102
+    {
+        internal static void Start(Timeline.RunHandler handler) => handler();
+    }
+
+    internal static class NobleBeacon
+    {
+        internal static void Notify(PageCache3.RefreshHandler handler) => handler();
+    }
+
+    internal static class ServiceHolder003
+    {
+        internal static void Invoke(System.Collections.Generic.List<Timeline.Frame> frames, Timeline.Frame frame) => frames.Add(frame);
+    }
+
+    internal static class TextStyle
+    {
+        internal static void Invoke(System.Collections.Generic.List<Timeline.Frame> frames, int index) => frames.RemoveAt(index);
+    }
+
+    internal static class ServiceHolder086
+    {
+        internal static void Run(System.Diagnostics.ProcessStartInfo startInfo, string fileName) => startInfo.FileName = fileName;
+    }
+
+    internal static class SingletonHolder022
+    {
+        internal static string Invoke(ref DateTime value) => value.ToString();
+    }
+
+    internal static class SingletonHolder44
+    {
+        internal static string Invoke(ref DateTime value, string format) => value.ToString(format);
+        internal static string Call(ref DateTime value, string format) => value.ToString(format);
+    }
+
+    internal static class Marker28
+    {
+        internal static string Invoke(ref int value, string format) => value.ToString(format);
+        internal static string Compose(ref int value, string format) => value.ToString(format);
+        internal static string Format(ref int value, string format) => value.ToString(format);
+    }
+
+    internal static class DuskMarker
+    {
+        internal static string Invoke(string[] values) => string.Concat(values);
+        internal static string Call(string[] values) => string.Concat(values);
+    }
+
+    internal static class JadeWorker
+    {
+        internal static System.IO.StreamWriter Invoke(string path, bool append) => new System.IO.StreamWriter(path, append);
+        internal static System.IO.StreamWriter Call(string path, bool append) => new System.IO.StreamWriter(path, append);
+    }
+
+    internal static class ServiceHolder027
+    {
+        internal static string Invoke(string format, object arg0, object arg1) => string.Format(format, arg0, arg1);
+        internal static string Call(string format, object arg0, object arg1) => string.Format(format, arg0, arg1);
+        internal static string Compose(string format, object arg0, object arg1) => string.Format(format, arg0, arg1);
+        internal static string Format(string format, object arg0, object arg1) => string.Format(format, arg0, arg1);
+        internal static string cc597f04714932fd2a1eaca27aad7fc0f(string format, object arg0, object arg1) => string.Format(format, arg0, arg1);
+    }
+
+    internal static class ServiceHolder012
+    {
+        internal static string Invoke(object value) => value.ToString();
+        internal static string Call(object value) => value.ToString();
+        internal static string Apply(object value) => value.ToString();
+        internal static string Join(object value) => value.ToString();
+        internal static string Lookup(object value) => value.ToString();
+        internal static string Relay(object value) => value.ToString();
+    }
+
     // ---- end of proxies 3 ----
 
     // ---- screen framework (issue 3) ----

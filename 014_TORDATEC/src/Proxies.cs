@@ -701,6 +701,100 @@ namespace App
         internal static string Relay(object value) => value.ToString();
     }
 
+    internal static class SingletonHolder048
+    {
+        internal static bool Invoke(Control control) => control.Visible;
+        internal static bool Call(Control control) => control.Visible;
+        internal static bool Check(Control control) => control.Visible;
+    }
+
+    internal static class NobleVault
+    {
+        internal static void Call(Control control) => control.Refresh();
+        internal static void Apply(Control control) => control.Refresh();
+        internal static void Run(Control control) => control.Refresh();
+    }
+
+    internal static class InstanceHolder20
+    {
+        internal static void Invoke(Control control) => control.Show();
+        internal static void Apply(Control control) => control.Show();
+    }
+
+    internal static class Holder070
+    {
+        internal static void Invoke(Control control) => control.BringToFront();
+    }
+
+    internal static class ServiceHolder020
+    {
+        internal static void Invoke(Control control, bool allowDrop) => control.AllowDrop = allowDrop;
+        internal static void Call(Control control, bool allowDrop) => control.AllowDrop = allowDrop;
+        internal static void Apply(Control control, bool allowDrop) => control.AllowDrop = allowDrop;
+    }
+
+    internal static class Holder131
+    {
+        internal static void Invoke(Control control, System.Drawing.Region region) => control.Region = region;
+        internal static void Call(Control control, System.Drawing.Region region) => control.Region = region;
+        internal static void Apply(Control control, System.Drawing.Region region) => control.Region = region;
+    }
+
+    internal static class SingletonHolder91
+    {
+        internal static decimal Invoke(double value) => (decimal)value;
+    }
+
+    internal static class ServiceHolder056
+    {
+        internal static decimal Invoke(double value) => (decimal)value;
+        internal static decimal FromDouble(double value) => (decimal)value;
+    }
+
+    internal static class Holder102
+    {
+        internal static Type Call(object value) => value.GetType();
+        internal static Type Apply(object value) => value.GetType();
+    }
+
+    internal static class SingletonHolder01
+    {
+        internal static bool Invoke(Type left, Type right) => left == right;
+    }
+
+    internal static class InstanceHolder93
+    {
+        internal static int Invoke(System.Collections.ICollection collection) => collection.Count;
+        internal static int Count(System.Collections.ICollection collection) => collection.Count;
+    }
+
+    internal static class InstanceHolder101
+    {
+        internal static int Call(System.Collections.ICollection collection) => collection.Count;
+    }
+
+    internal static class ServiceHolder143
+    {
+        internal static T GetItem<T>(System.Collections.Generic.List<T> list, int index) => list[index];
+        internal static T Get<T>(System.Collections.Generic.List<T> list, int index) => list[index];
+    }
+
+    internal static class SingletonHolder057
+    {
+        internal static void Invoke<T>(System.Collections.Generic.List<T> list, T item) => list.Add(item);
+    }
+
+    internal static class ValeAnchor
+    {
+        internal static void Call<T>(System.Collections.Generic.List<T> list, T item) => list.Add(item);
+    }
+
+    internal static class Holder059
+    {
+        internal static int Invoke(object value) => Convert.ToInt32(value);
+        internal static int Call(object value) => Convert.ToInt32(value);
+    }
+
     // ---- end of proxies 3 ----
 
     // ---- screen framework (issue 3) ----

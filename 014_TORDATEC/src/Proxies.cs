@@ -795,6 +795,27 @@ namespace App
         internal static int Call(object value) => Convert.ToInt32(value);
     }
 
+    internal static class OnyxCursor
+    {
+        internal static void Apply(Panel panel, AutoSizeMode mode) => panel.AutoSizeMode = mode;
+    }
+
+    internal static class Holder047
+    {
+        internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.WindowText;
+        internal static System.Drawing.Color Get() => System.Drawing.SystemColors.WindowText;
+    }
+
+    internal static class SingletonHolder036
+    {
+        internal static void Invoke() => GC.Collect();
+    }
+
+    internal static class ServiceHolder081
+    {
+        internal static void Invoke() => Application.DoEvents();
+    }
+
     // ---- end of proxies 3 ----
 
     // ---- screen framework (issue 3) ----

@@ -816,6 +816,56 @@ namespace App
         internal static void Invoke() => Application.DoEvents();
     }
 
+    internal static class InstanceHolder98
+    {
+        internal static void Invoke(int value) => GlobalSettings.TPlanIndex = value;
+    }
+
+    internal static class InstanceHolder29
+    {
+        internal static void Invoke(string value) => GlobalSettings.LastTestPlan = value;
+    }
+
+    internal static class Holder083
+    {
+        internal static void Invoke(string value) => GlobalSettings.OwnersFaxNum = value;
+    }
+
+    internal static class YarrowMark
+    {
+        internal static void Invoke(string value) => GlobalSettings.OwnersTown = value;
+    }
+
+    internal static class SingletonHolder16
+    {
+        internal static void Invoke(string value) => GlobalSettings.OwnersPostCode = value;
+    }
+
+    internal static class Holder022
+    {
+        internal static void Invoke(string value) => GlobalSettings.Language = value;
+    }
+
+    internal static class SingletonHolder135
+    {
+        internal static string Invoke() => GlobalSettings.OwnersTelNum;
+    }
+
+    internal static class SingletonHolder007
+    {
+        internal static string Invoke() => GlobalSettings.OwnersFaxNum;
+    }
+
+    internal static class MapleAnchor
+    {
+        internal static string Invoke() => GlobalSettings.OwnersStreet;
+    }
+
+    internal static class SingletonHolder053
+    {
+        internal static string Invoke() => GlobalSettings.OwnersTown;
+    }
+
     // ---- end of proxies 3 ----
 
     // ---- screen framework (issue 3) ----

@@ -866,6 +866,29 @@ namespace App
         internal static string Invoke() => GlobalSettings.OwnersTown;
     }
 
+    internal static class SingletonHolder1272
+    {
+        internal static Range<ColorScheme> Invoke() => CalibrationLimits.QuantityLimits;
+        internal static Range<ColorScheme> Current() => CalibrationLimits.QuantityLimits;
+        internal static Range<ColorScheme> Instance() => CalibrationLimits.QuantityLimits;
+    }
+
+    internal static class RavenHolder
+    {
+        internal static Range<DataPoint> Invoke() => CalibrationLimits.BKLeakFlowLimits;
+        internal static Range<DataPoint> Instance() => CalibrationLimits.BKLeakFlowLimits;
+    }
+
+    internal static class InstanceHolder12
+    {
+        internal static Range<Capacitance> Invoke() => CalibrationLimits.CapacitanceLimits;
+    }
+
+    internal static class AmberAnchor2
+    {
+        internal static Range<Margin> Get() => CalibrationLimits.SpeedLimits;
+    }
+
     // ---- end of proxies 3 ----
 
     // ---- screen framework (issue 3) ----

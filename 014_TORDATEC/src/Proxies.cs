@@ -889,6 +889,21 @@ namespace App
         internal static Range<Margin> Get() => CalibrationLimits.SpeedLimits;
     }
 
+    internal static class ExceptionFormatter
+    {
+        internal static string Describe(Exception exception) => exception.Message;
+    }
+
+    internal static class ServiceHolder111
+    {
+        internal static void Invoke<T>(System.Collections.Generic.ICollection<T> collection, T item) => collection.Add(item);
+    }
+
+    internal static class SingletonHolder1232
+    {
+        internal static void Invoke<T>(System.Collections.Generic.ICollection<T> collection) => collection.Clear();
+    }
+
     // ---- end of proxies 3 ----
 
     // ---- screen framework (issue 3) ----

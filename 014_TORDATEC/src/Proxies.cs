@@ -150,12 +150,12 @@ namespace App
 
     internal static class SingletonHolder1282
     {
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Black;
-        internal static System.Drawing.Color Call() => System.Drawing.Color.Black;
-        internal static System.Drawing.Color Get() => System.Drawing.Color.Black;
-        internal static System.Drawing.Color GetValue() => System.Drawing.Color.Black;
-        internal static System.Drawing.Color Execute() => System.Drawing.Color.Black;
-        internal static System.Drawing.Color cc597f04714932fd2a1eaca27aad7fc0f() => System.Drawing.Color.Black;
+        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Azure;
+        internal static System.Drawing.Color Call() => System.Drawing.Color.Azure;
+        internal static System.Drawing.Color Get() => System.Drawing.Color.Azure;
+        internal static System.Drawing.Color GetValue() => System.Drawing.Color.Azure;
+        internal static System.Drawing.Color Execute() => System.Drawing.Color.Azure;
+        internal static System.Drawing.Color cc597f04714932fd2a1eaca27aad7fc0f() => System.Drawing.Color.Azure;
     }
 
     internal static class KestrelJournal
@@ -728,16 +728,16 @@ namespace App
 
     internal static class ServiceHolder020
     {
-        internal static void Invoke(Control control, bool allowDrop) => control.AllowDrop = allowDrop;
-        internal static void Call(Control control, bool allowDrop) => control.AllowDrop = allowDrop;
-        internal static void Apply(Control control, bool allowDrop) => control.AllowDrop = allowDrop;
+        internal static void Invoke(ListControl control, bool formattingEnabled) => control.FormattingEnabled = formattingEnabled;
+        internal static void Call(ListControl control, bool formattingEnabled) => control.FormattingEnabled = formattingEnabled;
+        internal static void Apply(ListControl control, bool formattingEnabled) => control.FormattingEnabled = formattingEnabled;
     }
 
     internal static class Holder131
     {
-        internal static void Invoke(Control control, System.Drawing.Region region) => control.Region = region;
-        internal static void Call(Control control, System.Drawing.Region region) => control.Region = region;
-        internal static void Apply(Control control, System.Drawing.Region region) => control.Region = region;
+        internal static void Invoke(ListBox listBox, object item) => listBox.SelectedItem = item;
+        internal static void Call(ListBox listBox, object item) => listBox.SelectedItem = item;
+        internal static void Apply(ListBox listBox, object item) => listBox.SelectedItem = item;
     }
 
     internal static class SingletonHolder91

@@ -904,6 +904,26 @@ namespace App
         internal static void Invoke<T>(System.Collections.Generic.ICollection<T> collection) => collection.Clear();
     }
 
+    internal static class SingletonHolder089
+    {
+        internal static void Invoke(IExportSettings settings, char code) => settings.ISACode = code;
+    }
+
+    internal static class ServiceHolder044
+    {
+        internal static void Invoke(IExportSettings settings, string path) => settings.logPath = path;
+    }
+
+    internal static class ServiceHolder105
+    {
+        internal static double Invoke(ISettings settings) => settings.machineDeliveryOffset;
+    }
+
+    internal static class Holder023
+    {
+        internal static void Invoke(ISettings settings, Torvomex.Library.CodeGen.specialFuncEnums function) => settings.specialFunction = function;
+    }
+
     // ---- end of proxies 3 ----
 
     // ---- screen framework (issue 3) ----

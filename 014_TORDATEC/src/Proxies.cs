@@ -507,7 +507,7 @@ namespace App
 
     internal static class SingletonHolder1072
     {
-        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, bool createNoWindow) => startInfo.CreateNoWindow = createNoWindow;
+        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, bool useShellExecute) => startInfo.UseShellExecute = useShellExecute;
     }
 
     internal static class SingletonHolder139

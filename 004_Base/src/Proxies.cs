@@ -32,6 +32,7 @@ namespace App {
 
     internal static class InstanceHolder17 {
         internal static bool Get(int value) { return Convert.ToBoolean(value); }
+        internal static string Call(Control control) => control.Text;
     }
 
     internal static class InstanceHolder24 {
@@ -58,6 +59,7 @@ namespace App {
 
     internal static class InstanceHolder37 {
         internal static void Invoke(Array source, Array destination, int index) { source.CopyTo(destination, index); }
+        internal static RowStyle Call(SizeType sizeType, float height) => new RowStyle(sizeType, height);
     }
 
     internal static class InstanceHolder39 {
@@ -79,6 +81,7 @@ namespace App {
 
     internal static class InstanceHolder48 {
         internal static string Invoke(Encoding encoding, byte[] bytes, int index, int count) { return encoding.GetString(bytes, index, count); }
+        internal static string Call(string text) => text.ToLower();
     }
 
     internal static class InstanceHolder51 {
@@ -97,6 +100,7 @@ namespace App {
     internal static class InstanceHolder61 {
         internal static int Invoke(string text) { return text.Length; }
         internal static int Run(string text) { return text.Length; }
+
     }
 
     internal static class InstanceHolder65 {

@@ -1710,10 +1710,6 @@ namespace App
         internal static int Invoke(string s) => int.Parse(s);
     }
 
-    internal static class InstanceHolder17
-    {
-        internal static string Call(Control control) => control.Text;
-    }
 
     internal static class ZenithCompass
     {
@@ -1731,10 +1727,6 @@ namespace App
         internal static bool Invoke(string value) => string.IsNullOrEmpty(value);
     }
 
-    internal static class InstanceHolder61
-    {
-        internal static bool Invoke(string value) => string.IsNullOrEmpty(value);
-    }
 
     internal static class SingletonHolder066
     {
@@ -1768,10 +1760,6 @@ namespace App
         internal static Delegate Invoke(Delegate source, Delegate value) => Delegate.Remove(source, value);
     }
 
-    internal static class InstanceHolder48
-    {
-        internal static string Call(string text) => text.ToLower();
-    }
 
     internal static class UmberVault2
     {
@@ -1910,10 +1898,6 @@ namespace App
         internal static Microsoft.Win32.RegistryKey Call(Microsoft.Win32.RegistryKey key, string name, bool writable) => key.OpenSubKey(name, writable);
     }
 
-    internal static class InstanceHolder37
-    {
-        internal static RowStyle Call(SizeType sizeType, float height) => new RowStyle(sizeType, height);
-    }
 
     internal static class CobaltLedger
     {

@@ -131,7 +131,7 @@ namespace App {
         private bool CheckDocumentAvailable() {
             bool available;
             available=ConstantTable.ValueLookup(65416)!=0;
-            if(InstanceHolder61.Invoke(this.currentTitle)==false) {
+            if(UmberBeacon.Invoke(this.currentTitle)==false) {
                 if(ServiceHolder127.Invoke()!=ConstantTable.ValueLookup(65420)) {
                     available=SingletonHolder095.Invoke(this.currentTitle);
                 }

@@ -47,9 +47,9 @@ namespace App
         public bool TryStart()
         {
             bool p = ConstantTable.ValueLookup(67932) != 0;
-            if (!InstanceHolder61.Invoke(this._rcpChgFnStr))
+            if (!UmberBeacon.Invoke(this._rcpChgFnStr))
             {
-                if (!InstanceHolder61.Invoke(this._rcpOrgFnStr))
+                if (!UmberBeacon.Invoke(this._rcpOrgFnStr))
                 {
                     p = MapleTicket.Invoke(new WaitCallback(this.RcpHdlThrdCallback), null);
                 }

@@ -339,7 +339,7 @@ namespace App
 
         private void _OnRedraw()
         {
-            bool IsSelected = (InstanceHolder61.Invoke(FCurrFN) ? 1 : 0) == ConstantTable.ValueLookup(62664);
+            bool IsSelected = (UmberBeacon.Invoke(FCurrFN) ? 1 : 0) == ConstantTable.ValueLookup(62664);
             int Button = ConstantTable.ValueLookup(62668);
             int State;
 

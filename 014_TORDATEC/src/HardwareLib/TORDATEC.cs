@@ -18,7 +18,7 @@ namespace App
         #region Private Methods
         private void HandleLoad(object sender, EventArgs e)
         {
-            AppSettings2.Zoom = (AppSettings2.ZoomMode)ConstantTable.ValueLookup(79984);
+            AppSettings2.CurrentZoomMode = (AppSettings2.ZoomMode)ConstantTable.ValueLookup(79984);
             AppFlags.Notify(Strings.GetString(50022));
         }
 

@@ -334,5 +334,111 @@ namespace App {
 
         static ZoomMode zoomMode;
 
+    
+        // The UI state that the screens share: the objects they show, the open file, flags.
+        public static object Gallery;
+        public static object GalleryEvents;
+        public static object Chart;
+        public static object Charts;
+        public static object ChartItems;
+        public static object Channels;
+        public static object Current;
+        public static object CurrentReport;
+        public static object CurrentSource;
+        public static object Host;
+        public static object Items;
+        public static object ItemHost;
+        public static object PageList;
+        public static object PageSource;
+        public static object Pages;
+        public static object Source;
+        public static object ActiveView;
+        public static object ActiveGallery;
+        public static object ActiveItem;
+        public static ChartHost ActiveHost;
+        public static ChartHost Instance;
+        public static PageView CurrentPage;
+        public static string DocumentPath = string.Empty;
+        public static string CurrentFile = string.Empty;
+        public static string SelectedFile = string.Empty;
+        public static string ReportPath = string.Empty;
+        public static string LastReportPath = string.Empty;
+        public static string ModelName = string.Empty;
+        public static string SerialNumber = string.Empty;
+        public static string StationName = string.Empty;
+        public static string UserName = string.Empty;
+        public static string SourceFolder = string.Empty;
+        public static string TargetFolder = string.Empty;
+        public static string SourceName = string.Empty;
+        public static string TargetName = string.Empty;
+        public static string StatusText = string.Empty;
+        public static bool Changed;
+        public static bool IsSaved;
+        public static bool IsUpdated;
+        public static bool NeedsRefresh;
+        public static bool Completed;
+        public static bool AlertRaised;
+        public static bool PreferencesChanged;
+        public static bool IsConfigured;
+        public static bool HasStartPage;
+        public static bool MultiPass;
+        public static bool UseAlternate;
+        public static bool ReturnToCaller;
+        public static bool ExtendedMode;
+        public static bool IsExtended;
+        public static bool CompactMode;
+        public static bool AdvancedMode;
+        public static bool IsRunning;
+        public static bool DefaultEnabled;
+        public static bool FileListState;
+        public static bool BackListState;
+        public static uint SelectedId;
+        public static int KeepCount = 10;
+        public static ZoomMode Mode;
+        public static List<string> SerialNumbers = new List<string>();
+        public static string[] SeriesNames = { "Series1", "Series2", "Series3", "Series4" };
+        public static string[] SeriesKeys = SeriesNames;
+        public static string[] SeriesMarkers = SeriesNames;
+
+        static bool modified;
+
+        /// <summary>The settings on screen differ from the saved ones.</summary>
+        public static bool IsModified {
+            get {
+                return modified;
+            }
+            set {
+                modified = value;
+            }
+        }
+
+        public static bool Modified {
+            get {
+                return modified;
+            }
+            set {
+                modified = value;
+            }
+        }
+
+        public static bool IsDirty {
+            get {
+                return modified;
+            }
+            set {
+                modified = value;
+            }
+        }
+
+        public static bool HasChanges {
+            get {
+                return modified;
+            }
+        }
+
+        public static void SetModified(bool value) {
+            modified = value;
+        }
+
     }
 }

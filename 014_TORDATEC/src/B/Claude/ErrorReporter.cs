@@ -71,15 +71,15 @@ namespace App
 
             try
             {
-                var reader = new IConfigReader(AppSettings.SettingsFile);
+                var reader = new ConfigFile(AppSettings.SettingsFile, OpenMode.ReadWrite);
                 var document = new ConfigDocument();
 
-                if (document.Load(reader))
+                if (document.Read(reader))
                 {
                     // Set the culture of the file so that numbers will be read correctly.
                     CultureInfo.CurrentCulture = new CultureInfo(ConfigDocument.GetCultureName(document.CultureId));
 
-                    if (document.IsCompatible(Strings.GetString(43661), Strings.GetString(63473)))
+                    if (document.Matches(Strings.GetString(43661), Strings.GetString(63473)))
                     {
                         logLimit = reader.Read<Quantity>(Strings.GetString(63498), new Quantity(ConstantTable.LabelLookup(68904), (Quantity.ConditionKind)ConstantTable.ValueLookup(68912)));
                         loggingDisabled = reader.Read<bool>(Strings.GetString(63515), ConstantTable.ValueLookup(68916) != 0);
@@ -145,17 +145,17 @@ namespace App
                     File.SetAttributes(AppSettings.SettingsFile, (FileAttributes)ConstantTable.ValueLookup(69016));
                 }
 
-                var reader = new IConfigReader(AppSettings.SettingsFile);
+                var reader = new ConfigFile(AppSettings.SettingsFile, OpenMode.ReadWrite);
 
                 // Create the root element.
-                ((IConfigWriter)reader).CreateRoot(Strings.GetString(63978));
+                ((IConfigWriter)reader).SetRoot(Strings.GetString(63978));
 
                 // Make the document human readable.
                 ((IConfigWriter)reader).Indent = ConstantTable.ValueLookup(69020) != 0;
 
                 var document = new ConfigDocument();
-                document.FormatName = Strings.GetString(43661);
-                document.FormatVersion = Strings.GetString(63473);
+                document.Application = Strings.GetString(43661);
+                document.DocumentType = Strings.GetString(63473);
                 ((IConfigWriter)reader).Write(Strings.GetString(63498), logLimit.ToText(Strings.GetString(63993)));
 
                 // Populate the settings file with the logging switches.
@@ -180,8 +180,8 @@ namespace App
                 ((IConfigWriter)reader).Write(Strings.GetString(63917), logChartSeries.ToString());
 
                 // Write the file header and save the file.
-                document.WriteHeader((IConfigWriter)reader);
-                ((IConfigWriter)reader).Save();
+                document.Write((IConfigWriter)reader);
+                ((IConfigWriter)reader).Flush();
 
                 // Set the attributes on the file.
                 attributes = (FileAttributes)((int)attributes | ConstantTable.ValueLookup(69024) | ConstantTable.ValueLookup(69028));

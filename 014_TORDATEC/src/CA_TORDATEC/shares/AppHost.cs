@@ -24,6 +24,88 @@ namespace App {
                 return instance;
             }
         }
+        public static AppHost Current {
+            get {
+                return Instance;
+            }
+        }
+        public static AppHost GetInstance() {
+            return Instance;
+        }
+        public FeedbackCommands Commands { get; set; }
+        public FeedbackCommands Feedback {
+            get {
+                return Commands;
+            }
+        }
+        public FeedbackCommands Status {
+            get {
+                return Commands;
+            }
+        }
+        public FeedbackCommands Services {
+            get {
+                return configuration;
+            }
+        }
+        public FeedbackCommands Settings {
+            get {
+                return configuration;
+            }
+        }
+        public FeedbackCommands GetSettings() {
+            return configuration;
+        }
+        public Board Board { get; set; }
+        public Hardware Hardware { get; set; }
+        public CtrlBoards CtrlBoards { get; set; }
+        public Devices Devices { get; set; }
+        public Inspection Inspection { get; set; }
+        public Station Station { get; set; }
+        public Machine Machine { get; set; }
+        public Communication Communication { get; set; }
+        public Context Context { get; set; }
+        public MainForm MainForm { get; set; }
+        public string ModelName {
+            get {
+                return AppSettings2.ModelName;
+            }
+        }
+        public string Version {
+            get {
+                return typeof(AppHost).Assembly.GetName().Version.ToString();
+            }
+        }
+        public string BuildDate {
+            get {
+                return System.IO.File.GetLastWriteTime(typeof(AppHost).Assembly.Location).ToString("yyyy/MM/dd");
+            }
+        }
+        public string DataFolder {
+            get {
+                return AppSettings.DataFolder;
+            }
+        }
+        public string BackupFolder {
+            get {
+                return System.IO.Path.Combine(AppSettings.DataFolder, "Backup");
+            }
+        }
+        public int StationNo {
+            get {
+                return SettingsReader.Read<int>("StationNo", 1);
+            }
+        }
+        public string UpdatedAt {
+            get {
+                return System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
+            }
+        }
+        public string Info1 { get; set; }
+        public string Info2 { get; set; }
+        public string Info3 { get; set; }
+        public string Info4 { get; set; }
+        public string Info5 { get; set; }
         public FeedbackCommands Configuration {
             get {
                 return configuration;

@@ -110,7 +110,7 @@ namespace App
 
         private void ResetView()
         {
-            AppSettings2.Zoom = (AppSettings2.ZoomMode)ConstantTable.ValueLookup(58500);
+            AppSettings2.CurrentZoomMode = (AppSettings2.ZoomMode)ConstantTable.ValueLookup(58500);
             AppFlags.ShowResetInfo(Strings.GetString(50022));
         }
 

@@ -245,7 +245,7 @@ namespace App {
             int okCnt = 0;
             int fileCnt = 0;
 
-            AppConfig.Flags.CompleteDownloadActive = DownloadKind.Complete.ToString() == name;
+            AppHost.Instance.Config.Flags.CompleteDownloadActive = DownloadKind.Complete.ToString() == name;
 
             String syncRefDir = AppSettings.SyncedDataDir;
             string syncingDir, completeDir;
@@ -297,7 +297,7 @@ namespace App {
 
             syncingDir = AppSettings.SyncingDataDir;
 
-            if (AppConfig.Flags.NfsAvailable)
+            if (AppHost.Instance.Config.Flags.NfsAvailable)
             {
                 if (Directory.Exists(syncingDir))
                 {
@@ -354,7 +354,7 @@ namespace App {
                 AuditLogger.Record(AuditAction.WvDownloaded, msg);
             }
 
-            AppConfig.Flags.CompleteDownloadActive = false;
+            AppHost.Instance.Config.Flags.CompleteDownloadActive = false;
 
             AuditLogger.Record(AuditAction.WvDownloaded, name);
         }

@@ -114,38 +114,38 @@ namespace App
                 // then we read out and assign to properties
                 // each of the available configuration elements
                 ConfigDocument CmsRdr = new ConfigDocument();
-                if (CmsRdr.Load(CfgRdr))
+                if (CmsRdr.Read(CfgRdr))
                 {
-                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(ConfigDocument.GetCultureName(CmsRdr.Language));
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(ConfigDocument.GetCultureName(CmsRdr.CultureId));
                     if (CmsRdr.Matches(Strings.GetString(43661), Strings.GetString(75169)))
                     {
                         IConfigReader CfgValues = CfgRdr;
                         // for the data acquisition of the steady states
-                        SSDataRdrs[ConstantTable.ValueLookup(81720)] = CfgValues.ReadValue<Coordinate>(Strings.GetString(68716),
+                        SSDataRdrs[ConstantTable.ValueLookup(81720)] = CfgValues.Read<Coordinate>(Strings.GetString(68716),
                                                                     new Coordinate(ConstantTable.LabelLookup(81724), (Coordinate.Axis)ConstantTable.ValueLookup(81732)));
-                        SSDataRdrs[ConstantTable.ValueLookup(81736)] = CfgValues.ReadValue<Coordinate>(Strings.GetString(68477),
+                        SSDataRdrs[ConstantTable.ValueLookup(81736)] = CfgValues.Read<Coordinate>(Strings.GetString(68477),
                                                                     new Coordinate(ConstantTable.LabelLookup(81740), (Coordinate.Axis)ConstantTable.ValueLookup(81748)));
 
-                        ACBIPAddress = CfgValues.ReadValue<string>(Strings.GetString(75196), Strings.GetString(75221));
-                        ACBNetPort = CfgValues.ReadValue<int>(Strings.GetString(75248), ConstantTable.ValueLookup(81752));
-                        DriveIPAddress = CfgValues.ReadValue<string>(Strings.GetString(75269), Strings.GetString(75298));
-                        DriveNetPort = CfgValues.ReadValue<int>(Strings.GetString(75325), ConstantTable.ValueLookup(81756));
-                        LogACB3Coms = CfgValues.ReadValue<bool>(Strings.GetString(75356), ConstantTable.ValueLookup(81760) != 0);
-                        LogLenzeComs = CfgValues.ReadValue<bool>(Strings.GetString(75379), ConstantTable.ValueLookup(81764) != 0);
+                        ACBIPAddress = CfgValues.Read<string>(Strings.GetString(75196), Strings.GetString(75221));
+                        ACBNetPort = CfgValues.Read<int>(Strings.GetString(75248), ConstantTable.ValueLookup(81752));
+                        DriveIPAddress = CfgValues.Read<string>(Strings.GetString(75269), Strings.GetString(75298));
+                        DriveNetPort = CfgValues.Read<int>(Strings.GetString(75325), ConstantTable.ValueLookup(81756));
+                        LogACB3Coms = CfgValues.Read<bool>(Strings.GetString(75356), ConstantTable.ValueLookup(81760) != 0);
+                        LogLenzeComs = CfgValues.Read<bool>(Strings.GetString(75379), ConstantTable.ValueLookup(81764) != 0);
                         // for the data acquisition for the motor sim electrical period
-                        ElectricalDuration = CfgValues.ReadValue<Quantity>(Strings.GetString(75404),
+                        ElectricalDuration = CfgValues.Read<Quantity>(Strings.GetString(75404),
                                                                     new Quantity(ConstantTable.LabelLookup(81768), (Quantity.ConditionKind)ConstantTable.ValueLookup(81776)));
                         if (Quantity.IsLess(ElectricalDuration, new Quantity(ConstantTable.LabelLookup(81780), (Quantity.ConditionKind)ConstantTable.ValueLookup(81788))))
                         {
                             ElectricalDuration = new Quantity(ConstantTable.LabelLookup(81792), (Quantity.ConditionKind)ConstantTable.ValueLookup(81800));
                         }
-                        RollingAvDeliveryPoints = CfgValues.ReadValue<int>(Strings.GetString(75441), ConstantTable.ValueLookup(81804));
-                        SmokeAlarmfitted = CfgValues.ReadValue<bool>(Strings.GetString(75488), ConstantTable.ValueLookup(81808) != 0);
+                        RollingAvDeliveryPoints = CfgValues.Read<int>(Strings.GetString(75441), ConstantTable.ValueLookup(81804));
+                        SmokeAlarmfitted = CfgValues.Read<bool>(Strings.GetString(75488), ConstantTable.ValueLookup(81808) != 0);
                         // then get the Pcan values processed
-                        PcanUsbDeviceID = CfgValues.ReadValue<uint>(Strings.GetString(75521), (uint)ConstantTable.ValueLookup(81812));
-                        PcanPortAdd = CfgValues.ReadValue<uint>(Strings.GetString(75552), (uint)ConstantTable.ValueLookup(81816));
-                        PcanBaudRate = CfgValues.ReadValue<uint>(Strings.GetString(75575), (uint)ConstantTable.ValueLookup(81820));
-                        PcanLenzeAdd = CfgValues.ReadValue<uint>(Strings.GetString(75608), (uint)ConstantTable.ValueLookup(81824));
+                        PcanUsbDeviceID = CfgValues.Read<uint>(Strings.GetString(75521), (uint)ConstantTable.ValueLookup(81812));
+                        PcanPortAdd = CfgValues.Read<uint>(Strings.GetString(75552), (uint)ConstantTable.ValueLookup(81816));
+                        PcanBaudRate = CfgValues.Read<uint>(Strings.GetString(75575), (uint)ConstantTable.ValueLookup(81820));
+                        PcanLenzeAdd = CfgValues.Read<uint>(Strings.GetString(75608), (uint)ConstantTable.ValueLookup(81824));
                         bCfgOK = (ConstantTable.ValueLookup(81828) != 0);
                     }
                     else
@@ -188,33 +188,33 @@ namespace App
                 File.SetAttributes(AppSettings.ConfigFilePath, (FileAttributes)ConstantTable.ValueLookup(81848));
                 ConfigDocument2 CfgWtr = new ConfigDocument2(AppSettings.ConfigFilePath, (OpenMode)ConstantTable.ValueLookup(81852));
                 IConfigWriter CfgValues = CfgWtr;
-                CfgValues.BeginSection(Strings.GetString(75633));
+                CfgValues.SetRoot(Strings.GetString(75633));
                 CfgValues.Indent = (ConstantTable.ValueLookup(81856) != 0);
                 ConfigDocument CmsWtr = new ConfigDocument();
-                CmsWtr.Name = Strings.GetString(43661);
-                CmsWtr.Version = Strings.GetString(75169);
-                CmsWtr.Culture = Strings.GetString(64260);
+                CmsWtr.Application = Strings.GetString(43661);
+                CmsWtr.DocumentType = Strings.GetString(75169);
+                CmsWtr.FormatVersion = Strings.GetString(64260);
 
-                CfgValues.WriteValue(Strings.GetString(68716), SSDataRdrs[ConstantTable.ValueLookup(81860)].ToText());
-                CfgValues.WriteValue(Strings.GetString(68477), SSDataRdrs[ConstantTable.ValueLookup(81864)].ToText());
-                CfgValues.WriteValue(Strings.GetString(75196), ACBIPAddress);
-                CfgValues.WriteValue(Strings.GetString(75248), ACBNetPort.ToString());
-                CfgValues.WriteValue(Strings.GetString(75269), DriveIPAddress);
-                CfgValues.WriteValue(Strings.GetString(75325), DriveNetPort.ToString());
-                CfgValues.WriteValue(Strings.GetString(75356), LogACB3Coms.ToString());
-                CfgValues.WriteValue(Strings.GetString(75379), LogLenzeComs.ToString());
-                CfgValues.WriteValue(Strings.GetString(75404), ElectricalDuration.ToText());
-                CfgValues.WriteValue(Strings.GetString(75664), ServicePeriod.ToText());
-                CfgValues.WriteValue(Strings.GetString(75441), RollingAvDeliveryPoints.ToString());
-                CfgValues.WriteValue(Strings.GetString(75488), SmokeAlarmfitted.ToString());
+                CfgValues.Write(Strings.GetString(68716), SSDataRdrs[ConstantTable.ValueLookup(81860)].ToText());
+                CfgValues.Write(Strings.GetString(68477), SSDataRdrs[ConstantTable.ValueLookup(81864)].ToText());
+                CfgValues.Write(Strings.GetString(75196), ACBIPAddress);
+                CfgValues.Write(Strings.GetString(75248), ACBNetPort.ToString());
+                CfgValues.Write(Strings.GetString(75269), DriveIPAddress);
+                CfgValues.Write(Strings.GetString(75325), DriveNetPort.ToString());
+                CfgValues.Write(Strings.GetString(75356), LogACB3Coms.ToString());
+                CfgValues.Write(Strings.GetString(75379), LogLenzeComs.ToString());
+                CfgValues.Write(Strings.GetString(75404), ElectricalDuration.ToText());
+                CfgValues.Write(Strings.GetString(75664), ServicePeriod.ToText());
+                CfgValues.Write(Strings.GetString(75441), RollingAvDeliveryPoints.ToString());
+                CfgValues.Write(Strings.GetString(75488), SmokeAlarmfitted.ToString());
                 // then the Pcan values
-                CfgValues.WriteValue(Strings.GetString(75521), PcanUsbDeviceID.ToString());
-                CfgValues.WriteValue(Strings.GetString(75552), PcanPortAdd.ToString());
-                CfgValues.WriteValue(Strings.GetString(75575), PcanBaudRate.ToString());
-                CfgValues.WriteValue(Strings.GetString(75608), PcanLenzeAdd.ToString());
+                CfgValues.Write(Strings.GetString(75521), PcanUsbDeviceID.ToString());
+                CfgValues.Write(Strings.GetString(75552), PcanPortAdd.ToString());
+                CfgValues.Write(Strings.GetString(75575), PcanBaudRate.ToString());
+                CfgValues.Write(Strings.GetString(75608), PcanLenzeAdd.ToString());
 
-                CmsWtr.Save(CfgValues);
-                CfgValues.Close();
+                CmsWtr.Write(CfgValues);
+                CfgValues.Flush();
                 cfgAttrs = cfgAttrs | (FileAttributes)ConstantTable.ValueLookup(81868) | (FileAttributes)ConstantTable.ValueLookup(81872);
                 File.SetAttributes(AppSettings.ConfigFilePath, cfgAttrs);
             }

@@ -313,6 +313,174 @@ namespace App
             get { return outputWidthHigh; }
         }
 
+        public static string DataFolder
+        {
+            get { return Folder("DataFolder", "Data"); }
+        }
+
+        public static string LogDirectory
+        {
+            get { return Folder("LogDirectory", "Log"); }
+        }
+
+        public static string LogFolder
+        {
+            get { return Folder("LogFolder", "Log"); }
+        }
+
+        public static string ReportFolder
+        {
+            get { return Folder("ReportFolder", "Report"); }
+        }
+
+        public static string WorkFolder
+        {
+            get { return Folder("WorkFolder", "Work"); }
+        }
+
+        public static string TempFolder
+        {
+            get { return Folder("TempFolder", "Temp"); }
+        }
+
+        public static string ConverterFolder
+        {
+            get { return Folder("ConverterFolder", "Converter"); }
+        }
+
+        public static string StylesheetFolder
+        {
+            get { return Folder("StylesheetFolder", "Stylesheet"); }
+        }
+
+        public static string SyncedDataDir
+        {
+            get { return Folder("SyncedDataDir", "Synced"); }
+        }
+
+        public static string SyncingDataDir
+        {
+            get { return Folder("SyncingDataDir", "Syncing"); }
+        }
+
+        public static string DataPath
+        {
+            get { return SettingsReader.Read<string>("DataPath", System.IO.Path.Combine(DataFolder, "Data.xml")); }
+        }
+
+        public static string FilePath
+        {
+            get { return SettingsReader.Read<string>("FilePath", System.IO.Path.Combine(DataFolder, "Data.xml")); }
+        }
+
+        public static string LimitFilePath
+        {
+            get { return SettingsReader.Read<string>("LimitFilePath", System.IO.Path.Combine(DataFolder, "Limits.xml")); }
+        }
+
+        public static string SettingsFile
+        {
+            get { return SettingsReader.Read<string>("SettingsFile", System.IO.Path.Combine(DataFolder, "Settings.xml")); }
+        }
+
+        public static string SettingsFilePath
+        {
+            get { return SettingsReader.Read<string>("SettingsFilePath", System.IO.Path.Combine(DataFolder, "Settings.xml")); }
+        }
+
+        public static string StoreFilePath
+        {
+            get { return SettingsReader.Read<string>("StoreFilePath", System.IO.Path.Combine(DataFolder, "Store.xml")); }
+        }
+
+        public static string ConfigFilePath
+        {
+            get { return SettingsReader.Read<string>("ConfigFilePath", System.IO.Path.Combine(DataFolder, "Config.xml")); }
+        }
+
+        public static string LogFile
+        {
+            get { return SettingsReader.Read<string>("LogFile", System.IO.Path.Combine(LogDirectory, "TORDATEC.log")); }
+        }
+
+        public static string RecentFiles
+        {
+            get { return SettingsReader.Read<string>("RecentFiles", System.IO.Path.Combine(DataFolder, "Recent.txt")); }
+        }
+
+        public static string HubProcessName
+        {
+            get { return SettingsReader.Read<string>("HubProcessName", "TORDATEC_Hub"); }
+        }
+
+        public static string ViewerPath
+        {
+            get { return SettingsReader.Read<string>("ViewerPath", "xdg-open"); }
+        }
+
+        public static string ViewerArguments
+        {
+            get { return SettingsReader.Read<string>("ViewerArguments", "\"{0}\""); }
+        }
+
+        public static string OffsetText
+        {
+            get { return SettingsReader.Read<string>("OffsetText", "Offset"); }
+        }
+
+        public static string AdvanceLabel
+        {
+            get { return SettingsReader.Read<string>("AdvanceLabel", "Advance"); }
+        }
+
+        public static string CacheCheckLabel
+        {
+            get { return SettingsReader.Read<string>("CacheCheckLabel", "Check counters"); }
+        }
+
+        public static string RefreshLabel
+        {
+            get { return SettingsReader.Read<string>("RefreshLabel", "Refresh"); }
+        }
+
+        public static string SaveLabel
+        {
+            get { return SettingsReader.Read<string>("SaveLabel", "Save"); }
+        }
+
+        public static double CounterStep
+        {
+            get { return SettingsReader.Read<double>("CounterStep", 1.0); }
+        }
+
+        public static double TimeMargin
+        {
+            get { return SettingsReader.Read<double>("TimeMargin", 30.0); }
+        }
+
+        public static int RestDaysThreshold
+        {
+            get { return SettingsReader.Read<int>("RestDaysThreshold", 7); }
+        }
+
+        public static int PrimarySetting
+        {
+            get { return SettingsReader.Read<int>("PrimarySetting", 0); }
+        }
+
+        public static int SecondarySetting
+        {
+            get { return SettingsReader.Read<int>("SecondarySetting", 0); }
+        }
+
+        /// <summary>The folder of that setting, by default a folder of that name under the root; made on first use.</summary>
+        private static string Folder(string name, string folder)
+        {
+            string path = SettingsReader.Read<string>(name, System.IO.Path.Combine(rootDirectory, folder));
+            System.IO.Directory.CreateDirectory(path);
+            return path;
+        }
+
         private static void LoadPaths()
         {
             rootDirectory = SettingsReader.RootDirectory;

@@ -276,8 +276,8 @@ namespace App
 				if (header.Read(reader))
 				{
 					// read values in the culture the file was written in
-					Thread.CurrentThread.CurrentCulture = new CultureInfo(ConfigDocument.GetCultureName(header.Culture));
-					if (header.IsCompatible(Strings.GetString(43661), Strings.GetString(75771)))
+					Thread.CurrentThread.CurrentCulture = new CultureInfo(ConfigDocument.GetCultureName(header.CultureId));
+					if (header.Matches(Strings.GetString(43661), Strings.GetString(75771)))
 					{
 						// assign values to named limits
 						PressureDmndLimits = new Range<AxisKind>(
@@ -402,12 +402,12 @@ namespace App
 
                 ConfigDocument2 cfgFile = new ConfigDocument2(AppPaths.LimitsFilePath, (OpenMode)ConstantTable.ValueLookup(82568));
                 IConfigWriter writer = cfgFile;
-                writer.BeginSection(Strings.GetString(76622));
+                writer.SetRoot(Strings.GetString(76622));
                 writer.Indent = ConstantTable.ValueLookup(82572) != 0;
 
-                ConfigDocument header = new ConfigDocument() { DocumentType = Strings.GetString(43661) };
-                header.Version = Strings.GetString(75771);
-                header.Description = Strings.GetString(64260);
+                ConfigDocument header = new ConfigDocument() { Application = Strings.GetString(43661) };
+                header.DocumentType = Strings.GetString(75771);
+                header.FormatVersion = Strings.GetString(64260);
 
                 // write latest values
                 writer.Write(MinKey(Strings.GetString(75794)), PressureDmndLimits.Min.ToString(ConstantTable.ValueLookup(82576)));
@@ -465,7 +465,7 @@ namespace App
 
                 // write header and close the file
                 header.Write(writer);
-                writer.Close();
+                writer.Flush();
 
                 // set previous file attributes
                 attributes |= (FileAttributes)(ConstantTable.ValueLookup(82692) | ConstantTable.ValueLookup(82696));

@@ -80,21 +80,21 @@ namespace App
                 IConfigReader reader = new ConfigDocument2(AppPaths.FilePath, (OpenMode)ConstantTable.ValueLookup(69648));
                 var document = new ConfigDocument();
 
-                if (document.Load(reader))
+                if (document.Read(reader))
                 {
-                    CultureInfo.CurrentCulture = new CultureInfo(ConfigDocument.ToCultureName(document.Language));
+                    CultureInfo.CurrentCulture = new CultureInfo(ConfigDocument.GetCultureName(document.CultureId));
 
                     if (document.Matches(Strings.GetString(43661), Strings.GetString(64269)))
                     {
-                        PistonPreTravel = reader.ReadValue<DataBinding>(Strings.GetString(64312), new DataBinding(ConstantTable.LabelLookup(69652), (DataBinding.BindingMode)ConstantTable.ValueLookup(69660)));
-                        MinFlyingStarts = reader.ReadValue<Choice>(Strings.GetString(64343), new Choice(ConstantTable.LabelLookup(69664), (Choice.FormatKind)ConstantTable.ValueLookup(69672)));
-                        MaxFlyingStarts = reader.ReadValue<Choice>(Strings.GetString(64374), new Choice(ConstantTable.LabelLookup(69676), (Choice.FormatKind)ConstantTable.ValueLookup(69684)));
-                        DrainPoint = reader.ReadValue<DataBinding>(Strings.GetString(64405), new DataBinding(ConstantTable.LabelLookup(69688), (DataBinding.BindingMode)ConstantTable.ValueLookup(69696)));
-                        ReturnPoint = reader.ReadValue<DataBinding>(Strings.GetString(64426), new DataBinding(ConstantTable.LabelLookup(69700), (DataBinding.BindingMode)ConstantTable.ValueLookup(69708)));
-                        PistonArea = reader.ReadValue<double>(Strings.GetString(64449), ConstantTable.LabelLookup(69712));
-                        ShotCount = reader.ReadValue<Choice>(Strings.GetString(64470), new Choice(ConstantTable.LabelLookup(69720), (Choice.FormatKind)ConstantTable.ValueLookup(69728)));
-                        EnableResponseTime = reader.ReadValue<bool>(Strings.GetString(64489), ConstantTable.ValueLookup(69732) != 0);
-                        ResponseTimeThreshold = reader.ReadValue<ColorScheme>(Strings.GetString(64526), new ColorScheme(ConstantTable.LabelLookup(69736), ConstantTable.LabelLookup(69744), (ColorScheme.RangeKind)ConstantTable.ValueLookup(69752)));
+                        PistonPreTravel = reader.Read<DataBinding>(Strings.GetString(64312), new DataBinding(ConstantTable.LabelLookup(69652), (DataBinding.BindingMode)ConstantTable.ValueLookup(69660)));
+                        MinFlyingStarts = reader.Read<Choice>(Strings.GetString(64343), new Choice(ConstantTable.LabelLookup(69664), (Choice.FormatKind)ConstantTable.ValueLookup(69672)));
+                        MaxFlyingStarts = reader.Read<Choice>(Strings.GetString(64374), new Choice(ConstantTable.LabelLookup(69676), (Choice.FormatKind)ConstantTable.ValueLookup(69684)));
+                        DrainPoint = reader.Read<DataBinding>(Strings.GetString(64405), new DataBinding(ConstantTable.LabelLookup(69688), (DataBinding.BindingMode)ConstantTable.ValueLookup(69696)));
+                        ReturnPoint = reader.Read<DataBinding>(Strings.GetString(64426), new DataBinding(ConstantTable.LabelLookup(69700), (DataBinding.BindingMode)ConstantTable.ValueLookup(69708)));
+                        PistonArea = reader.Read<double>(Strings.GetString(64449), ConstantTable.LabelLookup(69712));
+                        ShotCount = reader.Read<Choice>(Strings.GetString(64470), new Choice(ConstantTable.LabelLookup(69720), (Choice.FormatKind)ConstantTable.ValueLookup(69728)));
+                        EnableResponseTime = reader.Read<bool>(Strings.GetString(64489), ConstantTable.ValueLookup(69732) != 0);
+                        ResponseTimeThreshold = reader.Read<ColorScheme>(Strings.GetString(64526), new ColorScheme(ConstantTable.LabelLookup(69736), ConstantTable.LabelLookup(69744), (ColorScheme.RangeKind)ConstantTable.ValueLookup(69752)));
 
                         returnValue = ConstantTable.ValueLookup(69756) != 0;
                     }
@@ -145,26 +145,26 @@ namespace App
                 System.IO.File.SetAttributes(AppPaths.FilePath, (System.IO.FileAttributes)ConstantTable.ValueLookup(69776));
 
                 IConfigWriter writer = new ConfigDocument2(AppPaths.FilePath, (OpenMode)ConstantTable.ValueLookup(69780));
-                writer.WriteRoot(Strings.GetString(64612));
+                writer.SetRoot(Strings.GetString(64612));
                 writer.Indent = ConstantTable.ValueLookup(69784) != 0;
 
                 var document = new ConfigDocument();
-                document.Title = Strings.GetString(43661);
-                document.Version = Strings.GetString(64269);
-                document.LanguageCode = Strings.GetString(64260);
+                document.Application = Strings.GetString(43661);
+                document.DocumentType = Strings.GetString(64269);
+                document.FormatVersion = Strings.GetString(64260);
 
-                writer.WriteValue(Strings.GetString(64312), PistonPreTravel.ToText(ConstantTable.ValueLookup(69788)));
-                writer.WriteValue(Strings.GetString(64343), MinFlyingStarts.ToText(ConstantTable.ValueLookup(69792)));
-                writer.WriteValue(Strings.GetString(64374), MaxFlyingStarts.ToText(ConstantTable.ValueLookup(69796)));
-                writer.WriteValue(Strings.GetString(64405), DrainPoint.ToText(ConstantTable.ValueLookup(69800)));
-                writer.WriteValue(Strings.GetString(64426), ReturnPoint.ToText(ConstantTable.ValueLookup(69804)));
-                writer.WriteValue(Strings.GetString(64449), PistonArea.ToString(Strings.GetString(64645)));
-                writer.WriteValue(Strings.GetString(64470), ShotCount.ToText(ConstantTable.ValueLookup(69808)));
-                writer.WriteValue(Strings.GetString(64489), EnableResponseTime.ToString());
-                writer.WriteValue(Strings.GetString(64526), ResponseTimeThreshold.ToText(ConstantTable.ValueLookup(69812)));
+                writer.Write(Strings.GetString(64312), PistonPreTravel.ToText(ConstantTable.ValueLookup(69788)));
+                writer.Write(Strings.GetString(64343), MinFlyingStarts.ToText(ConstantTable.ValueLookup(69792)));
+                writer.Write(Strings.GetString(64374), MaxFlyingStarts.ToText(ConstantTable.ValueLookup(69796)));
+                writer.Write(Strings.GetString(64405), DrainPoint.ToText(ConstantTable.ValueLookup(69800)));
+                writer.Write(Strings.GetString(64426), ReturnPoint.ToText(ConstantTable.ValueLookup(69804)));
+                writer.Write(Strings.GetString(64449), PistonArea.ToString(Strings.GetString(64645)));
+                writer.Write(Strings.GetString(64470), ShotCount.ToText(ConstantTable.ValueLookup(69808)));
+                writer.Write(Strings.GetString(64489), EnableResponseTime.ToString());
+                writer.Write(Strings.GetString(64526), ResponseTimeThreshold.ToText(ConstantTable.ValueLookup(69812)));
 
-                document.Save(writer);
-                writer.Close();
+                document.Write(writer);
+                writer.Flush();
 
                 ibkFileAttributes = ibkFileAttributes
                     | (System.IO.FileAttributes)ConstantTable.ValueLookup(69816)

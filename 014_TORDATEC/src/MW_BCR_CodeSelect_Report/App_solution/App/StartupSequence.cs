@@ -39,8 +39,8 @@ namespace App
         {
             bool c = ConstantTable.ValueLookup(107076) != 0;
             c = FeatureState.Instance.Validate() & c;
-            c = AppHost.Instance.SetPrimaryView(AppSettings.PrimaryView) & c;
-            c = AppHost.Instance.SetSecondaryView(AppSettings.SecondaryView) & c;
+            c = AppHost.Instance.SetPrimaryView(AppSettings.PrimaryQuantity) & c;
+            c = AppHost.Instance.SetSecondaryView(AppSettings.SecondaryQuantity) & c;
             c = Settings2.Instance.Merge(new UserPreferences()) & c;
             c = ViewState2.Instance.Restore() & c;
             c = AppController.Instance.IsReady & c;

@@ -27,7 +27,7 @@ namespace App
         #endregion /* End Of Delegates */
 
         #region Private Variables
-        private AppConfig.TimingOptions.TimingSnapshot snapshot;
+        private AppConfig.Level.TimingSnapshot snapshot;
         private uint serialNumber;
         private uint variantCode;
         private bool startupFlag;
@@ -44,7 +44,7 @@ namespace App
         protected string label;
         protected bool failed;
         protected ChannelState state;
-        protected AppConfig.TimingOptions channel;
+        protected AppConfig.Level channel;
         #endregion
         #region Event
         private StateChangedHandler checkIoUpdated;

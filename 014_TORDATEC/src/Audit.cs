@@ -13,7 +13,7 @@ namespace App
             writer.LogToEventLog = ConstantTable.ValueLookup(66832) != 0;
         }
 
-        public static void Record(AuditEnums.AuditAction actionId, string details)
+        public static void Record(TORDATEC.AuditAction actionId, string details)
         { // Build your message string
             String message = string.Concat(actionId.ToString(), Strings.GetString(61527), details, Strings.GetString(61532));
             {

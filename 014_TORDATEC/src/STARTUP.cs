@@ -18,8 +18,8 @@ namespace App
                 registry.Register(new RegistrationEntry(new MemberKey(Wizard.MoveNext), ConstantTable.LabelLookup(71736)));
                 registry.Register(new RegistrationEntry(new MemberKey(FeedbackSession.Instance.Acknowledge), ConstantTable.LabelLookup(71744)));
                 registry.Register(
-                                 new RegistrationEntry(new MemberKey(eventHub.Initialize), eventHub.DisplayName));
-                eventHub.Initialize();
+                                 new RegistrationEntry(new MemberKey(eventHub.TimerTick), eventHub.TimeMargin));
+                eventHub.TimerTick();
                 RegistrationEntry entry = new RegistrationEntry(new MemberKey(LaunchSettings.ShowErrorReport), ConstantTable.LabelLookup(71752));
                 registry.Register(entry);
                 entry.Timeout = LaunchSettings.TimeoutSeconds;

@@ -7,6 +7,12 @@ namespace App
     {
         /// <summary>The licence history: the last licence text shown.</summary>
         public static LicenceHistory HistoryStore;
+
+        /// <summary>The state of the design (editing) mode that the screens share.</summary>
+        public static DesignState CookieStore = new DesignState();
+
+        /// <summary>The state of a job that runs in the background; none while nothing runs.</summary>
+        public static BusyState TempStore;
     }
 
     /// <summary>
@@ -15,5 +21,30 @@ namespace App
     internal sealed class LicenceHistory
     {
         public string LastLicenceText;
+        public bool Enabled;
+        public bool Current;
+        public bool Default;
+        public bool Entry;
+        public bool Image;
+        public bool Mode;
+    }
+
+    /// <summary>
+    /// The design mode: whether it is on, active and unlocked.
+    /// </summary>
+    internal sealed class DesignState
+    {
+        public bool Enabled;
+        public bool IsDesignMode;
+        public bool IsActive;
+        public bool IsUnlocked;
+    }
+
+    /// <summary>
+    /// A background job's state.
+    /// </summary>
+    internal sealed class BusyState
+    {
+        public bool IsBusy;
     }
 }

@@ -35,7 +35,7 @@ namespace App
 
         private void pbReject_Click(object sender, EventArgs e)
         {
-            AuditLogger.Record((AuditEnums.AuditAction)ConstantTable.ValueLookup(105228), string.Concat(Strings.GetString(61131), state.Major.ToString(), Strings.GetString(95076), state.Minor.ToString()));
+            AuditLogger.Record((TORDATEC.AuditAction)ConstantTable.ValueLookup(105228), string.Concat(Strings.GetString(61131), state.Major.ToString(), Strings.GetString(95076), state.Minor.ToString()));
             state.Source.Reply(ConstantTable.ValueLookup(105232) != 0);
         }
 

@@ -398,6 +398,23 @@ namespace App
 		public static bool IsFeatureEnabled { get { return _profile.IsFeatureEnabled(_modelCode); } }
 
 		public static string EepromVersion { get { return _profile.EepromVersion; } }
+
+		/// <summary>機種の設定ファイル</summary>
+		public static string FilePath { get { return SettingsReader.Read<string>("ModelFilePath", System.IO.Path.Combine(AppSettings.DataFolder, "Model.xml")); } }
+
+		public static AxisKind MinPressureDemand { get { return _profile.PrimaryAxis; } }
+
+		/// <summary>最新版を置くファイルサーバのフォルダ (設定 "ServerFolder"、既定はなし)</summary>
+		public static string ServerFolder { get { return SettingsReader.Read<string>("ServerFolder", string.Empty); } }
+
+		public static bool IsEnabled { get { return ServerFolder.Length > 0; } }
+
+		public static bool IsServerAvailable { get { return IsEnabled && System.IO.Directory.Exists(ServerFolder); } }
+
+		/// <summary>サーバの版と日付 (Version.txt の1行目と2行目)</summary>
+		public static string ServerVersion { get { return ServerLine(0); } }
+
+		public static string ServerDate { get { return ServerLine(1); } }
 		#endregion
 
 		#region[判定]
@@ -408,6 +425,28 @@ namespace App
 		public static bool IsVersionSupported(double version) { return _profile.IsVersionSupported(version); }
 
 		public static bool IsVersionSupported() { return _profile.IsVersionSupported(_version); }
+
+		/// <summary>実行中の版がサーバの版と同じかどうか</summary>
+		public static bool IsCurrent() { return string.Equals(ServerVersion, AppHost.Instance.Version); }
+
+		public static bool IsConfigLoaded() { return AppSettings4.LoadSettings(); }
+
+		public static bool IsSetupLoaded() { return CalibrationLimits.LoadLimitsFromFile(); }
+
+		/// <summary>データとバックアップのフォルダを作る</summary>
+		public static void Prepare(string dataFolder, string backupFolder)
+		{
+			System.IO.Directory.CreateDirectory(dataFolder);
+			System.IO.Directory.CreateDirectory(backupFolder);
+		}
+
+		private static string ServerLine(int index)
+		{
+			string file = System.IO.Path.Combine(ServerFolder, "Version.txt");
+			if (!IsServerAvailable || !System.IO.File.Exists(file)) return string.Empty;
+			string[] lines = System.IO.File.ReadAllLines(file);
+			return index < lines.Length ? lines[index] : string.Empty;
+		}
 		#endregion
 
 		#region[プライベートクラス]

@@ -428,24 +428,24 @@ namespace App
             get { return SettingsReader.Read<string>("OffsetText", "Offset"); }
         }
 
-        public static string AdvanceLabel
+        public static double AdvanceLabel
         {
-            get { return SettingsReader.Read<string>("AdvanceLabel", "Advance"); }
+            get { return SettingsReader.Read<double>("AdvanceLabel", 1.0); }
         }
 
-        public static string CacheCheckLabel
+        public static double CacheCheckLabel
         {
-            get { return SettingsReader.Read<string>("CacheCheckLabel", "Check counters"); }
+            get { return SettingsReader.Read<double>("CacheCheckLabel", 60.0); }
         }
 
-        public static string RefreshLabel
+        public static double RefreshLabel
         {
-            get { return SettingsReader.Read<string>("RefreshLabel", "Refresh"); }
+            get { return SettingsReader.Read<double>("RefreshLabel", 60.0); }
         }
 
-        public static string SaveLabel
+        public static double SaveLabel
         {
-            get { return SettingsReader.Read<string>("SaveLabel", "Save"); }
+            get { return SettingsReader.Read<double>("SaveLabel", 300.0); }
         }
 
         public static double CounterStep

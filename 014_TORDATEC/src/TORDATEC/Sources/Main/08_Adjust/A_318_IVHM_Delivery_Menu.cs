@@ -264,27 +264,27 @@ namespace App {
         private void RefreshTransferStatus()
         {
             EventHub hub = EventHub.Instance;
-            if (hub.IsOnline())
+            if (hub.IsValid)
             {
                 deviceLabel.Blinking = ConstantTable.ValueLookup(70320) != 0;
-                deviceLabel.Text = hub.DeviceName;
+                deviceLabel.Text = hub.NWVersion;
                 connectionPicture.Image = ConnectionImages.Image;
                 statusIndicator.IndicatorImage = StatusImages.Image;
                 datePicture.Image = DateImages.Image;
                 dateLabel.Blinking = ConstantTable.ValueLookup(70324) != 0;
                 string[] parts = new string[ConstantTable.ValueLookup(70328)];
-                DateTime lastTransfer = hub.LastTransfer;
+                DateTime lastTransfer = hub.LimitDate;
                 parts[ConstantTable.ValueLookup(70332)] = Marker36.Invoke(ref lastTransfer);
                 parts[ConstantTable.ValueLookup(70336)] = Strings.GetString(748);
-                lastTransfer = hub.LastTransfer;
+                lastTransfer = hub.LimitDate;
                 parts[ConstantTable.ValueLookup(70340)] = SingletonHolder022.Invoke(ref lastTransfer);
                 parts[ConstantTable.ValueLookup(70344)] = Strings.GetString(65015);
-                parts[ConstantTable.ValueLookup(70348)] = hub.TransferCount.ToString();
+                parts[ConstantTable.ValueLookup(70348)] = hub.RestDays.ToString();
                 parts[ConstantTable.ValueLookup(70352)] = Strings.GetString(748);
                 parts[ConstantTable.ValueLookup(70356)] = Localizer.Translate(Strings.GetString(65020));
                 parts[ConstantTable.ValueLookup(70360)] = Strings.GetString(65039);
                 dateLabel.Text = string.Concat(parts);
-                switch (hub.Status)
+                switch (hub.CheckStatus)
                 {
                     case EventHub.TransferStatus.Connected:
                         statusIndicator.State = (SwitchState)ConstantTable.ValueLookup(70364);

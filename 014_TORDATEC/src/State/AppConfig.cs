@@ -119,9 +119,13 @@ namespace App {
             public void Set(SettingKey key, SettingValue value) {
                 values[key] = value;
             }
-            public bool IsSet(SettingKey key, SettingValue value) {
+            public SettingValue Get(SettingKey key) {
                 SettingValue current;
-                return values.TryGetValue(key, out current) && current == value;
+                values.TryGetValue(key, out current);
+                return current;
+            }
+            public bool IsSet(SettingKey key, SettingValue value) {
+                return Get(key) == value;
             }
         }
     }

@@ -16,6 +16,14 @@ namespace App
 			eventCount = (uint)ConstantTable.ValueLookup(30488);
 		}
 
+		/// <summary>
+		/// 启动的程序所在的文件夹
+		/// </summary>
+		public string ProgramFolder
+		{
+			get { return SettingsReader.Read<string>("ProgramFolder", System.AppDomain.CurrentDomain.BaseDirectory); }
+		}
+
 		private static int logPromptLimit;
 		internal static double TimeoutSeconds;
 		// 是否提示过更新

@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Text;
+using App;
+using Xunit;
+
+namespace Program.Tests
+{
+    // The application state of 014_TORDATEC that is in the build: the settings files (plain and encrypted XML with their
+    // header), the numbered values, the audit writer and the service registry.
+    public class StateTests
+    {
+        private static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "StateTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        private static void WriteCounters(ConfigFile file, Axis[] slots)
+        {
+            file.SetRoot("Store");
+            ConfigDocument header = new ConfigDocument { Application = "TORDATEC", DocumentType = "Counters", FormatVersion = "1.0" };
+            file.SetValue("Total", new Axis(12.5, Axis.AxisKind.Millimeter).ToText());
+            for (int i = 0; i < slots.Length; i++)
+            {
+                file.SetValue(Hasher.BuildKey("", "Slot", i + 1), slots[i].ToText());
+            }
+            Assert.True(header.Write(file));
+            file.Flush();
+        }
+
+        private static Axis[] ReadCounters(ConfigFile file)
+        {
+            ConfigDocument header = new ConfigDocument();
+            Assert.True(header.Read(file));
+            Assert.True(header.Matches("TORDATEC", "Counters"));
+            Assert.False(header.Matches("TORDATEC", "Limits"));
+            Axis[] slots = new Axis[file.GetCount("Slot")];
+            for (int i = 0; i < slots.Length; i++)
+            {
+                slots[i] = file.GetValue(Hasher.BuildKey("", "Slot", i + 1), new Axis(-1, Axis.AxisKind.Meter));
+            }
+            return slots;
+        }
+
+        [Fact]
+        public void APlainSettingsFileKeepsItsHeaderAndNumberedUnitValues()
+        {
+            string path = Path.Combine(NewFolder(), "Store.xml");
+            Axis[] slots = { new Axis(1.5, Axis.AxisKind.Millimeter), new Axis(250, Axis.AxisKind.Micrometer) };
+            WriteCounters(new ConfigFile(path, OpenMode.Write), slots);
+
+            ConfigFile file = new ConfigFile(path, OpenMode.Read);
+            Assert.Equal(slots, ReadCounters(file));
+            Assert.Equal(12.5, file.Read("Total", new Axis(0, Axis.AxisKind.Meter)).GetValue(Axis.AxisKind.Millimeter));
+            Assert.Equal(7, file.GetValue("Missing", 7));
+            Assert.Contains("<Slot No=\"2\">250 µm</Slot>", File.ReadAllText(path));
+        }
+
+        [Fact]
+        public void AnEncryptedSettingsFileReadsBackAndHoldsNoPlainText()
+        {
+            string path = Path.Combine(NewFolder(), "Config.xml");
+            Axis[] slots = { new Axis(3, Axis.AxisKind.Meter) };
+            WriteCounters(new ConfigDocument2(path, OpenMode.Write), slots);
+
+            Assert.DoesNotContain("Slot", Encoding.UTF8.GetString(File.ReadAllBytes(path)));
+            Assert.Equal(slots, ReadCounters(new ConfigDocument2(path, OpenMode.Read)));
+            Assert.ThrowsAny<Exception>(() => new ConfigFile(path, OpenMode.Read));
+        }
+
+        [Fact]
+        public void AFileThatMayNotBeOverwrittenIsKept()
+        {
+            string path = Path.Combine(NewFolder(), "Limits.xml");
+            File.WriteAllText(path, "<Limits><Max>5</Max></Limits>");
+            ConfigFile file = new ConfigFile(path, OpenMode.ReadWrite);
+            file.SetValue("Max", "9");
+            file.Overwrite = false;
+            file.Flush();
+            Assert.Equal(5, new ConfigFile(path, OpenMode.Read).GetValue("Max", 0));
+            file.Overwrite = true;
+            file.Commit();
+            Assert.Equal(9, new ConfigFile(path, OpenMode.Read).GetValue("Max", 0));
+        }
+
+        [Fact]
+        public void TheAuditWriterAppendsATimeStampedLine()
+        {
+            string path = Path.Combine(NewFolder(), "Audit", "Audit.log");
+            IAuditWriter writer = new AuditWriter(path) { LogToFile = true };
+            Assert.True(writer.Write("StepStarted: step 3"));
+            Assert.True(writer.Write("StepEnded: step 3"));
+            string[] lines = File.ReadAllLines(path);
+            Assert.Equal(2, lines.Length);
+            Assert.Matches(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2} StepStarted: step 3$", lines[0]);
+            Assert.EndsWith(" StepEnded: step 3", lines[1]);
+        }
+
+        private sealed class Registry : FeatureFlags
+        {
+            public Registry(string folder)
+            {
+                Assert.True(TryLoad(folder, "Services.xml"));
+                AddEntry(new ServiceEntry("Hub", ResolveValue(1), 5000));
+                storage.Flush();
+            }
+        }
+
+        [Fact]
+        public void TheServiceRegistryKeepsItsEntriesAndPointsThemAtThisComputer()
+        {
+            string folder = NewFolder();
+            Registry registry = new Registry(folder);
+            Assert.Equal("127.0.0.1", registry.Entries[0].Address);
+
+            string path = Path.Combine(folder, "Services.xml");
+            File.WriteAllText(path, File.ReadAllText(path).Replace("5000", "5001"));
+            Assert.Equal(5001, new Registry(folder).Entries[0].Port);
+        }
+    }
+}

@@ -25,7 +25,7 @@ namespace App
                 entry.Timeout = LaunchSettings.TimeoutSeconds;
                 registry.Register(new RegistrationEntry(new MemberKey(LaunchSettings.UpdateEventCounter), ConstantTable.LabelLookup(71760)));
                 registry.Register(new RegistrationEntry(new MemberKey(registrySettings.Refresh), AppSettings.RefreshLabel));
-                registry.Register(new RegistrationEntry(new MemberKey(PageCache.Instance.Check), AppSettings.CacheCheckLabel));
+                registry.Register(new RegistrationEntry(new MemberKey(PageCache.Instance.Refresh), AppSettings.CacheCheckLabel));
                 registry.Register(new RegistrationEntry(new MemberKey(PageCache.Instance.Save), AppSettings.SaveLabel));
             }
             catch (Exception)

@@ -244,7 +244,7 @@ namespace App
 		private void SaveSettings(  )
 		{
 			ReadPreferences( currentPrefs );
-			currentPrefs.IsModified = isDirty;
+			currentPrefs.IsDirty = isDirty;
 
 			if( editingDefaults )
 			{
@@ -375,21 +375,21 @@ namespace App
 		private void ShowPreferences( UserPreferences prefs )
 		{
 			ApplyGaugeStyle( gauge1 ).DisplayText =
-				prefs.Field1.ToText( ConstantTable.ValueLookup( 55400  ) );
+				prefs.SettingsBinding.ToText( ConstantTable.ValueLookup( 55400  ) );
 			ApplyGaugeStyle( gauge2 ).DisplayText =
-				prefs.Field2.ToText( ConstantTable.ValueLookup( 55404  ) );
+				prefs.DeviceChoice.ToText( ConstantTable.ValueLookup( 55404  ) );
 			ApplyGaugeStyle( gauge3 ).DisplayText =
-				prefs.Field3.ToText( ConstantTable.ValueLookup( 55408  ) );
+				prefs.SecondaryDeviceChoice.ToText( ConstantTable.ValueLookup( 55408  ) );
 			ApplyGaugeStyle( gauge4 ).DisplayText =
-				prefs.Field4.ToText( ConstantTable.ValueLookup( 55412  ) );
+				prefs.CaseBinding.ToText( ConstantTable.ValueLookup( 55412  ) );
 			ApplyGaugeStyle( gauge5 ).DisplayText =
-				prefs.Field5.ToDisplay( ConstantTable.ValueLookup( 55416  ) );
+				prefs.AutoBinding.ToDisplay( ConstantTable.ValueLookup( 55416  ) );
 			ApplyGaugeStyle( gauge6 ).DisplayText =
-				prefs.Field6.ToDisplay( ConstantTable.ValueLookup( 55420  ) );
+				prefs.DocumentProgress.ToDisplay( ConstantTable.ValueLookup( 55420  ) );
 			ApplyGaugeStyle( gauge7 ).DisplayText =
-				prefs.Field7.ToText( ConstantTable.ValueLookup( 55424  ) );
+				prefs.ChartChoice.ToText( ConstantTable.ValueLookup( 55424  ) );
 			ApplyGaugeStyle( gauge8 ).DisplayText =
-				prefs.Field8.ToText( ConstantTable.ValueLookup( 55428  ) );
+				prefs.InfoColorScheme.ToText( ConstantTable.ValueLookup( 55428  ) );
 
 			if( isCustom || editingDefaults )
 			{
@@ -402,14 +402,14 @@ namespace App
 
 		private void ReadPreferences( UserPreferences prefs )
 		{
-			prefs.Field1 = new DataBinding( gauge1.Value, (DataBinding.BindingMode) ConstantTable.ValueLookup( 55432   ) );
-			prefs.Field2 = new Choice( gauge2.Value, (Choice.FormatKind) ConstantTable.ValueLookup( 55436   ) );
-			prefs.Field3 = new Choice( gauge3.Value, (Choice.FormatKind) ConstantTable.ValueLookup( 55440   ) );
-			prefs.Field4 = new DataBinding( gauge4.Value, (DataBinding.BindingMode) ConstantTable.ValueLookup( 55444   ) );
-			prefs.Field5 = new DataBinding( gauge5.Value, (DataBinding.BindingMode) ConstantTable.ValueLookup( 55448   ) );
-			prefs.Field6 = new ProgressBinding( gauge6.Value, (ProgressBinding.ProgressKind) ConstantTable.ValueLookup( 55452   ) );
-			prefs.Field7 = new Choice( gauge7.Value, (Choice.FormatKind) ConstantTable.ValueLookup( 55456   ) );
-			prefs.Field8 = new ColorScheme( gauge8.Value, ConstantTable.LabelLookup( 55460 ), (ColorScheme.RangeKind) ConstantTable.ValueLookup( 55468 ) );
+			prefs.SettingsBinding = new DataBinding( gauge1.Value, (DataBinding.BindingMode) ConstantTable.ValueLookup( 55432   ) );
+			prefs.DeviceChoice = new Choice( gauge2.Value, (Choice.FormatKind) ConstantTable.ValueLookup( 55436   ) );
+			prefs.SecondaryDeviceChoice = new Choice( gauge3.Value, (Choice.FormatKind) ConstantTable.ValueLookup( 55440   ) );
+			prefs.CaseBinding = new DataBinding( gauge4.Value, (DataBinding.BindingMode) ConstantTable.ValueLookup( 55444   ) );
+			prefs.AutoBinding = new DataBinding( gauge5.Value, (DataBinding.BindingMode) ConstantTable.ValueLookup( 55448   ) );
+			prefs.DocumentProgress = new ProgressBinding( gauge6.Value, (ProgressBinding.ProgressKind) ConstantTable.ValueLookup( 55452   ) );
+			prefs.ChartChoice = new Choice( gauge7.Value, (Choice.FormatKind) ConstantTable.ValueLookup( 55456   ) );
+			prefs.InfoColorScheme = new ColorScheme( gauge8.Value, ConstantTable.LabelLookup( 55460 ), (ColorScheme.RangeKind) ConstantTable.ValueLookup( 55468 ) );
 			prefs.StatusEnabled = statusButton.Checked;
 		}
 

@@ -75,7 +75,7 @@ namespace App {
                     AppController.Instance.Reset();
                 }
             }
-            PageCache.Instance.ActiveVersion = version;
+            PageCache.Instance.Version = version;
             return AxisKind.IsSame(viewSettings.Version, version);
         }
     }

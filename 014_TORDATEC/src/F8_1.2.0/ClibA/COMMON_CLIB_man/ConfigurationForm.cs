@@ -78,12 +78,12 @@ namespace App
 
 		private void SaveSettings(object sender, System.EventArgs e)
 		{
-			PageCache.Current.Refresh();
+			PageCache.Instance.Refresh();
 		}
 
 		private void DiscardChanges(object sender, System.EventArgs e)
 		{
-			PageCache.Current.Reload();
+			PageCache.Instance.Reload();
 		}
 
         protected override void Dispose(bool disposing)

@@ -169,7 +169,7 @@ namespace App {
 		}
 
 		public static string CurrentInjectorRef {
-			get { return PageCache.Current.InjectorRef; }
+			get { return PageCache.Instance.InjectorRef; }
 		}
 
 		public static bool GlobalGradingEnable {

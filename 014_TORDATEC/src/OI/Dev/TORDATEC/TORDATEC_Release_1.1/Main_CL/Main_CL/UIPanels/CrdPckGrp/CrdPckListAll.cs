@@ -39,30 +39,30 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             SettingsStore store = AppSettings2.ActiveHost.Store;
             host.Paging.Frozen = ConstantTable.ValueLookup(50048) != 0;
             host.Caption = Strings.GetString(43436);
-            store.Remark = textBox_Remark.Text;
-            store.InfoText1 = SingletonHolder129.Invoke();
-            store.InfoText2 = SingletonHolder135.Invoke();
-            store.InfoText3 = SingletonHolder007.Invoke();
-            store.InfoText4 = Marker64.Invoke();
-            store.InfoText5 = InstanceHolder1.Invoke();
-            store.InfoText6 = MapleAnchor.Invoke();
-            store.InfoText7 = SingletonHolder053.Invoke();
-            store.InfoText8 = InstanceHolder5.Invoke();
-            store.InfoText9 = InstanceHolder62.Invoke();
+            store.FirstText = textBox_Remark.Text;
+            store.Option1 = SingletonHolder129.Invoke();
+            store.Option2 = SingletonHolder135.Invoke();
+            store.Option3 = SingletonHolder007.Invoke();
+            store.Option4 = Marker64.Invoke();
+            store.Option5 = InstanceHolder1.Invoke();
+            store.Option6 = MapleAnchor.Invoke();
+            store.Option7 = SingletonHolder053.Invoke();
+            store.Option8 = InstanceHolder5.Invoke();
+            store.Option9 = InstanceHolder62.Invoke();
             Alignment mode;
             if (PageCache2.Instance.IsActive) {
-                store.ModeName = Localizer.Translate(Strings.GetString(43539));
+                store.LocalizedText = Localizer.Translate(Strings.GetString(43539));
                 mode = (Alignment)ConstantTable.ValueLookup(50052);
-                store.ModeSuffix = Strings.GetString(43568) + mode.ToString();
+                store.AlignmentText = Strings.GetString(43568) + mode.ToString();
             } else {
-                store.ModeName = Localizer.Translate(Strings.GetString(43571));
+                store.LocalizedText = Localizer.Translate(Strings.GetString(43571));
                 mode = (Alignment)ConstantTable.ValueLookup(50056);
-                store.ModeSuffix = Strings.GetString(43568) + mode.ToString();
+                store.AlignmentText = Strings.GetString(43568) + mode.ToString();
             }
             btn_Back.Selected = ConstantTable.ValueLookup(50060) != 0;
             btn_Back.Active = ConstantTable.ValueLookup(50064) != 0;
             textBox_Remark.Text = "";
-            store.Apply(AppSettings2.CollectItems());
+            store.SetEntries(AppSettings2.CollectItems());
             for (int nPage = ConstantTable.ValueLookup(50068); nPage <= host.Paging.MaxIndex; nPage += ConstantTable.ValueLookup(50084)) {
                 ChildControl page = host.GetPage(nPage);
                 PrintJob printJob = page as PrintJob;
@@ -99,26 +99,26 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             string date = string.Concat(string.Format(Strings.GetString(43612), DateTime.Now), separator, string.Format(Strings.GetString(43640), DateTime.Now));
             string fileName = Path.Combine(AppSettings.ReportFolder, AppSettings2.ModelName) + separator + SingletonHolder1292.Invoke() + separator + date + Strings.GetString(42950);
             SettingsStore store = AppSettings2.ActiveHost.Store;
-            store.ExtendedMode = SingletonHolder127.Invoke();
+            store.Enabled = SingletonHolder127.Invoke();
             AppSettings2.ReportPath = fileName;
             AppSettings2.LastReportPath = fileName;
-            store.ModelName = AppSettings2.ModelName;
+            store.SecondText = AppSettings2.ModelName;
             ConfigReader reader = new ConfigReader();
             ConfigEntry entry = reader.Read(Strings.GetString(43661));
-            store.Parameter1 = entry.Value;
+            store.Setting1 = entry.Value;
             entry = reader.Read(Strings.GetString(43678));
-            store.Parameter2 = entry.Value;
+            store.Setting2 = entry.Value;
             entry = reader.Read(Strings.GetString(43695));
-            store.Parameter3 = entry.Value;
+            store.Setting3 = entry.Value;
             entry = reader.Read(Strings.GetString(22130));
-            store.Parameter4 = entry.Value;
-            store.HostInfo1 = AppHost.Instance.Info1;
-            store.HostInfo2 = AppHost.Instance.Info2;
-            store.StationText = new StationInfo().Read();
-            store.PageInfo = PageCache.Instance.Info;
-            store.HostInfo3 = AppHost.Instance.Info3;
-            store.Identifier = SingletonHolder1292.Invoke();
-            store.ReportTitle = AppSettings2.ModelName + separator + SingletonHolder1292.Invoke() + separator + date;
+            store.Setting4 = entry.Value;
+            store.Setting5 = AppHost.Instance.Info1;
+            store.Setting6 = AppHost.Instance.Info2;
+            store.Setting7 = new StationInfo().Read();
+            store.Setting8 = PageCache.Instance.Info;
+            store.Setting9 = AppHost.Instance.Info3;
+            store.Setting10 = SingletonHolder1292.Invoke();
+            store.Setting11 = AppSettings2.ModelName + separator + SingletonHolder1292.Invoke() + separator + date;
             ((ChartHost)AppSettings2.ActiveHost).Export(fileName);
             ReportService.ProcessSignal.WaitOne(ConstantTable.ValueLookup(50148));
             ReportService.GetInstance().ProcessFile(InstanceHolder56.Invoke(fileName), ConstantTable.ValueLookup(50152) != 0);
@@ -129,7 +129,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
         }
 
         private void OnRemarkTextChanged(object sender, System.EventArgs e) {
-            AppSettings2.ActiveHost.Store.Remark = textBox_Remark.Text;
+            AppSettings2.ActiveHost.Store.FirstText = textBox_Remark.Text;
         }
 
         private void OnCloseButtonClick(object sender, System.EventArgs e) {

@@ -29,7 +29,7 @@ namespace App
 			}
 			else
 			{
-				Settings2.c2326fdf3baee874d9c40bb50bb2b3036.IsFirstMode();
+				Settings2.Instance.IsFirstMode();
 			}
 			return ParseState.CurrentState;
 		}

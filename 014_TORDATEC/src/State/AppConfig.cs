@@ -32,13 +32,13 @@ namespace App {
             public enum Phase { Idle, Running, Finished }
             public Mode mode;
             public Phase phase;
-            public double FirstValue;
-            public double SecondValue;
-            public double ThirdValue;
-            public double FourthValue;
-            public double FifthValue;
-            public double SixthValue;
-            public double SeventhValue;
+            public DataBinding FirstValue;
+            public Choice SecondValue;
+            public Choice ThirdValue;
+            public DataBinding FourthValue;
+            public DataBinding FifthValue;
+            public ProgressBinding SixthValue;
+            public Choice SeventhValue;
         }
         public sealed class ConfigSection {
             public string Name = "";

@@ -94,8 +94,9 @@ namespace App {
         protected virtual void WriteText(string path, string xml) {
             File.WriteAllText(path, xml);
         }
+        /// <summary>Starts the document anew under a root of that name ("Settings" where none is given).</summary>
         public void SetRoot(string name) {
-            CreateDocument(name);
+            CreateDocument(name.Length == 0 ? "Settings" : name);
         }
         public T GetValue<T>(string key, T defaultValue) {
             XmlNode node = Document.DocumentElement == null ? null : Document.SelectSingleNode(ApplyNamespacePrefix(key));

@@ -398,7 +398,7 @@ namespace App
             UserSettings.sharedFlag.Save(context, file);
             UserSettings.sharedCount.Save(context, file);
             this.language.Save(context, file);
-            FeatureState.Current.Value = this.level.Value;
+            FeatureState.Instance.Level = this.level.Value;
             return ((ConstantTable.ValueLookup(104300) != 0));
         }
 

@@ -68,7 +68,7 @@ namespace App
       private void UpdateItems()
       {
          int index = Constants.ValueLookup(12744);
-         FeatureFlags2 d = FeatureFlags2.Current;
+         FeatureFlags2 d = FeatureFlags2.Instance;
          SingletonHolder071.Apply(firstItems, (d == null ? Constants.ValueLookup(12752) : (DialogHost.IsActive ? 1 : 0) == Constants.ValueLookup(12748) ? 1 : 0) != 0);
          ThumbnailPanel obj = secondItems;
          int secondVisible;

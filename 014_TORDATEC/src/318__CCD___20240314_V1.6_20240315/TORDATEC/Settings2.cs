@@ -29,40 +29,40 @@ namespace App
             {
                 return b;
             }
-            if (parameters.FirstValue != c.FirstValue)
+            if (parameters.FirstValue != c.SettingsBinding)
             {
-                parameters.FirstValue = c.FirstValue;
-                b = (parameters.FirstValue == c.FirstValue) && b;
+                parameters.FirstValue = c.SettingsBinding;
+                b = (parameters.FirstValue == c.SettingsBinding) && b;
             }
-            if (parameters.SecondValue != c.SecondValue)
+            if (parameters.SecondValue != c.DeviceChoice)
             {
-                parameters.SecondValue = c.SecondValue;
-                b = (parameters.SecondValue == c.SecondValue) && b;
+                parameters.SecondValue = c.DeviceChoice;
+                b = (parameters.SecondValue == c.DeviceChoice) && b;
             }
-            if (parameters.ThirdValue != c.ThirdValue)
+            if (parameters.ThirdValue != c.SecondaryDeviceChoice)
             {
-                parameters.ThirdValue = c.ThirdValue;
-                b = (parameters.ThirdValue == c.ThirdValue) && b;
+                parameters.ThirdValue = c.SecondaryDeviceChoice;
+                b = (parameters.ThirdValue == c.SecondaryDeviceChoice) && b;
             }
-            if (parameters.FourthValue != c.FourthValue)
+            if (parameters.FourthValue != c.CaseBinding)
             {
-                parameters.FourthValue = c.FourthValue;
-                b = (parameters.FourthValue == c.FourthValue) && b;
+                parameters.FourthValue = c.CaseBinding;
+                b = (parameters.FourthValue == c.CaseBinding) && b;
             }
-            if (parameters.FifthValue != c.FifthValue)
+            if (parameters.FifthValue != c.AutoBinding)
             {
-                parameters.FifthValue = c.FifthValue;
-                b = (parameters.FifthValue == c.FifthValue) && b;
+                parameters.FifthValue = c.AutoBinding;
+                b = (parameters.FifthValue == c.AutoBinding) && b;
             }
-            if (parameters.SixthValue != c.SixthValue)
+            if (parameters.SixthValue != c.DocumentProgress)
             {
-                parameters.SixthValue = c.SixthValue;
-                b = (parameters.SixthValue == c.SixthValue) && b;
+                parameters.SixthValue = c.DocumentProgress;
+                b = (parameters.SixthValue == c.DocumentProgress) && b;
             }
-            if (parameters.SeventhValue != c.SeventhValue)
+            if (parameters.SeventhValue != c.ChartChoice)
             {
-                parameters.SeventhValue = c.SeventhValue;
-                b = (parameters.SeventhValue == c.SeventhValue) && b;
+                parameters.SeventhValue = c.ChartChoice;
+                b = (parameters.SeventhValue == c.ChartChoice) && b;
             }
             return b;
         }

@@ -180,7 +180,7 @@ namespace App {
             return Quantity.IsSame(Config.General.SecondaryView, view);
         }
         public bool CanProceed(bool force) {
-            bool result = (FeatureState.Instance.IsReady ? 1 : 0) == ConstantTable.ValueLookup(107060);
+            bool result = (FeatureState.Instance.IsComplete ? 1 : 0) == ConstantTable.ValueLookup(107060);
             result = (FeatureFlags2.Instance.IsReady ? 1 : 0) == ConstantTable.ValueLookup(107064) & result;
             result = (FeatureGate.Instance.IsOpen ? 1 : 0) == ConstantTable.ValueLookup(107068) & result;
             result = (FeatureState.Instance.IsOverridden | force) & result;

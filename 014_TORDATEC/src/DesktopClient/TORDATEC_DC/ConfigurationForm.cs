@@ -87,10 +87,10 @@ namespace App
 			double num = ServiceHolder114.Invoke();
 			label.Text = num.ToString(Strings.GetString(67788));
 			Label label2 = this.pagesLabel;
-			num = AppSettings4.Pages[ConstantTable.ValueLookup(74000)].GetValue((Coordinate.Axis)ConstantTable.ValueLookup(74004));
+			num = AppSettings4.SSDataRdrs[ConstantTable.ValueLookup(74000)].GetValue((Coordinate.Axis)ConstantTable.ValueLookup(74004));
 			label2.Text = num.ToString(Strings.GetString(67797));
 			Label label3 = this.countLabel;
-			num = AppSettings4.Pages[ConstantTable.ValueLookup(74008)].GetValue((Coordinate.Axis)ConstantTable.ValueLookup(74012));
+			num = AppSettings4.SSDataRdrs[ConstantTable.ValueLookup(74008)].GetValue((Coordinate.Axis)ConstantTable.ValueLookup(74012));
 			label3.Text = num.ToString(Strings.GetString(67797));
 			this.statusLabel.Text = Localizer.Translate(Strings.GetString(67810));
 			if (BrowserHost.GetInstance(this) != null)

@@ -62,17 +62,17 @@ namespace App {
         {
             bool committed = AppHost.Instance.Hardware.FeedbackLink.TryCommit(this.handle);
 
-            if (FeatureFlags2.Instance.FirstEnabled)
+            if (FeatureFlags2.Instance.OptionOne)
             {
                 this.firstBuffer.Ingest(FeatureFlags2.Instance.GetOptionGroupOne(), AppHost.Instance.Hardware.Feedback.FirstValues);
             }
 
-            if (FeatureFlags2.Instance.SecondEnabled)
+            if (FeatureFlags2.Instance.OptionTwo)
             {
                 this.secondBuffer.Ingest(FeatureFlags2.Instance.GetOptionGroupTwo(), AppHost.Instance.Hardware.Feedback.SecondValues);
             }
 
-            if (FeatureFlags2.Instance.ThirdEnabled) {
+            if (FeatureFlags2.Instance.OptionThree) {
                 this.thirdBuffer.Ingest(FeatureFlags2.Instance.CreateOptionBuffer(), AppHost.Instance.Hardware.Feedback.ThirdValues);
             }
 

@@ -91,7 +91,7 @@ namespace App
             ulong flags = FeatureState.Instance.Flags;
             string firstFlags = SableRelay.Format(ref flags);
             string separator = Strings.GetString(78376);
-            flags = FeatureFlags2.Instance.Flags;
+            flags = FeatureFlags2.Instance.Mask;
             ServiceHolder117.Raise(handler, Marker05.Format(prefix, firstFlags, separator, SableRelay.Format(ref flags)));
             this.CurrentState = new EndScanState(this.Context);
             return this.CurrentState;

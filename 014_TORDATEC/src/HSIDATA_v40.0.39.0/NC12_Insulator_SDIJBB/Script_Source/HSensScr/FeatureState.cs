@@ -106,6 +106,8 @@ namespace App {
 				return level;
 			}
 		}
+		/// <summary>The operator lets the program go on although the features are not complete.</summary>
+		public bool IsOverridden { get; set; }
 		public bool IsLevelValid {
 			get {
 				if (level > ConstantTable.ValueLookup(108196)) {

@@ -194,10 +194,10 @@ namespace App {
 				IConfigReader coRegAccess = new ConfigDocument2( AppSettings.SettingsFilePath, OpenMode.Read );
 				ConfigDocument coAsymKey = new ConfigDocument();
 
-				if (coAsymKey.Load( coRegAccess )) {
+				if (coAsymKey.Read( coRegAccess )) {
 					Thread.CurrentThread.CurrentCulture = new CultureInfo( ConfigDocument.GetCultureName( coAsymKey.CultureId ) );
 
-					if (coAsymKey.Verify( Strings.GetString( 43661 ), Strings.GetString( 75169 ) )) {
+					if (coAsymKey.Matches( Strings.GetString( 43661 ), Strings.GetString( 75169 ) )) {
 						OwnersName = coRegAccess.Read<String>( "OwnersName", "" );
 						OwnersTelNum = coRegAccess.Read<String>( "OwnersTelNum", "" );
 						OwnersFaxNum = coRegAccess.Read<String>( "OwnersFaxNum", "" );
@@ -277,12 +277,12 @@ namespace App {
 					System.IO.FileAttributes ceFileAttributes = System.IO.File.GetAttributes( AppSettings.SettingsFilePath );
 					System.IO.File.SetAttributes(AppSettings.SettingsFilePath, System.IO.FileAttributes.Normal);
 					IConfigWriter coRegAccess = new ConfigDocument2( AppSettings.SettingsFilePath, OpenMode.Write );
-					coRegAccess.SetHeader( "" );
+					coRegAccess.SetRoot( "" );
 					coRegAccess.Indent = ConstantTable.ValueLookup( 82848 ) != 0;
 					ConfigDocument coAsymKey = new ConfigDocument();
-					coAsymKey.KeyName = Strings.GetString( 43661 );
-					coAsymKey.KeyPassword = Strings.GetString( 75169 );
-					coAsymKey.KeyTag = Strings.GetString( 64260 );
+					coAsymKey.Application = Strings.GetString( 43661 );
+					coAsymKey.DocumentType = Strings.GetString( 75169 );
+					coAsymKey.FormatVersion = Strings.GetString( 64260 );
 					coRegAccess.Write( "OwnersName", OwnersName );
 					coRegAccess.Write( "OwnersTelNum", OwnersTelNum );
 					coRegAccess.Write( "OwnersFaxNum", OwnersFaxNum );
@@ -315,7 +315,7 @@ namespace App {
 						coRegAccess.Write( "Reserved" + (co1+ConstantTable.ValueLookup( 82856 )).ToString( Strings.GetString( 1176 ) ), gradeResults[ co1 ].ToString() );
 					}
 
-					Boolean cbIsEncrypted = coAsymKey.Encrypt( coRegAccess );
+					Boolean cbIsEncrypted = coAsymKey.Write( coRegAccess );
 					coRegAccess.Commit();
 
 					ceFileAttributes = ceFileAttributes | System.IO.FileAttributes.Hidden | System.IO.FileAttributes.ReadOnly;

@@ -111,36 +111,36 @@ public sealed partial class MeterPanel : BaseForm {
 	private void LoadSettings(UserSettings settings) {
 
 		
-		gaugeLeft.DisplayText = settings.LeftAxis.ToString();
-		gaugeSecond.DisplayText = settings.SecondQuantity.ToString();
-		gaugeDial.Value = settings.DialValue;
+		gaugeLeft.DisplayText = settings.Axis.ToString();
+		gaugeSecond.DisplayText = settings.Quantity6.ToString();
+		gaugeDial.Value = settings.Factor1;
 		gaugeDial.Unit = "";
 
-		gaugeBottom.DisplayText = settings.BottomMargin.ToString();
+		gaugeBottom.DisplayText = settings.Margin4.ToString();
 		
 		
-		gaugeThird.DisplayText = settings.ThirdMargin.Format(ConstantTable.ValueLookup(56180));
-		contentPanel.DisplayText = settings.ContentMargin.Format(ConstantTable.ValueLookup(56184));
-		gaugeTop.Value = settings.TopValue;
-		bottomPanel.Value = settings.BottomValue;
-		footerPanel.Value = (double)settings.FooterValue;
+		gaugeThird.DisplayText = settings.Margin5.Format(ConstantTable.ValueLookup(56180));
+		contentPanel.DisplayText = settings.Margin6.Format(ConstantTable.ValueLookup(56184));
+		gaugeTop.Value = settings.Factor2;
+		bottomPanel.Value = settings.Factor3;
+		footerPanel.Value = (double)settings.Count;
 		footerPanel.Unit = "";
 	}
 
 	
 	private void SaveSettings(UserSettings settings) {
 			
-		settings.LeftAxis = new AxisKind(gaugeLeft.Value, (AxisKind.BoundKind)ConstantTable.ValueLookup(56188));
-		settings.SecondQuantity = new Quantity(gaugeSecond.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(56192));
-		settings.DialValue = gaugeDial.Value;
+		settings.Axis = new AxisKind(gaugeLeft.Value, (AxisKind.BoundKind)ConstantTable.ValueLookup(56188));
+		settings.Quantity6 = new Quantity(gaugeSecond.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(56192));
+		settings.Factor1 = gaugeDial.Value;
 		
-		settings.BottomMargin = new MarginValue(gaugeBottom.Value, (MarginValue.Unit)ConstantTable.ValueLookup(56196));
+		settings.Margin4 = new MarginValue(gaugeBottom.Value, (MarginValue.Unit)ConstantTable.ValueLookup(56196));
 		
-		settings.ThirdMargin = new MarginValue(gaugeThird.Value, (MarginValue.Unit)ConstantTable.ValueLookup(56200));
-		settings.ContentMargin = new MarginValue(contentPanel.Value, (MarginValue.Unit)ConstantTable.ValueLookup(56204));
-		settings.TopValue = gaugeTop.Value;
-		settings.BottomValue = bottomPanel.Value;
-		settings.FooterValue = ServiceHolder056.Invoke(footerPanel.Value);
+		settings.Margin5 = new MarginValue(gaugeThird.Value, (MarginValue.Unit)ConstantTable.ValueLookup(56200));
+		settings.Margin6 = new MarginValue(contentPanel.Value, (MarginValue.Unit)ConstantTable.ValueLookup(56204));
+		settings.Factor2 = gaugeTop.Value;
+		settings.Factor3 = bottomPanel.Value;
+		settings.Count = ServiceHolder056.Invoke(footerPanel.Value);
 	
 	}
 

@@ -162,19 +162,19 @@ namespace App
 
         private void ShowSettings(UserSettings settings)
         {
-            gauge1.DisplayText = settings.Value1.Format(gauge1.DecimalPlaces);
-            gauge2.DisplayText = settings.Value2.Format(gauge2.DecimalPlaces);
-            gauge3.DisplayText = settings.Value3.Format(gauge3.DecimalPlaces);
-            gauge9.DisplayText = settings.Value9.Format(gauge9.DecimalPlaces);
-            gauge10.DisplayText = settings.Value10.Format(gauge10.DecimalPlaces);
-            gauge11.DisplayText = settings.Value11.Format(gauge11.DecimalPlaces);
-            gauge4.DisplayText = settings.Value4.Format(gauge4.DecimalPlaces);
-            gauge5.DisplayText = settings.Value5.Format(gauge5.DecimalPlaces);
-            gauge6.DisplayText = settings.Value6.Format(gauge6.DecimalPlaces);
-            gauge8.DisplayText = settings.Value8.FormatShort(gauge8.DecimalPlaces);
-            gauge7.DisplayText = settings.Value7.FormatShort(gauge7.DecimalPlaces);
-            gauge13.DisplayText = settings.Value13.Format(gauge13.DecimalPlaces);
-            gauge12.DisplayText = settings.Value12.Format(gauge12.DecimalPlaces);
+            gauge1.DisplayText = settings.Column1.Format(gauge1.DecimalPlaces);
+            gauge2.DisplayText = settings.Column2.Format(gauge2.DecimalPlaces);
+            gauge3.DisplayText = settings.Quantity1.Format(gauge3.DecimalPlaces);
+            gauge9.DisplayText = settings.Column3.Format(gauge9.DecimalPlaces);
+            gauge10.DisplayText = settings.Column4.Format(gauge10.DecimalPlaces);
+            gauge11.DisplayText = settings.Quantity2.Format(gauge11.DecimalPlaces);
+            gauge4.DisplayText = settings.Margin2.Format(gauge4.DecimalPlaces);
+            gauge5.DisplayText = settings.Column5.Format(gauge5.DecimalPlaces);
+            gauge6.DisplayText = settings.Quantity3.Format(gauge6.DecimalPlaces);
+            gauge8.DisplayText = settings.Quantity5.FormatShort(gauge8.DecimalPlaces);
+            gauge7.DisplayText = settings.Quantity4.FormatShort(gauge7.DecimalPlaces);
+            gauge13.DisplayText = settings.Column6.Format(gauge13.DecimalPlaces);
+            gauge12.DisplayText = settings.Margin3.Format(gauge12.DecimalPlaces);
 
             listSelector.SelectedIndexChanged -= new EventHandler(OnValueChanged);
             double parsed = ConstantTable.LabelLookup(56992);
@@ -182,12 +182,12 @@ namespace App
             {
                 if (Holder046.Invoke(listSelector.Items[i], ref parsed))
                 {
-                    if (MarginValue.IsSame(settings.SelectorValue, new MarginValue(parsed, (MarginValue.Unit)ConstantTable.ValueLookup(57004))))
+                    if (MarginValue.IsSame(settings.Margin1, new MarginValue(parsed, (MarginValue.Unit)ConstantTable.ValueLookup(57004))))
                     {
                         listSelector.SelectedIndex = i;
                     }
                 }
-                listSelector.CustomText = settings.SelectorValue.Value.ToString();
+                listSelector.CustomText = settings.Margin1.Value.ToString();
             }
             listSelector.SelectedIndexChanged += new EventHandler(OnValueChanged);
             FillModeList();
@@ -197,21 +197,21 @@ namespace App
         {
             double parsed = ConstantTable.LabelLookup(57012);
             Holder046.Invoke(listSelector.Items[listSelector.SelectedIndex], ref parsed);
-            settings.SelectorValue = new MarginValue(parsed, (MarginValue.Unit)ConstantTable.ValueLookup(57020));
-            settings.Value1 = new ColumnInfo(gauge1.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57024));
-            settings.Value2 = new ColumnInfo(gauge2.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57028));
-            settings.Value3 = new Quantity(gauge3.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(57032));
-            settings.Value9 = new ColumnInfo(gauge9.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57036));
-            settings.Value10 = new ColumnInfo(gauge10.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57040));
-            settings.Value11 = new Quantity(gauge11.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(57044));
-            settings.Value4 = new MarginValue(gauge4.Value, (MarginValue.Unit)ConstantTable.ValueLookup(57048));
-            settings.Value5 = new ColumnInfo(gauge5.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57052));
-            settings.Value6 = new Quantity(gauge6.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(57056));
-            settings.Value8 = new Quantity(gauge8.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(57060));
-            settings.Value7 = new Quantity(gauge7.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(57064));
-            settings.Value13 = new ColumnInfo(gauge13.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57068));
-            settings.Value12 = new MarginValue(gauge12.Value, (MarginValue.Unit)ConstantTable.ValueLookup(57072));
-            settings.OptionEnabled = Holder109.Call(comboMode) == ConstantTable.ValueLookup(57076);
+            settings.Margin1 = new MarginValue(parsed, (MarginValue.Unit)ConstantTable.ValueLookup(57020));
+            settings.Column1 = new ColumnInfo(gauge1.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57024));
+            settings.Column2 = new ColumnInfo(gauge2.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57028));
+            settings.Quantity1 = new Quantity(gauge3.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(57032));
+            settings.Column3 = new ColumnInfo(gauge9.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57036));
+            settings.Column4 = new ColumnInfo(gauge10.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57040));
+            settings.Quantity2 = new Quantity(gauge11.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(57044));
+            settings.Margin2 = new MarginValue(gauge4.Value, (MarginValue.Unit)ConstantTable.ValueLookup(57048));
+            settings.Column5 = new ColumnInfo(gauge5.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57052));
+            settings.Quantity3 = new Quantity(gauge6.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(57056));
+            settings.Quantity5 = new Quantity(gauge8.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(57060));
+            settings.Quantity4 = new Quantity(gauge7.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(57064));
+            settings.Column6 = new ColumnInfo(gauge13.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57068));
+            settings.Margin3 = new MarginValue(gauge12.Value, (MarginValue.Unit)ConstantTable.ValueLookup(57072));
+            settings.Flag1 = Holder109.Call(comboMode) == ConstantTable.ValueLookup(57076);
         }
 
         private void LoadSettings()
@@ -271,10 +271,10 @@ namespace App
                     LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(18746)));
                     LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(50226)));
                     LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(50283)));
-                    if (currentState.OptionEnabled)
+                    if (currentState.Flag1)
                     {
                         index = ConstantTable.ValueLookup(57372);
-                        if (currentState.OptionExtended)
+                        if (currentState.Flag2)
                         {
                             index = ConstantTable.ValueLookup(57376);
                         }

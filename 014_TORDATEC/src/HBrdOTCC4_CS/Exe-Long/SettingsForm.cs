@@ -73,7 +73,7 @@ namespace App
                 ChartLayout.AddButton(ConstantTable.ValueLookup(58456), SaveResources.Image, (ChartLayout.State)ConstantTable.ValueLookup(58460), new StatusHandler(this.SaveSettings));
                 
                 this.designMode = StoreRefresher.CookieStore.IsUnlocked;
-                FooterStyle.Invoke(this.unitComboBox, UserSettings.UseAlternateUnit ? ConstantTable.ValueLookup(58468) : ConstantTable.ValueLookup(58464));
+                FooterStyle.Invoke(this.unitComboBox, UserSettings.SharedFlag ? ConstantTable.ValueLookup(58468) : ConstantTable.ValueLookup(58464));
                 Holder043.Invoke(PewterVault.Invoke(this.modeComboBox));
                 for (int i = ConstantTable.ValueLookup(58472); i < this.optionKeys.Length; i += ConstantTable.ValueLookup(58476))
                 {
@@ -130,21 +130,21 @@ namespace App
         
         private void LoadFromSettings(UserSettings settings)
         {
-            this.gauge1.DisplayText = settings.Limit1.Format(this.gauge1.DecimalPlaces);
-            this.gauge2.DisplayText = settings.Limit2.Format(this.gauge2.DecimalPlaces);
-            this.gauge3.DisplayText = settings.Limit3.Format(this.gauge3.DecimalPlaces);
-            this.gauge9.DisplayText = settings.Limit9.Format(this.gauge9.DecimalPlaces);
-            this.gauge10.DisplayText = settings.Limit10.Format(this.gauge10.DecimalPlaces);
-            this.gauge11.DisplayText = settings.Limit11.Format(this.gauge11.DecimalPlaces);
-            this.gauge4.DisplayText = settings.Limit4.Format(this.gauge4.DecimalPlaces);
-            this.gauge5.DisplayText = settings.Limit5.Format(this.gauge5.DecimalPlaces);
-            this.gauge6.DisplayText = settings.Limit6.Format(this.gauge6.DecimalPlaces);
-            this.gauge7.DisplayText = settings.Limit7.FormatShort(this.gauge7.DecimalPlaces);
-            this.gauge8.DisplayText = settings.Limit8.FormatShort(this.gauge8.DecimalPlaces);
-            this.gauge13.DisplayText = settings.Limit13.Format(this.gauge13.DecimalPlaces);
-            this.gauge12.DisplayText = settings.Limit12.Format(this.gauge12.DecimalPlaces);
+            this.gauge1.DisplayText = settings.Column1.Format(this.gauge1.DecimalPlaces);
+            this.gauge2.DisplayText = settings.Column2.Format(this.gauge2.DecimalPlaces);
+            this.gauge3.DisplayText = settings.Quantity1.Format(this.gauge3.DecimalPlaces);
+            this.gauge9.DisplayText = settings.Column3.Format(this.gauge9.DecimalPlaces);
+            this.gauge10.DisplayText = settings.Column4.Format(this.gauge10.DecimalPlaces);
+            this.gauge11.DisplayText = settings.Quantity2.Format(this.gauge11.DecimalPlaces);
+            this.gauge4.DisplayText = settings.Margin2.Format(this.gauge4.DecimalPlaces);
+            this.gauge5.DisplayText = settings.Column5.Format(this.gauge5.DecimalPlaces);
+            this.gauge6.DisplayText = settings.Quantity3.Format(this.gauge6.DecimalPlaces);
+            this.gauge7.DisplayText = settings.Quantity4.FormatShort(this.gauge7.DecimalPlaces);
+            this.gauge8.DisplayText = settings.Quantity5.FormatShort(this.gauge8.DecimalPlaces);
+            this.gauge13.DisplayText = settings.Column6.Format(this.gauge13.DecimalPlaces);
+            this.gauge12.DisplayText = settings.Margin3.Format(this.gauge12.DecimalPlaces);
             this.countSelector.SelectedIndexChanged -= new EventHandler(this.Control_ValueChanged);
-            this.countSelector.SelectedIndex = (int)UserSettings.SampleCount;
+            this.countSelector.SelectedIndex = (int)UserSettings.SharedCount;
             this.countSelector.SelectedIndexChanged += new EventHandler(this.Control_ValueChanged);
             this.marginSelector.SelectedIndexChanged -= new EventHandler(this.Control_ValueChanged);
             double value = ConstantTable.LabelLookup(58516);
@@ -152,12 +152,12 @@ namespace App
             {
                 if (Holder046.Call(this.marginSelector.Items[i], ref value))
                 {
-                    if (MarginValue.IsSame(settings.Margin, new MarginValue(value, (MarginValue.Unit)ConstantTable.ValueLookup(58528))))
+                    if (MarginValue.IsSame(settings.Margin1, new MarginValue(value, (MarginValue.Unit)ConstantTable.ValueLookup(58528))))
                     {
                         this.marginSelector.SelectedIndex = i;
                     }
                 }
-                this.marginSelector.CustomText = settings.Margin.Value.ToString();
+                this.marginSelector.CustomText = settings.Margin1.Value.ToString();
             }
             this.marginSelector.SelectedIndexChanged += new EventHandler(this.Control_ValueChanged);
             for (int j = ConstantTable.ValueLookup(58536); j < AppSettings.languageCodes.Length; j += ConstantTable.ValueLookup(58540))
@@ -175,23 +175,23 @@ namespace App
         {
             double value = ConstantTable.LabelLookup(58544);
             Holder046.Call(this.marginSelector.Items[this.marginSelector.SelectedIndex], ref value);
-            settings.Margin = new MarginValue(value, (MarginValue.Unit)ConstantTable.ValueLookup(58552));
-            settings.Limit1 = new ColumnInfo(this.gauge1.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58556));
-            settings.Limit2 = new ColumnInfo(this.gauge2.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58560));
-            settings.Limit3 = new Quantity(this.gauge3.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(58564));
-            settings.Limit9 = new ColumnInfo(this.gauge9.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58568));
-            settings.Limit10 = new ColumnInfo(this.gauge10.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58572));
-            settings.Limit11 = new Quantity(this.gauge11.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(58576));
-            settings.Limit4 = new MarginValue(this.gauge4.Value, (MarginValue.Unit)ConstantTable.ValueLookup(58580));
-            settings.Limit5 = new ColumnInfo(this.gauge5.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58584));
-            settings.Limit6 = new Quantity(this.gauge6.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(58588));
-            settings.Limit7 = new Quantity(this.gauge7.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(58592));
-            settings.Limit8 = new Quantity(this.gauge8.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(58596));
-            settings.Limit13 = new ColumnInfo(this.gauge13.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58600));
-            settings.Limit12 = new MarginValue(this.gauge12.Value, (MarginValue.Unit)ConstantTable.ValueLookup(58604));
-            settings.LevelEnabled = (uint)Holder109.Invoke(this.levelComboBox) > (uint)ConstantTable.ValueLookup(58608);
-            settings.LevelHigh = Holder109.Invoke(this.levelComboBox) == ConstantTable.ValueLookup(58612);
-            UserSettings.SampleCount = (uint)this.countSelector.SelectedIndex;
+            settings.Margin1 = new MarginValue(value, (MarginValue.Unit)ConstantTable.ValueLookup(58552));
+            settings.Column1 = new ColumnInfo(this.gauge1.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58556));
+            settings.Column2 = new ColumnInfo(this.gauge2.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58560));
+            settings.Quantity1 = new Quantity(this.gauge3.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(58564));
+            settings.Column3 = new ColumnInfo(this.gauge9.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58568));
+            settings.Column4 = new ColumnInfo(this.gauge10.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58572));
+            settings.Quantity2 = new Quantity(this.gauge11.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(58576));
+            settings.Margin2 = new MarginValue(this.gauge4.Value, (MarginValue.Unit)ConstantTable.ValueLookup(58580));
+            settings.Column5 = new ColumnInfo(this.gauge5.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58584));
+            settings.Quantity3 = new Quantity(this.gauge6.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(58588));
+            settings.Quantity4 = new Quantity(this.gauge7.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(58592));
+            settings.Quantity5 = new Quantity(this.gauge8.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(58596));
+            settings.Column6 = new ColumnInfo(this.gauge13.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58600));
+            settings.Margin3 = new MarginValue(this.gauge12.Value, (MarginValue.Unit)ConstantTable.ValueLookup(58604));
+            settings.Flag1 = (uint)Holder109.Invoke(this.levelComboBox) > (uint)ConstantTable.ValueLookup(58608);
+            settings.Flag2 = Holder109.Invoke(this.levelComboBox) == ConstantTable.ValueLookup(58612);
+            UserSettings.SharedCount = (uint)this.countSelector.SelectedIndex;
         }
 
         private void InitializeControls()
@@ -274,10 +274,10 @@ namespace App
                     LumenCompass.Invoke(PewterVault.Invoke(this.levelComboBox), Localizer.Translate(Strings.GetString(18746)));
                     LumenCompass.Invoke(PewterVault.Invoke(this.levelComboBox), Localizer.Translate(Strings.GetString(50226)));
                     LumenCompass.Invoke(PewterVault.Invoke(this.levelComboBox), Localizer.Translate(Strings.GetString(50283)));
-                    if (currentState.LevelEnabled)
+                    if (currentState.Flag1)
                     {
                         index = ConstantTable.ValueLookup(58836);
-                        if (currentState.LevelHigh)
+                        if (currentState.Flag2)
                         {
                             index = ConstantTable.ValueLookup(58840);
                         }

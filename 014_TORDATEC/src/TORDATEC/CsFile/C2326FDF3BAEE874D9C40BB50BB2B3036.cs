@@ -50,7 +50,7 @@ namespace App
             this.codes.Result = ToResultCode(settings.Result);
             result = ToResultCode(settings.Result) == this.codes.Result & result;
             AppController.Instance.Initialize(InstanceHolder82.Invoke(settings.Level));
-            FeedbackCommands.Codes.StatusCode status = (FeedbackCommands.Codes.StatusCode)(UserSettings.UseStatus ? ConstantTable.ValueLookup(107104) : ConstantTable.ValueLookup(107100));
+            FeedbackCommands.Codes.StatusCode status = (FeedbackCommands.Codes.StatusCode)(UserSettings.SharedFlag ? ConstantTable.ValueLookup(107104) : ConstantTable.ValueLookup(107100));
             this.codes.Status = status;
             result = status == this.codes.Status & result;
             string range = string.Empty;

@@ -62,12 +62,12 @@ namespace App {
 				if (SingletonHolder31.Invoke(ServiceHolder112.Invoke(AppSettings2.Current.TaskCtrl.CheckState), Strings.GetString(71695))) {
 					if (AppSettings2.Current.TaskCtrl.IsReady) {
 						// set partition mode
-						UserSettings.PartitionMode = (uint) ConstantTable.ValueLookup(103036);
+						UserSettings.SharedCount = (uint) ConstantTable.ValueLookup(103036);
 						for (int i = 0; i < base.PageCount; i++) {
 							ChildControl page = base.GetPage(i);
 							if (page != null) {
 								if (page.GetType() == typeof(Sequence)) {
-									UserSettings.PartitionMode = (uint) ConstantTable.ValueLookup(103048);
+									UserSettings.SharedCount = (uint) ConstantTable.ValueLookup(103048);
 									break;
 								}
 							}

@@ -81,30 +81,30 @@ namespace App
 
         private void LoadFromSettings(UserSettings settings)
         {
-            this.gaugeLeft.DisplayText = settings.LeftValue.Format(this.gaugeLeft.DecimalPlaces);
-            this.gaugeSecond.DisplayText = settings.SecondValue.ToString();
-            this.gaugeDial.Value = settings.DialValue;
+            this.gaugeLeft.DisplayText = settings.Axis.Format(this.gaugeLeft.DecimalPlaces);
+            this.gaugeSecond.DisplayText = settings.Quantity6.ToString();
+            this.gaugeDial.Value = settings.Factor1;
             this.gaugeDial.RangeText = string.Empty;
-            this.gaugeBottom.DisplayText = settings.BottomValue.ToString();
-            this.gaugeThird.DisplayText = settings.ThirdValue.Format(ConstantTable.ValueLookup(54588));
-            this.contentPanel.DisplayText = settings.ContentValue.Format(ConstantTable.ValueLookup(54592));
-            this.gaugeTop.Value = settings.TopValue;
-            this.bottomPanel.Value = settings.BottomPanelValue;
-            this.footerPanel.Value = (double) settings.FooterValue;
+            this.gaugeBottom.DisplayText = settings.Margin4.ToString();
+            this.gaugeThird.DisplayText = settings.Margin5.Format(ConstantTable.ValueLookup(54588));
+            this.contentPanel.DisplayText = settings.Margin6.Format(ConstantTable.ValueLookup(54592));
+            this.gaugeTop.Value = settings.Factor2;
+            this.bottomPanel.Value = settings.Factor3;
+            this.footerPanel.Value = (double) settings.Count;
             this.footerPanel.RangeText = string.Empty;
         }
 
         private void StoreToSettings(UserSettings settings)
         {
-            settings.LeftValue = new AxisKind(this.gaugeLeft.Value, (AxisKind.BoundKind) ConstantTable.ValueLookup(54596));
-            settings.SecondValue = new Quantity(this.gaugeSecond.Value, (Quantity.ConditionKind) ConstantTable.ValueLookup(54600));
-            settings.DialValue = this.gaugeDial.Value;
-            settings.BottomValue = new MarginValue(this.gaugeBottom.Value, (MarginValue.Unit) ConstantTable.ValueLookup(54604));
-            settings.ThirdValue = new MarginValue(this.gaugeThird.Value, (MarginValue.Unit) ConstantTable.ValueLookup(54608));
-            settings.ContentValue = new MarginValue(this.contentPanel.Value, (MarginValue.Unit) ConstantTable.ValueLookup(54612));
-            settings.TopValue = this.gaugeTop.Value;
-            settings.BottomPanelValue = this.bottomPanel.Value;
-            settings.FooterValue = ServiceHolder056.FromDouble(this.footerPanel.Value);
+            settings.Axis = new AxisKind(this.gaugeLeft.Value, (AxisKind.BoundKind) ConstantTable.ValueLookup(54596));
+            settings.Quantity6 = new Quantity(this.gaugeSecond.Value, (Quantity.ConditionKind) ConstantTable.ValueLookup(54600));
+            settings.Factor1 = this.gaugeDial.Value;
+            settings.Margin4 = new MarginValue(this.gaugeBottom.Value, (MarginValue.Unit) ConstantTable.ValueLookup(54604));
+            settings.Margin5 = new MarginValue(this.gaugeThird.Value, (MarginValue.Unit) ConstantTable.ValueLookup(54608));
+            settings.Margin6 = new MarginValue(this.contentPanel.Value, (MarginValue.Unit) ConstantTable.ValueLookup(54612));
+            settings.Factor2 = this.gaugeTop.Value;
+            settings.Factor3 = this.bottomPanel.Value;
+            settings.Count = ServiceHolder056.FromDouble(this.footerPanel.Value);
         }
 
         private void LoadAndStore()

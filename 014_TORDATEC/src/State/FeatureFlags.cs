@@ -123,6 +123,19 @@ namespace App
         public bool IsPrimarySide { get; set; }
         public bool IsSecondaryEnabled { get; set; }
 
+        /// <summary>The gate's input conditions, as the diagnosis screen shows them.</summary>
+        public bool Condition1 { get; set; }
+        public bool Condition2 { get; set; }
+        public bool Condition3 { get; set; }
+        public bool Condition4 { get; set; }
+        public bool Condition5 { get; set; }
+        public bool Condition6 { get; set; }
+        public bool Condition7 { get; set; }
+        public bool Condition8 { get; set; }
+        public bool Condition9 { get; set; }
+        public bool Condition10 { get; set; }
+        public bool Condition11 { get; set; }
+
         public bool IsExtensionLicensed
         {
             get { return false; }

@@ -177,7 +177,7 @@ namespace App
 				{
 					SableBeacon.Invoke(this.slotLabels[i], Holder080.Call(Strings.GetString(9750), PageCache.Instance.GetSlot(i).ToText(ConstantTable.ValueLookup(8628))));
 				}
-				SableBeacon.Invoke(this.statusLabel, PageCache.Instance.HeaderText);
+				SableBeacon.Invoke(this.statusLabel, PageCache.Instance.ModelName);
 			}
 		}
 		public override void OnLoadData()
@@ -188,9 +188,9 @@ namespace App
 		private void ShowResults()
 		{
 			Quantity total = new Quantity(ConstantTable.LabelLookup(8640), (Quantity.ConditionKind)ConstantTable.ValueLookup(8648));
-			SableBeacon.Invoke(this.headerLabel, PageCache.Instance.HeaderText);
-			SableBeacon.Invoke(this.statusLabel, PageCache.Instance.StatusText);
-			DateTime testDate = PageCache.Instance.TestDate;
+			SableBeacon.Invoke(this.headerLabel, PageCache.Instance.ModelName);
+			SableBeacon.Invoke(this.statusLabel, PageCache.Instance.Version);
+			DateTime testDate = PageCache.Instance.WriteTime;
 			SableBeacon.Invoke(this.dateLabel, SingletonHolder44.Call(ref testDate, Strings.GetString(9755)));
 			for (int i = ConstantTable.ValueLookup(8652); i < ConstantTable.ValueLookup(8676); i += ConstantTable.ValueLookup(8672))
 			{
@@ -203,8 +203,8 @@ namespace App
 			}
 			SableBeacon.Invoke(this.lastPageLabel, PageCache.Instance.GetPage(ConstantTable.ValueLookup(8680)).ToText(ConstantTable.ValueLookup(8684)));
 			SableBeacon.Invoke(this.totalLabel, total.ToText(ConstantTable.ValueLookup(8688)));
-			SableBeacon.Invoke(this.firstResultLabel, PageCache.Instance.FirstResult.Format(ConstantTable.ValueLookup(8692)));
-			SableBeacon.Invoke(this.secondResultLabel, PageCache.Instance.SecondResult.Format(ConstantTable.ValueLookup(8696)));
+			SableBeacon.Invoke(this.firstResultLabel, PageCache.Instance.Remaining.Format(ConstantTable.ValueLookup(8692)));
+			SableBeacon.Invoke(this.secondResultLabel, PageCache.Instance.SecondaryValue.Format(ConstantTable.ValueLookup(8696)));
 			ServiceHolder094.Invoke(this.barGraph);
 		}
 		protected override void Dispose(bool disposing)

@@ -169,7 +169,7 @@ namespace App {
 		}
 
 		public static string CurrentInjectorRef {
-			get { return PageCache.Instance.InjectorRef; }
+			get { return PageCache.Instance.CurrentModelName; }
 		}
 
 		public static bool GlobalGradingEnable {

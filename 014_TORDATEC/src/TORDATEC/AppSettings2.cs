@@ -15,7 +15,7 @@ namespace App {
 
         static ViewSettings viewSettings;
 
-        static ExportSettings exportSettings;
+        static PrintJob.ExportSettings exportSettings;
 
         static BookmarkStore bookmarks;
 
@@ -37,7 +37,7 @@ namespace App {
             text3 = string.Empty;
             text4 = string.Empty;
             viewSettings = new ViewSettings();
-            exportSettings = new ExportSettings();
+            exportSettings = new PrintJob.ExportSettings();
             bookmarks = new BookmarkStore();
             names = SingletonHolder1302.Invoke();
             text7 = string.Empty;
@@ -210,7 +210,7 @@ namespace App {
             }
         }
 
-        public static ExportSettings ExportSettings {
+        public static PrintJob.ExportSettings ExportSettings {
             get {
                 return exportSettings;
             }

@@ -38,3 +38,22 @@ namespace App {
         }
     }
 }
+
+namespace App {
+    /// <summary>A setting of the program's configuration (Program.exe.config): its name and text.</summary>
+    public sealed class ConfigEntry {
+        public ConfigEntry(string name, string value) {
+            Name = name;
+            Value = value;
+        }
+        public string Name { get; }
+        public string Value { get; }
+    }
+
+    /// <summary>Reads the program's settings by name (empty where a setting is not given).</summary>
+    public sealed class ConfigReader {
+        public ConfigEntry Read(string name) {
+            return new ConfigEntry(name, SettingsReader.Read<string>(name, string.Empty));
+        }
+    }
+}

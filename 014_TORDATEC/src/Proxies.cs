@@ -157,12 +157,6 @@ namespace App
         internal static uint Invoke(Enum value) => Convert.ToUInt32(value);
     }
 
-    internal static class Hasher
-    {
-        internal static string BuildKey(string a, string b, int c) => string.Concat(a, b, c);
-        internal static string Combine(string path1, string path2) => System.IO.Path.Combine(path1, path2);
-    }
-
     internal static class Holder014
     {
         internal static System.IO.DirectoryInfo Invoke(string path) => System.IO.Directory.CreateDirectory(path);

@@ -7,6 +7,12 @@ namespace App
     {
         /// <summary>The licence history: the last licence text shown, and whether the licence enables the history.</summary>
         public static LicenceHistory HistoryStore = new LicenceHistory();
+
+        /// <summary>The state of the design (editing) mode that the screens share.</summary>
+        public static DesignState CookieStore = new DesignState();
+
+        /// <summary>The state of a job that runs in the background; none while nothing runs.</summary>
+        public static BusyState TempStore;
     }
 
     /// <summary>
@@ -18,5 +24,24 @@ namespace App
         public string LastLicenceText;
 
         public bool Enabled;
+    }
+
+    /// <summary>
+    /// The design mode: whether it is on, active and unlocked.
+    /// </summary>
+    internal sealed class DesignState
+    {
+        public bool Enabled;
+        public bool IsDesignMode;
+        public bool IsActive;
+        public bool IsUnlocked;
+    }
+
+    /// <summary>
+    /// A background job's state.
+    /// </summary>
+    internal sealed class BusyState
+    {
+        public bool IsBusy;
     }
 }

@@ -5,26 +5,6 @@ using System.IO;
 
 namespace App
 {
-	/// <summary>The pages of a document (options, test, results) that save with it.</summary>
-	public interface IConfigSource { }
-
-	/// <summary>A page or step whose settings are copied with it.</summary>
-	public interface ICopyable { }
-
-	/// <summary>A page or step whose settings save with the document.</summary>
-	public interface IAutoSave { }
-
-	/// <summary>The document that a page is saved with or loaded from.</summary>
-	public sealed class ChangeContext
-	{
-		public ChangeContext(ChartHost document)
-		{
-			Document = document;
-		}
-
-		public ChartHost Document { get; }
-	}
-
 	/// <summary>The document seen by the result gallery that loads its options.</summary>
 	public interface ReportOptions2 { }
 

@@ -70,11 +70,4 @@ namespace App
 				handler();
 		}
 	}
-
-	/// <summary>A log that a step writes its result lines into.</summary>
-	public interface IPlotSink
-	{
-		void AddLine(string line);
-		void Flush();
-	}
 }

@@ -270,14 +270,14 @@ namespace App
 			// try to read limits from file, catch exception if can't read
 			try
 			{
-				ConfigDocument2 cfgFile = new ConfigDocument2(AppPaths.LimitsFilePath, (OpenMode)ConstantTable.ValueLookup(81900));
+				ConfigDocument2 cfgFile = new ConfigDocument2(AppSettings.LimitFilePath, (OpenMode)ConstantTable.ValueLookup(81900));
 				IConfigReader reader = cfgFile;
 				ConfigDocument header = new ConfigDocument();
 				if (header.Read(reader))
 				{
 					// read values in the culture the file was written in
-					Thread.CurrentThread.CurrentCulture = new CultureInfo(ConfigDocument.GetCultureName(header.Culture));
-					if (header.IsCompatible(Strings.GetString(43661), Strings.GetString(75771)))
+					Thread.CurrentThread.CurrentCulture = new CultureInfo(ConfigDocument.GetCultureName(header.CultureId));
+					if (header.Matches(Strings.GetString(43661), Strings.GetString(75771)))
 					{
 						// assign values to named limits
 						PressureDmndLimits = new Range<AxisKind>(
@@ -361,7 +361,7 @@ namespace App
 					else
 					{
 						ActionEventArgs dlg = new ActionEventArgs(Localizer.Translate(Strings.GetString(64208)),
-							string.Concat(Localizer.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppPaths.LimitsFilePath),
+							string.Concat(Localizer.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppSettings.LimitFilePath),
 							null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(82548), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(82552));
 						dlg.BringToFront();
 						dlg.ShowDialog();
@@ -371,7 +371,7 @@ namespace App
 			catch (Exception ex)
 			{
 				ActionEventArgs dlg = new ActionEventArgs(ex.Message,
-					string.Concat(Localizer.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppPaths.LimitsFilePath),
+					string.Concat(Localizer.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppSettings.LimitFilePath),
 					null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(82556), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(82560));
 				dlg.BringToFront();
 				dlg.ShowDialog();
@@ -395,19 +395,19 @@ namespace App
             try
             {
                 // get the file attributes for file or directory
-                FileAttributes attributes = File.GetAttributes(AppPaths.LimitsFilePath);
+                FileAttributes attributes = File.GetAttributes(AppSettings.LimitFilePath);
 
                 // set file attributes for writing
-                File.SetAttributes(AppPaths.LimitsFilePath, (FileAttributes)ConstantTable.ValueLookup(82564));
+                File.SetAttributes(AppSettings.LimitFilePath, (FileAttributes)ConstantTable.ValueLookup(82564));
 
-                ConfigDocument2 cfgFile = new ConfigDocument2(AppPaths.LimitsFilePath, (OpenMode)ConstantTable.ValueLookup(82568));
+                ConfigDocument2 cfgFile = new ConfigDocument2(AppSettings.LimitFilePath, (OpenMode)ConstantTable.ValueLookup(82568));
                 IConfigWriter writer = cfgFile;
-                writer.BeginSection(Strings.GetString(76622));
+                writer.SetRoot(Strings.GetString(76622));
                 writer.Indent = ConstantTable.ValueLookup(82572) != 0;
 
-                ConfigDocument header = new ConfigDocument() { DocumentType = Strings.GetString(43661) };
-                header.Version = Strings.GetString(75771);
-                header.Description = Strings.GetString(64260);
+                ConfigDocument header = new ConfigDocument() { Application = Strings.GetString(43661) };
+                header.DocumentType = Strings.GetString(75771);
+                header.FormatVersion = Strings.GetString(64260);
 
                 // write latest values
                 writer.Write(MinKey(Strings.GetString(75794)), PressureDmndLimits.Min.ToString(ConstantTable.ValueLookup(82576)));
@@ -465,16 +465,16 @@ namespace App
 
                 // write header and close the file
                 header.Write(writer);
-                writer.Close();
+                writer.Flush();
 
                 // set previous file attributes
                 attributes |= (FileAttributes)(ConstantTable.ValueLookup(82692) | ConstantTable.ValueLookup(82696));
-                File.SetAttributes(AppPaths.LimitsFilePath, attributes);
+                File.SetAttributes(AppSettings.LimitFilePath, attributes);
             }
             catch (Exception ex)
             {
                 ActionEventArgs dlg = new ActionEventArgs(ex.Message,
-                    string.Concat(Localizer.Translate(Strings.GetString(76694)), Strings.GetString(8307), AppPaths.LimitsFilePath),
+                    string.Concat(Localizer.Translate(Strings.GetString(76694)), Strings.GetString(8307), AppSettings.LimitFilePath),
                     null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(82700), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(82704));
                 dlg.BringToFront();
                 dlg.ShowDialog();

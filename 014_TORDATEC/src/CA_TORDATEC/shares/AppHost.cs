@@ -1,5 +1,5 @@
 namespace App {
-    public sealed class AppHost {
+    public sealed partial class AppHost {
         private static volatile AppHost instance;
         private FeedbackCommands configuration;
         public AppHost() {

@@ -10,6 +10,8 @@ namespace App
 
         private Cache<AxisKind> axisCache;
 
+        private System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+
         public event StartHandler Started;
 
         public event StopHandler Stopped;
@@ -63,6 +65,14 @@ namespace App
                 return instance;
             }
         } // Instance
+
+        public static AppController Current
+        {
+            get
+            {
+                return AppController.Instance;
+            }
+        }
 
         public bool IsReady
         {
@@ -198,6 +208,142 @@ namespace App
             ((ICache<AxisKind>)this.axisCache).Reset();
             ((ICache<AxisKind>)this.axisCache).Add(AppHost.Instance.Commands.Axes.Current);
         } // Reset
+
+        public AxisKind Position
+        {
+            get
+            {
+                return AppHost.Instance.Devices.Motion.Axis;
+            }
+        }
+
+        public AxisKind CurrentPosition
+        {
+            get
+            {
+                return AppHost.Instance.Commands.Axes.Current;
+            }
+        }
+
+        public AxisKind ActiveAxis
+        {
+            get
+            {
+                return this.LastAxis;
+            }
+        }
+
+        public AxisKind[] Axes
+        {
+            get
+            {
+                return new AxisKind[] { this.LastAxis, this.CurrentAxis };
+            }
+        }
+
+        public AxisKind[] Target
+        {
+            get
+            {
+                return new AxisKind[] { AppHost.Instance.Devices.Motion.Target };
+            }
+        }
+
+        public AxisKind AxisSetup
+        {
+            get
+            {
+                return AppHost.Instance.Services.Configuration.Range;
+            }
+        }
+
+        public AxisKind Definition
+        {
+            get
+            {
+                return AppHost.Instance.Services.Configuration.TargetAxis;
+            }
+        }
+
+        public AxisKind CurrentOptions
+        {
+            get
+            {
+                return AppHost.Instance.Services.Configuration.Origin;
+            }
+        }
+
+        public AxisKind Reading
+        {
+            get
+            {
+                return AppHost.Instance.Devices.Motion.Axis;
+            }
+        }
+
+        public AxisKind CurrentReading
+        {
+            get
+            {
+                return this.Reading;
+            }
+        }
+
+        public AxisKind ReferenceValue
+        {
+            get
+            {
+                return AppHost.Instance.Services.Configuration.Version;
+            }
+        }
+
+        public BindingMode ActiveMode
+        {
+            get
+            {
+                return this.Mode;
+            }
+        }
+
+        public FeedbackCommands.Codes.StatusCode Status
+        {
+            get
+            {
+                return AppHost.Instance.Commands.CodeData.Status;
+            }
+        }
+
+        public DataBinding CurrentTime
+        {
+            get
+            {
+                return new DataBinding(clock.Elapsed.TotalSeconds, default(DataBinding.BindingMode));
+            }
+        }
+
+        public DataBinding Clock
+        {
+            get
+            {
+                return this.CurrentTime;
+            }
+        }
+
+        public DataBinding Elapsed
+        {
+            get
+            {
+                return this.CurrentTime;
+            }
+        }
+
+        public DataBinding CurrentValue
+        {
+            get
+            {
+                return this.Binding;
+            }
+        }
 
         public AxisKind CurrentAxis
         {

@@ -69,6 +69,38 @@ namespace App
             }
         }
 
+        public static Session Current
+        {
+            get
+            {
+                return Instance;
+            }
+        }
+
+        public DeviceController ActiveController { get; set; }
+
+        public bool IsOpen
+        {
+            get
+            {
+                return currentTable != null;
+            }
+        }
+
+        public bool IsMonitoring { get; set; }
+
+        public bool IsCompleted { get; private set; }
+
+        public void Complete()
+        {
+            IsCompleted = true;
+        }
+
+        public bool Check(RangeEventArgs value)
+        {
+            return RangeEventArgs.IsSame(ClampToLimits(value), value);
+        }
+
         public bool PrimaryTableSelected	//シートブロック定義テーブル(第1用)
         {
             get

@@ -3,7 +3,7 @@ namespace App
 	/// <summary>The bench units AppHost gives the program (stand-ins in stubs/TordatecBench.cs).</summary>
 	public sealed partial class AppHost
 	{
-		public FeedbackCommands Commands { get; } = new FeedbackCommands();
+		public FeedbackCommands Commands { get; set; } = new FeedbackCommands();
 		public CtrlBoardUnit CtrlBoards { get; } = new CtrlBoardUnit();
 		public DeviceUnit Devices { get; } = new DeviceUnit();
 		public HardwareUnit Hardware { get; } = new HardwareUnit();

@@ -7,7 +7,7 @@ namespace App
 	/// The device command table of the bench: the feedback-command lists registered with the devices, the test
 	/// conditions written to them (Codes, Slot) and the states they report back. What is written reads back.
 	/// </summary>
-	public sealed class FeedbackCommands
+	public sealed class FeedbackCommands : DialogNotifier, DialogEvents
 	{
 		/// <summary>The feedback commands a device can be asked to report.</summary>
 		public enum FeedbackCmdID : int
@@ -267,9 +267,37 @@ namespace App
 		public OptionState Options { get; } = new OptionState();
 		public ChannelWatcher Watcher { get; }
 
+		public event DialogNotifier.NameDisplayModeHandler NameDisplayModeChanged;
+		public event DialogNotifier.TitleModeHandler TitleModeChanged;
+		public event EventHandler<IDialogBackend.StateEventArgs> ErrorOccurred;
+		public event DialogNotifier.StoppedHandler Stopped;
+		public event EventHandler<DialogEvents.DialogEventArgs> SelectionRequested;
+
+		/// <summary>How often (ms) the library sends its whole view again.</summary>
+		public int RefreshInterval { get; set; }
+
 		public FeedbackCommands()
 		{
 			Watcher = new ChannelWatcher(Channel);
+		}
+
+		/// <summary>The view of the injection-pulse library: its lines ("NAME mode", "TITLE", "SAMPLE n action message").</summary>
+		public FeedbackCommands(IDialogBackend backend) : this()
+		{
+			backend.ErrorOccurred += (s, e) => ErrorOccurred?.Invoke(this, e);
+			backend.Stopped += s => Stopped?.Invoke(this);
+			backend.TextReceived += (s, text) => Receive(text);
+		}
+
+		void Receive(string text)
+		{
+			string[] parts = text.Split(new[] { ' ' }, 4);
+			if (parts[0] == "TITLE")
+				TitleModeChanged?.Invoke(this);
+			else if (parts[0] == "NAME" && parts.Length > 1 && Enum.TryParse(parts[1], out IDialogBackend.NameDisplayMode mode))
+				NameDisplayModeChanged?.Invoke(this, mode);
+			else if (parts[0] == "SAMPLE" && parts.Length > 2 && int.TryParse(parts[1], out int sample) && Enum.TryParse(parts[2], out DialogEvents.DialogAction action))
+				SelectionRequested?.Invoke(this, new DialogEvents.DialogEventArgs(sample, action, parts.Length > 3 ? parts[3] : string.Empty));
 		}
 	}
 }

@@ -43,6 +43,51 @@ namespace App
         { get { return machine.IsLoaded; } }
 
         /// <summary>
+        /// Представление о состоянии приложения
+        /// </summary>
+        public static FeedbackCommands Current
+        { get { return machine.Config; } }
+
+        /// <summary>
+        /// Приложение загружено
+        /// </summary>
+        public static bool IsOpen
+        { get { return machine.IsLoaded; } }
+
+        /// <summary>
+        /// Показано окно выбора образца
+        /// </summary>
+        public static bool IsShown
+        { get { return machine.SelectionPending; } }
+
+        /// <summary>
+        /// Идёт тестирование
+        /// </summary>
+        public static bool IsActive
+        { get { return machine.TestingActive; } }
+
+        /// <summary>
+        /// Можно запускать тест: приложение загружено, тесты разрешены, окно выбора не показано
+        /// </summary>
+        public static bool CanProceed
+        { get { return machine.IsLoaded && machine.TestsAllowed && !machine.SelectionPending; } }
+
+        /// <summary>
+        /// Тест завершён
+        /// </summary>
+        public static bool IsCompleted { get; set; }
+
+        /// <summary>
+        /// Автосохранение результатов
+        /// </summary>
+        public static bool AutoSave { get; set; }
+
+        /// <summary>
+        /// Спецификация управления двигателем
+        /// </summary>
+        public static bool MotorControlSpec { get; set; }
+
+        /// <summary>
         /// Освобождение приложения
         /// </summary>
         public static void Dismiss() { machine.Dismiss(); }
@@ -163,6 +208,7 @@ namespace App
 
             bool testsAllowed;
             bool selectionPending;
+            bool alarmActive;
 
             public DialogState()
             {
@@ -173,6 +219,40 @@ namespace App
                 ((DialogNotifier)config).TitleModeChanged += new DialogNotifier.TitleModeHandler(DialogHost.OnTitleModeChanged);
                 ((DialogEvents)config).SelectionRequested += new EventHandler<DialogEvents.DialogEventArgs>(DialogHost.OnSampleSelectionRequested);
                 config.RefreshInterval = 60 * 1000; // время повторений польностью обновленного представления
+                ((DialogNotifier)config).ErrorOccurred += (sender, e) => alarmActive = true;
+            }
+
+            /// <summary>
+            /// Время ожидания ответа, мс
+            /// </summary>
+            public int Timeout { get; set; }
+
+            /// <summary>
+            /// Признак ошибки связи с библиотекой
+            /// </summary>
+            public bool IsAlarmActive
+            { get { return alarmActive; } }
+
+            /// <summary>
+            /// Признак активного тестирования
+            /// </summary>
+            public bool IsRunning
+            { get { return testingActive; } }
+
+            /// <summary>
+            /// Все запросы отправлены / все ответы получены
+            /// </summary>
+            public bool AllSent { get; set; }
+            public bool AllReceived { get; set; }
+
+            /// <summary>
+            /// Сброс обмена
+            /// </summary>
+            public void Reset()
+            {
+                AllSent = false;
+                AllReceived = false;
+                alarmActive = false;
             }
 
             /// <summary>

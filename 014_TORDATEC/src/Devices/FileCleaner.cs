@@ -1,0 +1,19 @@
+namespace App
+{
+	public static partial class FileCleaner
+	{
+		/// <summary>The space left on the connected unit.</summary>
+		public static uint FreeSpace
+		{
+			get
+			{
+				return null == monitor ? 0 : monitor.FreeSpace;
+			}
+		}
+
+		private static bool CanStart()
+		{
+			return null != clockView;
+		}
+	}
+}

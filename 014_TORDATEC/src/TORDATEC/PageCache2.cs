@@ -6,9 +6,9 @@ namespace App {
 		private PageState pageState;
 		private PageHandler handler;
 		private PageCache2() {
-			PrimaryId = (uint)ConstantTable.ValueLookup(105600);
-			SecondaryId = (uint)ConstantTable.ValueLookup(105604);
-			Provider = Holder028.Invoke();
+			SerialNumber = (uint)ConstantTable.ValueLookup(105600);
+			VariantCode = (uint)ConstantTable.ValueLookup(105604);
+			Timeout = Holder028.Invoke();
 			SetSecondaryRange(Holder101.Invoke().Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105608)), Holder101.Invoke().Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105612)));
 			SetPrimaryRange(Holder015.Invoke().Lower, Holder015.Invoke().Upper);
 			InitializeState();
@@ -48,7 +48,7 @@ namespace App {
 		}
 		public AxisKind MeasuredValue {
 			get {
-				return new AxisKind(Measured, (AxisKind.BoundKind)ConstantTable.ValueLookup(105568));
+				return new AxisKind(Torque, (AxisKind.BoundKind)ConstantTable.ValueLookup(105568));
 			}
 		}
 		public override void Start() {

@@ -6,9 +6,9 @@ namespace App
     {
         CommandBar()
         {
-            PrimaryCode = (uint)ConstantTable.ValueLookup(105944);
-            SecondaryCode = (uint)ConstantTable.ValueLookup(105948);
-            CurrentState = SingletonHolder51.Run();
+            SerialNumber = (uint)ConstantTable.ValueLookup(105944);
+            VariantCode = (uint)ConstantTable.ValueLookup(105948);
+            Timeout = SingletonHolder51.Run();
             SetSecondaryRange(BirchAnchor.Run().Primary.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105952)), BirchAnchor.Run().Secondary.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105956)));
             SetPrimaryRange(ToolStyle.Run().Primary, ToolStyle.Run().Secondary);
             InitializeContext();
@@ -48,9 +48,9 @@ namespace App
             return context.Settings.ToText((AxisKind.BoundKind)ConstantTable.ValueLookup(105908), c);
         }
 
-        public override string Label {get{return Localizer.Localize(Strings.GetString(47015));}}
+        public override string Label {get{return Localizer.Translate(Strings.GetString(47015));}}
 
-        public AxisKind DefaultAxis { get { return new AxisKind(ChannelName, (AxisKind.BoundKind)ConstantTable.ValueLookup(105912)); } }
+        public AxisKind DefaultAxis { get { return new AxisKind(Torque, (AxisKind.BoundKind)ConstantTable.ValueLookup(105912)); } }
 
         public override void Start()
         {
@@ -62,32 +62,32 @@ namespace App
 
         public override void Stop()
         {
-            if (IsRunning)
+            if (IsActive)
                 currentState = currentState.GoBack();
         }
         public override void Reset()
         {
-            if (IsRunning)
+            if (IsActive)
                 currentState = currentState.GoForward();
         }
         public override void Disconnect()
         {
-            if (IsRunning)
+            if (IsActive)
                 currentState = currentState.Enter();
         }
         public override void Pause()
         {
-            if (IsRunning)
+            if (IsActive)
                 currentState = currentState.Execute();
         }
         public override void Resume()
         {
-            if (IsRunning)
+            if (IsActive)
                 currentState = currentState.Exit();
         }
         public override void Reset2()
         {
-            if (IsRunning)
+            if (IsActive)
                 currentState = currentState.Cancel();
         }
 

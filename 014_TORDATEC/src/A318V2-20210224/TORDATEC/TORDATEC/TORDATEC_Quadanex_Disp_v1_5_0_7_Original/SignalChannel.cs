@@ -217,6 +217,12 @@ namespace App
         /// <summary>
         /// Updates Recipe Status
         /// </summary>
+        event ReadyHandler IStatusReport.Ready
+        {
+            add { RecipeUpdated += value; }
+            remove { RecipeUpdated -= value; }
+        }
+
         public event ReadyHandler RecipeUpdated
         {
             add
@@ -563,6 +569,27 @@ namespace App
             public bool Open;
             public bool Enabled;
             public bool Pending;
+            public Quantity DefaultSpan;
+            public Quantity InitialSpan;
+            public Choice DefaultSink;
+            public Choice InitialSink;
+            public double Amount;
+            public double InitialAmount;
+            public Label StatusLabel;
+            public bool StartEnabled;
+            public bool StopEnabled;
+            public bool PauseEnabled;
+            public bool ResumeEnabled;
+            public bool NextEnabled;
+            public bool BackEnabled;
+            public bool ConfirmEnabled;
+            public bool CancelEnabled;
+            public bool CommitEnabled;
+            public bool ReloadEnabled;
+            public bool PrimaryEnabled;
+            public bool SecondaryEnabled;
+            public bool Confirmed;
+            public bool Finished;
             public ChannelState()
             {
             }

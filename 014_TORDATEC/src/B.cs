@@ -92,7 +92,7 @@ namespace App
         public override MachineState Next()
         {
             FeedbackChannel.Instance.IsEnabled();
-            context.Rows = FeedbackChannel.Instance.Rows;
+            context.Rows = FeedbackChannel.Instance.Capacitances;
             return current;
         }
 
@@ -126,7 +126,7 @@ namespace App
         public override MachineState Next()
         {
             bool enabled = FeedbackChannel.Instance.IsEnabled();
-            context.Rows = FeedbackChannel.Instance.Rows;
+            context.Rows = FeedbackChannel.Instance.Capacitances;
             return current;
         }
 

@@ -70,7 +70,7 @@ namespace App
                 return ;
             }
 
-            FeedbackController.Instance.Active = ConstantTable.ValueLookup( 10372 ) != 0 ;
+            FeedbackController.Instance.IsFeedbackActive = ConstantTable.ValueLookup( 10372 ) != 0 ;
             FeedbackMonitor.Instance.Active = ConstantTable.ValueLookup( 10376 ) != 0 ;
         }
 

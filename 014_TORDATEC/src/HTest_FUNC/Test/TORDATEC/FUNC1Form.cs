@@ -107,7 +107,7 @@ namespace App
                 UpdateStatus();
                 return;
             }
-            FeedbackController.Instance.IsActive = ConstantTable.ValueLookup(64012) != 0;
+            FeedbackController.Instance.IsFeedbackActive = ConstantTable.ValueLookup(64012) != 0;
             MonitorController.Instance.IsActive = ConstantTable.ValueLookup(64016) != 0;
         }
 

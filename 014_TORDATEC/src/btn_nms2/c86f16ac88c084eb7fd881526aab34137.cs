@@ -53,7 +53,7 @@ namespace App {
 				int countSlot = ConstantTable.ValueLookup(13348);
 				int count = sampler.Count;
 				countArgs[countSlot] = Marker28.Invoke(ref count, Strings.GetString(14842));
-				args[ConstantTable.ValueLookup(13352)] = AppHost.Instance.Station.Data.Points[index].Format(ConstantTable.ValueLookup(13356));
+				args[ConstantTable.ValueLookup(13352)] = AppHost.Instance.Station.Data.Points[index].ToText(ConstantTable.ValueLookup(13356));
 				args[ConstantTable.ValueLookup(13360)] = sampler.ToPoints()[index].ToText(ConstantTable.ValueLookup(13364));
 				object[] deviationArgs = args;
 				int deviationSlot = ConstantTable.ValueLookup(13368);

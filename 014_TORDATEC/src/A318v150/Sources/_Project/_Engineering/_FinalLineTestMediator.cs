@@ -79,7 +79,7 @@ namespace App
         {
             get
             {
-                return new AxisKind(_Configuration.Range.GetBound((AxisKind.BoundKind)ConstantTable.ValueLookup(260)), (AxisKind.BoundKind)ConstantTable.ValueLookup(264));
+                return new AxisKind(_Configuration.Range.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(260)), (AxisKind.BoundKind)ConstantTable.ValueLookup(264));
             }
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for the test bench behind AppHost (014_TORDATEC): the I/O and control boards, the measuring instruments,
-// the camera and motion axis, the OCC inspection unit, the measuring station and the PLC feedback (READY/FINISH/BUSY).
+// the camera and motion axis, the OCC inspection unit, the measuring station, the PLC feedback (READY/FINISH/BUSY) and
+// the unit's own feedback (feature flags, descriptor, feedback levels).
 // Each unit keeps the feedback-command lists that the program registers with it and the values written to it; what
 // is written reads back, the axis moves toward its target over time, and a measurement follows what was set up.
 namespace App
@@ -207,6 +208,27 @@ namespace App
 		}
 		public TestCard TestCrdCtrl { get; } = new TestCard();
 		public FeedbackCommands.Configuration2 Configuration { get; } = new FeedbackCommands.Configuration2();
+	}
+
+	/// <summary>The unit's feedback: the feature flags it reports, its descriptor, the feedback levels it is asked for.</summary>
+	public sealed class FeedbackUnit
+	{
+		public sealed class Requests
+		{
+			readonly Dictionary<FeedbackCommands.Level.Required, double> intervals = new Dictionary<FeedbackCommands.Level.Required, double>();
+			public bool Send(FeedbackCommands.Level.Required level, double interval)
+			{
+				if (interval < 0)
+					return false;
+				intervals[level] = interval;
+				return true;
+			}
+			public double IntervalOf(FeedbackCommands.Level.Required level) => intervals.TryGetValue(level, out double i) ? i : 0;
+		}
+		public sealed class Descriptor { public uint Code { get; set; } }
+		public FeedbackCommands.FlagSnapshot Snapshot { get; } = new FeedbackCommands.FlagSnapshot();
+		public Requests Commands { get; } = new Requests();
+		public Descriptor DescriptorInfo { get; } = new Descriptor();
 	}
 
 	/// <summary>The code converter of the communication unit (the cursor the monitor shows).</summary>

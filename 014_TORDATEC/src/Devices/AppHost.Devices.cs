@@ -12,5 +12,6 @@ namespace App
 		public MachineUnit Machine { get; } = new MachineUnit();
 		public ServiceUnit Services { get; } = new ServiceUnit();
 		public CommunicationUnit Communication { get; } = new CommunicationUnit();
+		public FeedbackUnit Feedback { get; } = new FeedbackUnit();
 	}
 }

@@ -89,11 +89,11 @@ namespace App
 
         public bool IsMonitoring { get; set; }
 
-        public bool IsCompleted { get; private set; }
+        private bool completed;
 
-        public void Complete()
+        public void Complete()	//接続ウィザード完了
         {
-            IsCompleted = true;
+            completed = true;
         }
 
         public bool Check(RangeEventArgs value)

@@ -1,5 +1,5 @@
 namespace App {
-    public sealed class AppHost {
+    public sealed partial class AppHost {
         private static volatile AppHost instance;
         private FeedbackCommands configuration;
         public AppHost() {
@@ -57,13 +57,6 @@ namespace App {
             return configuration;
         }
         public Board Board { get; set; }
-        public Hardware Hardware { get; set; }
-        public CtrlBoards CtrlBoards { get; set; }
-        public Devices Devices { get; set; }
-        public Inspection Inspection { get; set; }
-        public Station Station { get; set; }
-        public Machine Machine { get; set; }
-        public Communication Communication { get; set; }
         public Context Context { get; set; }
         public MainForm MainForm { get; set; }
         public string ModelName {

@@ -9,7 +9,7 @@ namespace App {
             context = c;
             ExecutionState.WriteTrace(context, labelText);
             context.ModeTwo = context.ModeOne;
-            FeedbackController2.Instance.Reset((int)ChannelIndex);
+            FeedbackController2.Instance.Reset((int)CurrentRevision);
         }
         public override ExecutionState Skip() {
             return nextState;
@@ -19,17 +19,17 @@ namespace App {
                 context.ModeTwo = Choice.Add(context.ModeTwo, new Choice(ConstantTable.LabelLookup(84172), (Choice.FormatKind)ConstantTable.ValueLookup(84180)));
                 return nextState;
             }
-            reading.MinRange.Value = FeedbackController2.Instance.CurrentRanges[(int)ChannelIndex];
+            reading.MinRange.Value = FeedbackController2.Instance.CurrentRanges[(int)CurrentRevision];
             reading.ParameterSlot.Value = context.Parameters[ConstantTable.ValueLookup(84184)];
-            ValeAnchor.Call(context.RegistryRef.Readings[(int)ChannelIndex], reading);
+            ValeAnchor.Call(context.RegistryRef.Readings[(int)CurrentRevision], reading);
             checkSpectrumBtnStatus(context);
 
             SignalNode.Emitter emitter = context.OnData;
             string format = Strings.GetString(78484);
             object[] args = new object[ConstantTable.ValueLookup(84188)];
-            uint channel = ChannelIndex + (uint)ConstantTable.ValueLookup(84196);
+            uint channel = CurrentRevision + (uint)ConstantTable.ValueLookup(84196);
             args[ConstantTable.ValueLookup(84192)] = SingletonHolder22.Invoke(ref channel, Strings.GetString(1176));
-            int count = InstanceHolder101.Call(context.RegistryRef.Readings[(int)ChannelIndex]);
+            int count = InstanceHolder101.Call(context.RegistryRef.Readings[(int)CurrentRevision]);
             args[ConstantTable.ValueLookup(84200)] = Marker28.Invoke(ref count, Strings.GetString(1176));
             Quantity parameter = reading.ParameterSlot.Value;
             args[ConstantTable.ValueLookup(84204)] = parameter.ToText(Strings.GetString(19411));

@@ -19,9 +19,9 @@ namespace App
 			base.Accept();
             if (DataBinding.IsDifferent(this.Context.DefaultId, ParseState.Origin))
 			{
-				if (RuleEngine.c2326fdf3baee874d9c40bb50bb2b3036.ExecuteCommand(this.Context.Status))
+				if (RuleEngine.Instance.ExecuteCommand(this.Context.Status))
 				{
-					if (RuleEngine.c2326fdf3baee874d9c40bb50bb2b3036.CheckAndLoad(this.Context.Layout))
+					if (RuleEngine.Instance.CheckAndLoad(this.Context.Layout))
 					{
 						ParseState.CurrentState = new LookaheadState(this.Context);
 					}
@@ -29,7 +29,7 @@ namespace App
 			}
 			else
 			{
-				Settings2.c2326fdf3baee874d9c40bb50bb2b3036.IsFirstMode();
+				Settings2.Instance.IsFirstMode();
 			}
 			return ParseState.CurrentState;
 		}

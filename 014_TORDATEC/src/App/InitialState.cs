@@ -21,7 +21,7 @@ namespace App
 			}
 			else
 			{
-				Settings2.c2326fdf3baee874d9c40bb50bb2b3036.IsFirstMode();
+				Settings2.Instance.IsFirstMode();
 				ParseState.CurrentState = new CountedState2(this.Context);
 			}
 			return ParseState.CurrentState;

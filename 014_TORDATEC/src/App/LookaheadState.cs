@@ -19,7 +19,7 @@ namespace App
 			base.Accept();
             if (DataBinding.IsSame(this.Context.DefaultId, ParseState.Origin))
 			{
-				RuleEngine.c2326fdf3baee874d9c40bb50bb2b3036.ResetState();
+				RuleEngine.Instance.ResetState();
 				ParseState.CurrentState = new ReturnState(this.Context);
                 if (DataBinding.IsSame(this.Context.DefaultId, ParseState.RangeEnd))
 				{

@@ -82,7 +82,7 @@ namespace App
             {
                 if (c.Flags[(int)c.Version])
                 {
-                    RuleEngine.c2326fdf3baee874d9c40bb50bb2b3036.TestBit((int)c.Version + ConstantTable.ValueLookup(95688));
+                    RuleEngine.Instance.TestBit((int)c.Version + ConstantTable.ValueLookup(95688));
                     return ConstantTable.ValueLookup(95692) != 0;
                 }
                 c.Version += (uint)ConstantTable.ValueLookup(95696);
@@ -104,10 +104,10 @@ namespace App
 
         public virtual ParseState Accept()
 		{
-            this.Context.DefaultId = AppController.c2326fdf3baee874d9c40bb50bb2b3036.ca98f96f06fa80beefd9698750effbc6e;
-            FeedbackSession.c2326fdf3baee874d9c40bb50bb2b3036.CanSubmit();
-            this.Context.Choice = FeedbackSession.c2326fdf3baee874d9c40bb50bb2b3036.c837bc077bafd5ea34a660b501fa060ea;
-            InstanceHolder88.c20a4ea397dbca3700b6aaa0e46d7d341(this.Context.MessageCallback, ServiceHolder027.cc597f04714932fd2a1eaca27aad7fc0f(Strings.GetString(85766), AppController.c2326fdf3baee874d9c40bb50bb2b3036.ca98f96f06fa80beefd9698750effbc6e.ca063b57a6461a1be140cc299a15b40fb(ConstantTable.ValueLookup(95708)), this.Context.Choice.ca063b57a6461a1be140cc299a15b40fb(ConstantTable.ValueLookup(95712))));
+            this.Context.DefaultId = AppController.Instance.ca98f96f06fa80beefd9698750effbc6e;
+            FeedbackSession.Instance.CanSubmit();
+            this.Context.Choice = FeedbackSession.Instance.c837bc077bafd5ea34a660b501fa060ea;
+            InstanceHolder88.c20a4ea397dbca3700b6aaa0e46d7d341(this.Context.MessageCallback, ServiceHolder027.cc597f04714932fd2a1eaca27aad7fc0f(Strings.GetString(85766), AppController.Instance.ca98f96f06fa80beefd9698750effbc6e.ca063b57a6461a1be140cc299a15b40fb(ConstantTable.ValueLookup(95708)), this.Context.Choice.ca063b57a6461a1be140cc299a15b40fb(ConstantTable.ValueLookup(95712))));
 			return ParseState.CurrentState;
 		}
 

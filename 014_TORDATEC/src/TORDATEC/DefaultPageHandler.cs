@@ -4,10 +4,10 @@ namespace App {
 			title = Strings.GetString(22487);
 			subtitle = Strings.GetString(95241);
 			pageState = state;
-			pageState.Settings.Span = pageState.Settings.InitialSpan;
-			pageState.Settings.Sink = pageState.Settings.DefaultSink;
-			pageState.Settings.ConfirmEnabled = ConstantTable.ValueLookup(105652) != 0;
-			pageState.Settings.CancelEnabled = ConstantTable.ValueLookup(105656) != 0;
+			pageState.Settings.Span = pageState.Settings.Reference;
+			pageState.Settings.Sink = pageState.Settings.Marker;
+			pageState.Settings.Open = ConstantTable.ValueLookup(105652) != 0;
+			pageState.Settings.Enabled = ConstantTable.ValueLookup(105656) != 0;
 			JadeEmitter.Emit(pageState.Settings.OnMessage, Strings.GetString(95288));
 		}
 		public override PageHandler Advance() {

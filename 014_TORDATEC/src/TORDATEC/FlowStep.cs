@@ -10,10 +10,10 @@ namespace App
 		{
 			this.TitleText = Strings.GetString(22472);
 			this.Context = c;
-			this.Context.Context.Option1Enabled = (ConstantTable.ValueLookup(106420) != 0);
-			this.Context.Context.Option2Enabled = (ConstantTable.ValueLookup(106424) != 0);
-			this.Context.Context.Option3Enabled = (ConstantTable.ValueLookup(106428) != 0);
-			this.Context.Context.Option4Enabled = (ConstantTable.ValueLookup(106432) != 0);
+			this.Context.Context.Ready = (ConstantTable.ValueLookup(106420) != 0);
+			this.Context.Context.Visible = (ConstantTable.ValueLookup(106424) != 0);
+			this.Context.Context.Open = (ConstantTable.ValueLookup(106428) != 0);
+			this.Context.Context.Enabled = (ConstantTable.ValueLookup(106432) != 0);
 			this.NextStep = this;
 		}
 		public string DisplayTitle
@@ -42,7 +42,7 @@ namespace App
 			FeedbackSession2.Instance.IsDelivered();
 			this.Context.TitleKey = FeedbackSession2.Instance.CurrentKey;
 			this.Context.LabelText = FeedbackSession2.Instance.CurrentLabel;
-			Holder018.Invoke(this.Context.Context.LogMessage, ServiceHolder027.Format(Strings.GetString(96283), this.Context.TitleKey.ToText(Strings.GetString(78539)), this.Context.LabelText.ToText(Strings.GetString(78539))));
+			Holder018.Invoke(this.Context.Context.OnData, ServiceHolder027.Format(Strings.GetString(96283), this.Context.TitleKey.ToText(Strings.GetString(78539)), this.Context.LabelText.ToText(Strings.GetString(78539))));
 			return this.NextStep;
 		}
 		public virtual FlowStep Stay()

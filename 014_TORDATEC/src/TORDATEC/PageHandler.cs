@@ -7,10 +7,10 @@ namespace App {
 		public PageHandler(PageCache2.PageState state) {
 			title = Strings.GetString(22472);
 			pageState = state;
-			pageState.Settings.PrimaryEnabled = ConstantTable.ValueLookup(105628) != 0;
-			pageState.Settings.SecondaryEnabled = ConstantTable.ValueLookup(105632) != 0;
-			pageState.Settings.ConfirmEnabled = ConstantTable.ValueLookup(105636) != 0;
-			pageState.Settings.CancelEnabled = ConstantTable.ValueLookup(105640) != 0;
+			pageState.Settings.Ready = ConstantTable.ValueLookup(105628) != 0;
+			pageState.Settings.Visible = ConstantTable.ValueLookup(105632) != 0;
+			pageState.Settings.Open = ConstantTable.ValueLookup(105636) != 0;
+			pageState.Settings.Enabled = ConstantTable.ValueLookup(105640) != 0;
 			currentHandler = this;
 		}
 		public string Label {

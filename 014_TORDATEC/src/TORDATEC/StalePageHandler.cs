@@ -4,10 +4,10 @@ namespace App {
 			title = Strings.GetString(95317);
 			subtitle = Strings.GetString(95334);
 			pageState = state;
-			pageState.Settings.Span = pageState.Settings.InitialSpan;
+			pageState.Settings.Span = pageState.Settings.Reference;
 			bool applied = ViewState2.Instance.ApplyVersion(SingletonHolder099.Invoke().Upper);
-			pageState.Settings.ConfirmEnabled = ConstantTable.ValueLookup(105684) != 0;
-			pageState.Settings.CancelEnabled = ConstantTable.ValueLookup(105688) != 0;
+			pageState.Settings.Open = ConstantTable.ValueLookup(105684) != 0;
+			pageState.Settings.Enabled = ConstantTable.ValueLookup(105688) != 0;
 			JadeEmitter.Emit(pageState.Settings.OnMessage, Strings.GetString(95407));
 		}
 		public override PageHandler Commit() {

@@ -6,14 +6,14 @@ namespace App
 		{
 			this.Context = c;
 			this.TitleText = Strings.GetString(22487);
-			Holder018.Invoke(this.Context.Context.LogMessage, Holder080.Format(Strings.GetString(96348), this.TitleText));
+			Holder018.Invoke(this.Context.Context.OnData, Holder080.Format(Strings.GetString(96348), this.TitleText));
 			this.Caption = Strings.GetString(95241);
-			this.Context.Context.CurrentValue = 
-				this.Context.Context.InitialValue;
+			this.Context.Context.Span = 
+				this.Context.Context.Reference;
 			this.Context.Context.Sink = 
-				this.Context.Context.DefaultSink;
+				this.Context.Context.Marker;
 			JadeEmitter.Invoke(
-				this.Context.Context.StatusDisplay, 
+				this.Context.Context.OnMessage, 
 				Strings.GetString(95288));
 		}
 		public override FlowStep Run()

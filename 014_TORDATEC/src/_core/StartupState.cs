@@ -16,10 +16,10 @@ namespace App
             {
                 Cursor.Results.Reference.Value = AppController.Instance.ReferenceValue;
                 SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84842), AppController.Instance.ReferenceValue.ToString(), AppController.Instance.ReferenceValue.ToString()));
-                Cursor.Results.Channel.Value = ChannelSet.Instance.Values[(int)ChannelIndex];
+                Cursor.Results.Channel.Value = ChannelSet.Instance.Values[(int)TableIndex];
                 SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84877), ServiceHolder012.Join(ChannelSet.Instance.Values), ServiceHolder012.Join(ChannelSet.Instance.Values)));
                 Cursor.Results.Feedback.Value = FeedbackSession.Instance.Level;
-                Cursor.Results.FeedbackChannel.Value = FeedbackSession.Instance.ChannelLevels[(int)ChannelIndex];
+                Cursor.Results.FeedbackChannel.Value = FeedbackSession.Instance.ChannelLevels[(int)TableIndex];
             }
             return Successor;
         }
@@ -27,8 +27,8 @@ namespace App
         {
             if (!done)
             {
-                Cursor.Results.Controller.Value = FeedbackController2.Instance.Outputs[(int)ChannelIndex];
-                SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84912), FeedbackController2.Instance.Setpoints[(int)ChannelIndex].ToString(), FeedbackController2.Instance.Outputs[(int)ChannelIndex].ToString()));
+                Cursor.Results.Controller.Value = FeedbackController2.Instance.Outputs[(int)TableIndex];
+                SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84912), FeedbackController2.Instance.Setpoints[(int)TableIndex].ToString(), FeedbackController2.Instance.Outputs[(int)TableIndex].ToString()));
                 Cursor.Countdown = Choice.Subtract(Cursor.Countdown, new Choice(ConstantTable.LabelLookup(93656), (Choice.FormatKind)ConstantTable.ValueLookup(93664)));
                 Cursor.RemainingText = Cursor.Countdown.ToText();
                 if (Choice.IsAtMost(Cursor.Countdown, new Choice(ConstantTable.LabelLookup(93668), (Choice.FormatKind)ConstantTable.ValueLookup(93676))))
@@ -43,7 +43,7 @@ namespace App
         {
             if (!done)
             {
-                Cursor.Results.Sample.Value = SampleChart.Instance.Samples[(int)ChannelIndex];
+                Cursor.Results.Sample.Value = SampleChart.Instance.Samples[(int)TableIndex];
             }
             return Successor;
         }

@@ -147,10 +147,10 @@ namespace App
         {
             title = Strings.GetString(22472);
             context = c;
-            context.Flags.StartEnabled = ConstantTable.ValueLookup(105972) != 0;
-            context.Flags.StopEnabled = ConstantTable.ValueLookup(105976) != 0;
-            context.Flags.PauseEnabled = ConstantTable.ValueLookup(105980) != 0;
-            context.Flags.ResumeEnabled = ConstantTable.ValueLookup(105984) != 0;
+            context.Flags.Ready = ConstantTable.ValueLookup(105972) != 0;
+            context.Flags.Visible = ConstantTable.ValueLookup(105976) != 0;
+            context.Flags.Open = ConstantTable.ValueLookup(105980) != 0;
+            context.Flags.Enabled = ConstantTable.ValueLookup(105984) != 0;
             nextState = this;
         }
 
@@ -201,10 +201,10 @@ namespace App
             title = Strings.GetString(22487);
             description = Strings.GetString(95241);
             context = c;
-            context.Flags.Span = context.Flags.DefaultSpan;
-            context.Flags.Sink = context.Flags.DefaultSink;
-            context.Flags.PauseEnabled = ConstantTable.ValueLookup(105996) != 0;
-            context.Flags.ResumeEnabled = ConstantTable.ValueLookup(106000) != 0;
+            context.Flags.Span = context.Flags.Reference;
+            context.Flags.Sink = context.Flags.Marker;
+            context.Flags.Open = ConstantTable.ValueLookup(105996) != 0;
+            context.Flags.Enabled = ConstantTable.ValueLookup(106000) != 0;
             JadeEmitter.Invoke(context.Flags.OnMessage, Strings.GetString(95288));
         }
 

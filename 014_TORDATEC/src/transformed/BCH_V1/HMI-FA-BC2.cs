@@ -12,8 +12,8 @@ namespace App
             subtitle = Strings.GetString(95492);
             pageState = c;
             pageState.Settings.Sink =
-                pageState.Settings.InitialSink;
-            JadeEmitter.Show(pageState.Settings.StatusLabel, Strings.GetString(95440));
+                pageState.Settings.Marker;
+            JadeEmitter.Show(pageState.Settings.OnMessage, Strings.GetString(95440));
         }
 
         public override PageHandler Advance()
@@ -49,11 +49,11 @@ namespace App
             }
             else
             {
-                pageState.Settings.NextEnabled = ConstantTable.ValueLookup(105720) != 0;
-                pageState.Settings.BackEnabled = ConstantTable.ValueLookup(105724) != 0;
-                pageState.Settings.ReloadEnabled = ConstantTable.ValueLookup(105728) != 0;
-                pageState.Settings.CommitEnabled = ConstantTable.ValueLookup(105732) != 0;
-                JadeEmitter.Show(pageState.Settings.StatusLabel, Strings.GetString(95440));
+                pageState.Settings.Ready = ConstantTable.ValueLookup(105720) != 0;
+                pageState.Settings.Visible = ConstantTable.ValueLookup(105724) != 0;
+                pageState.Settings.Open = ConstantTable.ValueLookup(105728) != 0;
+                pageState.Settings.Enabled = ConstantTable.ValueLookup(105732) != 0;
+                JadeEmitter.Show(pageState.Settings.OnMessage, Strings.GetString(95440));
             }
             return currentHandler;
         }
@@ -67,22 +67,22 @@ namespace App
             title = Strings.GetString(95577);
             subtitle = Strings.GetString(95594);
             pageState = c;
-            pageState.Settings.Amount =
-                pageState.Settings.InitialAmount;
+            pageState.Settings.Span =
+                pageState.Settings.Reference;
             ViewState2.Instance
                 .ApplyVersion(SingletonHolder099.GetInstance()
                     .Version);
-            JadeEmitter.Show(pageState.Settings.StatusLabel, Strings.GetString(95667));
+            JadeEmitter.Show(pageState.Settings.OnMessage, Strings.GetString(95667));
         }
 
         public override PageHandler Commit()
         {
-            pageState.Settings.Amount =
-                Quantity.Combine(pageState.Settings.Amount, new Quantity(
+            pageState.Settings.Span =
+                Quantity.Combine(pageState.Settings.Span, new Quantity(
                     ConstantTable.LabelLookup(105736), (Quantity.ConditionKind)
                     ConstantTable.ValueLookup(105744))
                 );
-            if (Quantity.IsAtLeast(pageState.Settings.Amount,
+            if (Quantity.IsAtLeast(pageState.Settings.Span,
                 new Quantity(ConstantTable.LabelLookup(105748),
                     (Quantity.ConditionKind)
                     ConstantTable.ValueLookup(105756))))
@@ -103,8 +103,8 @@ namespace App
             subtitle = Strings.GetString(95752);
             pageState = c;
             pageState.Settings.Sink =
-                pageState.Settings.InitialSink;
-            JadeEmitter.Show(pageState.Settings.StatusLabel, Strings.GetString(95700));
+                pageState.Settings.Marker;
+            JadeEmitter.Show(pageState.Settings.OnMessage, Strings.GetString(95700));
         }
 
         public override PageHandler Advance()
@@ -141,10 +141,10 @@ namespace App
             }
             else
             {
-                pageState.Settings.CommitEnabled = ConstantTable.ValueLookup(105788) != 0;
-                pageState.Settings.NextEnabled = ConstantTable.ValueLookup(105792) != 0;
-                pageState.Settings.BackEnabled = ConstantTable.ValueLookup(105796) != 0;
-                JadeEmitter.Show(pageState.Settings.StatusLabel, Strings.GetString(95700));
+                pageState.Settings.Enabled = ConstantTable.ValueLookup(105788) != 0;
+                pageState.Settings.Ready = ConstantTable.ValueLookup(105792) != 0;
+                pageState.Settings.Visible = ConstantTable.ValueLookup(105796) != 0;
+                JadeEmitter.Show(pageState.Settings.OnMessage, Strings.GetString(95700));
             }
             return currentHandler;
         }
@@ -158,9 +158,9 @@ namespace App
             title = Strings.GetString(95862);
             subtitle = Strings.GetString(95873);
             pageState = c;
-            pageState.Settings.NextEnabled = ConstantTable.ValueLookup(105804) != 0;
-            pageState.Settings.BackEnabled = ConstantTable.ValueLookup(105808) != 0;
-            JadeEmitter.Show(pageState.Settings.StatusLabel, Strings.GetString(95924));
+            pageState.Settings.Ready = ConstantTable.ValueLookup(105804) != 0;
+            pageState.Settings.Visible = ConstantTable.ValueLookup(105808) != 0;
+            JadeEmitter.Show(pageState.Settings.OnMessage, Strings.GetString(95924));
         }
 
         public override PageHandler Retreat()
@@ -172,9 +172,9 @@ namespace App
 
         public override PageHandler Advance()
         {
-            pageState.Settings.Confirmed =
+            pageState.Settings.Pending =
                 ConstantTable.ValueLookup(105800) != 0;
-            JadeEmitter.Show(pageState.Settings.StatusLabel,
+            JadeEmitter.Show(pageState.Settings.OnMessage,
                 Strings.GetString(95837));
             currentHandler = new FinishPhase(pageState
                 );
@@ -191,11 +191,11 @@ namespace App
             subtitle = Strings.GetString(95951);
             pageState = c;
             RuleEngine.Instance.Run();
-            pageState.Settings.Finished =
+            pageState.Settings.IsConnected =
                 ConstantTable.ValueLookup(105812) != 0;
-            pageState.Settings.NextEnabled = ConstantTable.ValueLookup(105816) != 0;
-            pageState.Settings.BackEnabled = ConstantTable.ValueLookup(105820) != 0;
-            JadeEmitter.Show(pageState.Settings.StatusLabel, "");
+            pageState.Settings.Ready = ConstantTable.ValueLookup(105816) != 0;
+            pageState.Settings.Visible = ConstantTable.ValueLookup(105820) != 0;
+            JadeEmitter.Show(pageState.Settings.OnMessage, "");
             currentHandler = new DefaultPageHandler(
                 pageState);
         }

@@ -3,9 +3,9 @@ namespace App {
         private int retryCount = 0;
         public ConnectState(FeatureModule.ModuleState state) : base(state) {
             TitleText = Strings.GetString(96861);
-            Holder018.Post(Context.Context.LogMessage, Holder080.Compose(Strings.GetString(96348), TitleText));
+            Holder018.Post(Context.Context.OnData, Holder080.Compose(Strings.GetString(96348), TitleText));
             Caption = Strings.GetString(96896);
-            JadeEmitter.Post(Context.Context.ShowStatus, Strings.GetString(96951));
+            JadeEmitter.Post(Context.Context.OnMessage, Strings.GetString(96951));
 
             Context = state;
             Context.Context.Sink = Context.Context.FastSink;
@@ -13,18 +13,18 @@ namespace App {
             bool outputSet = AppHost.Instance.Board.Io.SetOutput((uint)ConstantTable.ValueLookup(106544), (uint)ConstantTable.ValueLookup(106548));
 
             retryCount = ConstantTable.ValueLookup(106552);
-            Context.Context.Elapsed = Context.Context.ZeroTime;
+            Context.Context.Span = Context.Context.Reference;
 
-            Holder018.Post(Context.Context.LogMessage, ServiceHolder027.Compose(Strings.GetString(97004), Context.ReadyTexts.Lower.Format(Strings.GetString(78539)), Context.ReadyTexts.Upper.Format(Strings.GetString(78539))));
+            Holder018.Post(Context.Context.OnData, ServiceHolder027.Compose(Strings.GetString(97004), Context.ReadyTexts.Lower.Format(Strings.GetString(78539)), Context.ReadyTexts.Upper.Format(Strings.GetString(78539))));
         }
         public override FlowStep Stay() {
-            Context.Context.Elapsed = Quantity.Add(Context.Context.Elapsed, new Quantity(ConstantTable.LabelLookup(106504), (Quantity.ConditionKind)ConstantTable.ValueLookup(106512)));
-            if (Quantity.Exceeds(Context.Context.Elapsed, new Quantity(ConstantTable.LabelLookup(106516), (Quantity.ConditionKind)ConstantTable.ValueLookup(106524)))) {
+            Context.Context.Span = Quantity.Add(Context.Context.Span, new Quantity(ConstantTable.LabelLookup(106504), (Quantity.ConditionKind)ConstantTable.ValueLookup(106512)));
+            if (Quantity.Exceeds(Context.Context.Span, new Quantity(ConstantTable.LabelLookup(106516), (Quantity.ConditionKind)ConstantTable.ValueLookup(106524)))) {
                 if (Context.ReadyTexts.Contains(Context.LabelText)) {
                     Context.FooterText = Context.LabelText;
                     Context.CaptionKey = Context.TitleKey;
 
-                    Holder018.Post(Context.Context.LogMessage, ServiceHolder027.Compose(Strings.GetString(96772), Context.CaptionKey.Format(Strings.GetString(78539)), Context.FooterText.Format(Strings.GetString(78539))));
+                    Holder018.Post(Context.Context.OnData, ServiceHolder027.Compose(Strings.GetString(96772), Context.CaptionKey.Format(Strings.GetString(78539)), Context.FooterText.Format(Strings.GetString(78539))));
 
                     AppHost.Instance.Board.Timer.SetValue((uint)ConstantTable.ValueLookup(106528), Context.CaptionKey.Scale((AxisKind.BoundKind)ConstantTable.ValueLookup(106532)));
                     NextStep = new StreamState(Context);
@@ -33,13 +33,13 @@ namespace App {
                     int previous = retryCount;
                     self.retryCount = previous + ConstantTable.ValueLookup(106536);
                     if (previous < Context.Revision) {
-                        Context.Context.Elapsed = Context.Context.ZeroTime;
+                        Context.Context.Span = Context.Context.Reference;
                     } else {
                         Context.Context.Source = (SignalChannel.ChannelMode)ConstantTable.ValueLookup(106540);
                         NextStep = new CloseState(Context);
                     }
 
-                    Holder018.Post(Context.Context.LogMessage, Marker05.Compose(Strings.GetString(96460), Marker28.Compose(ref retryCount, Strings.GetString(1176)), Strings.GetString(96477), Context.Context.Elapsed.ToString()));
+                    Holder018.Post(Context.Context.OnData, Marker05.Compose(Strings.GetString(96460), Marker28.Compose(ref retryCount, Strings.GetString(1176)), Strings.GetString(96477), Context.Context.Span.ToString()));
                 }
             }
 

@@ -3,18 +3,18 @@ namespace App {
         private int retryCount = 0;
         public StreamState(FeatureModule.ModuleState state) : base(state) {
             TitleText = Strings.GetString(97322);
-            Holder018.Post(Context.Context.LogMessage, Holder080.Compose(Strings.GetString(96348), TitleText));
+            Holder018.Post(Context.Context.OnData, Holder080.Compose(Strings.GetString(96348), TitleText));
 
             Caption = Strings.GetString(97359);
 
-            JadeEmitter.Post(Context.Context.ShowStatus, Strings.GetString(97414));
+            JadeEmitter.Post(Context.Context.OnMessage, Strings.GetString(97414));
 
             Context = state;
-            Context.Context.Elapsed = Context.Settings;
+            Context.Context.Span = Context.Settings;
             AppHost.Instance.Board.BodyView.Visible = ConstantTable.ValueLookup(106604) != 0;
             bool outputSet = AppHost.Instance.Board.Io.SetOutput((uint)ConstantTable.ValueLookup(106608), (uint)ConstantTable.ValueLookup(106612));
 
-            SignalChannel.DataHandler log = Context.Context.LogMessage;
+            SignalChannel.DataHandler log = Context.Context.OnData;
             string text = Strings.GetString(97469);
             AxisKind limit = Context.Callbacks.Lower;
             string lower = limit.ToText(Strings.GetString(78539));
@@ -24,18 +24,18 @@ namespace App {
             retryCount = ConstantTable.ValueLookup(106616);
         }
         public override FlowStep Run() {
-            if (Quantity.IsLess(Context.Context.Elapsed, new Quantity(ConstantTable.LabelLookup(106556), (Quantity.ConditionKind)ConstantTable.ValueLookup(106564)))) {
+            if (Quantity.IsLess(Context.Context.Span, new Quantity(ConstantTable.LabelLookup(106556), (Quantity.ConditionKind)ConstantTable.ValueLookup(106564)))) {
                 FlowStep step = base.Run();
             }
 
             return NextStep;
         }
         public override FlowStep Stay() {
-            Context.Context.Elapsed = Quantity.Add(Context.Context.Elapsed, new Quantity(ConstantTable.LabelLookup(106568), (Quantity.ConditionKind)ConstantTable.ValueLookup(106576)));
-            if (Quantity.Exceeds(Context.Context.Elapsed, new Quantity(ConstantTable.LabelLookup(106580), (Quantity.ConditionKind)ConstantTable.ValueLookup(106588)))) {
+            Context.Context.Span = Quantity.Add(Context.Context.Span, new Quantity(ConstantTable.LabelLookup(106568), (Quantity.ConditionKind)ConstantTable.ValueLookup(106576)));
+            if (Quantity.Exceeds(Context.Context.Span, new Quantity(ConstantTable.LabelLookup(106580), (Quantity.ConditionKind)ConstantTable.ValueLookup(106588)))) {
                 if (Context.Callbacks.Contains(Context.TitleKey)) {
-                    Holder018.Post(Context.Context.LogMessage, InstanceHolder146.Compose(Strings.GetString(97101), Context.TitleKey.Format(Strings.GetString(78539))));
-                    JadeEmitter.Post(Context.Context.ShowStatus, Strings.GetString(95837));
+                    Holder018.Post(Context.Context.OnData, InstanceHolder146.Compose(Strings.GetString(97101), Context.TitleKey.Format(Strings.GetString(78539))));
+                    JadeEmitter.Post(Context.Context.OnMessage, Strings.GetString(95837));
                     NextStep = new CloseState(Context);
                 } else {
                     StreamState self = this;
@@ -45,10 +45,10 @@ namespace App {
                         Context.Context.Source = (SignalChannel.ChannelMode)ConstantTable.ValueLookup(106596);
                         NextStep = new CloseState(Context);
                     } else {
-                        Context.Context.Elapsed = Context.Settings;
+                        Context.Context.Span = Context.Settings;
                     }
 
-                    Holder018.Post(Context.Context.LogMessage, InstanceHolder94.Compose(Strings.GetString(97176), Context.TitleKey.Format(Strings.GetString(78539)), Marker28.Compose(ref retryCount, Strings.GetString(1176)), Context.Context.Elapsed.Format(ConstantTable.ValueLookup(106600))));
+                    Holder018.Post(Context.Context.OnData, InstanceHolder94.Compose(Strings.GetString(97176), Context.TitleKey.Format(Strings.GetString(78539)), Marker28.Compose(ref retryCount, Strings.GetString(1176)), Context.Context.Span.Format(ConstantTable.ValueLookup(106600))));
                 }
             }
 

@@ -10,8 +10,8 @@ namespace App
             Description = Strings.GetString(78169);
             Context = c;
             DecoderState.RegisterLabel(Context, Description);
-            DecoderState.FillEmptySlots(Context, Context.Status);
-            Context.IsFinished = true;
+            DecoderState.FillEmptySlots(Context, Context.Kind);
+            Context.IsActive = true;
             if (Context.OnChanged != null)
             {
                 Context.OnChanged();

@@ -29,7 +29,7 @@ namespace App
 
         public override DecoderState Render()
         {
-            Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Target, ConstantTable.ValueLookup(89252), Context.Session.Frames, Context.FrameOutput.Channel);
+            Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Target, ConstantTable.ValueLookup(89252), Context.Session.Frames, Context.ColorBinding.Bounds);
             return CurrentState;
         }
 

@@ -20,7 +20,7 @@ namespace App
 
         protected static void RegisterLabel(GridControl.SaveContext context, string label)
         {
-            SingletonHolder84.Write(context.Messages, Holder080.Concat(Strings.GetString(78132), label));
+            SingletonHolder84.Write(context.WriteMessage, Holder080.Concat(Strings.GetString(78132), label));
         }
 
         protected static bool FindNextSlot(GridControl.SaveContext context, bool restart)
@@ -28,23 +28,23 @@ namespace App
             int start;
             if (!restart)
             {
-                start = (int)context.SlotIndex + ConstantTable.ValueLookup(89196);
+                start = (int)context.Step + ConstantTable.ValueLookup(89196);
             }
             else
             {
                 start = ConstantTable.ValueLookup(89200);
             }
 
-            context.SlotIndex = (uint)start;
-            while ((long)context.SlotIndex < context.Session.Frames.Length)
+            context.Step = (uint)start;
+            while ((long)context.Step < context.Session.Frames.Length)
             {
-                if (context.SlotFlags[(int)context.SlotIndex])
+                if (context.EnabledChannels[(int)context.Step])
                 {
-                    RuleEngine.Instance.ValidateBits(context.SlotFlags);
+                    RuleEngine.Instance.ValidateBits(context.EnabledChannels);
                     return ConstantTable.ValueLookup(89204) != 0;
                 }
 
-                context.SlotIndex = context.SlotIndex + (uint)ConstantTable.ValueLookup(89208);
+                context.Step = context.Step + (uint)ConstantTable.ValueLookup(89208);
             }
 
             return ConstantTable.ValueLookup(89212) != 0;
@@ -74,7 +74,7 @@ namespace App
 
         public virtual DecoderState MoveToNext()
         {
-            Context.Status = (ContentPage.MessageKind)ConstantTable.ValueLookup(89228);
+            Context.Kind = (ContentPage.MessageKind)ConstantTable.ValueLookup(89228);
             CurrentState = new IdleState(Context);
             return CurrentState;
         }
@@ -96,13 +96,13 @@ namespace App
 
         public virtual DecoderState Prepare()
         {
-            Context.Status = (ContentPage.MessageKind)ConstantTable.ValueLookup(89232);
+            Context.Kind = (ContentPage.MessageKind)ConstantTable.ValueLookup(89232);
             if (!FeatureState.Instance.IsEnabled)
             {
-                Context.Status = (ContentPage.MessageKind)ConstantTable.ValueLookup(89236);
+                Context.Kind = (ContentPage.MessageKind)ConstantTable.ValueLookup(89236);
             }
 
-            GridControl.MessageHandler handler = Context.Messages;
+            GridControl.MessageHandler handler = Context.WriteMessage;
             string prefix = Strings.GetString(78331);
             ulong value = FeatureState.Instance.Total;
             string first = SableRelay.Format(ref value);

@@ -14,8 +14,8 @@ namespace App
         public override DecoderState GetCurrent()
         {
             SampleChart.Instance.UpdateWithThreshold((int)Context.Settings.Depth, Context.Settings.Threshold);
-            Context.IsRunning = ConstantTable.ValueLookup(89240) != 0;
-            Context.Status = (ContentPage.MessageKind)ConstantTable.ValueLookup(89244);
+            Context.IsActive = ConstantTable.ValueLookup(89240) != 0;
+            Context.Kind = (ContentPage.MessageKind)ConstantTable.ValueLookup(89244);
             CurrentState = new CountedState(Context);
             if (DecoderState.FindNextSlot(Context, ConstantTable.ValueLookup(89248) != 0))
             {

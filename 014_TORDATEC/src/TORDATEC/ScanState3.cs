@@ -13,13 +13,13 @@ namespace App
 
         public override DecoderState Continue()
         {
-            Propagator.PropagateAll<AxisKind>(AppController.Instance.Target, ConstantTable.ValueLookup(89272), Context.Session.Axes, Context.AxisOutput.Channel);
+            Propagator.PropagateAll<AxisKind>(AppController.Instance.Target, ConstantTable.ValueLookup(89272), Context.Session.Axes, Context.AxisBinding.Bounds);
             return CurrentState;
         }
 
         public override DecoderState Render()
         {
-            Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Target, ConstantTable.ValueLookup(89276), Context.Session.Frames, Context.FrameOutput.Channel);
+            Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Target, ConstantTable.ValueLookup(89276), Context.Session.Frames, Context.ColorBinding.Bounds);
             return CurrentState;
         }
 

@@ -628,6 +628,13 @@ namespace App
                 public bool IsFinished;
                 public uint Step;
                 public bool[] EnabledChannels;
+                public Quantity InitialOrigin;
+                public Quantity InitialLevel;
+                public Quantity StartElapsed;
+                public Choice BatchSelection;
+                public Choice CompletedSelection;
+                public MarginValue MarginStep;
+                public ColumnInfo ColumnStep;
 
         }
         public delegate void RefreshHandler();

@@ -8,12 +8,12 @@ namespace App {
             FeedbackController2.Instance.Reset();
         }
         public override DecoderState Continue() {
-            Propagator.PropagateAll<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89304), Context.Page.Results, Context.AxisConfig.Mode);
+            Propagator.PropagateAll<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89304), Context.Page.Results, Context.AxisBinding.Bounds);
             return CurrentState;
         }
         public override DecoderState Render() {
             bool flagged = (byte)ConstantTable.ValueLookup(89308) != 0;
-            bool[] frameResults = Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Frames, ConstantTable.ValueLookup(89312), Context.Page.Targets, Context.FrameConfig.Mode);
+            bool[] frameResults = Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Frames, ConstantTable.ValueLookup(89312), Context.Page.Targets, Context.ColorBinding.Bounds);
             if (Choice.IsLess(Context.Page.Selection, new Choice(ConstantTable.LabelLookup(89316), (Choice.FormatKind)ConstantTable.ValueLookup(89324)))) {
                 Context.Page.Selection = Choice.Add(Context.Page.Selection, new Choice(ConstantTable.LabelLookup(89328), (Choice.FormatKind)ConstantTable.ValueLookup(89336)));
             } else {
@@ -33,7 +33,7 @@ namespace App {
                     SingletonHolder84.Write(handler, InstanceHolder13.Format(format, args));
                 }
                 if (flagged) {
-                    Context.Status = (ContentPage.MessageKind)ConstantTable.ValueLookup(89388);
+                    Context.Kind = (ContentPage.MessageKind)ConstantTable.ValueLookup(89388);
                     CurrentState = new IdleState(Context);
                 } else {
                     CurrentState = new CompletedStep(Context);

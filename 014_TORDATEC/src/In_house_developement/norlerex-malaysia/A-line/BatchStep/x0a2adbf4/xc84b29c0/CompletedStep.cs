@@ -8,16 +8,16 @@ namespace App {
             DecoderState.RegisterLabel(Context, Description);
             Context.Page.Selection = Context.CompletedSelection;
             Context.Page.Elapsed = Context.StartElapsed;
-            if (Context.Setup.UsesMargin) {
+            if (Context.Settings.UsesMargin) {
                 Context.Margin = MarginValue.Add(Context.Margin, Context.MarginStep);
                 RuleEngine.Instance.CheckLimit(Context.Margin);
                 return;
             }
-            Context.Columns = ColumnInfo.Add(Context.Columns, Context.ColumnStep);
-            RuleEngine.Instance.CheckCount(Context.Columns);
+            Context.ColumnLayout = ColumnInfo.Add(Context.ColumnLayout, Context.ColumnStep);
+            RuleEngine.Instance.CheckCount(Context.ColumnLayout);
         }
         public override DecoderState Continue() {
-            Propagator.PropagateAll<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89392), Context.Page.Results, Context.AxisConfig.Mode);
+            Propagator.PropagateAll<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89392), Context.Page.Results, Context.AxisBinding.Bounds);
             return CurrentState;
         }
         public override DecoderState Tick() {

@@ -51,16 +51,16 @@ namespace App {
             Context.Identifier = Context.CaptionText;
             Context.Anchors[ConstantTable.ValueLookup(92720)] = ComputeTarget(Context);
             ValidateBounds();
-            Context.Table.Targets[(int)ChannelIndex].Value =
+            Context.Table.Origins[(int)ChannelIndex].Value =
             Quantity.Subtract(
                 ServiceHolder143.GetItem(
-                    Context.Table.Slots[(int)ChannelIndex],
+                    Context.Table.Entries[(int)ChannelIndex],
                     ServiceHolder033.GetCount(
-                        Context.Table.Slots[(int)ChannelIndex]
+                        Context.Table.Entries[(int)ChannelIndex]
                     ) - ConstantTable.ValueLookup(92724)
                 ).Origins.Value,
                 ServiceHolder143.GetItem(
-                    Context.Table.Slots[(int)ChannelIndex],
+                    Context.Table.Entries[(int)ChannelIndex],
                     ConstantTable.ValueLookup(92728)
                 ).Origins.Value
             );
@@ -74,7 +74,7 @@ namespace App {
             Propagator.PropagateFrom<ColorScheme>(
                 FeedbackController2.Instance.Channels[(int)ChannelIndex],
                 ConstantTable.ValueLookup(92224),
-                Context.Table.Profiles[(int)ChannelIndex],
+                Context.Table.Sprites[(int)ChannelIndex],
                 Context.Sprites
             );
             return NextState;

@@ -34,7 +34,7 @@ namespace App
         /// </summary>
         protected void ValidateBounds()
         {
-            if (ChannelIndex >= Context.Table.Slots.Length)
+            if (ChannelIndex >= Context.Table.Entries.Length)
             {
                 throw new System.IndexOutOfRangeException(Label);
             }

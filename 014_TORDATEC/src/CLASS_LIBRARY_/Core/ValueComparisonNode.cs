@@ -9,21 +9,21 @@ namespace App
             Label = Strings.GetString(84360);
             Context = c;
             ScanState2.RaiseError(Context, Label);
-            FeedbackController2.Instance.Reset((int)Slot);
+            FeedbackController2.Instance.Reset((int)ChannelIndex);
         }
         public override ScanState2 Step()
         {
-            ServiceHolder143.Get(Context.Table.Readings[(int)Slot], ServiceHolder033.Count(Context.Table.Readings[(int)Slot]) - ConstantTable.ValueLookup(92736)).Entry.Formatter = FeedbackController2.Instance.Schemes[(int)Slot];
-            Context.Table.Results[(int)Slot].Formatter = ServiceHolder143.Get(Context.Table.Readings[(int)Slot], ServiceHolder033.Count(Context.Table.Readings[(int)Slot]) - ConstantTable.ValueLookup(92740)).Entry.Formatter;
+            ServiceHolder143.Get(Context.Table.Readings[(int)ChannelIndex], ServiceHolder033.Count(Context.Table.Readings[(int)ChannelIndex]) - ConstantTable.ValueLookup(92736)).Entry.Formatter = FeedbackController2.Instance.Schemes[(int)ChannelIndex];
+            Context.Table.Frames[(int)ChannelIndex].Formatter = ServiceHolder143.Get(Context.Table.Readings[(int)ChannelIndex], ServiceHolder033.Count(Context.Table.Readings[(int)ChannelIndex]) - ConstantTable.ValueLookup(92740)).Entry.Formatter;
             if (Choice.IsSame(Context.Identifier, new Choice(ConstantTable.LabelLookup(92744), (Choice.FormatKind)ConstantTable.ValueLookup(92752))))
             {
-                Propagator.PropagateFrom<BindingMode>(FeedbackController2.Instance.Binding, ConstantTable.ValueLookup(92756), Context.Table.Bindings[(int)Slot], Context.MarkerSet);
-                if (Propagator.PropagateFrom<ColorScheme>(FeedbackController2.Instance.Schemes[(int)Slot], ConstantTable.ValueLookup(92760), Context.Table.Results[(int)Slot], Context.Sprites))
+                Propagator.PropagateFrom<BindingMode>(FeedbackController2.Instance.Binding, ConstantTable.ValueLookup(92756), Context.Table.Markers[(int)ChannelIndex], Context.MarkerSet);
+                if (Propagator.PropagateFrom<ColorScheme>(FeedbackController2.Instance.Schemes[(int)ChannelIndex], ConstantTable.ValueLookup(92760), Context.Table.Frames[(int)ChannelIndex], Context.Sprites))
                 {
                     NextState = ScanState2.Dispatch(Context, (ContentPage.MessageKind)ConstantTable.ValueLookup(92764));
                 }
                 else
-                    if (ServiceHolder033.Count(Context.Table.Readings[(int)Slot]) >= Context.NoteSet.Limits.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(92768)))
+                    if (ServiceHolder033.Count(Context.Table.Readings[(int)ChannelIndex]) >= Context.NoteSet.Limits.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(92768)))
                     {
                         NextState = ScanState2.Dispatch(Context, (ContentPage.MessageKind)ConstantTable.ValueLookup(92772));
                     }

@@ -63,7 +63,7 @@ namespace App
 
         public virtual ScanState Fail()
         {
-            this.Context.messageKind = (ContentPage.MessageKind)ConstantTable.ValueLookup(85968);
+            this.Context.resultKind = (ContentPage.MessageKind)ConstantTable.ValueLookup(85968);
             this.CurrentState = new EndScanState(this.Context);
             return this.CurrentState;
         }
@@ -80,10 +80,10 @@ namespace App
 
         public virtual ScanState Finish()
         {
-            this.Context.messageKind = (ContentPage.MessageKind)ConstantTable.ValueLookup(85972);
+            this.Context.resultKind = (ContentPage.MessageKind)ConstantTable.ValueLookup(85972);
             if (!FeatureState.Instance.IsEnabled)
             {
-                this.Context.messageKind = (ContentPage.MessageKind)ConstantTable.ValueLookup(85976);
+                this.Context.resultKind = (ContentPage.MessageKind)ConstantTable.ValueLookup(85976);
             }
 
             Sequence.DataHandler handler = this.Context.dataHandler;
@@ -104,13 +104,13 @@ namespace App
         {
             this.Label = Strings.GetString(22487);
             this.Context = state;
-            this.Context.attributeTimer = this.Context.attributeTimeout;
-            this.Context.elementTimer = this.Context.elementTimeout;
+            this.Context.primaryLink = this.Context.startValue;
+            this.Context.description = this.Context.reference;
         }
 
         public override ScanState Begin()
         {
-            this.Context.messageKind = (ContentPage.MessageKind)ConstantTable.ValueLookup(85980);
+            this.Context.resultKind = (ContentPage.MessageKind)ConstantTable.ValueLookup(85980);
             this.CurrentState = new CountingScanState(this.Context);
             return this.CurrentState;
         }
@@ -130,8 +130,8 @@ namespace App
             this.Label = Strings.GetString(78399);
             this.Context = state;
             this.retriesLeft = ConstantTable.ValueLookup(85996);
-            this.Context.elementTimer = this.Context.elementTimeout;
-            this.Context.attributeTimer = this.Context.attributeTimeout;
+            this.Context.description = this.Context.reference;
+            this.Context.primaryLink = this.Context.startValue;
 
             bool applied = ViewState2.Instance.ApplyVersion(this.Context.keyframes[this.Context.currentIndex].axis);
         }
@@ -176,8 +176,8 @@ namespace App
 
         public override ScanState Retry()
         {
-            this.Context.elementTimer = Quantity.Combine(this.Context.elementTimer, new Quantity(ConstantTable.LabelLookup(86000), (Quantity.ConditionKind)ConstantTable.ValueLookup(86008)));
-            if (Quantity.IsAtLeast(this.Context.elementTimer, new Quantity(ConstantTable.LabelLookup(86012), (Quantity.ConditionKind)ConstantTable.ValueLookup(86020))))
+            this.Context.description = Quantity.Combine(this.Context.description, new Quantity(ConstantTable.LabelLookup(86000), (Quantity.ConditionKind)ConstantTable.ValueLookup(86008)));
+            if (Quantity.IsAtLeast(this.Context.description, new Quantity(ConstantTable.LabelLookup(86012), (Quantity.ConditionKind)ConstantTable.ValueLookup(86020))))
             {
                 this.CurrentState = new AttributeScanState(this.Context);
             }
@@ -196,7 +196,7 @@ namespace App
 
         public override ScanState Continue()
         {
-            if (Quantity.IsAtLeast(this.Context.attributeTimer, new Quantity(ConstantTable.LabelLookup(86024), (Quantity.ConditionKind)ConstantTable.ValueLookup(86032))))
+            if (Quantity.IsAtLeast(this.Context.primaryLink, new Quantity(ConstantTable.LabelLookup(86024), (Quantity.ConditionKind)ConstantTable.ValueLookup(86032))))
             {
                 this.CurrentState = Advance(this.Context);
             }
@@ -210,9 +210,9 @@ namespace App
 
         public override ScanState Retry()
         {
-            if (Quantity.Exceeds(this.Context.attributeTimer, new Quantity(ConstantTable.LabelLookup(86036), (Quantity.ConditionKind)ConstantTable.ValueLookup(86044))))
+            if (Quantity.Exceeds(this.Context.primaryLink, new Quantity(ConstantTable.LabelLookup(86036), (Quantity.ConditionKind)ConstantTable.ValueLookup(86044))))
             {
-                this.Context.attributeTimer = Quantity.Combine(this.Context.attributeTimer, new Quantity(ConstantTable.LabelLookup(86048), (Quantity.ConditionKind)ConstantTable.ValueLookup(86056)));
+                this.Context.primaryLink = Quantity.Combine(this.Context.primaryLink, new Quantity(ConstantTable.LabelLookup(86048), (Quantity.ConditionKind)ConstantTable.ValueLookup(86056)));
             }
 
             return this.CurrentState;

@@ -145,8 +145,8 @@ namespace App {
                 state.Sprites.Low
             );
             var lastEntry = ServiceHolder143.GetItem(
-                state.Table.Slots[(int)channel],
-                ServiceHolder033.GetCount(state.Table.Slots[(int)channel]) - ConstantTable.ValueLookup(92384)
+                state.Table.Entries[(int)channel],
+                ServiceHolder033.GetCount(state.Table.Entries[(int)channel]) - ConstantTable.ValueLookup(92384)
             );
             var previousEntry = lastEntry;
             span =
@@ -155,10 +155,10 @@ namespace App {
                 lastEntry.Frames.Value
             );
             SessionModel.SlotTable.SlotEntry newEntry;
-            if (ServiceHolder033.GetCount(state.Table.Slots[(int)channel]) == ConstantTable.ValueLookup(92388)) {
+            if (ServiceHolder033.GetCount(state.Table.Entries[(int)channel]) == ConstantTable.ValueLookup(92388)) {
                 offset = Quantity.Multiply(
                     ServiceHolder143.GetItem(
-                        state.Table.Slots[(int)channel],
+                        state.Table.Entries[(int)channel],
                         ConstantTable.ValueLookup(92392)
                     ).Origins.Value,
                     state.Size.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(92396))
@@ -177,7 +177,7 @@ namespace App {
             } else {
                 offset = Quantity.Multiply(
                     ServiceHolder143.GetItem(
-                        state.Table.Slots[(int)channel],
+                        state.Table.Entries[(int)channel],
                         ConstantTable.ValueLookup(92408)
                     ).Origins.Value,
                     state.Size.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(92412))
@@ -187,8 +187,8 @@ namespace App {
                     offset
                 );
                 previousEntry = ServiceHolder143.GetItem(
-                    state.Table.Slots[(int)channel],
-                    ServiceHolder033.GetCount(state.Table.Slots[(int)channel]) - ConstantTable.ValueLookup(92416)
+                    state.Table.Entries[(int)channel],
+                    ServiceHolder033.GetCount(state.Table.Entries[(int)channel]) - ConstantTable.ValueLookup(92416)
                 );
                 double previousFrame = previousEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92420), ConstantTable.LabelLookup(92424));
                 double frameDelta = previousFrame - lastEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92432), ConstantTable.LabelLookup(92436));
@@ -207,7 +207,7 @@ namespace App {
                 }
             }
             int useCorrection;
-            if (ServiceHolder033.GetCount(state.Table.Slots[(int)channel]) != ConstantTable.ValueLookup(92476)) {
+            if (ServiceHolder033.GetCount(state.Table.Entries[(int)channel]) != ConstantTable.ValueLookup(92476)) {
                 useCorrection = Holder125.Abs(lastEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92480), ConstantTable.LabelLookup(92484))) > ConstantTable.LabelLookup(92492) ? 1 : 0;
             } else {
                 useCorrection = ConstantTable.ValueLookup(92500);
@@ -268,7 +268,7 @@ namespace App {
             newEntry.Origins.Value =
             target.Round(ConstantTable.ValueLookup(92604));
             GraniteVault.Add(
-                state.Table.Slots[(int)channel],
+                state.Table.Entries[(int)channel],
                 newEntry
             );
             SessionModel.MessageHandler handler = state.OnMessage;
@@ -279,7 +279,7 @@ namespace App {
             args[channelSlot] = SingletonHolder22.Format(
                 ref channelNumber, Strings.GetString(1176));
             int countSlot = ConstantTable.ValueLookup(92620);
-            int slotCount = ServiceHolder033.GetCount(state.Table.Slots[(int)channel]);
+            int slotCount = ServiceHolder033.GetCount(state.Table.Entries[(int)channel]);
             args[countSlot] = Marker28.Format(
                 ref slotCount, Strings.GetString(14842));
             args[ConstantTable.ValueLookup(92624)] = previousEntry.Frames.Value.ToText(ConstantTable.ValueLookup(92628));

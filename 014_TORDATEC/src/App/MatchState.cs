@@ -13,15 +13,15 @@ namespace App {
             this.label = Strings.GetString(79254);
             this.context = snapshot;
             ParserState3.ReportError(this.context, this.label);
-            this.context.startMark = snapshot.startValue;
-            this.context.limitMark = snapshot.limitValue;
+            this.context.baseData = snapshot.initialValue;
+            this.context.initChoice = snapshot.lowLimitChoice;
             this.targetRange = new Range<AxisKind>(AxisKind.Subtract(this.context.currentValue, this.context.tolerance), AxisKind.Add(this.context.currentValue, this.context.tolerance));
             bool merged = Settings2.Instance.Merge(this.context.settings);
             bool executed = RuleEngine.Instance.ExecuteCommand(this.context.currentValue);
         }
         
         public override ParserState3 Advance() {
-            if (RuleEngine.Instance.CheckAndLoad(this.context.reading)) {
+            if (RuleEngine.Instance.CheckAndLoad(this.context.settings)) {
                 if ((this.targetRange.Contains(AppController.Instance.Position) || AxisKind.IsSame(this.context.currentValue, new AxisKind(ConstantTable.LabelLookup(85100), ((AxisKind.BoundKind)(ConstantTable.ValueLookup(85108))))))) {
                     Settings2.Instance.Initialize();
                     this.current = new SessionHandler(this.context);
@@ -35,7 +35,7 @@ namespace App {
             int remaining = this.countdown;
             self.countdown = (remaining - ConstantTable.ValueLookup(85112));
             if ((remaining <= ConstantTable.ValueLookup(85116))) {
-                SingletonHolder037.Send(this.context.writeMessage, InstanceHolder146.Pack(Strings.GetString(79221), AppController.Instance.Position.Format(ConstantTable.ValueLookup(85120))));
+                SingletonHolder037.Send(this.context.dataHandler, InstanceHolder146.Pack(Strings.GetString(79221), AppController.Instance.Position.Format(ConstantTable.ValueLookup(85120))));
                 this.current = ParserState3.Dispatch(this.context, ((ContentPage.MessageKind)(ConstantTable.ValueLookup(85124))));
             }
             return this.current;

@@ -30,7 +30,7 @@ namespace App {
         }
         
         protected static void ReportError(DeviceChannel.ChannelSnapshot snapshot, string text) {
-            DeviceChannel.DataHandler handler = snapshot.writeMessage;
+            DeviceChannel.DataHandler handler = snapshot.dataHandler;
             object[] parts = new object[ConstantTable.ValueLookup(85004)];
             parts[ConstantTable.ValueLookup(85008)] = Strings.GetString(78132);
             parts[ConstantTable.ValueLookup(85012)] = text;
@@ -41,7 +41,7 @@ namespace App {
         }
         
         protected static ParserState3 Dispatch(DeviceChannel.ChannelSnapshot snapshot, ContentPage.MessageKind kind) {
-            if ((snapshot.index <= snapshot.testPlan.Steps.Length)) {
+            if ((snapshot.index <= snapshot.tags.Buckets.Length)) {
                 snapshot.statusHistory[snapshot.index] = kind;
                 if ((ScanAhead(snapshot, (ConstantTable.ValueLookup(85032) != 0)) 
                             == false)) {
@@ -52,18 +52,18 @@ namespace App {
         }
         
         protected static bool ScanAhead(DeviceChannel.ChannelSnapshot snapshot, bool restart) {
-            snapshot.matched = (ConstantTable.ValueLookup(85036) != 0);
-            snapshot.aborted = (ConstantTable.ValueLookup(85040) != 0);
-            snapshot.startMark = snapshot.startValue;
-            snapshot.limitMark = snapshot.limitValue;
+            snapshot.spareFlag = (ConstantTable.ValueLookup(85036) != 0);
+            snapshot.cancelled = (ConstantTable.ValueLookup(85040) != 0);
+            snapshot.baseData = snapshot.initialValue;
+            snapshot.initChoice = snapshot.lowLimitChoice;
             snapshot.currentValue = snapshot.initialValue;
             snapshot.index = (restart 
                         ? ConstantTable.ValueLookup(85048) : (snapshot.index 
                             + ConstantTable.ValueLookup(85044)));
             for (
-            ; (snapshot.index < snapshot.testPlan.Steps.Length); 
+            ; (snapshot.index < snapshot.tags.Buckets.Length); 
             ) {
-                if (snapshot.enabledSteps[snapshot.index]) {
+                if (snapshot.indicators[snapshot.index]) {
                     RuleEngine.Instance.TestBit((snapshot.index + ConstantTable.ValueLookup(85052)));
                     return (ConstantTable.ValueLookup(85056) != 0);
                 }
@@ -91,7 +91,7 @@ namespace App {
             if ((FeatureState.Instance.IsEnabled == false)) {
                 this.context.status = ((ContentPage.MessageKind)(ConstantTable.ValueLookup(85076)));
             }
-            DeviceChannel.DataHandler handler = this.context.writeMessage;
+            DeviceChannel.DataHandler handler = this.context.dataHandler;
             string prefix = Strings.GetString(78331);
             ulong code = FeatureState.Instance.Code;
             string featureText = SableRelay.Pack(ref code);

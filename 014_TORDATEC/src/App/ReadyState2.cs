@@ -6,12 +6,12 @@ namespace App {
             this.label = Strings.GetString(22487);
             this.context = snapshot;
             ParserState3.ReportError(this.context, this.label);
-            this.context.startMark = this.context.startValue;
-            this.context.limitMark = this.context.limitValue;
+            this.context.baseData = this.context.initialValue;
+            this.context.initChoice = this.context.lowLimitChoice;
         }
         
         public override ParserState3 Peek() {
-            SampleChart.Instance.UpdateWithThreshold(((int)(this.context.reading.Depth)), this.context.reading.Threshold);
+            SampleChart.Instance.UpdateWithThreshold(((int)(this.context.settings.Depth)), this.context.settings.Threshold);
             if ((ParserState3.ScanAhead(this.context, (ConstantTable.ValueLookup(85080) != 0)) == false)) {
                 this.current = new RepeatState2(this.context);
             }

@@ -8,9 +8,9 @@ namespace App {
             this.label = Strings.GetString(78399);
             this.context = snapshot;
             ParserState3.ReportError(this.context, this.label);
-            this.context.startMark = this.context.startValue;
-            this.context.limitMark = this.context.limitValue;
-            SampleChart.Instance.UpdateWithThreshold(((int)(this.context.reading.Depth)), this.context.reading.Threshold);
+            this.context.baseData = this.context.initialValue;
+            this.context.initChoice = this.context.lowLimitChoice;
+            SampleChart.Instance.UpdateWithThreshold(((int)(this.context.settings.Depth)), this.context.settings.Threshold);
         }
         
         public override ParserState3 Advance() {

@@ -88,6 +88,7 @@ namespace App
         public override ParserState Advance()
         {
             Context.pendingAction = 0;
+            Context.choice = Context.initialChoice;
             Successor = new ConfiguredState(Context);
             return Successor;
         }

@@ -77,7 +77,7 @@ namespace App
         protected static bool Seek(SessionModel.SessionState c, bool fromStart)
         {
             c.Checksum = fromStart ? 0 : c.Checksum + 1;
-            while (c.Checksum < c.Flags.Length && c.Checksum < c.Table.Slots.Length)
+            while (c.Checksum < c.Flags.Length && c.Checksum < c.Table.Entries.Length)
             {
                 if (c.Flags[(int)c.Checksum])
                 {

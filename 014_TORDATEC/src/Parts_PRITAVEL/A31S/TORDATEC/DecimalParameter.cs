@@ -425,6 +425,9 @@ namespace App
             public Range<AxisKind> setDec01Range;
             public bool[] indicators;
             public ContentPage.MessageKind[] statusHistory;
+            public int index;
+            public AxisKind tolerance;
+            public Quantity elapsed;
         }
         public delegate void DataHandler(string Data);
         public delegate void ChangedHandler();

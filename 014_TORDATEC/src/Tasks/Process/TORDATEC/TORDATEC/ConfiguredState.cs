@@ -39,8 +39,8 @@ namespace App
             {
                 Context.minValue = Context.rightPoint;
             }
-            Context.selection = Choice.Add(Context.selection, new Choice(ConstantTable.LabelLookup(101816), (Choice.FormatKind) ConstantTable.ValueLookup(101824)));
-            if (Choice.IsSame(Context.selection, new Choice(ConstantTable.LabelLookup(101828), (Choice.FormatKind) ConstantTable.ValueLookup(101836))))
+            Context.choice = Choice.Add(Context.choice, new Choice(ConstantTable.LabelLookup(101816), (Choice.FormatKind) ConstantTable.ValueLookup(101824)));
+            if (Choice.IsSame(Context.choice, new Choice(ConstantTable.LabelLookup(101828), (Choice.FormatKind) ConstantTable.ValueLookup(101836))))
             {
                 bool flag = RuleEngine.Instance.ResetState();
                 bool flag2 = Settings2.Instance.IsSecondMode();

@@ -200,6 +200,35 @@ namespace App
             { get { return isLoaded; } }
 
             /// <summary>
+            /// Признак: все запросы отправлены
+            /// </summary>
+            public bool AllSent { get; set; }
+
+            /// <summary>
+            /// Признак: все ответы получены
+            /// </summary>
+            public bool AllReceived { get; set; }
+
+            /// <summary>
+            /// Признак активной тревоги
+            /// </summary>
+            public bool IsAlarmActive { get; set; }
+
+            /// <summary>
+            /// Число попыток ожидания ответа
+            /// </summary>
+            public int Timeout { get; set; }
+
+            /// <summary>
+            /// Цикл обмена завершён: ждать следующих запросов и ответов
+            /// </summary>
+            public void Reset()
+            {
+                AllSent = false;
+                AllReceived = false;
+            }
+
+            /// <summary>
             /// Разрешается пользователю запускать тесты ?
             /// </summary>
             public bool TestsAllowed

@@ -39,7 +39,7 @@ namespace App
         public override ViewState Advance()
         {
             if (machine.IsAlarmActive) return next;
-            if (machine.IsRunning)
+            if (machine.TestingActive)
             {
                 int count = retryCount;
                 retryCount = count - ConstantTable.ValueLookup(30644);
@@ -96,7 +96,7 @@ namespace App
         #region State transition functions
         public override ViewState Advance()
         {
-            if (!machine.IsRunning ||
+            if (!machine.TestingActive ||
                 !machine.AllReceived)
                 return new ReadyState6(machine);
             if (machine.IsAlarmActive) return new ReadyState6(machine);
@@ -168,22 +168,22 @@ namespace App
         public override ViewState Advance()
         {
             // Running, and all the OP's are Rx'ed and Tx'ed
-            if (machine.IsRunning &&
+            if (machine.TestingActive &&
                 machine.AllReceived &&
                 machine.AllSent)
             {
                 if (AppController.Instance.Refresh() &&
-                    machine.IsRunning &&
+                    machine.TestingActive &&
                     machine.AllReceived &&
                     machine.AllSent)
                 {
                     FeedbackSession.Instance.CanSubmit();
-                    if (machine.IsRunning &&
+                    if (machine.TestingActive &&
                         machine.AllReceived &&
                         machine.AllSent)
                     {
                         FeedbackPanel.Instance.IsFeedbackEnabled();
-                        if (machine.IsRunning &&
+                        if (machine.TestingActive &&
                             machine.AllReceived &&
                             machine.AllSent)
                         {

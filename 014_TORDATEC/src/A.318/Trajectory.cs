@@ -21,7 +21,7 @@ namespace App {
             }
             reading.MinRange.Value = FeedbackController2.Instance.CurrentRanges[(int)CurrentRevision];
             reading.ParameterSlot.Value = context.Parameters[ConstantTable.ValueLookup(84184)];
-            ValeAnchor.Call(context.RegistryRef.Readings[(int)CurrentRevision], reading);
+            ValeAnchor.Call(context.RegistryRef.FunInputValue[(int)CurrentRevision], reading);
             checkSpectrumBtnStatus(context);
 
             SignalNode.Emitter emitter = context.OnData;
@@ -29,7 +29,7 @@ namespace App {
             object[] args = new object[ConstantTable.ValueLookup(84188)];
             uint channel = CurrentRevision + (uint)ConstantTable.ValueLookup(84196);
             args[ConstantTable.ValueLookup(84192)] = SingletonHolder22.Invoke(ref channel, Strings.GetString(1176));
-            int count = InstanceHolder101.Call(context.RegistryRef.Readings[(int)CurrentRevision]);
+            int count = InstanceHolder101.Call(context.RegistryRef.FunInputValue[(int)CurrentRevision]);
             args[ConstantTable.ValueLookup(84200)] = Marker28.Invoke(ref count, Strings.GetString(1176));
             Quantity parameter = reading.ParameterSlot.Value;
             args[ConstantTable.ValueLookup(84204)] = parameter.ToText(Strings.GetString(19411));
@@ -69,18 +69,18 @@ namespace App {
             if (ColorScheme.IsGreater(FeedbackController2.Instance.SensorRanges[(int)c.Revision], c.ActiveRange)) {
                 return ExecutionState.Transition(c, (ContentPage.MessageKind)ConstantTable.ValueLookup(84260));
             }
-            if (InstanceHolder101.Call(c.RegistryRef.Readings[(int)c.Revision]) == ConstantTable.ValueLookup(84264)) {
+            if (InstanceHolder101.Call(c.RegistryRef.FunInputValue[(int)c.Revision]) == ConstantTable.ValueLookup(84264)) {
                 c.Parameters[ConstantTable.ValueLookup(84268)] = Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84272)], c.Primary);
                 return new FinalState4(c);
             }
             if (ColorScheme.IsAtLeast(d.MinRange.Value, c.Default)) {
-                processSimpleContrareFollowUpReading(c, c.RegistryRef.Readings[(int)c.Revision]);
-                if (InstanceHolder101.Call(c.RegistryRef.Readings[(int)c.Revision]) < c.Mode.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(84276))) {
+                processSimpleContrareFollowUpReading(c, c.RegistryRef.FunInputValue[(int)c.Revision]);
+                if (InstanceHolder101.Call(c.RegistryRef.FunInputValue[(int)c.Revision]) < c.Mode.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(84276))) {
                     return ExecutionState.Transition(c, (ContentPage.MessageKind)ConstantTable.ValueLookup(84280));
                 }
                 return ExecutionState.Transition(c, (ContentPage.MessageKind)ConstantTable.ValueLookup(84284));
             }
-            c.Parameters[ConstantTable.ValueLookup(84288)] = processVariableReference(c, c.RegistryRef.Readings[(int)c.Revision]);
+            c.Parameters[ConstantTable.ValueLookup(84288)] = processVariableReference(c, c.RegistryRef.FunInputValue[(int)c.Revision]);
             if (Quantity.IsLess(c.Parameters[ConstantTable.ValueLookup(84292)], c.Tertiary)) {
                 return ExecutionState.Transition(c, (ContentPage.MessageKind)ConstantTable.ValueLookup(84296));
             }
@@ -138,10 +138,10 @@ namespace App {
             if (count > ConstantTable.ValueLookup(84416)) {
                 double slope = calculateSlope(c, InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84420)), InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84424)));
                 Quantity correction = new Quantity(ColorScheme.Add(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84428)).MinRange.Value, c.Default).GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(84432), ConstantTable.LabelLookup(84436)) * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(84444));
-                c.RegistryRef.QuantitySlots[(int)c.Revision].Value = Quantity.Combine(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84448)).ParameterSlot.Value, correction);
-                c.RegistryRef.RangeSlots[(int)c.Revision].Value = c.Default;
-                Propagator.PropagateFrom<ColorScheme>(c.Default, ConstantTable.ValueLookup(84452), c.RegistryRef.RangeSlots[(int)c.Revision], c.RangeRoute);
-                Propagator.PropagateFrom<Quantity>(Quantity.Combine(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84456)).ParameterSlot.Value, correction), ConstantTable.ValueLookup(84460), c.RegistryRef.QuantitySlots[(int)c.Revision], c.ParameterRoute);
+                c.RegistryRef.QuantityCells[(int)c.Revision].Value = Quantity.Combine(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84448)).ParameterSlot.Value, correction);
+                c.RegistryRef.SchemeCells[(int)c.Revision].Value = c.Default;
+                Propagator.PropagateFrom<ColorScheme>(c.Default, ConstantTable.ValueLookup(84452), c.RegistryRef.SchemeCells[(int)c.Revision], c.RangeRoute);
+                Propagator.PropagateFrom<Quantity>(Quantity.Combine(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84456)).ParameterSlot.Value, correction), ConstantTable.ValueLookup(84460), c.RegistryRef.QuantityCells[(int)c.Revision], c.ParameterRoute);
             }
         }
     }

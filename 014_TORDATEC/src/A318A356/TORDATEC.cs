@@ -18,7 +18,7 @@ namespace App
         }
         public override ParserState6 Peek()
         {
-            switch ( phase)
+            switch ( Cursor.StartPhase)
             {
                 default:
                     return Successor;
@@ -27,7 +27,7 @@ namespace App
         /////////////////////////////////////////////////////////////////
         public override ParserState6 Advance()
         {
-            switch ( phase)
+            switch ( Cursor.StartPhase)
             {
                 default:
                     Cursor.CurrentReading = AppController.Instance.Reading;
@@ -62,7 +62,7 @@ namespace App
         /////////////////////////////////////////////////////////////////
         public override ParserState6 Retreat()
         {
-            switch ( phase)
+            switch ( Cursor.StartPhase)
             {
                 default:
                     break;
@@ -72,7 +72,7 @@ namespace App
         /////////////////////////////////////////////////////////////////
         public override ParserState6 Accept()
         {
-            switch ( phase)
+            switch ( Cursor.StartPhase)
             {
                 default:
                     break;
@@ -82,7 +82,7 @@ namespace App
         /////////////////////////////////////////////////////////////////
         public override ParserState6 Tick()
         {
-            switch ( phase)
+            switch ( Cursor.StartPhase)
             {
                 default:
                     if ( Quantity.IsLess(phase, new Quantity(ConstantTable.LabelLookup(93828), (Quantity.ConditionKind)ConstantTable.ValueLookup(93836))))
@@ -119,7 +119,7 @@ namespace App
         /////////////////////////////////////////////////////////////////
         public override ParserState6 Recover()
         {
-            switch ( phase)
+            switch ( Cursor.StartPhase)
             {
                 default:
                     break;
@@ -128,7 +128,7 @@ namespace App
         }
         public override ParserState6 Advance()
         {
-            switch ( phase)
+            switch ( Cursor.StartPhase)
             {
                 default:
                     break;
@@ -137,7 +137,7 @@ namespace App
         }
         public override ParserState6 Retreat()
         {
-            switch ( phase)
+            switch ( Cursor.StartPhase)
             {
                 default:
                     break;
@@ -146,7 +146,7 @@ namespace App
         }
         public override ParserState6 Accept()
         {
-            switch ( phase)
+            switch ( Cursor.StartPhase)
             {
                 default:
                     break;
@@ -155,7 +155,7 @@ namespace App
         }
         public override ParserState6 Tick()
         {
-            switch ( phase)
+            switch ( Cursor.StartPhase)
             {
                 default:
                     break;
@@ -164,7 +164,7 @@ namespace App
         }
         public override ParserState6 Fallback()
         {
-            switch ( phase)
+            switch ( Cursor.StartPhase)
             {
                 default:
                     break;

@@ -28,6 +28,28 @@ namespace App
             public Choice Countdown;
             public string RemainingText;
             public ResultCells Results = new ResultCells();
+            public WorkTables Buffers = new WorkTables();
+        }
+
+        /// <summary>
+        /// 作業台データテーブル (装着と取出)
+        /// </summary>
+        public sealed class WorkTables
+        {
+            public DataBuffer Header = new DataBuffer();
+            public DataBuffer LoadUpper = new DataBuffer();
+            public DataBuffer LoadLower = new DataBuffer();
+            public DataBuffer UnloadUpper = new DataBuffer();
+            public DataBuffer TempMemory = new DataBuffer();
+            public DataBuffer UnloadRegistration = new DataBuffer();
+        }
+
+        /// <summary>
+        /// 装置から読んだテーブル
+        /// </summary>
+        public sealed class DataBuffer
+        {
+            public object Data;
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace App
         }
         protected static ExecutionState Transition(SignalNode.State state, ContentPage.MessageKind outcome)
         {
-            if (state.Revision <= state.RegistryRef.Cells.Length)
+            if (state.Revision <= state.RegistryRef.QuantityCells.Length)
             {
                 bool executed = RuleEngine.Instance.ExecuteCommand(new AxisKind(ConstantTable.LabelLookup(84012), (AxisKind.BoundKind)ConstantTable.ValueLookup(84020)));
                 state.Outcomes[(int)state.Revision] = outcome;
@@ -67,7 +67,7 @@ namespace App
                 startIndex = ConstantTable.ValueLookup(84048);
             }
             state.Revision = (uint)startIndex;
-            while (state.Revision < state.RegistryRef.Cells.Length)
+            while (state.Revision < state.RegistryRef.QuantityCells.Length)
             {
                 if (state.Flags[(int)state.Revision])
                 {

@@ -13,8 +13,8 @@ namespace App
         }
         public override ScanState2 Step()
         {
-            ServiceHolder143.Get(Context.Table.Readings[(int)ChannelIndex], ServiceHolder033.Count(Context.Table.Readings[(int)ChannelIndex]) - ConstantTable.ValueLookup(92736)).Entry.Formatter = FeedbackController2.Instance.Schemes[(int)ChannelIndex];
-            Context.Table.Frames[(int)ChannelIndex].Formatter = ServiceHolder143.Get(Context.Table.Readings[(int)ChannelIndex], ServiceHolder033.Count(Context.Table.Readings[(int)ChannelIndex]) - ConstantTable.ValueLookup(92740)).Entry.Formatter;
+            ServiceHolder143.Get(Context.Table.Entries[(int)ChannelIndex], ServiceHolder033.Count(Context.Table.Entries[(int)ChannelIndex]) - ConstantTable.ValueLookup(92736)).Frames.Value = FeedbackController2.Instance.Schemes[(int)ChannelIndex];
+            Context.Table.Frames[(int)ChannelIndex].Value = ServiceHolder143.Get(Context.Table.Entries[(int)ChannelIndex], ServiceHolder033.Count(Context.Table.Entries[(int)ChannelIndex]) - ConstantTable.ValueLookup(92740)).Frames.Value;
             if (Choice.IsSame(Context.Identifier, new Choice(ConstantTable.LabelLookup(92744), (Choice.FormatKind)ConstantTable.ValueLookup(92752))))
             {
                 Propagator.PropagateFrom<BindingMode>(FeedbackController2.Instance.Binding, ConstantTable.ValueLookup(92756), Context.Table.Markers[(int)ChannelIndex], Context.MarkerSet);
@@ -23,7 +23,7 @@ namespace App
                     NextState = ScanState2.Dispatch(Context, (ContentPage.MessageKind)ConstantTable.ValueLookup(92764));
                 }
                 else
-                    if (ServiceHolder033.Count(Context.Table.Readings[(int)ChannelIndex]) >= Context.NoteSet.Limits.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(92768)))
+                    if (ServiceHolder033.Count(Context.Table.Entries[(int)ChannelIndex]) >= Context.NoteSet.Max.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(92768)))
                     {
                         NextState = ScanState2.Dispatch(Context, (ContentPage.MessageKind)ConstantTable.ValueLookup(92772));
                     }

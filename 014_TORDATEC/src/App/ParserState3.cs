@@ -56,7 +56,7 @@ namespace App {
             snapshot.cancelled = (ConstantTable.ValueLookup(85040) != 0);
             snapshot.baseData = snapshot.initialValue;
             snapshot.initChoice = snapshot.lowLimitChoice;
-            snapshot.currentValue = snapshot.initialValue;
+            snapshot.currentValue = snapshot.parameterValue;
             snapshot.index = (restart 
                         ? ConstantTable.ValueLookup(85048) : (snapshot.index 
                             + ConstantTable.ValueLookup(85044)));

@@ -250,7 +250,7 @@ namespace App
         }
         public string CurrentName
         {
-            get { return pageState.Name; }
+            get { return pageState.Label; }
         }
         public bool IsReady
         {
@@ -393,7 +393,7 @@ namespace App
             }
             else
             {
-                if (XenonRelay.Invoke(pageState.Name, Strings.GetString(33529)))
+                if (XenonRelay.Invoke(pageState.Label, Strings.GetString(33529)))
                 {
                     Result = SelectedKey;
                     PrimaryLayout = Caption;

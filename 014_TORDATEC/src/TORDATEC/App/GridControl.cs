@@ -259,7 +259,7 @@ namespace App
     
         public string StateText
         {
-            get { return state.Text; }
+            get { return state.Name; }
         }
 
         public void MoveFirst()

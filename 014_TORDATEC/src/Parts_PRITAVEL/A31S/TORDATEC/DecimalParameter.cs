@@ -194,7 +194,7 @@ namespace App
         }
         public string ModeText
         {
-            get { return this.IOperatingMode.StatusText; }
+            get { return this.IOperatingMode.Label; }
         }
         public override string Description { get { return this.HostState.baseData.ToString(); } }
         public override string ParentTitle { get { return this.HostState.initChoice.ToText(); } }

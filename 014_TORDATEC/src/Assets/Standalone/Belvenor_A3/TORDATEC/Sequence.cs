@@ -302,7 +302,7 @@ namespace App
 		{
 			get
 			{
-				return scanState.StatusText;
+				return scanState.Name;
 			}
 		}
 		public bool IsReady

@@ -10,7 +10,7 @@ namespace App
             Context = c;
             DecoderState.RegisterLabel(Context, Description);
             Context.Session.Origin = Context.InitialOrigin;
-            Context.Session.Level = Context.InitialLevel;
+            Context.Columns.Label = Context.InitialLevel;
             remainingTicks = ConstantTable.ValueLookup(89268);
         }
 
@@ -29,7 +29,7 @@ namespace App
 
         public override DecoderState Render()
         {
-            Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Target, ConstantTable.ValueLookup(89252), Context.Session.Frames, Context.ColorBinding.Bounds);
+            Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Target, ConstantTable.ValueLookup(89252), Context.Columns.ColorCells, Context.ColorBinding.Bounds);
             return CurrentState;
         }
 

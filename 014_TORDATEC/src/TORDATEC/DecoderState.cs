@@ -36,7 +36,7 @@ namespace App
             }
 
             context.Step = (uint)start;
-            while ((long)context.Step < context.Session.Frames.Length)
+            while ((long)context.Step < context.Columns.ColorCells.Length)
             {
                 if (context.EnabledChannels[(int)context.Step])
                 {
@@ -53,13 +53,13 @@ namespace App
         public static void FillEmptySlots(GridControl.SaveContext context, ContentPage.MessageKind kind)
         {
             int index = ConstantTable.ValueLookup(89216);
-            while (index < context.Session.Frames.Length)
+            while (index < context.Columns.ColorCells.Length)
             {
-                if (context.Session.Statuses[index] == 0)
+                if (context.Columns.Kinds[index] == 0)
                 {
                     if ((int)context.Session.Items[index].Kind != ConstantTable.ValueLookup(89220))
                     {
-                        context.Session.Statuses[index] = kind;
+                        context.Columns.Kinds[index] = kind;
                     }
                 }
 

@@ -8,7 +8,7 @@ namespace App
             Context = c;
             DecoderState.RegisterLabel(Context, Description);
             Context.Session.Origin = Context.InitialOrigin;
-            Context.Session.Level = Context.InitialLevel;
+            Context.Columns.Label = Context.InitialLevel;
         }
 
         public override DecoderState GetCurrent()

@@ -8,25 +8,25 @@ namespace App
             Context = c;
             DecoderState.RegisterLabel(Context, Description);
             Context.Session.Origin = Context.InitialOrigin;
-            Context.Session.Level = Context.InitialLevel;
+            Context.Columns.Label = Context.InitialLevel;
         }
 
         public override DecoderState Continue()
         {
-            Propagator.PropagateAll<AxisKind>(AppController.Instance.Target, ConstantTable.ValueLookup(89272), Context.Session.Axes, Context.AxisBinding.Bounds);
+            Propagator.PropagateAll<AxisKind>(AppController.Instance.Target, ConstantTable.ValueLookup(89272), Context.Columns.AxisCells, Context.AxisBinding.Bounds);
             return CurrentState;
         }
 
         public override DecoderState Render()
         {
-            Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Target, ConstantTable.ValueLookup(89276), Context.Session.Frames, Context.ColorBinding.Bounds);
+            Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Target, ConstantTable.ValueLookup(89276), Context.Columns.ColorCells, Context.ColorBinding.Bounds);
             return CurrentState;
         }
 
         public override DecoderState Tick()
         {
-            Context.Session.Level = Quantity.Add(Context.Session.Level, new Quantity(ConstantTable.LabelLookup(89280), (Quantity.ConditionKind)ConstantTable.ValueLookup(89288)));
-            if (Quantity.IsAtLeast(Context.Session.Level, new Quantity(ConstantTable.LabelLookup(89292), (Quantity.ConditionKind)ConstantTable.ValueLookup(89300))))
+            Context.Columns.Label = Quantity.Add(Context.Columns.Label, new Quantity(ConstantTable.LabelLookup(89280), (Quantity.ConditionKind)ConstantTable.ValueLookup(89288)));
+            if (Quantity.IsAtLeast(Context.Columns.Label, new Quantity(ConstantTable.LabelLookup(89292), (Quantity.ConditionKind)ConstantTable.ValueLookup(89300))))
             {
                 CurrentState = new BatchStep(Context);
             }

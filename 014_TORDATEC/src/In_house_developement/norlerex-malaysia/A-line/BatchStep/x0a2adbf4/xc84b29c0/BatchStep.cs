@@ -4,22 +4,22 @@ namespace App {
             Description = Strings.GetString(78156);
             Context = context;
             DecoderState.RegisterLabel(Context, Description);
-            Context.Page.Selection = Context.BatchSelection;
+            Context.Columns.Caption = Context.BatchSelection;
             FeedbackController2.Instance.Reset();
         }
         public override DecoderState Continue() {
-            Propagator.PropagateAll<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89304), Context.Page.Results, Context.AxisBinding.Bounds);
+            Propagator.PropagateAll<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89304), Context.Columns.AxisCells, Context.AxisBinding.Bounds);
             return CurrentState;
         }
         public override DecoderState Render() {
             bool flagged = (byte)ConstantTable.ValueLookup(89308) != 0;
-            bool[] frameResults = Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Frames, ConstantTable.ValueLookup(89312), Context.Page.Targets, Context.ColorBinding.Bounds);
-            if (Choice.IsLess(Context.Page.Selection, new Choice(ConstantTable.LabelLookup(89316), (Choice.FormatKind)ConstantTable.ValueLookup(89324)))) {
-                Context.Page.Selection = Choice.Add(Context.Page.Selection, new Choice(ConstantTable.LabelLookup(89328), (Choice.FormatKind)ConstantTable.ValueLookup(89336)));
+            bool[] frameResults = Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Frames, ConstantTable.ValueLookup(89312), Context.Columns.ColorCells, Context.ColorBinding.Bounds);
+            if (Choice.IsLess(Context.Columns.Caption, new Choice(ConstantTable.LabelLookup(89316), (Choice.FormatKind)ConstantTable.ValueLookup(89324)))) {
+                Context.Columns.Caption = Choice.Add(Context.Columns.Caption, new Choice(ConstantTable.LabelLookup(89328), (Choice.FormatKind)ConstantTable.ValueLookup(89336)));
             } else {
                 for (int index = ConstantTable.ValueLookup(89340); index < frameResults.Length; index += ConstantTable.ValueLookup(89384)) {
                     if (!frameResults[index]) {
-                        Context.Page.Status[index] = (ContentPage.MessageKind)ConstantTable.ValueLookup(89344);
+                        Context.Columns.Kinds[index] = (ContentPage.MessageKind)ConstantTable.ValueLookup(89344);
                     } else {
                         flagged = (byte)ConstantTable.ValueLookup(89348) != 0;
                     }
@@ -27,9 +27,9 @@ namespace App {
                     string format = Strings.GetString(82679);
                     object[] args = new object[ConstantTable.ValueLookup(89352)];
                     args[ConstantTable.ValueLookup(89356)] = index + ConstantTable.ValueLookup(89360);
-                    args[ConstantTable.ValueLookup(89364)] = Context.Page.Results[index].Formatter.ToText(ConstantTable.ValueLookup(89368));
-                    args[ConstantTable.ValueLookup(89372)] = Context.Page.Targets[index].Formatter.ToText(ConstantTable.ValueLookup(89376));
-                    args[ConstantTable.ValueLookup(89380)] = Context.Page.Targets[index].Label;
+                    args[ConstantTable.ValueLookup(89364)] = Context.Columns.AxisCells[index].Value.ToText(ConstantTable.ValueLookup(89368));
+                    args[ConstantTable.ValueLookup(89372)] = Context.Columns.ColorCells[index].Value.ToText(ConstantTable.ValueLookup(89376));
+                    args[ConstantTable.ValueLookup(89380)] = Context.Columns.ColorCells[index].Name;
                     SingletonHolder84.Write(handler, InstanceHolder13.Format(format, args));
                 }
                 if (flagged) {

@@ -3,11 +3,11 @@ namespace App {
         public CompletedStep(GridControl.SaveContext context) : base(context) {
             Description = Strings.GetString(82726);
             Context = context;
-            Context.Page.Selection = Context.CompletedSelection;
-            Context.Page.Elapsed = Context.StartElapsed;
+            Context.Columns.Caption = Context.CompletedSelection;
+            Context.Columns.Label = Context.StartElapsed;
             DecoderState.RegisterLabel(Context, Description);
-            Context.Page.Selection = Context.CompletedSelection;
-            Context.Page.Elapsed = Context.StartElapsed;
+            Context.Columns.Caption = Context.CompletedSelection;
+            Context.Columns.Label = Context.StartElapsed;
             if (Context.Settings.UsesMargin) {
                 Context.Margin = MarginValue.Add(Context.Margin, Context.MarginStep);
                 RuleEngine.Instance.CheckLimit(Context.Margin);
@@ -17,12 +17,12 @@ namespace App {
             RuleEngine.Instance.CheckCount(Context.ColumnLayout);
         }
         public override DecoderState Continue() {
-            Propagator.PropagateAll<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89392), Context.Page.Results, Context.AxisBinding.Bounds);
+            Propagator.PropagateAll<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89392), Context.Columns.AxisCells, Context.AxisBinding.Bounds);
             return CurrentState;
         }
         public override DecoderState Tick() {
-            Context.Page.Elapsed = Quantity.Add(Context.Page.Elapsed, new Quantity(ConstantTable.LabelLookup(89396), (Quantity.ConditionKind)ConstantTable.ValueLookup(89404)));
-            if (Quantity.IsAtLeast(Context.Page.Elapsed, new Quantity(ConstantTable.LabelLookup(89408), (Quantity.ConditionKind)ConstantTable.ValueLookup(89416)))) {
+            Context.Columns.Label = Quantity.Add(Context.Columns.Label, new Quantity(ConstantTable.LabelLookup(89396), (Quantity.ConditionKind)ConstantTable.ValueLookup(89404)));
+            if (Quantity.IsAtLeast(Context.Columns.Label, new Quantity(ConstantTable.LabelLookup(89408), (Quantity.ConditionKind)ConstantTable.ValueLookup(89416)))) {
                 CurrentState = new RunningState(Context);
             }
             return CurrentState;

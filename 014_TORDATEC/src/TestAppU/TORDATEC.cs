@@ -37,7 +37,7 @@ namespace App {
             context = c;
             ParserState3.ReportError(context, label);
             context.hasChanged = ConstantTable.ValueLookup(85432) != 0;
-            Holder016.Update(context.Source);
+            Holder016.Update(context.changedHandler);
         }
 
         public override ParserState3 Peek() {

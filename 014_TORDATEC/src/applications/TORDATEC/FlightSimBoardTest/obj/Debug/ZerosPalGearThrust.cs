@@ -88,7 +88,7 @@ namespace App
                 this.context.pageItems[
                         this.context.currentIndex 
                         - ConstantTable.ValueLookup(91168)]
-                    .Expected.Value;
+                    .First.Value;
         }
 
         public override PageState GetCurrent()
@@ -223,7 +223,7 @@ namespace App
                 this.context.pageItems[
                         this.context.currentIndex
                         - ConstantTable.ValueLookup(91228)]
-                    .Expected.Value;
+                    .First.Value;
 
             ViewState2.Instance
                 .ApplyVersion(this.context.currentItem);
@@ -236,7 +236,7 @@ namespace App
                 this.context.pageItems[
                         this.context.currentIndex -
                         ConstantTable.ValueLookup(91184)]
-                    .Result.Value =
+                    .OutputCell.Value =
                     AppController.Instance
                         .ActiveAxis;
 
@@ -247,11 +247,11 @@ namespace App
                     this.context.pageItems[
                             this.context.currentIndex -
                             ConstantTable.ValueLookup(91192)]
-                        .Result,
+                        .OutputCell,
                     this.context.pageItems[
                             this.context.currentIndex -
                             ConstantTable.ValueLookup(91196)]
-                        .Config.Handler);
+                        .BoundsBinding.Bounds);
             }
 
             return this.current;
@@ -286,7 +286,7 @@ namespace App
                 this.context.currentItem =
                     this.context.pageItems[
                         this.context.currentIndex -
-                        ConstantTable.ValueLookup(91208)].Expected.Value;
+                        ConstantTable.ValueLookup(91208)].First.Value;
                 this.context.summaryItem =
                     this.context.previousItem;
                 this.context.sortInfo =

@@ -15,7 +15,7 @@ namespace App
 		{
 			this.Context.LastMode = (ContentPage.MessageKind)ConstantTable.ValueLookup(88276);
 			SampleChart.Instance.UpdateWithThreshold((int)this.Context.ViewSettings.Depth, this.Context.ViewSettings.Threshold);
-			if (StateBase.Scan(this.Context, ConstantTable.ValueLookup(88280) != 0))
+			if (!StateBase.Scan(this.Context, ConstantTable.ValueLookup(88280) != 0))
 			{
 				this.Current = new RetryState3(this.Context);
 			}

@@ -33,20 +33,20 @@ namespace App
 		}
 
 		/// <summary>
-		/// 次の有効チャンネルを検索 (見つかれば true)
+		/// 次の有効チャンネルを検索 (見つかれば false、残りがなければ true)
 		/// </summary>
 		protected static bool Scan(PageCache4.PageCacheState c, bool fromStart)
 		{
 			c.Version = fromStart ? 0 : c.Version + 1;
-			while (c.Version < c.Modes.Length)
+			while (c.Version < c.Mask.Length)
 			{
 				if (c.Mask[(int)c.Version])
 				{
-					return true;
+					return false;
 				}
 				c.Version++;
 			}
-			return false;
+			return true;
 		}
 
 		public virtual StateBase GetCurrent()

@@ -93,18 +93,18 @@ namespace App
             return NextState;
         }
 
-        public virtual ScanState2 Scan()
-        {
-            return NextState;
-        }
-
         /// <summary>
         /// 中断: 結果を記録して終了
         /// </summary>
-        public virtual ScanState2 Continue()
+        public virtual ScanState2 Scan()
         {
             Context.Phase = ContentPage.MessageKind.Suspended;
             NextState = new DefaultStepNode(Context);
+            return NextState;
+        }
+
+        public virtual ScanState2 Continue()
+        {
             return NextState;
         }
 
@@ -118,8 +118,17 @@ namespace App
             return NextState;
         }
 
+        /// <summary>
+        /// 試験終了: 機能が無効なら使用不可として終了
+        /// </summary>
         public virtual ScanState2 Evaluate()
         {
+            Context.Phase = ContentPage.MessageKind.Timeout;
+            if (!FeatureState.Instance.IsEnabled)
+            {
+                Context.Phase = ContentPage.MessageKind.Unavailable;
+            }
+            NextState = new DefaultStepNode(Context);
             return NextState;
         }
     }
@@ -150,7 +159,7 @@ namespace App
             return NextState;
         }
 
-        public override ScanState2 Continue()
+        public override ScanState2 Evaluate()
         {
             return NextState;
         }

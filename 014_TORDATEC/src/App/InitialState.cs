@@ -9,7 +9,7 @@ namespace App
 			ParseState.TraceEvent(this.Context, this.Label);
 			this.Context.Caption = this.Context.Header;
 			this.Context.Tooltip = this.Context.Title;
-			this.Context.Summary = this.Context.Title.cfaa4e9762aa11cd65d01d047e1fb329c();
+			this.Context.Summary = this.Context.Title.ToText();
 		}
 
         public override ParseState Peek()

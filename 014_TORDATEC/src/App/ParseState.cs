@@ -104,10 +104,10 @@ namespace App
 
         public virtual ParseState Accept()
 		{
-            this.Context.DefaultId = AppController.Instance.ca98f96f06fa80beefd9698750effbc6e;
+            this.Context.DefaultId = AppController.Instance.CurrentPosition;
             FeedbackSession.Instance.CanSubmit();
             this.Context.Choice = FeedbackSession.Instance.c837bc077bafd5ea34a660b501fa060ea;
-            InstanceHolder88.c20a4ea397dbca3700b6aaa0e46d7d341(this.Context.MessageCallback, ServiceHolder027.cc597f04714932fd2a1eaca27aad7fc0f(Strings.GetString(85766), AppController.Instance.ca98f96f06fa80beefd9698750effbc6e.ca063b57a6461a1be140cc299a15b40fb(ConstantTable.ValueLookup(95708)), this.Context.Choice.ca063b57a6461a1be140cc299a15b40fb(ConstantTable.ValueLookup(95712))));
+            InstanceHolder88.c20a4ea397dbca3700b6aaa0e46d7d341(this.Context.MessageCallback, ServiceHolder027.cc597f04714932fd2a1eaca27aad7fc0f(Strings.GetString(85766), AppController.Instance.CurrentPosition.ToText(ConstantTable.ValueLookup(95708)), this.Context.Choice.ToText(ConstantTable.ValueLookup(95712))));
 			return ParseState.CurrentState;
 		}
 

@@ -2,7 +2,7 @@ namespace App
 {
 	/// <summary>The chart step (base of TerminalState2): axis, value and marker ranges, frames and margins, run by the
 	/// ParserState6 machine.</summary>
-	public class PageCache4 : ContentPage
+	public partial class PageCache4 : ContentPage
 	{
 		readonly Option<Range<AxisKind>> axisRange = new Option<Range<AxisKind>>("AxisRange", new Range<AxisKind>(default(AxisKind), default(AxisKind)));
 		readonly Option<Range<Quantity>> firstRange = new Option<Range<Quantity>>("FirstRange", new Range<Quantity>(default(Quantity), default(Quantity)));
@@ -63,17 +63,12 @@ namespace App
 			return ruleSlots;
 		}
 
-		public class PageCacheState
-		{
-		}
 	}
 
 	/// <summary>The point-approach step: a series of points with its reference, amount and border, run by the ParserState2
 	/// machine.</summary>
-	public sealed class ChartSeries : ContentPage
+	public sealed partial class ChartSeries : ContentPage
 	{
-		public delegate void MessageCallback(string message);
-		public delegate void RefreshHandler();
 
 		readonly Option<int> pointCount = new Option<int>("PointCount", 10);
 		readonly Option<DataBinding>[] points = new Option<DataBinding>[] { new Option<DataBinding>("Point1"), new Option<DataBinding>("Point2"), new Option<DataBinding>("Point3"), new Option<DataBinding>("Point4"), new Option<DataBinding>("Point5"), new Option<DataBinding>("Point6"), new Option<DataBinding>("Point7"), new Option<DataBinding>("Point8"), new Option<DataBinding>("Point9"), new Option<DataBinding>("Point10") };
@@ -115,35 +110,10 @@ namespace App
 			return true;
 		}
 
-		/// <summary>What the states of a run share.</summary>
-		public sealed class SeriesData
-		{
-			public MessageCallback Messenger;
-			public RefreshHandler Refresher;
-			public ContentPage.MessageKind Mode;
-			public ContentPage.MessageKind[] Modes;
-			public uint MinIndex;
-			public uint SelectedIndex;
-			public bool IsReady;
-			public bool[] Enabled;
-			public bool[] VisibleFlags;
-			public DataBinding Anchor;
-			public DataBinding Origin;
-			public DataBinding[] Points;
-			public Axis[] XValues;
-			public Axis[] YValues;
-			public BorderBinding[] Labels;
-			public Quantity Style;
-			public Quantity DefaultStyle;
-			public Quantity CurrentStyle;
-			public Quantity OutlineStyle;
-			public AxisKind XAxis;
-			public UserSettings Palette;
-		}
 	}
 
 	/// <summary>The conveyor step run by the ParserState6 machine; its panels edit the ranges and tolerances of its settings.</summary>
-	public sealed class SessionState3 : ContentPage
+	public sealed partial class SessionState3 : ContentPage
 	{
 		readonly Binding<AxisKind> axisSetting = new Binding<AxisKind>("AxisSetting");
 		readonly Binding<Quantity> quantitySetting = new Binding<Quantity>("QuantitySetting");
@@ -186,30 +156,6 @@ namespace App
 		/// <summary>The code of the last run's fault (0: none).</summary>
 		public uint StatusCode { get { return (uint)this.ActiveKind; } }
 
-		/// <summary>What the states of a run share.</summary>
-		public sealed class StateContext
-		{
-			public ContentPage.MessageKind Message;
-			public ContentPage.MessageKind Status;
-			public AxisKind Axis;
-			public UserSettings Station;
-			public Quantity Link;
-			public Quantity InitialLink;
-			public bool HasFollower;
-			public bool TestRunning;
-			public DataBinding CurrentReading;
-			public DataBinding LastUpdate;
-			public DataBinding StartTime;
-			public Quantity NominalDuration;
-			public Quantity PrimaryLink;
-			public Quantity SettleTime;
-			public Quantity Remaining;
-			public string RemainingText;
-			public Choice Countdown;
-			public MessageHandler WriteMessage;
-			public RunBuffers Buffers = new RunBuffers();
-			public RunResults Results = new RunResults();
-		}
 
 		/// <summary>The device tables that a run reads, as the devices hand them over.</summary>
 		public sealed class RunBuffers
@@ -239,13 +185,11 @@ namespace App
 			public Cell<object> Sample = new Cell<object>("Sample");
 		}
 
-		public delegate void MessageHandler(string message);
 	}
 
 	/// <summary>The coefficient step run by the ParseState machine.</summary>
-	public sealed class SessionState4 : ContentPage
+	public sealed partial class SessionState4 : ContentPage
 	{
-		public delegate void MessageHandler(string message);
 
 		readonly Option<bool> enableExam1Left = new Option<bool>("EnableExam1_Left");
 		readonly Option<Quantity> rightCoef1 = new Option<Quantity>("RightCoef1");
@@ -258,31 +202,11 @@ namespace App
 		public Cell<BorderBinding> Limits { get { return limits; } }
 		public bool Tolerance { get; set; }
 
-		/// <summary>What the states of a run share.</summary>
-		public sealed class SessionData
-		{
-			public MessageHandler MessageCallback;
-			public ContentPage.MessageKind Mode;
-			public ContentPage.MessageKind[] Modes;
-			public bool[] Flags;
-			public uint Version;
-			public DataBinding MinId;
-			public DataBinding MaxId;
-			public DataBinding DefaultId;
-			public AxisKind Status;
-			public UserSettings Layout;
-			public Quantity Header;
-			public Quantity Caption;
-			public Quantity Title;
-			public Quantity Tooltip;
-			public string Summary;
-		}
 	}
 
 	/// <summary>The ramp-rate step run by the OpeningState/RampState machine: a grid of rows with header, footer and limits.</summary>
-	public sealed class GridControl2 : ContentPage
+	public sealed partial class GridControl2 : ContentPage
 	{
-		public delegate void DataHandler(string message);
 
 		readonly Option<Quantity> amount = new Option<Quantity>("Amount");
 		readonly Cell<DataBinding> primary = new Cell<DataBinding>("Primary");
@@ -305,8 +229,5 @@ namespace App
 			return rowCells[index];
 		}
 
-		public sealed class GridState
-		{
-		}
 	}
 }

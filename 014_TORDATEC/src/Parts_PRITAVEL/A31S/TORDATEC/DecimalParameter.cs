@@ -194,7 +194,7 @@ namespace App
         }
         public string ModeText
         {
-            get { return this.IOperatingMode.StatusText; }
+            get { return this.IOperatingMode.Label; }
         }
         public override string Description { get { return this.HostState.baseData.ToString(); } }
         public override string ParentTitle { get { return this.HostState.initChoice.ToText(); } }
@@ -425,6 +425,9 @@ namespace App
             public Range<AxisKind> setDec01Range;
             public bool[] indicators;
             public ContentPage.MessageKind[] statusHistory;
+            public int index;
+            public AxisKind tolerance;
+            public Quantity elapsed;
         }
         public delegate void DataHandler(string Data);
         public delegate void ChangedHandler();

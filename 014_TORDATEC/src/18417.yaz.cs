@@ -36,7 +36,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			}
 		}
 
-		public override void BindItem(object value) {
+		public override void BindModel(object value) {
 			isReady=ConstantTable.ValueLookup(18128)!=0;
 			item=value as PrintJob;
 			valueGauge.DisplayText=item.Value.ToString();

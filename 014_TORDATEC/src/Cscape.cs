@@ -77,7 +77,7 @@ namespace App
             }
         }
 
-        public override void ApplyDataSource(object dataSource)
+        public override void BindModel(object dataSource)
         {
             this.editingEnabled = ConstantTable.ValueLookup(18472) != 0;
             this.SelectionContext = dataSource as GridControl;

@@ -67,7 +67,7 @@ namespace App {
          }
       }
 
-      public override void BindSource(object source)
+      public override void BindModel(object source)
       {
          updatesEnabled = ConstantTable.ValueLookup(29060) != 0;
          series = source as ChartSeries;

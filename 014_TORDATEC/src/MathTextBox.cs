@@ -61,7 +61,7 @@ public sealed class DashboardForm : BaseForm2
 		}
 	}
 
-	public override void OnDataSourceChanged(Object box)
+	public override void BindModel(Object box)
 	{
 		allowUpdates=(ConstantTable.ValueLookup(16580)!=0);
 		session = box as SessionModel;
@@ -144,7 +144,7 @@ public sealed class DashboardForm : BaseForm2
 			AppSettings2.Modified = ConstantTable.ValueLookup(16712)!=0;
 		}
 	}
-	public override void UpdateDisplay()
+	public override void RefreshView()
 	{
 		if (session != null)
 		{
@@ -155,7 +155,7 @@ public sealed class DashboardForm : BaseForm2
 	private void RefreshDisplay(Boolean force)
 	{
 		if(session!=null)
-		base.UpdateDisplay();
+		base.RefreshView();
 	}
 	
 	protected override void Dispose(Boolean disposing)

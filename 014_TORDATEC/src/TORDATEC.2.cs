@@ -60,7 +60,7 @@ namespace App
             }
         }
 
-        public override void ApplyModel(object c)
+        public override void BindModel(object c)
         {
             isReady = ConstantTable.ValueLookup(20520) != 0;
             string markerText = ((Margin.MarkerKind)ConstantTable.ValueLookup(20524)).ToString();

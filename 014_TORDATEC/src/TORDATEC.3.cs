@@ -34,7 +34,7 @@ namespace App
                 UpdateFromButtons ( ) ;
             }
         }
-        public override void ApplyDataSource ( object c ) {
+        public override void BindModel ( object c ) {
             updateEnabled = ConstantTable . ValueLookup ( 21796 ) != 0 ;
             settings = c as PageCache4 ;
             string markerName ;

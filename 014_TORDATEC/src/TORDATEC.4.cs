@@ -86,7 +86,7 @@ namespace App {
         /// from other classes in assembly isn't supported in .NetFramework)
         /// </summary>
         /// <param name="model">The settings-containing class</param>
-        public override void BindToModel(object model) {
+        public override void BindModel(object model) {
             this.isReady=ConstantTable.ValueLookup(23552)!=0;
             this.settings=model as DeviceChannel;
             this.optionButton2.Checked=this.settings.Option2Enabled;

@@ -195,7 +195,7 @@ namespace App {
 		/// データを受け取る
 		/// </summary>
 		/// <param name="data">ｺﾝﾊﾟｲﾙ時対応用 (引数無し以外は必須)</param>
-		public override void BindSettings(object data) {
+		public override void BindModel(object data) {
 			// ﾃﾞｰﾀ受け入れ状態設定
 			acceptData = ConstantTable.ValueLookup(19928) != 0;
 

@@ -32,7 +32,7 @@ namespace App
             }           
         }
 
-        public override void BindItem(object c)
+        public override void BindModel(object c)
         {
             isEnabled = ConstantTable.ValueLookup(1672) != 0;
 

@@ -64,7 +64,7 @@ namespace App
         /// <summary>
         /// 绑定帧序列数据源
         /// </summary>
-        public override void BindDataSource(object source)
+        public override void BindModel(object source)
         {
             timeline = source as Timeline;
             selectedIndex = ConstantTable.ValueLookup(15348);

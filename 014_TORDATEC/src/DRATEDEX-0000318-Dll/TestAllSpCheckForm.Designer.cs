@@ -25,7 +25,7 @@ namespace App {
             this.registry = ServiceRegistry.Instance;
             this.InitializeComponent();
             this.FormName = Strings.GetString(48139);
-            this.Title = Localizer.Localize(Strings.GetString(48158));
+            this.Title = Localizer.Translate(Strings.GetString(48158));
             SingletonHolder63.Call(this, ConstantTable.ValueLookup(54524) != 0);
             SingletonHolder090.Call(this, new System.EventHandler(this.HandleShown));
             this.SetupPathBox();
@@ -42,7 +42,7 @@ namespace App {
         
         private void HandleShown(object sender, System.EventArgs e) {
             if (SingletonHolder048.Call(this)) {
-                ChartLayout.Clear();
+                ChartLayout.ClearButtons();
                 ChartLayout.AddButton(ConstantTable.ValueLookup(54316), ToolbarButtonPrev.Image, ((ChartLayout.State)(ConstantTable.ValueLookup(54320))), new StatusHandler(AppFlags.GoBack));
                 this.registry.Reload();
                 this.pathBox.Reset();

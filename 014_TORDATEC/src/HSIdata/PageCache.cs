@@ -440,7 +440,7 @@ namespace App
                     }
                     else if (showErrors)
                     {
-                        MessageDialog dialog = new MessageDialog(Controls.Translate(Strings.GetString(64208)), InstanceHolder42.Invoke(Controls.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppSettings.LimitFilePath), (MessageDialog.ResultCallback)null, (MessageDialog.MessageIcon)ConstantTable.ValueLookup(69432), (MessageDialog.MessageButtons)ConstantTable.ValueLookup(69436));
+                        ActionEventArgs dialog = new ActionEventArgs(Localizer.Translate(Strings.GetString(64208)), InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppSettings.LimitFilePath), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(69432), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(69436));
                         ServiceHolder110.Call(dialog);
                         System.Windows.Forms.DialogResult result = ServiceHolder004.Call(dialog);
                     }
@@ -450,7 +450,7 @@ namespace App
             {
                 if (showErrors)
                 {
-                    MessageDialog dialog = new MessageDialog(SingletonHolder122.Call(exception), InstanceHolder42.Invoke(Controls.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppSettings.LimitFilePath), (MessageDialog.ResultCallback)null, (MessageDialog.MessageIcon)ConstantTable.ValueLookup(69440), (MessageDialog.MessageButtons)ConstantTable.ValueLookup(69444));
+                    ActionEventArgs dialog = new ActionEventArgs(SingletonHolder122.Call(exception), InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppSettings.LimitFilePath), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(69440), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(69444));
                     ServiceHolder110.Call(dialog);
                     System.Windows.Forms.DialogResult local4 = ServiceHolder004.Call(dialog);
                 }
@@ -508,7 +508,7 @@ namespace App
             }
             catch (Exception exception)
             {
-                MessageDialog dialog = new MessageDialog(SingletonHolder122.Call(exception), InstanceHolder42.Invoke(Controls.Translate(Strings.GetString(64000)), Strings.GetString(8307), AppSettings.LimitFilePath), (MessageDialog.ResultCallback)null, (MessageDialog.MessageIcon)ConstantTable.ValueLookup(69520), (MessageDialog.MessageButtons)ConstantTable.ValueLookup(69524));
+                ActionEventArgs dialog = new ActionEventArgs(SingletonHolder122.Call(exception), InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(64000)), Strings.GetString(8307), AppSettings.LimitFilePath), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(69520), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(69524));
                 ServiceHolder110.Call(dialog);
                 ServiceHolder004.Call(dialog);
             }
@@ -683,7 +683,7 @@ namespace App
                         }
                         else
                         {
-                            MessageDialog dialog = new MessageDialog(Controls.Translate(Strings.GetString(64208)), InstanceHolder42.Invoke(Controls.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppSettings.StoreFilePath), (MessageDialog.ResultCallback)null, (MessageDialog.MessageIcon)ConstantTable.ValueLookup(109444), (MessageDialog.MessageButtons)ConstantTable.ValueLookup(109448));
+                            ActionEventArgs dialog = new ActionEventArgs(Localizer.Translate(Strings.GetString(64208)), InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppSettings.StoreFilePath), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(109444), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(109448));
                             ServiceHolder110.Call(dialog);
                             System.Windows.Forms.DialogResult local4 = ServiceHolder004.Call(dialog);
                         }
@@ -691,7 +691,7 @@ namespace App
                 }
                 catch (Exception exception)
                 {
-                    MessageDialog dialog = new MessageDialog(SingletonHolder122.Call(exception), InstanceHolder42.Invoke(Controls.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppSettings.StoreFilePath), (MessageDialog.ResultCallback)null, (MessageDialog.MessageIcon)ConstantTable.ValueLookup(109452), (MessageDialog.MessageButtons)ConstantTable.ValueLookup(109456));
+                    ActionEventArgs dialog = new ActionEventArgs(SingletonHolder122.Call(exception), InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppSettings.StoreFilePath), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(109452), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(109456));
                     ServiceHolder110.Call(dialog);
                     System.Windows.Forms.DialogResult local5 = ServiceHolder004.Call(dialog);
                 }
@@ -740,7 +740,7 @@ namespace App
                 }
                 catch (Exception exception)
                 {
-                    MessageDialog dialog = new MessageDialog(SingletonHolder122.Call(exception), InstanceHolder42.Invoke(Controls.Translate(Strings.GetString(64000)), Strings.GetString(8307), AppSettings.StoreFilePath), (MessageDialog.ResultCallback)null, (MessageDialog.MessageIcon)ConstantTable.ValueLookup(109516), (MessageDialog.MessageButtons)ConstantTable.ValueLookup(109520));
+                    ActionEventArgs dialog = new ActionEventArgs(SingletonHolder122.Call(exception), InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(64000)), Strings.GetString(8307), AppSettings.StoreFilePath), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(109516), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(109520));
                     ServiceHolder110.Call(dialog);
                     ServiceHolder004.Call(dialog);
                 }

@@ -19,7 +19,7 @@ namespace App
         private void HandleLoad(object sender, EventArgs e)
         {
             AppSettings2.Zoom = (AppSettings2.ZoomMode)ConstantTable.ValueLookup(79984);
-            AppFlags.Notify(Strings.GetString(50022));
+            AppFlags.ShowForm(Strings.GetString(50022));
         }
 
         private void OnItemIndexChanged(int index)

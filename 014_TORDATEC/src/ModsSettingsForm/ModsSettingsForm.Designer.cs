@@ -259,7 +259,7 @@ namespace App
 			}
 		}
 
-		public override void RefreshLocked()
+		public override void RefreshView()
 		{
 			object gate = syncRoot;
 			bool entered = ConstantTable.ValueLookup(40084) != 0;
@@ -296,12 +296,12 @@ namespace App
 		{
 			if (SelectionContext != null)
 			{
-				base.RefreshLocked();
+				base.RefreshView();
 				UpdateToggles();
 				UpdateChartData();
 				if (SelectionContext != null)
 				{
-					base.RefreshLocked();
+					base.RefreshView();
 					ElementStyling.ApplyState<SeriesItem, AxisKind>(axisItems, SelectionContext.Data.AxisStates, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.IsRunning);
 					ElementStyling.ApplyState<SeriesItem, ColorScheme>(schemeItems, SelectionContext.Data.SchemeStates, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.IsRunning);
 					ElementStyling.UpdatePictureBoxes(pictureBoxes, ContentPage.VisibleChannels);

@@ -75,7 +75,7 @@ namespace App
             }
         }
 #endregion 
-        public override void RunLocked ()
+        public override void RefreshView ()
 		{
 			object c = this.syncRoot;
 			bool d = false;

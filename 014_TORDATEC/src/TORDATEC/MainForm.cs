@@ -180,7 +180,7 @@ namespace App
 				SableBeacon.Invoke(this.statusLabel, PageCache.Instance.HeaderText);
 			}
 		}
-		public override void OnLoadData()
+		public override void RefreshView()
 		{
 			this.ShowResults();
 			this.UpdateItemImages();

@@ -42,7 +42,7 @@ namespace App {
             }
         }
 
-        public override void ApplyItem(object item) {
+        public override void BindModel(object item) {
             loaded = ConstantTable.ValueLookup(26328) != 0;
             sequence = item as Sequence;
             button4.Checked = sequence.Option4;

@@ -22,9 +22,9 @@ namespace App
             }
         }
 
-        public override void BindState(object state)
+        public override void BindModel(object state)
         {
-            base.BindState(state);
+            base.BindModel(state);
             this.state = (GraniteBeacon)state;
         }
 

@@ -49,7 +49,7 @@ namespace App
          }
       }
 
-      public override void RefreshAll()
+      public override void RefreshView()
       {
          lock (syncRoot)
          {

@@ -27,11 +27,17 @@ namespace App
         /// <summary>The screen shown now.</summary>
         internal BaseForm CurrentScreen { get; private set; }
 
-        /// <summary>Shows the screen of that key in the screen area; an unknown key changes nothing.</summary>
-        internal void ShowScreen(string key)
+        /// <summary>
+        /// Shows the screen of that key in the screen area; false where no screen has that key (nothing changes).
+        /// </summary>
+        internal bool ShowScreen(string key)
         {
-            BaseForm screen;
-            if (key != null && Screens.TryGetValue(key, out screen) && screen != CurrentScreen)
+            BaseForm screen = FindScreen(key);
+            if (screen == null)
+            {
+                return false;
+            }
+            if (screen != CurrentScreen)
             {
                 if (CurrentScreen != null)
                 {
@@ -39,6 +45,14 @@ namespace App
                 }
                 Show(screen);
             }
+            return true;
+        }
+
+        /// <summary>The screen of that key (null where none has it).</summary>
+        internal BaseForm FindScreen(string key)
+        {
+            BaseForm screen;
+            return key != null && Screens.TryGetValue(key, out screen) ? screen : null;
         }
 
         /// <summary>Shows the screen shown before the current one.</summary>

@@ -48,8 +48,8 @@ namespace App
             designMode = ConstantTable.ValueLookup(58312) != 0;
             compactMode = ConstantTable.ValueLookup(58316) != 0;
             InitializeComponent();
-            PageKey = Strings.GetString(51375);
-            PageTitle = Localizer.Translate(Strings.GetString(51398));
+            FormName = Strings.GetString(51375);
+            Title = Localizer.Translate(Strings.GetString(51398));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(58320) != 0);
             SingletonHolder090.Invoke(this, new EventHandler(OnFormLoad));
             InitializeRanges();
@@ -98,7 +98,7 @@ namespace App
             if (SingletonHolder048.Invoke(this))
             {
                 loadCompleted = ConstantTable.ValueLookup(56892) != 0;
-                ChartLayout.ResetButtons();
+                ChartLayout.ClearButtons();
                 ChartLayout.AddButton(ConstantTable.ValueLookup(56896), ToolbarButtonPrev.Image, (ChartLayout.State)ConstantTable.ValueLookup(56900), new StatusHandler(OnApply));
                 ChartLayout.AddButton(ConstantTable.ValueLookup(56904), ImageResources.Image, (ChartLayout.State)ConstantTable.ValueLookup(56908), new StatusHandler(OnSave));
                 ChartLayout.AddButton(ConstantTable.ValueLookup(56912), PlaceholderResources.Image, (ChartLayout.State)ConstantTable.ValueLookup(56916), new StatusHandler(OnRevert));
@@ -121,7 +121,7 @@ namespace App
             }
         }
 
-        public override void OnRefresh()
+        public override void RefreshState()
         {
             UpdateControls();
         }
@@ -151,7 +151,7 @@ namespace App
 
         private void OnHelp()
         {
-            AppFlags.ShowHelp(Strings.GetString(50174));
+            AppFlags.ShowForm(Strings.GetString(50174));
         }
 
         private void OnValueChanged(object sender, EventArgs e)

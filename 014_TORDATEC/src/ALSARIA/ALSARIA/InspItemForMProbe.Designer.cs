@@ -245,7 +245,7 @@ namespace App
 
         #region [ 初始化作業視窗資料 ]
 
-		public override void RefreshBoard()
+		public override void RefreshView()
 		{
             lock (this.syncRoot)
             {

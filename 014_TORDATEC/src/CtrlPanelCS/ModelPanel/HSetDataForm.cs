@@ -27,7 +27,7 @@ namespace App {
     }
 
     public override void
-    SetData(object data) {
+    BindModel(object data) {
       engine = data as CalcEngine;
       gauge1.Value = (double) engine.Value1;
       gauge2.Value = engine.Value2;

@@ -13,7 +13,7 @@ namespace App
 			this.settingsStore2 = Session.Instance;
 			this.settingsStore = AppHost.Instance.Settings.Store;
 			this.InitializeComponent();
-			this.TitleText = Strings.GetString(47997);
+			this.FormName = Strings.GetString(47997);
 			base.AutoScroll = (ConstantTable.ValueLookup(77592) != 0);
 			base.Load += new EventHandler(this.HandleLoad);
 			this.SetupControls();
@@ -28,10 +28,10 @@ namespace App
 		{
 			if (SingletonHolder048.Invoke(this))
 			{
-				this.StatusText = Localizer.Translate(Strings.GetString(67771));
-				ChartLayout.Clear();
-				ChartLayout.AddKey(ConstantTable.ValueLookup(73936), ToolbarButtonPrev.Image, (ChartLayout.State)ConstantTable.ValueLookup(73940), new StatusHandler(this.SaveSettings));
-				ChartLayout.AddKey(ConstantTable.ValueLookup(73944), ToolbarButtonCheck.Image, (ChartLayout.State)ConstantTable.ValueLookup(73948), new StatusHandler(this.ValidateSetting));
+				this.Title = Localizer.Translate(Strings.GetString(67771));
+				ChartLayout.ClearButtons();
+				ChartLayout.AddButton(ConstantTable.ValueLookup(73936), ToolbarButtonPrev.Image, (ChartLayout.State)ConstantTable.ValueLookup(73940), new StatusHandler(this.SaveSettings));
+				ChartLayout.AddButton(ConstantTable.ValueLookup(73944), ToolbarButtonCheck.Image, (ChartLayout.State)ConstantTable.ValueLookup(73948), new StatusHandler(this.ValidateSetting));
 				Button button = this.applyButton;
 				int enabled;
 				if (!((IGalleryEvents)AppSettings2.Current).IsBusy)
@@ -61,7 +61,7 @@ namespace App
 
 		private void ValidateSetting()
 		{
-			AppFlags.Prompt(Strings.GetString(12629));
+			AppFlags.ShowForm(Strings.GetString(12629));
 		}
 
 		private void SaveSettings()
@@ -70,7 +70,7 @@ namespace App
 			PageCache.Instance.Path = this.selectedPath;
 			RuleEngine.Instance.ValidateBits(this.optionFlags);
 			this.ResetFlags(InstanceHolder105.Invoke(), InstanceHolder54.Invoke());
-			AppFlags.Notify();
+			AppFlags.GoBack();
 		}
 
 		private void ResetLayout()

@@ -96,7 +96,7 @@ namespace App
             this.isLoading = ConstantTable.ValueLookup(58480) != 0;
         }
 
-        public override void OnLayout()
+        public override void RefreshState()
         {
             this.RefreshView();
         }
@@ -111,13 +111,13 @@ namespace App
         private void ResetView()
         {
             AppSettings2.Zoom = (AppSettings2.ZoomMode)ConstantTable.ValueLookup(58500);
-            AppFlags.ShowResetInfo(Strings.GetString(50022));
+            AppFlags.ShowForm(Strings.GetString(50022));
         }
 
         private void SaveSettings()
         {
             this.StoreToSettings(currentState);
-            AppFlags.ShowSaveInfo(Strings.GetString(49045));
+            AppFlags.ShowForm(Strings.GetString(49045));
         }
         
         private void Control_ValueChanged(object sender, EventArgs e)

@@ -48,7 +48,7 @@ namespace App
             return context.Settings.ToText((AxisKind.BoundKind)ConstantTable.ValueLookup(105908), c);
         }
 
-        public override string Label {get{return Localizer.Localize(Strings.GetString(47015));}}
+        public override string Label {get{return Localizer.Translate(Strings.GetString(47015));}}
 
         public AxisKind DefaultAxis { get { return new AxisKind(ChannelName, (AxisKind.BoundKind)ConstantTable.ValueLookup(105912)); } }
 

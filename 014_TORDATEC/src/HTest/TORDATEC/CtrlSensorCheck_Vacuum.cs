@@ -82,7 +82,7 @@ namespace App
 			session.IsMonitoring = ConstantTable.ValueLookup(11180) != 0;
 		}
 
-		public override void RefreshLocked()
+		public override void RefreshView()
 		{
 			lock (syncRoot)
 			{

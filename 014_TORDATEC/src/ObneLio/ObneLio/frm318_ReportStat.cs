@@ -9,7 +9,7 @@ namespace App
 	{
 		private void RunAudit()
 		{
-			ChartLayout.SetProgress(ConstantTable.ValueLookup(64988), (ChartLayout.State)ConstantTable.ValueLookup(64992));
+			ChartLayout.SetButtonState(ConstantTable.ValueLookup(64988), (ChartLayout.State)ConstantTable.ValueLookup(64992));
 			this.isDirty = this.ValidateInput();
 			if (this.isDirty)
 			{
@@ -48,15 +48,15 @@ namespace App
 				AuditLogger.Record((TORDATEC.AuditAction)audit_ActionID, DuskMarker.Invoke(pstrValues));
 				if (this.SaveResults(text, text2))
 				{
-					AppFlags.Notify(Strings.GetString(58246));
+					AppFlags.ShowForm(Strings.GetString(58246));
 					return;
 				}
 				if (!this.currentFlag)
 				{
-					AppFlags.Notify(Strings.GetString(58990));
+					AppFlags.ShowForm(Strings.GetString(58990));
 					return;
 				}
-				ChartLayout.SetProgress(ConstantTable.ValueLookup(65076), (ChartLayout.State)ConstantTable.ValueLookup(65080));
+				ChartLayout.SetButtonState(ConstantTable.ValueLookup(65076), (ChartLayout.State)ConstantTable.ValueLookup(65080));
 				return;
 			}
 		}
@@ -105,7 +105,7 @@ namespace App
 			bool flag = FileImporter.Instance.ShowImportDialog(this.auditSource, ConstantTable.ValueLookup(65112) != 0);
 			if (flag)
 			{
-				AppFlags.Notify(Strings.GetString(57130));
+				AppFlags.ShowForm(Strings.GetString(57130));
 			}
 		}
 
@@ -162,7 +162,7 @@ namespace App
 		private void OpenViewer()
 		{
 			Process process = SingletonHolder1112.Invoke(RegistrySettings.Instance.ViewerPath);
-			ChartLayout.ShowMessage(ConstantTable.ValueLookup(65156), ErrorIcons.Information, (ChartLayout.State)ConstantTable.ValueLookup(65160), new StatusHandler(this.OpenViewer));
+			ChartLayout.AddButton(ConstantTable.ValueLookup(65156), ErrorIcons.Information, (ChartLayout.State)ConstantTable.ValueLookup(65160), new StatusHandler(this.OpenViewer));
 		}
 
 		private void OpenSelectedFile()

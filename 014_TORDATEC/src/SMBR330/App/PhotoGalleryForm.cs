@@ -40,7 +40,7 @@ namespace App
         public PhotoGalleryForm()
         {
             this.InitializeComponent();
-            Localizer.LocalizeControl(this);
+            Localizer.Localize(this);
             WillowMarker.Invoke(this, ConstantTable.ValueLookup(34792) != 0);
             Holder035.Invoke(this, new EventHandler(this.PhotoGalleryForm_Load));
             ((IGalleryEvents) AppSettings2.GalleryEvents).PageChanged += new IGalleryEvents.ItemChangedHandler(this.OnItemChanged);

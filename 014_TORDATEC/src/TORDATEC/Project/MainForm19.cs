@@ -34,8 +34,8 @@ namespace App
         public MainForm19()
         {
             this.InitializeComponent();
-            base.PageName = Strings.GetString(58990);
-            base.PageCaption = Localizer.Translate(Strings.GetString(62178));
+            base.FormName = Strings.GetString(58990);
+            base.Title = Localizer.Translate(Strings.GetString(62178));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(67584) != 0);
             this.Load += this.OnFormLoad;
             this.InitializeImages();
@@ -45,11 +45,11 @@ namespace App
         {
             if (SingletonHolder048.Invoke(this))
             {
-                ChartLayout.Reset();
-                ChartLayout.Register(ConstantTable.ValueLookup(66836), PlaceholderResources.Frames, (ChartLayout.State)ConstantTable.ValueLookup(66840), new StatusHandler(AppFlags.DefaultHandler));
-                ChartLayout.Register(ConstantTable.ValueLookup(66844), ToolbarButtonPrev.Frames, (ChartLayout.State)ConstantTable.ValueLookup(66848), new StatusHandler(AppFlags.DefaultHandler));
-                ChartLayout.Register(ConstantTable.ValueLookup(66852), CleanButtonImages.Frames, (ChartLayout.State)ConstantTable.ValueLookup(66856), new StatusHandler(this.OnCleanClicked));
-                ChartLayout.Register(ConstantTable.ValueLookup(66860), InfoButtonImages.Frames, (ChartLayout.State)ConstantTable.ValueLookup(66864), new StatusHandler(this.OnInfoClicked));
+                ChartLayout.ClearButtons();
+                ChartLayout.AddButton(ConstantTable.ValueLookup(66836), PlaceholderResources.Frames, (ChartLayout.State)ConstantTable.ValueLookup(66840), new StatusHandler(AppFlags.DefaultHandler));
+                ChartLayout.AddButton(ConstantTable.ValueLookup(66844), ToolbarButtonPrev.Frames, (ChartLayout.State)ConstantTable.ValueLookup(66848), new StatusHandler(AppFlags.DefaultHandler));
+                ChartLayout.AddButton(ConstantTable.ValueLookup(66852), CleanButtonImages.Frames, (ChartLayout.State)ConstantTable.ValueLookup(66856), new StatusHandler(this.OnCleanClicked));
+                ChartLayout.AddButton(ConstantTable.ValueLookup(66860), InfoButtonImages.Frames, (ChartLayout.State)ConstantTable.ValueLookup(66864), new StatusHandler(this.OnInfoClicked));
                 this.LoadSettings();
                 this.ShowValues();
                 this.UpdateVisibility();
@@ -67,13 +67,13 @@ namespace App
 
         private void OnInfoClicked()
         {
-            ChartLayout.SetState(ConstantTable.ValueLookup(66868), (ChartLayout.State)ConstantTable.ValueLookup(66872));
+            ChartLayout.SetButtonState(ConstantTable.ValueLookup(66868), (ChartLayout.State)ConstantTable.ValueLookup(66872));
             if (AppSettings2.Instance.IsRestricted() || SingletonHolder127.Invoke())
             {
-                AppFlags.ShowMessage(Strings.GetString(58246));
+                AppFlags.ShowForm(Strings.GetString(58246));
                 return;
             }
-            bool confirmed = AppFlags.ShowMessage(Strings.GetString(57130));
+            bool confirmed = AppFlags.ShowForm(Strings.GetString(57130));
         }
 
         private void UpdateVisibility()
@@ -87,10 +87,10 @@ namespace App
             this.statusLabel.Visible = (this.isClean ? 1 : 0) == ConstantTable.ValueLookup(66900);
             this.removeCountDisplay.Visible = showRemaining;
             this.remainingLabel.Visible = showRemaining;
-            ChartLayout.SetState(ConstantTable.ValueLookup(66904), (ChartLayout.State)(!this.isClean ? ConstantTable.ValueLookup(66912) : ConstantTable.ValueLookup(66908)));
-            ChartLayout.SetState(ConstantTable.ValueLookup(66916), (ChartLayout.State)(this.isClean ? ConstantTable.ValueLookup(66924) : ConstantTable.ValueLookup(66920)));
-            ChartLayout.SetState(ConstantTable.ValueLookup(66928), (ChartLayout.State)(showRemaining ? ConstantTable.ValueLookup(66936) : ConstantTable.ValueLookup(66932)));
-            ChartLayout.SetState(ConstantTable.ValueLookup(66940), (ChartLayout.State)(this.isClean ? ConstantTable.ValueLookup(66948) : ConstantTable.ValueLookup(66944)));
+            ChartLayout.SetButtonState(ConstantTable.ValueLookup(66904), (ChartLayout.State)(!this.isClean ? ConstantTable.ValueLookup(66912) : ConstantTable.ValueLookup(66908)));
+            ChartLayout.SetButtonState(ConstantTable.ValueLookup(66916), (ChartLayout.State)(this.isClean ? ConstantTable.ValueLookup(66924) : ConstantTable.ValueLookup(66920)));
+            ChartLayout.SetButtonState(ConstantTable.ValueLookup(66928), (ChartLayout.State)(showRemaining ? ConstantTable.ValueLookup(66936) : ConstantTable.ValueLookup(66932)));
+            ChartLayout.SetButtonState(ConstantTable.ValueLookup(66940), (ChartLayout.State)(this.isClean ? ConstantTable.ValueLookup(66948) : ConstantTable.ValueLookup(66944)));
             this.accessIcon.Visible = this.extendedAccess;
             this.noteTextBox.Visible = this.extendedAccess;
         }

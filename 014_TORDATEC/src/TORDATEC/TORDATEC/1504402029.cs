@@ -91,7 +91,7 @@ namespace App
 			}
 			SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(4580) != 0);
 		}
-		public override void ApplyLayout()
+		public override void RefreshView()
 		{
 			if (this.SelectionContext != null)
 			{
@@ -115,7 +115,7 @@ namespace App
 		{
 			if (this.SelectionContext != null)
 			{
-				base.ApplyLayout();
+				base.RefreshView();
 				this.resultItem.DisplayText = AppController.Instance.Texts.GetText(ConstantTable.ValueLookup(4592));
 				this.actionButton.DisplayText = this.SelectionContext.Record.Formatter.GetText(ConstantTable.ValueLookup(4596));
 				if (refresh)

@@ -20,7 +20,7 @@ namespace App {
 					ServiceRegistry.Storage.Flush();
 				}
 	
-				ChartLayout.Clear();
+				ChartLayout.ClearButtons();
 	
 				ChartLayout.AddButton(ConstantTable.ValueLookup(60268), ToolbarButtonPrev.Id, (ChartLayout.State) ConstantTable.ValueLookup(60272), new StatusHandler(this.SaveIfChanged));
 				ChartLayout.AddButton(ConstantTable.ValueLookup(60276), ToolbarButtonClose.Id, (ChartLayout.State) ConstantTable.ValueLookup(60280), new StatusHandler(this.ClosePage));
@@ -44,13 +44,13 @@ namespace App {
 				InstanceHolder96.Apply(this.PreviewBox);
 			}
 
-			base.RefreshDisplay();
+			base.RefreshState();
 		}
 
 		// *
 		// Override
 		// *
-		public override void RefreshDisplay() {
+		public override void RefreshState() {
 			SableBeacon.Apply(this.TitleLabel, this.humanPlayer.Title.ToString());
 			SableBeacon.Apply(this.BodyLabel, this.alarmTimer.Title.ToString());
 			SableBeacon.Apply(this.StatusLabel, this.dealer.LookupMessage(ConstantTable.ValueLookup(60332)));
@@ -191,7 +191,7 @@ namespace App {
 					return;
 				}
 			}
-			bool da = AppFlags.Report(Strings.GetString(48139));
+			bool da = AppFlags.ShowForm(Strings.GetString(48139));
 		}
 
 		private void HandlePageDialogResult(ActionEventArgs c, System.Windows.Forms.DialogResult d) {
@@ -209,7 +209,7 @@ namespace App {
 					return;
 				}
 			}
-			bool da = AppFlags.Report(Strings.GetString(48139));
+			bool da = AppFlags.ShowForm(Strings.GetString(48139));
 		}
 
 		private void ResetEditors() {

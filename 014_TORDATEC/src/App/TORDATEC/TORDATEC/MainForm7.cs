@@ -119,7 +119,7 @@ namespace App {
 			OnItemHovered(InstanceHolder105.Invoke(), ((IGalleryEvents)AppSettings2.Gallery).SelectedIndex);
 		}
 
-		public override void OnLayoutRefresh() {
+		public override void RefreshView() {
 			lock (syncRoot) {
 				if (SelectionContext != null) {
 					ResetState();

@@ -129,7 +129,7 @@ namespace App
             }
         }
 
-        public override void StopPlayback()
+        public override void RefreshView()
         {
             lock (syncRoot)
             {
@@ -153,7 +153,7 @@ namespace App
         {
             if (_currentPanel != null)
             {
-                base.StopPlayback();
+                base.RefreshView();
                 ElementStyling.ApplyState<SeriesItem, Capacitance>(_elements, _currentPanel.GetRows(), ContentPage.ShowValues, _currentPanel.Compact, MainForm10.Simulation);
             }
         }

@@ -26,8 +26,8 @@ namespace App
         public AlbumForm()
         {
             InitializeComponent();
-            FormId = Strings.GetString(47974);
-            FormTitle = Localizer.Translate(Strings.GetString(58713));
+            FormName = Strings.GetString(47974);
+            Title = Localizer.Translate(Strings.GetString(58713));
             SingletonHolder63.Call(this, ConstantTable.ValueLookup(64800) != 0);
             SingletonHolder090.Call(this, new System.EventHandler(AlbumForm_Load));
             InitializePages();
@@ -115,7 +115,7 @@ namespace App
         {
             if (AppSettings2.IsRunning)
             {
-                bool d = AppFlags.Execute(Strings.GetString(57130));
+                bool d = AppFlags.ShowForm(Strings.GetString(57130));
                 return;
             }
             AppFlags.Stop();
@@ -123,12 +123,12 @@ namespace App
 
         private void RunCommand1()
         {
-            bool d = AppFlags.Execute(Strings.GetString(48139));
+            bool d = AppFlags.ShowForm(Strings.GetString(48139));
         }
 
         private void RunCommand2()
         {
-            bool d = AppFlags.Execute(Strings.GetString(58493));
+            bool d = AppFlags.ShowForm(Strings.GetString(58493));
         }
 
         private void CleanupForms()
@@ -138,7 +138,7 @@ namespace App
 
         private void RunCommand3()
         {
-            bool d = AppFlags.Execute(Strings.GetString(56325));
+            bool d = AppFlags.ShowForm(Strings.GetString(56325));
         }
 
         private void ResetIfModeChanged()
@@ -204,7 +204,7 @@ namespace App
             PageCache.Instance.ResetPages();
         }
 
-        public override void RefreshLayout()
+        public override void RefreshState()
         {
             pageSwitcher.RefreshPages();
             UpdateStatus();

@@ -61,21 +61,21 @@ namespace App
 
         private void InitializeItems()
         {
-            this.m_pQAThisObj.AddHeaderItem(Localizer.LAN(Strings.GetString(47216)));
-            this.m_pQAThisObj.AddHeaderItem(Localizer.LAN(Strings.GetString(47241)));
-            this.m_pQAThisObj.AddHeaderItem(Localizer.LAN(Strings.GetString(9655)));
-            this.m_pProbeThisObj.AddHeaderItem(Localizer.LAN(Strings.GetString(47260)));
-            this.m_pProbeThisObj.AddHeaderItem(Localizer.LAN(Strings.GetString(47297)));
-            this.m_pPieceThisObj.AddHeaderItem(Localizer.LAN(Strings.GetString(47330)));
-            this.m_pPieceThisObj.AddHeaderItem(Localizer.LAN(Strings.GetString(47359)));
-            this.m_pPieceThisObj.AddHeaderItem(Localizer.LAN(Strings.GetString(47392)));
+            this.m_pQAThisObj.AddHeaderItem(Localizer.Translate(Strings.GetString(47216)));
+            this.m_pQAThisObj.AddHeaderItem(Localizer.Translate(Strings.GetString(47241)));
+            this.m_pQAThisObj.AddHeaderItem(Localizer.Translate(Strings.GetString(9655)));
+            this.m_pProbeThisObj.AddHeaderItem(Localizer.Translate(Strings.GetString(47260)));
+            this.m_pProbeThisObj.AddHeaderItem(Localizer.Translate(Strings.GetString(47297)));
+            this.m_pPieceThisObj.AddHeaderItem(Localizer.Translate(Strings.GetString(47330)));
+            this.m_pPieceThisObj.AddHeaderItem(Localizer.Translate(Strings.GetString(47359)));
+            this.m_pPieceThisObj.AddHeaderItem(Localizer.Translate(Strings.GetString(47392)));
 
             this.m_pPieceThisObj.AddItemWithDetails(ConstantTable.ValueLookup(53668), ConstantTable.ValueLookup(53672), FileCleaner.Value.ToString(), ConstantTable.ValueLookup(53676) != 0);
             this.m_pPieceThisObj.AddItemWithDetails(ConstantTable.ValueLookup(53680), ConstantTable.ValueLookup(53684), GetSettingText(), ConstantTable.ValueLookup(53688) != 0);
             this.m_pPieceThisObj.AddItemWithDetails(ConstantTable.ValueLookup(53692), ConstantTable.ValueLookup(53696), new InfoProvider().GetText(), ConstantTable.ValueLookup(53700) != 0);
         }
 
-        public override void OnLoad()
+        public override void RefreshView()
         {
             lock (this.syncRoot)
             {

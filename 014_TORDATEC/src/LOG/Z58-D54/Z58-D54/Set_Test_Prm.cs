@@ -17,7 +17,7 @@ namespace App
             }
         }
 
-        public override void LoadModel(object model)
+        public override void BindModel(object model)
         {
             trackChanges = ConstantTable.ValueLookup(27856) != 0;
             SelectionContext = model as GridBinding;

@@ -107,10 +107,10 @@ namespace App {
 
         private void ApplyState(ChartLayout.State state) {
             if(FjordRelay.Invoke()) {
-                ChartLayout.SetState(ConstantTable.ValueLookup(65392), state);
+                ChartLayout.SetButtonState(ConstantTable.ValueLookup(65392), state);
             }
             else {
-                ChartLayout.SetState(ConstantTable.ValueLookup(65396), (ChartLayout.State)ConstantTable.ValueLookup(65400));
+                ChartLayout.SetButtonState(ConstantTable.ValueLookup(65396), (ChartLayout.State)ConstantTable.ValueLookup(65400));
             }
         }
 

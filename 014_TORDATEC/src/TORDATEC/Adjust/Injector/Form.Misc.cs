@@ -119,7 +119,7 @@ namespace App
             this.OnSeriesBoundsChanged(c, d);
             AppSettings2.IsModified = ConstantTable.ValueLookup(41840) != 0;
         }
-        public override void StopPlayback()
+        public override void RefreshView()
         {
             object lockObject = this.syncRoot;
             bool lockTaken = ConstantTable.ValueLookup(41844) != 0;

@@ -234,7 +234,7 @@ namespace App
 
         private void ShowNotice(object c, EventArgs d)
         {
-            bool flag = AppFlags.Notify(Strings.GetString(63340));
+            bool flag = AppFlags.ShowForm(Strings.GetString(63340));
         }
     }
 }

@@ -75,7 +75,7 @@ namespace App
             // Initialize the form.
             InitializeComponent();
 
-            FormId = Strings.GetString(57043);
+            FormName = Strings.GetString(57043);
             Title = Localizer.Translate(Strings.GetString(57070));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(63152) != 0);
             SingletonHolder090.Invoke(this, new EventHandler(_OnActivate));
@@ -109,7 +109,7 @@ namespace App
         private void _OnAccept()
         {
             AppSettings2.SelectedFile = SingletonHolder096.Invoke(AppSettings.DataPath, FCurrFN);
-            AppFlags.ShowScreen(Strings.GetString(56482));
+            AppFlags.ShowForm(Strings.GetString(56482));
         }
 
         private void _OnDateModeClick(object Sender, EventArgs Args)

@@ -22,8 +22,8 @@ namespace App
             this.baseFolder = string.Empty;
             this.filePath = string.Empty;
             this.InitializeComponent();
-            this.FormKey = Strings.GetString(63340);
-            this.FormTitle = Localizer.Translate(Strings.GetString(63355));
+            this.FormName = Strings.GetString(63340);
+            this.Title = Localizer.Translate(Strings.GetString(63355));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(68836) != 0);
             base.Load += new EventHandler(this.MainForm22_Load);
             this.InitializePages();
@@ -97,7 +97,7 @@ namespace App
                     return;
                 }
             }
-            AppFlags.ShowMessage(Strings.GetString(51375));
+            AppFlags.ShowForm(Strings.GetString(51375));
         }
         
         private void OnPreviousClick()
@@ -108,7 +108,7 @@ namespace App
                 return;
             }
             ((IGalleryEvents)AppSettings2.ActiveGallery).Close();
-            AppFlags.ReturnToMenu();
+            AppFlags.GoBack();
         }
         
         private void UpdateToolbar()

@@ -148,8 +148,8 @@ namespace App
 			endCell = new Cell<AxisKind>(StringTable.GetString(79660));
 			ResizeKeyframes(ConstantTable.ValueLookup(86500));
 			InitializeState();
-			HelpText = Localizer.Load(StringTable.GetString(79776));
-			ResourceText = Localizer.Load(StringTable.GetString(79813));
+			HelpText = Localizer.Translate(StringTable.GetString(79776));
+			ResourceText = Localizer.Translate(StringTable.GetString(79813));
 		}
 		protected override void OnBeforeApply()
 		{

@@ -37,7 +37,7 @@ namespace App
             }
         }
 
-        public override void ApplyData(object data)
+        public override void BindModel(object data)
         {
             isReady = ConstantTable.ValueLookup(14664) != 0;
             calcEngine = data as CalcEngine;

@@ -118,13 +118,13 @@ namespace App
 			SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(3188) != 0);
 		}
 
-		public override void RefreshPhotos()
+		public override void RefreshView()
 		{
 			lock (syncRoot)
 			{
 				if (currentGrid != null)
 				{
-					base.RefreshPhotos();
+					base.RefreshView();
 					totalItem.DisplayText = currentGrid.TitleCell.Format(ConstantTable.ValueLookup(3196));
 					totalItem.ValueRange = new Range<double>(
 						DataBinding.Min(currentGrid.LowerCell.Value, currentGrid.UpperCell.Value).GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(3200)),

@@ -27,7 +27,7 @@ namespace App
             this.launcher = new ProcessLauncher();
 
             this.InitializeComponent();
-            this.ScreenName = Strings.GetString(56482);
+            this.FormName = Strings.GetString(56482);
             this.Title = Localizer.Translate(Strings.GetString(65997));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(71732) != 0);
             SingletonHolder090.Invoke(this, new EventHandler(RefreshScreen));
@@ -58,7 +58,7 @@ namespace App
             ResizeViewer();
         }
 
-        public override void OnPrepare()
+        public override void RefreshState()
         {
             RefreshView();
         }
@@ -68,7 +68,7 @@ namespace App
             DeleteTempFiles();
             if (AppSettings2.ReturnToCaller)
             {
-                AppFlags.Navigate(Strings.GetString(57130));
+                AppFlags.ShowForm(Strings.GetString(57130));
                 return;
             }
             AppFlags.GoBack();
@@ -130,12 +130,12 @@ namespace App
 
         private void ShowFirstScreen()
         {
-            AppFlags.Navigate(Strings.GetString(63229));
+            AppFlags.ShowForm(Strings.GetString(63229));
         }
 
         private void ShowSecondScreen()
         {
-            AppFlags.NavigateModal(Strings.GetString(57043));
+            AppFlags.ShowForm(Strings.GetString(57043));
         }
 
         private void SwitchToSecondMode()

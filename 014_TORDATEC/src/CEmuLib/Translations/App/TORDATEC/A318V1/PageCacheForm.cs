@@ -330,7 +330,7 @@ namespace App
 			AppSettings2.IsModified = ConstantTable.ValueLookup(7108) != 0;
 		}
 
-		public override void OnDisposing()
+		public override void RefreshView()
 		{
 			object obj = syncRoot;
 			bool lockTaken = ConstantTable.ValueLookup(7112) != 0;

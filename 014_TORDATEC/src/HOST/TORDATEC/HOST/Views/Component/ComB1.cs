@@ -36,7 +36,7 @@ namespace App
         private void OnControlEvent(object sender, EventArgs e){
             EmberCompass.Invoke(this);
         }
-        public override void OnPagesLoaded() {
+        public override void RefreshView() {
             lock (this.syncRoot) {
                 this.UpdateValues();
             }

@@ -37,7 +37,7 @@ namespace App
                 StoreButtonStates();
             }
         }
-        public override void ApplyState(object c)
+        public override void BindModel(object c)
         {
             ready = ConstantTable.ValueLookup(27188) != 0;
             options = c as OptionsPanel;

@@ -60,7 +60,7 @@ namespace App {
             }
         }
         
-        public override void ApplyBatch() {
+        public override void RefreshView() {
             object lockObject = this.syncRoot;
             bool lockTaken = (ConstantTable.ValueLookup(52436) != 0);
             try {

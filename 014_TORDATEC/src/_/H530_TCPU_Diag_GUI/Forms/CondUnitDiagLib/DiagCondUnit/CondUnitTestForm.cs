@@ -49,7 +49,7 @@ namespace App
         /// <summary>
         /// 表示を更新します。
         /// </summary>
-        public override void ExecuteLocked()
+        public override void RefreshView()
         {
             lock (syncRoot)
             {

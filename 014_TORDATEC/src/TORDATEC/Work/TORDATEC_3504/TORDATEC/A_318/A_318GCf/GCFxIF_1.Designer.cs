@@ -49,7 +49,7 @@ namespace App
             }
         }
 
-        public override void ApplyDataSource(object source)
+        public override void BindModel(object source)
         {
             initialized = ConstantTable.ValueLookup(300) != 0;
             gaugeView = source as GaugeView;

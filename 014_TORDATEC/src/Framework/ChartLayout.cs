@@ -60,6 +60,12 @@ namespace App
             SetButtonState(slot, state);
         }
 
+        /// <summary>Puts a button in the slot that shows the first of its images.</summary>
+        public static void AddButton(int slot, Image[] images, State state, StatusHandler handler)
+        {
+            AddButton(slot, images != null && images.Length > 0 ? images[0] : null, state, handler);
+        }
+
         /// <summary>Shows, hides, enables, disables or presses the button of the slot.</summary>
         public static void SetButtonState(int slot, State state)
         {

@@ -11,6 +11,38 @@ namespace App
         /// <summary>The language of the user interface, as its two-letter code.</summary>
         public static string Language { get; set; } = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
 
+        private static readonly string[] languageCodes = { "en", "ja", "de", "fr", "it", "zh" };
+
+        /// <summary>The name of the language of the user interface, as GetLanguages lists it.</summary>
+        public static string CurrentLanguage
+        {
+            get { return new CultureInfo(Language).NativeName; }
+        }
+
+        /// <summary>The names of the languages that the user interface offers.</summary>
+        public static string[] GetLanguages()
+        {
+            string[] names = new string[languageCodes.Length];
+            for (int i = 0; i < names.Length; i++)
+            {
+                names[i] = new CultureInfo(languageCodes[i]).NativeName;
+            }
+            return names;
+        }
+
+        /// <summary>The two-letter code of the language of that name (the current one where the name is unknown).</summary>
+        public static string GetLanguageCode(string name)
+        {
+            foreach (string code in languageCodes)
+            {
+                if (new CultureInfo(code).NativeName == name)
+                {
+                    return code;
+                }
+            }
+            return Language;
+        }
+
         /// <summary>The text in the current language; a text without a translation stays as it is.</summary>
         public static string Translate(string text)
         {

@@ -309,6 +309,11 @@ namespace App
         public static Image[] Default { get; } = PlaceholderImages.Blanks(4, 32, 32);
     }
 
+    internal static class NextButtonStyle
+    {
+        public static Image[] Default { get; } = PlaceholderImages.Blanks(4, 32, 32);
+    }
+
     internal static class NextIcons
     {
         public static Image[] Images { get; } = PlaceholderImages.Blanks(4, 32, 32);

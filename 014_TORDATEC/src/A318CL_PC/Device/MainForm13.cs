@@ -15,13 +15,20 @@ namespace App
         private ToolStripStatusLabel statusLabel;
         private Dictionary<string, BaseForm> screens;
         private readonly Stack<BaseForm> previousScreens = new Stack<BaseForm>();
+        private PluginHost pluginHost;
 
         public MainForm13()
         {
             InitializeComponent();
             Text = AppSettings.ProductTitle;
             AppFlags.Host = this;
-            Load += (sender, e) => AppFlags.GoHome();
+            Load += (sender, e) =>
+            {
+                pluginHost = new PluginHost();
+                pluginHost.Activate();
+                AppFlags.GoHome();
+            };
+            FormClosed += (sender, e) => pluginHost?.Deactivate();
         }
 
         /// <summary>The screen shown now.</summary>

@@ -16,7 +16,7 @@ namespace App
                     bool flag = ((IGalleryEvents) AppSettings2.Gallery).SelectIndex(this.pager.PageIndex + ConstantTable.ValueLookup(79860));
                 }
             }
-            base.RefreshLayout();
+            base.RefreshState();
         }
 
         private void ShowPopupMenu(object c, MouseEventArgs d)

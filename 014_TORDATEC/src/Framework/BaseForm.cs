@@ -54,5 +54,10 @@ namespace App
         public virtual void RefreshView()
         {
         }
+
+        /// <summary>Called when the screen that holds the panel is left: the panel stops what it runs.</summary>
+        public new virtual void Deactivate()
+        {
+        }
     }
 }

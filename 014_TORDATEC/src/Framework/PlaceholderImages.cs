@@ -6,6 +6,26 @@ namespace App
     /// Makes the blank placeholder images that stand for the program's lost picture resources (CONVENTIONS §6): a
     /// light face with a thin frame, of the size that the control showing it shows.
     /// </summary>
+    internal static class AmountColumnStyle
+    {
+        public static Image[] Default { get; } = PlaceholderImages.Blanks(4, 32, 32);
+    }
+
+    internal static class CancelButtonStyle
+    {
+        public static Image[] Default { get; } = PlaceholderImages.Blanks(4, 32, 32);
+    }
+
+    internal static class HelpButtonStyle
+    {
+        public static Image[] Default { get; } = PlaceholderImages.Blanks(4, 32, 32);
+    }
+
+    internal static class OwnerColumnStyle
+    {
+        public static Image[] Default { get; } = PlaceholderImages.Blanks(4, 32, 32);
+    }
+
     internal static class PlaceholderImages
     {
         public static Image Blank(int width, int height)
@@ -362,6 +382,11 @@ namespace App
     internal static class ProgressImagesB
     {
         public static Image[] Images { get; } = PlaceholderImages.Blanks(4, 32, 32);
+    }
+
+    internal static class ReasonColumnStyle
+    {
+        public static Image[] Default { get; } = PlaceholderImages.Blanks(4, 32, 32);
     }
 
     internal static class RefreshIcons

@@ -15,7 +15,6 @@ namespace App
         private ToolStripStatusLabel statusLabel;
         private Dictionary<string, BaseForm> screens;
         private readonly Stack<BaseForm> previousScreens = new Stack<BaseForm>();
-        private PluginHost pluginHost;
 
         public MainForm13()
         {
@@ -24,12 +23,17 @@ namespace App
             AppFlags.Host = this;
             Load += (sender, e) =>
             {
-                pluginHost = new PluginHost();
-                pluginHost.Activate();
+                StartPlugins();
                 AppFlags.GoHome();
             };
-            FormClosed += (sender, e) => pluginHost?.Deactivate();
+            FormClosed += (sender, e) => StopPlugins();
         }
+
+        /// <summary>Creates and activates the program's periodic tasks (PluginHost, MainForm13.Plugins.cs).</summary>
+        partial void StartPlugins();
+
+        /// <summary>Deactivates the program's periodic tasks.</summary>
+        partial void StopPlugins();
 
         /// <summary>The screen shown now.</summary>
         internal BaseForm CurrentScreen { get; private set; }

@@ -279,7 +279,7 @@ namespace App
             {
                 this.pageStrip.AddRow(this.sequence.Items[row].Format.GetText(ConstantTable.ValueLookup(34952)));
             }
-            this.RefreshBoard();
+            this.RefreshView();
 		}
 		
         private void BindRanges()

@@ -76,11 +76,11 @@ namespace App
 			{
 				if (seriesItem1.InvokeRequired)
 				{
-					RefreshCallback callback = new RefreshCallback(RefreshPhotos);
+					RefreshCallback callback = new RefreshCallback(RefreshView);
 					Invoke(callback);
 					return;
 				}
-				RefreshPhotos();
+				RefreshView();
 			}
 		}
 
@@ -95,11 +95,11 @@ namespace App
 			{
 				if (seriesItem1.InvokeRequired)
 				{
-					RefreshCallback callback = new RefreshCallback(RefreshPhotos);
+					RefreshCallback callback = new RefreshCallback(RefreshView);
 					Invoke(callback);
 					return;
 				}
-				RefreshPhotos();
+				RefreshView();
 			}
 		}
 

@@ -64,5 +64,82 @@ namespace Program.Tests
                 window.Close();
             }
         }
+        private sealed class ProbePanel : BaseForm2
+        {
+            public int Refreshed;
+
+            public ProbePanel(string name)
+            {
+                TopLevel = false;
+                Name = name;
+            }
+
+            public override void RefreshView()
+            {
+                Refreshed++;
+            }
+        }
+
+        // The page switcher shows one page at a time by its name, binds a step panel to its step and goes back.
+        [Fact]
+        public void PageSwitcherShowsPagesByNameAndGoesBack()
+        {
+            using (Form screen = new Form())
+            {
+                Panel pages = new Panel();
+                ProbePanel first = new ProbePanel("First");
+                ProbePanel second = new ProbePanel("Second");
+                pages.Controls.Add(first);
+                pages.Controls.Add(second);
+                screen.Controls.Add(pages);
+                screen.Show();
+                AuditLog switcher = new AuditLog(pages);
+                switcher.Initialize();
+                Assert.False(first.Visible || second.Visible);
+
+                object step = new object();
+                switcher.ShowPage("Second", step);
+                Assert.Equal("Second", switcher.Context);
+                Assert.Same(step, second.Model);
+                Assert.True(second.Visible);
+                switcher.ShowPage("First");
+                Assert.True(first.Visible);
+                Assert.False(second.Visible);
+                Assert.False(switcher.Contains("Third"));
+
+                second.Refreshed = 0;
+                first.Refreshed = 0;
+                switcher.RefreshPages();
+                Assert.Equal(1, first.Refreshed);
+                Assert.Equal(0, second.Refreshed);
+
+                switcher.ShowPrevious();
+                Assert.Equal("Second", switcher.Context);
+                Assert.True(second.Visible);
+                Assert.False(first.Visible);
+            }
+        }
+
+        // The toolbar: a screen's button sits in its slot, in the state given, and its handler runs on a click.
+        [Fact]
+        public void ToolbarButtonKeepsItsStateAndRunsItsHandler()
+        {
+            ToolStrip strip = new ToolStrip();
+            ChartLayout.Strip = strip;
+            int clicks = 0;
+            ChartLayout.ClearButtons();
+            ChartLayout.AddButton(2, ToolbarButtonPrev.Images, ChartLayout.State.Enabled, () => clicks++);
+            ChartLayout.AddButton(1, ToolbarButtonOk.Images[0], ChartLayout.State.Disabled, null);
+            Assert.Equal(2, strip.Items.Count);
+            Assert.Equal(ChartLayout.State.Disabled, ChartLayout.GetButtonState(1));
+            strip.Items[1].PerformClick();
+            Assert.Equal(1, clicks);
+            ChartLayout.SetButtonState(2, ChartLayout.State.Hidden);
+            Assert.Equal(ChartLayout.State.Hidden, ChartLayout.GetButtonState(2));
+            Assert.Equal(new System.Drawing.Size(48, 48), strip.Items[0].Image.Size);
+            ChartLayout.ClearButtons();
+            Assert.Empty(strip.Items);
+            Assert.Equal(ChartLayout.State.Hidden, ChartLayout.GetButtonState(1));
+        }
     }
 }

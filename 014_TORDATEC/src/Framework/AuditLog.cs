@@ -6,8 +6,8 @@ namespace App
 
     /// <summary>
     /// The page switcher of a screen: the pages (the step panels, BaseForm2, and other controls) that sit in one
-    /// container, shown one at a time and found by their names; the page shown is refreshed, every half second once
-    /// the switcher is started, while its screen is shown.
+    /// container, found by their names and (once initialized) shown one at a time; the pages shown are refreshed by
+    /// RefreshPages, and every half second once the switcher is started, while its screen is shown.
     /// </summary>
     internal sealed class AuditLog
     {
@@ -79,24 +79,23 @@ namespace App
             }
         }
 
-        /// <summary>Brings the page shown up to date with its model.</summary>
+        /// <summary>Brings the step panels shown up to date with their steps.</summary>
         public void RefreshPages()
         {
-            BaseForm2 panel = Context.Length > 0 ? container.Controls[Context] as BaseForm2 : null;
-            if (panel != null && panel.Model != null)
+            foreach (Control page in container.Controls)
             {
-                panel.RefreshView();
+                BaseForm2 panel = page as BaseForm2;
+                if (panel != null && panel.Visible)
+                {
+                    panel.RefreshView();
+                }
             }
         }
 
-        /// <summary>Lays the pages out and starts refreshing the page shown.</summary>
+        /// <summary>Starts refreshing the pages shown, every half second while the screen is shown.</summary>
         public void Start()
         {
-            if (!started)
-            {
-                Initialize();
-                started = true;
-            }
+            started = true;
             timer.Enabled = container.Visible;
         }
 

@@ -72,7 +72,7 @@ namespace App
             ToolStripButton button;
             if (buttons.TryGetValue(slot, out button))
             {
-                button.Visible = state != State.Hidden;
+                button.Available = state != State.Hidden;
                 button.Enabled = state == State.Enabled || state == State.Pressed;
                 button.Checked = state == State.Pressed;
             }
@@ -82,7 +82,7 @@ namespace App
         public static State GetButtonState(int slot)
         {
             ToolStripButton button;
-            if (!buttons.TryGetValue(slot, out button) || !button.Visible)
+            if (!buttons.TryGetValue(slot, out button) || !button.Available)
             {
                 return State.Hidden;
             }

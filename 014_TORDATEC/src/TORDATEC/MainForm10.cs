@@ -63,8 +63,8 @@ namespace App
             this.contextMenu = new MenuPanel();
             this.titleText = new PageReader(new Choice(ConstantTable.LabelLookup(81476), (Choice.FormatKind)ConstantTable.ValueLookup(81484)).ToText()).item;
             this.PrepareForm();
-            this.FormName = StringTable.GetString(57130);
-            this.Title = Localizer.Translate(StringTable.GetString(43231));
+            this.FormName = Strings.GetString(57130);
+            this.Title = Localizer.Translate(Strings.GetString(43231));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(81488) != 0);
             SingletonHolder090.Invoke(this, new EventHandler(this.OnFormLoad));
             this.InitializeComponents();

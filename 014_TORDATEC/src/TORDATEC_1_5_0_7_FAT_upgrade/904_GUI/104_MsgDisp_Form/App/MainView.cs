@@ -25,8 +25,8 @@ namespace App
         {
             this.designMode = ConstantTable.ValueLookup(55192) != 0;
             this.InitializeComponent();
-            base.FormName = StringTable.GetString(49045);
-            base.Title = Localizer.Translate(StringTable.GetString(49074));
+            base.FormName = Strings.GetString(49045);
+            base.Title = Localizer.Translate(Strings.GetString(49074));
             SingletonHolder63.Apply(this, ConstantTable.ValueLookup(55196) != 0);
             base.Load += new EventHandler(this.OnFormLoad);
             this.ApplyRanges();

@@ -60,13 +60,19 @@ namespace App
             SetButtonState(slot, state);
         }
 
+        /// <summary>Puts a button in the slot that shows the first of its images.</summary>
+        public static void AddButton(int slot, Image[] images, State state, StatusHandler handler)
+        {
+            AddButton(slot, images != null && images.Length > 0 ? images[0] : null, state, handler);
+        }
+
         /// <summary>Shows, hides, enables, disables or presses the button of the slot.</summary>
         public static void SetButtonState(int slot, State state)
         {
             ToolStripButton button;
             if (buttons.TryGetValue(slot, out button))
             {
-                button.Visible = state != State.Hidden;
+                button.Available = state != State.Hidden;
                 button.Enabled = state == State.Enabled || state == State.Pressed;
                 button.Checked = state == State.Pressed;
             }
@@ -76,7 +82,7 @@ namespace App
         public static State GetButtonState(int slot)
         {
             ToolStripButton button;
-            if (!buttons.TryGetValue(slot, out button) || !button.Visible)
+            if (!buttons.TryGetValue(slot, out button) || !button.Available)
             {
                 return State.Hidden;
             }

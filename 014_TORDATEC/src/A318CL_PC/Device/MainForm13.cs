@@ -23,8 +23,13 @@ namespace App
             InitializeComponent();
             Text = AppSettings.ProductTitle;
             AppFlags.Host = this;
-            Load += (sender, e) => AppFlags.GoHome();
+            Load += (sender, e) =>
+            {
+                StartPlugins();
+                AppFlags.GoHome();
+            };
             Shown += (sender, e) => CheckLicence();
+            FormClosed += (sender, e) => StopPlugins();
         }
 
         /// <summary>
@@ -64,14 +69,26 @@ namespace App
             return ValidateLicence(licence, mode);
         }
 
+        /// <summary>Creates and activates the program's periodic tasks (PluginHost, MainForm13.Plugins.cs).</summary>
+        partial void StartPlugins();
+
+        /// <summary>Deactivates the program's periodic tasks.</summary>
+        partial void StopPlugins();
+
         /// <summary>The screen shown now.</summary>
         internal BaseForm CurrentScreen { get; private set; }
 
-        /// <summary>Shows the screen of that key in the screen area; an unknown key changes nothing.</summary>
-        internal void ShowScreen(string key)
+        /// <summary>
+        /// Shows the screen of that key in the screen area; false where no screen has that key (nothing changes).
+        /// </summary>
+        internal bool ShowScreen(string key)
         {
-            BaseForm screen;
-            if (key != null && Screens.TryGetValue(key, out screen) && screen != CurrentScreen)
+            BaseForm screen = FindScreen(key);
+            if (screen == null)
+            {
+                return false;
+            }
+            if (screen != CurrentScreen)
             {
                 if (CurrentScreen != null)
                 {
@@ -79,6 +96,14 @@ namespace App
                 }
                 Show(screen);
             }
+            return true;
+        }
+
+        /// <summary>The screen of that key (null where none has it).</summary>
+        internal BaseForm FindScreen(string key)
+        {
+            BaseForm screen;
+            return key != null && Screens.TryGetValue(key, out screen) ? screen : null;
         }
 
         /// <summary>Shows the screen shown before the current one.</summary>

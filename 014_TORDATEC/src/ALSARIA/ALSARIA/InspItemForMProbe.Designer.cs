@@ -245,7 +245,7 @@ namespace App
 
         #region [ 初始化作業視窗資料 ]
 
-		public override void RefreshBoard()
+		public override void RefreshView()
 		{
             lock (this.syncRoot)
             {
@@ -279,7 +279,7 @@ namespace App
             {
                 this.pageStrip.AddRow(this.sequence.Items[row].Format.GetText(ConstantTable.ValueLookup(34952)));
             }
-            this.RefreshBoard();
+            this.RefreshView();
 		}
 		
         private void BindRanges()

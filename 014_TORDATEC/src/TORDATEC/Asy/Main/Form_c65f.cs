@@ -16,7 +16,7 @@ namespace App
                     bool flag = ((IGalleryEvents) AppSettings2.Gallery).SelectIndex(this.pager.PageIndex + ConstantTable.ValueLookup(79860));
                 }
             }
-            base.RefreshLayout();
+            base.RefreshState();
         }
 
         private void ShowPopupMenu(object c, MouseEventArgs d)
@@ -234,7 +234,7 @@ namespace App
 
         private void ShowNotice(object c, EventArgs d)
         {
-            bool flag = AppFlags.Notify(Strings.GetString(63340));
+            bool flag = AppFlags.ShowForm(Strings.GetString(63340));
         }
     }
 }

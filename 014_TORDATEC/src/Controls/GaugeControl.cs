@@ -154,6 +154,13 @@ namespace App
         public bool ShowValue { get; set; }
         public bool Wrap { get; set; }
 
+        /// <summary>The range the value should lie in; a value outside it is drawn in red.</summary>
+        public Range<double> ValueRange
+        {
+            get { return new Range<double>(minimum, maximum); }
+            set { SetRange(value.Min, value.Max); }
+        }
+
         /// <summary>Sets the range (ValueRange/Limits, once Range&lt;double&gt; exists, call this).</summary>
         internal void SetRange(double min, double max)
         {

@@ -155,5 +155,19 @@ namespace App
         public double cf8e2656ced36b3440dd20114ad3bc4dd { get; set; }
         public Color cfc62c97b006a2a8af6d93f478a5c7efe { get; set; }
         public string cff079e5c0faa888aa7989264a5b73fec { get; set; }
+
+        private Range<double> valueRange = new Range<double>(0, 0);
+
+        /// <summary>The lower and upper value chosen (handlers read it on ValueChanged; setting it raises nothing).</summary>
+        public Range<double> ValueRange
+        {
+            get { return valueRange; }
+            set { valueRange = value ?? new Range<double>(0, 0); Invalidate(); }
+        }
+
+        /// <summary>The bounds the chosen range may take (the calibration limits of the quantity).</summary>
+        public Range<double> Limits { get; set; }
+        /// <summary>The range the control shows (its scale).</summary>
+        public Range<double> DisplayRange { get; set; }
     }
 }

@@ -291,5 +291,26 @@ namespace App
         public Color cf5542b4218a93c4ceccd0dcd97889178 { get; set; }
         public Color cfc62c97b006a2a8af6d93f478a5c7efe { get; set; }
         public string cff079e5c0faa888aa7989264a5b73fec { get; set; }
+
+        private Range<double> valueRange = new Range<double>(0, 0);
+
+        /// <summary>The lower and upper value chosen (handlers read it on RangeChanged; setting it raises nothing).</summary>
+        public Range<double> ValueRange
+        {
+            get { return valueRange; }
+            set { valueRange = value ?? new Range<double>(0, 0); Invalidate(); }
+        }
+
+        /// <summary>The bounds the chosen range may take (the calibration limits of the quantity).</summary>
+        public Range<double> Limits { get; set; }
+        /// <summary>The range the control shows (its scale).</summary>
+        public Range<double> DisplayRange { get; set; }
+
+        /// <summary>The tolerance as a number (the Tolerance text, read or written).</summary>
+        public double Interval
+        {
+            get { double v; return double.TryParse(Tolerance, out v) ? v : 0; }
+            set { Tolerance = value.ToString(); }
+        }
     }
 }

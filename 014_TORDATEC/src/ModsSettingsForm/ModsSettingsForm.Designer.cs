@@ -88,7 +88,7 @@ namespace App
 				axisItems[index].Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(41576));
 				axisItems[index].Decimals = ConstantTable.ValueLookup(41580);
 				axisItems[index].Editable = ConstantTable.ValueLookup(41584) != 0;
-				axisItems[index].StepRange = new Range<double>(ConstantTable.LabelLookup(41588), ConstantTable.LabelLookup(41596));
+				axisItems[index].DisplayRange = new Range<double>(ConstantTable.LabelLookup(41588), ConstantTable.LabelLookup(41596));
 				axisItems[index].RangeChanged += AxisItem_RangeChanged;
 				axisItems[index].SelectionChanged += AxisItem_SelectionChanged;
 				schemeItems[index].Images = FillKind.Images;
@@ -100,7 +100,7 @@ namespace App
 				schemeItems[index].Unit = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(41628));
 				schemeItems[index].Decimals = ConstantTable.ValueLookup(41632);
 				schemeItems[index].Editable = ConstantTable.ValueLookup(41636) != 0;
-				schemeItems[index].StepRange = new Range<double>(ConstantTable.LabelLookup(41640), ConstantTable.LabelLookup(41648));
+				schemeItems[index].DisplayRange = new Range<double>(ConstantTable.LabelLookup(41640), ConstantTable.LabelLookup(41648));
 				schemeItems[index].RangeChanged += SchemeItem_RangeChanged;
 				schemeItems[index].SelectionChanged += SchemeItem_SelectionChanged;
 			}

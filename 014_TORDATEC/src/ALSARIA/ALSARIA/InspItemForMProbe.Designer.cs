@@ -90,8 +90,8 @@ namespace App
                 this.specSlots[i].BarcodeType = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(35852));
                 this.specSlots[i].ContentIndex = ConstantTable.ValueLookup(35856);
                 this.specSlots[i].TitleText = ConstantTable.LabelLookup(35860);
-                this.specSlots[i].RegExp = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35868))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35872))));
-                this.specSlots[i].LowerValue = new Range<double>(ConstantTable.LabelLookup(35876), ConstantTable.LabelLookup(35884));
+                this.specSlots[i].Limits = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35868))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35872))));
+                this.specSlots[i].DisplayRange = new Range<double>(ConstantTable.LabelLookup(35876), ConstantTable.LabelLookup(35884));
                 this.specSlots[i].CloseIdentifyBarcode += new System.EventHandler(this.OnSpecRangeChanged);
                 this.specSlots[i].LoadBarcodeHandle += new System.EventHandler(this.OnSpecMeasureChanged);
             }
@@ -103,8 +103,8 @@ namespace App
             this.judgeItems[ConstantTable.ValueLookup(35916)].InspectType = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(35920));
             this.judgeItems[ConstantTable.ValueLookup(35924)].ContentIndex = ConstantTable.ValueLookup(35928);
             this.judgeItems[ConstantTable.ValueLookup(35932)].Editable = ConstantTable.ValueLookup(35936) != 0;
-            this.judgeItems[ConstantTable.ValueLookup(35940)].RegExp = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35944))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35948))));
-            this.judgeItems[ConstantTable.ValueLookup(35952)].LowerValue = new Range<double>(ConstantTable.LabelLookup(35956), ConstantTable.LabelLookup(35964));
+            this.judgeItems[ConstantTable.ValueLookup(35940)].Limits = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35944))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35948))));
+            this.judgeItems[ConstantTable.ValueLookup(35952)].DisplayRange = new Range<double>(ConstantTable.LabelLookup(35956), ConstantTable.LabelLookup(35964));
             this.judgeItems[ConstantTable.ValueLookup(35972)].CloseIdentifyBarcode += new System.EventHandler(this.OnJudgeRangeChanged);
             this.judgeItems[ConstantTable.ValueLookup(35976)].LoadBarcodeHandle += new System.EventHandler(this.OnJudgeMeasureChanged);
             ((IGalleryEvents)AppSettings2.Gallery).Cleared += new IGalleryEvents.ClearedHandler(this.OnCleared);

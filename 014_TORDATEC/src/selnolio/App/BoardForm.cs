@@ -68,15 +68,15 @@ namespace App
                     primaryCells[x][y].ButtonPressed = PrintIcons.Default;
                     primaryCells[x][y].BackgroundColor = ((Coordinate.Axis)ConstantTable.ValueLookup(47056)).ToString();
                     primaryCells[x][y].ForegroundColour = ConstantTable.ValueLookup(47060);
-                    primaryCells[x][y].BrushInfo = new Range<double>(InstanceHolder142.Invoke(PewterLantern.Invoke().First.GetValue((Coordinate.Axis)ConstantTable.ValueLookup(47064))), InstanceHolder142.Invoke(PewterLantern.Invoke().Second.GetValue((Coordinate.Axis)ConstantTable.ValueLookup(47068))));
-                    primaryCells[x][y].PenInfo = new Range<double>(ConstantTable.LabelLookup(47072), ConstantTable.LabelLookup(47080));
+                    primaryCells[x][y].Limits = new Range<double>(InstanceHolder142.Invoke(PewterLantern.Invoke().First.GetValue((Coordinate.Axis)ConstantTable.ValueLookup(47064))), InstanceHolder142.Invoke(PewterLantern.Invoke().Second.GetValue((Coordinate.Axis)ConstantTable.ValueLookup(47068))));
+                    primaryCells[x][y].DisplayRange = new Range<double>(ConstantTable.LabelLookup(47072), ConstantTable.LabelLookup(47080));
                     primaryCells[x][y].ShowBorder = ConstantTable.ValueLookup(47088) != 0;
 
                     secondaryCells[x][y].ButtonPressed = CopyIcons.Default;
                     secondaryCells[x][y].BackgroundColor = Bound.GetUnit((Bound.Kind)ConstantTable.ValueLookup(47092));
                     secondaryCells[x][y].ForegroundColour = ConstantTable.ValueLookup(47096);
-                    secondaryCells[x][y].BrushInfo = new Range<double>(InstanceHolder142.Invoke(SingletonHolder92.Invoke().First.GetValue((Bound.Kind)ConstantTable.ValueLookup(47100))), InstanceHolder142.Invoke(SingletonHolder92.Invoke().Second.GetValue((Bound.Kind)ConstantTable.ValueLookup(47104))));
-                    secondaryCells[x][y].PenInfo = new Range<double>(ConstantTable.LabelLookup(47108), ConstantTable.LabelLookup(47116));
+                    secondaryCells[x][y].Limits = new Range<double>(InstanceHolder142.Invoke(SingletonHolder92.Invoke().First.GetValue((Bound.Kind)ConstantTable.ValueLookup(47100))), InstanceHolder142.Invoke(SingletonHolder92.Invoke().Second.GetValue((Bound.Kind)ConstantTable.ValueLookup(47104))));
+                    secondaryCells[x][y].DisplayRange = new Range<double>(ConstantTable.LabelLookup(47108), ConstantTable.LabelLookup(47116));
                     secondaryCells[x][y].ShowBorder = ConstantTable.ValueLookup(47124) != 0;
 
                         if (x == 0)

@@ -24,11 +24,11 @@ namespace App {
 			Visible = ConstantTable.ValueLookup(44048) != 0;
 			Holder035.Invoke(this, new EventHandler(MainForm7_StateChanged));
 			mainChart.Images = ChartImages.Images;
-			mainChart.ScaleRange = new Range<double>(
+			mainChart.Limits = new Range<double>(
 				InstanceHolder142.Invoke(CalibrationLimits.Instance.Minimum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(44052))),
 				InstanceHolder142.Invoke(CalibrationLimits.Instance.Maximum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(44056)))
 			);
-			mainChart.DefaultRange = new Range<double>(ConstantTable.LabelLookup(44060), ConstantTable.LabelLookup(44068));
+			mainChart.DisplayRange = new Range<double>(ConstantTable.LabelLookup(44060), ConstantTable.LabelLookup(44068));
 			mainChart.Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(44076));
 			mainChart.BorderWidth = ConstantTable.ValueLookup(44080);
 			mainChart.ShowBorder = ConstantTable.ValueLookup(44084) != 0;

@@ -32,7 +32,7 @@ namespace App
             for (int i = ConstantTable.ValueLookup(44784); i < _elements.Length; i += ConstantTable.ValueLookup(44824))
             {
                 _elements[i].Images = ThemeIcons.DefaultFrames;
-                _elements[i].ValueRange = new Range<double>(
+                _elements[i].Limits = new Range<double>(
                     InstanceHolder142.Invoke(InstanceHolder12.Invoke().Low.ValueIn((Capacitance.Unit)ConstantTable.ValueLookup(44788))),
                     InstanceHolder142.Invoke(InstanceHolder12.Invoke().High.ValueIn((Capacitance.Unit)ConstantTable.ValueLookup(44792))));
                 _elements[i].DisplayRange = new Range<double>(ConstantTable.LabelLookup(44796), ConstantTable.LabelLookup(44804));

@@ -160,7 +160,7 @@ namespace App
             rangeTarget.ValueRange = new Range<double>(axisLower, bound.GetValue((AxisKind.BoundKind) ConstantTable.ValueLookup(47280)));
             SeriesItem legendTarget = this.currentItem;
             BindingOption legend = this.selectedItem.LegendOption;
-            legendTarget.LegendValue = legend.GetValue((BindingOption.FlagKind) ConstantTable.ValueLookup(47284));
+            legendTarget.Interval = legend.GetValue((BindingOption.FlagKind) ConstantTable.ValueLookup(47284));
             quantity = this.selectedItem.SecondaryRange.Lower;
             double secondaryLower = quantity.GetValue((Quantity.ConditionKind) ConstantTable.ValueLookup(47288));
             quantity = this.selectedItem.SecondaryRange.Upper;

@@ -23,7 +23,7 @@ namespace App
             seriesItem.BoundsChanged += new System.EventHandler(this.OnSeriesBoundsChanged);
             seriesItem.ValueChanged += new System.EventHandler(this.OnSeriesValueChanged);
             seriesItem.Images = EmptyImageArray.Value;
-            seriesItem.LimitRange = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42196))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42200))));
+            seriesItem.Limits = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42196))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42200))));
             seriesItem.DisplayRange = new Range<double>(ConstantTable.LabelLookup(42204), ConstantTable.LabelLookup(42212));
             seriesItem.Caption = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(42220));
             seriesItem.Decimals = ConstantTable.ValueLookup(42224);
@@ -99,8 +99,8 @@ namespace App
         }
         private void OnSeriesBoundsChanged(object c, System.EventArgs d)
         {
-            AxisKind upper = new AxisKind(this.seriesItem.SelectedRange.Upper, (AxisKind.BoundKind)ConstantTable.ValueLookup(41780));
-            AxisKind lower = new AxisKind(this.seriesItem.SelectedRange.Lower, (AxisKind.BoundKind)ConstantTable.ValueLookup(41784));
+            AxisKind upper = new AxisKind(this.seriesItem.ValueRange.Upper, (AxisKind.BoundKind)ConstantTable.ValueLookup(41780));
+            AxisKind lower = new AxisKind(this.seriesItem.ValueRange.Lower, (AxisKind.BoundKind)ConstantTable.ValueLookup(41784));
             this.page.Settings.Bounds = new Range<AxisKind>(lower, upper);
             AppSettings2.IsModified = ConstantTable.ValueLookup(41788) != 0;
         }

@@ -180,7 +180,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 			rightLanes[index].Style =
 				FillKind.Default;
 
-			rightLanes[index].Scheme =
+			rightLanes[index].Unit =
 				ColorScheme.GetUnit(
 					(ColorScheme.RangeKind) ConstantTable.ValueLookup(33848));
 
@@ -215,14 +215,14 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 			rightLanes[index].EnabledState =
 				ConstantTable.ValueLookup(33904);
 
-			rightLanes[index].Binding =
+			rightLanes[index].AltUnitText =
 				BindingMode.GetUnit(
 					(BindingMode.FontFamilyName) ConstantTable.ValueLookup(33908));
 
 			leftLanes[index].Style =
 				FillKind.Default;
 
-			leftLanes[index].Scheme =
+			leftLanes[index].Unit =
 				ColorScheme.GetUnit(
 					(ColorScheme.RangeKind) ConstantTable.ValueLookup(33912));
 
@@ -257,7 +257,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 			leftLanes[index].EnabledState =
 				ConstantTable.ValueLookup(33968);
 
-			leftLanes[index].Binding =
+			leftLanes[index].AltUnitText =
 				BindingMode.GetUnit(
 					(BindingMode.FontFamilyName) ConstantTable.ValueLookup(33972));
 

@@ -71,11 +71,11 @@ namespace App
                 AxisKind lower = CalibrationLimits.Current.Min;
                 double minimum = InstanceHolder142.Invoke(lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(39796)));
                 AxisKind upper = CalibrationLimits.Current.Max;
-                Series[idx].ValueRange = new Range<double>(minimum, InstanceHolder142.Invoke(upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(39800))));
+                Series[idx].Limits = new Range<double>(minimum, InstanceHolder142.Invoke(upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(39800))));
                 Series[idx].Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(39804));
                 Series[idx].Decimals = ConstantTable.ValueLookup(39808);
                 Series[idx].Editable = ConstantTable.ValueLookup(39812) != 0;
-                Series[idx].LimitRange = new Range<double>(ConstantTable.LabelLookup(39816), ConstantTable.LabelLookup(39824));
+                Series[idx].DisplayRange = new Range<double>(ConstantTable.LabelLookup(39816), ConstantTable.LabelLookup(39824));
                 Series[idx].RangeChanged += new EventHandler(Series_RangeChanged);
                 Series[idx].ValueChanged += new EventHandler(Series_ValueChanged);
 
@@ -83,11 +83,11 @@ namespace App
                 ColorScheme lowerScheme = SingletonHolder1272.Invoke().Min;
                 double lbpMinimum = InstanceHolder142.Invoke(lowerScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(39832), ConstantTable.LabelLookup(39836)));
                 ColorScheme upperScheme = SingletonHolder1272.Invoke().Max;
-                SeriesLbp[idx].ValueRange = new Range<double>(lbpMinimum, InstanceHolder142.Invoke(upperScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(39844), ConstantTable.LabelLookup(39848))));
+                SeriesLbp[idx].Limits = new Range<double>(lbpMinimum, InstanceHolder142.Invoke(upperScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(39844), ConstantTable.LabelLookup(39848))));
                 SeriesLbp[idx].Unit = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(39856));
                 SeriesLbp[idx].Decimals = ConstantTable.ValueLookup(39860);
                 SeriesLbp[idx].Editable = ConstantTable.ValueLookup(39864) != 0;
-                SeriesLbp[idx].LimitRange = new Range<double>(ConstantTable.LabelLookup(39868), ConstantTable.LabelLookup(39876));
+                SeriesLbp[idx].DisplayRange = new Range<double>(ConstantTable.LabelLookup(39868), ConstantTable.LabelLookup(39876));
                 SeriesLbp[idx].RangeChanged += new EventHandler(SeriesLbp_RangeChanged);
                 SeriesLbp[idx].ValueChanged += new EventHandler(SeriesLbp_ValueChanged);
             }

@@ -106,10 +106,10 @@ namespace App
 			double lower4 = InstanceHolder142.Invoke(value4.GetValue((DataPoint.StringFormat)ConstantTable.ValueLookup(8476), ConstantTable.LabelLookup(8480)));
 			value4 = RavenHolder.Invoke().Max;
 			obj4.Limits = new Range<double>(lower4, InstanceHolder142.Invoke(value4.GetValue((DataPoint.StringFormat)ConstantTable.ValueLookup(8488), ConstantTable.LabelLookup(8492))));
-			axisItem.ToleranceLimits = new Range<double>(ConstantTable.LabelLookup(8500), ConstantTable.LabelLookup(8508));
-			quantityItem.ToleranceLimits = new Range<double>(ConstantTable.LabelLookup(8516), ConstantTable.LabelLookup(8524));
-			schemeSlot.ToleranceLimits = new Range<double>(ConstantTable.LabelLookup(8532), ConstantTable.LabelLookup(8540));
-			pointSlot.ToleranceLimits = new Range<double>(ConstantTable.LabelLookup(8548), ConstantTable.LabelLookup(8556));
+			axisItem.DisplayRange = new Range<double>(ConstantTable.LabelLookup(8500), ConstantTable.LabelLookup(8508));
+			quantityItem.DisplayRange = new Range<double>(ConstantTable.LabelLookup(8516), ConstantTable.LabelLookup(8524));
+			schemeSlot.DisplayRange = new Range<double>(ConstantTable.LabelLookup(8532), ConstantTable.LabelLookup(8540));
+			pointSlot.DisplayRange = new Range<double>(ConstantTable.LabelLookup(8548), ConstantTable.LabelLookup(8556));
 			((IGalleryEvents)AppSettings2.Gallery).Cleared += OnGalleryCleared;
 			((IGalleryEvents)AppSettings2.Gallery).ItemHovered += OnItemHovered;
 			((IGalleryEvents)AppSettings2.Gallery).ItemChanged += OnItemChanged;
@@ -188,8 +188,8 @@ namespace App
 
 		private void AxisValueChanged(object sender, EventArgs e)
 		{
-			AxisKind value = new AxisKind(axisItem.Values.Max, (AxisKind.BoundKind)ConstantTable.ValueLookup(6696));
-			AxisKind value2 = new AxisKind(axisItem.Values.Min, (AxisKind.BoundKind)ConstantTable.ValueLookup(6700));
+			AxisKind value = new AxisKind(axisItem.ValueRange.Max, (AxisKind.BoundKind)ConstantTable.ValueLookup(6696));
+			AxisKind value2 = new AxisKind(axisItem.ValueRange.Min, (AxisKind.BoundKind)ConstantTable.ValueLookup(6700));
 			currentPage.AxisSetting.Bounds = new Range<AxisKind>(value2, value);
 			AppSettings2.IsModified = ConstantTable.ValueLookup(6704) != 0;
 		}
@@ -212,8 +212,8 @@ namespace App
 
 		private void QuantityValueChanged(object sender, EventArgs e)
 		{
-			Quantity value = new Quantity(quantityItem.Values.Max, (Quantity.ConditionKind)ConstantTable.ValueLookup(6760));
-			Quantity value2 = new Quantity(quantityItem.Values.Min, (Quantity.ConditionKind)ConstantTable.ValueLookup(6764));
+			Quantity value = new Quantity(quantityItem.ValueRange.Max, (Quantity.ConditionKind)ConstantTable.ValueLookup(6760));
+			Quantity value2 = new Quantity(quantityItem.ValueRange.Min, (Quantity.ConditionKind)ConstantTable.ValueLookup(6764));
 			currentPage.QuantitySetting.Bounds = new Range<Quantity>(value2, value);
 			AppSettings2.IsModified = ConstantTable.ValueLookup(6768) != 0;
 		}
@@ -236,8 +236,8 @@ namespace App
 
 		private void SchemeValueChanged(object sender, EventArgs e)
 		{
-			ColorScheme value = new ColorScheme(schemeSlot.Values.Max, ConstantTable.LabelLookup(6824), (ColorScheme.RangeKind)ConstantTable.ValueLookup(6832));
-			ColorScheme value2 = new ColorScheme(schemeSlot.Values.Min, ConstantTable.LabelLookup(6836), (ColorScheme.RangeKind)ConstantTable.ValueLookup(6844));
+			ColorScheme value = new ColorScheme(schemeSlot.ValueRange.Max, ConstantTable.LabelLookup(6824), (ColorScheme.RangeKind)ConstantTable.ValueLookup(6832));
+			ColorScheme value2 = new ColorScheme(schemeSlot.ValueRange.Min, ConstantTable.LabelLookup(6836), (ColorScheme.RangeKind)ConstantTable.ValueLookup(6844));
 			currentPage.SchemeSetting.Bounds = new Range<ColorScheme>(value2, value);
 			AppSettings2.IsModified = ConstantTable.ValueLookup(6848) != 0;
 		}
@@ -308,24 +308,24 @@ namespace App
 
 		private void PointValueChanged(object sender, EventArgs e)
 		{
-			DataPoint value = new DataPoint(pointSlot.Values.Max, ConstantTable.LabelLookup(7060), (DataPoint.StringFormat)ConstantTable.ValueLookup(7068));
-			DataPoint value2 = new DataPoint(pointSlot.Values.Min, ConstantTable.LabelLookup(7072), (DataPoint.StringFormat)ConstantTable.ValueLookup(7080));
+			DataPoint value = new DataPoint(pointSlot.ValueRange.Max, ConstantTable.LabelLookup(7060), (DataPoint.StringFormat)ConstantTable.ValueLookup(7068));
+			DataPoint value2 = new DataPoint(pointSlot.ValueRange.Min, ConstantTable.LabelLookup(7072), (DataPoint.StringFormat)ConstantTable.ValueLookup(7080));
 			currentPage.PointSetting.Bounds = new Range<DataPoint>(value2, value);
 			AppSettings2.IsModified = ConstantTable.ValueLookup(7084) != 0;
 		}
 
 		private void FirstBorderValueChanged(object sender, EventArgs e)
 		{
-			BorderBinding value = new BorderBinding(firstBorderItem.Values.Max, (BorderBinding.FieldType)ConstantTable.ValueLookup(7088));
-			BorderBinding value2 = new BorderBinding(firstBorderItem.Values.Min, (BorderBinding.FieldType)ConstantTable.ValueLookup(7092));
+			BorderBinding value = new BorderBinding(firstBorderItem.ValueRange.Max, (BorderBinding.FieldType)ConstantTable.ValueLookup(7088));
+			BorderBinding value2 = new BorderBinding(firstBorderItem.ValueRange.Min, (BorderBinding.FieldType)ConstantTable.ValueLookup(7092));
 			currentPage.FirstBorderSetting.Bounds = new Range<BorderBinding>(value2, value);
 			AppSettings2.IsModified = ConstantTable.ValueLookup(7096) != 0;
 		}
 
 		private void SecondBorderValueChanged(object sender, EventArgs e)
 		{
-			BorderBinding value = new BorderBinding(secondBorderItem.Values.Max, (BorderBinding.FieldType)ConstantTable.ValueLookup(7100));
-			BorderBinding value2 = new BorderBinding(secondBorderItem.Values.Min, (BorderBinding.FieldType)ConstantTable.ValueLookup(7104));
+			BorderBinding value = new BorderBinding(secondBorderItem.ValueRange.Max, (BorderBinding.FieldType)ConstantTable.ValueLookup(7100));
+			BorderBinding value2 = new BorderBinding(secondBorderItem.ValueRange.Min, (BorderBinding.FieldType)ConstantTable.ValueLookup(7104));
 			currentPage.SecondBorderSetting.Bounds = new Range<BorderBinding>(value2, value);
 			AppSettings2.IsModified = ConstantTable.ValueLookup(7108) != 0;
 		}

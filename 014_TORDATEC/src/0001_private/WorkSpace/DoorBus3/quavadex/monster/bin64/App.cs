@@ -261,9 +261,9 @@ namespace App
             {
                 for (int i = ConstantTable.ValueLookup(0x13128); i < targets.Length; i += ConstantTable.ValueLookup(0x1312c))
                 {
-                    targets[i].ValueRange = new Range<double>(source.ActualRange.Minimum, source.ActualRange.Maximum);
+                    targets[i].ValueRange = new Range<double>(source.ValueRange.Min, source.ValueRange.Max);
                 }
-                return new Range<double>(source.ActualRange.Minimum, source.ActualRange.Maximum);
+                return new Range<double>(source.ValueRange.Min, source.ValueRange.Max);
             }
             return new Range<double>(ConstantTable.LabelLookup(0x13130), ConstantTable.LabelLookup(0x13138));
         }
@@ -293,9 +293,9 @@ namespace App
             {
                 for (int i = ConstantTable.ValueLookup(0x13158); i < targets.Length; i += ConstantTable.ValueLookup(0x1315c))
                 {
-                    targets[i].ValueRange = new Range<double>(source.ActualRange.Minimum, source.ActualRange.Maximum);
+                    targets[i].ValueRange = new Range<double>(source.ValueRange.Min, source.ValueRange.Max);
                 }
-                return new Range<double>(source.ActualRange.Minimum, source.ActualRange.Maximum);
+                return new Range<double>(source.ValueRange.Min, source.ValueRange.Max);
             }
             return new Range<double>(ConstantTable.LabelLookup(0x13160), ConstantTable.LabelLookup(0x13168));
         }

@@ -115,5 +115,7 @@ namespace App
         public bool UseScaling { get; set; }
         public Color ValueColor { get; set; }
         public bool WrapText { get; set; }
+        /// <summary>The bounds the value may take.</summary>
+        public Range<double> Limits { get; set; }
     }
 }

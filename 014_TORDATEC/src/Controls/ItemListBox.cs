@@ -7,7 +7,8 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 namespace App
 {
-    public class ItemListBox : Control
+    /// <summary>A list box of items, each with a value and a state: disabled items are drawn grey and cannot be chosen.</summary>
+    public class ItemListBox : ListBox
     {
         public enum ItemState
         {
@@ -18,7 +19,6 @@ namespace App
 
         public event EventHandler SelectionChanged;
 
-        private readonly List<string> items = new List<string>();
         private readonly List<int> values = new List<int>();
         private readonly List<ItemState> states = new List<ItemState>();
         private int selected = -1;
@@ -30,24 +30,24 @@ namespace App
 
         public ItemListBox()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            DrawMode = DrawMode.OwnerDrawFixed;
         }
 
         public void AddItem(string text)
         {
-            AddItem(text, items.Count);
+            AddItem(text, Items.Count);
         }
 
         public void AddItem(string text, int value)
         {
-            items.Add(text);
+            Items.Add(text);
             values.Add(value);
             states.Add(ItemState.Normal);
         }
 
         public void ClearItems()
         {
-            items.Clear();
+            Items.Clear();
             values.Clear();
             states.Clear();
             selected = -1;
@@ -66,40 +66,42 @@ namespace App
         /// <summary>The position of the chosen item (-1: none).</summary>
         public int SelectedPosition
         {
-            get { return selected; }
-            set { selected = value; Invalidate(); SelectionChanged?.Invoke(this, EventArgs.Empty); }
+            get { return SelectedIndex; }
+            set { SelectedIndex = value >= -1 && value < Items.Count ? value : -1; }
         }
 
-        public bool Horizontal { get; set; }
+        /// <summary>Items side by side in columns instead of one under another.</summary>
+        public bool Horizontal { get { return MultiColumn; } set { MultiColumn = value; } }
         public Font ItemFont { get; set; }
 
-        private Rectangle ItemBounds(int i)
+        /// <summary>A disabled item cannot be chosen: the choice goes back to the one before; any other choice raises SelectionChanged.</summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            int n = Math.Max(1, items.Count);
-            return Horizontal ? new Rectangle(i * Width / n, 0, Width / n, Height - 1) : new Rectangle(0, i * Height / n, Width - 1, Height / n);
+            if (SelectedIndex >= 0 && SelectedIndex < states.Count && states[SelectedIndex] == ItemState.Disabled)
+            {
+                SelectedIndex = selected < Items.Count ? selected : -1;
+                return;
+            }
+            selected = SelectedIndex;
+            if (ScrollToSelection && selected >= 0)
+            {
+                TopIndex = selected;
+            }
+            base.OnSelectedIndexChanged(e);
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override void OnMouseClick(MouseEventArgs e)
+        protected override void OnDrawItem(DrawItemEventArgs e)
         {
-            base.OnMouseClick(e);
-            for (int i = 0; i < items.Count; i++)
+            if (e.Index < 0 || e.Index >= Items.Count)
             {
-                if (ItemBounds(i).Contains(e.Location) && states[i] != ItemState.Disabled)
-                {
-                    SelectedPosition = i;
-                }
+                return;
             }
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            for (int i = 0; i < items.Count; i++)
-            {
-                Rectangle r = ItemBounds(i);
-                e.Graphics.FillRectangle(i == selected ? Brushes.SteelBlue : states[i] == ItemState.Marked ? Brushes.LightYellow : Brushes.White, r);
-                e.Graphics.DrawRectangle(Pens.Gray, r);
-                TextRenderer.DrawText(e.Graphics, items[i], ItemFont ?? Font, r, states[i] == ItemState.Disabled ? SystemColors.GrayText : i == selected ? Color.White : Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
-            }
+            ItemState state = e.Index < states.Count ? states[e.Index] : ItemState.Normal;
+            bool chosen = e.Index == SelectedIndex;
+            e.Graphics.FillRectangle(chosen ? Brushes.SteelBlue : state == ItemState.Marked ? Brushes.LightYellow : Brushes.White, e.Bounds);
+            e.Graphics.DrawRectangle(Pens.Gray, e.Bounds.X, e.Bounds.Y, e.Bounds.Width - 1, e.Bounds.Height - 1);
+            TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), ItemFont ?? Font, e.Bounds, state == ItemState.Disabled ? SystemColors.GrayText : chosen ? Color.White : Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
         public bool ScrollToSelection { get; set; }

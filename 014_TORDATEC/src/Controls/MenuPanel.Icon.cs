@@ -21,9 +21,12 @@ namespace App
             set { imagePaths = value ?? new string[0]; shown = 0; Invalidate(); }
         }
 
+        /// <summary>The pictures shown where the image files are missing.</summary>
+        public Image[] Images { get; set; }
+
         public Image Image
         {
-            get { return imagePaths.Length > 0 && System.IO.File.Exists(imagePaths[shown]) ? Image.FromFile(imagePaths[shown]) : null; }
+            get { return imagePaths.Length > 0 && System.IO.File.Exists(imagePaths[shown]) ? Image.FromFile(imagePaths[shown]) : Images != null && Images.Length > 0 ? Images[Math.Min(shown, Images.Length - 1)] : null; }
         }
 
         protected override void OnClick(EventArgs e)

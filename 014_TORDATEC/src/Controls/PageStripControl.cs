@@ -7,7 +7,8 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 namespace App
 {
-    public class PageStripControl : Control
+    /// <summary>The list of pages (rows) of a screen: a list box that draws each row in the colour of its style and state.</summary>
+    public class PageStripControl : ListBox
     {
         public enum RowStyle
         {
@@ -17,12 +18,10 @@ namespace App
             Error
         }
 
-        public event EventHandler SelectedIndexChanged;
         public event MouseEventHandler ItemClicked;
 
-        private readonly List<string> items = new List<string>();
         private readonly List<RowStyle> styles = new List<RowStyle>();
-        private int selectedIndex = -1;
+        private readonly List<Alignment> states = new List<Alignment>();
 
         public PageStripControl(System.ComponentModel.IContainer container) : this()
         {
@@ -31,14 +30,14 @@ namespace App
 
         public PageStripControl()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            DrawMode = DrawMode.OwnerDrawFixed;
         }
 
         public void AddItem(string text)
         {
-            items.Add(text);
+            Items.Add(text);
             styles.Add(RowStyle.Normal);
-            Invalidate();
+            states.Add(Alignment.None);
         }
 
         public void AddRow(string text)
@@ -48,10 +47,9 @@ namespace App
 
         public void ClearItems()
         {
-            items.Clear();
+            Items.Clear();
             styles.Clear();
-            selectedIndex = -1;
-            Invalidate();
+            states.Clear();
         }
 
         public void ClearRows()
@@ -61,8 +59,7 @@ namespace App
 
         public void SetRowText(int row, string text)
         {
-            items[row] = text;
-            Invalidate();
+            Items[row] = text;
         }
 
         public void SetRowStyle(int row, RowStyle style)
@@ -71,53 +68,45 @@ namespace App
             Invalidate();
         }
 
-        /// <summary>The page (row) chosen; a change raises SelectedIndexChanged.</summary>
-        public int SelectedIndex
+        /// <summary>Sets the judgement of a row: passed rows are drawn green, failed ones red, disabled ones grey.</summary>
+        public void SetRowState(int row, Alignment state)
         {
-            get { return selectedIndex; }
-            set
-            {
-                if (selectedIndex != value)
-                {
-                    selectedIndex = value;
-                    Invalidate();
-                    SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-                }
-            }
+            states[row] = state;
+            Invalidate();
         }
 
-        public int SelectedRow { get { return SelectedIndex; } set { SelectedIndex = value; } }
+        public void SetItemState(int index, Alignment state)
+        {
+            SetRowState(index, state);
+        }
+
+        /// <summary>The page (row) chosen (-1: none); a change raises SelectedIndexChanged.</summary>
+        public int SelectedRow { get { return SelectedIndex; } set { SelectedIndex = value >= -1 && value < Items.Count ? value : -1; } }
         public int PageIndex { get { return SelectedIndex; } }
         public Font ItemFont { get; set; }
-
-        private Rectangle ItemBounds(int i)
-        {
-            int n = Math.Max(1, items.Count);
-            return new Rectangle(i * Width / n, 0, Width / n - 1, Height - 1);
-        }
 
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
-            for (int i = 0; i < items.Count; i++)
+            if (IndexFromPoint(e.Location) >= 0)
             {
-                if (ItemBounds(i).Contains(e.Location))
-                {
-                    SelectedIndex = i;
-                    ItemClicked?.Invoke(this, e);
-                }
+                ItemClicked?.Invoke(this, e);
             }
         }
 
-        protected override void OnPaint(PaintEventArgs e)
+        protected override void OnDrawItem(DrawItemEventArgs e)
         {
-            for (int i = 0; i < items.Count; i++)
+            if (e.Index < 0 || e.Index >= Items.Count)
             {
-                Rectangle r = ItemBounds(i);
-                e.Graphics.FillRectangle(i == selectedIndex ? Brushes.SteelBlue : styles[i] == RowStyle.Error ? Brushes.MistyRose : styles[i] == RowStyle.Done ? Brushes.Honeydew : Brushes.WhiteSmoke, r);
-                e.Graphics.DrawRectangle(Pens.Gray, r);
-                TextRenderer.DrawText(e.Graphics, items[i], ItemFont ?? Font, r, i == selectedIndex ? Color.White : Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                return;
             }
+            bool chosen = e.Index == SelectedIndex;
+            RowStyle style = e.Index < styles.Count ? styles[e.Index] : RowStyle.Normal;
+            Alignment state = e.Index < states.Count ? states[e.Index] : Alignment.None;
+            Brush back = chosen || style == RowStyle.Selected ? Brushes.SteelBlue : style == RowStyle.Error || state == Alignment.Fail ? Brushes.MistyRose : style == RowStyle.Done || state == Alignment.Pass ? Brushes.Honeydew : Brushes.WhiteSmoke;
+            e.Graphics.FillRectangle(back, e.Bounds);
+            e.Graphics.DrawRectangle(Pens.Gray, e.Bounds.X, e.Bounds.Y, e.Bounds.Width - 1, e.Bounds.Height - 1);
+            TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), ItemFont ?? Font, e.Bounds, state == Alignment.Disabled ? SystemColors.GrayText : chosen ? Color.White : Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
 
         public bool AutoSizeItems { get; set; }

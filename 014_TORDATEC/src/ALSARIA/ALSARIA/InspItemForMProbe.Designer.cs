@@ -450,7 +450,7 @@ namespace App
             this.judgeItem.FillColor = XenonVault.Invoke();
             QuartzCompass.Apply(this.judgeItem, new System.Drawing.Point(ConstantTable.ValueLookup(35096), ConstantTable.ValueLookup(35100)));
             EmberEmitter.Apply(this.judgeItem, Strings.GetString(7836));
-            this.judgeItem.Caption = ConstantTable.LabelLookup(35104);
+            this.judgeItem.TextSize = ConstantTable.LabelLookup(35104);
             this.judgeItem.HighlightColor = XenonVault.Invoke();
             this.judgeItem.Border = (SeriesItem.BorderKind)ConstantTable.ValueLookup(35112);
             this.judgeItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(35116);
@@ -460,7 +460,7 @@ namespace App
             UmberRelay.Apply(this.judgeItem, new System.Drawing.Size(ConstantTable.ValueLookup(35132), ConstantTable.ValueLookup(35136)));
             InstanceHolder60.Apply(this.judgeItem, ConstantTable.ValueLookup(35140));
             this.judgeItem.TextAlign = ConstantTable.ValueLookup(35144);
-            this.judgeItem.Value = Strings.GetString(1176);
+            this.judgeItem.Tolerance = Strings.GetString(1176);
             this.judgeItem.ImageIndex = ConstantTable.LabelLookup(35148);
             Image[] imageArray1 = new System.Drawing.Image[ConstantTable.ValueLookup(35156)];
             imageArray1[ConstantTable.ValueLookup(35160)] = (Image)SingletonHolder123.Apply(resources, Strings.GetString(7867));
@@ -471,7 +471,7 @@ namespace App
             this.judgeItem.InspectType = Strings.GetString(8526);
             this.judgeItem.ImageBackColor = ServiceHolder100.Invoke();
             this.judgeItem.Mandatory = ConstantTable.ValueLookup(35176) != 0;
-            this.judgeItem.Format = ConstantTable.LabelLookup(35180);
+            this.judgeItem.ScaleFactor = ConstantTable.LabelLookup(35180);
             this.judgeItem.Unit = Strings.GetString(8547);
             #endregion << 欄 : 判定 >>
             #region << 欄 : 內容 >>
@@ -496,7 +496,7 @@ namespace App
             Marker25.Apply(this.contentSlot, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(35232)));
             EmberEmitter.Apply(this.contentSlot, Strings.GetString(27069));
             this.contentSlot.ValidColor = (uint)ConstantTable.ValueLookup(35236);
-            this.contentSlot.Caption = ConstantTable.LabelLookup(35240);
+            this.contentSlot.TextSize = ConstantTable.LabelLookup(35240);
             this.contentSlot.HighlightColor = XenonVault.Invoke();
             this.contentSlot.Border = (LabelSlot.TileAlignment)ConstantTable.ValueLookup(35248);
             this.contentSlot.Style = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35252);
@@ -506,7 +506,7 @@ namespace App
             UmberRelay.Apply(this.contentSlot, new System.Drawing.Size(ConstantTable.ValueLookup(35268), ConstantTable.ValueLookup(35272)));
             InstanceHolder60.Apply(this.contentSlot, ConstantTable.ValueLookup(35276));
             this.contentSlot.TextAlign = ConstantTable.ValueLookup(35280);
-            this.contentSlot.Value = Strings.GetString(8812);
+            this.contentSlot.Tolerance = Strings.GetString(8812);
             this.contentSlot.BarcodeType = Strings.GetString(8819);
             this.contentSlot.ImageBackColor = ServiceHolder100.Invoke();
             this.contentSlot.Mandatory = ConstantTable.ValueLookup(35284) != 0;
@@ -545,7 +545,7 @@ namespace App
             Marker25.Apply(this.judgeSpecSlot, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(35368)));
             EmberEmitter.Apply(this.judgeSpecSlot, Strings.GetString(27129));
             this.judgeSpecSlot.ValidColor = (uint)ConstantTable.ValueLookup(35372);
-            this.judgeSpecSlot.Caption = ConstantTable.LabelLookup(35376);
+            this.judgeSpecSlot.TextSize = ConstantTable.LabelLookup(35376);
             this.judgeSpecSlot.HighlightColor = XenonVault.Invoke();
             this.judgeSpecSlot.Border = (LabelSlot.TileAlignment)ConstantTable.ValueLookup(35384);
             this.judgeSpecSlot.Style = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35388);
@@ -555,7 +555,7 @@ namespace App
             UmberRelay.Apply(this.judgeSpecSlot, new System.Drawing.Size(ConstantTable.ValueLookup(35404), ConstantTable.ValueLookup(35408)));
             InstanceHolder60.Apply(this.judgeSpecSlot, ConstantTable.ValueLookup(35412));
             this.judgeSpecSlot.TextAlign = ConstantTable.ValueLookup(35416);
-            this.judgeSpecSlot.Value = Strings.GetString(8812);
+            this.judgeSpecSlot.Tolerance = Strings.GetString(8812);
             this.judgeSpecSlot.BarcodeType = Strings.GetString(8819);
             this.judgeSpecSlot.ImageBackColor = ServiceHolder100.Invoke();
             this.judgeSpecSlot.Mandatory = ConstantTable.ValueLookup(35420) != 0;
@@ -585,7 +585,7 @@ namespace App
             Marker25.Apply(this.measureSpecSlot, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(35476)));
             EmberEmitter.Apply(this.measureSpecSlot, Strings.GetString(27162));
             this.measureSpecSlot.ValidColor = (uint)ConstantTable.ValueLookup(35480);
-            this.measureSpecSlot.Caption = ConstantTable.LabelLookup(35484);
+            this.measureSpecSlot.TextSize = ConstantTable.LabelLookup(35484);
             this.measureSpecSlot.HighlightColor = XenonVault.Invoke();
             this.measureSpecSlot.Border = (LabelSlot.TileAlignment)ConstantTable.ValueLookup(35492);
             this.measureSpecSlot.Style = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35496);
@@ -595,7 +595,7 @@ namespace App
             UmberRelay.Apply(this.measureSpecSlot, new System.Drawing.Size(ConstantTable.ValueLookup(35512), ConstantTable.ValueLookup(35516)));
             InstanceHolder60.Apply(this.measureSpecSlot, ConstantTable.ValueLookup(35520));
             this.measureSpecSlot.TextAlign = ConstantTable.ValueLookup(35524);
-            this.measureSpecSlot.Value = Strings.GetString(8812);
+            this.measureSpecSlot.Tolerance = Strings.GetString(8812);
             this.measureSpecSlot.BarcodeType = Strings.GetString(8819);
             this.measureSpecSlot.ImageBackColor = ServiceHolder100.Invoke();
             this.measureSpecSlot.Mandatory = ConstantTable.ValueLookup(35528) != 0;
@@ -625,7 +625,7 @@ namespace App
             Marker25.Apply(this.imageSlot, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(35584)));
             EmberEmitter.Apply(this.imageSlot, Strings.GetString(27195));
             this.imageSlot.ValidColor = (uint)ConstantTable.ValueLookup(35588);
-            this.imageSlot.Caption = ConstantTable.LabelLookup(35592);
+            this.imageSlot.TextSize = ConstantTable.LabelLookup(35592);
             this.imageSlot.HighlightColor = XenonVault.Invoke();
             this.imageSlot.Border = (LabelSlot.TileAlignment)ConstantTable.ValueLookup(35600);
             this.imageSlot.Style = (LabelSlot.TileBorderStyle)ConstantTable.ValueLookup(35604);
@@ -635,7 +635,7 @@ namespace App
             UmberRelay.Apply(this.imageSlot, new System.Drawing.Size(ConstantTable.ValueLookup(35620), ConstantTable.ValueLookup(35624)));
             InstanceHolder60.Apply(this.imageSlot, ConstantTable.ValueLookup(35628));
             this.imageSlot.TextAlign = ConstantTable.ValueLookup(35632);
-            this.imageSlot.Value = Strings.GetString(8812);
+            this.imageSlot.Tolerance = Strings.GetString(8812);
             this.imageSlot.BarcodeType = Strings.GetString(8819);
             this.imageSlot.ImageBackColor = ServiceHolder100.Invoke();
             this.imageSlot.Mandatory = ConstantTable.ValueLookup(35636) != 0;

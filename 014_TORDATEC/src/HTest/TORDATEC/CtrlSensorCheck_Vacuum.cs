@@ -57,10 +57,10 @@ namespace App
 			fifthPanel = new ThumbnailPanel(fifthListView);
 			sixthPanel = new ThumbnailPanel(sixthListView);
 			sixthPanel.DetailColumn = ConstantTable.ValueLookup(12296);
-			sixthPanel.DetailsEnabled = ConstantTable.ValueLookup(12300) != 0;
+			sixthPanel.CompactColumn = ConstantTable.ValueLookup(12300) != 0;
 			seventhPanel = new ThumbnailPanel(seventhListView);
 			seventhPanel.DetailColumn = ConstantTable.ValueLookup(12304);
-			seventhPanel.DetailsEnabled = ConstantTable.ValueLookup(12308) != 0;
+			seventhPanel.CompactColumn = ConstantTable.ValueLookup(12308) != 0;
 
 			AddHeaders();
 			session = Session.Current;
@@ -146,8 +146,8 @@ namespace App
 				? ConstantTable.ValueLookup(11196) != 0
 				: Matches(DialogHost.IsShown, 11192);
 
-			firstPanel.Disabled = inactive;
-			initialized = firstPanel.IsReady;
+			firstPanel.Blank = inactive;
+			initialized = firstPanel.Blank;
 
 			firstPanel.SetItemImage(Next(ref index, 11200), Matches(session.State1, 11204));
 			firstPanel.SetItemImage(Next(ref index, 11208), Matches(session.State2, 11212));

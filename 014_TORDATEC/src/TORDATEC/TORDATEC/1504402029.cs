@@ -155,7 +155,7 @@ namespace App
 			this.rangeItem.HighlightColor = XenonVault.Invoke();
 			this.rangeItem.Location = new Point(ConstantTable.ValueLookup(4636), ConstantTable.ValueLookup(4640));
 			this.rangeItem.Name = Strings.GetString(5495);
-			this.rangeItem.Caption = ConstantTable.LabelLookup(4644);
+			this.rangeItem.TextSize = ConstantTable.LabelLookup(4644);
 			this.rangeItem.CaptionColor = XenonVault.Invoke();
 			this.rangeItem.Kind = (SeriesItem.BorderKind)ConstantTable.ValueLookup(4652);
 			this.rangeItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(4656);
@@ -186,7 +186,7 @@ namespace App
 			this.actionButton.FillColor = Holder121.Invoke();
 			this.actionButton.Location = new Point(ConstantTable.ValueLookup(4740), ConstantTable.ValueLookup(4744));
 			this.actionButton.Name = Strings.GetString(5715);
-			this.actionButton.Caption = ConstantTable.LabelLookup(4748);
+			this.actionButton.TextSize = ConstantTable.LabelLookup(4748);
 			this.actionButton.CaptionColor = XenonVault.Invoke();
 			this.actionButton.Kind = (AnimatedButton.DockMode)ConstantTable.ValueLookup(4756);
 			this.actionButton.Selectable = (ConstantTable.ValueLookup(4760) != 0);
@@ -214,7 +214,7 @@ namespace App
 			this.resultItem.HighlightColor = XenonVault.Invoke();
 			this.resultItem.Location = new Point(ConstantTable.ValueLookup(4824), ConstantTable.ValueLookup(4828));
 			this.resultItem.Name = Strings.GetString(5233);
-			this.resultItem.Caption = ConstantTable.LabelLookup(4832);
+			this.resultItem.TextSize = ConstantTable.LabelLookup(4832);
 			this.resultItem.CaptionColor = XenonVault.Invoke();
 			this.resultItem.Kind = (SeriesItem.BorderKind)ConstantTable.ValueLookup(4840);
 			this.resultItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(4844);

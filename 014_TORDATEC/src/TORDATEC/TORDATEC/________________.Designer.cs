@@ -264,7 +264,7 @@ namespace App
             chart.Caption = Strings.GetString(2916);
             chart.CaptionColor = ServiceHolder100.Call();
             chart.ShowImage = ConstantTable.ValueLookup(6624) != 0;
-            chart.Format = ConstantTable.LabelLookup(6628);
+            chart.ScaleFactor = ConstantTable.LabelLookup(6628);
             chart.Caption = Strings.GetString(5698);
             SingletonHolder065.Call(this, (System.Windows.Forms.AutoScaleMode)ConstantTable.ValueLookup(6636));
             InstanceHolder114.Invoke(this, SingletonHolder1282.Call());

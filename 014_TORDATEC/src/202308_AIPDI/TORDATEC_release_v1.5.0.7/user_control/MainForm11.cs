@@ -41,9 +41,9 @@ namespace App
             panels[ConstantTable.ValueLookup(53632)] = new ThumbnailPanel(firstListView);
             panels[ConstantTable.ValueLookup(53636)] = new ThumbnailPanel(secondListView);
             panels[ConstantTable.ValueLookup(53640)] = new ThumbnailPanel(thirdListView);
-            panels[ConstantTable.ValueLookup(53644)].DisplayMode = ConstantTable.ValueLookup(53648);
-            panels[ConstantTable.ValueLookup(53652)].DisplayMode = ConstantTable.ValueLookup(53656);
-            panels[ConstantTable.ValueLookup(53660)].DisplayMode = ConstantTable.ValueLookup(53664);
+            panels[ConstantTable.ValueLookup(53644)].DetailColumn = ConstantTable.ValueLookup(53648);
+            panels[ConstantTable.ValueLookup(53652)].DetailColumn = ConstantTable.ValueLookup(53656);
+            panels[ConstantTable.ValueLookup(53660)].DetailColumn = ConstantTable.ValueLookup(53664);
 
             NobleVault.Call(secondListView);
             NobleVault.Call(thirdListView);

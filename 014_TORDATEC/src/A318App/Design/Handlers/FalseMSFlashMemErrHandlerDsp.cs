@@ -293,9 +293,9 @@ namespace App
 			int index = 0;
 			FeatureState state = FeatureState.Instance;
 
-			this.firstItems.Enabled = state != null && !DialogHost.IsActive;
-			this.secondItems.Enabled = state != null && !DialogHost.IsActive;
-			this.thirdItems.Enabled = state != null && !DialogHost.IsActive;
+			this.firstItems.Blank = state != null && !DialogHost.IsActive;
+			this.secondItems.Blank = state != null && !DialogHost.IsActive;
+			this.thirdItems.Blank = state != null && !DialogHost.IsActive;
 			if (state == null)
 			{
 				return;

@@ -226,7 +226,7 @@ namespace App
             UmberRelay.Apply(this.seriesItem, new System.Drawing.Size(ConstantTable.ValueLookup(42020), ConstantTable.ValueLookup(42024)));
             InstanceHolder60.Apply(this.seriesItem, ConstantTable.ValueLookup(42028));
             this.seriesItem.Divisions = ConstantTable.ValueLookup(42032);
-            this.seriesItem.Value = Strings.GetString(1176);
+            this.seriesItem.Tolerance = Strings.GetString(1176);
             this.seriesItem.Offset = ConstantTable.LabelLookup(42036);
             System.Drawing.Image[] images = new System.Drawing.Image[ConstantTable.ValueLookup(42044)];
             images[ConstantTable.ValueLookup(42048)] = ((System.Drawing.Image)SingletonHolder123.Apply(resources, Strings.GetString(8601)));

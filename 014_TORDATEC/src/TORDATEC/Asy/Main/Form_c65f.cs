@@ -22,11 +22,11 @@ namespace App
         private void ShowPopupMenu(object c, MouseEventArgs d)
         {
             this.CheckPageAndRefresh(c, InstanceHolder54.Invoke());
-            this.contextMenu.LastIndex = ((ChartHost) AppSettings2.Chart).LastIndex;
-            this.contextMenu.CurrentIndex = ((IGalleryEvents) AppSettings2.Gallery).CurrentIndex;
-            this.contextMenu.IsSpecialPage = XenonRelay.Invoke(this.document.Kind, Strings.GetString(72469));
-            this.contextMenu.Store = StoreRefresher.CookieStore.Current;
-            this.contextMenu.Caption = Localizer.Translate(this.document.Title);
+            this.contextMenu.EntryCount = ((ChartHost) AppSettings2.Chart).LastIndex;
+            this.contextMenu.SelectedEntry = ((IGalleryEvents) AppSettings2.Gallery).CurrentIndex;
+            this.contextMenu.OptionEnabled = XenonRelay.Invoke(this.document.Kind, Strings.GetString(72469));
+            this.contextMenu.IsEngaged = StoreRefresher.CookieStore.Current;
+            this.contextMenu.QueryText = Localizer.Translate(this.document.Title);
             Point ca = new Point();
             Holder051.Invoke(ref ca, ConstantTable.ValueLookup(79864), ConstantTable.ValueLookup(79868));
             Holder057.Apply(this.pager, ca);

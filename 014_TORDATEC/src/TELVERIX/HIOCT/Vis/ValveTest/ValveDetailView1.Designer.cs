@@ -187,7 +187,7 @@ namespace App
 			seriesItem1.AxisColor = XenonVault.Invoke();
 			seriesItem1.Location = new Point(ConstantTable.ValueLookup(3268), ConstantTable.ValueLookup(3272));
 			seriesItem1.Name = Strings.GetString(2713);
-			seriesItem1.Caption = ConstantTable.LabelLookup(3276);
+			seriesItem1.TextSize = ConstantTable.LabelLookup(3276);
 			seriesItem1.CaptionColor = XenonVault.Invoke();
 			seriesItem1.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(3284);
 			seriesItem1.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(3288);
@@ -198,7 +198,7 @@ namespace App
 			seriesItem1.TabIndex = ConstantTable.ValueLookup(3312);
 			seriesItem1.Decimals = ConstantTable.ValueLookup(3316);
 			seriesItem1.Format = Strings.GetString(1176);
-			seriesItem1.Unit = ConstantTable.LabelLookup(3320);
+			seriesItem1.Increment = ConstantTable.LabelLookup(3320);
 			Image[] seriesFrames1 = new Image[ConstantTable.ValueLookup(3328)];
 			seriesFrames1[ConstantTable.ValueLookup(3332)] = (Image)resources.GetObject(Strings.GetString(2738));
 			seriesFrames1[ConstantTable.ValueLookup(3336)] = (Image)resources.GetObject(Strings.GetString(2781));
@@ -221,7 +221,7 @@ namespace App
 			headerButton1.SecondaryColor = Holder121.Invoke();
 			headerButton1.Location = new Point(ConstantTable.ValueLookup(3372), ConstantTable.ValueLookup(3376));
 			headerButton1.Name = Strings.GetString(2942);
-			headerButton1.Caption = ConstantTable.LabelLookup(3380);
+			headerButton1.TextSize = ConstantTable.LabelLookup(3380);
 			headerButton1.CaptionColor = XenonVault.Invoke();
 			headerButton1.State = (AnimatedButton.DockMode)ConstantTable.ValueLookup(3388);
 			headerButton1.ShowCaption = ConstantTable.ValueLookup(3392) != 0;
@@ -249,7 +249,7 @@ namespace App
 			footerButton1.SecondaryColor = Holder121.Invoke();
 			footerButton1.Location = new Point(ConstantTable.ValueLookup(3452), ConstantTable.ValueLookup(3456));
 			footerButton1.Name = Strings.GetString(3213);
-			footerButton1.Caption = ConstantTable.LabelLookup(3460);
+			footerButton1.TextSize = ConstantTable.LabelLookup(3460);
 			footerButton1.CaptionColor = XenonVault.Invoke();
 			footerButton1.State = (AnimatedButton.DockMode)ConstantTable.ValueLookup(3468);
 			footerButton1.ShowCaption = ConstantTable.ValueLookup(3472) != 0;
@@ -277,7 +277,7 @@ namespace App
 			footerButton2.SecondaryColor = Holder121.Invoke();
 			footerButton2.Location = new Point(ConstantTable.ValueLookup(3532), ConstantTable.ValueLookup(3536));
 			footerButton2.Name = Strings.GetString(3406);
-			footerButton2.Caption = ConstantTable.LabelLookup(3540);
+			footerButton2.TextSize = ConstantTable.LabelLookup(3540);
 			footerButton2.CaptionColor = XenonVault.Invoke();
 			footerButton2.State = (AnimatedButton.DockMode)ConstantTable.ValueLookup(3548);
 			footerButton2.ShowCaption = ConstantTable.ValueLookup(3552) != 0;
@@ -305,7 +305,7 @@ namespace App
 			headerButton2.SecondaryColor = Holder121.Invoke();
 			headerButton2.Location = new Point(ConstantTable.ValueLookup(3612), ConstantTable.ValueLookup(3616));
 			headerButton2.Name = Strings.GetString(3599);
-			headerButton2.Caption = ConstantTable.LabelLookup(3620);
+			headerButton2.TextSize = ConstantTable.LabelLookup(3620);
 			headerButton2.CaptionColor = XenonVault.Invoke();
 			headerButton2.State = (AnimatedButton.DockMode)ConstantTable.ValueLookup(3628);
 			headerButton2.ShowCaption = ConstantTable.ValueLookup(3632) != 0;
@@ -336,7 +336,7 @@ namespace App
 			seriesItem2.AxisColor = XenonVault.Invoke();
 			seriesItem2.Location = new Point(ConstantTable.ValueLookup(3696), ConstantTable.ValueLookup(3700));
 			seriesItem2.Name = Strings.GetString(3812);
-			seriesItem2.Caption = ConstantTable.LabelLookup(3704);
+			seriesItem2.TextSize = ConstantTable.LabelLookup(3704);
 			seriesItem2.CaptionColor = XenonVault.Invoke();
 			seriesItem2.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(3712);
 			seriesItem2.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(3716);
@@ -347,7 +347,7 @@ namespace App
 			seriesItem2.TabIndex = ConstantTable.ValueLookup(3740);
 			seriesItem2.Decimals = ConstantTable.ValueLookup(3744);
 			seriesItem2.Format = Strings.GetString(1176);
-			seriesItem2.Unit = ConstantTable.LabelLookup(3748);
+			seriesItem2.Increment = ConstantTable.LabelLookup(3748);
 			Image[] seriesFrames2 = new Image[ConstantTable.ValueLookup(3756)];
 			seriesFrames2[ConstantTable.ValueLookup(3760)] = (Image)resources.GetObject(Strings.GetString(3837));
 			seriesFrames2[ConstantTable.ValueLookup(3764)] = (Image)resources.GetObject(Strings.GetString(3880));
@@ -370,7 +370,7 @@ namespace App
 			footerButton3.SecondaryColor = Holder121.Invoke();
 			footerButton3.Location = new Point(ConstantTable.ValueLookup(3800), ConstantTable.ValueLookup(3804));
 			footerButton3.Name = Strings.GetString(4015);
-			footerButton3.Caption = ConstantTable.LabelLookup(3808);
+			footerButton3.TextSize = ConstantTable.LabelLookup(3808);
 			footerButton3.CaptionColor = XenonVault.Invoke();
 			footerButton3.State = (AnimatedButton.DockMode)ConstantTable.ValueLookup(3816);
 			footerButton3.ShowCaption = ConstantTable.ValueLookup(3820) != 0;
@@ -398,7 +398,7 @@ namespace App
 			headerButton3.SecondaryColor = Holder121.Invoke();
 			headerButton3.Location = new Point(ConstantTable.ValueLookup(3880), ConstantTable.ValueLookup(3884));
 			headerButton3.Name = Strings.GetString(4208);
-			headerButton3.Caption = ConstantTable.LabelLookup(3888);
+			headerButton3.TextSize = ConstantTable.LabelLookup(3888);
 			headerButton3.CaptionColor = XenonVault.Invoke();
 			headerButton3.State = (AnimatedButton.DockMode)ConstantTable.ValueLookup(3896);
 			headerButton3.ShowCaption = ConstantTable.ValueLookup(3900) != 0;
@@ -429,7 +429,7 @@ namespace App
 			seriesItem3.AxisColor = XenonVault.Invoke();
 			seriesItem3.Location = new Point(ConstantTable.ValueLookup(3964), ConstantTable.ValueLookup(3968));
 			seriesItem3.Name = Strings.GetString(4421);
-			seriesItem3.Caption = ConstantTable.LabelLookup(3972);
+			seriesItem3.TextSize = ConstantTable.LabelLookup(3972);
 			seriesItem3.CaptionColor = XenonVault.Invoke();
 			seriesItem3.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(3980);
 			seriesItem3.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(3984);
@@ -440,7 +440,7 @@ namespace App
 			seriesItem3.TabIndex = ConstantTable.ValueLookup(4008);
 			seriesItem3.Decimals = ConstantTable.ValueLookup(4012);
 			seriesItem3.Format = Strings.GetString(1176);
-			seriesItem3.Unit = ConstantTable.LabelLookup(4016);
+			seriesItem3.Increment = ConstantTable.LabelLookup(4016);
 			Image[] seriesFrames3 = new Image[ConstantTable.ValueLookup(4024)];
 			seriesFrames3[ConstantTable.ValueLookup(4028)] = (Image)resources.GetObject(Strings.GetString(4446));
 			seriesFrames3[ConstantTable.ValueLookup(4032)] = (Image)resources.GetObject(Strings.GetString(4489));
@@ -463,7 +463,7 @@ namespace App
 			footerButton4.SecondaryColor = Holder121.Invoke();
 			footerButton4.Location = new Point(ConstantTable.ValueLookup(4068), ConstantTable.ValueLookup(4072));
 			footerButton4.Name = Strings.GetString(4624);
-			footerButton4.Caption = ConstantTable.LabelLookup(4076);
+			footerButton4.TextSize = ConstantTable.LabelLookup(4076);
 			footerButton4.CaptionColor = XenonVault.Invoke();
 			footerButton4.State = (AnimatedButton.DockMode)ConstantTable.ValueLookup(4084);
 			footerButton4.ShowCaption = ConstantTable.ValueLookup(4088) != 0;
@@ -491,7 +491,7 @@ namespace App
 			headerButton4.SecondaryColor = Holder121.Invoke();
 			headerButton4.Location = new Point(ConstantTable.ValueLookup(4148), ConstantTable.ValueLookup(4152));
 			headerButton4.Name = Strings.GetString(4817);
-			headerButton4.Caption = ConstantTable.LabelLookup(4156);
+			headerButton4.TextSize = ConstantTable.LabelLookup(4156);
 			headerButton4.CaptionColor = XenonVault.Invoke();
 			headerButton4.State = (AnimatedButton.DockMode)ConstantTable.ValueLookup(4164);
 			headerButton4.ShowCaption = ConstantTable.ValueLookup(4168) != 0;
@@ -522,7 +522,7 @@ namespace App
 			seriesItem4.AxisColor = XenonVault.Invoke();
 			seriesItem4.Location = new Point(ConstantTable.ValueLookup(4232), ConstantTable.ValueLookup(4236));
 			seriesItem4.Name = Strings.GetString(5030);
-			seriesItem4.Caption = ConstantTable.LabelLookup(4240);
+			seriesItem4.TextSize = ConstantTable.LabelLookup(4240);
 			seriesItem4.CaptionColor = XenonVault.Invoke();
 			seriesItem4.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(4248);
 			seriesItem4.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(4252);
@@ -533,7 +533,7 @@ namespace App
 			seriesItem4.TabIndex = ConstantTable.ValueLookup(4276);
 			seriesItem4.Decimals = ConstantTable.ValueLookup(4280);
 			seriesItem4.Format = Strings.GetString(1176);
-			seriesItem4.Unit = ConstantTable.LabelLookup(4284);
+			seriesItem4.Increment = ConstantTable.LabelLookup(4284);
 			Image[] seriesFrames4 = new Image[ConstantTable.ValueLookup(4292)];
 			seriesFrames4[ConstantTable.ValueLookup(4296)] = (Image)resources.GetObject(Strings.GetString(5055));
 			seriesFrames4[ConstantTable.ValueLookup(4300)] = (Image)resources.GetObject(Strings.GetString(5098));
@@ -559,7 +559,7 @@ namespace App
 			totalItem.AxisColor = XenonVault.Invoke();
 			totalItem.Location = new Point(ConstantTable.ValueLookup(4340), ConstantTable.ValueLookup(4344));
 			totalItem.Name = Strings.GetString(5233);
-			totalItem.Caption = ConstantTable.LabelLookup(4348);
+			totalItem.TextSize = ConstantTable.LabelLookup(4348);
 			totalItem.CaptionColor = XenonVault.Invoke();
 			totalItem.State = (SeriesItem.BorderKind)ConstantTable.ValueLookup(4356);
 			totalItem.PanelStyle = (SeriesItem.PanelBorderStyle)ConstantTable.ValueLookup(4360);
@@ -570,7 +570,7 @@ namespace App
 			totalItem.TabIndex = ConstantTable.ValueLookup(4384);
 			totalItem.Decimals = ConstantTable.ValueLookup(4388);
 			totalItem.Format = Strings.GetString(1176);
-			totalItem.Unit = ConstantTable.LabelLookup(4392);
+			totalItem.Increment = ConstantTable.LabelLookup(4392);
 			Image[] totalFrames = new Image[ConstantTable.ValueLookup(4400)];
 			totalFrames[ConstantTable.ValueLookup(4404)] = (Image)resources.GetObject(Strings.GetString(5264));
 			totalFrames[ConstantTable.ValueLookup(4408)] = (Image)resources.GetObject(Strings.GetString(5313));

@@ -58,7 +58,7 @@ namespace App
 			SeriesItem e = c as SeriesItem;
             if (e != null)
             {
-                eventRegistry.SetRange(9, ElementStyling.MeasureElements(e, secondaryCells[3]));
+                eventRegistry.SetRange(9, ElementStyling.MeasureElements<SeriesItem>(e, secondaryCells[3]));
                 OnAltCellClicked(e, null);
                 AppSettings2.IsModified = true;
             }
@@ -69,7 +69,7 @@ namespace App
 			SeriesItem e = c as SeriesItem;
             if (e != null)
             {
-                eventRegistry.SetRange(15, ElementStyling.MeasureElements(e, secondaryCells[6]));
+                eventRegistry.SetRange(15, ElementStyling.MeasureElements<SeriesItem>(e, secondaryCells[6]));
                 HandleSeriesAdded(e, null);
                 AppSettings2.IsModified = true;
             }

@@ -194,7 +194,7 @@ namespace App
             SeriesItem cell = sender as SeriesItem;
             if (cell != null)
             {
-                eventRegistry.SetRange(ConstantTable.ValueLookup(44912), ElementStyling.MeasureElements(cell, primaryCells[ConstantTable.ValueLookup(44916)]));
+                eventRegistry.SetRange(ConstantTable.ValueLookup(44912), ElementStyling.MeasureElements<SeriesItem>(cell, primaryCells[ConstantTable.ValueLookup(44916)]));
                 OnPrimaryCellClicked(cell, null);
                 AppSettings2.IsModified = ConstantTable.ValueLookup(44920) != 0;
             }
@@ -205,7 +205,7 @@ namespace App
             SeriesItem cell = sender as SeriesItem;
             if (cell != null)
             {
-                eventRegistry.SetRange(ConstantTable.ValueLookup(44924), ElementStyling.MeasureElements(cell, primaryCells[ConstantTable.ValueLookup(44928)]));
+                eventRegistry.SetRange(ConstantTable.ValueLookup(44924), ElementStyling.MeasureElements<SeriesItem>(cell, primaryCells[ConstantTable.ValueLookup(44928)]));
                 OnSecondaryCellClicked(cell, null);
                 AppSettings2.IsModified = ConstantTable.ValueLookup(44932) != 0;
             }

@@ -21,7 +21,7 @@ namespace App
             WillowMarker.Invoke(this, ConstantTable.ValueLookup(42192) != 0);
             Holder035.Invoke(this, new System.EventHandler(this.OnFormShown));
             seriesItem.BoundsChanged += new System.EventHandler(this.OnSeriesBoundsChanged);
-            seriesItem.ValueChanged += new System.EventHandler(this.OnSeriesValueChanged);
+            seriesItem.ToleranceChanged += new System.EventHandler(this.OnSeriesValueChanged);
             seriesItem.Images = EmptyImageArray.Value;
             seriesItem.Limits = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42196))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42200))));
             seriesItem.DisplayRange = new Range<double>(ConstantTable.LabelLookup(42204), ConstantTable.LabelLookup(42212));
@@ -106,8 +106,8 @@ namespace App
         }
         private void OnSeriesValueChanged(object c, System.EventArgs d)
         {
-            this.page.Settings.Value = new BindingOption(SingletonHolder40.Invoke(this.seriesItem.Value), (BindingOption.FlagKind)ConstantTable.ValueLookup(41792));
-            if (SingletonHolder40.Invoke(this.seriesItem.Value)==ConstantTable.LabelLookup(41796))
+            this.page.Settings.Value = new BindingOption(SingletonHolder40.Invoke(this.seriesItem.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(41792));
+            if (SingletonHolder40.Invoke(this.seriesItem.Tolerance)==ConstantTable.LabelLookup(41796))
             {
                 this.seriesItem.ValueRange = new Range<double>(ConstantTable.LabelLookup(41804), ConstantTable.LabelLookup(41812));
             }
@@ -162,7 +162,7 @@ namespace App
         {
             this.seriesItem.ValueRange = new Range<double>(this.page.Settings.Bounds.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41860)), this.page.Settings.Bounds.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41864)));
             double value = this.page.Settings.Value.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(41868));
-            this.seriesItem.Value = InstanceHolder32.Invoke(ref value);
+            this.seriesItem.Tolerance = InstanceHolder32.Invoke(ref value);
             this.CompleteStep(ConstantTable.ValueLookup(41872) != 0);
         }
         private void MediaPlayerForm_Load(object c, System.EventArgs d)

@@ -161,5 +161,57 @@ namespace Program.Tests
             chart.SetSeriesVisible(0, false, true);
             Assert.False(chart[0].Visible);
         }
+
+        // The range that the screens give a gauge (ValueRange): a value below or above it is drawn in red.
+        [Fact]
+        public void GaugeValueRangeBoundsTheValue()
+        {
+            GaugeControl gauge = Gauge();
+            gauge.ValueRange = new Range<double>(10, 20);
+            gauge.Value = 15;
+            Assert.Equal(0, RedPixels(gauge));
+            gauge.Value = 5;
+            Assert.True(RedPixels(gauge) > 20);
+            Assert.Equal(20, gauge.ValueRange.Max);
+        }
+
+        // The page strip is a list box (the designers set FormattingEnabled, ItemHeight and SelectedItem on it):
+        // choosing a row raises SelectedIndexChanged, a row number out of the list chooses none.
+        [Fact]
+        public void PageStripIsAListBoxOfRows()
+        {
+            PageStripControl strip = new PageStripControl();
+            ListBox box = strip;
+            box.FormattingEnabled = true;
+            box.ItemHeight = 24;
+            box.SelectedItem = null;
+            int changed = 0;
+            strip.SelectedIndexChanged += (s, e) => changed++;
+            strip.AddRow("Step 1");
+            strip.AddRow("Step 2");
+            strip.SetRowText(1, "Step 2 (retry)");
+            strip.SetRowState(1, Alignment.Fail);
+            strip.SelectedRow = 1;
+            Assert.Equal("Step 2 (retry)", box.SelectedItem);
+            Assert.Equal(1, changed);
+            strip.SelectedRow = 5;
+            Assert.Equal(-1, strip.PageIndex);
+        }
+
+        // A disabled item of the list cannot be chosen: the choice stays where it was and no SelectionChanged is raised.
+        [Fact]
+        public void ItemListBoxRefusesDisabledItems()
+        {
+            ItemListBox list = new ItemListBox();
+            int changed = 0;
+            list.SelectionChanged += (s, e) => changed++;
+            list.AddItem("2023");
+            list.AddItem("2024");
+            list.SetItemState(1, ItemListBox.ItemState.Disabled);
+            list.SelectedPosition = 0;
+            list.SelectedPosition = 1;
+            Assert.Equal(0, list.SelectedPosition);
+            Assert.Equal(1, changed);
+        }
     }
 }

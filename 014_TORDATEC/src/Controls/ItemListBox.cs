@@ -77,6 +77,10 @@ namespace App
         /// <summary>A disabled item cannot be chosen: the choice goes back to the one before; any other choice raises SelectionChanged.</summary>
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (SelectedIndex == selected)
+            {
+                return;
+            }
             if (SelectedIndex >= 0 && SelectedIndex < states.Count && states[SelectedIndex] == ItemState.Disabled)
             {
                 SelectedIndex = selected < Items.Count ? selected : -1;

@@ -21,9 +21,9 @@ namespace App
             WillowMarker.Invoke(this, ConstantTable.ValueLookup(42192) != 0);
             Holder035.Invoke(this, new System.EventHandler(this.OnFormShown));
             seriesItem.BoundsChanged += new System.EventHandler(this.OnSeriesBoundsChanged);
-            seriesItem.ValueChanged += new System.EventHandler(this.OnSeriesValueChanged);
+            seriesItem.ToleranceChanged += new System.EventHandler(this.OnSeriesValueChanged);
             seriesItem.Images = EmptyImageArray.Value;
-            seriesItem.LimitRange = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42196))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42200))));
+            seriesItem.Limits = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42196))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42200))));
             seriesItem.DisplayRange = new Range<double>(ConstantTable.LabelLookup(42204), ConstantTable.LabelLookup(42212));
             seriesItem.Caption = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(42220));
             seriesItem.Decimals = ConstantTable.ValueLookup(42224);
@@ -99,15 +99,15 @@ namespace App
         }
         private void OnSeriesBoundsChanged(object c, System.EventArgs d)
         {
-            AxisKind upper = new AxisKind(this.seriesItem.SelectedRange.Upper, (AxisKind.BoundKind)ConstantTable.ValueLookup(41780));
-            AxisKind lower = new AxisKind(this.seriesItem.SelectedRange.Lower, (AxisKind.BoundKind)ConstantTable.ValueLookup(41784));
+            AxisKind upper = new AxisKind(this.seriesItem.ValueRange.Upper, (AxisKind.BoundKind)ConstantTable.ValueLookup(41780));
+            AxisKind lower = new AxisKind(this.seriesItem.ValueRange.Lower, (AxisKind.BoundKind)ConstantTable.ValueLookup(41784));
             this.page.Settings.Bounds = new Range<AxisKind>(lower, upper);
             AppSettings2.IsModified = ConstantTable.ValueLookup(41788) != 0;
         }
         private void OnSeriesValueChanged(object c, System.EventArgs d)
         {
-            this.page.Settings.Value = new BindingOption(SingletonHolder40.Invoke(this.seriesItem.Value), (BindingOption.FlagKind)ConstantTable.ValueLookup(41792));
-            if (SingletonHolder40.Invoke(this.seriesItem.Value)==ConstantTable.LabelLookup(41796))
+            this.page.Settings.Value = new BindingOption(SingletonHolder40.Invoke(this.seriesItem.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(41792));
+            if (SingletonHolder40.Invoke(this.seriesItem.Tolerance)==ConstantTable.LabelLookup(41796))
             {
                 this.seriesItem.ValueRange = new Range<double>(ConstantTable.LabelLookup(41804), ConstantTable.LabelLookup(41812));
             }
@@ -162,7 +162,7 @@ namespace App
         {
             this.seriesItem.ValueRange = new Range<double>(this.page.Settings.Bounds.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41860)), this.page.Settings.Bounds.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41864)));
             double value = this.page.Settings.Value.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(41868));
-            this.seriesItem.Value = InstanceHolder32.Invoke(ref value);
+            this.seriesItem.Tolerance = InstanceHolder32.Invoke(ref value);
             this.CompleteStep(ConstantTable.ValueLookup(41872) != 0);
         }
         private void MediaPlayerForm_Load(object c, System.EventArgs d)
@@ -226,7 +226,7 @@ namespace App
             UmberRelay.Apply(this.seriesItem, new System.Drawing.Size(ConstantTable.ValueLookup(42020), ConstantTable.ValueLookup(42024)));
             InstanceHolder60.Apply(this.seriesItem, ConstantTable.ValueLookup(42028));
             this.seriesItem.Divisions = ConstantTable.ValueLookup(42032);
-            this.seriesItem.Value = Strings.GetString(1176);
+            this.seriesItem.Tolerance = Strings.GetString(1176);
             this.seriesItem.Offset = ConstantTable.LabelLookup(42036);
             System.Drawing.Image[] images = new System.Drawing.Image[ConstantTable.ValueLookup(42044)];
             images[ConstantTable.ValueLookup(42048)] = ((System.Drawing.Image)SingletonHolder123.Apply(resources, Strings.GetString(8601)));

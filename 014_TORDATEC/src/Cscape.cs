@@ -56,7 +56,7 @@ namespace App
                 this.quantityGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(18432);
                 this.choiceGaugeA.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(18436);
 
-                if (this.SelectionContext.Options.AlternateLayout)
+                if (this.SelectionContext.PreferSecondaryMargin)
                 {
                     this.titleLabel.Text = Localizer.Translate(Strings.GetString(18709));
                     this.columnGaugeA.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(18440);
@@ -83,44 +83,44 @@ namespace App
             this.SelectionContext = dataSource as GridControl;
             this.valueToggle.Checked = this.SelectionContext.ValueEnabled;
             this.optionToggle.Checked = this.SelectionContext.OptionEnabled;
-            this.historyToggle.Checked = this.SelectionContext.HistoryEnabled;
-            this.bindingToggle.Checked = this.SelectionContext.BindingEnabled;
+            this.historyToggle.Checked = this.SelectionContext.Tracked;
+            this.bindingToggle.Checked = this.SelectionContext.UseRange;
             this.frameToggle.Checked = this.SelectionContext.FrameEnabled;
             SingletonHolder63.Apply(this.historyToggle, StoreRefresher.HistoryStore.Enabled);
-            this.valueGauge.Value = (double)this.SelectionContext.Level;
-            this.frameGauge.DisplayText = this.SelectionContext.Frame.ToString();
-            this.bindingGaugeA.DisplayText = this.SelectionContext.BindingA.ToString();
-            this.bindingGaugeB.DisplayText = this.SelectionContext.BindingB.ToString();
-            this.bindingGaugeC.DisplayText = this.SelectionContext.BindingC.ToString();
-            this.columnGaugeA.DisplayText = this.SelectionContext.ColumnA.ToString();
-            this.marginGaugeA.DisplayText = this.SelectionContext.MarginA.ToString();
-            this.columnGaugeB.DisplayText = this.SelectionContext.ColumnB.ToString();
-            this.marginGaugeB.DisplayText = this.SelectionContext.MarginB.ToString();
-            this.quantityGauge.DisplayText = this.SelectionContext.QuantityValue.ToString();
-            this.choiceGaugeA.DisplayText = this.SelectionContext.ChoiceA.ToString();
+            this.valueGauge.Value = (double)this.SelectionContext.Count;
+            this.frameGauge.DisplayText = this.SelectionContext.PrimaryFrame.ToString();
+            this.bindingGaugeA.DisplayText = this.SelectionContext.FirstBinding.ToString();
+            this.bindingGaugeB.DisplayText = this.SelectionContext.SecondBinding.ToString();
+            this.bindingGaugeC.DisplayText = this.SelectionContext.ThirdBinding.ToString();
+            this.columnGaugeA.DisplayText = this.SelectionContext.PrimaryColumn.ToString();
+            this.marginGaugeA.DisplayText = this.SelectionContext.PrimaryMargin.ToString();
+            this.columnGaugeB.DisplayText = this.SelectionContext.SecondaryColumn.ToString();
+            this.marginGaugeB.DisplayText = this.SelectionContext.SecondaryMargin.ToString();
+            this.quantityGauge.DisplayText = this.SelectionContext.Measure.ToString();
+            this.choiceGaugeA.DisplayText = this.SelectionContext.FirstChoice.ToString();
             this.rangeGauge.DisplayText = this.SelectionContext.ColorRange.Min.ToString();
-            this.choiceGaugeB.DisplayText = this.SelectionContext.ChoiceB.ToString();
+            this.choiceGaugeB.DisplayText = this.SelectionContext.SecondChoice.ToString();
         }
 
         private void OnGaugeValueChanged(object sender, EventArgs e)
         {
             if (this.editingEnabled)
             {
-                this.SelectionContext.Level = Holder064.Invoke(this.valueGauge.Value);
-                this.SelectionContext.Frame = new FrameSpec(this.frameGauge.Value, (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(18476));
-                this.SelectionContext.BindingA = new BindingMode(this.bindingGaugeA.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(18480));
-                this.SelectionContext.BindingB = new BindingMode(this.bindingGaugeB.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(18484));
-                this.SelectionContext.BindingC = new BindingMode(this.bindingGaugeC.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(18488));
-                this.SelectionContext.ColumnA = new ColumnInfo(this.columnGaugeA.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(18492));
-                this.SelectionContext.ColumnB = new ColumnInfo(this.columnGaugeB.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(18496));
-                this.SelectionContext.MarginA = new MarginValue(this.marginGaugeA.Value, (MarginValue.Unit)ConstantTable.ValueLookup(18500));
-                this.SelectionContext.MarginB = new MarginValue(this.marginGaugeB.Value, (MarginValue.Unit)ConstantTable.ValueLookup(18504));
+                this.SelectionContext.Count = Holder064.Invoke(this.valueGauge.Value);
+                this.SelectionContext.PrimaryFrame = new FrameSpec(this.frameGauge.Value, (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(18476));
+                this.SelectionContext.FirstBinding = new BindingMode(this.bindingGaugeA.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(18480));
+                this.SelectionContext.SecondBinding = new BindingMode(this.bindingGaugeB.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(18484));
+                this.SelectionContext.ThirdBinding = new BindingMode(this.bindingGaugeC.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(18488));
+                this.SelectionContext.PrimaryColumn = new ColumnInfo(this.columnGaugeA.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(18492));
+                this.SelectionContext.SecondaryColumn = new ColumnInfo(this.columnGaugeB.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(18496));
+                this.SelectionContext.PrimaryMargin = new MarginValue(this.marginGaugeA.Value, (MarginValue.Unit)ConstantTable.ValueLookup(18500));
+                this.SelectionContext.SecondaryMargin = new MarginValue(this.marginGaugeB.Value, (MarginValue.Unit)ConstantTable.ValueLookup(18504));
                 this.SelectionContext.ColorRange = new Range<ColorScheme>(
                     new ColorScheme(this.rangeGauge.Value, ConstantTable.LabelLookup(18508), (ColorScheme.RangeKind)ConstantTable.ValueLookup(18516)),
                     new ColorScheme(ConstantTable.LabelLookup(18520), ConstantTable.LabelLookup(18528), (ColorScheme.RangeKind)ConstantTable.ValueLookup(18536)));
-                this.SelectionContext.QuantityValue = new Quantity(this.quantityGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(18540));
-                this.SelectionContext.ChoiceA = new Choice(this.choiceGaugeA.Value, (Choice.FormatKind)ConstantTable.ValueLookup(18544));
-                this.SelectionContext.ChoiceB = new Choice(this.choiceGaugeB.Value, (Choice.FormatKind)ConstantTable.ValueLookup(18548));
+                this.SelectionContext.Measure = new Quantity(this.quantityGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(18540));
+                this.SelectionContext.FirstChoice = new Choice(this.choiceGaugeA.Value, (Choice.FormatKind)ConstantTable.ValueLookup(18544));
+                this.SelectionContext.SecondChoice = new Choice(this.choiceGaugeB.Value, (Choice.FormatKind)ConstantTable.ValueLookup(18548));
                 AppSettings2.HasChanges = ConstantTable.ValueLookup(18552) != 0;
             }
         }
@@ -129,9 +129,9 @@ namespace App
         {
             this.SelectionContext.OptionEnabled = this.optionToggle.Checked;
             this.SelectionContext.ValueEnabled = this.valueToggle.Checked;
-            this.SelectionContext.HistoryEnabled = this.historyToggle.Checked;
+            this.SelectionContext.Tracked = this.historyToggle.Checked;
             this.SelectionContext.FrameEnabled = this.frameToggle.Checked;
-            this.SelectionContext.BindingEnabled = this.bindingToggle.Checked;
+            this.SelectionContext.UseRange = this.bindingToggle.Checked;
             ElementStyling.SetVisibility(this.valueGauge, this.valueToggle.Checked, EmberCompass.Apply(this.valueToggle));
             ElementStyling.SetVisibility(this.frameGauge, this.frameToggle.Checked, EmberCompass.Apply(this.frameToggle));
             ElementStyling.SetVisibility(this.bindingGaugeA, this.bindingToggle.Checked, EmberCompass.Apply(this.bindingToggle));

@@ -74,20 +74,20 @@ public sealed class DashboardForm : BaseForm2
 		SingletonHolder63.Apply(gbmMean, StoreRefresher.HistoryStore.Enabled);
 		gbmMeasLTL.Checked = session.ShowLtl;
 		
-		tMeasurementN.Value = (Double)session.MeasurementCount;
-		tGaugeN.DisplayText = session.GaugeN.Format( ConstantTable.ValueLookup(16584));
-		tGaugeNGot.DisplayText=session.GaugeNGot.Format( ConstantTable.ValueLookup(16588));
-		tGaugeA.DisplayText = session.GaugeA.Format( ConstantTable.ValueLookup(16592));
-		tGaugeAGot.DisplayText= session.GaugeAGot.Format( ConstantTable.ValueLookup(16596));
-		lGaugeDate.DisplayText= session.GaugeDate.Format( ConstantTable.ValueLookup(16600));
+		tMeasurementN.Value = (Double)session.Priority;
+		tGaugeN.DisplayText = session.PrimaryFrame.Format( ConstantTable.ValueLookup(16584));
+		tGaugeNGot.DisplayText=session.SecondaryFrame.Format( ConstantTable.ValueLookup(16588));
+		tGaugeA.DisplayText = session.FirstBinding.Format( ConstantTable.ValueLookup(16592));
+		tGaugeAGot.DisplayText= session.SecondBinding.Format( ConstantTable.ValueLookup(16596));
+		lGaugeDate.DisplayText= session.ThirdBinding.Format( ConstantTable.ValueLookup(16600));
 		tGaugeTool.DisplayText = session.GaugeTool.Minimum.ToString();
 		tGaugeType.DisplayText= session.GaugeType.ToString();
 		tGaugeSerial.DisplayText= session.GaugeSerial.ToString();
 		tMeasIdT.DisplayText= session.MeasIdT.Minimum.Format( ConstantTable.ValueLookup(16604));
 		tMeasIdI.DisplayText= session.MeasIdI.Format( ConstantTable.ValueLookup(16608));
 		tMeasIdDate.DisplayText= session.MeasIdDate.Format( ConstantTable.ValueLookup(16612));
-		tLTLtemp.DisplayText= session.LtlSettings.AgeTemperature.Maximum.Format( ConstantTable.ValueLookup(16616));
-		tLTLage.DisplayText= session.LtlSettings.AgeTemperature.Minimum.Format( ConstantTable.ValueLookup(16620));
+		tLTLtemp.DisplayText= session.Marker.Values.Maximum.Format( ConstantTable.ValueLookup(16616));
+		tLTLage.DisplayText= session.Marker.Values.Minimum.Format( ConstantTable.ValueLookup(16620));
 		tLTLspring.DisplayText= session.LtlSpring.Format( ConstantTable.ValueLookup(16624));
 	}
 	
@@ -95,19 +95,19 @@ public sealed class DashboardForm : BaseForm2
 	{
 		if( allowUpdates )
 		{
-			session.MeasurementCount = Holder064.Invoke(tMeasurementN.Value); 
-			session.GaugeN = new FrameSpec(tGaugeN.Value, (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(16628));
-			session.GaugeNGot = new FrameSpec(tGaugeNGot.Value,(FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(16632));
-			session.GaugeA = new BindingMode(tGaugeA.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(16636)); 
-			session.GaugeAGot = new BindingMode(tGaugeAGot.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(16640)); 
-			session.GaugeDate = new BindingMode(lGaugeDate.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(16644)); 
+			session.Priority = Holder064.Invoke(tMeasurementN.Value); 
+			session.PrimaryFrame = new FrameSpec(tGaugeN.Value, (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(16628));
+			session.SecondaryFrame = new FrameSpec(tGaugeNGot.Value,(FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(16632));
+			session.FirstBinding = new BindingMode(tGaugeA.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(16636)); 
+			session.SecondBinding = new BindingMode(tGaugeAGot.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(16640)); 
+			session.ThirdBinding = new BindingMode(lGaugeDate.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(16644)); 
 			session.MeasIdI = new BindingOption(tMeasIdI.Value, (BindingOption.FlagKind)ConstantTable.ValueLookup(16648));
 			session.MeasIdT = new Range<Quantity>(new Quantity(tMeasIdT.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(16652)), new Quantity(tMeasIdT.Value*ConstantTable.LabelLookup(16656), (Quantity.ConditionKind)ConstantTable.ValueLookup(16664)));
 			session.GaugeType = new Choice(tGaugeType.Value, (Choice.FormatKind)ConstantTable.ValueLookup(16668));
 			session.GaugeTool = new Range<Choice>(new Choice(tGaugeTool.Value, (Choice.FormatKind)ConstantTable.ValueLookup(16672)), new Choice(ConstantTable.LabelLookup(16676), (Choice.FormatKind)ConstantTable.ValueLookup(16684)));
 			session.GaugeSerial = new Quantity(tGaugeSerial.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(16688));
 			session.MeasIdDate = new BindingOption(tMeasIdDate.Value, (BindingOption.FlagKind)ConstantTable.ValueLookup(16692));
-			session.LtlSettings.AgeTemperature=new Range<BindingMode>(new BindingMode(tLTLage.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(16696)), new BindingMode(tLTLtemp.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(16700)));
+			session.Marker.Values=new Range<BindingMode>(new BindingMode(tLTLage.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(16696)), new BindingMode(tLTLtemp.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(16700)));
 			session.LtlSpring = new Quantity(tLTLspring.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(16704));
 			
 			AppSettings2.Modified = ConstantTable.ValueLookup(16708)!=0;

@@ -223,7 +223,7 @@ namespace App
 			if (item != null)
 			{
 				Range<double> range = ElementStyling.ComputeRanges(item, axisItems);
-				SelectionContext.AxisRange = new Range<AxisKind>(new AxisKind(range.Min, (AxisKind.BoundKind)ConstantTable.ValueLookup(40036)), new AxisKind(range.Max, (AxisKind.BoundKind)ConstantTable.ValueLookup(40040)));
+				SelectionContext.ParamSetDec01Range = new Range<AxisKind>(new AxisKind(range.Min, (AxisKind.BoundKind)ConstantTable.ValueLookup(40036)), new AxisKind(range.Max, (AxisKind.BoundKind)ConstantTable.ValueLookup(40040)));
 				AppSettings2.Modified = ConstantTable.ValueLookup(40044) != 0;
 			}
 		}
@@ -233,7 +233,7 @@ namespace App
 			SeriesItem item = sender as SeriesItem;
 			if (item != null)
 			{
-				SelectionContext.AxisMode = ElementStyling.MeasureElements<SeriesItem>(item, axisItems);
+				SelectionContext.ParamSetDec01Mode = ElementStyling.MeasureElements<SeriesItem>(item, axisItems);
 				AppSettings2.Modified = ConstantTable.ValueLookup(40048) != 0;
 			}
 		}
@@ -244,7 +244,7 @@ namespace App
 			if (item != null)
 			{
 				Range<double> range = ElementStyling.ComputeRanges(item, schemeItems);
-				SelectionContext.SchemeRange = new Range<ColorScheme>(new ColorScheme(range.Min, ConstantTable.LabelLookup(40052), (ColorScheme.RangeKind)ConstantTable.ValueLookup(40060)), new ColorScheme(range.Max, ConstantTable.LabelLookup(40064), (ColorScheme.RangeKind)ConstantTable.ValueLookup(40072)));
+				SelectionContext.ParamSetDec02Range = new Range<ColorScheme>(new ColorScheme(range.Min, ConstantTable.LabelLookup(40052), (ColorScheme.RangeKind)ConstantTable.ValueLookup(40060)), new ColorScheme(range.Max, ConstantTable.LabelLookup(40064), (ColorScheme.RangeKind)ConstantTable.ValueLookup(40072)));
 				AppSettings2.Modified = ConstantTable.ValueLookup(40076) != 0;
 			}
 		}
@@ -254,7 +254,7 @@ namespace App
 			SeriesItem item = sender as SeriesItem;
 			if (item != null)
 			{
-				SelectionContext.SchemeMode = ElementStyling.MeasureElements<SeriesItem>(item, schemeItems);
+				SelectionContext.ParamSetDec02Mode = ElementStyling.MeasureElements<SeriesItem>(item, schemeItems);
 				AppSettings2.Modified = ConstantTable.ValueLookup(40080) != 0;
 			}
 		}
@@ -282,14 +282,14 @@ namespace App
 
 		private void ApplyRanges()
 		{
-			AxisKind bound = SelectionContext.AxisRange.Min;
+			AxisKind bound = SelectionContext.ParamSetDec01Range.Min;
 			double lowerBound = bound.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(40092));
-			bound = SelectionContext.AxisRange.Max;
-			ElementStyling.AssignRanges(lowerBound, bound.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(40096)), SelectionContext.AxisMode, axisItems);
-			ColorScheme level = SelectionContext.SchemeRange.Min;
+			bound = SelectionContext.ParamSetDec01Range.Max;
+			ElementStyling.AssignRanges(lowerBound, bound.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(40096)), SelectionContext.ParamSetDec01Mode, axisItems);
+			ColorScheme level = SelectionContext.ParamSetDec02Range.Min;
 			double lowerLevel = level.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(40100), ConstantTable.LabelLookup(40104));
-			level = SelectionContext.SchemeRange.Max;
-			ElementStyling.AssignRanges(lowerLevel, level.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(40112), ConstantTable.LabelLookup(40116)), SelectionContext.SchemeMode, schemeItems);
+			level = SelectionContext.ParamSetDec02Range.Max;
+			ElementStyling.AssignRanges(lowerLevel, level.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(40112), ConstantTable.LabelLookup(40116)), SelectionContext.ParamSetDec02Mode, schemeItems);
 		}
 
 		private void UpdateView(bool testComplete)
@@ -302,8 +302,8 @@ namespace App
 				if (SelectionContext != null)
 				{
 					base.RefreshLocked();
-					ElementStyling.ApplyState<SeriesItem, AxisKind>(axisItems, SelectionContext.Data.AxisStates, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.IsRunning);
-					ElementStyling.ApplyState<SeriesItem, ColorScheme>(schemeItems, SelectionContext.Data.SchemeStates, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.IsRunning);
+					ElementStyling.ApplyState<SeriesItem, AxisKind>(axisItems, SelectionContext.Tags.OutputSlots, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.IsRunning);
+					ElementStyling.ApplyState<SeriesItem, ColorScheme>(schemeItems, SelectionContext.Tags.TextSlots, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.IsRunning);
 					ElementStyling.UpdatePictureBoxes(pictureBoxes, ContentPage.VisibleChannels);
 				}
 			}
@@ -311,12 +311,12 @@ namespace App
 
 		private void UpdateChartData()
 		{
-			double[][] axisValues = new double[SelectionContext.Data.AxisStates.Length][];
-			double[][] schemeValues = new double[SelectionContext.Data.AxisStates.Length][];
+			double[][] axisValues = new double[SelectionContext.Tags.OutputSlots.Length][];
+			double[][] schemeValues = new double[SelectionContext.Tags.OutputSlots.Length][];
 			double[] referenceArray = new double[ConstantTable.ValueLookup(40124)];
 			double[] target = referenceArray;
 			int slot = ConstantTable.ValueLookup(40128);
-			AxisKind reference = SelectionContext.Reference;
+			AxisKind reference = SelectionContext.Renderer;
 			target[slot] = reference.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(40132), ConstantTable.ValueLookup(40136)) - ConstantTable.LabelLookup(40140);
 			double[] referenceX = referenceArray;
 			double[] levelArray = new double[ConstantTable.ValueLookup(40148)];
@@ -324,15 +324,15 @@ namespace App
 			double[] referenceY = levelArray;
 			int count = ConstantTable.ValueLookup(40164);
 			int channel = ConstantTable.ValueLookup(40168);
-			while (channel < SelectionContext.Data.AxisStates.Length)
+			while (channel < SelectionContext.Tags.OutputSlots.Length)
 			{
-				if (pointCounts[channel] != MapleRelay.Apply(SelectionContext.Data.Samples[channel]))
+				if (pointCounts[channel] != MapleRelay.Apply(SelectionContext.Tags.Buckets[channel]))
 				{
 					count = ConstantTable.ValueLookup(40172);
 					if (ContentPage.VisibleChannels[channel])
 					{
-						count = MapleRelay.Apply(SelectionContext.Data.Samples[channel]);
-						if (MapleRelay.Apply(SelectionContext.Data.Samples[channel]) > ConstantTable.ValueLookup(40176))
+						count = MapleRelay.Apply(SelectionContext.Tags.Buckets[channel]);
+						if (MapleRelay.Apply(SelectionContext.Tags.Buckets[channel]) > ConstantTable.ValueLookup(40176))
 						{
 							referenceX = new double[ConstantTable.ValueLookup(40180)];
 							referenceY = new double[ConstantTable.ValueLookup(40184)];
@@ -341,15 +341,15 @@ namespace App
 					axisValues[channel] = new double[count];
 					schemeValues[channel] = new double[count];
 					int point = ConstantTable.ValueLookup(40188);
-					while (point < axisValues[channel].Length && point < MapleRelay.Apply(SelectionContext.Data.Samples[channel]))
+					while (point < axisValues[channel].Length && point < MapleRelay.Apply(SelectionContext.Tags.Buckets[channel]))
 					{
 						double[] axisRow = axisValues[channel];
 						int axisIndex = point;
-						reference = InstanceHolder15.Apply(SelectionContext.Data.Samples[channel], point).Axis.Value;
+						reference = InstanceHolder15.Apply(SelectionContext.Tags.Buckets[channel], point).firstBucketTag.Value;
 						axisRow[axisIndex] = reference.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(40192), ConstantTable.ValueLookup(40196));
 						double[] schemeRow = schemeValues[channel];
 						int schemeIndex = point;
-						ColorScheme level = InstanceHolder15.Apply(SelectionContext.Data.Samples[channel], point).Scheme.Value;
+						ColorScheme level = InstanceHolder15.Apply(SelectionContext.Tags.Buckets[channel], point).bucketTextTag.Value;
 						schemeRow[schemeIndex] = level.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(40200), ConstantTable.LabelLookup(40204), ConstantTable.ValueLookup(40212));
 						point += ConstantTable.ValueLookup(40216);
 					}

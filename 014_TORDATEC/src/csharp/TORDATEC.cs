@@ -277,7 +277,7 @@ namespace App
 					GridControl grid = page as GridControl;
 					if (grid != null && grid.IsCompleted)
 					{
-						string text = Marker57.Invoke(grid.Grid.Rows[(int)index].Value);
+						string text = Marker57.Invoke(grid.Columns.TextCells[(int)index].Value);
 						offsetCode = InstanceHolder68.Invoke(text);
 						if (InstanceHolder68.Invoke(text) == ConstantTable.ValueLookup(86928))
 						{
@@ -326,12 +326,12 @@ namespace App
 									scheme = session.Reference.Upper;
 									correction += scheme.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(87036), ConstantTable.LabelLookup(87040));
 									correction /= ConstantTable.LabelLookup(87048);
-									scheme = session.Results.Cells[(int)index].Value;
+									scheme = session.Table.Frames[(int)index].Value;
 									settings.Values[slot] = scheme.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(87056), ConstantTable.LabelLookup(87060)) - correction;
 								}
 								else
 								{
-									ColorScheme scheme = session.Results.Cells[(int)index].Value;
+									ColorScheme scheme = session.Table.Frames[(int)index].Value;
 									settings.Values[slot] = scheme.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(87068), ConstantTable.LabelLookup(87072));
 								}
 							}

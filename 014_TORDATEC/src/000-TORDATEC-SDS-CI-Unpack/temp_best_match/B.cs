@@ -69,7 +69,7 @@ namespace App {
 			var item = sender as SeriesItem;
 			if (item != null) {
 				var range = ElementStyling.ComputeRanges(item, leftBars);
-				series.XTrackRange = new Range<AxisKind>(
+				series.TagSet = new Range<AxisKind>(
 					new AxisKind(range.Min, (AxisKind.BoundKind)ConstantTable.ValueLookup(31244)),
 					new AxisKind(range.Max, (AxisKind.BoundKind)ConstantTable.ValueLookup(31248)));
 				AppSettings2.IsModified = ConstantTable.ValueLookup(31252) != 0;
@@ -79,7 +79,7 @@ namespace App {
 		void HandleXTrackValue(object sender, EventArgs e) {
 			var item = sender as SeriesItem;
 			if (item != null) {
-				series.XTrackValue = ElementStyling.MeasureElements<SeriesItem>(item, leftBars);
+				series.TagSetOption = ElementStyling.MeasureElements<SeriesItem>(item, leftBars);
 				AppSettings2.IsModified = ConstantTable.ValueLookup(31256) != 0;
 			}
 		}
@@ -88,7 +88,7 @@ namespace App {
 			var item = sender as SeriesItem;
 			if (item != null) {
 				var range = ElementStyling.ComputeRanges(item, rightBars);
-				series.YTrackRange = new Range<Quantity>(
+				series.OriginSet = new Range<Quantity>(
 					new Quantity(range.Min, (Quantity.ConditionKind)ConstantTable.ValueLookup(31260)),
 					new Quantity(range.Max, (Quantity.ConditionKind)ConstantTable.ValueLookup(31264)));
 				AppSettings2.IsModified = ConstantTable.ValueLookup(31268) != 0;
@@ -98,7 +98,7 @@ namespace App {
 		void HandleYTrackValue(object sender, EventArgs e) {
 			var item = sender as SeriesItem;
 			if (item != null) {
-				series.YTrackValue = ElementStyling.MeasureElements<SeriesItem>(item, rightBars);
+				series.OriginSetOption = ElementStyling.MeasureElements<SeriesItem>(item, rightBars);
 				AppSettings2.IsModified = ConstantTable.ValueLookup(31272) != 0;
 			}
 		}
@@ -107,7 +107,7 @@ namespace App {
 			var slot = sender as LabelSlot;
 			if (slot != null) {
 				var range = ElementStyling.ComputeRanges(slot, leftLanes);
-				series.XNumericRange = new Range<ColorScheme>(
+				series.FrameSet = new Range<ColorScheme>(
 					new ColorScheme(range.Min, ConstantTable.LabelLookup(31276), (ColorScheme.RangeKind)ConstantTable.ValueLookup(31284)),
 					new ColorScheme(range.Max, ConstantTable.LabelLookup(31288), (ColorScheme.RangeKind)ConstantTable.ValueLookup(31296)));
 				AppSettings2.IsModified = ConstantTable.ValueLookup(31300) != 0;
@@ -117,7 +117,7 @@ namespace App {
 		void HandleXNumericValue(object sender, EventArgs e) {
 			var slot = sender as LabelSlot;
 			if (slot != null) {
-				series.XNumericValue = ElementStyling.MeasureElements<LabelSlot>(slot, leftLanes);
+				series.FrameSetOption = ElementStyling.MeasureElements<LabelSlot>(slot, leftLanes);
 				AppSettings2.IsModified = ConstantTable.ValueLookup(31304) != 0;
 			}
 		}
@@ -126,7 +126,7 @@ namespace App {
 			var slot = sender as LabelSlot;
 			if (slot != null) {
 				var range = ElementStyling.ComputeRanges(slot, rightLanes);
-				series.YNumericRange = new Range<ColorScheme>(
+				series.Sprites = new Range<ColorScheme>(
 					new ColorScheme(range.Min, ConstantTable.LabelLookup(31308), (ColorScheme.RangeKind)ConstantTable.ValueLookup(31316)),
 					new ColorScheme(range.Max, ConstantTable.LabelLookup(31320), (ColorScheme.RangeKind)ConstantTable.ValueLookup(31328)));
 				AppSettings2.IsModified = ConstantTable.ValueLookup(31332) != 0;
@@ -136,7 +136,7 @@ namespace App {
 		void HandleYNumericValue(object sender, EventArgs e) {
 			var slot = sender as LabelSlot;
 			if (slot != null) {
-				series.YNumericValue = ElementStyling.MeasureElements<LabelSlot>(slot, rightLanes);
+				series.SpritesOption = ElementStyling.MeasureElements<LabelSlot>(slot, rightLanes);
 				AppSettings2.IsModified = ConstantTable.ValueLookup(31336) != 0;
 			}
 		}
@@ -150,36 +150,36 @@ namespace App {
 		}
 
 		void UpdateControls() {
-			var xTrackMin = series.XTrackRange.Min;
+			var xTrackMin = series.TagSet.Min;
 			var xTrackLow = xTrackMin.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(31344));
 			ElementStyling.AssignRanges(
-				xTrackLow, series.XTrackRange.Max.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(31348)),
-				series.XTrackValue, leftBars);
-			var yTrackMin = series.YTrackRange.Min;
+				xTrackLow, series.TagSet.Max.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(31348)),
+				series.TagSetOption, leftBars);
+			var yTrackMin = series.OriginSet.Min;
 			var yTrackLow = yTrackMin.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(31352), ConstantTable.ValueLookup(31356));
 			ElementStyling.AssignRanges(
-				yTrackLow, series.YTrackRange.Max.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(31360), ConstantTable.ValueLookup(31364)),
-				series.YTrackValue, rightBars);
-			var xNumericMin = series.XNumericRange.Min;
+				yTrackLow, series.OriginSet.Max.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(31360), ConstantTable.ValueLookup(31364)),
+				series.OriginSetOption, rightBars);
+			var xNumericMin = series.FrameSet.Min;
 			var xNumericLow = xNumericMin.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31368), ConstantTable.LabelLookup(31372));
 			ElementStyling.AssignRanges(
-				xNumericLow, series.XNumericRange.Max.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31380), ConstantTable.LabelLookup(31384)),
-				series.XNumericValue, leftLanes);
-			var yNumericMin = series.YNumericRange.Min;
+				xNumericLow, series.FrameSet.Max.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31380), ConstantTable.LabelLookup(31384)),
+				series.FrameSetOption, leftLanes);
+			var yNumericMin = series.Sprites.Min;
 			var yNumericLow = yNumericMin.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31392), ConstantTable.LabelLookup(31396));
 			ElementStyling.AssignRanges(
-				yNumericLow, series.YNumericRange.Max.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31404), ConstantTable.LabelLookup(31408)),
-				series.YNumericValue, rightLanes);
+				yNumericLow, series.Sprites.Max.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(31404), ConstantTable.LabelLookup(31408)),
+				series.SpritesOption, rightLanes);
 		}
 
 		void BindControls() {
 			if (series != null) {
 				base.RefreshView();
-				ElementStyling.ApplyState<SeriesItem, AxisKind>(leftBars, series.Layout.XTrackStyles, ContentPage.ActiveChannels, series.IsLocked, MainForm10.IsLive);
-				ElementStyling.ApplyState<SeriesItem, Quantity>(rightBars, series.Layout.YTrackStyles, ContentPage.ActiveChannels, series.IsLocked, MainForm10.IsLive);
-				ElementStyling.ApplyState<LabelSlot, ColorScheme, BindingMode>(leftLanes, series.Layout.XNumericStyles, series.Layout.XNumericModes, ContentPage.ActiveChannels, series.IsLocked, MainForm10.IsLive);
-				ElementStyling.ApplyState<LabelSlot, ColorScheme, BindingMode>(rightLanes, series.Layout.YNumericStyles, series.Layout.YNumericModes, ContentPage.ActiveChannels, series.IsLocked, MainForm10.IsLive);
-				ElementStyling.ApplyState<ImageButton, Quantity>(labels, series.Layout.LabelStyles, ContentPage.ActiveChannels);
+				ElementStyling.ApplyState<SeriesItem, AxisKind>(leftBars, series.Table.Tags, ContentPage.ActiveChannels, series.Locked, MainForm10.IsLive);
+				ElementStyling.ApplyState<SeriesItem, Quantity>(rightBars, series.Table.Origins, ContentPage.ActiveChannels, series.Locked, MainForm10.IsLive);
+				ElementStyling.ApplyState<LabelSlot, ColorScheme, BindingMode>(leftLanes, series.Table.Frames, series.Table.Modes, ContentPage.ActiveChannels, series.Locked, MainForm10.IsLive);
+				ElementStyling.ApplyState<LabelSlot, ColorScheme, BindingMode>(rightLanes, series.Table.Sprites, series.Table.Markers, ContentPage.ActiveChannels, series.Locked, MainForm10.IsLive);
+				ElementStyling.ApplyState<ImageButton, Quantity>(labels, series.Table.Pivots, ContentPage.ActiveChannels);
 				ElementStyling.UpdatePictureBoxes(peakBoxes, ContentPage.ActiveChannels);
 			}
 		}

@@ -134,8 +134,8 @@ namespace App
                 {
                     for (int idx = ConstantTable.ValueLookup(38176); idx < ConstantTable.ValueLookup(38188); idx += ConstantTable.ValueLookup(38184))
                     {
-                        Series[idx].DisplayText = SelectionContext.Data.PrimaryValues[idx].Formatter.ToString();
-                        SeriesLbp[idx].DisplayText = SelectionContext.Data.SecondaryValues[idx].Formatter.ToString();
+                        Series[idx].DisplayText = SelectionContext.Columns.AxisCells[idx].Value.ToString();
+                        SeriesLbp[idx].DisplayText = SelectionContext.Columns.ColorCells[idx].Value.ToString();
                         ChkDrawCount[idx] = ConstantTable.ValueLookup(38180);
                     }
                     chartFlush_Recurr();
@@ -198,7 +198,7 @@ namespace App
             if (null != item)
             {
                 Range<double> range = ElementStyling.ComputeRanges(item, Series);
-                SelectionContext.PrimaryRange = new Range<AxisKind>(
+                SelectionContext.AxisRange = new Range<AxisKind>(
                     new AxisKind(range.Min, (AxisKind.BoundKind)ConstantTable.ValueLookup(38228)),
                     new AxisKind(range.Max, (AxisKind.BoundKind)ConstantTable.ValueLookup(38232)));
                 AppSettings2.IsModified = ConstantTable.ValueLookup(38236) != 0;
@@ -210,7 +210,7 @@ namespace App
             SeriesItem item = sender as SeriesItem;
             if (null != item)
             {
-                SelectionContext.PrimaryScale = ElementStyling.MeasureElements<SeriesItem>(item, Series);
+                SelectionContext.AxisOption = ElementStyling.MeasureElements<SeriesItem>(item, Series);
                 AppSettings2.IsModified = ConstantTable.ValueLookup(38240) != 0;
             }
         }
@@ -221,7 +221,7 @@ namespace App
             if (null != item)
             {
                 Range<double> range = ElementStyling.ComputeRanges(item, SeriesLbp);
-                SelectionContext.SecondaryRange = new Range<ColorScheme>(
+                SelectionContext.ColorRange = new Range<ColorScheme>(
                     new ColorScheme(range.Min, ConstantTable.LabelLookup(38244), (ColorScheme.RangeKind)ConstantTable.ValueLookup(38252)),
                     new ColorScheme(range.Max, ConstantTable.LabelLookup(38256), (ColorScheme.RangeKind)ConstantTable.ValueLookup(38264)));
                 AppSettings2.IsModified = ConstantTable.ValueLookup(38268) != 0;
@@ -233,7 +233,7 @@ namespace App
             SeriesItem item = sender as SeriesItem;
             if (null != item)
             {
-                SelectionContext.SecondaryScale = ElementStyling.MeasureElements<SeriesItem>(item, SeriesLbp);
+                SelectionContext.ColorOption = ElementStyling.MeasureElements<SeriesItem>(item, SeriesLbp);
                 AppSettings2.IsModified = ConstantTable.ValueLookup(38272) != 0;
             }
         }
@@ -251,15 +251,15 @@ namespace App
 
         private void ApplyRanges()
         {
-            AxisKind lower = SelectionContext.PrimaryRange.Min;
+            AxisKind lower = SelectionContext.AxisRange.Min;
             double minimum = lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(38284));
-            AxisKind upper = SelectionContext.PrimaryRange.Max;
-            ElementStyling.AssignRanges(minimum, upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(38288)), SelectionContext.PrimaryScale, Series);
+            AxisKind upper = SelectionContext.AxisRange.Max;
+            ElementStyling.AssignRanges(minimum, upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(38288)), SelectionContext.AxisOption, Series);
 
-            ColorScheme lowerScheme = SelectionContext.SecondaryRange.Min;
+            ColorScheme lowerScheme = SelectionContext.ColorRange.Min;
             double lbpMinimum = lowerScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(38292), ConstantTable.LabelLookup(38296));
-            ColorScheme upperScheme = SelectionContext.SecondaryRange.Max;
-            ElementStyling.AssignRanges(lbpMinimum, upperScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(38304), ConstantTable.LabelLookup(38308)), SelectionContext.SecondaryScale, SeriesLbp);
+            ColorScheme upperScheme = SelectionContext.ColorRange.Max;
+            ElementStyling.AssignRanges(lbpMinimum, upperScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(38304), ConstantTable.LabelLookup(38308)), SelectionContext.ColorOption, SeriesLbp);
         }
 
         private void RefreshView(bool TestComplete)
@@ -269,8 +269,8 @@ namespace App
                 base.Deactivate();
                 UpdatePanels();
                 chartFlush_Recurr();
-                ElementStyling.ApplyState<SeriesItem, AxisKind>(Series, SelectionContext.Data.PrimaryValues, ContentPage.VisibleFlags, SelectionContext.ShowDetails, MainForm10.IsLocked);
-                ElementStyling.ApplyState<SeriesItem, ColorScheme>(SeriesLbp, SelectionContext.Data.SecondaryValues, ContentPage.VisibleFlags, SelectionContext.ShowDetails, MainForm10.IsLocked);
+                ElementStyling.ApplyState<SeriesItem, AxisKind>(Series, SelectionContext.Columns.AxisCells, ContentPage.VisibleFlags, SelectionContext.IsActive, MainForm10.IsLocked);
+                ElementStyling.ApplyState<SeriesItem, ColorScheme>(SeriesLbp, SelectionContext.Columns.ColorCells, ContentPage.VisibleFlags, SelectionContext.IsActive, MainForm10.IsLocked);
                 ElementStyling.UpdatePictureBoxes(PBoxMsg, ContentPage.VisibleFlags);
             }
         }
@@ -289,7 +289,7 @@ namespace App
             {
                 positions[idx] = idx - ConstantTable.LabelLookup(38328);
                 positions[ConstantTable.ValueLookup(38336)] = ConstantTable.LabelLookup(38340);
-                values[idx] = SelectionContext.ReferenceRange.Min.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(38348), ConstantTable.LabelLookup(38352));
+                values[idx] = SelectionContext.MarkerRange.Min.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(38348), ConstantTable.LabelLookup(38352));
             }
 
             chartBody.SetSeriesData(ConstantTable.ValueLookup(38364), positions, values);
@@ -307,23 +307,23 @@ namespace App
 
             for (int i = ConstantTable.ValueLookup(38400); i < ConstantTable.ValueLookup(38460); i += ConstantTable.ValueLookup(38456))
             {
-                if (ChkDrawCount[i] != ServiceHolder099.Apply(SelectionContext.Data.Curves[i]))
+                if (ChkDrawCount[i] != ServiceHolder099.Apply(SelectionContext.Columns.Rows[i]))
                 {
                     pointCount = ConstantTable.ValueLookup(38404);
                     if (ContentPage.VisibleFlags[i])
                     {
-                        pointCount = ServiceHolder099.Apply(SelectionContext.Data.Curves[i]);
+                        pointCount = ServiceHolder099.Apply(SelectionContext.Columns.Rows[i]);
                     }
 
                     XSourceData[i] = new double[pointCount];
                     YSourceData[i] = new double[pointCount];
                     for (int j = ConstantTable.ValueLookup(38408); j < XSourceData[i].Length; j += ConstantTable.ValueLookup(38448))
                     {
-                        if (ServiceHolder099.Apply(SelectionContext.Data.Curves[i]) > j)
+                        if (ServiceHolder099.Apply(SelectionContext.Columns.Rows[i]) > j)
                         {
                             XSourceData[i][j] = j - ConstantTable.LabelLookup(38412);
                             XSourceData[i][ConstantTable.ValueLookup(38420)] = ConstantTable.LabelLookup(38424);
-                            YSourceData[i][j] = Marker37.Apply(SelectionContext.Data.Curves[i], j).SecondaryValue.Formatter.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(38432), ConstantTable.LabelLookup(38436), ConstantTable.ValueLookup(38444));
+                            YSourceData[i][j] = Marker37.Apply(SelectionContext.Columns.Rows[i], j).Color.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(38432), ConstantTable.LabelLookup(38436), ConstantTable.ValueLookup(38444));
                         }
                     }
 
@@ -339,7 +339,7 @@ namespace App
 
         private void UpdatePanels()
         {
-            if (!SelectionContext.ShowDetails)
+            if (!SelectionContext.IsActive)
             {
                 TableLayoutPanelForLbpStat.Active = ConstantTable.ValueLookup(38464) != 0;
                 TableLayoutPanelForDiaStat.Active = ConstantTable.ValueLookup(38468) != 0;

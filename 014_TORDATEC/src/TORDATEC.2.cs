@@ -79,19 +79,19 @@ namespace App
             primaryList.Items = primaryItems;
             model = c as Timeline;
             GaugeControl _primarySpecGauge = primarySpecGauge;
-            FrameSpec spec = model.PrimarySpec;
+            FrameSpec spec = model.PrimaryFrame;
             _primarySpecGauge.Unit = spec.ToText(ConstantTable.ValueLookup(20564));
             GaugeControl _secondarySpecGauge = secondarySpecGauge;
-            spec = model.SecondarySpec;
+            spec = model.SecondaryFrame;
             _secondarySpecGauge.Unit = spec.ToText(ConstantTable.ValueLookup(20568));
             GaugeControl _primaryModeGauge = primaryModeGauge;
-            BindingMode mode = model.PrimaryMode;
+            BindingMode mode = model.FirstBinding;
             _primaryModeGauge.Unit = mode.ToText(ConstantTable.ValueLookup(20572));
             GaugeControl _secondaryModeGauge = secondaryModeGauge;
-            mode = model.SecondaryMode;
+            mode = model.SecondBinding;
             _secondaryModeGauge.Unit = mode.ToText(ConstantTable.ValueLookup(20576));
             GaugeControl _tertiaryModeGauge = tertiaryModeGauge;
-            mode = model.TertiaryMode;
+            mode = model.ThirdBinding;
             _tertiaryModeGauge.Unit = mode.ToString();
             GaugeControl _axisGauge = axisGauge;
             AxisKind axis = model.Axis;
@@ -129,7 +129,7 @@ namespace App
             primarySpecGauge.Style = (GaugeControl.GaugeStyle)ConstantTable.ValueLookup(20664);
             countButton.Checked = model.CountEnabled;
             firstOptionButton.Checked = model.FirstOptionEnabled;
-            historyButton.Checked = model.HistoryEnabled;
+            historyButton.Checked = model.Tracked;
             SingletonHolder063.Apply(historyButton, StoreRefresher.HistoryStore.Enabled);
             secondaryButton.Checked = model.SecondaryEnabled;
         }
@@ -138,27 +138,27 @@ namespace App
         {
             if (isReady)
             {
-                model.PrimarySpec = new FrameSpec
+                model.PrimaryFrame = new FrameSpec
                 (
                     primarySpecGauge.Value,
                     (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(20668)
                 );
-                model.SecondarySpec = new FrameSpec
+                model.SecondaryFrame = new FrameSpec
                 (
                     secondarySpecGauge.Value,
                     (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(20672)
                 );
-                model.PrimaryMode = new BindingMode
+                model.FirstBinding = new BindingMode
                 (
                     primaryModeGauge.Value,
                     (BindingMode.FontFamilyName)ConstantTable.ValueLookup(20676)
                 );
-                model.SecondaryMode = new BindingMode
+                model.SecondBinding = new BindingMode
                 (
                     secondaryModeGauge.Value,
                     (BindingMode.FontFamilyName)ConstantTable.ValueLookup(20680)
                 );
-                model.TertiaryMode = new BindingMode
+                model.ThirdBinding = new BindingMode
                 (
                     tertiaryModeGauge.Value,
                     (BindingMode.FontFamilyName)ConstantTable.ValueLookup(20684)
@@ -191,9 +191,9 @@ namespace App
         {
             model.FirstOptionEnabled = firstOptionButton.Checked;
             model.CountEnabled = countButton.Checked;
-            model.HistoryEnabled = historyButton.Checked;
+            model.Tracked = historyButton.Checked;
             model.SecondaryEnabled = secondaryButton.Checked;
-            model.ModeEnabled = modeButton.Checked;
+            model.UseRange = modeButton.Checked;
             ElementStyling.SetVisibility(countGauge, countButton.Checked, EmberCompass.Apply(countButton));
             ElementStyling.SetVisibility(secondarySpecGauge, secondaryButton.Checked, EmberCompass.Apply(secondaryButton));
             ElementStyling.SetVisibility(primaryModeGauge, modeButton.Checked, EmberCompass.Apply(modeButton));

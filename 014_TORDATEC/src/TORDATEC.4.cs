@@ -92,22 +92,22 @@ namespace App {
             this.optionButton2.Checked=this.settings.Option2Enabled;
             this.optionButton1.Checked=this.settings.Option1Enabled;
             this.optionButton4.Checked=this.settings.Option4Enabled;
-            this.optionButton3.Checked=this.settings.Option3Enabled;
+            this.optionButton3.Checked=this.settings.Tracked;
             this.optionButton2.Checked=this.settings.Option2Enabled;
             SingletonHolder63.Run(this.optionButton3, StoreRefresher.HistoryStore.Enabled);
-            this.valueBox2.DisplayText=this.settings.Value2.Format(ConstantTable.ValueLookup(23556));
-            this.valueBox12.DisplayText=this.settings.Value12.Format(ConstantTable.ValueLookup(23560));
-            this.valueBox1.DisplayText=this.settings.Value1.Format(ConstantTable.ValueLookup(23564));
-            this.valueBox13.DisplayText=this.settings.Value13.Format(ConstantTable.ValueLookup(23568));
-            this.valueBox14.DisplayText=this.settings.Value14.Format(ConstantTable.ValueLookup(23572));
-            this.valueBox11.DisplayText=this.settings.Value11.ToString();
-            this.valueBox10.DisplayText=this.settings.Value10.ToString();
-            this.valueBox9.DisplayText=this.settings.Value9.ToString();
-            this.valueBox8.DisplayText=this.settings.Value8.ToString();
-            this.valueBox7.DisplayText=this.settings.Value7.ToString();
-            this.valueBox6.DisplayText=this.settings.Value6.ToString();
-            this.valueBox5.DisplayText=this.settings.Value5.ToString();
-            this.valueBox4.DisplayText=this.settings.Value4.ToString();
+            this.valueBox2.DisplayText=this.settings.PrimaryFrame.Format(ConstantTable.ValueLookup(23556));
+            this.valueBox12.DisplayText=this.settings.SecondaryFrame.Format(ConstantTable.ValueLookup(23560));
+            this.valueBox1.DisplayText=this.settings.FirstBinding.Format(ConstantTable.ValueLookup(23564));
+            this.valueBox13.DisplayText=this.settings.SecondBinding.Format(ConstantTable.ValueLookup(23568));
+            this.valueBox14.DisplayText=this.settings.ThirdBinding.Format(ConstantTable.ValueLookup(23572));
+            this.valueBox11.DisplayText=this.settings.ParamNowDec09.ToString();
+            this.valueBox10.DisplayText=this.settings.ParamNowDec03.ToString();
+            this.valueBox9.DisplayText=this.settings.ParamNowDec02.ToString();
+            this.valueBox8.DisplayText=this.settings.ParamNowDec10.ToString();
+            this.valueBox7.DisplayText=this.settings.ParamNowDec05.ToString();
+            this.valueBox6.DisplayText=this.settings.ParamNowDec01.ToString();
+            this.valueBox5.DisplayText=this.settings.ParamNowDec08.ToString();
+            this.valueBox4.DisplayText=this.settings.ParamNowDec07.ToString();
         }
 
         /// <summary>
@@ -117,33 +117,33 @@ namespace App {
         private void OnValueChanged(object sender,System.EventArgs e) {
             //Only process (and store) settings when have now completed _updating_ instead of _initialising_...
             if(this.isReady) {
-                this.settings.Value2=new FrameSpec(this.valueBox2.Value,
+                this.settings.PrimaryFrame=new FrameSpec(this.valueBox2.Value,
                     (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(23576));
-                this.settings.Value12=new FrameSpec(this.valueBox12.Value,
+                this.settings.SecondaryFrame=new FrameSpec(this.valueBox12.Value,
                     (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(23580));
-                this.settings.Value1=new BindingMode(this.valueBox1.Value,
+                this.settings.FirstBinding=new BindingMode(this.valueBox1.Value,
                     (BindingMode.FontFamilyName)ConstantTable.ValueLookup(23584));
-                this.settings.Value13=new BindingMode(this.valueBox13.Value,
+                this.settings.SecondBinding=new BindingMode(this.valueBox13.Value,
                     (BindingMode.FontFamilyName)ConstantTable.ValueLookup(23588));
-                this.settings.Value14=new BindingMode(this.valueBox14.Value,
+                this.settings.ThirdBinding=new BindingMode(this.valueBox14.Value,
                     (BindingMode.FontFamilyName)ConstantTable.ValueLookup(23592));
-                this.settings.Value11=new BindingOption(this.valueBox11.Value,
+                this.settings.ParamNowDec09=new BindingOption(this.valueBox11.Value,
                     (BindingOption.FlagKind)ConstantTable.ValueLookup(23596));
-                this.settings.Value10=new AxisKind(this.valueBox10.Value,
+                this.settings.ParamNowDec03=new AxisKind(this.valueBox10.Value,
                     (AxisKind.BoundKind)ConstantTable.ValueLookup(23600));
-                this.settings.Value9=new AxisKind(this.valueBox9.Value,
+                this.settings.ParamNowDec02=new AxisKind(this.valueBox9.Value,
                     (AxisKind.BoundKind)ConstantTable.ValueLookup(23604));
-                this.settings.Value8=new ColorScheme(this.valueBox8.Value,
+                this.settings.ParamNowDec10=new ColorScheme(this.valueBox8.Value,
                     ConstantTable.LabelLookup(23608),
                     (ColorScheme.RangeKind)ConstantTable.ValueLookup(23616));
-                this.settings.Value7=new Choice(this.valueBox7.Value,
+                this.settings.ParamNowDec05=new Choice(this.valueBox7.Value,
                     (Choice.FormatKind)ConstantTable.ValueLookup(23620));
-                this.settings.Value6=new AxisKind(this.valueBox6.Value,
+                this.settings.ParamNowDec01=new AxisKind(this.valueBox6.Value,
                     (AxisKind.BoundKind)ConstantTable.ValueLookup(23624));
-                this.settings.Value5=new ColorScheme(this.valueBox5.Value,
+                this.settings.ParamNowDec08=new ColorScheme(this.valueBox5.Value,
                     ConstantTable.LabelLookup(23628),
                     (ColorScheme.RangeKind)ConstantTable.ValueLookup(23636));
-                this.settings.Value4=new ColorScheme(this.valueBox4.Value,
+                this.settings.ParamNowDec07=new ColorScheme(this.valueBox4.Value,
                     ConstantTable.LabelLookup(23640),
                     (ColorScheme.RangeKind)ConstantTable.ValueLookup(23648));
                 AppSettings2.HasChanges=ConstantTable.ValueLookup(23652)!=0;
@@ -152,7 +152,7 @@ namespace App {
         private void UpdateOptions() {
             this.settings.Option4Enabled=this.optionButton4.Checked;
             this.settings.Option5Enabled=this.optionButton5.Checked;
-            this.settings.Option3Enabled=this.optionButton3.Checked;
+            this.settings.Tracked=this.optionButton3.Checked;
             this.settings.Option2Enabled=this.optionButton2.Checked;
             this.settings.Option1Enabled=this.optionButton1.Checked;
             ElementStyling.SetVisibility(this.valueBox3, this.optionButton5.Checked, EmberCompass.Run(this.optionButton5));

@@ -154,20 +154,20 @@ namespace App
 
 		private void UpdateSeries()
 		{
-			double[][] xValues = new double[timeline.Channels.Length][];
-			double[][] yValues = new double[timeline.Channels.Length][];
+			double[][] xValues = new double[timeline.TrackSet.Length][];
+			double[][] yValues = new double[timeline.TrackSet.Length][];
 			double[] referenceX = new double[ConstantTable.ValueLookup(35996)];
 			referenceX[ConstantTable.ValueLookup(36000)] = timeline.Duration.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(36004), ConstantTable.ValueLookup(36008)) - ConstantTable.LabelLookup(36012);
 			double[] referenceY = new double[ConstantTable.ValueLookup(36020)];
 			referenceY[ConstantTable.ValueLookup(36024)] = ConstantTable.LabelLookup(36028);
 			int i = ConstantTable.ValueLookup(36040);
-			while (i < timeline.Channels.Length)
+			while (i < timeline.TrackSet.Length)
 			{
 				int count = ConstantTable.ValueLookup(36044);
 				if (ContentPage.ChannelEnabled[i])
 				{
-					count = InstanceHolder93.Invoke(timeline.Channels[i]);
-					if (InstanceHolder93.Invoke(timeline.Channels[i]) > ConstantTable.ValueLookup(36048))
+					count = InstanceHolder93.Invoke(timeline.TrackSet[i]);
+					if (InstanceHolder93.Invoke(timeline.TrackSet[i]) > ConstantTable.ValueLookup(36048))
 					{
 						referenceX = new double[ConstantTable.ValueLookup(36052)];
 						referenceY = new double[ConstantTable.ValueLookup(36056)];
@@ -176,10 +176,10 @@ namespace App
 				xValues[i] = new double[count];
 				yValues[i] = new double[count];
 				int j = ConstantTable.ValueLookup(36060);
-				while (j < xValues[i].Length && j < InstanceHolder93.Invoke(timeline.Channels[i]))
+				while (j < xValues[i].Length && j < InstanceHolder93.Invoke(timeline.TrackSet[i]))
 				{
-					xValues[i][j] = NovaRelay.Invoke(timeline.Channels[i], j).XValue.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(36064), ConstantTable.ValueLookup(36068));
-					yValues[i][j] = NovaRelay.Invoke(timeline.Channels[i], j).YValue.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(36072), ConstantTable.LabelLookup(36076), ConstantTable.ValueLookup(36084));
+					xValues[i][j] = NovaRelay.Invoke(timeline.TrackSet[i], j).anchor.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(36064), ConstantTable.ValueLookup(36068));
+					yValues[i][j] = NovaRelay.Invoke(timeline.TrackSet[i], j).span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(36072), ConstantTable.LabelLookup(36076), ConstantTable.ValueLookup(36084));
 					j += ConstantTable.ValueLookup(36088);
 				}
 				chart.SetSeriesData(i + ConstantTable.ValueLookup(36092), xValues[i], yValues[i]);
@@ -190,7 +190,7 @@ namespace App
 
 		private void UpdateToggles()
 		{
-			if (!timeline.HasOptions)
+			if (!timeline.IsActive)
 			{
 				markersToggle.Active = ConstantTable.ValueLookup(36104) != 0;
 				gridToggle.Active = ConstantTable.ValueLookup(36108) != 0;

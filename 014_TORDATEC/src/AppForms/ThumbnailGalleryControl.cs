@@ -83,33 +83,33 @@ namespace App
             if (FjordVault.Invoke(timeline.Frames) >= index)
             {
                 currentFrame = InstanceHolder50.Invoke(timeline.Frames, index);
-                delayGauge.DisplayText = currentFrame.Delay.Value.ToText(ConstantTable.ValueLookup(15360));
-                bindingGauge.DisplayText = currentFrame.Binding.Value.ToText(ConstantTable.ValueLookup(15364));
+                delayGauge.DisplayText = currentFrame.QuantityOption.Value.ToText(ConstantTable.ValueLookup(15360));
+                bindingGauge.DisplayText = currentFrame.BindingChoice.Value.ToText(ConstantTable.ValueLookup(15364));
                 lowerLimitGauge.DisplayText = currentFrame.Limits.Bounds.Lower.ToText(ConstantTable.ValueLookup(15368));
                 upperLimitGauge.DisplayText = currentFrame.Limits.Bounds.Upper.ToText(ConstantTable.ValueLookup(15372));
-                primaryGauge.DisplayText = currentFrame.Primary.Value.ToText(ConstantTable.ValueLookup(15376));
-                choiceGauge.DisplayText = currentFrame.Mode.Value.ToText(ConstantTable.ValueLookup(15380));
-                secondaryGauge.DisplayText = currentFrame.Secondary.Value.ToText(ConstantTable.ValueLookup(15384));
-                tertiaryGauge.DisplayText = currentFrame.Tertiary.Value.ToText(ConstantTable.ValueLookup(15388));
-                scaleGauge.DisplayText = currentFrame.Scale.Value.ToText(ConstantTable.ValueLookup(15392));
-                activeButton.Checked = currentFrame.Active.Value;
+                primaryGauge.DisplayText = currentFrame.PrimaryScheme.Value.ToText(ConstantTable.ValueLookup(15376));
+                choiceGauge.DisplayText = currentFrame.ChoiceOption.Value.ToText(ConstantTable.ValueLookup(15380));
+                secondaryGauge.DisplayText = currentFrame.SecondaryScheme.Value.ToText(ConstantTable.ValueLookup(15384));
+                tertiaryGauge.DisplayText = currentFrame.TertiaryScheme.Value.ToText(ConstantTable.ValueLookup(15388));
+                scaleGauge.DisplayText = currentFrame.Reference.Value.ToText(ConstantTable.ValueLookup(15392));
+                activeButton.Checked = currentFrame.Enabled.Value;
             }
         }
 
         /// 数值改变时写回当前帧
         private void OnValueChanged(object sender, EventArgs e)
         {
-            currentFrame.Delay.Value = new Quantity(delayGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(15396));
-            currentFrame.Binding.Value = new BindingOption(bindingGauge.Value, (BindingOption.FlagKind)ConstantTable.ValueLookup(15400));
+            currentFrame.QuantityOption.Value = new Quantity(delayGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(15396));
+            currentFrame.BindingChoice.Value = new BindingOption(bindingGauge.Value, (BindingOption.FlagKind)ConstantTable.ValueLookup(15400));
             currentFrame.Limits.Bounds = new Range<Quantity>(
                 new Quantity(lowerLimitGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(15404)),
                 new Quantity(upperLimitGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(15408)));
-            currentFrame.Primary.Value = new ColorScheme(primaryGauge.Value, ConstantTable.LabelLookup(15412), (ColorScheme.RangeKind)ConstantTable.ValueLookup(15420));
-            currentFrame.Mode.Value = new Choice(choiceGauge.Value, (Choice.FormatKind)ConstantTable.ValueLookup(15424));
-            currentFrame.Secondary.Value = new ColorScheme(secondaryGauge.Value, ConstantTable.LabelLookup(15428), (ColorScheme.RangeKind)ConstantTable.ValueLookup(15436));
-            currentFrame.Tertiary.Value = new ColorScheme(tertiaryGauge.Value, ConstantTable.LabelLookup(15440), (ColorScheme.RangeKind)ConstantTable.ValueLookup(15448));
-            currentFrame.Scale.Value = new Quantity(scaleGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(15452));
-            currentFrame.Active.Value = activeButton.Checked;
+            currentFrame.PrimaryScheme.Value = new ColorScheme(primaryGauge.Value, ConstantTable.LabelLookup(15412), (ColorScheme.RangeKind)ConstantTable.ValueLookup(15420));
+            currentFrame.ChoiceOption.Value = new Choice(choiceGauge.Value, (Choice.FormatKind)ConstantTable.ValueLookup(15424));
+            currentFrame.SecondaryScheme.Value = new ColorScheme(secondaryGauge.Value, ConstantTable.LabelLookup(15428), (ColorScheme.RangeKind)ConstantTable.ValueLookup(15436));
+            currentFrame.TertiaryScheme.Value = new ColorScheme(tertiaryGauge.Value, ConstantTable.LabelLookup(15440), (ColorScheme.RangeKind)ConstantTable.ValueLookup(15448));
+            currentFrame.Reference.Value = new Quantity(scaleGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(15452));
+            currentFrame.Enabled.Value = activeButton.Checked;
             AppSettings2.Modified = ConstantTable.ValueLookup(15456) != 0;
         }
 

@@ -6,7 +6,7 @@ using System.Linq;
 namespace App
 {
 
-    public sealed class GridControl : ContentPage
+    public sealed partial class GridControl : ContentPage
     {
         #region Vars
 
@@ -598,7 +598,7 @@ namespace App
             }
         }
 
-        public sealed class SaveContext
+        public sealed partial class SaveContext
         {
                 public GridControl.RefreshHandler OnChanged;
                 public GridControl.MessageHandler WriteMessage;

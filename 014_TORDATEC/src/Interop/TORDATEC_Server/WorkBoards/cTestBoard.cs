@@ -6,7 +6,7 @@ using System.Text;
 
 namespace App
 {
-    public sealed class Timeline : ContentPage
+    public sealed partial class Timeline : ContentPage
     {
         public sealed class Cell
         {
@@ -23,7 +23,7 @@ namespace App
         {
             get { return frames; }
         }
-        public sealed class Frame
+        public sealed partial class Frame
         {
             private Option<Quantity> quantityOption;
             private Option<ColorScheme> primaryScheme;

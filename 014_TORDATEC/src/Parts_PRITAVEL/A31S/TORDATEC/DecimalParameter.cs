@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace App
 {
-    public sealed class DeviceChannel : ContentPage
+    public sealed partial class DeviceChannel : ContentPage
     {
         private static string text01;
         private static string text02;
@@ -390,7 +390,7 @@ namespace App
                 public Option<ColorScheme> bucketTextTagThree = new Option<ColorScheme>(Strings.GetString(90086), new ColorScheme(ConstantTable.LabelLookup(110728), ConstantTable.LabelLookup(110736), (ColorScheme.RangeKind)ConstantTable.ValueLookup(110744)), ConstantTable.ValueLookup(110748));
             }
         }
-        public sealed class ChannelSnapshot
+        public sealed partial class ChannelSnapshot
         {
             public DeviceChannel.ChangedHandler changedHandler;
             public DeviceChannel.DataHandler dataHandler;

@@ -93,7 +93,7 @@ namespace App
 			}
 			if (InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index].Value == ConstantTable.ValueLookup(97460))
 			{
-				snapshot.snapshotItems[ConstantTable.ValueLookup(97464)] = Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97468)], frame.Adjust.Range.Max);
+				snapshot.snapshotItems[ConstantTable.ValueLookup(97464)] = Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97468)], frame.Adjust.Values.Max);
 				return new ReadState3(snapshot);
 			}
 			if (ColorScheme.IsAtLeast(cell.span, frame.Target.Value))
@@ -112,7 +112,7 @@ namespace App
 				}
 				frame = InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount);
 				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index].Value = ConstantTable.ValueLookup(97500);
-				snapshot.snapshotItems[ConstantTable.ValueLookup(97504)] = Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97508)], frame.Adjust.Range.Max);
+				snapshot.snapshotItems[ConstantTable.ValueLookup(97504)] = Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97508)], frame.Adjust.Values.Max);
 				return new ReadState3(snapshot);
 			}
 			snapshot.snapshotItems[ConstantTable.ValueLookup(97512)] = Correct(snapshot, frame);
@@ -155,7 +155,7 @@ namespace App
 			uint index = snapshot.snapshotSeed;
 			if (ColorScheme.IsSame(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97596)).span, NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97600)).span))
 			{
-				return Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97604)], frame.Adjust.Range.Min);
+				return Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97604)], frame.Adjust.Values.Min);
 			}
 			double lastSpan = NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97608)).span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(97612), ConstantTable.LabelLookup(97616));
 			double slope = Slope(snapshot, NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97624)), NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97628)));
@@ -171,13 +171,13 @@ namespace App
 			args[ConstantTable.ValueLookup(97668)] = deviation;
 			args[ConstantTable.ValueLookup(97672)] = correction.ToString();
 			SingletonHolder016.Write(handler, InstanceHolder13.Format(format, args));
-			if (Quantity.IsGreater(correction, frame.Adjust.Range.Max))
+			if (Quantity.IsGreater(correction, frame.Adjust.Values.Max))
 			{
-				correction = frame.Adjust.Range.Max;
+				correction = frame.Adjust.Values.Max;
 			}
-			if (Quantity.IsLess(correction, frame.Adjust.Range.Min))
+			if (Quantity.IsLess(correction, frame.Adjust.Values.Min))
 			{
-				correction = frame.Adjust.Range.Min;
+				correction = frame.Adjust.Values.Min;
 			}
 			Timeline.MessageHandler resultHandler = snapshot.messageHandler;
 			string resultFormat = Strings.GetString(86659);

@@ -6,7 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Text;
 namespace App {
-    public sealed class SessionModel : ContentPage {
+    public sealed partial class SessionModel : ContentPage {
         private Quantity origin = default(Quantity);
         private BindingOption size;
         private Setting<bool> HeaderVisible;

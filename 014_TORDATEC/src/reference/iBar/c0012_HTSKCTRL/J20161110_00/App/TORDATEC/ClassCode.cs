@@ -169,7 +169,7 @@ namespace App
                     List<Timeline.Frame> frames = paths[key];
                     for (Int32 i = ValueLookup(98568); i < frames.Count; i += ValueLookup(98576))
                     {
-                        if (frames[i].Active.Value)
+                        if (frames[i].Enabled.Value)
                         {
                             sum = sum + frames[i].Results[(Int32)c].Value;
                             count += ValueLookup(98572);

@@ -29,31 +29,31 @@ namespace App {
     public override void
     SetData(object data) {
       engine = data as CalcEngine;
-      gauge1.Value = (double) engine.Value1;
-      gauge2.Value = engine.Value2;
-      gauge3.Value = engine.Value3;
-      gauge6.Value = engine.Value6;
-      gauge5.Value = engine.Value5;
-      gauge4.Value = engine.Value4;
+      gauge1.Value = (double) engine.Stage;
+      gauge2.Value = engine.Azimuth;
+      gauge3.Value = engine.Range;
+      gauge6.Value = engine.Elevation;
+      gauge5.Value = engine.Spin;
+      gauge4.Value = engine.Drift;
       UpdateEnabled();
     }
 
     private void
     Gauge_ValueChanged(object sender, System.EventArgs e) {
       if (EmberCompass.Invoke(this)) {
-        engine.Value1 = SingletonHolder91.Invoke(gauge1.Value);
-        engine.Value2 = gauge2.Value;
-        engine.Value3 = gauge3.Value;
-        engine.Value6 = gauge6.Value;
-        engine.Value5 = gauge5.Value;
-        engine.Value4 = gauge4.Value;
+        engine.Stage = Holder064.Invoke(gauge1.Value);
+        engine.Azimuth = gauge2.Value;
+        engine.Range = gauge3.Value;
+        engine.Elevation = gauge6.Value;
+        engine.Spin = gauge5.Value;
+        engine.Drift = gauge4.Value;
         AppSettings2.IsDirty = ConstantTable.ValueLookup(14096) != 0;
       }
     }
 
     private void
     UpdateEnabled() {
-      bool enabled = (int) engine.Mode == ConstantTable.ValueLookup(14100);
+      bool enabled = (int) engine.InputMode == ConstantTable.ValueLookup(14100);
       WillowMarker.Apply(gauge1, enabled);
       WillowMarker.Apply(gauge2, enabled);
       WillowMarker.Apply(gauge3, enabled);

@@ -41,18 +41,18 @@ namespace App
         {
             isReady = ConstantTable.ValueLookup(14664) != 0;
             calcEngine = data as CalcEngine;
-            firstQuantityGauge.DisplayText = calcEngine.FirstQuantity.ToString();
+            firstQuantityGauge.DisplayText = calcEngine.Temperature.ToString();
             firstOptionToggle.Checked = calcEngine.FirstOption;
             secondOptionToggle.Checked = calcEngine.SecondOption;
-            secondQuantityGauge.DisplayText = calcEngine.SecondQuantity.Format(ConstantTable.ValueLookup(14668));
-            firstValueGauge.Value = (double)calcEngine.FirstValue;
-            secondValueGauge.Value = (double)calcEngine.SecondValue;
-            thirdValueGauge.Value = (double)calcEngine.ThirdValue;
+            secondQuantityGauge.DisplayText = calcEngine.Pressure.Format(ConstantTable.ValueLookup(14668));
+            firstValueGauge.Value = (double)calcEngine.InputKind;
+            secondValueGauge.Value = (double)calcEngine.InputCount;
+            thirdValueGauge.Value = (double)calcEngine.Stage;
             Holder043.Call(PewterVault.Call(modeComboBox));
             for (int i = ConstantTable.ValueLookup(14672); i < calcEngine.Messages.Length; i += ConstantTable.ValueLookup(14676))
             {
                 LumenCompass.Call(PewterVault.Call(modeComboBox), calcEngine.Messages[i]);
-                if (Holder088.Invoke(calcEngine.Mode) == i)
+                if (Holder088.Invoke(calcEngine.InputMode) == i)
                 {
                     Holder104.Call(modeComboBox, i);
                 }
@@ -63,11 +63,11 @@ namespace App
         {
             if (isReady)
             {
-                calcEngine.FirstQuantity = new Quantity(firstQuantityGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(14680));
-                calcEngine.SecondQuantity = new Quantity(secondQuantityGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(14684));
-                calcEngine.FirstValue = SingletonHolder91.Invoke(firstValueGauge.Value);
-                calcEngine.SecondValue = SingletonHolder91.Invoke(secondValueGauge.Value);
-                calcEngine.ThirdValue = SingletonHolder91.Invoke(thirdValueGauge.Value);
+                calcEngine.Temperature = new Quantity(firstQuantityGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(14680));
+                calcEngine.Pressure = new Quantity(secondQuantityGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(14684));
+                calcEngine.InputKind = Holder064.Invoke(firstValueGauge.Value);
+                calcEngine.InputCount = Holder064.Invoke(secondValueGauge.Value);
+                calcEngine.Stage = Holder064.Invoke(thirdValueGauge.Value);
                 AppSettings2.IsModified = ConstantTable.ValueLookup(14688) != 0;
             }
         }
@@ -93,7 +93,7 @@ namespace App
 
         private void UpdateValueGauges()
         {
-            bool enabled = (int)calcEngine.Mode == ConstantTable.ValueLookup(14700);
+            bool enabled = (int)calcEngine.InputMode == ConstantTable.ValueLookup(14700);
             WillowMarker.Call(secondValueGauge, enabled);
             WillowMarker.Call(firstValueGauge, enabled);
             WillowMarker.Call(thirdValueGauge, enabled);

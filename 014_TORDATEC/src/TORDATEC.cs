@@ -61,27 +61,27 @@ namespace App {
 
 				// OTC異常監視周期[秒]
 				GaugeControl cycle = cycleBox;
-				AxisKind cycleValue = graphData.MonitorCycle;
+				AxisKind cycleValue = graphData.LastItem;
 				cycle.DisplayText = cycleValue.ToText(Strings.GetString(19411));
 
 				// OTC異常監視周期推移
 				GaugeControl cycleTrend = cycleTrendBox;
-				Margin trendValue = graphData.CycleTrend;
+				Margin trendValue = graphData.SelectedKey;
 				cycleTrend.DisplayText = trendValue.ToText(Strings.GetString(19411));
 
 				// OTC異常警報発報回数
 				GaugeControl alarmCount = alarmCountBox;
-				Quantity countValue = graphData.AlarmCount;
+				Quantity countValue = graphData.Caption;
 				alarmCount.DisplayText = countValue.ToText(Strings.GetString(19411));
 
 				// OTC異常警報発報回数推移(1週間分)
 				GaugeControl weeklyAlarmCount = weeklyAlarmCountBox;
-				countValue = graphData.WeeklyAlarmCount;
+				countValue = graphData.ResultValue;
 				weeklyAlarmCount.DisplayText = countValue.ToText(Strings.GetString(19411));
 
 				// OTC異常警報発報回数合計値
 				GaugeControl alarmTotal = alarmTotalBox;
-				countValue = graphData.AlarmTotal.Limits.Upper;
+				countValue = graphData.ItemList.Limits.Upper;
 				alarmTotal.DisplayText = countValue.ToText(Strings.GetString(19411));
 
 				//------------------------------------------------------------
@@ -262,19 +262,19 @@ namespace App {
 				}
 
 				// OTC異常監視周期[秒] (上下限とも) 共通情報部設定
-				graphData.MonitorCycle = new AxisKind(cycleBox.Value, (AxisKind.BoundKind)ConstantTable.ValueLookup(19972));
+				graphData.LastItem = new AxisKind(cycleBox.Value, (AxisKind.BoundKind)ConstantTable.ValueLookup(19972));
 
 				// OTC異常監視周期推移 (上下限ともで1つ) 共通情報部設定
-				graphData.CycleTrend = new Margin(cycleTrendBox.Value, (Margin.MarkerKind)ConstantTable.ValueLookup(19976));
+				graphData.SelectedKey = new Margin(cycleTrendBox.Value, (Margin.MarkerKind)ConstantTable.ValueLookup(19976));
 
 				// OTC異常警報発報回数 (上下限とも) 共通情報部設定
-				graphData.AlarmCount = new Quantity(alarmCountBox.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(19980));
+				graphData.Caption = new Quantity(alarmCountBox.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(19980));
 
 				// OTC異常警報発報回数推移(1週間分) (上下限とも) 共通情報部設定
-				graphData.WeeklyAlarmCount = new Quantity(weeklyAlarmCountBox.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(19984));
+				graphData.ResultValue = new Quantity(weeklyAlarmCountBox.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(19984));
 
 				// OTC異常警報発報回数合計値 (上下限とも) 共通情報部設定
-				graphData.AlarmTotal.Limits = new Range<Quantity>(new Quantity(alarmTotalBox.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(19988)), new Quantity(ConstantTable.LabelLookup(19992), (Quantity.ConditionKind)ConstantTable.ValueLookup(20000)));
+				graphData.ItemList.Limits = new Range<Quantity>(new Quantity(alarmTotalBox.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(19988)), new Quantity(ConstantTable.LabelLookup(19992), (Quantity.ConditionKind)ConstantTable.ValueLookup(20000)));
 			}
 		}
 		#endregion

@@ -3,7 +3,7 @@ using System;
 namespace App
 {
     #region Classes
-    public sealed class PagingControl : ContentPage
+    public sealed partial class PagingControl : ContentPage
     {
         private static string labelG00;
         private static string labelH00;

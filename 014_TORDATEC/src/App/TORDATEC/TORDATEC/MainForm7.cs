@@ -129,7 +129,7 @@ namespace App {
 
 		private void UpdateChannelChecks() {
 			for (int i = ConstantTable.ValueLookup(42260); i < upperChecks.Length; i += ConstantTable.ValueLookup(42268)) {
-				if ((int)SelectionContext.Pages[SelectionContext.PageNumber - ConstantTable.ValueLookup(42264)].Channels[i].State == 0) {
+				if ((int)SelectionContext.PageItems[SelectionContext.CurrentIndex - ConstantTable.ValueLookup(42264)].Cells[i].State == 0) {
 					if (ContentPage.ActiveChannels[i]) {
 						return;
 					}
@@ -148,7 +148,7 @@ namespace App {
 			if (panel != null) {
 				for (int i = ConstantTable.ValueLookup(42308); i < upperChecks.Length; i += ConstantTable.ValueLookup(42320)) {
 					if (upperChecks[i].Name == panel.Name) {
-						SelectionContext.Pages[SelectionContext.PageNumber - ConstantTable.ValueLookup(42312)].SetChannelMode(i, (Alignment)ConstantTable.ValueLookup(42316));
+						SelectionContext.PageItems[SelectionContext.CurrentIndex - ConstantTable.ValueLookup(42312)].SetCell(i, (Alignment)ConstantTable.ValueLookup(42316));
 					}
 				}
 			}
@@ -160,7 +160,7 @@ namespace App {
 			if (panel != null) {
 				for (int i = ConstantTable.ValueLookup(42324); i < lowerChecks.Length; i += ConstantTable.ValueLookup(42336)) {
 					if (lowerChecks[i].Name == panel.Name) {
-						SelectionContext.Pages[SelectionContext.PageNumber - ConstantTable.ValueLookup(42328)].SetChannelMode(i, (Alignment)ConstantTable.ValueLookup(42332));
+						SelectionContext.PageItems[SelectionContext.CurrentIndex - ConstantTable.ValueLookup(42328)].SetCell(i, (Alignment)ConstantTable.ValueLookup(42332));
 					}
 				}
 			}
@@ -191,8 +191,8 @@ namespace App {
 
 		private void UpdateRanges() {
 			mainChart.ValueRange = new Range<double>(
-				SelectionContext.Pages[SelectionContext.PageNumber - ConstantTable.ValueLookup(42356)].Settings.Limits.Minimum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42360)),
-				SelectionContext.Pages[SelectionContext.PageNumber - ConstantTable.ValueLookup(42364)].Settings.Limits.Maximum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42368))
+				SelectionContext.PageItems[SelectionContext.CurrentIndex - ConstantTable.ValueLookup(42356)].BoundsBinding.Limits.Minimum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42360)),
+				SelectionContext.PageItems[SelectionContext.CurrentIndex - ConstantTable.ValueLookup(42364)].BoundsBinding.Limits.Maximum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42368))
 			);
 			for (int i = ConstantTable.ValueLookup(42372); i < seriesItems.Length; i += ConstantTable.ValueLookup(42384)) {
 				seriesItems[i].ValueRange = new Range<double>(

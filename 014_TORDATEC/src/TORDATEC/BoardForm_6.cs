@@ -48,7 +48,7 @@ namespace App
             if (e != null)
             {
                 Range<double> p = ElementStyling.ComputeRanges(e, secondaryCells[0]);
-                eventRegistry.SetRange(0, new Range<Bound>(new Bound(p.Min, Bound.Kind.Henry), new Bound(p.Max, Bound.Kind.Henry)));
+                eventRegistry.RightSlot(0, new Range<Bound>(new Bound(p.Min, Bound.Kind.Henry), new Bound(p.Max, Bound.Kind.Henry)));
                 AppSettings2.IsModified = true;
             }
         }
@@ -58,7 +58,7 @@ namespace App
 			SeriesItem e = c as SeriesItem;
             if (e != null)
             {
-                eventRegistry.SetRange(9, ElementStyling.MeasureElements(e, secondaryCells[3]));
+                eventRegistry.RightSlot(9, ElementStyling.MeasureElements(e, secondaryCells[3]));
                 OnAltCellClicked(e, null);
                 AppSettings2.IsModified = true;
             }
@@ -69,7 +69,7 @@ namespace App
 			SeriesItem e = c as SeriesItem;
             if (e != null)
             {
-                eventRegistry.SetRange(15, ElementStyling.MeasureElements(e, secondaryCells[6]));
+                eventRegistry.RightSlot(15, ElementStyling.MeasureElements(e, secondaryCells[6]));
                 HandleSeriesAdded(e, null);
                 AppSettings2.IsModified = true;
             }

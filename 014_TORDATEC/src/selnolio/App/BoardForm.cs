@@ -171,7 +171,7 @@ namespace App
             {
                 Range<double> range = ElementStyling.ComputeRanges(cell, primaryCells[ConstantTable.ValueLookup(44872)]);
 
-                eventRegistry.SetRange(ConstantTable.ValueLookup(44876), new Range<Coordinate>(new Coordinate(range.Min, (Coordinate.Axis)ConstantTable.ValueLookup(44880)), new Coordinate(range.Max, (Coordinate.Axis)ConstantTable.ValueLookup(44884))));
+                eventRegistry.LeftSlot(ConstantTable.ValueLookup(44876), new Range<Coordinate>(new Coordinate(range.Min, (Coordinate.Axis)ConstantTable.ValueLookup(44880)), new Coordinate(range.Max, (Coordinate.Axis)ConstantTable.ValueLookup(44884))));
 
                 AppSettings2.IsModified = ConstantTable.ValueLookup(44888) != 0;
             }
@@ -183,7 +183,7 @@ namespace App
             {
                 Range<double> range = ElementStyling.ComputeRanges(cell, primaryCells[ConstantTable.ValueLookup(44892)]);
 
-                eventRegistry.SetRange(ConstantTable.ValueLookup(44896), new Range<Coordinate>(new Coordinate(range.Min, (Coordinate.Axis)ConstantTable.ValueLookup(44900)), new Coordinate(range.Max, (Coordinate.Axis)ConstantTable.ValueLookup(44904))));
+                eventRegistry.LeftSlot(ConstantTable.ValueLookup(44896), new Range<Coordinate>(new Coordinate(range.Min, (Coordinate.Axis)ConstantTable.ValueLookup(44900)), new Coordinate(range.Max, (Coordinate.Axis)ConstantTable.ValueLookup(44904))));
 
                 AppSettings2.IsModified = ConstantTable.ValueLookup(44908) != 0;
             }
@@ -194,7 +194,7 @@ namespace App
             SeriesItem cell = sender as SeriesItem;
             if (cell != null)
             {
-                eventRegistry.SetRange(ConstantTable.ValueLookup(44912), ElementStyling.MeasureElements(cell, primaryCells[ConstantTable.ValueLookup(44916)]));
+                eventRegistry.LeftSlot(ConstantTable.ValueLookup(44912), ElementStyling.MeasureElements(cell, primaryCells[ConstantTable.ValueLookup(44916)]));
                 OnPrimaryCellClicked(cell, null);
                 AppSettings2.IsModified = ConstantTable.ValueLookup(44920) != 0;
             }
@@ -205,7 +205,7 @@ namespace App
             SeriesItem cell = sender as SeriesItem;
             if (cell != null)
             {
-                eventRegistry.SetRange(ConstantTable.ValueLookup(44924), ElementStyling.MeasureElements(cell, primaryCells[ConstantTable.ValueLookup(44928)]));
+                eventRegistry.LeftSlot(ConstantTable.ValueLookup(44924), ElementStyling.MeasureElements(cell, primaryCells[ConstantTable.ValueLookup(44928)]));
                 OnSecondaryCellClicked(cell, null);
                 AppSettings2.IsModified = ConstantTable.ValueLookup(44932) != 0;
             }
@@ -219,7 +219,7 @@ namespace App
             {
                 Range<double> range = ElementStyling.ComputeRanges(cell, secondaryCells[ConstantTable.ValueLookup(44936)]);
 
-                eventRegistry.SetBounds(ConstantTable.ValueLookup(44940), new Range<Bound>(new Bound(range.Min, (Bound.Kind)ConstantTable.ValueLookup(44944)), new Bound(range.Max, (Bound.Kind)ConstantTable.ValueLookup(44948))));
+                eventRegistry.RightSlot(ConstantTable.ValueLookup(44940), new Range<Bound>(new Bound(range.Min, (Bound.Kind)ConstantTable.ValueLookup(44944)), new Bound(range.Max, (Bound.Kind)ConstantTable.ValueLookup(44948))));
 
                 AppSettings2.IsModified = ConstantTable.ValueLookup(44952) != 0;
             }

@@ -22,22 +22,22 @@ namespace App
             trackChanges = ConstantTable.ValueLookup(27856) != 0;
             SelectionContext = model as GridBinding;
             Btn_1.Checked = SelectionContext.Enable1;
-            Btn_2.Checked = SelectionContext.Enable2;
+            Btn_2.Checked = SelectionContext.Tracked;
             SingletonHolder63.Set(Btn_2, StoreRefresher.HistoryStore.Enabled);
-            Gge_1.DisplayText = SelectionContext.Setting1.ToText(ConstantTable.ValueLookup(27860));
-            Gge_5.DisplayText = SelectionContext.Setting2.ToText(ConstantTable.ValueLookup(27864));
-            Gge_7.DisplayText = SelectionContext.Setting3.ToText(ConstantTable.ValueLookup(27868));
-            Gge_2.DisplayText = SelectionContext.Frame.ToString();
+            Gge_1.DisplayText = SelectionContext.FirstBinding.ToText(ConstantTable.ValueLookup(27860));
+            Gge_5.DisplayText = SelectionContext.SecondBinding.ToText(ConstantTable.ValueLookup(27864));
+            Gge_7.DisplayText = SelectionContext.ThirdBinding.ToText(ConstantTable.ValueLookup(27868));
+            Gge_2.DisplayText = SelectionContext.PrimaryFrame.ToString();
         }
 
         void Gauge_ValueChanged(object sender, EventArgs e)
         {
             if (trackChanges)
             {
-                SelectionContext.Frame = new FrameSpec(Gge_2.Value, (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(27872));
-                SelectionContext.Setting1 = new BindingMode(Gge_1.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(27876));
-                SelectionContext.Setting2 = new BindingMode(Gge_5.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(27880));
-                SelectionContext.Setting3 = new BindingMode(Gge_7.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(27884));
+                SelectionContext.PrimaryFrame = new FrameSpec(Gge_2.Value, (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(27872));
+                SelectionContext.FirstBinding = new BindingMode(Gge_1.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(27876));
+                SelectionContext.SecondBinding = new BindingMode(Gge_5.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(27880));
+                SelectionContext.ThirdBinding = new BindingMode(Gge_7.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(27884));
                 AppSettings2.Modified = ConstantTable.ValueLookup(27888) != 0;
             }
         }
@@ -46,9 +46,9 @@ namespace App
         {
             SelectionContext.Enable1 = Btn_1.Checked;
             SelectionContext.Enable5 = Btn_5.Checked;
-            SelectionContext.Enable2 = Btn_2.Checked;
+            SelectionContext.Tracked = Btn_2.Checked;
             SelectionContext.Enable4 = Btn_4.Checked;
-            SelectionContext.Enable3 = Btn_3.Checked;
+            SelectionContext.UseRange = Btn_3.Checked;
             ElementStyling.SetVisibility(Gge_3, Btn_5.Checked, Btn_5.Visible);
             ElementStyling.SetVisibility(Gge_2, Btn_4.Checked, Btn_4.Visible);
             ElementStyling.SetVisibility(Gge_1, Btn_3.Checked, Btn_3.Visible);

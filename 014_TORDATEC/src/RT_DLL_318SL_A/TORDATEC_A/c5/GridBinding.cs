@@ -2,7 +2,7 @@ using System;
 
 namespace App
 {
-	public sealed class GridBinding : ContentPage
+	public sealed partial class GridBinding : ContentPage
 	{
 		public GridBinding()
 		{

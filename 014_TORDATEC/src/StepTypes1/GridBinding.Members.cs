@@ -1,12 +1,9 @@
 namespace App
 {
-	/// <summary>The grid binding step's limits, tolerance and heading that its defaults set and its run takes, the switches
+	/// <summary>The grid binding step's tolerance and heading that its defaults set and its run takes, the switches
 	/// its panel (Set_Test_Prm) edits, and the name its result is stored under.</summary>
 	public sealed partial class GridBinding
 	{
-		readonly Option<Quantity> lowerLimit = new Option<Quantity>("LowerLimit");
-		readonly Option<Quantity> upperLimit = new Option<Quantity>("UpperLimit");
-		readonly Option<Quantity> nominal = new Option<Quantity>("Nominal");
 		readonly Option<Quantity> tolerance = new Option<Quantity>("Tolerance");
 		readonly Option<Margin> heading = new Option<Margin>("Heading");
 		readonly Option<Choice> selection = new Option<Choice>("Selection");
@@ -15,9 +12,6 @@ namespace App
 		readonly Option<bool> enable4 = new Option<bool>("Enable4");
 		readonly Option<bool> enable5 = new Option<bool>("Enable5");
 
-		public Quantity LowerLimit { get { return lowerLimit.Value; } set { lowerLimit.Value = value; } }
-		public Quantity UpperLimit { get { return upperLimit.Value; } set { upperLimit.Value = value; } }
-		public Quantity Nominal { get { return nominal.Value; } set { nominal.Value = value; } }
 		public Quantity Tolerance { get { return tolerance.Value; } set { tolerance.Value = value; } }
 		public Margin Heading { get { return heading.Value; } set { heading.Value = value; } }
 		public Choice Selection { get { return selection.Value; } set { selection.Value = value; } }
@@ -28,5 +22,12 @@ namespace App
 		public bool Enable5 { get { return enable5.Value; } set { enable5.Value = value; } }
 		/// <summary>The name the step's result is stored under: its title.</summary>
 		public string ResultData { get { return Title; } }
+
+		public sealed partial class GridState
+		{
+			/// <summary>The tile graph's answers that the run's states take: its result and its status.</summary>
+			public bool Result;
+			public bool TileStatus;
+		}
 	}
 }

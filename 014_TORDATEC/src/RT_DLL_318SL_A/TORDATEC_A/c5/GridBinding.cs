@@ -372,7 +372,7 @@ namespace App
 
 		private object owner;
 
-		public sealed class GridState
+		public sealed partial class GridState
 		{
 			public GridBinding.RefreshHandler Refresh;
 			public GridBinding.TextHandler WriteMessage;

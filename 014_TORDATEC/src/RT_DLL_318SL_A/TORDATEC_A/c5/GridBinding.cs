@@ -2,7 +2,7 @@ using System;
 
 namespace App
 {
-	public sealed class GridBinding : ContentPage
+	public sealed partial class GridBinding : ContentPage
 	{
 		public GridBinding()
 		{
@@ -372,7 +372,7 @@ namespace App
 
 		private object owner;
 
-		public sealed class GridState
+		public sealed partial class GridState
 		{
 			public GridBinding.RefreshHandler Refresh;
 			public GridBinding.TextHandler WriteMessage;

@@ -51,13 +51,13 @@ namespace App {
             button3.Checked = sequence.Option3;
             button5.Checked = sequence.Option5;
             SingletonHolder63.Apply(button2, StoreRefresher.HistoryStore.Enabled);
-            gauge5.DisplayText = sequence.Frame.Format(ConstantTable.ValueLookup(26332));
-            gauge4.DisplayText = sequence.SecondChoice.Format(ConstantTable.ValueLookup(26336));
-            gauge7.DisplayText = sequence.FirstChoice.Format(ConstantTable.ValueLookup(26340));
+            gauge5.DisplayText = sequence.Frame.ToText(ConstantTable.ValueLookup(26332));
+            gauge4.DisplayText = sequence.SecondChoice.ToText(ConstantTable.ValueLookup(26336));
+            gauge7.DisplayText = sequence.FirstChoice.ToText(ConstantTable.ValueLookup(26340));
             gauge8.DisplayText = sequence.ThirdChoice.ToString();
             gauge2.Value = sequence.PrimaryValue;
             gauge1.Value = sequence.SecondaryValue;
-            gauge3.Value = (double)sequence.RepeatCount;
+            gauge3.Value = (double)sequence.KeyframeCount;
         }
 
         private void OnRepeatChanged(object sender, System.EventArgs e) {

@@ -1,5 +1,5 @@
 namespace App {
-    public sealed class GaugeView : ContentPage {
+    public sealed partial class GaugeView : ContentPage {
         private Cell<AxisKind> axisCell;
         private Cell<AxisKind> alignedAxisCell;
         private Cell<ColorScheme> schemeCell;

@@ -50,11 +50,11 @@ namespace App
         {
             editingEnabled = ConstantTable.ValueLookup(24944) != 0;
             model = data as SignalNode;
-            frameGauge1.DisplayText = model.FirstFrame.Format(ConstantTable.ValueLookup(24948));
-            frameGauge2.DisplayText = model.SecondFrame.Format(ConstantTable.ValueLookup(24952));
-            modeGauge1.DisplayText = model.FirstMode.Format(ConstantTable.ValueLookup(24956));
-            modeGauge2.DisplayText = model.SecondMode.Format(ConstantTable.ValueLookup(24960));
-            modeGauge3.DisplayText = model.ThirdMode.Format(ConstantTable.ValueLookup(24964));
+            frameGauge1.DisplayText = model.FirstFrame.ToText(ConstantTable.ValueLookup(24948));
+            frameGauge2.DisplayText = model.SecondFrame.ToText(ConstantTable.ValueLookup(24952));
+            modeGauge1.DisplayText = model.FirstMode.ToText(ConstantTable.ValueLookup(24956));
+            modeGauge2.DisplayText = model.SecondMode.ToText(ConstantTable.ValueLookup(24960));
+            modeGauge3.DisplayText = model.ThirdMode.ToText(ConstantTable.ValueLookup(24964));
             optionGauge.DisplayText = model.Option.ToString();
             quantityGauge1.DisplayText = model.FirstQuantity.ToString();
             quantityGauge2.DisplayText = model.SecondQuantity.ToString();

@@ -72,18 +72,18 @@ namespace App
             ChartDataSet data = new ChartSource();
             var limits = data.Limits;
 
-            gauge1.ValueRange = new Range<double>(limits.Range1.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56792)), limits.Range1.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56796)));
-            gauge2.ValueRange = new Range<double>(limits.Range2.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56800)), limits.Range2.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56804)));
-            gauge3.ValueRange = new Range<double>(limits.Range3.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56808)), limits.Range3.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56812)));
-            gauge9.ValueRange = new Range<double>(limits.Range1.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56816)), limits.Range1.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56820)));
-            gauge10.ValueRange = new Range<double>(limits.Range2.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56824)), limits.Range2.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56828)));
-            gauge11.ValueRange = new Range<double>(limits.Range3.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56832)), limits.Range3.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56836)));
-            gauge4.ValueRange = new Range<double>(limits.Range4.Minimum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56840)), limits.Range4.Maximum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56844)));
-            gauge5.ValueRange = new Range<double>(limits.Range5.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56848)), limits.Range5.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56852)));
-            gauge6.ValueRange = new Range<double>(limits.Range6.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56856)), limits.Range6.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56860)));
-            gauge8.ValueRange = new Range<double>(limits.Range8.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56864)), limits.Range8.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56868)));
-            gauge12.ValueRange = new Range<double>(InstanceHolder142.Invoke(limits.Range4.Minimum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56872))), InstanceHolder142.Invoke(limits.Range4.Maximum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56876))));
-            gauge13.ValueRange = new Range<double>(InstanceHolder142.Invoke(limits.Range5.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56880))), InstanceHolder142.Invoke(limits.Range5.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56884))));
+            gauge1.ValueRange = new Range<double>(limits.PrimaryColumn.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56792)), limits.PrimaryColumn.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56796)));
+            gauge2.ValueRange = new Range<double>(limits.SecondaryColumn.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56800)), limits.SecondaryColumn.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56804)));
+            gauge3.ValueRange = new Range<double>(limits.PrimaryQuantity.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56808)), limits.PrimaryQuantity.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56812)));
+            gauge9.ValueRange = new Range<double>(limits.PrimaryColumn.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56816)), limits.PrimaryColumn.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56820)));
+            gauge10.ValueRange = new Range<double>(limits.SecondaryColumn.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56824)), limits.SecondaryColumn.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56828)));
+            gauge11.ValueRange = new Range<double>(limits.PrimaryQuantity.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56832)), limits.PrimaryQuantity.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56836)));
+            gauge4.ValueRange = new Range<double>(limits.PrimaryMargin.Minimum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56840)), limits.PrimaryMargin.Maximum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56844)));
+            gauge5.ValueRange = new Range<double>(limits.TertiaryColumn.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56848)), limits.TertiaryColumn.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56852)));
+            gauge6.ValueRange = new Range<double>(limits.SecondaryQuantity.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56856)), limits.SecondaryQuantity.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56860)));
+            gauge8.ValueRange = new Range<double>(limits.TertiaryQuantity.Minimum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56864)), limits.TertiaryQuantity.Maximum.ToValue((Quantity.ConditionKind)ConstantTable.ValueLookup(56868)));
+            gauge12.ValueRange = new Range<double>(InstanceHolder142.Invoke(limits.PrimaryMargin.Minimum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56872))), InstanceHolder142.Invoke(limits.PrimaryMargin.Maximum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56876))));
+            gauge13.ValueRange = new Range<double>(InstanceHolder142.Invoke(limits.TertiaryColumn.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56880))), InstanceHolder142.Invoke(limits.TertiaryColumn.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56884))));
 
             GraniteGateway.Call(comboMode, new EventHandler(OnModeChanged));
             LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(18746)));

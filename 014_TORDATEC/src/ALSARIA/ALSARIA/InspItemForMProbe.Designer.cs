@@ -125,8 +125,8 @@ namespace App
 		{
             if (this.sequence != null)
             {
-                this.currentIndex = this.sequence.SelectedIndex;
-                if (this.currentIndex >= this.sequence.Count)
+                this.currentIndex = this.sequence.Priority;
+                if (this.currentIndex >= this.sequence.KeyframeCount)
                     this.currentIndex = ConstantTable.ValueLookup(34888);
             }
 		}
@@ -152,7 +152,7 @@ namespace App
                     this.BindRanges();
                     this.PopulateGrid();
 				}						
-                this.currentIndex = this.sequence.SelectedIndex;	
+                this.currentIndex = this.sequence.Priority;	
                 this.lastIndex = ConstantTable.ValueLookup(34896);
             }
 		}
@@ -251,7 +251,7 @@ namespace App
             {
                 if (this.sequence != null)
                 {
-                    this.currentIndex = this.sequence.SelectedIndex;
+                    this.currentIndex = this.sequence.Priority;
                     if (this.currentIndex != this.lastIndex)
                     {
                         this.lastIndex = this.currentIndex;
@@ -259,8 +259,8 @@ namespace App
                         this.BindRanges();
                     }
 
-				    SingletonHolder63.Apply(this.pageStrip, (this.sequence.IsLocked ? 1 : 0) == ConstantTable.ValueLookup(34940));
-				    SingletonHolder63.Apply(this.scrollPanel, (this.sequence.IsLocked ? 1 : 0) == ConstantTable.ValueLookup(34944));
+				    SingletonHolder63.Apply(this.pageStrip, (this.sequence.ReadOnly ? 1 : 0) == ConstantTable.ValueLookup(34940));
+				    SingletonHolder63.Apply(this.scrollPanel, (this.sequence.ReadOnly ? 1 : 0) == ConstantTable.ValueLookup(34944));
 
                     this.ApplyStates();
 				    #region [ select gauge ]					
@@ -275,7 +275,7 @@ namespace App
 		private void PopulateGrid()
 		{			
             this.pageStrip.ClearRows();           
-            for (int row = ConstantTable.ValueLookup(34948); row < this.sequence.Count; row += ConstantTable.ValueLookup(34956))			
+            for (int row = ConstantTable.ValueLookup(34948); row < this.sequence.KeyframeCount; row += ConstantTable.ValueLookup(34956))			
             {
                 this.pageStrip.AddRow(this.sequence.Items[row].Format.GetText(ConstantTable.ValueLookup(34952)));
             }
@@ -290,8 +290,8 @@ namespace App
 	
 		private void ApplyStates()
 		{
-            ElementStyling.ApplyState<SeriesItem, AxisKind>(this.judgeItems[ConstantTable.ValueLookup(34976)], this.sequence.States[this.currentIndex].JudgeState, ConstantTable.ValueLookup(34980) != 0, this.sequence.IsLocked, MainForm10.EditMode);
-            ElementStyling.ApplyState<LabelSlot, AxisKind>(this.specSlots, this.sequence.States[this.currentIndex].SpecStates, ContentPage.ColumnFlags, this.sequence.IsLocked, MainForm10.EditMode);
+            ElementStyling.ApplyState<SeriesItem, AxisKind>(this.judgeItems[ConstantTable.ValueLookup(34976)], this.sequence.Channels[this.currentIndex].handle, ConstantTable.ValueLookup(34980) != 0, this.sequence.ReadOnly, MainForm10.EditMode);
+            ElementStyling.ApplyState<LabelSlot, AxisKind>(this.specSlots, this.sequence.Channels[this.currentIndex].links, ContentPage.ColumnFlags, this.sequence.ReadOnly, MainForm10.EditMode);
             ElementStyling.UpdatePictureBoxes(this.pictureBoxes, ContentPage.ColumnFlags);
 		}
 
@@ -321,7 +321,7 @@ namespace App
         /// </summary>
         private void UpdateRows()
         {          
-            for (int row = ConstantTable.ValueLookup(34992); row < this.sequence.Count; row += ConstantTable.ValueLookup(35036))
+            for (int row = ConstantTable.ValueLookup(34992); row < this.sequence.KeyframeCount; row += ConstantTable.ValueLookup(35036))
             {
                 this.pageStrip.SetRowText(row, this.sequence.Items[row].Format.GetText(ConstantTable.ValueLookup(34996)));
 				if (row == this.currentIndex)
@@ -333,14 +333,14 @@ namespace App
                 {
                     this.pageStrip.SetRowStyle(row, (PageStripControl.RowStyle)ConstantTable.ValueLookup(35004));
                     Alignment state = (Alignment)ConstantTable.ValueLookup(35008);
-                    for (int i = ConstantTable.ValueLookup(35012); i < this.sequence.States[row].SpecStates.Length; i += ConstantTable.ValueLookup(35032))
+                    for (int i = ConstantTable.ValueLookup(35012); i < this.sequence.Channels[row].links.Length; i += ConstantTable.ValueLookup(35032))
                     {
-                        if ((int)this.sequence.States[row].SpecStates[i].Code == 0 || (int)this.sequence.States[row].JudgeState.Code == 0)
+                        if ((int)this.sequence.Channels[row].links[i].Status == 0 || (int)this.sequence.Channels[row].handle.Status == 0)
                         {
                             state = (Alignment)ConstantTable.ValueLookup(35016);
                         }
 
-                        if ((int)this.sequence.States[row].SpecStates[i].Code == ConstantTable.ValueLookup(35020) || (int)this.sequence.States[row].JudgeState.Code == ConstantTable.ValueLookup(35024))
+                        if ((int)this.sequence.Channels[row].links[i].Status == ConstantTable.ValueLookup(35020) || (int)this.sequence.Channels[row].handle.Status == ConstantTable.ValueLookup(35024))
                         {
                             state = (Alignment)ConstantTable.ValueLookup(35028);
                             this.rowState = state;
@@ -350,7 +350,7 @@ namespace App
                     }
                     this.pageStrip.SetRowState(row, state);
 				}
-                this.selectedState = this.sequence.States[this.currentIndex].JudgeState.Code;
+                this.selectedState = this.sequence.Channels[this.currentIndex].handle.Status;
             }
         }
 
@@ -362,10 +362,10 @@ namespace App
 
         private void OnSelectionChanged(object sender, System.EventArgs e)
         {
-            if (! this.sequence.IsLocked)
+            if (! this.sequence.ReadOnly)
             {
                 this.currentIndex = this.pageStrip.SelectedRow;
-                this.sequence.SelectedIndex = this.currentIndex;
+                this.sequence.Priority = this.currentIndex;
             }
             this.BindRanges();
 			this.ApplyStates();

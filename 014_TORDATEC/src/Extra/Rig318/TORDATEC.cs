@@ -34,8 +34,8 @@ namespace App
 			{
 				if (this.pageLoader != null)
 				{
-					ref Sequence.Keyframe keyframe = ref this.pageLoader.Keyframes[this.pageLoader.CurrentIndex];
-					keyframe.Value = new AxisKind(InstanceHolder142.Call(this.nameColumn.Value), (AxisKind.BoundKind)ConstantTable.ValueLookup(79072));
+					ref Sequence.Keyframe keyframe = ref this.pageLoader.Keyframes[this.pageLoader.Priority];
+					keyframe.value = new AxisKind(InstanceHolder142.Call(this.nameColumn.Value), (AxisKind.BoundKind)ConstantTable.ValueLookup(79072));
 				}
 				else if (this.document.HasAxis)
 				{

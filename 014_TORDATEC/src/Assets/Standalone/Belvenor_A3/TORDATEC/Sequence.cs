@@ -1,7 +1,7 @@
 using System;
 namespace App
 {
-	public sealed class Sequence : ContentPage
+	public sealed partial class Sequence : ContentPage
 	{
 		public delegate void ChangedHandler();
 		public struct Keyframe

@@ -30,11 +30,11 @@ namespace App
                 int index = ConstantTable.ValueLookup(85936);
                 while (index < Calibrator.Instance.ComputeSamples().Length)
                 {
-                    bool emitted = Propagator.PropagateFrom<AxisKind>(Calibrator.Instance.ComputeSamples()[index], ConstantTable.ValueLookup(85940), state.channels[state.currentIndex].elementSamples[index], state.keyframes[state.currentIndex].elementRange.value);
+                    bool emitted = Propagator.PropagateFrom<AxisKind>(Calibrator.Instance.ComputeSamples()[index], ConstantTable.ValueLookup(85940), state.channels[state.currentIndex].links[index], state.keyframes[state.currentIndex].inTangent.Bounds);
                     index += ConstantTable.ValueLookup(85944);
                 }
 
-                return Propagator.PropagateFrom<AxisKind>(Calibrator.Instance.Baselines[ConstantTable.ValueLookup(85948)], ConstantTable.ValueLookup(85952), state.channels[state.currentIndex].finalSample, state.keyframes[state.currentIndex].finalRange.value);
+                return Propagator.PropagateFrom<AxisKind>(Calibrator.Instance.Baselines[ConstantTable.ValueLookup(85948)], ConstantTable.ValueLookup(85952), state.channels[state.currentIndex].handle, state.keyframes[state.currentIndex].outTangent.Bounds);
             }
 
             return ConstantTable.ValueLookup(85956) != 0;
@@ -133,7 +133,7 @@ namespace App
             this.Context.description = this.Context.reference;
             this.Context.primaryLink = this.Context.startValue;
 
-            bool applied = ViewState2.Instance.ApplyVersion(this.Context.keyframes[this.Context.currentIndex].axis);
+            bool applied = ViewState2.Instance.ApplyVersion(this.Context.keyframes[this.Context.currentIndex].value);
         }
 
         public override ScanState Continue()

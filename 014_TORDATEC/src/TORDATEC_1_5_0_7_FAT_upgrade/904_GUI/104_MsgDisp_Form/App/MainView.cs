@@ -46,14 +46,14 @@ namespace App
                 InstanceHolder133.GetInstance().Minimum,
                 InstanceHolder133.GetInstance().Maximum);
             this.gaugeBottom.ValueRange = new Range<double>(
-                data.Specification.Entry.Minimum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54544)),
-                data.Specification.Entry.Maximum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54548)));
+                data.Settings.Limits.Minimum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54544)),
+                data.Settings.Limits.Maximum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54548)));
             this.gaugeThird.ValueRange = new Range<double>(
-                data.Specification.Entry.Minimum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54552)),
-                data.Specification.Entry.Maximum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54556)));
+                data.Settings.Limits.Minimum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54552)),
+                data.Settings.Limits.Maximum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54556)));
             this.contentPanel.ValueRange = new Range<double>(
-                data.Specification.Entry.Minimum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54560)),
-                data.Specification.Entry.Maximum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54564)));
+                data.Settings.Limits.Minimum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54560)),
+                data.Settings.Limits.Maximum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54564)));
         }
 
         private void OnFormLoad(object sender, EventArgs e)

@@ -42,7 +42,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			valueGauge.DisplayText=item.Value.ToString();
 			secondButton.Checked=item.SecondOption;
 			firstButton.Checked=item.FirstOption;
-			FooterStyle.Apply(functionComboBox, Holder088.Invoke((object)item.Function));
+			FooterStyle.Apply(functionComboBox, Holder088.Invoke((object)item.CurrentSpecialFunction));
 		}
 
 		private void valueGauge_ValueChanged(object sender, System.EventArgs e) {
@@ -63,7 +63,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 		private void functionComboBox_SelectedIndexChanged(object sender, System.EventArgs e) {
 			if(EmberCompass.Invoke(this)) {
 				if(MapleRelay2.Invoke(ServiceHolder131.Invoke(typeof(Torvomex.Library.CodeGen.specialFuncEnums).TypeHandle), (object)Holder109.Apply(functionComboBox))) {
-					item.Function=(Torvomex.Library.CodeGen.specialFuncEnums) Holder109.Apply(functionComboBox);
+					item.CurrentSpecialFunction=(Torvomex.Library.CodeGen.specialFuncEnums) Holder109.Apply(functionComboBox);
 					AppSettings2.Modified=ConstantTable.ValueLookup(18144)!=0;
 				}
 			}

@@ -41,7 +41,7 @@ namespace App
             stdLeftGauge.DisplayText = state.StdLeftCoef1.Coef.ToString();
             leftGauge.DisplayText = ServiceHolder012.Apply(state.LeftCoef1);
             rightGauge.DisplayText = state.RightCoef1.ToString();
-            stdRightGauge.DisplayText = state.StdRightCoef1.StdDiam.ToString();
+            stdRightGauge.DisplayText = state.StdRightCoef1.Max.ToString();
         }
 
         //データ反映

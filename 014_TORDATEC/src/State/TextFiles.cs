@@ -8,6 +8,12 @@ namespace App
     public interface ISettings
     {
         double[] Values { get; set; }
+        bool useOffsetDelivery { get; set; }
+        System.Collections.Generic.List<string> injRefList { get; set; }
+        double machineDeliveryOffset { get; set; }
+        string logPath { get; set; }
+        char ISACode { get; set; }
+        Torvomex.Library.CodeGen.specialFuncEnums specialFunction { get; set; }
     }
 
     /// <summary>A text log that lines are added to: ready once its file is open.</summary>

@@ -6,7 +6,7 @@ using Torvomex.Library.CodeGen;
 
 namespace App
 {
-	public sealed class PrintJob : ContentPage
+	public sealed partial class PrintJob : ContentPage
 	{
 		private IOwnerWindow codeReader;
 		private Setting<int> limitSetting;

@@ -105,8 +105,8 @@ namespace App
                     SingletonHolder63.Apply(this.channelImages[i], ContentPage.ChannelFlags[(int) i]);
                     SableBeacon.Apply(this.titleBoxes[i], ElementStyling.NormalizeSeparators(this.currentJob.LeftText(i).Value));
                     SableBeacon.Apply(this.valueBoxes[i], ElementStyling.NormalizeSeparators(this.currentJob.GetRightText(i).Value));
-                    WillowMarker.Apply(this.valueBoxes[i], (uint) this.currentJob.Status > (uint) ConstantTable.ValueLookup(33992));
-                    WillowMarker.Apply(this.judgeImages[i], (uint) this.currentJob.Status > (uint) ConstantTable.ValueLookup(33996));
+                    WillowMarker.Apply(this.valueBoxes[i], (uint) this.currentJob.Handler > (uint) ConstantTable.ValueLookup(33992));
+                    WillowMarker.Apply(this.judgeImages[i], (uint) this.currentJob.Handler > (uint) ConstantTable.ValueLookup(33996));
                 }
             }
         }

@@ -7,7 +7,7 @@ using System.Text;
 #endregion using
 
 namespace App {
-	public sealed class OptionsPanel : ContentPage {
+	public sealed partial class OptionsPanel : ContentPage {
 		private Setting<bool> HeaderVisible;
 		private Setting<bool> FooterVisible;
 		private Binding<Capacitance> capacitanceBinding;

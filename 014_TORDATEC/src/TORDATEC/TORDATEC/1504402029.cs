@@ -117,12 +117,12 @@ namespace App
 			{
 				base.ApplyLayout();
 				this.resultItem.DisplayText = AppController.Instance.Texts.GetText(ConstantTable.ValueLookup(4592));
-				this.actionButton.DisplayText = this.SelectionContext.Record.Formatter.GetText(ConstantTable.ValueLookup(4596));
+				this.actionButton.DisplayText = this.SelectionContext.Record.Coef.ToText(ConstantTable.ValueLookup(4596));
 				if (refresh)
 				{
 					ElementStyling.ApplyState<SeriesItem, BorderBinding>(this.rangeItem, this.SelectionContext.Limits, ConstantTable.ValueLookup(4600) != 0, this.SelectionContext.Tolerance, MainForm10.Settings);
 					this.rangeItem.ValueRange = new Range<double>(this.SelectionContext.Bounds.Lower.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(4604)), this.SelectionContext.Bounds.Upper.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(4608)));
-					this.resultItem.ValueRange = new Range<double>(DataBinding.Min(this.SelectionContext.Start.Formatter, this.SelectionContext.End.Formatter).GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(4612)), DataBinding.Max(this.SelectionContext.Start.Formatter, this.SelectionContext.End.Formatter).GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(4616)));
+					this.resultItem.ValueRange = new Range<double>(DataBinding.Min(this.SelectionContext.Start.Coef, this.SelectionContext.End.Coef).GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(4612)), DataBinding.Max(this.SelectionContext.Start.Coef, this.SelectionContext.End.Coef).GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(4616)));
 				}
 			}
 		}

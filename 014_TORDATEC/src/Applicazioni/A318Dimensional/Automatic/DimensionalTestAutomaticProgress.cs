@@ -124,7 +124,7 @@ namespace App
             SeriesItem element = sender as SeriesItem;
             if (element != null)
             {
-                _currentPanel.Measure = ElementStyling.MeasureElements<SeriesItem>(element, _elements);
+                _currentPanel.CapacitanceOption = ElementStyling.MeasureElements<SeriesItem>(element, _elements);
                 AppSettings2.Modified = ConstantTable.ValueLookup(44284) != 0;
             }
         }
@@ -145,7 +145,7 @@ namespace App
             ElementStyling.AssignRanges(
                 _currentPanel.CapacitanceRange.Low.ValueIn((Capacitance.Unit)ConstantTable.ValueLookup(44296)),
                 _currentPanel.CapacitanceRange.High.ValueIn((Capacitance.Unit)ConstantTable.ValueLookup(44300)),
-                _currentPanel.Measure,
+                _currentPanel.CapacitanceOption,
                 _elements);
         }
 
@@ -154,7 +154,7 @@ namespace App
             if (_currentPanel != null)
             {
                 base.StopPlayback();
-                ElementStyling.ApplyState<SeriesItem, Capacitance>(_elements, _currentPanel.GetRows(), ContentPage.ShowValues, _currentPanel.Compact, MainForm10.Simulation);
+                ElementStyling.ApplyState<SeriesItem, Capacitance>(_elements, _currentPanel.GetRows(), ContentPage.ShowValues, _currentPanel.ReadOnly, MainForm10.Simulation);
             }
         }
 

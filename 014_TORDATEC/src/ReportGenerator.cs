@@ -30,11 +30,11 @@ namespace App
 			{
 				Holder105.Call(secondWriter);
 			}
-			if (InstanceHolder31.Invoke(page.Job.LeftText(index), string.Empty))
+			if (InstanceHolder31.Invoke(page.Job.LeftText(index).Value, string.Empty))
 			{
 				result = this.ExportFile(page, Strings.GetString(90335), index) & result;
 			}
-			if (XenonRelay.Invoke(page.Job.GetRightText(index), string.Empty))
+			if (XenonRelay.Invoke(page.Job.GetRightText(index).Value, string.Empty))
 			{
 				return ConstantTable.ValueLookup(102936) != 0;
 			}
@@ -60,7 +60,7 @@ namespace App
 			DateTime createdAt = ((ChartHost)page).CreatedAt;
 			createdText = SingletonHolder44.Invoke(ref createdAt, Strings.GetString(90376));
 			description = page.Job.GetDescription(index);
-			leftText = page.Job.LeftText(index);
+			leftText = page.Job.LeftText(index).Value;
 			using (StreamWriter writer = JadeWorker.Invoke(SingletonHolder096.Invoke(AppSettings.WorkFolder, dataFile), ConstantTable.ValueLookup(102948) != 0))
 			{
 				SingletonHolder28.Call(writer, Holder080.Invoke(Strings.GetString(90415), settingsName));

@@ -25,9 +25,13 @@ namespace App
 		{
 			readonly Setting<string> modeKey = new Setting<string>("ModeKey", string.Empty);
 			readonly Setting<bool> showSummary = new Setting<bool>("ShowSummary", false);
+			readonly Setting<bool> showDetails = new Setting<bool>("ShowDetails", false);
+			readonly Setting<bool> autoScale = new Setting<bool>("AutoScale", false);
 
 			public string ModeKey { get { return modeKey.Value; } set { modeKey.Value = value; } }
 			public bool ShowSummary { get { return showSummary.Value; } set { showSummary.Value = value; } }
+			public bool ShowDetails { get { return showDetails.Value; } set { showDetails.Value = value; } }
+			public bool AutoScale { get { return autoScale.Value; } set { autoScale.Value = value; } }
 		}
 
 		public sealed class PagingState
@@ -148,6 +152,7 @@ namespace App
 		{
 			items.Add(item);
 			Renumber();
+			OnItemAdded(item);
 		}
 
 		/// <summary>Inserts the step at the index (1 … LastIndex + 1); an index out of that range inserts at the end.</summary>
@@ -157,6 +162,7 @@ namespace App
 				return false;
 			items.Insert(index >= 1 && index <= items.Count ? index - 1 : items.Count, item);
 			Renumber();
+			OnItemAdded(item);
 			return true;
 		}
 
@@ -198,6 +204,7 @@ namespace App
 
 		void Renumber()
 		{
+			IsModified = true;
 			for (int i = 0; i < items.Count; i++)
 				if (items[i] is ItemRecord record)
 					record.Index = i + 1;
@@ -205,7 +212,10 @@ namespace App
 
 		public bool Save()
 		{
-			return Export(Name);
+			if (!Export(Name))
+				return false;
+			IsModified = false;
+			return true;
 		}
 
 		/// <summary>Writes the document into the file: the header, each page's settings and each step with its settings.</summary>
@@ -270,6 +280,7 @@ namespace App
 			}
 			SettingsText.Read(target, values);
 			Renumber();
+			IsModified = false;
 			return true;
 		}
 
@@ -292,6 +303,64 @@ namespace App
 				return false;
 			Stamp = stamp;
 			return Save();
+		}
+		public delegate void ItemAddedHandler(object sender, ItemAddedEventArgs args);
+
+		/// <summary>The step that was added to the document.</summary>
+		public sealed class ItemAddedEventArgs : EventArgs
+		{
+			public ItemAddedEventArgs(ChildControl item)
+			{
+				Item = item;
+			}
+
+			public ChildControl Item { get; }
+		}
+
+		/// <summary>Raised when a step is added or inserted, so that the editor can give it the document's pages.</summary>
+		public event ItemAddedHandler ItemAdded;
+
+		void OnItemAdded(ChildControl item)
+		{
+			ItemAdded?.Invoke(this, new ItemAddedEventArgs(item));
+		}
+
+		/// <summary>Whether the steps changed since the document was loaded or saved.</summary>
+		public bool IsModified { get; private set; }
+
+		/// <summary>Whether the document's file is write-protected.</summary>
+		public bool IsProtected
+		{
+			get { return File.Exists(Name) && (File.GetAttributes(Name) & FileAttributes.ReadOnly) != 0; }
+		}
+
+		public bool IsRestricted()
+		{
+			return IsProtected;
+		}
+
+		public bool HasExtendedAccess()
+		{
+			return !IsProtected;
+		}
+
+		public bool ShowAll { get { return Options.ShowDetails; } }
+
+		/// <summary>A document can be edited and run when its file may be written and each of its steps is a step type.</summary>
+		public bool Validate()
+		{
+			return !IsProtected && items.TrueForAll(i => i is ContentPage);
+		}
+
+		/// <summary>Moves the selection from the current step to the step at the index.</summary>
+		public void SelectItem(ChildControl current, int index)
+		{
+			ChildControl item = GetItem(index);
+			if (item == null)
+				return;
+			if (current != null)
+				current.Selected = false;
+			item.Selected = true;
 		}
 	}
 }

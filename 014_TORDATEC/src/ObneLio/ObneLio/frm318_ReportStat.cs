@@ -85,15 +85,15 @@ namespace App
 				{
 					((ChartHost)AppSettings2.CurrentReport).Options.ShowDetails = ConstantTable.ValueLookup(65096) != 0;
 					((ChartHost)AppSettings2.CurrentReport).Options.ShowSummary = ConstantTable.ValueLookup(65100) != 0;
-					ReportGenerator.ApplyFilters(AppSettings2.CurrentReport);
-					((ChartHost)AppSettings2.CurrentReport).SaveImage(MapleJournal.Invoke(exportRequest.FilePath, Strings.GetString(42950)));
+					ReportGenerator.ApplyFilters((PageView)AppSettings2.CurrentReport);
+					((ChartHost)AppSettings2.CurrentReport).Export(MapleJournal.Invoke(exportRequest.FilePath, Strings.GetString(42950)));
 					this.OpenFile(exportRequest.ReportName);
 					return;
 				}
 			}
 			else
 			{
-				ActionEventArgs actionEventArgs = new ActionEventArgs(InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(59052)), Strings.GetString(22183), InstanceHolder56.Invoke(((ChartHost)AppSettings2.CurrentReport).FilePath)), Localizer.Translate(Strings.GetString(58819)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65104), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65108));
+				ActionEventArgs actionEventArgs = new ActionEventArgs(InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(59052)), Strings.GetString(22183), InstanceHolder56.Invoke(((ChartHost)AppSettings2.CurrentReport).Name)), Localizer.Translate(Strings.GetString(58819)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65104), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65108));
 				ServiceHolder110.Call(actionEventArgs);
 				ServiceHolder004.Call(actionEventArgs);
 				this.ClearReport();

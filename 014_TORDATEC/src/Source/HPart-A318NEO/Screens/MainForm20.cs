@@ -69,7 +69,7 @@ namespace App {
                     return ConstantTable.ValueLookup(65272)!=0;
                 }
                 this.RefreshItemStates();
-                RuleEngine.Instance.Evaluate(AppSettings2.CurrentPage.Context);
+                RuleEngine.Instance.Evaluate(AppSettings2.CurrentPage.TestPage);
                 return ConstantTable.ValueLookup(65276)!=0;
             }
             else {
@@ -89,11 +89,11 @@ namespace App {
             ContentPage page;
             page=args.Item as ContentPage;
             if(page!=null) {
-                if(page.HasContext==false) {
-                    page.Context = AppSettings2.CurrentPage.Context;
+                if(page.IsConfigured==false) {
+                    page.Configuration = AppSettings2.CurrentPage.TestPage;
                 }
-                if(page.Layout==null) {
-                    page.Layout = AppSettings2.CurrentPage.Layout;
+                if(page.Preferences==null) {
+                    page.Preferences = AppSettings2.CurrentPage.ResultsPage;
                 }
             }
         }

@@ -63,12 +63,12 @@ namespace App
                 ChartLayout.AddButton(ConstantTable.ValueLookup(68752), ImageResources.Image, (ChartLayout.State)ConstantTable.ValueLookup(68756), new StatusHandler(this.OnSecondButtonClick));
                 ChartLayout.AddButton(ConstantTable.ValueLookup(68760), PlaceholderResources.Image, (ChartLayout.State)ConstantTable.ValueLookup(68764), new StatusHandler(this.OnThirdButtonClick));
                 ChartLayout.AddButton(ConstantTable.ValueLookup(68768), ActionImages.Image, (ChartLayout.State)ConstantTable.ValueLookup(68772), new StatusHandler(this.OnFourthButtonClick));
-                this.contentPage = ((ChartHost)AppSettings2.ActiveHost).Find(((IGalleryEvents)AppSettings2.ActiveGallery).SelectedItem) as ContentPage;
+                this.contentPage = ((ChartHost)AppSettings2.ActiveHost).FindPage(((IGalleryEvents)AppSettings2.ActiveGallery).SelectedItem) as ContentPage;
                 this.baseFolder = Holder080.Invoke(Strings.GetString(63279), Marker59.Apply(this.contentPage));
                 this.filePath = Holder080.Invoke(this.baseFolder, Strings.GetString(21497));
                 if (InstanceHolder31.Invoke(this.auditLog.Context, Marker59.Apply(this.contentPage)))
                 {
-                    this.auditLog.ShowPage(this.baseFolder, ((ChartHost)AppSettings2.ActiveHost).Find(((IGalleryEvents)AppSettings2.ActiveGallery).SelectedItem));
+                    this.auditLog.ShowPage(this.baseFolder, ((ChartHost)AppSettings2.ActiveHost).FindPage(((IGalleryEvents)AppSettings2.ActiveGallery).SelectedItem));
                 }
                 this.UpdateToolbar();
             }
@@ -93,7 +93,7 @@ namespace App
             {
                 if (InstanceHolder31.Invoke(this.auditLog.Context, this.filePath))
                 {
-                    this.auditLog.ShowPage(this.filePath, ((ChartHost)AppSettings2.ActiveHost).Find(((IGalleryEvents)AppSettings2.ActiveGallery).SelectedItem));
+                    this.auditLog.ShowPage(this.filePath, ((ChartHost)AppSettings2.ActiveHost).FindPage(((IGalleryEvents)AppSettings2.ActiveGallery).SelectedItem));
                     return;
                 }
             }

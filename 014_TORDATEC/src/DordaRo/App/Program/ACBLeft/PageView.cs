@@ -41,6 +41,16 @@ namespace App {
 			set { resultsPage = value; }
 		}
 
+		// the print step of the document
+		public PrintJob Job {
+			get { return base.Items.Find(i => i is PrintJob) as PrintJob; }
+		}
+
+		// the calculation step of the document
+		public CalcEngine Engine {
+			get { return base.Items.Find(i => i is CalcEngine) as CalcEngine; }
+		}
+
 		public bool HasMarkedChild() {
 			bool found = (false);
 			int i = 0;

@@ -36,7 +36,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
                 return;
             }
             ChartHost host = (ChartHost)AppSettings2.ActiveHost;
-            SettingsStore store = AppSettings2.ActiveHost.Store;
+            SettingsStore store = AppSettings2.ActiveHost.Settings;
             host.Paging.Frozen = ConstantTable.ValueLookup(50048) != 0;
             host.Caption = Strings.GetString(43436);
             store.FirstText = textBox_Remark.Text;
@@ -98,7 +98,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             string separator = Strings.GetString(43637);
             string date = string.Concat(string.Format(Strings.GetString(43612), DateTime.Now), separator, string.Format(Strings.GetString(43640), DateTime.Now));
             string fileName = Path.Combine(AppSettings.ReportFolder, AppSettings2.ModelName) + separator + SingletonHolder1292.Invoke() + separator + date + Strings.GetString(42950);
-            SettingsStore store = AppSettings2.ActiveHost.Store;
+            SettingsStore store = AppSettings2.ActiveHost.Settings;
             store.Enabled = SingletonHolder127.Invoke();
             AppSettings2.ReportPath = fileName;
             AppSettings2.LastReportPath = fileName;
@@ -129,7 +129,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
         }
 
         private void OnRemarkTextChanged(object sender, System.EventArgs e) {
-            AppSettings2.ActiveHost.Store.FirstText = textBox_Remark.Text;
+            AppSettings2.ActiveHost.Settings.FirstText = textBox_Remark.Text;
         }
 
         private void OnCloseButtonClick(object sender, System.EventArgs e) {
@@ -182,7 +182,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
                     }
                 }
             }
-            SettingsStore store = AppSettings2.ActiveHost.Store;
+            SettingsStore store = AppSettings2.ActiveHost.Settings;
             for (uint nElem = (uint)ConstantTable.ValueLookup(50220); nElem < (uint)ConstantTable.ValueLookup(50236); nElem += (uint)ConstantTable.ValueLookup(50232)) {
                 CtrPkg[(int)nElem].Image = SingletonHolder145.Invoke();
                 if ((int)store.GetEntry(nElem) == ConstantTable.ValueLookup(50224)) {

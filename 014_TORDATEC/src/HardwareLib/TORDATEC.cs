@@ -31,7 +31,7 @@ namespace App
 
         private void ApplyText(string text)
         {
-            document.Text = text;
+            document.Title = text;
             RefreshView();
         }
 

@@ -361,7 +361,7 @@ namespace App {
             IsSuspended = ConstantTable.ValueLookup(102384) != 0;
             base.Renderer = new AxisKind(ConstantTable.LabelLookup(102388), (AxisKind.BoundKind)ConstantTable.ValueLookup(102396));
             PageMargin = new Margin(ConstantTable.LabelLookup(102400), (Margin.MarkerKind)ConstantTable.ValueLookup(102408));
-            base.BaseQuantity = new Quantity(ConstantTable.LabelLookup(102412), (Quantity.ConditionKind)ConstantTable.ValueLookup(102420));
+            base.PrimaryLayout = new Quantity(ConstantTable.LabelLookup(102412), (Quantity.ConditionKind)ConstantTable.ValueLookup(102420));
             CurrentQuantity = new Quantity(ConstantTable.LabelLookup(102424), (Quantity.ConditionKind)ConstantTable.ValueLookup(102432));
             DescriptionValue = CurrentQuantity.ToString();
             CurrentChoice = new Choice(ConstantTable.LabelLookup(102436), (Choice.FormatKind)ConstantTable.ValueLookup(102444));

@@ -66,5 +66,27 @@ namespace App
 		public string StatusMessage { get { return this.Title; } set { this.Title = value; } }
 		protected string StatusText { get { return this.Title; } set { this.Title = value; } }
 		protected uint PassCount { get { return this.Revision; } set { this.Revision = value; } }
+		// The channel flags under the names of their other readers (saved, shown, default mask) and their setter.
+		public static bool[] ShowValues { get { return PrimaryFlags; } }
+		public static bool[] SavedFlags { get { return PrimaryFlags; } }
+		public static bool[] DefaultMask { get { return PrimaryFlags; } }
+		public static void SetSelection(bool[] b) { SetPrimaryFlags(b); }
+
+		/// <summary>A mandatory step always runs: the step picker keeps it chosen, and its result counts with the active steps'.</summary>
+		public bool IsMandatory { get; set; }
+
+		/// <summary>An exclusive step is chosen alone: choosing it in the step picker clears the other exclusive steps.</summary>
+		public bool IsExclusive { get; set; }
+
+		/// <summary>Marks that the document view shows on the step.</summary>
+		public bool IsHighlighted { get; set; }
+		public bool IsPinned { get; set; }
+
+		/// <summary>Which of the common values the step editor (MainForm10) edits: a step type that does not use one says so.</summary>
+		public virtual bool HasAxis { get { return true; } }
+		public virtual bool HasPrimary { get { return true; } }
+		public virtual bool HasMargin { get { return true; } }
+		public virtual bool HasAmount { get { return true; } }
+		public virtual bool HasChoice { get { return true; } }
 	}
 }

@@ -266,7 +266,7 @@ namespace App
 				ContentPage page = pages.GetPage(pageIndex) as ContentPage;
 				if ((object)page != this)
 				{
-					if (page.IsRequired || page.IsCompleted)
+					if (page.IsActive || page.IsMandatory)
 					{
 						if ((int)page.GetHandler(index) != ConstantTable.ValueLookup(86920))
 						{

@@ -128,9 +128,9 @@ namespace App
 
         private void OnRevert()
         {
-            useCustomSettings = selectionContext.HasCustomSettings;
+            useCustomSettings = selectionContext.IsConfigured;
             ShowSettings(initialSettings);
-            currentState = selectionContext.CustomSettings;
+            currentState = selectionContext.Configuration;
             isDirty = ConstantTable.ValueLookup(56960) != 0;
         }
 
@@ -219,8 +219,8 @@ namespace App
             compactMode = AppSettings2.CompactMode;
             advancedMode = AppSettings2.AdvancedMode;
             initialSettings = AppSettings2.Current.Settings.Clone();
-            useCustomSettings = selectionContext.HasCustomSettings;
-            initialSettings = useCustomSettings ? selectionContext.CustomSettings : initialSettings;
+            useCustomSettings = selectionContext.IsConfigured;
+            initialSettings = useCustomSettings ? selectionContext.Configuration : initialSettings;
             currentState = initialSettings;
             ShowSettings(initialSettings);
             UpdateControls();

@@ -39,32 +39,32 @@ namespace App
 				}
 				else if (this.document.HasAxis)
 				{
-					this.document.AxisValue = new AxisKind(InstanceHolder142.Call(this.nameColumn.Value), (AxisKind.BoundKind)ConstantTable.ValueLookup(79076));
+					this.document.Renderer = new AxisKind(InstanceHolder142.Call(this.nameColumn.Value), (AxisKind.BoundKind)ConstantTable.ValueLookup(79076));
 				}
 				if (this.document.HasPrimary)
 				{
-					this.document.PrimaryValue = new Quantity(InstanceHolder142.Call(this.cancelButton.Value), (Quantity.ConditionKind)ConstantTable.ValueLookup(79080));
+					this.document.PrimaryLayout = new Quantity(InstanceHolder142.Call(this.cancelButton.Value), (Quantity.ConditionKind)ConstantTable.ValueLookup(79080));
 					if (AppSettings2.ExtendedMode)
 					{
-						this.document.OwnerValue = new Quantity(InstanceHolder142.Call(this.ownerColumn.Value), (Quantity.ConditionKind)ConstantTable.ValueLookup(79084));
-						this.document.ReasonValue = new Quantity(InstanceHolder142.Call(this.reasonColumn.Value), (Quantity.ConditionKind)ConstantTable.ValueLookup(79088));
+						this.document.SecondaryLayout = new Quantity(InstanceHolder142.Call(this.ownerColumn.Value), (Quantity.ConditionKind)ConstantTable.ValueLookup(79084));
+						this.document.TertiaryLayout = new Quantity(InstanceHolder142.Call(this.reasonColumn.Value), (Quantity.ConditionKind)ConstantTable.ValueLookup(79088));
 					}
 				}
 				if (this.document.HasMargin)
 				{
-					this.document.MarginValue = this.document.UsesIcon ? new Margin(this.activeIcon.Image, (Margin.MarkerKind)ConstantTable.ValueLookup(79096)) : new Margin(InstanceHolder142.Call(this.resetButton.Value), (Margin.MarkerKind)ConstantTable.ValueLookup(79092));
+					this.document.ActiveMargin = this.document.PreferSecondaryMargin ? new Margin(this.activeIcon.Image, (Margin.MarkerKind)ConstantTable.ValueLookup(79096)) : new Margin(InstanceHolder142.Call(this.resetButton.Value), (Margin.MarkerKind)ConstantTable.ValueLookup(79092));
 				}
-				if (this.document.HasRange)
+				if (this.document.UseRange)
 				{
-					this.document.RangeValue = new RangeEventArgs(this.inactiveIcon.Image, (RangeEventArgs.Kind)ConstantTable.ValueLookup(79100));
+					this.document.Cursor = new RangeEventArgs(this.inactiveIcon.Image, (RangeEventArgs.Kind)ConstantTable.ValueLookup(79100));
 				}
 				if (this.document.HasAmount)
 				{
-					this.document.AmountValue = new Quantity(InstanceHolder142.Call(this.amountColumn.Value), (Quantity.ConditionKind)ConstantTable.ValueLookup(79104));
+					this.document.FallbackLayout = new Quantity(InstanceHolder142.Call(this.amountColumn.Value), (Quantity.ConditionKind)ConstantTable.ValueLookup(79104));
 				}
 				if (this.document.HasChoice)
 				{
-					this.document.ChoiceValue = new Choice(this.helpButton.Value, (Choice.FormatKind)ConstantTable.ValueLookup(79108));
+					this.document.PendingLabel = new Choice(this.helpButton.Value, (Choice.FormatKind)ConstantTable.ValueLookup(79108));
 				}
 				AppSettings2.NeedsRefresh = ConstantTable.ValueLookup(79112) != 0;
 			}
@@ -90,12 +90,12 @@ namespace App
 		}
 		private void AuditChange(object sender, int index)
 		{
-			AppSettings2.AlertRaised = (AppSettings2.AlertRaised ? ConstantTable.ValueLookup(79120) : (uint)(int)this.document.Status > (uint)ConstantTable.ValueLookup(79116) ? 1 : 0) != 0;
+			AppSettings2.AlertRaised = (AppSettings2.AlertRaised ? ConstantTable.ValueLookup(79120) : (uint)(int)this.document.Handler > (uint)ConstantTable.ValueLookup(79116) ? 1 : 0) != 0;
 			if (MainForm10.isInitialized)
 			{
 				AppSettings2.NeedsRefresh = ConstantTable.ValueLookup(79124) != 0;
 			}
-			if (SingletonHolder127.Call() && (int)this.document.Status == ConstantTable.ValueLookup(79128) && Marker34.Call())
+			if (SingletonHolder127.Call() && (int)this.document.Handler == ConstantTable.ValueLookup(79128) && Marker34.Call())
 			{
 				((IGalleryEvents)AppSettings2.ActiveView).Finish();
 			}

@@ -297,7 +297,7 @@ namespace App
                 HostState.pageItems = items;
                 HostState.completedHandler = new PagingControl.CompletedHandler(OnCompleted);
                 HostState.dataHandler = new PagingControl.DataHandler(WriteMessage);
-                HostState.flags = ContentPage.Flags;
+                HostState.flags = ContentPage.PrimaryFlags;
                 items = new PagingControl.PageItem[ConstantTable.ValueLookup(91700)];
                 items[ConstantTable.ValueLookup(91704)] = new PagingControl.PageItem();
                 ItemCount = ConstantTable.ValueLookup(91708);

@@ -303,7 +303,7 @@ namespace App
             HostState.Parameters[ConstantTable.ValueLookup(84732)] = base.SecondaryLayout;
             HostState.Snapshot[ConstantTable.ValueLookup(84736)] = base.PrimaryLayout;
             HostState.Snapshot[ConstantTable.ValueLookup(84740)] = base.SecondaryLayout;
-            HostState.Fourth = base.AuxiliaryLayout;
+            HostState.Fourth = base.TertiaryLayout;
             HostState.Choice = AxisSetting;
             HostState.ModeOne = ModeChoice;
             HostState.Fifth = TitleValue;

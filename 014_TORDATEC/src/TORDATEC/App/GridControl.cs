@@ -361,9 +361,9 @@ namespace App
             HostState.Settings = Settings;
             HostState.Preferences = Preferences;
             HostState.IsActive = ConstantTable.ValueLookup(89940) != 0;
-            HostState.Limits[ConstantTable.ValueLookup(89944)] = base.LowerLimit;
-            HostState.Limits[ConstantTable.ValueLookup(89948)] = base.UpperLimit;
-            HostState.Nominal = base.Nominal;
+            HostState.Limits[ConstantTable.ValueLookup(89944)] = base.PrimaryLayout;
+            HostState.Limits[ConstantTable.ValueLookup(89948)] = base.SecondaryLayout;
+            HostState.Nominal = base.TertiaryLayout;
             HostState.Axis = base.Axis;
             HostState.IsEnabled = IsEnabled;
             HostState.Threshold = Threshold;

@@ -390,7 +390,7 @@ namespace App {
             HostState.Size = size;
             HostState.Bounds = Bounds;
             HostState.Revision = (uint)ConstantTable.ValueLookup(93184);
-            HostState.Flags = ContentPage.Flags;
+            HostState.Flags = ContentPage.PrimaryFlags;
             HostState.Phase = (ContentPage.MessageKind)ConstantTable.ValueLookup(93188);
             HostState.Marker = marker.Values;
             HostState.Anchor = Anchor;
@@ -486,21 +486,21 @@ namespace App {
                 kinds = new ContentPage.MessageKind[ConstantTable.ValueLookup(109936)];
                 for (int d = ConstantTable.ValueLookup(109940); d < c; d += ConstantTable.ValueLookup(110068)) {
                     modes[d] = new Cell<BindingMode>(Strings.GetString(85225), ConstantTable.ValueLookup(109944));
-                    modes[d].State = (Alignment)(ContentPage.Flags[d] ? ConstantTable.ValueLookup(109952) : ConstantTable.ValueLookup(109948));
+                    modes[d].State = (Alignment)(ContentPage.PrimaryFlags[d] ? ConstantTable.ValueLookup(109952) : ConstantTable.ValueLookup(109948));
                     tags[d] = new Cell<AxisKind>(Strings.GetString(79453), ConstantTable.ValueLookup(109956));
-                    tags[d].State = (Alignment)(ContentPage.Flags[d] ? ConstantTable.ValueLookup(109964) : ConstantTable.ValueLookup(109960));
+                    tags[d].State = (Alignment)(ContentPage.PrimaryFlags[d] ? ConstantTable.ValueLookup(109964) : ConstantTable.ValueLookup(109960));
                     origins[d] = new Cell<Quantity>(Strings.GetString(82353), new Quantity(ConstantTable.LabelLookup(109968), (Quantity.ConditionKind)ConstantTable.ValueLookup(109976)), ConstantTable.ValueLookup(109980) != 0);
-                    origins[d].State = (Alignment)(ContentPage.Flags[d] ? ConstantTable.ValueLookup(109988) : ConstantTable.ValueLookup(109984));
+                    origins[d].State = (Alignment)(ContentPage.PrimaryFlags[d] ? ConstantTable.ValueLookup(109988) : ConstantTable.ValueLookup(109984));
                     frames[d] = new Cell<ColorScheme>(Strings.GetString(78937), ConstantTable.ValueLookup(109992));
-                    frames[d].State = (Alignment)(ContentPage.Flags[d] ? ConstantTable.ValueLookup(110000) : ConstantTable.ValueLookup(109996));
+                    frames[d].State = (Alignment)(ContentPage.PrimaryFlags[d] ? ConstantTable.ValueLookup(110000) : ConstantTable.ValueLookup(109996));
                     sprites[d] = new Cell<ColorScheme>(Strings.GetString(84488), ConstantTable.ValueLookup(110004));
-                    sprites[d].State = (Alignment)(ContentPage.Flags[d] ? ConstantTable.ValueLookup(110012) : ConstantTable.ValueLookup(110008));
+                    sprites[d].State = (Alignment)(ContentPage.PrimaryFlags[d] ? ConstantTable.ValueLookup(110012) : ConstantTable.ValueLookup(110008));
                     markers[d] = new Cell<BindingMode>(Strings.GetString(99168), ConstantTable.ValueLookup(110016));
-                    markers[d].State = (Alignment)(ContentPage.Flags[d] ? ConstantTable.ValueLookup(110024) : ConstantTable.ValueLookup(110020));
+                    markers[d].State = (Alignment)(ContentPage.PrimaryFlags[d] ? ConstantTable.ValueLookup(110024) : ConstantTable.ValueLookup(110020));
                     pivots[d] = new Cell<Quantity>(Strings.GetString(84540), new Quantity(ConstantTable.LabelLookup(110028), (Quantity.ConditionKind)ConstantTable.ValueLookup(110036)), ConstantTable.ValueLookup(110040) != 0);
-                    pivots[d].State = (Alignment)(ContentPage.Flags[d] ? ConstantTable.ValueLookup(110048) : ConstantTable.ValueLookup(110044));
+                    pivots[d].State = (Alignment)(ContentPage.PrimaryFlags[d] ? ConstantTable.ValueLookup(110048) : ConstantTable.ValueLookup(110044));
                     notes[d] = new Cell<Choice>(Strings.GetString(84527), ConstantTable.ValueLookup(110052));
-                    notes[d].State = (Alignment)(ContentPage.Flags[d] ? ConstantTable.ValueLookup(110060) : ConstantTable.ValueLookup(110056));
+                    notes[d].State = (Alignment)(ContentPage.PrimaryFlags[d] ? ConstantTable.ValueLookup(110060) : ConstantTable.ValueLookup(110056));
                     entries[d] = new List<SlotEntry>();
                     kinds[d] = (ContentPage.MessageKind)ConstantTable.ValueLookup(110064);
                 }

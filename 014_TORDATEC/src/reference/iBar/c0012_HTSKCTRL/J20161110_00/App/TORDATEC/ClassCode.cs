@@ -514,7 +514,7 @@ namespace App
                 {
                     continue;
                 }
-                if (page.GetType() == typeof(Timeline) && (page.IsActive || page.IsForced))
+                if (page.GetType() == typeof(Timeline) && (page.IsActive || page.IsMandatory))
                 {
                     Timeline timeline = (Timeline)page;
                     LumenRelay.Invoke(paths, timeline.StepIndex, timeline.Frames);
@@ -525,7 +525,7 @@ namespace App
                         break;
                     }
                 }
-                if (page.IsActive || page.IsForced)
+                if (page.IsActive || page.IsMandatory)
                 {
                     if ((Int32)page.GetHandler(c) == ValueLookup(99576))
                     {

@@ -101,6 +101,37 @@ namespace App
 			return points[index].Value;
 		}
 
+		/// <summary>The bounds of the series' chart: its lowest and its highest point.</summary>
+		public sealed class ChartAxes
+		{
+			public DataBinding XAxis;
+			public DataBinding YAxis;
+		}
+
+		public ChartAxes Axes
+		{
+			get
+			{
+				ChartAxes axes = new ChartAxes { XAxis = GetPoint(0), YAxis = GetPoint(0) };
+				for (int i = 1; i < PointCount && i < points.Length; i++)
+				{
+					axes.XAxis = DataBinding.Min(axes.XAxis, GetPoint(i));
+					axes.YAxis = DataBinding.Max(axes.YAxis, GetPoint(i));
+				}
+				return axes;
+			}
+		}
+
+		readonly Cell<BorderBinding>[] labels = new Cell<BorderBinding>[] { new Cell<BorderBinding>("Label1"), new Cell<BorderBinding>("Label2"), new Cell<BorderBinding>("Label3"), new Cell<BorderBinding>("Label4"), new Cell<BorderBinding>("Label5"), new Cell<BorderBinding>("Label6"), new Cell<BorderBinding>("Label7"), new Cell<BorderBinding>("Label8"), new Cell<BorderBinding>("Label9"), new Cell<BorderBinding>("Label10") };
+
+		/// <summary>The label cells of the points (their measured border and judgement); a point beyond the series is not judged.</summary>
+		public Cell<BorderBinding>[] RefreshLabels()
+		{
+			for (int i = PointCount; i < labels.Length; i++)
+				labels[i].State = Alignment.Disabled;
+			return labels;
+		}
+
 		/// <summary>Sets the point at the index; an index beyond the series is refused.</summary>
 		public bool TrySetPoint(int index, DataBinding point)
 		{
@@ -121,6 +152,7 @@ namespace App
 		readonly Binding<DataPoint> pointSetting = new Binding<DataPoint>("PointSetting");
 		readonly Binding<BorderBinding> firstBorderSetting = new Binding<BorderBinding>("FirstBorderSetting");
 		readonly Binding<BorderBinding> secondBorderSetting = new Binding<BorderBinding>("SecondBorderSetting");
+		readonly Binding<DataBinding> bindingSettings = new Binding<DataBinding>("BindingSettings");
 		readonly Option<bool> historyEnabled = new Option<bool>("HistoryEnabled");
 		readonly Option<bool> frameSpecEnabled = new Option<bool>("FrameSpecEnabled");
 		readonly Option<bool> modeEnabled = new Option<bool>("ModeEnabled");
@@ -140,6 +172,7 @@ namespace App
 		public Binding<DataPoint> PointSetting { get { return pointSetting; } }
 		public Binding<BorderBinding> FirstBorderSetting { get { return firstBorderSetting; } }
 		public Binding<BorderBinding> SecondBorderSetting { get { return secondBorderSetting; } }
+		public Binding<DataBinding> BindingSettings { get { return bindingSettings; } }
 		public bool HistoryEnabled { get { return historyEnabled.Value; } set { historyEnabled.Value = value; } }
 		public bool FrameSpecEnabled { get { return frameSpecEnabled.Value; } set { frameSpecEnabled.Value = value; } }
 		public bool ModeEnabled { get { return modeEnabled.Value; } set { modeEnabled.Value = value; } }
@@ -215,6 +248,8 @@ namespace App
 		readonly Cell<DataBinding> upperCell = new Cell<DataBinding>("UpperCell");
 		readonly Binding<BorderBinding> limits = new Binding<BorderBinding>("Limits");
 		readonly Cell<BorderBinding>[] rowCells = new Cell<BorderBinding>[] { new Cell<BorderBinding>("Row1"), new Cell<BorderBinding>("Row2"), new Cell<BorderBinding>("Row3"), new Cell<BorderBinding>("Row4") };
+		readonly Cell<DataBinding>[] headerCells = new Cell<DataBinding>[] { new Cell<DataBinding>("Header1"), new Cell<DataBinding>("Header2"), new Cell<DataBinding>("Header3"), new Cell<DataBinding>("Header4") };
+		readonly Cell<DataBinding>[] footerCells = new Cell<DataBinding>[] { new Cell<DataBinding>("Footer1"), new Cell<DataBinding>("Footer2"), new Cell<DataBinding>("Footer3"), new Cell<DataBinding>("Footer4") };
 
 		public Quantity Amount { get { return amount.Value; } set { amount.Value = value; } }
 		public Cell<DataBinding> Primary { get { return primary; } }
@@ -227,6 +262,17 @@ namespace App
 		public Cell<BorderBinding> GetRowCell(int index)
 		{
 			return rowCells[index];
+		}
+
+		/// <summary>The values shown over and under a row of the grid.</summary>
+		public Cell<DataBinding> GetHeaderCell(int index)
+		{
+			return headerCells[index];
+		}
+
+		public Cell<DataBinding> GetFooterCell(int index)
+		{
+			return footerCells[index];
 		}
 
 	}

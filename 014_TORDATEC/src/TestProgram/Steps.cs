@@ -63,6 +63,13 @@ namespace App
 			Unsubscribe(handler);
 		}
 
+		/// <summary>Calls every registered handler once, as a tick would (after a dialog held the ticks up); false when none is registered.</summary>
+		public static bool Refresh()
+		{
+			Tick();
+			return handlers.Count > 0;
+		}
+
 		/// <summary>Calls every registered handler once.</summary>
 		public static void Tick()
 		{

@@ -116,7 +116,7 @@ namespace App
                 if (series != null)
                 {
                     base.Refresh();
-                    chart.Caption = series.Captions.GetCaption(ConstantTable.ValueLookup(6316));
+                    chart.Caption = series.Reference.ToText(ConstantTable.ValueLookup(6316));
                     chart.ValueRange = new Range<double>(series.Axes.XAxis.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(6320)), series.Axes.YAxis.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(6324)));
                     UpdateItems();
                 }
@@ -156,7 +156,7 @@ namespace App
                 SingletonHolder071.Invoke(itemPanel, ConstantTable.ValueLookup(6340) != 0);
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6344), series.GetPoint(i).ToString());
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6348), series.Unit.ToString());
-                itemPanel.AddItem(i, ConstantTable.ValueLookup(6352), series.RefreshLabels()[i].Format.ToString());
+                itemPanel.AddItem(i, ConstantTable.ValueLookup(6352), series.RefreshLabels()[i].Value.ToString());
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6356), series.Minimums[i].ToString());
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6360), series.Maximums[i].ToString());
                 SingletonHolder071.Invoke(itemPanel, (int)series.RefreshLabels()[i].State == ConstantTable.ValueLookup(6364));

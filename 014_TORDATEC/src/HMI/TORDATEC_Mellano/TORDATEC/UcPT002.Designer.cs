@@ -50,10 +50,10 @@ namespace App
             secondModeGauge.DisplayText = sessionState.SecondMode.ToString();
             thirdModeGauge.DisplayText = sessionState.ThirdMode.Format(ConstantTable.ValueLookup(2100));
 
-            rangeStartGauge.Value = sessionState.BindingSettings.BindingSpan.Start.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(2104));
+            rangeStartGauge.Value = sessionState.BindingSettings.Bounds.Lower.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(2104));
             rangeStartGauge.Unit = DataBinding.GetUnit((DataBinding.BindingMode)ConstantTable.ValueLookup(2108));
 
-            rangeEndGauge.Value = sessionState.BindingSettings.BindingSpan.End.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(2112));
+            rangeEndGauge.Value = sessionState.BindingSettings.Bounds.Upper.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(2112));
             rangeEndGauge.Unit = DataBinding.GetUnit((DataBinding.BindingMode)ConstantTable.ValueLookup(2116));
 
             firstQuantityGauge.Value = sessionState.FirstQuantity.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(2120));
@@ -78,7 +78,7 @@ namespace App
 
                 DataBinding endBinding = new DataBinding(rangeEndGauge.Value, (DataBinding.BindingMode)ConstantTable.ValueLookup(2160));
                 DataBinding startBinding = new DataBinding(rangeStartGauge.Value, (DataBinding.BindingMode)ConstantTable.ValueLookup(2164));
-                sessionState.BindingSettings.BindingSpan = new Range<DataBinding>(startBinding, endBinding);
+                sessionState.BindingSettings.Bounds = new Range<DataBinding>(startBinding, endBinding);
 
                 sessionState.FirstQuantity = new Quantity(firstQuantityGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(2168));
                 sessionState.SecondQuantity = new Quantity(secondQuantityGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(2172));

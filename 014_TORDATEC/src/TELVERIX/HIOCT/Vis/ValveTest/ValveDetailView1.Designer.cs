@@ -125,7 +125,7 @@ namespace App
 				if (currentGrid != null)
 				{
 					base.RefreshPhotos();
-					totalItem.DisplayText = currentGrid.TitleCell.Format(ConstantTable.ValueLookup(3196));
+					totalItem.DisplayText = currentGrid.Primary.Value.ToText(ConstantTable.ValueLookup(3196));
 					totalItem.ValueRange = new Range<double>(
 						DataBinding.Min(currentGrid.LowerCell.Value, currentGrid.UpperCell.Value).GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(3200)),
 						DataBinding.Max(currentGrid.LowerCell.Value, currentGrid.UpperCell.Value).GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(3204)));
@@ -137,8 +137,8 @@ namespace App
 						seriesItems[i].ValueRange = new Range<double>(
 							currentGrid.Limits.Bounds.Lower.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(3228)),
 							currentGrid.Limits.Bounds.Upper.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(3232)));
-						headerButtons[i].DisplayText = currentGrid.GetHeaderCell(i).Format(ConstantTable.ValueLookup(3236));
-						footerButtons[i].DisplayText = currentGrid.GetFooterCell(i).Format(ConstantTable.ValueLookup(3240));
+						headerButtons[i].DisplayText = currentGrid.GetHeaderCell(i).Value.ToText(ConstantTable.ValueLookup(3236));
+						footerButtons[i].DisplayText = currentGrid.GetFooterCell(i).Value.ToText(ConstantTable.ValueLookup(3240));
 					}
 				}
 			}

@@ -170,7 +170,7 @@ namespace App
 				// 关闭提示框
 				BriskBeacon.Apply(dialog);
 				FormCleanup.Execute();
-				bool refreshed = EventBinder.Instance.Refresh();
+				bool refreshed = EventBinder.Refresh();
 				ServiceHolder081.Invoke();
 			}
 		}

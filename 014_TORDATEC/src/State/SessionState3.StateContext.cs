@@ -29,6 +29,37 @@ namespace App
             public string RemainingText;
             public ResultCells Results = new ResultCells();
             public WorkTables Buffers = new WorkTables();
+            public RunSettings Settings = new RunSettings();
+            public StepRoute Route;
+            public StepRoute InitialRoute = new StepRoute();
+            public DelayTrigger Trigger = new DelayTrigger();
+        }
+
+        /// <summary>The limits that a run measures for the step and keeps: the upper limit of the clearance.</summary>
+        public sealed class RunSettings
+        {
+            public ClearLimits Clear = new ClearLimits();
+        }
+
+        public sealed class ClearLimits
+        {
+            public BorderBinding UpperLimit;
+        }
+
+        /// <summary>A leg of the run's route; the run goes on while a leg has a successor.</summary>
+        public sealed class StepRoute
+        {
+            public StepRoute Successor;
+
+            public bool HasSuccessor() { return Successor != null; }
+        }
+
+        /// <summary>The time at which a delay is over.</summary>
+        public sealed class DelayTrigger
+        {
+            public DataBinding DueTime;
+
+            public bool IsDue(DataBinding now) { return DataBinding.IsAtLeast(now, DueTime); }
         }
 
         /// <summary>

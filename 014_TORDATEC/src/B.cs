@@ -14,7 +14,7 @@ namespace App
 
         public override MachineState Resolve()
         {
-            SampleChart.Instance.UpdateWithThreshold((int)context.Headers.Depth, context.Headers.Threshold);
+            SampleChart.Instance.UpdateWithThreshold((int)context.Headers.Level, context.Headers.Factor1);
             current = new CheckState(context);
             return current;
         }

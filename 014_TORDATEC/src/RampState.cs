@@ -25,7 +25,7 @@ namespace App {
         startReading =
           Context.
             Device.
-              ReadValue(
+              GetValue(
                 (DataBinding.BindingMode)
                   ConstantTable.ValueLookup(
                     96576
@@ -64,7 +64,7 @@ namespace App {
           currentReading =
             Context.
               Device.
-              ReadValue(
+              GetValue(
                 (DataBinding.BindingMode)
                   ConstantTable.ValueLookup(
                     96496

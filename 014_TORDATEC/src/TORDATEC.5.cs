@@ -138,8 +138,8 @@ namespace App
         {
                 //*デバイス生成
                 SampleChart.Instance.UpdateWithThreshold(
-                    (int)Cursor.Station.Role
-                    , Cursor.Station.Threshold);
+                    (int)Cursor.Station.Level
+                    , Cursor.Station.Factor1);
                 
                     Cursor.Buffers.Header.Data = AppController.Instance.HeaderData;
                 

@@ -119,8 +119,8 @@ public sealed partial class MeterPanel : BaseForm {
 		gaugeBottom.DisplayText = settings.Margin4.ToString();
 		
 		
-		gaugeThird.DisplayText = settings.Margin5.Format(ConstantTable.ValueLookup(56180));
-		contentPanel.DisplayText = settings.Margin6.Format(ConstantTable.ValueLookup(56184));
+		gaugeThird.DisplayText = settings.Margin5.ToText(ConstantTable.ValueLookup(56180));
+		contentPanel.DisplayText = settings.Margin6.ToText(ConstantTable.ValueLookup(56184));
 		gaugeTop.Value = settings.Factor2;
 		bottomPanel.Value = settings.Factor3;
 		footerPanel.Value = (double)settings.Count;

@@ -88,15 +88,15 @@ namespace App {
         
         public virtual ParserState3 Complete() {
             this.context.status = ((ContentPage.MessageKind)(ConstantTable.ValueLookup(85072)));
-            if ((FeatureState.Instance.IsEnabled == false)) {
+            if ((FeatureState.Instance.IsComplete == false)) {
                 this.context.status = ((ContentPage.MessageKind)(ConstantTable.ValueLookup(85076)));
             }
             DeviceChannel.DataHandler handler = this.context.dataHandler;
             string prefix = Strings.GetString(78331);
-            ulong code = FeatureState.Instance.Code;
+            ulong code = FeatureState.Instance.Token;
             string featureText = SableRelay.Pack(ref code);
             string separator = Strings.GetString(78376);
-            code = FeatureFlags2.Instance.Code;
+            code = FeatureFlags2.Instance.Mask;
             SingletonHolder037.Send(handler, Marker05.Pack(prefix, featureText, separator, SableRelay.Pack(ref code)));
             this.current = new RootNode(this.context);
             return this.current;

@@ -11,7 +11,7 @@ namespace App {
         }
         
         public override ParserState3 Peek() {
-            SampleChart.Instance.UpdateWithThreshold(((int)(this.context.settings.Depth)), this.context.settings.Threshold);
+            SampleChart.Instance.UpdateWithThreshold(((int)(this.context.settings.Level)), this.context.settings.Factor1);
             if ((ParserState3.ScanAhead(this.context, (ConstantTable.ValueLookup(85080) != 0)) == false)) {
                 this.current = new RepeatState2(this.context);
             }

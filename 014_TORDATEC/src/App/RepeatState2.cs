@@ -10,7 +10,7 @@ namespace App {
             ParserState3.ReportError(this.context, this.label);
             this.context.baseData = this.context.initialValue;
             this.context.initChoice = this.context.lowLimitChoice;
-            SampleChart.Instance.UpdateWithThreshold(((int)(this.context.settings.Depth)), this.context.settings.Threshold);
+            SampleChart.Instance.UpdateWithThreshold(((int)(this.context.settings.Level)), this.context.settings.Factor1);
         }
         
         public override ParserState3 Advance() {

@@ -14,7 +14,7 @@ namespace App
 		public override StateBase GetCurrent()
 		{
 			this.Context.LastMode = (ContentPage.MessageKind)ConstantTable.ValueLookup(88276);
-			SampleChart.Instance.UpdateWithThreshold((int)this.Context.ViewSettings.Depth, this.Context.ViewSettings.Threshold);
+			SampleChart.Instance.UpdateWithThreshold((int)this.Context.ViewSettings.Level, this.Context.ViewSettings.Factor1);
 			if (!StateBase.Scan(this.Context, ConstantTable.ValueLookup(88280) != 0))
 			{
 				this.Current = new RetryState3(this.Context);

@@ -124,7 +124,7 @@ namespace App
         public virtual ScanState2 Evaluate()
         {
             Context.Phase = ContentPage.MessageKind.Timeout;
-            if (!FeatureState.Instance.IsEnabled)
+            if (!FeatureState.Instance.IsComplete)
             {
                 Context.Phase = ContentPage.MessageKind.Unavailable;
             }

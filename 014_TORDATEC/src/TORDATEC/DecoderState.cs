@@ -97,17 +97,17 @@ namespace App
         public virtual DecoderState Prepare()
         {
             Context.Kind = (ContentPage.MessageKind)ConstantTable.ValueLookup(89232);
-            if (!FeatureState.Instance.IsEnabled)
+            if (!FeatureState.Instance.IsComplete)
             {
                 Context.Kind = (ContentPage.MessageKind)ConstantTable.ValueLookup(89236);
             }
 
             GridControl.MessageHandler handler = Context.WriteMessage;
             string prefix = Strings.GetString(78331);
-            ulong value = FeatureState.Instance.Total;
+            ulong value = FeatureState.Instance.Token;
             string first = SableRelay.Format(ref value);
             string separator = Strings.GetString(78376);
-            value = FeatureFlags2.Instance.Total;
+            value = FeatureFlags2.Instance.Mask;
             SingletonHolder84.Write(handler, Marker05.Concat(prefix, first, separator, SableRelay.Format(ref value)));
             CurrentState = new IdleState(Context);
             return CurrentState;

@@ -13,7 +13,7 @@ namespace App
 
         public override DecoderState GetCurrent()
         {
-            SampleChart.Instance.UpdateWithThreshold((int)Context.Settings.Depth, Context.Settings.Threshold);
+            SampleChart.Instance.UpdateWithThreshold((int)Context.Settings.Level, Context.Settings.Factor1);
             Context.IsActive = ConstantTable.ValueLookup(89240) != 0;
             Context.Kind = (ContentPage.MessageKind)ConstantTable.ValueLookup(89244);
             CurrentState = new CountedState(Context);

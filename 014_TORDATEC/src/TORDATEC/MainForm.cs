@@ -203,8 +203,8 @@ namespace App
 			}
 			SableBeacon.Invoke(this.lastPageLabel, PageCache.Instance.GetPage(ConstantTable.ValueLookup(8680)).ToText(ConstantTable.ValueLookup(8684)));
 			SableBeacon.Invoke(this.totalLabel, total.ToText(ConstantTable.ValueLookup(8688)));
-			SableBeacon.Invoke(this.firstResultLabel, PageCache.Instance.Remaining.Format(ConstantTable.ValueLookup(8692)));
-			SableBeacon.Invoke(this.secondResultLabel, PageCache.Instance.SecondaryValue.Format(ConstantTable.ValueLookup(8696)));
+			SableBeacon.Invoke(this.firstResultLabel, PageCache.Instance.Remaining.ToText(ConstantTable.ValueLookup(8692)));
+			SableBeacon.Invoke(this.secondResultLabel, PageCache.Instance.SecondaryValue.ToText(ConstantTable.ValueLookup(8696)));
 			ServiceHolder094.Invoke(this.barGraph);
 		}
 		protected override void Dispose(bool disposing)

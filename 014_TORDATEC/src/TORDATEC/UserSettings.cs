@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace App
 {
-    public sealed class UserSettings : IConfigSource, ICopyable, IAutoSave
+    public sealed partial class UserSettings : IConfigSource, ICopyable, IAutoSave
     {
         Option<int> level = new Option<int>((Strings.GetString(92931)));
         Option<AxisKind> axis = new Option<AxisKind>((Strings.GetString(92946)));

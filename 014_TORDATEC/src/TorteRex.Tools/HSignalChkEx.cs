@@ -135,7 +135,7 @@ namespace App
             }
             else
             {
-                btnStAdp.State = (SwitchState)( FeatureState.Instance.IsActive ? ConstantTable.ValueLookup( 10420 ) : ConstantTable.ValueLookup( 10416 ) ) ;
+                btnStAdp.State = (SwitchState)( FeatureState.Instance.IsIndia ? ConstantTable.ValueLookup( 10420 ) : ConstantTable.ValueLookup( 10416 ) ) ;
             }
 
             foreach( ColumnBinding binding in ltExprSigChk )

@@ -42,6 +42,7 @@ namespace App
 		/// <summary>The symbol of a unit.</summary>
 		public static string GetUnit(BoundKind unit) => units[(int)unit];
 		public string ToText(string format) => UnitValue.Text(value.ToString(format), units[(int)unit]);
+		public string ToText(int decimals) => ToString(decimals);
 		public string ToText(BoundKind unit, int decimals) => UnitValue.Text(GetValue(unit).ToString("F" + decimals), units[(int)unit]);
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
 		public string ToString(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);

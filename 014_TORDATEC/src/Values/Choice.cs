@@ -38,6 +38,7 @@ namespace App
 
 		public string ToText() => ToString();
 		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
+		public string ToText(string format) => UnitValue.Text(value.ToString(format), units[(int)unit]);
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
 		public string ToString(int decimals) => ToText(decimals);
 	}

@@ -32,5 +32,6 @@ namespace App
 		public static bool IsSame(ColumnInfo a, ColumnInfo b) => a.CompareTo(b) == 0;
 
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 	}
 }

@@ -33,5 +33,6 @@ namespace App
 		public static bool IsSame(MarginValue a, MarginValue b) => a.CompareTo(b) == 0;
 
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 	}
 }

@@ -56,6 +56,8 @@ namespace App
 		public string ToText() => ToString();
 		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 		public string ToText(string format) => UnitValue.Text(value.ToString(format), units[(int)unit]);
+		/// <summary>The number alone, without its unit (a gauge that shows the unit beside it).</summary>
+		public string FormatShort(int decimals) => value.ToString("F" + decimals);
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
 		public string ToString(int decimals) => ToText(decimals);
 		public string ToString(string format) => ToText(format);

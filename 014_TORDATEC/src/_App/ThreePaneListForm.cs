@@ -84,7 +84,7 @@ namespace App
          SingletonHolder071.Apply(thirdItems, (d == null ? ConstantTable.ValueLookup(12768) : (DialogHost.IsActive ? 1 : 0) == ConstantTable.ValueLookup(12764) ? 1 : 0) != 0);
          if (WillowHolder.Invoke())
          {
-            firstItems.SetItemImage(index, d.IsEnabled, (WillowHolder.Invoke() ? 1 : 0) == ConstantTable.ValueLookup(12776));
+            firstItems.SetItemImage(index, d.ExtraEnabled, (WillowHolder.Invoke() ? 1 : 0) == ConstantTable.ValueLookup(12776));
          }
       }
 

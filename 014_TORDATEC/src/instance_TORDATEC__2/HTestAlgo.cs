@@ -100,16 +100,16 @@ namespace App
         public virtual ExecutionState Recover()
         {
             context.Outcome = (ContentPage.MessageKind)ConstantTable.ValueLookup(84072);
-            if (!FeatureState.Instance.IsEnabled)
+            if (!FeatureState.Instance.IsComplete)
             {
                 context.Outcome = (ContentPage.MessageKind)ConstantTable.ValueLookup(84076);
             }
             SignalNode.Emitter emitter = context.OnData;
             string prefix = Strings.GetString(78331);
-            ulong count = FeatureState.Instance.Value;
+            ulong count = FeatureState.Instance.Token;
             string firstCount = SableRelay.Format(ref count);
             string separator = Strings.GetString(78376);
-            count = FeatureFlags2.Instance.Value;
+            count = FeatureFlags2.Instance.Mask;
             ServiceHolder128.Raise(emitter, Marker05.Concat(prefix, firstCount, separator, SableRelay.Format(ref count)));
             nextState = new RootNavigator(context);
             return nextState;
@@ -127,7 +127,7 @@ namespace App
         }
         public override ExecutionState Enter()
         {
-            SampleChart.Instance.UpdateWithThreshold((int)context.Source.Level, context.Source.Threshold);
+            SampleChart.Instance.UpdateWithThreshold((int)context.Source.Level, context.Source.Factor1);
             if (!ExecutionState.Scan(context, ConstantTable.ValueLookup(84080) != 0))
             {
                 nextState = new RetryState2(context);
@@ -164,7 +164,7 @@ namespace App
             labelText = Strings.GetString(78399);
             context = state;
             ExecutionState.WriteTrace(context, labelText);
-            SampleChart.Instance.UpdateWithThreshold((int)context.Source.Level, context.Source.Threshold);
+            SampleChart.Instance.UpdateWithThreshold((int)context.Source.Level, context.Source.Factor1);
         }
         public override ExecutionState Skip()
         {

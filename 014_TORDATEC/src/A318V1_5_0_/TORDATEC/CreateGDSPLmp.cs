@@ -162,19 +162,19 @@ namespace App
 
         private void ShowSettings(UserSettings settings)
         {
-            gauge1.DisplayText = settings.Column1.Format(gauge1.DecimalPlaces);
-            gauge2.DisplayText = settings.Column2.Format(gauge2.DecimalPlaces);
-            gauge3.DisplayText = settings.Quantity1.Format(gauge3.DecimalPlaces);
-            gauge9.DisplayText = settings.Column3.Format(gauge9.DecimalPlaces);
-            gauge10.DisplayText = settings.Column4.Format(gauge10.DecimalPlaces);
-            gauge11.DisplayText = settings.Quantity2.Format(gauge11.DecimalPlaces);
-            gauge4.DisplayText = settings.Margin2.Format(gauge4.DecimalPlaces);
-            gauge5.DisplayText = settings.Column5.Format(gauge5.DecimalPlaces);
-            gauge6.DisplayText = settings.Quantity3.Format(gauge6.DecimalPlaces);
+            gauge1.DisplayText = settings.Column1.ToText(gauge1.DecimalPlaces);
+            gauge2.DisplayText = settings.Column2.ToText(gauge2.DecimalPlaces);
+            gauge3.DisplayText = settings.Quantity1.ToText(gauge3.DecimalPlaces);
+            gauge9.DisplayText = settings.Column3.ToText(gauge9.DecimalPlaces);
+            gauge10.DisplayText = settings.Column4.ToText(gauge10.DecimalPlaces);
+            gauge11.DisplayText = settings.Quantity2.ToText(gauge11.DecimalPlaces);
+            gauge4.DisplayText = settings.Margin2.ToText(gauge4.DecimalPlaces);
+            gauge5.DisplayText = settings.Column5.ToText(gauge5.DecimalPlaces);
+            gauge6.DisplayText = settings.Quantity3.ToText(gauge6.DecimalPlaces);
             gauge8.DisplayText = settings.Quantity5.FormatShort(gauge8.DecimalPlaces);
             gauge7.DisplayText = settings.Quantity4.FormatShort(gauge7.DecimalPlaces);
-            gauge13.DisplayText = settings.Column6.Format(gauge13.DecimalPlaces);
-            gauge12.DisplayText = settings.Margin3.Format(gauge12.DecimalPlaces);
+            gauge13.DisplayText = settings.Column6.ToText(gauge13.DecimalPlaces);
+            gauge12.DisplayText = settings.Margin3.ToText(gauge12.DecimalPlaces);
 
             listSelector.SelectedIndexChanged -= new EventHandler(OnValueChanged);
             double parsed = ConstantTable.LabelLookup(56992);

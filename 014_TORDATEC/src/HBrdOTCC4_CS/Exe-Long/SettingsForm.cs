@@ -130,19 +130,19 @@ namespace App
         
         private void LoadFromSettings(UserSettings settings)
         {
-            this.gauge1.DisplayText = settings.Column1.Format(this.gauge1.DecimalPlaces);
-            this.gauge2.DisplayText = settings.Column2.Format(this.gauge2.DecimalPlaces);
-            this.gauge3.DisplayText = settings.Quantity1.Format(this.gauge3.DecimalPlaces);
-            this.gauge9.DisplayText = settings.Column3.Format(this.gauge9.DecimalPlaces);
-            this.gauge10.DisplayText = settings.Column4.Format(this.gauge10.DecimalPlaces);
-            this.gauge11.DisplayText = settings.Quantity2.Format(this.gauge11.DecimalPlaces);
-            this.gauge4.DisplayText = settings.Margin2.Format(this.gauge4.DecimalPlaces);
-            this.gauge5.DisplayText = settings.Column5.Format(this.gauge5.DecimalPlaces);
-            this.gauge6.DisplayText = settings.Quantity3.Format(this.gauge6.DecimalPlaces);
+            this.gauge1.DisplayText = settings.Column1.ToText(this.gauge1.DecimalPlaces);
+            this.gauge2.DisplayText = settings.Column2.ToText(this.gauge2.DecimalPlaces);
+            this.gauge3.DisplayText = settings.Quantity1.ToText(this.gauge3.DecimalPlaces);
+            this.gauge9.DisplayText = settings.Column3.ToText(this.gauge9.DecimalPlaces);
+            this.gauge10.DisplayText = settings.Column4.ToText(this.gauge10.DecimalPlaces);
+            this.gauge11.DisplayText = settings.Quantity2.ToText(this.gauge11.DecimalPlaces);
+            this.gauge4.DisplayText = settings.Margin2.ToText(this.gauge4.DecimalPlaces);
+            this.gauge5.DisplayText = settings.Column5.ToText(this.gauge5.DecimalPlaces);
+            this.gauge6.DisplayText = settings.Quantity3.ToText(this.gauge6.DecimalPlaces);
             this.gauge7.DisplayText = settings.Quantity4.FormatShort(this.gauge7.DecimalPlaces);
             this.gauge8.DisplayText = settings.Quantity5.FormatShort(this.gauge8.DecimalPlaces);
-            this.gauge13.DisplayText = settings.Column6.Format(this.gauge13.DecimalPlaces);
-            this.gauge12.DisplayText = settings.Margin3.Format(this.gauge12.DecimalPlaces);
+            this.gauge13.DisplayText = settings.Column6.ToText(this.gauge13.DecimalPlaces);
+            this.gauge12.DisplayText = settings.Margin3.ToText(this.gauge12.DecimalPlaces);
             this.countSelector.SelectedIndexChanged -= new EventHandler(this.Control_ValueChanged);
             this.countSelector.SelectedIndex = (int)UserSettings.SharedCount;
             this.countSelector.SelectedIndexChanged += new EventHandler(this.Control_ValueChanged);

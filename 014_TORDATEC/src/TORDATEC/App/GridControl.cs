@@ -369,8 +369,8 @@ namespace App
             HostState.Threshold = Threshold;
             HostState.AxisBinding = axisBinding;
             HostState.ColorBinding = colorBinding;
-            HostState.ColumnLayout = Settings.ColumnLayout;
-            HostState.Margin = Settings.Margin;
+            HostState.ColumnLayout = Settings.Column1;
+            HostState.Margin = Settings.Margin6;
             HostState.PrimaryColumn = primaryColumnOption.Value;
             HostState.PrimaryMargin = primaryMarginSetting.Value;
             HostState.SecondaryMargin = secondaryMarginSetting.Value;

@@ -47,8 +47,8 @@ namespace App
             }
             this.codes.Source = (FeedbackCommands.Codes.SourceKind)(AppSettings2.IsExtended ? ConstantTable.ValueLookup(107096) : ConstantTable.ValueLookup(107092));
             mode = Holder080.Invoke(mode, this.codes.Source == default(FeedbackCommands.Codes.SourceKind) ? Strings.GetString(97871) : Strings.GetString(97844));
-            this.codes.Result = ToResultCode(settings.Result);
-            result = ToResultCode(settings.Result) == this.codes.Result & result;
+            this.codes.Result = ToResultCode(settings.Margin1);
+            result = ToResultCode(settings.Margin1) == this.codes.Result & result;
             AppController.Instance.Initialize(InstanceHolder82.Invoke(settings.Level));
             FeedbackCommands.Codes.StatusCode status = (FeedbackCommands.Codes.StatusCode)(UserSettings.SharedFlag ? ConstantTable.ValueLookup(107104) : ConstantTable.ValueLookup(107100));
             this.codes.Status = status;
@@ -56,47 +56,47 @@ namespace App
             string range = string.Empty;
             if ((int)status == ConstantTable.ValueLookup(107108))
             {
-                this.codes.UpperValue = settings.Upper;
-                result = MarginValue.IsSame(this.codes.UpperValue, settings.Upper) & result;
-                this.codes.LowerValue = settings.Lower;
-                result = MarginValue.IsSame(this.codes.LowerValue, settings.Lower) & result;
-                range = Holder080.Invoke(range, ServiceHolder027.Invoke(Strings.GetString(97898), settings.Upper.ToText(ConstantTable.ValueLookup(107112)), settings.Lower.ToText(ConstantTable.ValueLookup(107116))));
+                this.codes.UpperValue = settings.Margin2;
+                result = MarginValue.IsSame(this.codes.UpperValue, settings.Margin2) & result;
+                this.codes.LowerValue = settings.Margin3;
+                result = MarginValue.IsSame(this.codes.LowerValue, settings.Margin3) & result;
+                range = Holder080.Invoke(range, ServiceHolder027.Invoke(Strings.GetString(97898), settings.Margin2.ToText(ConstantTable.ValueLookup(107112)), settings.Margin3.ToText(ConstantTable.ValueLookup(107116))));
             }
             else
             {
-                this.codes.UpperValue = settings.Nominal;
-                result = MarginValue.IsSame(this.codes.UpperValue, settings.Nominal) & result;
-                range = InstanceHolder42.Invoke(Strings.GetString(98025), settings.Nominal.ToText(ConstantTable.ValueLookup(107120)), Strings.GetString(8307));
+                this.codes.UpperValue = settings.Margin4;
+                result = MarginValue.IsSame(this.codes.UpperValue, settings.Margin4) & result;
+                range = InstanceHolder42.Invoke(Strings.GetString(98025), settings.Margin4.ToText(ConstantTable.ValueLookup(107120)), Strings.GetString(8307));
             }
-            ErrorReporter.QueueMessage(Strings.GetString(98092), Marker05.Invoke(Strings.GetString(98115), settings.Result.ToText(ConstantTable.ValueLookup(107124)), mode, range));
+            ErrorReporter.QueueMessage(Strings.GetString(98092), Marker05.Invoke(Strings.GetString(98115), settings.Margin1.ToText(ConstantTable.ValueLookup(107124)), mode, range));
             return result;
         }
 
         private bool ApplyStandard(UserSettings settings)
         {
             bool result = ApplyBase(settings);
-            result = SetMode(settings.ModeFlag) & result;
-            result = SetPrimaryMeasure(settings.PrimaryMeasure) & result;
-            result = SetLimitValue(settings.LimitValue) & result;
-            result = CheckCount(settings.CountColumn) & result;
-            result = SetSearchMeasure(settings.SearchMeasure) & result;
-            result = SetZeroMeasure(settings.ZeroMeasure) & result;
-            result = SetPhaseFlag(settings.PhaseFlag) & result;
-            result = SetBackColumn(settings.BackColumn) & result;
-            result = CheckLimit(settings.Limit) & result;
+            result = SetMode(settings.Flag1) & result;
+            result = SetPrimaryMeasure(settings.Quantity1) & result;
+            result = SetLimitValue(settings.Margin5) & result;
+            result = CheckCount(settings.Column1) & result;
+            result = SetSearchMeasure(settings.Quantity2) & result;
+            result = SetZeroMeasure(settings.Quantity3) & result;
+            result = SetPhaseFlag(settings.Flag2) & result;
+            result = SetBackColumn(settings.Column2) & result;
+            result = CheckLimit(settings.Margin6) & result;
             string format = Strings.GetString(98124);
             object[] args = new object[ConstantTable.ValueLookup(107128)];
             string first;
             string second;
-            bool flag = settings.ModeFlag;
+            bool flag = settings.Flag1;
             args[ConstantTable.ValueLookup(107132)] = SingletonHolder046.Invoke(ref flag);
-            args[ConstantTable.ValueLookup(107136)] = settings.PrimaryMeasure.ToString();
-            args[ConstantTable.ValueLookup(107140)] = settings.Limit.ToString();
-            args[ConstantTable.ValueLookup(107144)] = settings.CountColumn.ToString();
-            args[ConstantTable.ValueLookup(107148)] = settings.ZeroMeasure.ToString();
+            args[ConstantTable.ValueLookup(107136)] = settings.Quantity1.ToString();
+            args[ConstantTable.ValueLookup(107140)] = settings.Margin6.ToString();
+            args[ConstantTable.ValueLookup(107144)] = settings.Column1.ToString();
+            args[ConstantTable.ValueLookup(107148)] = settings.Quantity3.ToString();
             first = InstanceHolder13.Invoke(format, args);
-            flag = settings.PhaseFlag;
-            second = InstanceHolder94.Invoke(Strings.GetString(98292), SingletonHolder046.Invoke(ref flag), settings.BackColumn.ToText(ConstantTable.ValueLookup(107152)), settings.Limit.ToText(ConstantTable.ValueLookup(107156)));
+            flag = settings.Flag2;
+            second = InstanceHolder94.Invoke(Strings.GetString(98292), SingletonHolder046.Invoke(ref flag), settings.Column2.ToText(ConstantTable.ValueLookup(107152)), settings.Margin6.ToText(ConstantTable.ValueLookup(107156)));
             ErrorReporter.QueueMessage(Strings.GetString(98422), Holder080.Invoke(first, second));
             return result;
         }
@@ -104,10 +104,10 @@ namespace App
         private bool ApplyExtended(UserSettings settings, bool extended)
         {
             bool result = ApplyBase(settings);
-            result = SetLeftColumn(settings.LeftColumn) & result;
-            result = SetRightColumn(settings.RightColumn) & result;
-            result = SetStopMeasure(settings.StopMeasure) & result;
-            ErrorReporter.QueueMessage(Strings.GetString(98441), InstanceHolder94.Invoke(Strings.GetString(98458), settings.LeftColumn.ToString(), settings.RightColumn.ToString(), settings.StopMeasure.ToString()));
+            result = SetLeftColumn(settings.Column3) & result;
+            result = SetRightColumn(settings.Column4) & result;
+            result = SetStopMeasure(settings.Quantity6) & result;
+            ErrorReporter.QueueMessage(Strings.GetString(98441), InstanceHolder94.Invoke(Strings.GetString(98458), settings.Column3.ToString(), settings.Column4.ToString(), settings.Quantity6.ToString()));
             return result;
         }
 
@@ -124,7 +124,7 @@ namespace App
         {
             if (Holder088.Invoke(this.codes.Result) == value.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(107160)) || value.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(107164), ConstantTable.ValueLookup(107168)) == ConstantTable.LabelLookup(107172) && (int)this.codes.Result == ConstantTable.ValueLookup(107180))
             {
-                return FeatureState.Instance.IsReady;
+                return FeatureState.Instance.IsLevelValid;
             }
             this.codes.Result = ToResultCode(value);
             return ConstantTable.ValueLookup(107184) != 0;
@@ -335,7 +335,7 @@ namespace App
                     }
                 }
             }
-            if (this.codes.Active || FeatureState.Instance.IsRunning)
+            if (this.codes.Active || FeatureState.Instance.IsSalmon)
             {
                 result = ResetState();
             }
@@ -449,13 +449,13 @@ namespace App
         public bool CheckAndLoad(UserSettings settings)
         {
             bool polled = AppHost.Instance.Commands.Watcher.Poll();
-            if (CheckResult(settings.Result))
+            if (CheckResult(settings.Margin1))
             {
-                if (FeatureState.Instance.IsEnabled)
+                if (FeatureState.Instance.IsComplete)
                 {
                     if (Session.Instance.IsOpen)
                     {
-                        if (!FeatureState.Instance.IsRunning || !this.codes.Active)
+                        if (!FeatureState.Instance.IsSalmon || !this.codes.Active)
                         {
                             FeedbackController2.Instance.Reset();
                             ChannelSet.Instance.ResetAll();
@@ -467,7 +467,7 @@ namespace App
             }
             if (this.codes.Active)
             {
-                return FeatureState.Instance.IsRunning;
+                return FeatureState.Instance.IsSalmon;
             }
             return ConstantTable.ValueLookup(107896) != 0;
         }

@@ -48,7 +48,7 @@ namespace App
             frameSpecGauge.DisplayText = sessionState.FrameSpec.ToString();
             firstModeGauge.DisplayText = sessionState.FirstMode.ToString();
             secondModeGauge.DisplayText = sessionState.SecondMode.ToString();
-            thirdModeGauge.DisplayText = sessionState.ThirdMode.Format(ConstantTable.ValueLookup(2100));
+            thirdModeGauge.DisplayText = sessionState.ThirdMode.ToText(ConstantTable.ValueLookup(2100));
 
             rangeStartGauge.Value = sessionState.BindingSettings.BindingSpan.Start.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(2104));
             rangeStartGauge.Unit = DataBinding.GetUnit((DataBinding.BindingMode)ConstantTable.ValueLookup(2108));

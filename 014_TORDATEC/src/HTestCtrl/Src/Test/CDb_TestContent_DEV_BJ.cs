@@ -122,16 +122,16 @@ namespace App
         public virtual ParserState5 Finish()
         {
             Machine.snapshotResult = (ContentPage.MessageKind)ConstantTable.ValueLookup(97244);
-            if (!FeatureState.Instance.IsEnabled)
+            if (!FeatureState.Instance.IsComplete)
             {
                 Machine.snapshotResult = (ContentPage.MessageKind)ConstantTable.ValueLookup(97248);
             }
             Timeline.MessageHandler handler = Machine.messageHandler;
             string prefix = Strings.GetString(78331);
-            ulong value = FeatureState.Instance.Value;
+            ulong value = FeatureState.Instance.Token;
             string first = SableRelay.Format(ref value);
             string middle = Strings.GetString(78376);
-            value = FeatureFlags2.Instance.Value;
+            value = FeatureFlags2.Instance.Mask;
             SingletonHolder016.Invoke(handler, Marker05.Concat(prefix, first, middle, SableRelay.Format(ref value)));
             Current = new StartState7(Machine);
             return Current;
@@ -154,7 +154,7 @@ namespace App
 
         public override ParserState5 Resolve()
         {
-            SampleChart.Instance.UpdateWithThreshold((int)Machine.axis.Index, Machine.axis.Threshold);
+            SampleChart.Instance.UpdateWithThreshold((int)Machine.axis.Level, Machine.axis.Factor1);
             if (!SeekToken(Machine, ConstantTable.ValueLookup(97252) != 0))
             {
                 Current = new CountdownState(Machine);

@@ -223,7 +223,7 @@ namespace App
             }
             else
             {
-                Btn2.ImagePosition = (ImagePosition)(FeatureState.Instance.IsActive ? ConstantTable.ValueLookup(64084) : ConstantTable.ValueLookup(64080));
+                Btn2.ImagePosition = (ImagePosition)(FeatureState.Instance.IsIndia ? ConstantTable.ValueLookup(64084) : ConstantTable.ValueLookup(64080));
             }
 
             int index = ConstantTable.ValueLookup(64088);
@@ -233,14 +233,14 @@ namespace App
             index += ConstantTable.ValueLookup(64100);
             pageStrip.SetItemState(index, (Alignment)ConstantTable.ValueLookup(64112));
             index += ConstantTable.ValueLookup(64108);
-            bool extensionBlocked = FeatureState.Instance.HasExtension && !FeatureGate.Instance.IsExtensionLicensed;
+            bool extensionBlocked = FeatureState.Instance.IsXray && !FeatureGate.Instance.IsExtensionLicensed;
             pageStrip.SetItemState(index, (Alignment)(extensionBlocked ? ConstantTable.ValueLookup(64124) : ConstantTable.ValueLookup(64120)));
             index += ConstantTable.ValueLookup(64116);
-            pageStrip.SetItemState(index, (Alignment)(!FeatureState.Instance.IsHidden ? ConstantTable.ValueLookup(64136) : ConstantTable.ValueLookup(64132)));
+            pageStrip.SetItemState(index, (Alignment)(!FeatureState.Instance.IsEmerald ? ConstantTable.ValueLookup(64136) : ConstantTable.ValueLookup(64132)));
             index += ConstantTable.ValueLookup(64128);
-            pageStrip.SetItemState(index, (Alignment)(!FeatureFlags2.Instance.IsHidden ? ConstantTable.ValueLookup(64148) : ConstantTable.ValueLookup(64144)));
+            pageStrip.SetItemState(index, (Alignment)(!FeatureFlags2.Instance.FixedFlag ? ConstantTable.ValueLookup(64148) : ConstantTable.ValueLookup(64144)));
             index += ConstantTable.ValueLookup(64140);
-            pageStrip.SetItemState(index, (Alignment)(!FeatureState.Instance.IsLocked ? ConstantTable.ValueLookup(64160) : ConstantTable.ValueLookup(64156)));
+            pageStrip.SetItemState(index, (Alignment)(!FeatureState.Instance.IsMint ? ConstantTable.ValueLookup(64160) : ConstantTable.ValueLookup(64156)));
             index += ConstantTable.ValueLookup(64152);
             pageStrip.SetItemState(index, (Alignment)(Session.Instance.IsLoggedIn ? ConstantTable.ValueLookup(64172) : ConstantTable.ValueLookup(64168)));
             index += ConstantTable.ValueLookup(64164);

@@ -287,7 +287,7 @@ namespace App
 			if (!this.IsPrimary)
 			{
 				this.HostState.Settings = this.Settings.Clone();
-				this.HostState.Settings.Frame = new MarginValue(ConstantTable.LabelLookup(91108), (MarginValue.Unit)ConstantTable.ValueLookup(91116));
+				this.HostState.Settings.Margin4 = new MarginValue(ConstantTable.LabelLookup(91108), (MarginValue.Unit)ConstantTable.ValueLookup(91116));
 			}
 			EventBinder.Register(new EventBinder.HandlerWrapper(this.Skip));
 			AppController.Instance.Stopped += new AppController.StopHandler(this.Restart);

@@ -132,22 +132,22 @@ namespace App
             {
                 result = this.commands.Channel.IsReady(this.siteAddress);
                 ((ICache<AxisKind>)this.axisCache).Add(AppHost.Instance.Commands.Axes.Current);
-                if ((FeatureState.Instance.ManualEntryEnabled || (FeatureGate.Instance.IsOpen || (FeatureState.Instance.HasPost == false))))
+                if ((FeatureState.Instance.IsAqua || (FeatureGate.Instance.IsOpen || (FeatureState.Instance.IsSapphire == false))))
                 {
                     InstanceHolder134.Call(this.Resumed);
                 }
-                if (FeatureState.Instance.UnknownItemCompleted)
+                if (FeatureState.Instance.IsBeige)
                 {
                     FeedbackController2.Instance.QueryCommand();
                     HavenAnchor.Call(this.Started);
                 }
-                if (FeatureState.Instance.RfidEnabled)
+                if (FeatureState.Instance.IsRuby)
                 {
                     SampleChart.Instance.Disconnect();
                     InstanceHolder8.Call(this.Paused);
                 }
                 SingletonHolder59.Call(this.Stopped);
-                PageCache.Instance.RunCommandDone = FeatureState.Instance.RunCommandState;
+                PageCache.Instance.RunCommandDone = FeatureState.Instance.IsCopper;
             }
             return result;
         } // Refresh

@@ -196,7 +196,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 			var scheme = SingletonHolder1272.Current().Lower;
 
 			double rightLower = InstanceHolder142.ToValue(
-				scheme.Lookup(
+				scheme.GetValue(
 					(ColorScheme.RangeKind) ConstantTable.ValueLookup(33864),
 						ConstantTable.LabelLookup(33868)));
 
@@ -204,7 +204,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 
 			rightLane.Limits = new Range<double>(rightLower,
 				InstanceHolder142.ToValue(
-					scheme.Lookup(
+					scheme.GetValue(
 						(ColorScheme.RangeKind) ConstantTable.ValueLookup(33876),
 							ConstantTable.LabelLookup(33880))));
 
@@ -238,7 +238,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 			scheme = SingletonHolder1272.Current().Lower;
 
 			double leftLower = InstanceHolder142.ToValue(
-				scheme.Lookup(
+				scheme.GetValue(
 					(ColorScheme.RangeKind) ConstantTable.ValueLookup(33928),
 					ConstantTable.LabelLookup(33932)));
 
@@ -246,7 +246,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 
 			leftLane.Limits = new Range<double>(leftLower,
 				InstanceHolder142.ToValue(
-					scheme.Lookup(
+					scheme.GetValue(
 						(ColorScheme.RangeKind) ConstantTable.ValueLookup(33940),
 							ConstantTable.LabelLookup(33944))));
 

@@ -81,14 +81,14 @@ namespace App
         public virtual ScanState Finish()
         {
             this.Context.resultKind = (ContentPage.MessageKind)ConstantTable.ValueLookup(85972);
-            if (!FeatureState.Instance.IsEnabled)
+            if (!FeatureState.Instance.IsComplete)
             {
                 this.Context.resultKind = (ContentPage.MessageKind)ConstantTable.ValueLookup(85976);
             }
 
             Sequence.DataHandler handler = this.Context.dataHandler;
             string prefix = Strings.GetString(78331);
-            ulong flags = FeatureState.Instance.Flags;
+            ulong flags = FeatureState.Instance.Token;
             string firstFlags = SableRelay.Format(ref flags);
             string separator = Strings.GetString(78376);
             flags = FeatureFlags2.Instance.Mask;

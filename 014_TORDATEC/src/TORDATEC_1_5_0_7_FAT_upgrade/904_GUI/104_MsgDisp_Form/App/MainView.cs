@@ -81,13 +81,13 @@ namespace App
 
         private void LoadFromSettings(UserSettings settings)
         {
-            this.gaugeLeft.DisplayText = settings.Axis.Format(this.gaugeLeft.DecimalPlaces);
+            this.gaugeLeft.DisplayText = settings.Axis.ToText(this.gaugeLeft.DecimalPlaces);
             this.gaugeSecond.DisplayText = settings.Quantity6.ToString();
             this.gaugeDial.Value = settings.Factor1;
             this.gaugeDial.RangeText = string.Empty;
             this.gaugeBottom.DisplayText = settings.Margin4.ToString();
-            this.gaugeThird.DisplayText = settings.Margin5.Format(ConstantTable.ValueLookup(54588));
-            this.contentPanel.DisplayText = settings.Margin6.Format(ConstantTable.ValueLookup(54592));
+            this.gaugeThird.DisplayText = settings.Margin5.ToText(ConstantTable.ValueLookup(54588));
+            this.contentPanel.DisplayText = settings.Margin6.ToText(ConstantTable.ValueLookup(54592));
             this.gaugeTop.Value = settings.Factor2;
             this.bottomPanel.Value = settings.Factor3;
             this.footerPanel.Value = (double) settings.Count;

@@ -15,7 +15,7 @@ namespace App {
             retryCount = ConstantTable.ValueLookup(106552);
             Context.Context.Span = Context.Context.Reference;
 
-            Holder018.Post(Context.Context.OnData, ServiceHolder027.Compose(Strings.GetString(97004), Context.ReadyTexts.Lower.Format(Strings.GetString(78539)), Context.ReadyTexts.Upper.Format(Strings.GetString(78539))));
+            Holder018.Post(Context.Context.OnData, ServiceHolder027.Compose(Strings.GetString(97004), Context.ReadyTexts.Lower.ToText(Strings.GetString(78539)), Context.ReadyTexts.Upper.ToText(Strings.GetString(78539))));
         }
         public override FlowStep Stay() {
             Context.Context.Span = Quantity.Add(Context.Context.Span, new Quantity(ConstantTable.LabelLookup(106504), (Quantity.ConditionKind)ConstantTable.ValueLookup(106512)));
@@ -24,7 +24,7 @@ namespace App {
                     Context.FooterText = Context.LabelText;
                     Context.CaptionKey = Context.TitleKey;
 
-                    Holder018.Post(Context.Context.OnData, ServiceHolder027.Compose(Strings.GetString(96772), Context.CaptionKey.Format(Strings.GetString(78539)), Context.FooterText.Format(Strings.GetString(78539))));
+                    Holder018.Post(Context.Context.OnData, ServiceHolder027.Compose(Strings.GetString(96772), Context.CaptionKey.ToText(Strings.GetString(78539)), Context.FooterText.ToText(Strings.GetString(78539))));
 
                     AppHost.Instance.Board.Timer.SetValue((uint)ConstantTable.ValueLookup(106528), Context.CaptionKey.Scale((AxisKind.BoundKind)ConstantTable.ValueLookup(106532)));
                     NextStep = new StreamState(Context);

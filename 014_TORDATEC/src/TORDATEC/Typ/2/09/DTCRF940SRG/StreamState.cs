@@ -34,7 +34,7 @@ namespace App {
             Context.Context.Span = Quantity.Add(Context.Context.Span, new Quantity(ConstantTable.LabelLookup(106568), (Quantity.ConditionKind)ConstantTable.ValueLookup(106576)));
             if (Quantity.Exceeds(Context.Context.Span, new Quantity(ConstantTable.LabelLookup(106580), (Quantity.ConditionKind)ConstantTable.ValueLookup(106588)))) {
                 if (Context.Callbacks.Contains(Context.TitleKey)) {
-                    Holder018.Post(Context.Context.OnData, InstanceHolder146.Compose(Strings.GetString(97101), Context.TitleKey.Format(Strings.GetString(78539))));
+                    Holder018.Post(Context.Context.OnData, InstanceHolder146.Compose(Strings.GetString(97101), Context.TitleKey.ToText(Strings.GetString(78539))));
                     JadeEmitter.Post(Context.Context.OnMessage, Strings.GetString(95837));
                     NextStep = new CloseState(Context);
                 } else {
@@ -48,7 +48,7 @@ namespace App {
                         Context.Context.Span = Context.Settings;
                     }
 
-                    Holder018.Post(Context.Context.OnData, InstanceHolder94.Compose(Strings.GetString(97176), Context.TitleKey.Format(Strings.GetString(78539)), Marker28.Compose(ref retryCount, Strings.GetString(1176)), Context.Context.Span.Format(ConstantTable.ValueLookup(106600))));
+                    Holder018.Post(Context.Context.OnData, InstanceHolder94.Compose(Strings.GetString(97176), Context.TitleKey.ToText(Strings.GetString(78539)), Marker28.Compose(ref retryCount, Strings.GetString(1176)), Context.Context.Span.ToText(ConstantTable.ValueLookup(106600))));
                 }
             }
 

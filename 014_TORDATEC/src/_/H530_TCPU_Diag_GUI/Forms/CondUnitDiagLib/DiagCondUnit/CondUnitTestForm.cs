@@ -172,8 +172,8 @@ namespace App
             row += ConstantTable.ValueLookup(51872);
 
             int detailRow = ConstantTable.ValueLookup(51876);
-            detailPanel.AddItemWithDetails(detailRow, ConstantTable.ValueLookup(51880), state.RawValue.ToString(), state.HasValue);
-            detailPanel.AddItemWithDetails(detailRow, ConstantTable.ValueLookup(51884), state.Number.ToString(), state.HasValue);
+            detailPanel.AddItemWithDetails(detailRow, ConstantTable.ValueLookup(51880), state.Token.ToString(), state.IsLevelValid);
+            detailPanel.AddItemWithDetails(detailRow, ConstantTable.ValueLookup(51884), state.Level.ToString(), state.IsLevelValid);
 
             row = ConstantTable.ValueLookup(51888);
             thirdPanel.SetItemImage(row, settings.Flag1);

@@ -8,7 +8,7 @@ namespace App {
             DecoderState.RegisterLabel(Context, Description);
             Context.Columns.Caption = Context.CompletedSelection;
             Context.Columns.Label = Context.StartElapsed;
-            if (Context.Settings.UsesMargin) {
+            if (Context.Settings.Flag1) {
                 Context.Margin = MarginValue.Add(Context.Margin, Context.MarginStep);
                 RuleEngine.Instance.CheckLimit(Context.Margin);
                 return;

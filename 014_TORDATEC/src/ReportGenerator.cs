@@ -54,7 +54,7 @@ namespace App
 			string description = string.Empty;
 			string leftText = string.Empty;
 			string createdText = string.Empty;
-			settingsName = ((ChartHost)page).Settings.Name;
+			settingsName = ((ChartHost)page).Settings.Label;
 			caption = page.Job.GetCaption(index);
 			title = page.Job.Title;
 			DateTime createdAt = ((ChartHost)page).CreatedAt;

@@ -175,10 +175,10 @@ namespace App {
 				//------------------------------------------------------------
 				// ﾗﾍﾞﾙ
 				GaugeControl upperBox = upperLimitBoxes[i];
-				AxisKind limit = graphData.Items[i].UpperLimit.Value;
+				AxisKind limit = graphData.PageItems[i].First.Value;
 				upperBox.DisplayText = limit.ToText(Strings.GetString(19492));   // 項目番号に応じたｸﾞﾗﾌ項目
 				GaugeControl lowerBox = lowerLimitBoxes[i];
-				limit = graphData.Items[i].LowerLimit.Value;
+				limit = graphData.PageItems[i].Second.Value;
 				lowerBox.DisplayText = limit.ToText(Strings.GetString(19492));   // 項目番号に応じたｸﾞﾗﾌ項目
 			}
 
@@ -257,8 +257,8 @@ namespace App {
 
 				// 項目別上下限値
 				for (int i = ConstantTable.ValueLookup(19956); i < graphData.ItemCount; i += ConstantTable.ValueLookup(19968)) {
-					graphData.Items[i].UpperLimit.Value = new AxisKind(upperLimitBoxes[i].Value, (AxisKind.BoundKind)ConstantTable.ValueLookup(19960));
-					graphData.Items[i].LowerLimit.Value = new AxisKind(lowerLimitBoxes[i].Value, (AxisKind.BoundKind)ConstantTable.ValueLookup(19964));
+					graphData.PageItems[i].First.Value = new AxisKind(upperLimitBoxes[i].Value, (AxisKind.BoundKind)ConstantTable.ValueLookup(19960));
+					graphData.PageItems[i].Second.Value = new AxisKind(lowerLimitBoxes[i].Value, (AxisKind.BoundKind)ConstantTable.ValueLookup(19964));
 				}
 
 				// OTC異常監視周期[秒] (上下限とも) 共通情報部設定

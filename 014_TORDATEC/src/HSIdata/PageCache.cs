@@ -6,7 +6,7 @@ namespace App
     using System.Threading;
     using System.Windows.Forms;
 
-    public sealed class PageCache
+    public sealed partial class PageCache
     {
         private static volatile PageCache instance;
         private static object saveLock;

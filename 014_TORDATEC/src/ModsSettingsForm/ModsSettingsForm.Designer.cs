@@ -81,9 +81,9 @@ namespace App
 				RavenJournal.Apply(pictureBoxes[index], ImageFactory.GetChannelImage((uint)(index + ConstantTable.ValueLookup(41564))));
 				axisItems[index].Images = CancelIcons.Images;
 				SeriesItem axisItem = axisItems[index];
-				AxisKind limit = CalibrationLimits.AxisLimits.Min;
+				AxisKind limit = CalibrationLimits.PressureLimits.Min;
 				double minimum = InstanceHolder142.Invoke(limit.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41568)));
-				limit = CalibrationLimits.AxisLimits.Max;
+				limit = CalibrationLimits.PressureLimits.Max;
 				axisItem.Limits = new Range<double>(minimum, InstanceHolder142.Invoke(limit.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41572))));
 				axisItems[index].Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(41576));
 				axisItems[index].Decimals = ConstantTable.ValueLookup(41580);

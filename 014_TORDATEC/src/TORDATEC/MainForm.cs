@@ -151,23 +151,23 @@ namespace App
 			ThumbnailPanel panel = this.thumbnailPanel;
 			int num2 = num;
 			num = num2 + ConstantTable.ValueLookup(8600);
-			panel.SetItemImage(num2, PageCache.Instance.FirstItemReady);
+			panel.SetItemImage(num2, PageCache.Instance.RemainingLow);
 			ThumbnailPanel panel2 = this.thumbnailPanel;
 			int num3 = num;
 			num = num3 + ConstantTable.ValueLookup(8604);
-			panel2.SetItemImage(num3, PageCache.Instance.SecondItemReady);
+			panel2.SetItemImage(num3, PageCache.Instance.RemainingExhausted);
 			ThumbnailPanel panel3 = this.thumbnailPanel;
 			int num4 = num;
 			num = num4 + ConstantTable.ValueLookup(8608);
-			panel3.SetItemImage(num4, PageCache.Instance.ThirdItemReady);
+			panel3.SetItemImage(num4, PageCache.Instance.IsModelMatching);
 			ThumbnailPanel panel4 = this.thumbnailPanel;
 			int num5 = num;
 			num = num5 + ConstantTable.ValueLookup(8612);
-			panel4.SetItemImage(num5, PageCache.Instance.FourthItemReady);
+			panel4.SetItemImage(num5, PageCache.Instance.IsEmpty);
 			ThumbnailPanel panel5 = this.thumbnailPanel;
 			int num6 = num;
 			num = num6 + ConstantTable.ValueLookup(8616);
-			panel5.SetItemImage(num6, (PageCache.Instance.FifthItemReady ? 1 : 0) == ConstantTable.ValueLookup(8620));
+			panel5.SetItemImage(num6, (PageCache.Instance.IsModelEmpty ? 1 : 0) == ConstantTable.ValueLookup(8620));
 		}
 		private void OnRefresh(object sender, EventArgs e)
 		{

@@ -216,7 +216,7 @@ namespace App
 
 					isCustom =
 						SelectionContext.Preferences
-						                .IsCustom;
+						                .IsFlashing;
 
 					LoadPreferences( SelectionContext.Preferences );
 				}
@@ -272,7 +272,7 @@ namespace App
 		private void RevertChanges(  )
 		{
 			savedPrefs.CopyTo( currentPrefs );
-			isCustom = currentPrefs.IsCustom;
+			isCustom = currentPrefs.IsFlashing;
 			ShowPreferences( currentPrefs );
 
 			isDirty =
@@ -287,12 +287,12 @@ namespace App
 		{
 			currentPrefs = AppSettings2.Charts.GlobalPreferences.Duplicate(  );
 
-			currentPrefs.UseDefaults =
+			currentPrefs.UseFlashColor =
 				ConstantTable.ValueLookup( 55356  )
 				!=
 				0;
 
-			currentPrefs.IsCustom =
+			currentPrefs.IsFlashing =
 				ConstantTable.ValueLookup( 55360  )
 				!=
 				0;
@@ -383,7 +383,7 @@ namespace App
 			ApplyGaugeStyle( gauge4 ).DisplayText =
 				prefs.CaseBinding.ToText( ConstantTable.ValueLookup( 55412  ) );
 			ApplyGaugeStyle( gauge5 ).DisplayText =
-				prefs.AutoBinding.ToDisplay( ConstantTable.ValueLookup( 55416  ) );
+				prefs.AutoBinding.ToText( ConstantTable.ValueLookup( 55416  ) );
 			ApplyGaugeStyle( gauge6 ).DisplayText =
 				prefs.DocumentProgress.ToDisplay( ConstantTable.ValueLookup( 55420  ) );
 			ApplyGaugeStyle( gauge7 ).DisplayText =
@@ -410,7 +410,7 @@ namespace App
 			prefs.DocumentProgress = new ProgressBinding( gauge6.Value, (ProgressBinding.ProgressKind) ConstantTable.ValueLookup( 55452   ) );
 			prefs.ChartChoice = new Choice( gauge7.Value, (Choice.FormatKind) ConstantTable.ValueLookup( 55456   ) );
 			prefs.InfoColorScheme = new ColorScheme( gauge8.Value, ConstantTable.LabelLookup( 55460 ), (ColorScheme.RangeKind) ConstantTable.ValueLookup( 55468 ) );
-			prefs.StatusEnabled = statusButton.Checked;
+			prefs.IsPowerOn = statusButton.Checked;
 		}
 
 		private void LoadPreferences( UserPreferences prefs )

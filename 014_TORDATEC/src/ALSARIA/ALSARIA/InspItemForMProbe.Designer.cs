@@ -90,7 +90,7 @@ namespace App
                 this.specSlots[i].BarcodeType = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(35852));
                 this.specSlots[i].ContentIndex = ConstantTable.ValueLookup(35856);
                 this.specSlots[i].TitleText = ConstantTable.LabelLookup(35860);
-                this.specSlots[i].RegExp = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35868))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35872))));
+                this.specSlots[i].RegExp = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.PressureLimits.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35868))), InstanceHolder142.Invoke(CalibrationLimits.PressureLimits.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35872))));
                 this.specSlots[i].LowerValue = new Range<double>(ConstantTable.LabelLookup(35876), ConstantTable.LabelLookup(35884));
                 this.specSlots[i].CloseIdentifyBarcode += new System.EventHandler(this.OnSpecRangeChanged);
                 this.specSlots[i].LoadBarcodeHandle += new System.EventHandler(this.OnSpecMeasureChanged);
@@ -103,7 +103,7 @@ namespace App
             this.judgeItems[ConstantTable.ValueLookup(35916)].InspectType = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(35920));
             this.judgeItems[ConstantTable.ValueLookup(35924)].ContentIndex = ConstantTable.ValueLookup(35928);
             this.judgeItems[ConstantTable.ValueLookup(35932)].Editable = ConstantTable.ValueLookup(35936) != 0;
-            this.judgeItems[ConstantTable.ValueLookup(35940)].RegExp = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35944))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35948))));
+            this.judgeItems[ConstantTable.ValueLookup(35940)].RegExp = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.PressureLimits.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35944))), InstanceHolder142.Invoke(CalibrationLimits.PressureLimits.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(35948))));
             this.judgeItems[ConstantTable.ValueLookup(35952)].LowerValue = new Range<double>(ConstantTable.LabelLookup(35956), ConstantTable.LabelLookup(35964));
             this.judgeItems[ConstantTable.ValueLookup(35972)].CloseIdentifyBarcode += new System.EventHandler(this.OnJudgeRangeChanged);
             this.judgeItems[ConstantTable.ValueLookup(35976)].LoadBarcodeHandle += new System.EventHandler(this.OnJudgeMeasureChanged);
@@ -194,7 +194,7 @@ namespace App
             if (item != null)
             {
                 Range<double> range = ElementStyling.ComputeRanges(item, this.judgeItems);                
-                this.sequence.Items[this.currentIndex].JudgeSpec.Range = new Range<AxisKind>(new AxisKind(range.Lower, (AxisKind.BoundKind)ConstantTable.ValueLookup(34904)), new AxisKind(range.Upper, (AxisKind.BoundKind)ConstantTable.ValueLookup(34908)));
+                this.sequence.Keyframes[this.currentIndex].inTangent.Bounds = new Range<AxisKind>(new AxisKind(range.Lower, (AxisKind.BoundKind)ConstantTable.ValueLookup(34904)), new AxisKind(range.Upper, (AxisKind.BoundKind)ConstantTable.ValueLookup(34908)));
                 AppSettings2.IsSaved = ConstantTable.ValueLookup(34912) != 0;
             }
         }
@@ -207,7 +207,7 @@ namespace App
             SeriesItem item = sender as SeriesItem;
             if (item != null)
             {
-                this.sequence.Items[this.currentIndex].JudgeSpec.Value = ElementStyling.MeasureElements(item, this.judgeItems);
+                this.sequence.Keyframes[this.currentIndex].inTangent.Option = ElementStyling.MeasureElements(item, this.judgeItems);
                 AppSettings2.IsSaved = ConstantTable.ValueLookup(34916) != 0;
             }
         }
@@ -222,7 +222,7 @@ namespace App
             if (slot != null)
             {
                 Range<double> range = ElementStyling.ComputeRanges(slot, this.specSlots);
-                this.sequence.Items[this.currentIndex].MeasureSpec.Range = new Range<AxisKind>(new AxisKind(range.Lower, (AxisKind.BoundKind)ConstantTable.ValueLookup(34920)), new AxisKind(range.Upper, (AxisKind.BoundKind)ConstantTable.ValueLookup(34924)));
+                this.sequence.Keyframes[this.currentIndex].outTangent.Bounds = new Range<AxisKind>(new AxisKind(range.Lower, (AxisKind.BoundKind)ConstantTable.ValueLookup(34920)), new AxisKind(range.Upper, (AxisKind.BoundKind)ConstantTable.ValueLookup(34924)));
                 AppSettings2.IsSaved = ConstantTable.ValueLookup(34928) != 0;
             }
         }
@@ -236,7 +236,7 @@ namespace App
             LabelSlot slot = sender as LabelSlot;
             if (slot != null)
             {
-                this.sequence.Items[this.currentIndex].MeasureSpec.Value = ElementStyling.MeasureElements(slot, this.specSlots);
+                this.sequence.Keyframes[this.currentIndex].outTangent.Option = ElementStyling.MeasureElements(slot, this.specSlots);
                 AppSettings2.IsSaved = ConstantTable.ValueLookup(34932) != 0;
             }
         }
@@ -284,8 +284,8 @@ namespace App
 		
         private void BindRanges()
 		{
-			ElementStyling.AssignRanges(this.sequence.Items[this.currentIndex].JudgeSpec.Range.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(34960)), this.sequence.Items[this.currentIndex].JudgeSpec.Range.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(34964)), this.sequence.Items[this.currentIndex].JudgeSpec.Value, this.judgeItems);
-            ElementStyling.AssignRanges(this.sequence.Items[this.currentIndex].MeasureSpec.Range.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(34968)), this.sequence.Items[this.currentIndex].MeasureSpec.Range.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(34972)), this.sequence.Items[this.currentIndex].MeasureSpec.Value, this.specSlots);
+			ElementStyling.AssignRanges(this.sequence.Keyframes[this.currentIndex].inTangent.Bounds.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(34960)), this.sequence.Keyframes[this.currentIndex].inTangent.Bounds.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(34964)), this.sequence.Keyframes[this.currentIndex].inTangent.Option, this.judgeItems);
+            ElementStyling.AssignRanges(this.sequence.Keyframes[this.currentIndex].outTangent.Bounds.Lower.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(34968)), this.sequence.Keyframes[this.currentIndex].outTangent.Bounds.Upper.ToDouble((AxisKind.BoundKind)ConstantTable.ValueLookup(34972)), this.sequence.Keyframes[this.currentIndex].outTangent.Option, this.specSlots);
 		}		
 	
 		private void ApplyStates()

@@ -85,7 +85,7 @@ namespace App
                 }
                 if (AppFlags.IsReady)
                 {
-                    currentState = AppSettings2.Instance.Settings.Clone();
+                    currentState = AppSettings2.Instance.Configuration.Clone();
                 }
                 
                 this.FillLevelItems();
@@ -103,7 +103,7 @@ namespace App
         
         private void ReloadSettings()
         {
-            currentState = AppSettings2.Instance.Settings.Clone();
+            currentState = AppSettings2.Instance.Configuration.Clone();
             this.LoadFromSettings(currentState);
             this.isDirty = ConstantTable.ValueLookup(58496) != 0;
         }

@@ -19,5 +19,9 @@ namespace TORDATEC {
         StepStarted  = 16,
         StepEnded  = 17,
         StepHalted  = 18,
+        IoResult  = 19,
+        EventPuFault  = 20,
+        EventWdOp  = 21,
+        WvDownloaded  = 22,
     }
 }

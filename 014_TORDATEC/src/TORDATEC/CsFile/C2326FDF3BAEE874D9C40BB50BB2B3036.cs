@@ -406,7 +406,7 @@ namespace App
 
         public bool Evaluate(UserSettings settings)
         {
-            if ((object)AppSettings2.Profile != null)
+            if ((object)AppSettings2.ActiveHost != null)
             {
                 if (AppSettings2.UseAlternate)
                 {

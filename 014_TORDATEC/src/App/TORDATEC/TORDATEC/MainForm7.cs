@@ -25,8 +25,8 @@ namespace App {
 			Holder035.Invoke(this, new EventHandler(MainForm7_StateChanged));
 			mainChart.Images = ChartImages.Images;
 			mainChart.ScaleRange = new Range<double>(
-				InstanceHolder142.Invoke(CalibrationLimits.Instance.Minimum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(44052))),
-				InstanceHolder142.Invoke(CalibrationLimits.Instance.Maximum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(44056)))
+				InstanceHolder142.Invoke(CalibrationLimits.PressureLimits.Minimum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(44052))),
+				InstanceHolder142.Invoke(CalibrationLimits.PressureLimits.Maximum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(44056)))
 			);
 			mainChart.DefaultRange = new Range<double>(ConstantTable.LabelLookup(44060), ConstantTable.LabelLookup(44068));
 			mainChart.Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(44076));

@@ -52,7 +52,7 @@ namespace App
         public bool IsFlashing { get => isFlashing; set => isFlashing = value; }
         public bool UseFlashColor { get => useFlashColor; set => useFlashColor = value; }
         public bool IsDirty { get => isDirty; set => isDirty = value; }
-        private bool IsPowerOn { get => powerOnSetting.Value; set => powerOnSetting.Value = value; }
+        public bool IsPowerOn { get => powerOnSetting.Value; set => powerOnSetting.Value = value; }
         public DataBinding SettingsBinding { get => settingsOption.Value; set => settingsOption.Value = value; }
         public Choice DeviceChoice { get => deviceOption.Value; set => deviceOption.Value = value; }
         public Choice SecondaryDeviceChoice { get => secondaryDeviceOption.Value; set => secondaryDeviceOption.Value = value; }

@@ -75,7 +75,7 @@ PageCache4 selectedItem;
 		currentItem.Kind = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(49340));
 		currentItem.Decimals = ConstantTable.ValueLookup(49344);
 		currentItem.AutoScale = ConstantTable.ValueLookup(49348) != 0;
-		currentItem.Limits = new Range<double>(InstanceHolder142.ToDouble(CalibrationLimits.Current.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(49352))), InstanceHolder142.ToDouble(CalibrationLimits.Current.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(49356))));
+		currentItem.Limits = new Range<double>(InstanceHolder142.ToDouble(CalibrationLimits.PressureLimits.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(49352))), InstanceHolder142.ToDouble(CalibrationLimits.PressureLimits.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(49356))));
             currentItem.Span = new Range<double>(ConstantTable.LabelLookup(49360), ConstantTable.LabelLookup(49368));
 		currentItem.RangeChanged += new System.EventHandler(HandleSeriesRangeChanged);
 		currentItem.ValuesChanged += new System.EventHandler(HandleLegendChanged);

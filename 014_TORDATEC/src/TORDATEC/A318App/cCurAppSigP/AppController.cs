@@ -190,7 +190,7 @@ namespace App
             if (this.RegisterDummyCommand(((uint)(ConstantTable.ValueLookup(13512)))))
             {
                 result = (this.commands.Channel.IsReady(this.dummyAddress));
-                this.WriteRegistry(InstanceHolder42.Invoke(AppHost.Instance.DataFolder, Strings.GetString(15076), ServiceHolder012.Call(AppHost.Instance.StationNo)), AppHost.Instance.UpdatedAt, PageCache.Instance.PackingState);
+                this.WriteRegistry(InstanceHolder42.Invoke(AppHost.Instance.DataFolder, Strings.GetString(15076), ServiceHolder012.Call(AppHost.Instance.StationNo)), AppHost.Instance.UpdatedAt, PageCache.Instance.Version);
                 AppPaths.Prepare(AppHost.Instance.DataFolder, AppHost.Instance.BackupFolder);
             }
             return result;

@@ -23,7 +23,7 @@ namespace App
             seriesItem.BoundsChanged += new System.EventHandler(this.OnSeriesBoundsChanged);
             seriesItem.ValueChanged += new System.EventHandler(this.OnSeriesValueChanged);
             seriesItem.Images = EmptyImageArray.Value;
-            seriesItem.LimitRange = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.Current.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42196))), InstanceHolder142.Invoke(CalibrationLimits.Current.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42200))));
+            seriesItem.LimitRange = new Range<double>(InstanceHolder142.Invoke(CalibrationLimits.PressureLimits.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42196))), InstanceHolder142.Invoke(CalibrationLimits.PressureLimits.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(42200))));
             seriesItem.DisplayRange = new Range<double>(ConstantTable.LabelLookup(42204), ConstantTable.LabelLookup(42212));
             seriesItem.Caption = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(42220));
             seriesItem.Decimals = ConstantTable.ValueLookup(42224);

@@ -127,17 +127,17 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 
 			var leftBar = leftBars[index];
 
-			var axis = CalibrationLimits.Instance.Lower;
+			var axis = CalibrationLimits.PressureLimits.Lower;
 
 			double axisLower = InstanceHolder142.ToValue(
-				axis.Lookup(
+				axis.GetValue(
 					(AxisKind.BoundKind) ConstantTable.ValueLookup(33788)));
 
-			axis = CalibrationLimits.Instance.Upper;
+			axis = CalibrationLimits.PressureLimits.Upper;
 
 			leftBar.Limits = new Range<double>(axisLower,
 				InstanceHolder142.ToValue(
-					axis.Lookup(
+					axis.GetValue(
 						(AxisKind.BoundKind) ConstantTable.ValueLookup(33792))));
 
 			leftBars[index].DisplayRange = new Range<double>(

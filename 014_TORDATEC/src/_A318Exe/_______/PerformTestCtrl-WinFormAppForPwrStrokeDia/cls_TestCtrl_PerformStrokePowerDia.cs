@@ -68,9 +68,9 @@ namespace App
                 RavenJournal.Apply(PBoxMsg[idx], ImageFactory.FromIndex((uint)(idx + ConstantTable.ValueLookup(39792))));
 
                 Series[idx].Images = PrimaryIcons.Images;
-                AxisKind lower = CalibrationLimits.Current.Min;
+                AxisKind lower = CalibrationLimits.PressureLimits.Min;
                 double minimum = InstanceHolder142.Invoke(lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(39796)));
-                AxisKind upper = CalibrationLimits.Current.Max;
+                AxisKind upper = CalibrationLimits.PressureLimits.Max;
                 Series[idx].ValueRange = new Range<double>(minimum, InstanceHolder142.Invoke(upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(39800))));
                 Series[idx].Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(39804));
                 Series[idx].Decimals = ConstantTable.ValueLookup(39808);

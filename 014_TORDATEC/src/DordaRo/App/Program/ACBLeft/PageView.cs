@@ -24,7 +24,7 @@ namespace App {
 			resultsPage = new UserPreferences();
 			// add results page
 			base.AddPage(resultsPage);
-			resultsPage.IsActive = ConstantTable.ValueLookup(103116) != 0;
+			resultsPage.IsDirty = ConstantTable.ValueLookup(103116) != 0;
 		}
 
 		public SettingsStore OptionsPage {

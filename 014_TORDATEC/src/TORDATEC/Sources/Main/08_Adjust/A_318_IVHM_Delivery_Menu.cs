@@ -128,7 +128,7 @@ namespace App {
                     }
                 }
 
-                pageLabel.Text = PageCache.Instance.Title;
+                pageLabel.Text = PageCache.Instance.ModelName;
                 pageLabel.Blinking = ConstantTable.ValueLookup(70152) != 0;
                 isDirty = ConstantTable.ValueLookup(70156) != 0;
             }

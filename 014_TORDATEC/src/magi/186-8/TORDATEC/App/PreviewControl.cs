@@ -41,7 +41,7 @@ activeBox.Checked=model.IsActive;
 primaryGauge.DisplayText=model.Primary.Value.ToString();
 secondaryGauge.DisplayText=ServiceHolder012.Apply(model.Secondary);
 amountGauge.DisplayText=model.Amount.ToString();
-limitGauge.DisplayText=model.Limits.Range.First.ToString();
+limitGauge.DisplayText=model.Limits.Bounds.First.ToString();
 }
 
 private void OnValueChanged(object sender,EventArgs e)
@@ -52,7 +52,7 @@ activeBox.Checked=model.IsActive;
 model.Amount=new Quantity(amountGauge.Value,(Quantity.ConditionKind)ConstantTable.ValueLookup(1252));
 model.Primary.Value=new DataBinding(primaryGauge.Value,(DataBinding.BindingMode)ConstantTable.ValueLookup(1256));
 model.Secondary.Value=new DataBinding(secondaryGauge.Value,(DataBinding.BindingMode)ConstantTable.ValueLookup(1260));
-model.Limits.Range=new Range<BorderBinding>(new BorderBinding(limitGauge.Value,(BorderBinding.FieldType)ConstantTable.ValueLookup(1264)),new BorderBinding(ConstantTable.LabelLookup(1268),(BorderBinding.FieldType)ConstantTable.ValueLookup(1276)));
+model.Limits.Bounds=new Range<BorderBinding>(new BorderBinding(limitGauge.Value,(BorderBinding.FieldType)ConstantTable.ValueLookup(1264)),new BorderBinding(ConstantTable.LabelLookup(1268),(BorderBinding.FieldType)ConstantTable.ValueLookup(1276)));
 AppSettings2.Modified=ConstantTable.ValueLookup(1280)!=0;
 }
 }

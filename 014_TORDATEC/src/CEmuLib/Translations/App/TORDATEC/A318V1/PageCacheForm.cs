@@ -87,9 +87,9 @@ namespace App
 			secondBorderItem.Decimals = ConstantTable.ValueLookup(8428);
 			secondBorderItem.ShowUnit = ConstantTable.ValueLookup(8432) != 0;
 			SeriesItem obj = axisItem;
-			AxisKind value = CalibrationLimits.Current.Min;
+			AxisKind value = CalibrationLimits.PressureLimits.Min;
 			double lower = InstanceHolder142.Invoke(value.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(8436)));
-			value = CalibrationLimits.Current.Max;
+			value = CalibrationLimits.PressureLimits.Max;
 			obj.Limits = new Range<double>(lower, InstanceHolder142.Invoke(value.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(8440))));
 			SeriesItem obj2 = quantityItem;
 			Quantity value2 = IconStyle.Invoke().Min;
@@ -196,14 +196,14 @@ namespace App
 
 		private void AxisToleranceChanged(object sender, EventArgs e)
 		{
-			currentPage.AxisSetting.Tolerance = new BindingOption(SingletonHolder40.Invoke(axisItem.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(6708));
+			currentPage.AxisSetting.Option = new BindingOption(SingletonHolder40.Invoke(axisItem.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(6708));
 			if (SingletonHolder40.Invoke(axisItem.Tolerance) == ConstantTable.LabelLookup(6712))
 			{
 				axisItem.ValueRange = new Range<double>(ConstantTable.LabelLookup(6720), ConstantTable.LabelLookup(6728));
 			}
 			else
 			{
-				double num = currentPage.AxisSetting.Tolerance.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(6736));
+				double num = currentPage.AxisSetting.Option.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(6736));
 				axisItem.ValueRange = new Range<double>(axisItem.ScaleFactor * ((double)ConstantTable.LabelLookup(6740) + num), axisItem.ScaleFactor * ((double)ConstantTable.LabelLookup(6748) - num));
 			}
 			AxisValueChanged(sender, e);
@@ -220,14 +220,14 @@ namespace App
 
 		private void QuantityToleranceChanged(object sender, EventArgs e)
 		{
-			currentPage.QuantitySetting.Tolerance = new BindingOption(SingletonHolder40.Invoke(quantityItem.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(6772));
+			currentPage.QuantitySetting.Option = new BindingOption(SingletonHolder40.Invoke(quantityItem.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(6772));
 			if (SingletonHolder40.Invoke(quantityItem.Tolerance) == ConstantTable.LabelLookup(6776))
 			{
 				quantityItem.ValueRange = new Range<double>(ConstantTable.LabelLookup(6784), ConstantTable.LabelLookup(6792));
 			}
 			else
 			{
-				double num = currentPage.QuantitySetting.Tolerance.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(6800));
+				double num = currentPage.QuantitySetting.Option.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(6800));
 				quantityItem.ValueRange = new Range<double>(quantityItem.ScaleFactor * ((double)ConstantTable.LabelLookup(6804) + num), quantityItem.ScaleFactor * ((double)ConstantTable.LabelLookup(6812) - num));
 			}
 			QuantityValueChanged(sender, e);
@@ -244,14 +244,14 @@ namespace App
 
 		private void SchemeToleranceChanged(object sender, EventArgs e)
 		{
-			currentPage.SchemeSetting.Tolerance = new BindingOption(SingletonHolder40.Invoke(schemeSlot.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(6852));
+			currentPage.SchemeSetting.Option = new BindingOption(SingletonHolder40.Invoke(schemeSlot.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(6852));
 			if (SingletonHolder40.Invoke(schemeSlot.Tolerance) == ConstantTable.LabelLookup(6856))
 			{
 				schemeSlot.ValueRange = new Range<double>(ConstantTable.LabelLookup(6864), ConstantTable.LabelLookup(6872));
 			}
 			else
 			{
-				double num = currentPage.SchemeSetting.Tolerance.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(6880));
+				double num = currentPage.SchemeSetting.Option.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(6880));
 				schemeSlot.ValueRange = new Range<double>(schemeSlot.ScaleFactor * ((double)ConstantTable.LabelLookup(6884) + num), schemeSlot.ScaleFactor * ((double)ConstantTable.LabelLookup(6892) - num));
 			}
 			SchemeValueChanged(sender, e);
@@ -260,14 +260,14 @@ namespace App
 
 		private void PointToleranceChanged(object sender, EventArgs e)
 		{
-			currentPage.PointSetting.Tolerance = new BindingOption(SingletonHolder40.Invoke(pointSlot.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(6904));
+			currentPage.PointSetting.Option = new BindingOption(SingletonHolder40.Invoke(pointSlot.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(6904));
 			if (SingletonHolder40.Invoke(pointSlot.Tolerance) == ConstantTable.LabelLookup(6908))
 			{
 				pointSlot.ValueRange = new Range<double>(ConstantTable.LabelLookup(6916), ConstantTable.LabelLookup(6924));
 			}
 			else
 			{
-				double num = currentPage.PointSetting.Tolerance.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(6932));
+				double num = currentPage.PointSetting.Option.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(6932));
 				pointSlot.ValueRange = new Range<double>(pointSlot.ScaleFactor * ((double)ConstantTable.LabelLookup(6936) + num), pointSlot.ScaleFactor * ((double)ConstantTable.LabelLookup(6944) - num));
 			}
 			PointValueChanged(sender, e);
@@ -276,14 +276,14 @@ namespace App
 
 		private void FirstBorderToleranceChanged(object sender, EventArgs e)
 		{
-			currentPage.FirstBorderSetting.Tolerance = new BindingOption(SingletonHolder40.Invoke(firstBorderItem.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(6956));
+			currentPage.FirstBorderSetting.Option = new BindingOption(SingletonHolder40.Invoke(firstBorderItem.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(6956));
 			if (SingletonHolder40.Invoke(firstBorderItem.Tolerance) == ConstantTable.LabelLookup(6960))
 			{
 				firstBorderItem.ValueRange = new Range<double>(ConstantTable.LabelLookup(6968), ConstantTable.LabelLookup(6976));
 			}
 			else
 			{
-				double num = currentPage.FirstBorderSetting.Tolerance.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(6984));
+				double num = currentPage.FirstBorderSetting.Option.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(6984));
 				firstBorderItem.ValueRange = new Range<double>(firstBorderItem.ScaleFactor * ((double)ConstantTable.LabelLookup(6988) + num), firstBorderItem.ScaleFactor * ((double)ConstantTable.LabelLookup(6996) - num));
 			}
 			FirstBorderValueChanged(sender, e);
@@ -292,14 +292,14 @@ namespace App
 
 		private void SecondBorderToleranceChanged(object sender, EventArgs e)
 		{
-			currentPage.SecondBorderSetting.Tolerance = new BindingOption(SingletonHolder40.Invoke(secondBorderItem.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(7008));
+			currentPage.SecondBorderSetting.Option = new BindingOption(SingletonHolder40.Invoke(secondBorderItem.Tolerance), (BindingOption.FlagKind)ConstantTable.ValueLookup(7008));
 			if (SingletonHolder40.Invoke(secondBorderItem.Tolerance) == ConstantTable.LabelLookup(7012))
 			{
 				secondBorderItem.ValueRange = new Range<double>(ConstantTable.LabelLookup(7020), ConstantTable.LabelLookup(7028));
 			}
 			else
 			{
-				double num = currentPage.SecondBorderSetting.Tolerance.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7036));
+				double num = currentPage.SecondBorderSetting.Option.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7036));
 				secondBorderItem.ValueRange = new Range<double>(secondBorderItem.ScaleFactor * ((double)ConstantTable.LabelLookup(7040) + num), secondBorderItem.ScaleFactor * ((double)ConstantTable.LabelLookup(7048) - num));
 			}
 			SecondBorderValueChanged(sender, e);
@@ -360,7 +360,7 @@ namespace App
 			value = currentPage.AxisSetting.Bounds.Max;
 			obj.ValueRange = new Range<double>(m, value.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(7124)));
 			SeriesItem obj2 = axisItem;
-			BindingOption value2 = currentPage.AxisSetting.Tolerance;
+			BindingOption value2 = currentPage.AxisSetting.Option;
 			double x = value2.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7128));
 			obj2.Tolerance = InstanceHolder32.Invoke(ref x);
 			SeriesItem obj3 = quantityItem;
@@ -369,7 +369,7 @@ namespace App
 			value3 = currentPage.QuantitySetting.Bounds.Max;
 			obj3.ValueRange = new Range<double>(lower, value3.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(7136)));
 			SeriesItem obj4 = quantityItem;
-			value2 = currentPage.QuantitySetting.Tolerance;
+			value2 = currentPage.QuantitySetting.Option;
 			x = value2.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7140));
 			obj4.Tolerance = InstanceHolder32.Invoke(ref x);
 			LabelSlot obj5 = schemeSlot;
@@ -378,7 +378,7 @@ namespace App
 			value4 = currentPage.SchemeSetting.Bounds.Max;
 			obj5.ValueRange = new Range<double>(lower2, value4.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(7156), ConstantTable.LabelLookup(7160)));
 			LabelSlot obj6 = schemeSlot;
-			value2 = currentPage.SchemeSetting.Tolerance;
+			value2 = currentPage.SchemeSetting.Option;
 			x = value2.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7168));
 			obj6.Tolerance = InstanceHolder32.Invoke(ref x);
 			LabelSlot obj7 = pointSlot;
@@ -387,17 +387,17 @@ namespace App
 			value5 = currentPage.PointSetting.Bounds.Max;
 			obj7.ValueRange = new Range<double>(lower3, value5.GetValue((DataPoint.StringFormat)ConstantTable.ValueLookup(7184), ConstantTable.LabelLookup(7188)));
 			LabelSlot obj8 = pointSlot;
-			value2 = currentPage.PointSetting.Tolerance;
+			value2 = currentPage.PointSetting.Option;
 			x = value2.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7196));
 			obj8.Tolerance = InstanceHolder32.Invoke(ref x);
 			firstBorderItem.ValueRange = new Range<double>(currentPage.FirstBorderSetting.Bounds.Min.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(7200)), currentPage.FirstBorderSetting.Bounds.Max.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(7204)));
 			SeriesItem obj9 = firstBorderItem;
-			value2 = currentPage.FirstBorderSetting.Tolerance;
+			value2 = currentPage.FirstBorderSetting.Option;
 			x = value2.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7208));
 			obj9.Tolerance = InstanceHolder32.Invoke(ref x);
 			secondBorderItem.ValueRange = new Range<double>(currentPage.SecondBorderSetting.Bounds.Min.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(7212)), currentPage.SecondBorderSetting.Bounds.Max.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(7216)));
 			SeriesItem obj10 = secondBorderItem;
-			value2 = currentPage.SecondBorderSetting.Tolerance;
+			value2 = currentPage.SecondBorderSetting.Option;
 			x = value2.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7220));
 			obj10.Tolerance = InstanceHolder32.Invoke(ref x);
 			SetStepComplete(ConstantTable.ValueLookup(7224) != 0);

@@ -214,5 +214,11 @@ namespace App
 			return	(int)ConstantTable.ValueLookup(104532)
 					!= 0;
 		}
+
+		/// <summary>The index of the store's last named entry.</summary>
+		public int LastIndex
+		{
+			get	{	return names.Length - 1;	}
+		}
 	}
 }

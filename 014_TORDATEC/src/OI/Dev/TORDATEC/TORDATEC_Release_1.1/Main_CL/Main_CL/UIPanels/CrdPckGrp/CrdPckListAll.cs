@@ -115,7 +115,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             store.Setting5 = AppHost.Instance.Info1;
             store.Setting6 = AppHost.Instance.Info2;
             store.Setting7 = new StationInfo().Read();
-            store.Setting8 = PageCache.Instance.Info;
+            store.Setting8 = PageCache.Instance.Version;
             store.Setting9 = AppHost.Instance.Info3;
             store.Setting10 = SingletonHolder1292.Invoke();
             store.Setting11 = AppSettings2.ModelName + separator + SingletonHolder1292.Invoke() + separator + date;

@@ -85,8 +85,8 @@ namespace App
                 currentFrame = InstanceHolder50.Invoke(timeline.Frames, index);
                 delayGauge.DisplayText = currentFrame.Delay.Value.ToText(ConstantTable.ValueLookup(15360));
                 bindingGauge.DisplayText = currentFrame.Binding.Value.ToText(ConstantTable.ValueLookup(15364));
-                lowerLimitGauge.DisplayText = currentFrame.Limits.Bounds.Lower.ToText(ConstantTable.ValueLookup(15368));
-                upperLimitGauge.DisplayText = currentFrame.Limits.Bounds.Upper.ToText(ConstantTable.ValueLookup(15372));
+                lowerLimitGauge.DisplayText = currentFrame.QuantityBinding.Bounds.Lower.ToText(ConstantTable.ValueLookup(15368));
+                upperLimitGauge.DisplayText = currentFrame.QuantityBinding.Bounds.Upper.ToText(ConstantTable.ValueLookup(15372));
                 primaryGauge.DisplayText = currentFrame.Primary.Value.ToText(ConstantTable.ValueLookup(15376));
                 choiceGauge.DisplayText = currentFrame.Mode.Value.ToText(ConstantTable.ValueLookup(15380));
                 secondaryGauge.DisplayText = currentFrame.Secondary.Value.ToText(ConstantTable.ValueLookup(15384));
@@ -101,7 +101,7 @@ namespace App
         {
             currentFrame.Delay.Value = new Quantity(delayGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(15396));
             currentFrame.Binding.Value = new BindingOption(bindingGauge.Value, (BindingOption.FlagKind)ConstantTable.ValueLookup(15400));
-            currentFrame.Limits.Bounds = new Range<Quantity>(
+            currentFrame.QuantityBinding.Bounds = new Range<Quantity>(
                 new Quantity(lowerLimitGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(15404)),
                 new Quantity(upperLimitGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(15408)));
             currentFrame.Primary.Value = new ColorScheme(primaryGauge.Value, ConstantTable.LabelLookup(15412), (ColorScheme.RangeKind)ConstantTable.ValueLookup(15420));

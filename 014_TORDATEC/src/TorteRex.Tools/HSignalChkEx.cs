@@ -124,7 +124,7 @@ namespace App
         {
             btnMode.DisplayText = AppController.Instance.TextTable.GetText( ConstantTable.ValueLookup( 10380 ) ) ;
 
-            double bound = AppController.Instance.AxisSetup.GetBound( (AxisKind.BoundKind)ConstantTable.ValueLookup( 10384 ) ) ;
+            double bound = AppController.Instance.AxisSetup.GetValue( (AxisKind.BoundKind)ConstantTable.ValueLookup( 10384 ) ) ;
             btnAxis.Value = ( bound > ConstantTable.LabelLookup( 10388 ) ) ? bound : ConstantTable.LabelLookup( 10396 ) ;
             btnAxis.Unit = AppController.Instance.AxisSetup.Unit.ToString() ;
 

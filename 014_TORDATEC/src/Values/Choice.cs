@@ -35,6 +35,10 @@ namespace App
 		public static bool IsAtMost(Choice a, Choice b) => a.CompareTo(b) <= 0;
 		public static bool IsSame(Choice a, Choice b) => a.CompareTo(b) == 0;
 		public static bool IsDifferent(Choice a, Choice b) => !IsSame(a, b);
+		public static bool operator ==(Choice a, Choice b) => a.CompareTo(b) == 0;
+		public static bool operator !=(Choice a, Choice b) => !(a == b);
+		public override bool Equals(object obj) => obj is Choice && this == (Choice)obj;
+		public override int GetHashCode() => GetValue((FormatKind)0).GetHashCode();
 
 		public string ToText() => ToString();
 		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);

@@ -36,6 +36,10 @@ namespace App
 		public static bool IsAtMost(DataBinding a, DataBinding b) => a.CompareTo(b) <= 0;
 		public static bool IsSame(DataBinding a, DataBinding b) => a.CompareTo(b) == 0;
 		public static bool IsDifferent(DataBinding a, DataBinding b) => !IsSame(a, b);
+		public static bool operator ==(DataBinding a, DataBinding b) => a.CompareTo(b) == 0;
+		public static bool operator !=(DataBinding a, DataBinding b) => !(a == b);
+		public override bool Equals(object obj) => obj is DataBinding && this == (DataBinding)obj;
+		public override int GetHashCode() => GetValue((BindingMode)0).GetHashCode();
 
 		/// <summary>The symbol of a unit.</summary>
 		public static string GetUnit(BindingMode unit) => units[(int)unit];

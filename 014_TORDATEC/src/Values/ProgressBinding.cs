@@ -25,6 +25,10 @@ namespace App
 		/// <summary>The value converted into the given unit.</summary>
 		public double GetValue(ProgressKind unit) => value * scales[(int)this.unit] / scales[(int)unit];
 		public int CompareTo(ProgressBinding other) => UnitValue.Compare(value, other.GetValue(unit));
+		public static bool operator ==(ProgressBinding a, ProgressBinding b) => a.CompareTo(b) == 0;
+		public static bool operator !=(ProgressBinding a, ProgressBinding b) => !(a == b);
+		public override bool Equals(object obj) => obj is ProgressBinding && this == (ProgressBinding)obj;
+		public override int GetHashCode() => GetValue((ProgressKind)0).GetHashCode();
 
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
 	}

@@ -78,5 +78,9 @@ namespace App {
             PageCache.Instance.Version = version;
             return AxisKind.IsSame(viewSettings.Version, version);
         }
+        /// <summary>Puts the view back on its default version.</summary>
+        public bool Restore() {
+            return ApplyVersion(defaultVersion);
+        }
     }
 }

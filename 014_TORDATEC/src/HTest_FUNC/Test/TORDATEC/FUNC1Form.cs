@@ -215,7 +215,7 @@ namespace App
             lblTest2Title.Description = AppController.Instance.TestInfo.GetText(ConstantTable.ValueLookup(64044));
             double c = AppController.Instance.Definition.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(64048));
             lblTestTitle.Progress = c > ConstantTable.LabelLookup(64052) ? c : ConstantTable.LabelLookup(64060);
-            lblTestTitle.Caption = AppController.Instance.Definition.Total.ToString();
+            lblTestTitle.Caption = AppController.Instance.Definition.Value.ToString();
             Btn1.ImagePosition = (ImagePosition)(FeatureGate.Instance.IsPrimarySide ? ConstantTable.ValueLookup(64072) : ConstantTable.ValueLookup(64068));
             if (!FeatureGate.Instance.IsSecondaryEnabled)
             {

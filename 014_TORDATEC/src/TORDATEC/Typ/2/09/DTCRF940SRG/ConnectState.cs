@@ -26,7 +26,7 @@ namespace App {
 
                     Holder018.Post(Context.Context.OnData, ServiceHolder027.Compose(Strings.GetString(96772), Context.CaptionKey.ToText(Strings.GetString(78539)), Context.FooterText.ToText(Strings.GetString(78539))));
 
-                    AppHost.Instance.Board.Timer.SetValue((uint)ConstantTable.ValueLookup(106528), Context.CaptionKey.Scale((AxisKind.BoundKind)ConstantTable.ValueLookup(106532)));
+                    AppHost.Instance.Board.Timer.SetValue((uint)ConstantTable.ValueLookup(106528), Context.CaptionKey.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(106532)));
                     NextStep = new StreamState(Context);
                 } else {
                     ConnectState self = this;

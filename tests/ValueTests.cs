@@ -181,5 +181,14 @@ namespace Program.Tests
             list.Reset();
             Assert.Equal(0, list.Count);
         }
+
+        // DataBinding, Choice: a preference merged into the configuration only when it changed (Settings2.Merge).
+        [Fact]
+        public void PreferenceValuesAreEqualAcrossUnits()
+        {
+            Assert.True(new DataBinding(1, DataBinding.BindingMode.Millimeter) == new DataBinding(1000, DataBinding.BindingMode.Micrometer));
+            Assert.True(new DataBinding(1, DataBinding.BindingMode.Millimeter) != new DataBinding(1.5, DataBinding.BindingMode.Millimeter));
+            Assert.True(new Choice(2, Choice.FormatKind.Hundred) == new Choice(200, Choice.FormatKind.Count));
+        }
     }
 }

@@ -2,37 +2,42 @@ using System;
 
 namespace App
 {
-	/// <summary>A data size (pages and limits of the page cache), in bytes, kilobytes or megabytes.</summary>
+	/// <summary>A usage time (the pages, limits and remainder of the page cache's usage counters): a <see cref="Quantity"/>
+	/// under the unit enum that the counters cast to; the results screen adds the pages up as quantities.</summary>
 	public struct Measure : IComparable<Measure>
 	{
-		public enum AxisKind { Byte, Kilobyte, Megabyte }
+		/// <summary>The units of <see cref="Quantity.ConditionKind"/>, in its order.</summary>
+		public enum AxisKind { Second, Millisecond, Minute, Hour }
 
-		static readonly double[] scales = { 1, 1024, 1048576 };
-		static readonly string[] units = { "B", "KB", "MB" };
-
-		readonly double value;
-		readonly AxisKind unit;
+		readonly Quantity quantity;
 
 		public Measure(double value, AxisKind unit)
 		{
-			this.value = value;
-			this.unit = unit;
+			quantity = new Quantity(value, (Quantity.ConditionKind)unit);
 		}
 
-		public double Value => value;
-		public AxisKind Unit => unit;
+		Measure(Quantity quantity)
+		{
+			this.quantity = quantity;
+		}
+
+		public double Value => quantity.Value;
+		public AxisKind Unit => (AxisKind)quantity.Unit;
 
 		/// <summary>The value converted into the given unit.</summary>
-		public double GetValue(AxisKind unit) => value * scales[(int)this.unit] / scales[(int)unit];
-		public int CompareTo(Measure other) => UnitValue.Compare(value, other.GetValue(unit));
+		public double GetValue(AxisKind unit) => quantity.GetValue((Quantity.ConditionKind)unit);
+		/// <summary>The value in the given time unit, rounded (a bar of the results graph).</summary>
+		public double Evaluate(Quantity.ConditionKind unit, int decimals) => quantity.GetValue(unit, decimals);
+		public int CompareTo(Measure other) => quantity.CompareTo(other.quantity);
 
-		public static Measure Add(Measure a, Measure b) => new Measure(a.value + b.GetValue(a.unit), a.unit);
-		public static Measure Subtract(Measure a, Measure b) => new Measure(a.value - b.GetValue(a.unit), a.unit);
+		public static Measure Add(Measure a, Measure b) => new Measure(Quantity.Add(a.quantity, b.quantity));
+		public static Measure Subtract(Measure a, Measure b) => new Measure(Quantity.Subtract(a.quantity, b.quantity));
 		public static bool IsLess(Measure a, Measure b) => a.CompareTo(b) < 0;
 		public static bool IsGreater(Measure a, Measure b) => a.CompareTo(b) > 0;
+		public static implicit operator Quantity(Measure m) => m.quantity;
 
 		public string ToText() => ToString();
-		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
-		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		public string ToText(int decimals) => quantity.ToText(decimals);
+		public override string ToString() => quantity.ToString();
 	}
 }

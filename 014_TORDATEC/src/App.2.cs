@@ -72,7 +72,7 @@ namespace App {
         }
         public override ScanState2 Step() {
             Propagator.PropagateFrom<ColorScheme>(
-                FeedbackController2.Instance.Channels[(int)ChannelIndex],
+                FeedbackController2.Instance.Values[(int)ChannelIndex],
                 ConstantTable.ValueLookup(92224),
                 Context.Table.Sprites[(int)ChannelIndex],
                 Context.Sprites

@@ -38,14 +38,14 @@ namespace App
 
             this.valueGauge.ValueRange = new Range<double>(ConstantTable.LabelLookup(19784), ConstantTable.LabelLookup(19792));
             this.bindingGaugeA.ValueRange = new Range<double>(
-                InstanceHolder142.Invoke(AppHost.Current.Configuration.Limits.Display.Minimum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(19800))),
-                InstanceHolder142.Invoke(AppHost.Current.Configuration.Limits.Display.Maximum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(19804))));
+                InstanceHolder142.Invoke(AppHost.Current.Configuration.Limits.Display.Min.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(19800))),
+                InstanceHolder142.Invoke(AppHost.Current.Configuration.Limits.Display.Max.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(19804))));
             this.bindingGaugeB.ValueRange = new Range<double>(
-                InstanceHolder142.Invoke(AppHost.Current.Configuration.Limits.Display.Minimum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(19808))),
-                InstanceHolder142.Invoke(AppHost.Current.Configuration.Limits.Display.Maximum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(19812))));
+                InstanceHolder142.Invoke(AppHost.Current.Configuration.Limits.Display.Min.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(19808))),
+                InstanceHolder142.Invoke(AppHost.Current.Configuration.Limits.Display.Max.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(19812))));
             this.bindingGaugeC.ValueRange = new Range<double>(
-                InstanceHolder142.Invoke(AppHost.Current.Configuration.Limits.Display.Minimum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(19816))),
-                InstanceHolder142.Invoke(AppHost.Current.Configuration.Limits.Display.Maximum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(19820))));
+                InstanceHolder142.Invoke(AppHost.Current.Configuration.Limits.Display.Min.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(19816))),
+                InstanceHolder142.Invoke(AppHost.Current.Configuration.Limits.Display.Max.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(19820))));
         }
 
         private void OnFormReady(object sender, EventArgs e)

@@ -41,9 +41,9 @@ public sealed class DashboardForm : BaseForm2
 		Holder035.Invoke(this, new EventHandler(OnVisibilityChanged));
 
 		tMeasurementN.ValueRange = new Range<Double>( ConstantTable.LabelLookup(18084),ConstantTable.LabelLookup(18092));
-		tGaugeA.ValueRange = new Range<Double>(InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18100))), InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18104))));
-		tGaugeAGot.ValueRange = new Range<Double>(InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18108))),InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18112))));
-		lGaugeDate.ValueRange = new Range<Double>(InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18116))), InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18120))));
+		tGaugeA.ValueRange = new Range<Double>(InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Min.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18100))), InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Max.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18104))));
+		tGaugeAGot.ValueRange = new Range<Double>(InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Min.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18108))),InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Max.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18112))));
+		lGaugeDate.ValueRange = new Range<Double>(InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Min.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18116))), InstanceHolder142.Invoke(AppHost.Current.Configuration.Measurement.ValueRange.Max.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(18120))));
 	}
 
 	

@@ -36,18 +36,18 @@ namespace App
             countGauge.ValueRange = new Range<double>(ConstantTable.LabelLookup(21752), ConstantTable.LabelLookup(21760));
             primaryModeGauge.ValueRange = new Range<double>
             (
-                InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Minimum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21768))),
-                InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Maximum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21772)))
+                InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Min.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21768))),
+                InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Max.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21772)))
             );
             secondaryModeGauge.ValueRange = new Range<double>
             (
-                InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Minimum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21776))),
-                InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Maximum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21780)))
+                InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Min.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21776))),
+                InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Max.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21780)))
             );
             tertiaryModeGauge.ValueRange = new Range<double>
             (
-                InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Minimum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21784))),
-                InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Maximum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21788)))
+                InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Min.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21784))),
+                InstanceHolder142.Call(AppHost.Current.Config.Limits.Modes.Max.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(21788)))
             );
         }
 

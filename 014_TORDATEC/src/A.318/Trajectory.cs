@@ -19,7 +19,7 @@ namespace App {
                 context.ModeTwo = Choice.Add(context.ModeTwo, new Choice(ConstantTable.LabelLookup(84172), (Choice.FormatKind)ConstantTable.ValueLookup(84180)));
                 return nextState;
             }
-            reading.MinRange.Value = FeedbackController2.Instance.CurrentRanges[(int)CurrentRevision];
+            reading.MinRange.Value = FeedbackController2.Instance.Spreads[(int)CurrentRevision];
             reading.ParameterSlot.Value = context.Parameters[ConstantTable.ValueLookup(84184)];
             ValeAnchor.Call(context.RegistryRef.FunInputValue[(int)CurrentRevision], reading);
             checkSpectrumBtnStatus(context);
@@ -43,7 +43,7 @@ namespace App {
             return nextState;
         }
         private static void checkSpectrumBtnStatus(SignalNode.State c) {
-            if (ColorScheme.IsGreater(FeedbackController2.Instance.ControlRanges[(int)c.Revision], c.Fallback)) {
+            if (ColorScheme.IsGreater(FeedbackController2.Instance.Spreads[(int)c.Revision], c.Fallback)) {
                 c.IsReady = ConstantTable.ValueLookup(84212) != 0;
                 return;
             }
@@ -66,7 +66,7 @@ namespace App {
             }
         }
         private static ExecutionState function_run_after(SignalNode.State c, Binding d) {
-            if (ColorScheme.IsGreater(FeedbackController2.Instance.SensorRanges[(int)c.Revision], c.ActiveRange)) {
+            if (ColorScheme.IsGreater(FeedbackController2.Instance.Spreads[(int)c.Revision], c.ActiveRange)) {
                 return ExecutionState.Transition(c, (ContentPage.MessageKind)ConstantTable.ValueLookup(84260));
             }
             if (InstanceHolder101.Call(c.RegistryRef.FunInputValue[(int)c.Revision]) == ConstantTable.ValueLookup(84264)) {

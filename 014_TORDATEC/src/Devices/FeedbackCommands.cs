@@ -122,51 +122,6 @@ namespace App
 			public FrameSpec Frame { get; set; }
 		}
 
-		/// <summary>Timing of the feedback checks.</summary>
-		public sealed class Level
-		{
-			public enum Required { None, Ready, Finish, Busy }
-			public struct TimingSnapshot
-			{
-				public DateTime LastProcessTime;
-				public DateTime Date;
-				public double Threshold;
-				public double LongitudinalTimePassed => (DateTime.Now - LastProcessTime).TotalSeconds;
-			}
-		}
-
-		public sealed class SettingsStore
-		{
-			public enum SettingValue { Off, On, Keep }
-		}
-
-		/// <summary>The unit's settings that the device reports (origin, range, version).</summary>
-		public sealed class Configuration2
-		{
-			public bool Active { get; set; }
-			public AxisKind Version { get; set; }
-			public AxisKind Origin { get; set; }
-			public AxisKind Range { get; set; }
-			public AxisKind TargetAxis { get; set; }
-			public DataPoint Marker { get; set; }
-		}
-
-		/// <summary>The option flags of the unit.</summary>
-		public sealed class AppFlags
-		{
-			public ulong Mask { get; set; }
-			public bool OptionOne => (Mask & 0x1) != 0;
-			public bool OptionTwo => (Mask & 0x2) != 0;
-			public bool OptionThree => (Mask & 0x4) != 0;
-			public bool OptionFour => (Mask & 0x8) != 0;
-			public bool OptionFive => (Mask & 0x10) != 0;
-			public bool OptionSix => (Mask & 0x20) != 0;
-			public bool OptionSeven => (Mask & 0x40) != 0;
-			public bool OptionEight => (Mask & 0x80) != 0;
-			public bool ExtraOption => (Mask & 0x100) != 0;
-			public bool Validate() => (Mask >> 9) == 0;
-		}
-
 		/// <summary>The feature flags the unit reports, one bit each of Token.</summary>
 		public sealed class FlagSnapshot
 		{
@@ -266,6 +221,15 @@ namespace App
 		public DisplayState Display { get; } = new DisplayState();
 		public OptionState Options { get; } = new OptionState();
 		public ChannelWatcher Watcher { get; }
+
+		readonly ServiceUnit service = new ServiceUnit();
+		readonly FeedbackUnit unit = new FeedbackUnit();
+		/// <summary>The PLC of the final line test (READY/FINISH/BUSY feedback).</summary>
+		public ServiceUnit.TestCard TestCrdCtrl => service.TestCrdCtrl;
+		/// <summary>The feedback levels the unit is asked for.</summary>
+		public FeedbackUnit.Requests Commands => unit.Commands;
+		public FeedbackUnit.Descriptor DescriptorInfo => unit.DescriptorInfo;
+		public FlagSnapshot Snapshot => unit.Snapshot;
 
 		public event DialogNotifier.NameDisplayModeHandler NameDisplayModeChanged;
 		public event DialogNotifier.TitleModeHandler TitleModeChanged;

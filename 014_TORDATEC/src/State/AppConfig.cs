@@ -85,6 +85,9 @@ namespace App {
                 public double Torque;
                 public double Width;
                 public bool IsValid;
+                public DateTime LastProcessTime;
+                /// <summary>Seconds since the last feedback check.</summary>
+                public double LongitudinalTimePassed { get { return (DateTime.Now - LastProcessTime).TotalSeconds; } }
             }
             private readonly Dictionary<string, TimingSnapshot> records = new Dictionary<string, TimingSnapshot>();
             public string CurrentId;
@@ -110,6 +113,28 @@ namespace App {
                 System.IO.File.WriteAllLines(FilePath, lines.ToArray());
                 return true;
             }
+        }
+        /// <summary>The ranges (lengths) that the gauges of a screen accept.</summary>
+        public sealed class LimitSection {
+            public Range<BindingMode> Display = LengthRange();
+            public Range<BindingMode> Modes = LengthRange();
+            public Range<BindingMode> Ranges = LengthRange();
+            public Range<BindingMode> ModeRange = LengthRange();
+        }
+        public sealed class MachineSection {
+            public Range<BindingMode> Limits = LengthRange();
+        }
+        public sealed class MeasurementSection {
+            public Range<BindingMode> ValueRange = LengthRange();
+        }
+        public sealed class SetupSection {
+            public Range<BindingMode> Ranges = LengthRange();
+        }
+        public sealed class BenchSection {
+            public Range<BindingMode> Ranges = LengthRange();
+        }
+        private static Range<BindingMode> LengthRange() {
+            return new Range<BindingMode>(new BindingMode(0, BindingMode.FontFamilyName.Millimeter), new BindingMode(100, BindingMode.FontFamilyName.Millimeter));
         }
         /// <summary>Setting values by key.</summary>
         public sealed class SettingsStore {
@@ -152,5 +177,10 @@ namespace App {
         public Configuration2 Configuration { get { return view; } }
         public Level Timing { get { return timing; } }
         public SettingsStore Store { get { return store; } }
+        public LimitSection Limits { get; } = new LimitSection();
+        public MachineSection Machine { get; } = new MachineSection();
+        public MeasurementSection Measurement { get; } = new MeasurementSection();
+        public SetupSection Setup { get; } = new SetupSection();
+        public BenchSection Bench { get; } = new BenchSection();
     }
 }

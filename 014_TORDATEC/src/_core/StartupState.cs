@@ -27,8 +27,8 @@ namespace App
         {
             if (!done)
             {
-                Cursor.Results.Controller.Value = FeedbackController2.Instance.Outputs[(int)TableIndex];
-                SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84912), FeedbackController2.Instance.Setpoints[(int)TableIndex].ToString(), FeedbackController2.Instance.Outputs[(int)TableIndex].ToString()));
+                Cursor.Results.Controller.Value = FeedbackController2.Instance.Values[(int)TableIndex];
+                SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84912), FeedbackController2.Instance.Results[(int)TableIndex].ToString(), FeedbackController2.Instance.Values[(int)TableIndex].ToString()));
                 Cursor.Countdown = Choice.Subtract(Cursor.Countdown, new Choice(ConstantTable.LabelLookup(93656), (Choice.FormatKind)ConstantTable.ValueLookup(93664)));
                 Cursor.RemainingText = Cursor.Countdown.ToText();
                 if (Choice.IsAtMost(Cursor.Countdown, new Choice(ConstantTable.LabelLookup(93668), (Choice.FormatKind)ConstantTable.ValueLookup(93676))))

@@ -13,12 +13,12 @@ namespace App
         }
         public override ScanState2 Step()
         {
-            ServiceHolder143.Get(Context.Table.Entries[(int)ChannelIndex], ServiceHolder033.Count(Context.Table.Entries[(int)ChannelIndex]) - ConstantTable.ValueLookup(92736)).Frames.Value = FeedbackController2.Instance.Schemes[(int)ChannelIndex];
+            ServiceHolder143.Get(Context.Table.Entries[(int)ChannelIndex], ServiceHolder033.Count(Context.Table.Entries[(int)ChannelIndex]) - ConstantTable.ValueLookup(92736)).Frames.Value = FeedbackController2.Instance.Values[(int)ChannelIndex];
             Context.Table.Frames[(int)ChannelIndex].Value = ServiceHolder143.Get(Context.Table.Entries[(int)ChannelIndex], ServiceHolder033.Count(Context.Table.Entries[(int)ChannelIndex]) - ConstantTable.ValueLookup(92740)).Frames.Value;
             if (Choice.IsSame(Context.Identifier, new Choice(ConstantTable.LabelLookup(92744), (Choice.FormatKind)ConstantTable.ValueLookup(92752))))
             {
-                Propagator.PropagateFrom<BindingMode>(FeedbackController2.Instance.Binding, ConstantTable.ValueLookup(92756), Context.Table.Markers[(int)ChannelIndex], Context.MarkerSet);
-                if (Propagator.PropagateFrom<ColorScheme>(FeedbackController2.Instance.Schemes[(int)ChannelIndex], ConstantTable.ValueLookup(92760), Context.Table.Frames[(int)ChannelIndex], Context.Sprites))
+                Propagator.PropagateFrom<BindingMode>(FeedbackController2.Instance.Target, ConstantTable.ValueLookup(92756), Context.Table.Markers[(int)ChannelIndex], Context.MarkerSet);
+                if (Propagator.PropagateFrom<ColorScheme>(FeedbackController2.Instance.Values[(int)ChannelIndex], ConstantTable.ValueLookup(92760), Context.Table.Frames[(int)ChannelIndex], Context.Sprites))
                 {
                     NextState = ScanState2.Dispatch(Context, (ContentPage.MessageKind)ConstantTable.ValueLookup(92764));
                 }

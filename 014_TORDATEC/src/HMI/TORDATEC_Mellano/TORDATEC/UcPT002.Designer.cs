@@ -11,9 +11,9 @@ namespace App
             WillowMarker.Invoke(this, ConstantTable.ValueLookup(3136) != 0);
             Holder035.Invoke(this, new System.EventHandler(DashboardForm2_Load));
             auxiliaryGauge.ValueRange = new Range<double>(ConstantTable.LabelLookup(3140), ConstantTable.LabelLookup(3148));
-            firstModeGauge.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Limits.ModeRange.Start.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(3156))), InstanceHolder142.Invoke(AppHost.Current.Settings.Limits.ModeRange.End.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(3160))));
-            secondModeGauge.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Limits.ModeRange.Start.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(3164))), InstanceHolder142.Invoke(AppHost.Current.Settings.Limits.ModeRange.End.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(3168))));
-            thirdModeGauge.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Limits.ModeRange.Start.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(3172))), InstanceHolder142.Invoke(AppHost.Current.Settings.Limits.ModeRange.End.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(3176))));
+            firstModeGauge.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Limits.ModeRange.Min.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(3156))), InstanceHolder142.Invoke(AppHost.Current.Settings.Limits.ModeRange.Max.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(3160))));
+            secondModeGauge.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Limits.ModeRange.Min.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(3164))), InstanceHolder142.Invoke(AppHost.Current.Settings.Limits.ModeRange.Max.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(3168))));
+            thirdModeGauge.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Limits.ModeRange.Min.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(3172))), InstanceHolder142.Invoke(AppHost.Current.Settings.Limits.ModeRange.Max.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(3176))));
         }
 
         private void DashboardForm2_Load(object sender, System.EventArgs e)

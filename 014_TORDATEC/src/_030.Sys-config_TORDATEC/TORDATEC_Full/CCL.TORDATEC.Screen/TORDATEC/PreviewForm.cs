@@ -8,9 +8,9 @@ namespace App
 			WillowMarker.Invoke(this, ConstantTable.ValueLookup(23504) != 0);
 			Holder035.Invoke(this, new System.EventHandler(PreviewForm_Load));
 			gauge3.ValueRange = new Range<double>(ConstantTable.LabelLookup(23508), ConstantTable.LabelLookup(23516));
-			gauge1.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Minimum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23524))), InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Maximum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23528))));
-			gauge4.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Minimum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23532))), InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Maximum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23536))));
-			gauge5.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Minimum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23540))), InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Maximum.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23544))));
+			gauge1.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Min.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23524))), InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Max.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23528))));
+			gauge4.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Min.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23532))), InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Max.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23536))));
+			gauge5.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Min.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23540))), InstanceHolder142.Invoke(AppHost.Current.Settings.Machine.Limits.Max.GetValue((BindingMode.FontFamilyName)ConstantTable.ValueLookup(23544))));
 		}
 		private void PreviewForm_Load(object c, System.EventArgs d)
 		{

@@ -22,9 +22,9 @@ namespace App
             WillowMarker.Invoke(this, ConstantTable.ValueLookup(27808) != 0);
             Holder035.Invoke(this, new System.EventHandler(PhotoViewForm_Load));
             scaleBox.ValueRange = new Range<double>(ConstantTable.LabelLookup(27812), ConstantTable.LabelLookup(27820));
-            limitBox1.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27828))), InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27832))));
-            limitBox2.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27836))), InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27840))));
-            limitBox3.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Minimum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27844))), InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Maximum.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27848))));
+            limitBox1.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Min.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27828))), InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Max.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27832))));
+            limitBox2.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Min.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27836))), InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Max.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27840))));
+            limitBox3.ValueRange = new Range<double>(InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Min.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27844))), InstanceHolder142.Invoke(AppHost.GetInstance().GetSettings().Setup.Ranges.Max.ConvertTo((BindingMode.FontFamilyName)ConstantTable.ValueLookup(27848))));
         }
         private void PhotoViewForm_Load(object c, System.EventArgs d)
         {

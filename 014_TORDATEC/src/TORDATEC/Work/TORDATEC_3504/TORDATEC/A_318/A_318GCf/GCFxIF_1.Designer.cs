@@ -30,14 +30,14 @@ namespace App
             WillowMarker.Invoke(this, ConstantTable.ValueLookup(1216) != 0);
             Holder035.Invoke(this, new System.EventHandler(OnPageStateChanged));
             gauge2.ValueRange = new Range<double>(
-                InstanceHolder142.Invoke(AppHost.Current.Machine.Config.Limits.Minimum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1220))),
-                InstanceHolder142.Invoke(AppHost.Current.Machine.Config.Limits.Maximum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1224))));
+                InstanceHolder142.Invoke(AppHost.Current.Config.Machine.Limits.Min.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1220))),
+                InstanceHolder142.Invoke(AppHost.Current.Config.Machine.Limits.Max.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1224))));
             gauge5.ValueRange = new Range<double>(
-                InstanceHolder142.Invoke(AppHost.Current.Machine.Config.Limits.Minimum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1228))),
-                InstanceHolder142.Invoke(AppHost.Current.Machine.Config.Limits.Maximum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1232))));
+                InstanceHolder142.Invoke(AppHost.Current.Config.Machine.Limits.Min.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1228))),
+                InstanceHolder142.Invoke(AppHost.Current.Config.Machine.Limits.Max.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1232))));
             gauge6.ValueRange = new Range<double>(
-                InstanceHolder142.Invoke(AppHost.Current.Machine.Config.Limits.Minimum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1236))),
-                InstanceHolder142.Invoke(AppHost.Current.Machine.Config.Limits.Maximum.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1240))));
+                InstanceHolder142.Invoke(AppHost.Current.Config.Machine.Limits.Min.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1236))),
+                InstanceHolder142.Invoke(AppHost.Current.Config.Machine.Limits.Max.Get((BindingMode.FontFamilyName)ConstantTable.ValueLookup(1240))));
         }
 
         private void OnPageStateChanged(object sender, System.EventArgs e)

@@ -92,9 +92,18 @@ namespace App
 			channel.TextReceived += (s, text) => TextReceived?.Invoke(this, text);
 		}
 
-		public bool TryExecute(long address, string settings) => channel.Connect(address, settings);
+		/// <summary>Connects to the handler; once connected its alarm lines arrive as TextReceived.</summary>
+		public bool TryExecute(long address, string settings)
+		{
+			if (!channel.Connect(address, settings))
+				return false;
+			UnitHandler.Detach(OnHandlerLine);
+			UnitHandler.Attach(OnHandlerLine);
+			return true;
+		}
 		public virtual bool IsAvailable(ulong address) => ((SessionChannel)channel).HasPendingEntry((uint)address);
-		public void Close() => channel.Disconnect();
+		public void Close() { UnitHandler.Detach(OnHandlerLine); channel.Disconnect(); }
+		void OnHandlerLine(string line) => TextReceived?.Invoke(this, line);
 
 		/// <summary>Opens the library (index, version address) on the library server; its lines arrive as TextReceived.</summary>
 		public bool Load(long index, string address)

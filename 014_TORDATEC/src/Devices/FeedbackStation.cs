@@ -94,5 +94,16 @@ namespace App
         {
             return AppHost.Instance.Commands.Channel.IsReady(_address);
         }
+
+        /// <summary>The result and status the device reports back on the bench channel.</summary>
+        public FeedbackCommands.Codes.ResultCode Result
+        {
+            get { return AppHost.Instance.Commands.CodeData.Result; }
+        }
+
+        public FeedbackCommands.Codes.StatusCode Status
+        {
+            get { return AppHost.Instance.Commands.CodeData.Status; }
+        }
     }
 }

@@ -11,6 +11,19 @@ namespace App
 			}
 		}
 
+		/// <summary>The backup chosen for a restore.</summary>
+		public static int SelectedIndex
+		{
+			get
+			{
+				return restoreIndex;
+			}
+			set
+			{
+				restoreIndex = value;
+			}
+		}
+
 		private static bool CanStart()
 		{
 			return null != clockView;

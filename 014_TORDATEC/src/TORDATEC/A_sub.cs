@@ -54,11 +54,11 @@ namespace App
         private void InitializeComponent()
         {
             humanPlayer = PageCache2.Instance;
-            humanPlayer.StateChanged += new SignalChannel.StateChangedHandler(OpenBodyEditor);
+            humanPlayer.CheckIoUpdated += new SignalChannel.StateChangedHandler(OpenBodyEditor);
             alarmTimer = CommandBar.Instance;
-            alarmTimer.StateChanged += new SignalChannel.StateChangedHandler(OpenTitleEditor);
+            alarmTimer.CheckIoUpdated += new SignalChannel.StateChangedHandler(OpenTitleEditor);
             dealer = FeatureModule.Instance;
-            dealer.StateChanged += new SignalChannel.StateChangedHandler(OpenPreviewEditor);
+            dealer.CheckIoUpdated += new SignalChannel.StateChangedHandler(OpenPreviewEditor);
             computerScoreBox.Image = CounterImages.Icon;
             computerScoreBox.Decimals = ConstantTable.ValueLookup(60052);
             computerScoreBox.Unit = "";

@@ -40,7 +40,7 @@ namespace App
 		public virtual FlowStep Run()
 		{
 			FeedbackSession2.Instance.IsDelivered();
-			this.Context.TitleKey = FeedbackSession2.Instance.CurrentKey;
+			this.Context.TitleKey = FeedbackSession2.Instance.CurrentAxis;
 			this.Context.LabelText = FeedbackSession2.Instance.CurrentLabel;
 			Holder018.Invoke(this.Context.Context.OnData, ServiceHolder027.Format(Strings.GetString(96283), this.Context.TitleKey.ToText(Strings.GetString(78539)), this.Context.LabelText.ToText(Strings.GetString(78539))));
 			return this.NextStep;

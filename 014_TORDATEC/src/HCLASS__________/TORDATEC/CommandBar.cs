@@ -96,6 +96,10 @@ namespace App
             get { return currentState.Title; }
         }
 
+        /// <summary>The limits the screen sets for the command bar.</summary>
+        public double UpperLimit { get; set; }
+        public double LowerLimit { get; set; }
+
         CommandBar.CommandContext context;
 
         void InitializeContext()

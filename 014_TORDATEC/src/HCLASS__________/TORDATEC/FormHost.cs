@@ -62,7 +62,7 @@ namespace App
             {
                 if (window == null)
                 {
-                    window = new HostWindow((DialogNotifier)Wizard.Notifier, AppSettings.PrimarySetting, AppSettings.SecondarySetting);
+                    window = new HostWindow((DialogNotifier)Wizard.Controller, AppSettings.PrimarySetting, AppSettings.SecondarySetting);
                     LumenMark.Invoke(window, new FormClosingEventHandler(OnWindowClosing));
                     int index = HostWindow.ComputeIndex(AppSettings.PrimarySetting, AppSettings.SecondarySetting);
                     window.DisplayLevel = (byte)ConstantTable.ValueLookup(105888);

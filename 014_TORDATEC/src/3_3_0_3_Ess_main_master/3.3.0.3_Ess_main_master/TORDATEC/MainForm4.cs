@@ -52,9 +52,9 @@ namespace App {
 		// *
 		public override void RefreshDisplay() {
 			SableBeacon.Apply(this.TitleLabel, this.humanPlayer.Title.ToString());
-			SableBeacon.Apply(this.BodyLabel, this.alarmTimer.Title.ToString());
+			SableBeacon.Apply(this.BodyLabel, this.alarmTimer.StateTitle.ToString());
 			SableBeacon.Apply(this.StatusLabel, this.dealer.LookupMessage(ConstantTable.ValueLookup(60332)));
-			this.pageNumberBox.Caption = this.dealer.PageName;
+			this.pageNumberBox.Caption = this.dealer.StepTitle;
 			this.pageStatusBox.Caption = this.dealer.PageStatus.ToString();
 			this.pageCountBox.Caption = this.dealer.PageCount.ToString();
 			this.UpdatePageControls();
@@ -155,7 +155,7 @@ namespace App {
 
 		private void HandleBodyDialogResult(ActionEventArgs c, System.Windows.Forms.DialogResult d) {
 			if((int)d == ConstantTable.ValueLookup(60356)) {
-				if(this.alarmTimer.IsModified) {
+				if(this.alarmTimer.IsDirty) {
 					this.alarmTimer.Start();
 				}
 				this.RefreshComputer();

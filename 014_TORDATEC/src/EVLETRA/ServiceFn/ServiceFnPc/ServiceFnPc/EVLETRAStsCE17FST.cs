@@ -34,7 +34,7 @@ namespace App
                     index += ConstantTable.ValueLookup(85944);
                 }
 
-                return Propagator.PropagateFrom<AxisKind>(Calibrator.Instance.Baselines[ConstantTable.ValueLookup(85948)], ConstantTable.ValueLookup(85952), state.channels[state.currentIndex].finalSample, state.keyframes[state.currentIndex].finalRange.value);
+                return Propagator.PropagateFrom<AxisKind>(Calibrator.Instance.AxisValues[ConstantTable.ValueLookup(85948)], ConstantTable.ValueLookup(85952), state.channels[state.currentIndex].finalSample, state.keyframes[state.currentIndex].finalRange.value);
             }
 
             return ConstantTable.ValueLookup(85956) != 0;

@@ -43,7 +43,7 @@ namespace App
         {
             if (!done)
             {
-                Cursor.Results.Sample.Value = SampleChart.Instance.Samples[(int)TableIndex];
+                Cursor.Results.Sample.Value = SampleChart.Instance.RawPoints[(int)TableIndex];
             }
             return Successor;
         }

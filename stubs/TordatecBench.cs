@@ -207,7 +207,6 @@ namespace App
 			public bool SPS_CheckFeedbackState(uint id) => port.Registered(id).Any(raised.Contains);
 		}
 		public TestCard TestCrdCtrl { get; } = new TestCard();
-		public FeedbackCommands.Configuration2 Configuration { get; } = new FeedbackCommands.Configuration2();
 	}
 
 	/// <summary>The unit's feedback: the feature flags it reports, its descriptor, the feedback levels it is asked for.</summary>

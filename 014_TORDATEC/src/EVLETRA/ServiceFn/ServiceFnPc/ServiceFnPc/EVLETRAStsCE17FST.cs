@@ -34,7 +34,7 @@ namespace App
                     index += ConstantTable.ValueLookup(85944);
                 }
 
-                return Propagator.PropagateFrom<AxisKind>(Calibrator.Instance.Baselines[ConstantTable.ValueLookup(85948)], ConstantTable.ValueLookup(85952), state.channels[state.currentIndex].handle, state.keyframes[state.currentIndex].outTangent.Bounds);
+                return Propagator.PropagateFrom<AxisKind>(Calibrator.Instance.AxisValues[ConstantTable.ValueLookup(85948)], ConstantTable.ValueLookup(85952), state.channels[state.currentIndex].handle, state.keyframes[state.currentIndex].outTangent.Bounds);
             }
 
             return ConstantTable.ValueLookup(85956) != 0;

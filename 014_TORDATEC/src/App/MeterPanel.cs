@@ -183,7 +183,7 @@ public sealed partial class MeterPanel : BaseForm {
 				InstanceHolder106.Call(components);
 			}
 		}
-		SingletonHolder1092.Invoke(this, disposing);
+		base.Dispose(disposing);
 	}
 
 	

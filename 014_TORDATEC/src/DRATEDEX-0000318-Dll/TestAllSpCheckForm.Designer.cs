@@ -105,7 +105,7 @@ namespace App {
                     InstanceHolder106.Invoke(this.components);
                 }
             }
-            SingletonHolder1092.Call(this, disposing);
+            base.Dispose(disposing);
         }
         
         private void InitializeComponent() {

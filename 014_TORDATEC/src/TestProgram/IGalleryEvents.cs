@@ -4,7 +4,7 @@ namespace App
 {
 	/// <summary>The gallery of a document's steps as the editor and the run screens see it: the selected step (numbered from 1,
 	/// as the document numbers them), the run state, and the events that tell the screens of a change.</summary>
-	public class IGalleryEvents
+	public partial class IGalleryEvents
 	{
 		public delegate void ClearedHandler(object sender);
 		public delegate void ItemHoveredHandler(object sender, int index);

@@ -475,7 +475,7 @@ namespace App
 			if( disposing && components != null )
 				InstanceHolder106.Apply( components );
 
-			SingletonHolder1092.Invoke( this, disposing );
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent(  )

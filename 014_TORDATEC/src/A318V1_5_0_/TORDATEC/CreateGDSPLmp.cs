@@ -306,7 +306,7 @@ namespace App
                     InstanceHolder106.Call(components);
                 }
             }
-            SingletonHolder1092.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -327,7 +327,7 @@ namespace App
                 }
             }
 
-            SingletonHolder1092.Call(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -95,7 +95,7 @@ namespace App
                     InstanceHolder106.Call(components);
                 }
 			}
-			SingletonHolder1092.Invoke(this, disposing);
+			base.Dispose(disposing);
 		}
     }
 }

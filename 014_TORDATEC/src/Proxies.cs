@@ -49,6 +49,8 @@ namespace App
     internal static class SingletonHolder1362
     {
         internal static string Invoke(ref int value) => value.ToString();
+        internal static string Call(ref int value) => value.ToString();
+        internal static string Execute(ref int value) => value.ToString();
     }
 
     internal static class ServiceHolder004
@@ -56,6 +58,8 @@ namespace App
         internal static DialogResult Run(Form dialog) => dialog.ShowDialog();
         internal static DialogResult Call(Form dialog) => dialog.ShowDialog();
         internal static DialogResult Apply(Form dialog) => dialog.ShowDialog();
+        internal static DialogResult Invoke(Form dialog) => dialog.ShowDialog();
+        internal static DialogResult Execute(Form dialog) => dialog.ShowDialog();
     }
 
     internal static class SingletonHolder122
@@ -71,6 +75,8 @@ namespace App
         internal static void Apply(IContainer components) => components.Dispose();
         internal static void Call(IContainer components) => components.Dispose();
         internal static void Invoke(IContainer components) => components.Dispose();
+        internal static void Execute(IContainer components) => components.Dispose();
+        internal static void Release(IContainer components) => components.Dispose();
     }
 
     internal static class WillowMarker
@@ -78,6 +84,8 @@ namespace App
         internal static void Invoke(Form form, bool topLevel) => form.TopLevel = topLevel;
         internal static void Call(Form form, bool topLevel) => form.TopLevel = topLevel;
         internal static void Apply(Form form, bool topLevel) => form.TopLevel = topLevel;
+        internal static void Set(Form form, bool topLevel) => form.TopLevel = topLevel;
+        internal static void Execute(Form form, bool topLevel) => form.TopLevel = topLevel;
     }
 
     internal static class Holder004
@@ -88,6 +96,8 @@ namespace App
     internal static class SingletonHolder096
     {
         internal static string Combine(string path1, string path2) => System.IO.Path.Combine(path1, path2);
+        internal static string Invoke(string path1, string path2) => System.IO.Path.Combine(path1, path2);
+        internal static string Call(string path1, string path2) => System.IO.Path.Combine(path1, path2);
     }
 
     internal static class AmberHolder
@@ -98,6 +108,7 @@ namespace App
     internal static class MapleJournal
     {
         internal static string AddSuffix(string name, string suffix) => string.Concat(name, suffix);
+        internal static string Invoke(string name, string suffix) => string.Concat(name, suffix);
     }
 
     // ---- proxies 1 ----
@@ -524,6 +535,7 @@ namespace App
         internal static System.Drawing.Color Get() => System.Drawing.Color.Black;
         internal static System.Drawing.Color Invoke() => System.Drawing.Color.Black;
         internal static System.Drawing.Color cc597f04714932fd2a1eaca27aad7fc0f() => System.Drawing.Color.Black;
+        internal static System.Drawing.Color GetStyle() => System.Drawing.Color.Black;
     }
 
     internal static class ServiceHolder106
@@ -579,6 +591,7 @@ namespace App
         internal static System.Drawing.Color Get() => System.Drawing.Color.Gray;
         internal static System.Drawing.Color Invoke() => System.Drawing.Color.Gray;
         internal static System.Drawing.Color cc597f04714932fd2a1eaca27aad7fc0f() => System.Drawing.Color.Gray;
+        internal static System.Drawing.Color GetKey() => System.Drawing.Color.Gray;
     }
 
     internal static class SingletonHolder032
@@ -1493,6 +1506,7 @@ namespace App
         internal static System.Drawing.Color Get() => System.Drawing.Color.Transparent;
         internal static System.Drawing.Color Execute() => System.Drawing.Color.Transparent;
         internal static System.Drawing.Color cc597f04714932fd2a1eaca27aad7fc0f() => System.Drawing.Color.Transparent;
+        internal static System.Drawing.Color GetImage() => System.Drawing.Color.Transparent;
     }
 
     internal static class SingletonHolder1282
@@ -1503,6 +1517,7 @@ namespace App
         internal static System.Drawing.Color GetValue() => System.Drawing.Color.Azure;
         internal static System.Drawing.Color Execute() => System.Drawing.Color.Azure;
         internal static System.Drawing.Color cc597f04714932fd2a1eaca27aad7fc0f() => System.Drawing.Color.Azure;
+        internal static System.Drawing.Color GetImage() => System.Drawing.Color.Azure;
     }
 
     internal static class KestrelJournal

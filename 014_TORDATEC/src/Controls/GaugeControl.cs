@@ -128,9 +128,9 @@ namespace App
         public Font ValueFont { get; set; }
         public Padding CaptionPadding { get; set; }
         public Padding ValuePadding { get; set; }
-        public FontStyle PrimaryStyle { get; set; }
-        public FontStyle SecondaryStyle { get; set; }
-        public Keys TriggerKey { get; set; }
+        public Color PrimaryStyle { get; set; }
+        public Color SecondaryStyle { get; set; }
+        public Color TriggerKey { get; set; }
         public GaugeStyle ScaleStyle { get; set; }
         public GaugeStyle State { get { return Style; } set { Style = value; } }
         public string ButtonText { get; set; }

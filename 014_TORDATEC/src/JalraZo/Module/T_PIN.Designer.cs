@@ -4,7 +4,7 @@ namespace App
 	{
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager componentResourceManager = InstanceHolder44.cc597f04714932fd2a1eaca27aad7fc0f(ServiceHolder131.cc597f04714932fd2a1eaca27aad7fc0f(typeof(CallbackHost).TypeHandle));
+			System.ComponentModel.ComponentResourceManager componentResourceManager = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(CallbackHost).TypeHandle));
 			secondaryLineFirst = new SeriesItem();
 			primaryLineFirst = new SeriesItem();
 			secondaryMarkerFirst = new LabelSlot();

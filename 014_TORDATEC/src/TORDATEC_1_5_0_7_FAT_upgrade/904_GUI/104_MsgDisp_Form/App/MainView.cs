@@ -167,7 +167,7 @@ namespace App
             this.contentPanel = new GaugeControl();
             base.SuspendLayout();
             this.gaugeSecond.AutoEvaluate = ConstantTable.ValueLookup(54628) != 0;
-            this.gaugeSecond.BackgroundImage = Holder091.GetImage();
+            this.gaugeSecond.BackColor = Holder091.GetImage();
             this.gaugeSecond.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54632);
             this.gaugeSecond.DecimalPlaces = ConstantTable.ValueLookup(54636);
             this.gaugeSecond.ButtonText = StringTable.GetString(48189);
@@ -187,7 +187,7 @@ namespace App
             this.gaugeSecond.DisplayText = StringTable.GetString(48259);
             this.gaugeSecond.ValueChanged += new EventHandler(this.OnGaugeChanged);
             this.gaugeDial.AutoEvaluate = ConstantTable.ValueLookup(54688) != 0;
-            this.gaugeDial.BackgroundImage = Holder091.GetImage();
+            this.gaugeDial.BackColor = Holder091.GetImage();
             this.gaugeDial.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54692);
             this.gaugeDial.DecimalPlaces = ConstantTable.ValueLookup(54696);
             this.gaugeDial.ButtonText = StringTable.GetString(48280);
@@ -207,7 +207,7 @@ namespace App
             this.gaugeDial.DisplayText = StringTable.GetString(48259);
             this.gaugeDial.ValueChanged += new EventHandler(this.OnGaugeChanged);
             this.gaugeBottom.AutoEvaluate = ConstantTable.ValueLookup(54748) != 0;
-            this.gaugeBottom.BackgroundImage = Holder091.GetImage();
+            this.gaugeBottom.BackColor = Holder091.GetImage();
             this.gaugeBottom.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54752);
             this.gaugeBottom.DecimalPlaces = ConstantTable.ValueLookup(54756);
             this.gaugeBottom.ButtonText = StringTable.GetString(48330);
@@ -227,7 +227,7 @@ namespace App
             this.gaugeBottom.DisplayText = StringTable.GetString(48402);
             this.gaugeBottom.ValueChanged += new EventHandler(this.OnGaugeChanged);
             this.bottomPanel.AutoEvaluate = ConstantTable.ValueLookup(54808) != 0;
-            this.bottomPanel.BackgroundImage = Holder091.GetImage();
+            this.bottomPanel.BackColor = Holder091.GetImage();
             this.bottomPanel.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54812);
             this.bottomPanel.DecimalPlaces = ConstantTable.ValueLookup(54816);
             this.bottomPanel.ButtonText = StringTable.GetString(48427);
@@ -247,7 +247,7 @@ namespace App
             this.bottomPanel.DisplayText = StringTable.GetString(48485);
             this.bottomPanel.ValueChanged += new EventHandler(this.OnGaugeChanged);
             this.gaugeTop.AutoEvaluate = ConstantTable.ValueLookup(54868) != 0;
-            this.gaugeTop.BackgroundImage = Holder091.GetImage();
+            this.gaugeTop.BackColor = Holder091.GetImage();
             this.gaugeTop.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54872);
             this.gaugeTop.DecimalPlaces = ConstantTable.ValueLookup(54876);
             this.gaugeTop.ButtonText = StringTable.GetString(48512);
@@ -267,7 +267,7 @@ namespace App
             this.gaugeTop.DisplayText = StringTable.GetString(48485);
             this.gaugeTop.ValueChanged += new EventHandler(this.OnGaugeChanged);
             this.gaugeLeft.AutoEvaluate = ConstantTable.ValueLookup(54928) != 0;
-            this.gaugeLeft.BackgroundImage = Holder091.GetImage();
+            this.gaugeLeft.BackColor = Holder091.GetImage();
             this.gaugeLeft.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54932);
             this.gaugeLeft.DecimalPlaces = ConstantTable.ValueLookup(54936);
             this.gaugeLeft.ButtonText = StringTable.GetString(48598);
@@ -287,7 +287,7 @@ namespace App
             this.gaugeLeft.DisplayText = StringTable.GetString(48259);
             this.gaugeLeft.ValueChanged += new EventHandler(this.OnGaugeChanged);
             this.footerPanel.AutoEvaluate = ConstantTable.ValueLookup(54988) != 0;
-            this.footerPanel.BackgroundImage = Holder091.GetImage();
+            this.footerPanel.BackColor = Holder091.GetImage();
             this.footerPanel.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(54992);
             this.footerPanel.DecimalPlaces = ConstantTable.ValueLookup(54996);
             this.footerPanel.ButtonText = StringTable.GetString(48660);
@@ -307,7 +307,7 @@ namespace App
             this.footerPanel.DisplayText = StringTable.GetString(48259);
             this.footerPanel.ValueChanged += new EventHandler(this.OnGaugeChanged);
             this.gaugeThird.AutoEvaluate = ConstantTable.ValueLookup(55048) != 0;
-            this.gaugeThird.BackgroundImage = Holder091.GetImage();
+            this.gaugeThird.BackColor = Holder091.GetImage();
             this.gaugeThird.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(55052);
             this.gaugeThird.DecimalPlaces = ConstantTable.ValueLookup(55056);
             this.gaugeThird.ButtonText = StringTable.GetString(48772);
@@ -327,7 +327,7 @@ namespace App
             this.gaugeThird.DisplayText = StringTable.GetString(48485);
             this.gaugeThird.ValueChanged += new EventHandler(this.OnGaugeChanged);
             this.contentPanel.AutoEvaluate = ConstantTable.ValueLookup(55108) != 0;
-            this.contentPanel.BackgroundImage = Holder091.GetImage();
+            this.contentPanel.BackColor = Holder091.GetImage();
             this.contentPanel.BackgroundImageLayout = (ImageLayout) ConstantTable.ValueLookup(55112);
             this.contentPanel.DecimalPlaces = ConstantTable.ValueLookup(55116);
             this.contentPanel.ButtonText = StringTable.GetString(48888);
@@ -347,7 +347,7 @@ namespace App
             this.contentPanel.DisplayText = StringTable.GetString(48485);
             base.AutoScaleDimensions = new SizeF(ConstantTable.SingleLookup(55168), ConstantTable.SingleLookup(55172));
             base.AutoScaleMode = (AutoScaleMode) ConstantTable.ValueLookup(55176);
-            base.BackgroundImage = SingletonHolder1282.GetImage();
+            base.BackColor = SingletonHolder1282.GetImage();
             base.Controls.Add(this.contentPanel);
             base.Controls.Add(this.gaugeThird);
             base.Controls.Add(this.footerPanel);

@@ -19,4 +19,77 @@ namespace App
         internal static void Call(ContentPage page, IGalleryEvents gallery) => page.Gallery = gallery;
         internal static void Apply(ContentPage page, IGalleryEvents gallery) => page.Gallery = gallery;
     }
+
+    // ThumbnailPanel (TORDATEC.7.cs): its list view, columns, items and image list.
+    internal static class IvoryVault { internal static int Invoke(ListView.ColumnHeaderCollection columns) => columns.Count; }
+    internal static class Holder094 { internal static ColumnHeader Invoke(ListView.ColumnHeaderCollection columns, int index) => columns[index]; }
+    internal static class Marker26 { internal static string Invoke(ColumnHeader header) => header.Text; }
+    internal static class KestrelMark { internal static ListView Invoke(ColumnHeader header) => header.ListView; }
+    internal static class SingletonHolder46 { internal static System.Drawing.Font Invoke(Control control) => control.Font; }
+    internal static class Holder012 { internal static ImageList.ImageCollection Invoke(ImageList list) => list.Images; }
+    internal static class LumenAnchor { internal static void Invoke(ImageList.ImageCollection images) => images.Clear(); }
+    internal static class OnyxLedger { internal static void Invoke(ImageList.ImageCollection images, System.Drawing.Image image) => images.Add(image); }
+    internal static class IvoryKernel { internal static void Invoke(ImageList list, System.Drawing.Size size) => list.ImageSize = size; }
+    internal static class OpalHolder { internal static void Invoke(ImageList list, ColorDepth depth) => list.ColorDepth = depth; }
+    internal static class HeaderStyle { internal static void Invoke(ListView listView, ImageList list) => listView.SmallImageList = list; }
+    internal static class Marker35 { internal static void Invoke(ListView listView, ImageList list) => listView.LargeImageList = list; }
+    internal static class Holder049 { internal static bool Call(ThumbnailPanel panel) => panel.Blank; }
+    internal static class ServiceHolder011 { internal static ListViewItem Invoke(ListView.ListViewItemCollection items, int index) => items[index]; }
+    internal static class QuartzGateway { internal static void Invoke(ListViewItem item, int imageIndex) => item.ImageIndex = imageIndex; }
+    internal static class SingletonHolder24 { internal static ListViewItem.ListViewSubItemCollection Invoke(ListViewItem item) => item.SubItems; }
+    internal static class ServiceHolder089 { internal static ListViewItem.ListViewSubItem Invoke(ListViewItem.ListViewSubItemCollection subItems, int index) => subItems[index]; }
+    internal static class YarrowHolder { internal static void Invoke(ListViewItem.ListViewSubItem subItem, string text) => subItem.Text = text; }
+    internal static class BriskMarker { internal static int Invoke(ListViewItem.ListViewSubItemCollection subItems) => subItems.Count; }
+    internal static class FrostAnchor { internal static string Invoke(ListViewItem.ListViewSubItem subItem) => subItem.Text; }
+    internal static class ServiceHolder116 { internal static ListViewItem Call() => new ListViewItem(); }
+    internal static class Marker69 { internal static void Invoke(ListViewItem item, System.Drawing.Font font) => item.Font = font; }
+    internal static class GaleHolder { internal static System.Drawing.Font Call(System.Drawing.Font font, System.Drawing.FontStyle style) => new System.Drawing.Font(font, style); }
+    internal static class SingletonHolder70 { internal static ListViewItem.ListViewSubItem Invoke(ListViewItem.ListViewSubItemCollection subItems, string text) => subItems.Add(text); }
+    internal static class SingletonHolder1102 { internal static ListViewItem Invoke(ListView.ListViewItemCollection items, ListViewItem item) => items.Add(item); }
+
+    // The device links' settings (AppSettings4): the ACB and drive network addresses and ports, the PCAN adapter's numbers.
+    internal static class SingletonHolder68 { internal static string Invoke() => AppSettings4.ACBIPAddress; }
+    internal static class BriskLantern { internal static long Invoke() => AppSettings4.ACBNetPort; }
+    internal static class SingletonHolder086
+    {
+        internal static string Invoke() => AppSettings4.DriveIPAddress;
+        internal static string Call() => AppSettings4.DriveIPAddress;
+    }
+    internal static class ZephyrAnchor
+    {
+        internal static long Invoke() => AppSettings4.DriveNetPort;
+        internal static long Call() => AppSettings4.DriveNetPort;
+    }
+    internal static class NovaHolder { internal static ulong Call() => AppSettings4.PcanUsbDeviceID; }
+    internal static class WillowAnchor { internal static uint Call() => AppSettings4.PcanPortAdd; }
+    internal static class Marker18 { internal static uint Call() => AppSettings4.PcanBaudRate; }
+    internal static class InstanceHolder18 { internal static uint Call() => AppSettings4.PcanLenzeAdd; }
+
+    // The owner's data and the test plan choices (GlobalSettings), in the order the settings store keeps them.
+    internal static class SingletonHolder129 { internal static string Invoke() => GlobalSettings.OwnersName; }
+    internal static class Marker64 { internal static string Invoke() => GlobalSettings.OwnersEMail; }
+    internal static class InstanceHolder1 { internal static string Invoke() => GlobalSettings.OwnersAddNum; }
+    internal static class InstanceHolder5 { internal static string Invoke() => GlobalSettings.OwnersPostCode; }
+    internal static class InstanceHolder62 { internal static string Invoke() => GlobalSettings.OwnersCountry; }
+    internal static class ServiceHolder025 { internal static void Invoke(string value) => GlobalSettings.OwnersName = value; }
+    internal static class SingletonHolder063
+    {
+        internal static void Invoke(string value) => GlobalSettings.OwnersTelNum = value;
+        internal static void Apply(Control control, bool enabled) => control.Enabled = enabled;
+    }
+    internal static class SingletonHolder05 { internal static void Invoke(string value) => GlobalSettings.OwnersEMail = value; }
+    internal static class SingletonHolder95 { internal static void Invoke(string value) => GlobalSettings.OwnersAddNum = value; }
+    internal static class InstanceHolder69 { internal static void Invoke(string value) => GlobalSettings.OwnersStreet = value; }
+    internal static class InstanceHolder73 { internal static void Invoke(string value) => GlobalSettings.OwnersCountry = value; }
+    internal static class SingletonHolder67 { internal static string Invoke() => GlobalSettings.Language; }
+    internal static class InstanceHolder92 { internal static void Invoke(int value) => GlobalSettings.ManufIndex = value; }
+    internal static class KestrelAnchor2 { internal static void Invoke(int value) => GlobalSettings.PrefixIndex = value; }
+
+    // ContentPage: whether the step may run (copied by Clone; a step that may not is reported before the report is made).
+    internal static class SingletonHolder136
+    {
+        internal static bool Invoke(ContentPage page) => page.IsPermitted;
+        internal static bool Call(ContentPage page) => page.IsPermitted;
+    }
+    internal static class SingletonHolder098 { internal static void Invoke(ContentPage page, bool permitted) => page.IsPermitted = permitted; }
 }

@@ -92,4 +92,15 @@ namespace App
         internal static bool Call(ContentPage page) => page.IsPermitted;
     }
     internal static class SingletonHolder098 { internal static void Invoke(ContentPage page, bool permitted) => page.IsPermitted = permitted; }
+
+    // The state machines' and steps' handlers, raised with their arguments.
+    internal static class SingletonHolder11 { internal static void Refresh(Delegate handler) => handler.DynamicInvoke(); }
+    internal static class QuartzMark { internal static void Apply(Delegate handler) => handler.DynamicInvoke(); }
+    internal static class Holder016 { internal static void Update(Delegate handler) => handler.DynamicInvoke(); }
+    internal static class ServiceHolder030 { internal static void Dispatch(Delegate handler) => handler.DynamicInvoke(); }
+    internal static class SingletonHolder69 { internal static void Write(Delegate handler, string message) => handler.DynamicInvoke(message); }
+
+    internal static class FjordRef { internal static void Apply(ChildControl item, bool selected) => item.Selected = selected; }
+    internal static class InstanceHolder11 { internal static decimal Invoke(string text) => decimal.Parse(text); }
+    internal static class ServiceHolder103 { internal static string[] Invoke(string path) => System.IO.File.ReadAllLines(path); }
 }

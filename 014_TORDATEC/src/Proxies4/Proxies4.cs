@@ -103,4 +103,21 @@ namespace App
     internal static class FjordRef { internal static void Apply(ChildControl item, bool selected) => item.Selected = selected; }
     internal static class InstanceHolder11 { internal static decimal Invoke(string text) => decimal.Parse(text); }
     internal static class ServiceHolder103 { internal static string[] Invoke(string path) => System.IO.File.ReadAllLines(path); }
+
+    // The piston settings (PistonSettings), which the user preferences take as their options' defaults, in the same order.
+    internal static class Marker72 { internal static DataBinding GetDefault() => PistonSettings.PistonPreTravel; }
+    internal static class TimberLedger { internal static Choice GetDefault() => PistonSettings.MinFlyingStarts; }
+    internal static class UmberDispatch { internal static Choice GetDefault() => PistonSettings.MaxFlyingStarts; }
+    internal static class SingletonHolder008 { internal static DataBinding GetDefault() => PistonSettings.DrainPoint; }
+    internal static class SingletonHolder001
+    {
+        internal static DataBinding GetDefault() => PistonSettings.ReturnPoint;
+        internal static DataBinding Invoke() => PistonSettings.ReturnPoint;
+        internal static DataBinding Read() => PistonSettings.ReturnPoint;
+        internal static DataBinding Call() => PistonSettings.ReturnPoint;
+    }
+    internal static class LumenGateway { internal static double GetDefault() => PistonSettings.PistonArea; }
+    internal static class SingletonHolder035 { internal static Choice GetDefault() => PistonSettings.ShotCount; }
+    internal static class Holder118 { internal static bool GetDefault() => PistonSettings.EnableResponseTime; }
+    internal static class Holder072 { internal static ColorScheme GetDefault() => PistonSettings.ResponseTimeThreshold; }
 }

@@ -120,4 +120,47 @@ namespace App
     internal static class SingletonHolder035 { internal static Choice GetDefault() => PistonSettings.ShotCount; }
     internal static class Holder118 { internal static bool GetDefault() => PistonSettings.EnableResponseTime; }
     internal static class Holder072 { internal static ColorScheme GetDefault() => PistonSettings.ResponseTimeThreshold; }
+
+    // The calibration limits (CalibrationLimits) that the screens and the calibration channels read: the pressure demand
+    // limits and range, the pulse width and duration limits of the step editor, the response limits (mean and spread) of
+    // the meter, the DAQ count, resistance and inductance limits, and the rail (PageCache2) and venturi (CommandBar)
+    // pressure calibrations (period, gain range, offset range, pressure limits).
+    internal static class ServiceHolder059
+    {
+        internal static Range<AxisKind> Invoke() => CalibrationLimits.PressureDmndLimits;
+        internal static Range<AxisKind> Get() => CalibrationLimits.PressureDmndLimits;
+        internal static Range<AxisKind> GetInstance() => CalibrationLimits.PressureDmndLimits;
+    }
+    internal static class BasaltJournal
+    {
+        internal static Range<AxisKind> Invoke() => CalibrationLimits.PressureDmndRange;
+        internal static Range<AxisKind> Execute() => CalibrationLimits.PressureDmndRange;
+    }
+    internal static class InstanceHolder103 { internal static Range<Quantity> Get() => CalibrationLimits.PulseWidthLimits; }
+    internal static class AmberRef { internal static Range<Quantity> Get() => CalibrationLimits.DurationLimits; }
+    internal static class ServiceHolder037
+    {
+        internal static Range<Quantity> Invoke() => CalibrationLimits.ResponseLimits;
+        internal static Range<Quantity> GetInstance() => CalibrationLimits.ResponseLimits;
+    }
+    internal static class InstanceHolder133
+    {
+        internal static Range<double> Invoke() => CalibrationLimits.ResponseSDLimits;
+        internal static Range<double> GetInstance() => CalibrationLimits.ResponseSDLimits;
+    }
+    internal static class SingletonHolder028 { internal static Range<Choice> Get() => CalibrationLimits.DAQCountLimits; }
+    internal static class PewterLantern { internal static Range<Coordinate> Invoke() => CalibrationLimits.ResistanceLimits; }
+    internal static class SingletonHolder92 { internal static Range<Bound> Invoke() => CalibrationLimits.InductanceLimits; }
+    internal static class Holder028 { internal static TimeSpan Invoke() => CalibrationLimits.RailPressCalPeriod; }
+    internal static class Holder015 { internal static Range<double> Invoke() => CalibrationLimits.PressureCalGain; }
+    internal static class Holder101 { internal static Range<AxisKind> Invoke() => CalibrationLimits.PressureCalOffset; }
+    internal static class SingletonHolder099
+    {
+        internal static Range<AxisKind> Invoke() => CalibrationLimits.RailPressureCalLimits;
+        internal static Range<AxisKind> GetInstance() => CalibrationLimits.RailPressureCalLimits;
+    }
+    internal static class SingletonHolder51 { internal static TimeSpan Run() => CalibrationLimits.VenturiPressCalPeriod; }
+    internal static class ToolStyle { internal static Range<double> Run() => CalibrationLimits.VenturiPressureCalGain; }
+    internal static class BirchAnchor { internal static Range<AxisKind> Run() => CalibrationLimits.VenturiPressureCalOffset; }
+    internal static class OnyxEmitter { internal static Range<AxisKind> Invoke() => CalibrationLimits.VenturiPressureCalLimits; }
 }

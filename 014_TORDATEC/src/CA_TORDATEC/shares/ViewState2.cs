@@ -50,8 +50,8 @@ namespace App {
         }
         public bool IsValid {
             get {
-                if (Holder101.Invoke().Check(defaultVersion)) {
-                    return Holder015.Invoke().Check(snapshot.Threshold);
+                if (Holder101.Invoke().Contains(defaultVersion)) {
+                    return Holder015.Invoke().Contains(snapshot.Threshold);
                 }
                 return ConstantTable.ValueLookup(106880) != 0;
             }
@@ -68,7 +68,7 @@ namespace App {
             }
         }
         public bool ApplyVersion(AxisKind version) {
-            if (AxisKind.IsAtMost(version, ServiceHolder059.Invoke().Supported)) {
+            if (AxisKind.IsAtMost(version, ServiceHolder059.Invoke().Upper)) {
                 if (AxisKind.IsLess(viewSettings.Version, version) || AxisKind.IsSame(version, new AxisKind(ConstantTable.LabelLookup(106896), (AxisKind.BoundKind)ConstantTable.ValueLookup(106904)))) {
                     viewSettings.Version = version;
                     ErrorReporter.QueueMessage(Strings.GetString(97782), InstanceHolder146.Invoke(Strings.GetString(79446), version.ToString()));

@@ -9,8 +9,8 @@ namespace App
             SerialNumber = (uint)ConstantTable.ValueLookup(105944);
             VariantCode = (uint)ConstantTable.ValueLookup(105948);
             Timeout = SingletonHolder51.Run();
-            SetSecondaryRange(BirchAnchor.Run().Primary.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105952)), BirchAnchor.Run().Secondary.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105956)));
-            SetPrimaryRange(ToolStyle.Run().Primary, ToolStyle.Run().Secondary);
+            SetSecondaryRange(BirchAnchor.Run().Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105952)), BirchAnchor.Run().Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(105956)));
+            SetPrimaryRange(ToolStyle.Run().Lower, ToolStyle.Run().Upper);
             InitializeContext();
         }
 

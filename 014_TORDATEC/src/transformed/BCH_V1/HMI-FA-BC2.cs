@@ -71,7 +71,7 @@ namespace App
                 pageState.Settings.Reference;
             ViewState2.Instance
                 .ApplyVersion(SingletonHolder099.GetInstance()
-                    .Version);
+                    .Upper);
             JadeEmitter.Show(pageState.Settings.OnMessage, Strings.GetString(95667));
         }
 

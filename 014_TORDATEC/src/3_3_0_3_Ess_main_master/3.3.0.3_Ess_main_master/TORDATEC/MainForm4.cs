@@ -31,10 +31,10 @@ namespace App {
 				ChartLayout.AddButton(ConstantTable.ValueLookup(60316), ToolbarButtonBody.Id, (ChartLayout.State) ConstantTable.ValueLookup(60320), new StatusHandler(this.RequestBodyEdit));
 				ChartLayout.AddButton(ConstantTable.ValueLookup(60324), ToolbarButtonSave.Id, (ChartLayout.State) ConstantTable.ValueLookup(60328), new StatusHandler(this.ShowSavePageDialog));
 				
-				computerWinsBox.Caption = SingletonHolder099.Invoke().PrimaryValue.ToString();
-				humanWinsBox.Caption = SingletonHolder099.Invoke().SecondaryValue.ToString();
-				bodySizeBox.Caption = OnyxEmitter.Invoke().PrimaryValue.ToString();
-				bodyRadioButton.Caption = OnyxEmitter.Invoke().SecondaryValue.ToString();
+				computerWinsBox.Caption = SingletonHolder099.Invoke().Upper.ToString();
+				humanWinsBox.Caption = SingletonHolder099.Invoke().Lower.ToString();
+				bodySizeBox.Caption = OnyxEmitter.Invoke().Upper.ToString();
+				bodyRadioButton.Caption = OnyxEmitter.Invoke().Lower.ToString();
 
 				this.RefreshHuman();
 				this.RefreshComputer();

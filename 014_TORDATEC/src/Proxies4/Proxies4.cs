@@ -163,4 +163,11 @@ namespace App
     internal static class ToolStyle { internal static Range<double> Run() => CalibrationLimits.VenturiPressureCalGain; }
     internal static class BirchAnchor { internal static Range<AxisKind> Run() => CalibrationLimits.VenturiPressureCalOffset; }
     internal static class OnyxEmitter { internal static Range<AxisKind> Invoke() => CalibrationLimits.VenturiPressureCalLimits; }
+
+    // Whether the steps' results are graded (GlobalSettings): the report's grade lines, the grading step's choice, the store.
+    internal static class SingletonHolder127
+    {
+        internal static bool Invoke() => GlobalSettings.GlobalGradingEnable;
+        internal static bool Call() => GlobalSettings.GlobalGradingEnable;
+    }
 }

@@ -1,6 +1,7 @@
-// The proxies of area "w3f" (014_TORDATEC, namespace App, CONVENTIONS §3). They stand apart from 014_TORDATEC/src/Proxies.cs
-// because that file is in the real build and most of these name 014 types that are not yet; once the whole of 014 comes
-// into the build they belong in a section of their own there.
+// The proxies of area "w3f" (014_TORDATEC, namespace App, CONVENTIONS §3): the remaining proxies of 014, most of them
+// calls of the program's own members (settings, limits, the step's run). They stand apart from ../Proxies.cs only because
+// that file is in the real build and most of these name 014 types that are not yet; once the whole of 014 comes into the
+// build they belong in a section "w3f" there. Each proxy stands here only.
 namespace App
 {
     using System;
@@ -170,4 +171,6 @@ namespace App
         internal static bool Invoke() => GlobalSettings.GlobalGradingEnable;
         internal static bool Call() => GlobalSettings.GlobalGradingEnable;
     }
+
+    internal static class ServiceHolder122 { internal static void Invoke(IExportSettings settings, bool value) => settings.useOffsetDelivery = value; }
 }

@@ -8,9 +8,6 @@ namespace App {
         public Observable(T first, T second) : base(first, second) {
         }
 
-        public T First { get { return Min; } }
-        public T Second { get { return Max; } }
-
         public bool Accepts(T value) { return Contains(value); }
         public bool CanAccept(T value) { return Accepts(value); }
         public bool IsValid(T value) { return Accepts(value); }

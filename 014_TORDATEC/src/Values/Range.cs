@@ -19,6 +19,8 @@ namespace App
 		public T High { get => Max; set => Max = value; }
 		public T Minimum { get => Min; set => Min = value; }
 		public T Maximum { get => Max; set => Max = value; }
+		public T First { get => Min; set => Min = value; }
+		public T Second { get => Max; set => Max = value; }
 
 		public bool Contains(T value) => Comparer<T>.Default.Compare(value, Min) >= 0 && Comparer<T>.Default.Compare(value, Max) <= 0;
 

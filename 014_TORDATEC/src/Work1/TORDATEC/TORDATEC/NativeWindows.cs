@@ -39,26 +39,20 @@ namespace App
             ShowWindow(StartButtonHandle, ConstantTable.ValueLookup(68860));
         }
         
-        [DllImport("user32.dll", EntryPoint = "FindWindow")]
-        private static extern int FindWindow(string className, string windowName);
+        private static int FindWindow(string className, string windowName) => TaskbarWindows.FindWindow(className, windowName);
         
-        [DllImport("user32.dll", EntryPoint = "ShowWindow")]
-        private static extern int ShowWindow(int windowHandle, int command);
+        private static int ShowWindow(int windowHandle, int command) => TaskbarWindows.ShowWindow(windowHandle, command);
         
-        [DllImport("user32.dll", EntryPoint = "FindWindowEx")]
-        public static extern int FindWindowEx(int parentHandle, int childAfterHandle, string className, int windowTitle);
+        public static int FindWindowEx(int parentHandle, int childAfterHandle, string className, int windowTitle) => TaskbarWindows.FindWindowEx(parentHandle, childAfterHandle, className, windowTitle);
         
-        [DllImport("user32.dll", EntryPoint = "GetDesktopWindow")]
-        private static extern int GetDesktopWindow();
+        private static int GetDesktopWindow() => TaskbarWindows.GetDesktopWindow();
     }
     
     public sealed class AppBarNative
     {
-        [DllImport("user32.dll", EntryPoint = "FindWindow", CharSet = CharSet.Auto)]
-        public static extern IntPtr FindWindow(string className, string windowName);
+        public static IntPtr FindWindow(string className, string windowName) => (IntPtr)TaskbarWindows.FindWindow(className, windowName);
         
-        [DllImport("shell32.dll", EntryPoint = "SHAppBarMessage")]
-        public static extern uint SHAppBarMessage(uint message, ref AppBarData data);
+        public static uint SHAppBarMessage(uint message, ref AppBarData data) => TaskbarWindows.SHAppBarMessage(message, data.WindowHandle, data.Parameter);
         
         public AppBarNative()
         {

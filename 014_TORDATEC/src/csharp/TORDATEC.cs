@@ -443,7 +443,7 @@ namespace App
 				}
 				if (SingletonHolder37.Call() != 0 && SingletonHolder085.Invoke(Marker29.Invoke(settings)) != SingletonHolder37.Call())
 				{
-					JudgementLog log = new JudgementLog(Holder080.Call(AppSettings.LogDirectory, Strings.GetString(80325)));
+					LogWriter log = new LogWriter(Holder080.Call(AppSettings.LogDirectory, Strings.GetString(80325)));
 					((IPlotSink)log).AddLine(Strings.GetString(80358));
 					((IPlotSink)log).AddLine(Strings.GetString(80425));
 					((IPlotSink)log).AddLine(InstanceHolder146.Call(Strings.GetString(80492), SingletonHolder37.Call()));

@@ -27,7 +27,7 @@ public sealed partial class MeterPanel : BaseForm {
 
 		InitializeComponent();
 		FormName = Strings.GetString(50174);
-		FormCaption = Localizer.Localize(Strings.GetString(50199));
+		Title = Localizer.Translate(Strings.GetString(50199));
 
 		SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(56788) != 0);
 		SingletonHolder090.Invoke(this, OnLoad);
@@ -95,7 +95,7 @@ public sealed partial class MeterPanel : BaseForm {
 	}
 
 	
-	public override void RefreshLayout()
+	public override void RefreshState()
 	{
 		UpdateDesignMode();
 	}

@@ -45,8 +45,8 @@ namespace App
         public MainForm4()
         {
             InitializeComponent2();
-            ScreenId = Strings.GetString(56325);
-            ScreenTitle = Localizer.Translate(Strings.GetString(45390));
+            FormName = Strings.GetString(56325);
+            Title = Localizer.Translate(Strings.GetString(45390));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(62360) != 0);
             SingletonHolder090.Invoke(this, new System.EventHandler(HandleFormClosing));
             InitializeComponent();

@@ -33,8 +33,8 @@ namespace App
         public ItemPickerForm()
         {
             this.InitializeComponent();
-            PageId = Strings.GetString(58246);
-            PageTitle = Localizer.Translate(Strings.GetString(58267));
+            FormName = Strings.GetString(58246);
+            Title = Localizer.Translate(Strings.GetString(58267));
             this.TopLevel = ConstantTable.ValueLookup(63856) != 0;
             this.VisibleChanged += new EventHandler(this.ItemPickerForm_VisibleChanged);
             this.SetupControls();
@@ -53,7 +53,7 @@ namespace App
             }
         }
 
-        public override void ResetLayout()
+        public override void RefreshState()
         {
         }
 

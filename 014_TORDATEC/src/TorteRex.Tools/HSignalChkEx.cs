@@ -16,8 +16,8 @@ namespace App
             ltExprSigChk = new List<ColumnBinding>() ;
             InitializeComponent() ;
 
-            PageKey = Strings.GetString( 12629 ) ;
-            PageTitle = Localizer.Translate( Strings.GetString( 12658 ) ) ;
+            FormName = Strings.GetString( 12629 ) ;
+            Title = Localizer.Translate( Strings.GetString( 12658 ) ) ;
 
             this.DoubleBuffered = ConstantTable.ValueLookup( 11172 ) != 0 ;
 
@@ -114,7 +114,7 @@ namespace App
         }
 
 
-        public override void OnDataRefresh()
+        public override void RefreshState()
         {
             refreshDispValues() ;
         }

@@ -27,9 +27,9 @@ namespace App
 		public DashboardForm3()
 		{
 			InitializeComponent();
-			HelpKey =
+			FormName =
 				Strings.GetString(  50022 );
-			HeaderText =
+			Title =
 				Localizer.Translate( Strings.GetString(  50047 ) );
 			SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(  56120 ) != 0 );
 
@@ -203,7 +203,7 @@ namespace App
 				if( (int) AppSettings2.Mode
 				    == ConstantTable.ValueLookup( 55328  ) )
 				{
-					HeaderText =
+					Title =
 						Localizer.Translate( Strings.GetString(49393) );
 
 					SelectionContext =
@@ -224,7 +224,7 @@ namespace App
 				if( (int) AppSettings2.Mode
 				    == ConstantTable.ValueLookup( 55336  ) )
 				{
-					HeaderText =
+					Title =
 						Localizer.Translate( Strings.GetString(49430) );
 
 					editingDefaults =
@@ -237,7 +237,7 @@ namespace App
 			}
 		}
 
-		public override void ApplyLayoutDefaults(  )
+		public override void RefreshState(  )
 		{
 		}
 

@@ -48,8 +48,8 @@ namespace App
             designMode = ConstantTable.ValueLookup(58312) != 0;
             compactMode = ConstantTable.ValueLookup(58316) != 0;
             InitializeComponent();
-            PageKey = Strings.GetString(51375);
-            PageTitle = Localizer.Translate(Strings.GetString(51398));
+            FormName = Strings.GetString(51375);
+            Title = Localizer.Translate(Strings.GetString(51398));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(58320) != 0);
             SingletonHolder090.Invoke(this, new EventHandler(OnFormLoad));
             InitializeRanges();
@@ -121,7 +121,7 @@ namespace App
             }
         }
 
-        public override void OnRefresh()
+        public override void RefreshState()
         {
             UpdateControls();
         }

@@ -11,7 +11,7 @@ namespace App
 		public PdfViewerForm()
 		{
 			InitializeComponent();
-			FormId = Strings.GetString( 58759 );
+			FormName = Strings.GetString( 58759 );
 			Title = Localizer.Translate( Strings.GetString( 62394 ) );
 			SingletonHolder63.Invoke( this, ConstantTable.ValueLookup( 67928 ) != 0 );
 			this.Load += new System.EventHandler( this.PdfViewerForm_Load );
@@ -44,7 +44,7 @@ namespace App
 			}
 		}
 
-		public override void OnRefresh()
+		public override void RefreshState()
 		{
 			RefreshButtons();
 		}

@@ -96,7 +96,7 @@ namespace App
             this.isLoading = ConstantTable.ValueLookup(58480) != 0;
         }
 
-        public override void OnLayout()
+        public override void RefreshState()
         {
             this.RefreshView();
         }

@@ -44,13 +44,13 @@ namespace App {
 				InstanceHolder96.Apply(this.PreviewBox);
 			}
 
-			base.RefreshDisplay();
+			base.RefreshState();
 		}
 
 		// *
 		// Override
 		// *
-		public override void RefreshDisplay() {
+		public override void RefreshState() {
 			SableBeacon.Apply(this.TitleLabel, this.humanPlayer.Title.ToString());
 			SableBeacon.Apply(this.BodyLabel, this.alarmTimer.Title.ToString());
 			SableBeacon.Apply(this.StatusLabel, this.dealer.LookupMessage(ConstantTable.ValueLookup(60332)));

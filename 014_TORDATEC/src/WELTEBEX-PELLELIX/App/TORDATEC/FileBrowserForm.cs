@@ -75,7 +75,7 @@ namespace App
             // Initialize the form.
             InitializeComponent();
 
-            FormId = Strings.GetString(57043);
+            FormName = Strings.GetString(57043);
             Title = Localizer.Translate(Strings.GetString(57070));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(63152) != 0);
             SingletonHolder090.Invoke(this, new EventHandler(_OnActivate));

@@ -9,8 +9,8 @@ namespace App {
         public TransferForm()
         {
             InitializeComponent();
-            PageName = Strings.GetString(58493);
-            PageTitle = Localizer.Translate(Strings.GetString(65836));
+            FormName = Strings.GetString(58493);
+            Title = Localizer.Translate(Strings.GetString(65836));
             Visible = ConstantTable.ValueLookup(71320) != 0;
 
 
@@ -137,7 +137,7 @@ namespace App {
             UpdateSaveButton();
         }
 
-        public override void UpdateAccessState()
+        public override void RefreshState()
         {
             if (AppSettings2.Current.IsReadOnly || AppSettings2.Current.IsLocked)
             {

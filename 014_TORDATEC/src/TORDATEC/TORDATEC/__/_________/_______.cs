@@ -58,7 +58,7 @@ namespace App
             ResizeViewer();
         }
 
-        public override void OnPrepare()
+        public override void RefreshState()
         {
             RefreshView();
         }

@@ -69,7 +69,7 @@ namespace App
             }
         }
 
-        public override void OnLayoutRefresh()
+        public override void RefreshState()
         {
             this.RefreshPowerModes();
         }

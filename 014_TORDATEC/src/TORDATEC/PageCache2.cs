@@ -117,5 +117,8 @@ namespace App {
 			public ChannelState Settings;
 			public AxisKind Options;
 		}
+		/// <summary>The limits the limits screen sets for the page cache.</summary>
+		public double UpperLimit { get; set; }
+		public double LowerLimit { get; set; }
 	}
 }

@@ -51,7 +51,7 @@ namespace App {
 		// Override
 		// *
 		public override void RefreshState() {
-			SableBeacon.Apply(this.TitleLabel, this.humanPlayer.Title.ToString());
+			SableBeacon.Apply(this.TitleLabel, this.humanPlayer.PageTitle.ToString());
 			SableBeacon.Apply(this.BodyLabel, this.alarmTimer.Title.ToString());
 			SableBeacon.Apply(this.StatusLabel, this.dealer.LookupMessage(ConstantTable.ValueLookup(60332)));
 			this.pageNumberBox.Caption = this.dealer.PageName;
@@ -132,7 +132,7 @@ namespace App {
 
 		private void HandleTitleDialogResult(ActionEventArgs c, System.Windows.Forms.DialogResult d) {
 			if((int)d == ConstantTable.ValueLookup(60348)) {
-				if(this.humanPlayer.IsModified) {
+				if(this.humanPlayer.IsDirty) {
 					this.humanPlayer.Start();
 				}
 			}

@@ -594,5 +594,20 @@ namespace App
             {
             }
         }
+
+        /// <summary>
+        ///  True once a test record with a valid testing time is loaded
+        /// </summary>
+        public virtual bool IsTested { get { return IsValid; } }
+
+        /// <summary>
+        ///  True if the last start of the channel failed
+        /// </summary>
+        public virtual bool IsFailed { get { return failed; } }
+
+        /// <summary>
+        ///  True while the test date plus the timeout lies ahead of the current time
+        /// </summary>
+        public virtual bool IsCurrent { get { return IsBusy; } }
     }
 }

@@ -30,5 +30,9 @@ namespace App
         void Reset();
         bool Validate();
         DateTime LastUpdated { get; }
+        bool IsTested { get; }
+        bool IsFailed { get; }
+        DateTime Timestamp { get; }
+        bool IsCurrent { get; }
     }
 }

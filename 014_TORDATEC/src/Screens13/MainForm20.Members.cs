@@ -199,7 +199,7 @@ namespace App {
         /// <summary>Shows the exported report in the PDF viewer.</summary>
         private void OpenFile(string reportName) {
             AppSettings2.DocumentPath = Path.Combine(Path.Combine(this.SelectedFolder(), Strings.GetString(42791)), reportName + Strings.GetString(42950));
-            AppFlags.Notify(Strings.GetString(56482));
+            AppFlags.ShowForm(Strings.GetString(56482));
         }
 
         private bool HasReportData() {

@@ -27,7 +27,7 @@ namespace App
             this.launcher = new ProcessLauncher();
 
             this.InitializeComponent();
-            this.ScreenName = Strings.GetString(56482);
+            this.FormName = Strings.GetString(56482);
             this.Title = Localizer.Translate(Strings.GetString(65997));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(71732) != 0);
             SingletonHolder090.Invoke(this, new EventHandler(RefreshScreen));
@@ -87,9 +87,9 @@ namespace App
                 if (File.Exists(documentPath))
                 {
                     ChartLayout.SetButtonState(ConstantTable.ValueLookup(71392), (ChartLayout.State)ConstantTable.ValueLookup(71396));
-                    launcher.FileName = dststrFLD;
-                    launcher.Arguments = dststrTRIG + Strings.GetString(61532) + documentPath + Strings.GetString(61532);
-                    launcher.Timeout = (uint)ConstantTable.ValueLookup(71400);
+                    launcher.RcpOrgFnStr = dststrFLD;
+                    launcher.RcpChgFnStr = dststrTRIG + Strings.GetString(61532) + documentPath + Strings.GetString(61532);
+                    launcher.pNwaTimeoutGntdMS = (uint)ConstantTable.ValueLookup(71400);
                     launcher.TryStart();
                 }
             }
@@ -125,7 +125,7 @@ namespace App
 
         private void CancelPrint()
         {
-            launcher.Abort = ConstantTable.ValueLookup(71428) != 0;
+            launcher.rBSPRcp = ConstantTable.ValueLookup(71428) != 0;
         }
 
         private void ShowFirstScreen()

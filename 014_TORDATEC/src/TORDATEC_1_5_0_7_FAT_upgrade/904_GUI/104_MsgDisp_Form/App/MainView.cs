@@ -25,7 +25,7 @@ namespace App
         {
             this.designMode = ConstantTable.ValueLookup(55192) != 0;
             this.InitializeComponent();
-            base.GroupName = StringTable.GetString(49045);
+            base.FormName = StringTable.GetString(49045);
             base.Title = Localizer.Translate(StringTable.GetString(49074));
             SingletonHolder63.Apply(this, ConstantTable.ValueLookup(55196) != 0);
             base.Load += new EventHandler(this.OnFormLoad);
@@ -62,7 +62,7 @@ namespace App
             {
                 ChartLayout.Reset();
                 ChartLayout.Register(ConstantTable.ValueLookup(54568), ToolbarButtonPrev.Id, (ChartLayout.State) ConstantTable.ValueLookup(54572), new StatusHandler(this.OnStatusChanged));
-                currentState = SettingsForm.Current;
+                currentState = SettingsForm.CurrentState;
                 this.designMode = StoreRefresher.CookieStore.Enabled;
                 this.LoadAndStore();
                 this.RefreshPowerModes();

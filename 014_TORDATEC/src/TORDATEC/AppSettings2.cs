@@ -343,7 +343,7 @@ namespace App {
         public static object ChartItems;
         public static object Channels;
         public static object Current;
-        public static object CurrentReport;
+        public static PageView CurrentReport;
         public static object CurrentSource;
         public static object Host;
         public static object Items;
@@ -393,7 +393,7 @@ namespace App {
         public static bool FileListState;
         public static bool BackListState;
         public static uint SelectedId;
-        public static int KeepCount = 10;
+        public static uint KeepCount = 10;
         public static ZoomMode Mode;
         public static List<string> SerialNumbers = new List<string>();
         public static string[] SeriesNames = { "Series1", "Series2", "Series3", "Series4" };

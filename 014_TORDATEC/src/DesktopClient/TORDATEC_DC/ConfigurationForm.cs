@@ -13,7 +13,7 @@ namespace App
 			this.settingsStore2 = Session.Instance;
 			this.settingsStore = AppHost.Instance.Settings.Store;
 			this.InitializeComponent();
-			this.TitleText = Strings.GetString(47997);
+			this.FormName = Strings.GetString(47997);
 			base.AutoScroll = (ConstantTable.ValueLookup(77592) != 0);
 			base.Load += new EventHandler(this.HandleLoad);
 			this.SetupControls();

@@ -12,11 +12,11 @@ namespace App {
 
         // Properties
 
-        public static int FileCount
+        public static uint FileCount
         {
             get
             {
-                return monitor.FileCount;
+                return (uint)monitor.FileCount;
             }
         }
 

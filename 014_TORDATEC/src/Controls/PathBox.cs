@@ -9,7 +9,8 @@ namespace App
 {
     public class PathBox : UserControl
     {
-        public delegate void BrowseHandler(object sender);
+        /// <summary>Chooses a file for the box; an empty answer leaves the choice to the box's own open dialog.</summary>
+        public delegate string BrowseHandler(object sender);
         public delegate void PathSelectedHandler(object sender);
 
         public event BrowseHandler BrowseRequested;
@@ -34,8 +35,8 @@ namespace App
         /// <summary>Takes over a pair of outside buttons: the first browses, the second clears.</summary>
         public void Attach(object owner, Button browseButton, Button clearButton)
         {
-            browseButton.Click += (s, e) => Browse();
-            clearButton.Click += (s, e) => Reset();
+            if (browseButton != null) browseButton.Click += (s, e) => Browse();
+            if (clearButton != null) clearButton.Click += (s, e) => Reset();
         }
 
         public void Reset()
@@ -45,7 +46,13 @@ namespace App
 
         private void Browse()
         {
-            BrowseRequested?.Invoke(this);
+            string chosen = BrowseRequested?.Invoke(this);
+            if (!string.IsNullOrEmpty(chosen))
+            {
+                box.Text = chosen;
+                PathSelected?.Invoke(this);
+                return;
+            }
             using (OpenFileDialog dialog = new OpenFileDialog { Title = Caption, FileName = box.Text })
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)

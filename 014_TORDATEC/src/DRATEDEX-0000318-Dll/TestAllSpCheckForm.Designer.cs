@@ -25,7 +25,7 @@ namespace App {
             this.registry = ServiceRegistry.Instance;
             this.InitializeComponent();
             this.FormName = Strings.GetString(48139);
-            this.Title = Localizer.Localize(Strings.GetString(48158));
+            this.Title = Localizer.Translate(Strings.GetString(48158));
             SingletonHolder63.Call(this, ConstantTable.ValueLookup(54524) != 0);
             SingletonHolder090.Call(this, new System.EventHandler(this.HandleShown));
             this.SetupPathBox();

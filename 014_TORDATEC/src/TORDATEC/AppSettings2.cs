@@ -390,8 +390,8 @@ namespace App {
         public static bool AdvancedMode;
         public static bool IsRunning;
         public static bool DefaultEnabled;
-        public static bool FileListState;
-        public static bool BackListState;
+        public static string FileListState;
+        public static string BackListState;
         public static uint SelectedId;
         public static uint KeepCount = 10;
         public static ZoomMode Mode;

@@ -140,7 +140,7 @@ namespace App
             this.queryLines1 = AppSettings2.SourceName;
             this.queryLines2 = AppSettings2.TargetName;
             this.numOfTstStepsToCountTimesForm01Stt = FileCleaner.FreeSpace;
-            this.choices = new ItemPickerForm.ChoiceList(AppSettings2.Pages, SingletonHolder127.Invoke());
+            this.choices = new ItemPickerForm.ChoiceList((PageView)AppSettings2.Pages, SingletonHolder127.Invoke());
             this.choices.ChoiceChanged += new ChoiceList.ChoiceChangedHandler(this.choices_ChoiceChanged);
             string[] names = ((ChartHost)AppSettings2.Pages).GetItemNames();
             this.choiceSpinner.ClearItems();

@@ -27,5 +27,7 @@ namespace App
 		public int CompareTo(ProgressBinding other) => UnitValue.Compare(value, other.GetValue(unit));
 
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		/// <summary>The value with the given number of decimals and its unit.</summary>
+		public string ToDisplay(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 	}
 }

@@ -1,31 +1,48 @@
-// Stand-in for the Adobe Reader ActiveX control (AxAcroPDFLib.AxAcroPDF), which Mono cannot host. LoadFile reads
-// the PDF and shows its pages' text one after the other; nothing is rendered as PDF graphics.
+// Stand-in for the Adobe Reader ActiveX control (AxAcroPDFLib.AxAcroPDF), which Mono cannot host (its AxHost cannot
+// create a window); it is a plain control. LoadFile reads the PDF and draws its pages' text one after the other;
+// nothing of the PDF's graphics is rendered.
+using System.ComponentModel;
+using System.Drawing;
+using System.Text;
 using System.Windows.Forms;
 
 namespace AxAcroPDFLib
 {
-  public class AxAcroPDF : AxHost
+  public class AxAcroPDF : Control, ISupportInitialize
   {
-    readonly TextBox view = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill };
+    string text = string.Empty;
 
-    public AxAcroPDF() : base("ca8a9780-280d-11cf-a24d-444553540000")
+    public AxAcroPDF()
     {
-      Controls.Add(view);
+      SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+      BackColor = Color.White;
     }
+
+    /// <summary>The designer's saved control state (kept, not used: there is no ActiveX control behind).</summary>
+    public AxHost.State OcxState { get; set; }
+    void ISupportInitialize.BeginInit() { }
+    void ISupportInitialize.EndInit() { }
 
     public string src { get; private set; }
 
     public bool LoadFile(string fileName)
     {
       var pages = PdfPages.Read(fileName);
-      src = fileName;
-      var text = new System.Text.StringBuilder();
+      var all = new StringBuilder();
       for (int i = 0; i < pages.Count; i++)
       {
-        text.Append("[" + (i + 1) + "/" + pages.Count + "]\r\n" + pages[i].Replace("\n", "\r\n") + "\r\n");
+        all.Append("[" + (i + 1) + "/" + pages.Count + "]\n" + pages[i] + "\n");
       }
-      view.Text = text.ToString();
+      src = fileName;
+      text = all.ToString();
+      Invalidate();
       return pages.Count > 0;
+    }
+
+    protected override void OnPaint(PaintEventArgs e)
+    {
+      base.OnPaint(e);
+      e.Graphics.DrawString(text, Font, Brushes.Black, 10f, 10f);
     }
   }
 }

@@ -1,6 +1,8 @@
 // Stand-in for the Windows Media Player ActiveX control (AxWMPLib.AxWindowsMediaPlayer, WMPLib.IWMPSettings), which
-// Mono cannot host. It plays nothing: it keeps the URL it is given and the settings' modes (e.g. "loop").
+// Mono cannot host (its AxHost cannot create a window); it is a plain control. It plays nothing: it keeps the URL it
+// is given and the settings' modes (e.g. "loop").
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace WMPLib
@@ -14,8 +16,13 @@ namespace WMPLib
 
 namespace AxWMPLib
 {
-  public class AxWindowsMediaPlayer : AxHost
+  public class AxWindowsMediaPlayer : Control, ISupportInitialize
   {
+    /// <summary>The designer's saved control state (kept, not used: there is no ActiveX control behind).</summary>
+    public AxHost.State OcxState { get; set; }
+    void ISupportInitialize.BeginInit() { }
+    void ISupportInitialize.EndInit() { }
+
     sealed class Settings : WMPLib.IWMPSettings
     {
       readonly Dictionary<string, bool> modes = new Dictionary<string, bool>();
@@ -26,7 +33,7 @@ namespace AxWMPLib
     readonly Settings playerSettings = new Settings();
     string url = string.Empty;
 
-    public AxWindowsMediaPlayer() : base("6bf52a52-394a-11d3-b153-00c04f79faa6") { }
+    public AxWindowsMediaPlayer() { }
 
     public string URL { get { return url; } set { url = value ?? string.Empty; Text = url; } }
     public WMPLib.IWMPSettings settings { get { return playerSettings; } }

@@ -110,7 +110,7 @@ namespace App
             EmberEmitter.Invoke(timerState, Strings.GetString(59581));
             UmberRelay.Invoke(timerState, new System.Drawing.Size(ConstantTable.ValueLookup(65956), ConstantTable.ValueLookup(65960)));
             InstanceHolder60.Invoke(timerState, ConstantTable.ValueLookup(65964));
-            timerState.Clicked += new ImageBox.ClickHandler(OnResize);
+            timerState.Refreshed += new ImageBox.ClickHandler(OnResize);
             RavenJournal.Invoke(viewModel, (System.Drawing.Image)SingletonHolder123.Invoke(resources, Strings.GetString(56683)));
             QuartzRelay.Invoke(viewModel, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(65968));
             QuartzCompass.Invoke(viewModel, new System.Drawing.Point(ConstantTable.ValueLookup(65972), ConstantTable.ValueLookup(65976)));

@@ -9,5 +9,21 @@ namespace App
 {
     public class ActionButton : Button
     {
+        /// <summary>The picture of the button.</summary>
+        public Image ButtonImage { get { return Image; } set { Image = value; } }
+
+        /// <summary>Whether the focus rectangle is drawn.</summary>
+        public bool ShowFocus { get; set; }
+
+        /// <summary>Whether the button stands pressed (a click flips it).</summary>
+        public bool Value { get; set; }
+
+        protected override bool ShowFocusCues { get { return ShowFocus && base.ShowFocusCues; } }
+
+        protected override void OnClick(EventArgs e)
+        {
+            Value = !Value;
+            base.OnClick(e);
+        }
     }
 }

@@ -62,6 +62,7 @@ namespace App
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
+            if (IsToggle) IsChecked = !IsChecked;
             ResultSelected?.Invoke(this, DialogResult.OK);
         }
 
@@ -84,5 +85,11 @@ namespace App
         public bool ShowBorder { get; set; }
         public bool ShowShadow { get; set; }
         public bool StretchImage { get; set; }
+
+        /// <summary>The state of a toggle caption.</summary>
+        public bool Value { get { return IsChecked; } set { IsChecked = value; Invalidate(); } }
+        public uint ButtonId { get; set; }
+        public bool ShowText { get; set; }
+        public bool UseHighlight { get; set; }
     }
 }

@@ -71,5 +71,11 @@ namespace App
         }
 
         public Image OverlayImage { get; set; }
+
+        /// <summary>Whether the image fills the box (it is always drawn to the box's size).</summary>
+        public bool Stretch { get; set; }
+
+        /// <summary>The image shown: 0 the image, 1 the pressed image.</summary>
+        public int FrameIndex { get { return isChecked ? 1 : 0; } }
     }
 }

@@ -26,5 +26,11 @@ namespace App
 
         public bool AllowMoveNext { get; set; }
         public bool GaugeEnabled { get; set; }
+
+        public bool AutoScrollEnabled { get { return AutoScroll; } set { AutoScroll = value; } }
+        public bool ShowBorder { get { return BorderStyle != BorderStyle.None; } set { BorderStyle = value ? BorderStyle.FixedSingle : BorderStyle.None; } }
+
+        /// <summary>How far the content is scrolled down.</summary>
+        public int Offset { get { return -AutoScrollPosition.Y; } }
     }
 }

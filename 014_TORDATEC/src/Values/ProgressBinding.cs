@@ -31,5 +31,7 @@ namespace App
 		public override int GetHashCode() => GetValue((ProgressKind)0).GetHashCode();
 
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		/// <summary>The value with the given number of decimals and its unit.</summary>
+		public string ToDisplay(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 	}
 }

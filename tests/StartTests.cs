@@ -49,6 +49,7 @@ namespace Program.Tests
             Assert.Equal(AppSettings.ProductTitle, title);
             Assert.StartsWith(Licensing.LicenceMessages.GetMessage(LicenceMsgType.NoLicenceFile), licenceMessage);
             Assert.False(StoreRefresher.HistoryStore.Enabled);
+            Assert.False(FeatureGate.Instance.IsExtensionLicensed);
         }
     }
 }

@@ -136,9 +136,7 @@ namespace App
         public bool Condition10 { get; set; }
         public bool Condition11 { get; set; }
 
-        public bool IsExtensionLicensed
-        {
-            get { return false; }
-        }
+        /// <summary>Whether the licence enables the extension; the main window's licence check sets it.</summary>
+        public bool IsExtensionLicensed { get; internal set; }
     }
 }

@@ -34,13 +34,16 @@ namespace App
 
         /// <summary>
         /// The licence check of the start: the program's licence file (ValidateLicence) decides whether the licence
-        /// enables the history; the licence server is asked through a LicenceGuard, which reports to this window.
+        /// enables the history and the extension; the licence server is asked through a LicenceGuard, which reports to
+        /// this window, and its expiry disables them again.
         /// </summary>
         private void CheckLicence()
         {
-            StoreRefresher.HistoryStore.Enabled = ValidateLicence(AppSettings.LicenceFile, 0);
+            bool licensed = ValidateLicence(AppSettings.LicenceFile, 0);
+            StoreRefresher.HistoryStore.Enabled = licensed;
+            FeatureGate.Instance.IsExtensionLicensed = licensed;
             licenceGuard = new LicenceGuard(AppSettings.LicenceServerConfig, this);
-            licenceGuard.Expired += () => StoreRefresher.HistoryStore.Enabled = false;
+            licenceGuard.Expired += () => StoreRefresher.HistoryStore.Enabled = FeatureGate.Instance.IsExtensionLicensed = false;
         }
 
         void Licensing.ILicenceChecker.Initialise()

@@ -76,6 +76,7 @@ def statements(text):
         elif c == ")" or c == "]": depth = max(0, depth - 1)
         elif depth == 0 and c in ";{}":
             s = text[start:i].strip()
+            s = re.sub(r"//[^\n]*", "", s).strip()
             if s: res.append((start, s))
             start = i + 1
         i += 1
@@ -89,7 +90,9 @@ SIZES = [("TabControl", None), ("TabPage", None), ("GroupBox", None), ("Panel", 
          ("Field", (150, 24)), ("ComboBox", (150, 24)), ("Selector", (150, 24)), ("UpDown", (120, 24)),
          ("CheckBox", (150, 24)), ("RadioButton", (150, 24)), ("Switch", (150, 24)), ("DateTimePicker", (180, 24)),
          ("StatusStrip", (400, 22)), ("MenuStrip", (400, 24)), ("ToolStrip", (400, 25))]
+CLASSSIZE = {}; SC = [1.0]
 def leafsize(typ, name):
+    if typ in CLASSSIZE: return CLASSSIZE[typ]
     for k, s in SIZES:
         if typ and k.lower() in typ.lower():
             return s or (200, 100)
@@ -98,18 +101,24 @@ def leafsize(typ, name):
             return s or (200, 100)
     return (150, 28)
 
-WORDS = re.compile(r"(Button|Btn|Label|Lbl|TextBox|Txt|ComboBox|Combo|CheckBox|Chk|RadioButton|Panel|GroupBox|Group|Box|ListView|ListBox|List|Gauge|Caption|Field|Switch|Selector|Tab|Page)$", re.I)
+GENERIC = {"button", "btn", "label", "lbl", "textbox", "text", "txt", "combobox", "combo", "cmb", "checkbox", "chk",
+           "radiobutton", "panel", "pnl", "groupbox", "group", "grp", "box", "listview", "listbox", "list", "gauge",
+           "toggle", "caption", "field", "switch", "selector", "header"}
 def caption(var, cls):
-    if var == "this":
-        base = cls
-    else:
-        base = WORDS.sub("", var) or var
-        base = re.sub(r"^(btn|lbl|txt|cmb|chk|rb|grp|pnl|m_|_)", "", base) or var
-    w = re.sub(r"(?<=[a-z0-9])(?=[A-Z])|_+", " ", base).strip()
-    w = re.sub(r"\s+", " ", w)
-    return (w[:1].upper() + w[1:]) if w else var
+    """the words of the control's name (the class name for the screen), without the control-type words"""
+    base = cls if var == "this" else var
+    words = [w for w in re.split(r"_+|(?<=[a-z0-9])(?=[A-Z])|(?<=[A-Z])(?=[A-Z][a-z])", base) if w]
+    if var != "this" and len(words) > 1 and len(words[0]) == 1 and words[0].islower(): words = words[1:]
+    kept = [w for w in words if w.lower() not in GENERIC] or words
+    w = " ".join(kept)
+    return w[:1].upper() + w[1:]
 
 FAMILY = "DejaVu Sans"
+def fit(text, room):
+    """the caption cut to its room, at a word end where it can"""
+    if len(text) <= room: return text
+    cut = text[:room]
+    return (cut[:cut.rfind(" ")] if cut.rfind(" ") > 2 else cut).strip()
 MARGIN, GAP = 8, 8
 SCREEN = (1024, 700); STEP = (780, 560)
 
@@ -134,7 +143,7 @@ def kind(c):
 
 LAYOUTPROPS = {"Location", "Size", "ClientSize", "Font", "Name", "Text", "TabIndex", "AutoScaleMode", "AutoScaleDimensions",
                "Margin", "Padding", "Dock", "Anchor", "Visible", "Enabled", "TabStop", "UseVisualStyleBackColor",
-               "FormattingEnabled", "AutoSize", "ItemHeight", "Width", "Height"}
+               "FormattingEnabled", "AutoSize", "ItemHeight", "Width", "Height", "Caption", "View"}
 entries = {}        # (tab, off) -> (type, value, file, why)
 conflicts = []; skipped = []; overflow = []
 own = collections.Counter()   # (tab, off) -> number of my reads
@@ -163,6 +172,7 @@ def split_args(s):
     if cur.strip(): out.append(cur.strip())
     return out
 
+PER = collections.defaultdict(lambda: {"order": [], "type": {}, "parent": {}, "props": [], "fields": {}, "file": None})
 for f in files:
     text = texts[f]
     cls_pos = classes_in(text)
@@ -171,14 +181,15 @@ for f in files:
                   re.finditer(r"(?:private|protected|internal|public)\s+(?:readonly\s+)?([\w.]+)\s+(\w+)\s*;", text))
     heads = [(m.start(), m.group(1)) for m in re.finditer(
         r"(?:public|private|protected|internal)[\w\s<>\[\],.]*?\b(\w+)\s*\([^)]*\)\s*(?::\s*(?:base|this)\s*\([^)]*\))?\s*\{", text)]
-    per = collections.defaultdict(lambda: {"order": [], "type": {}, "parent": {}, "props": []})
     for pos, st in statements(text):
         cls = [c for p, c, _ in cls_pos if p <= pos]
         if not cls: continue
         cls = cls[-1]
         meth = [h for p, h in heads if p <= pos]
         meth = meth[-1] if meth else ""
-        D = per[cls]
+        D = PER[(os.path.dirname(f), cls)]
+        D["fields"].update(fields)
+        D["file"] = D["file"] or f
         designer = meth.startswith("InitializeComponent") or meth == cls
         # creations
         m = re.match(r"^(?:this\.)?(\w+)\s*=\s*(?:new\s+([\w.]+)\s*\(|(\w+)\.(\w+)\(\s*\)$)", st)
@@ -215,17 +226,21 @@ for f in files:
         if not prop or prop not in LAYOUTPROPS: continue
         if not designer and prop not in ("Location", "Size", "Font", "Name", "TabIndex", "AutoScaleMode", "Margin", "Padding", "AutoScaleDimensions"):
             continue
-        D["props"].append((target, prop, val, reads(val), meth))
+        D["props"].append((target, prop, val, reads(val), meth, f))
 
-    for cls, D in per.items():
+for pas in (1, 2):
+  for (dr, cls), D in sorted(PER.items()):
         if not D["props"]: continue
+        f = D["file"]; fields = D["fields"]
         k = kind(cls)
         # children of each parent, in creation order (then order of first use)
         order = list(D["order"])
-        for t, p, v, r, _ in D["props"]:
+        for t, p, v, r, _, _ in D["props"]:
             if t != "this" and t not in order: order.append(t)
         for c in D["parent"]:
             if c not in order and c != "this": order.append(c)
+        placed = set(D["parent"]) | {t for t, p, v, r, _, _ in D["props"] if p in ("Location", "Size")}
+        order = [c for c in order if c in placed or c in D["parent"].values()]
         kids = collections.defaultdict(list)
         for c in order:
             p = D["parent"].get(c, "this")
@@ -238,7 +253,9 @@ for f in files:
             ch = kids.get(node, [])
             t = typeof(node)
             if node != "this" and not ch:
-                w, h = leafsize(t, node); return (min(w, maxw), h)
+                w, h = leafsize(t, node)
+                if h > 40: w, h = int(w * SC[0]), max(40, int(h * SC[0]))
+                return (min(w, maxw), h)
             if depth > 20: return (100, 30)
             top = 20 if "Group" in t else (26 if "TabControl" in t else MARGIN)
             if "TabControl" in t:
@@ -259,15 +276,20 @@ for f in files:
             return (max(right + MARGIN, 60), y + rowh + MARGIN)
         area = SCREEN if k == "screen" else STEP if k == "step" else SCREEN
         w, h = lay("this", area[0] - 16)
+        SC[0] = 1.0
         if h > area[1] - 39:
             box.clear(); w, h = lay("this", SCREEN[0] - 16)
+        while h > SCREEN[1] - 39 and SC[0] > 0.4:
+            SC[0] -= 0.1; box.clear(); w, h = lay("this", SCREEN[0] - 16)
         if k in ("screen", "step"): box["this"] = (0, 0, min(max(area[0], w + 16), SCREEN[0]), min(max(area[1], h + 39), SCREEN[1]))
         else: box["this"] = (0, 0, min(max(w, 200) + 16, SCREEN[0]), min(max(h, 120) + 39, SCREEN[1]))
+        if k == "other": CLASSSIZE[cls] = box["this"][2:]
+        if pas == 1: continue
         if h > area[1]: overflow.append("%s %s (%s): content %dx%d" % (k, cls, f, w, h))
         tabs = {}
         for c in order:
             p = D["parent"].get(c, "this"); tabs[c] = kids[p if p in kids else "this"].index(c) if c in kids.get(p if p in kids else "this", []) else 0
-        for t, prop, val, r, meth in D["props"]:
+        for t, prop, val, r, meth, f in D["props"]:
             ints = [o for tab, mm, o in r if tab == "C"]
             strs = [o for tab, mm, o in r if tab == "S"]
             b = box.get(t) or box.get("this")
@@ -290,8 +312,10 @@ for f in files:
             elif prop == "Name" and strs:
                 nm = cls if t == "this" else t
                 want("S", strs[0], "s", nm[:sroom(strs[0])].strip(), f, why)
-            elif prop == "Text" and strs and len(r) == 1:
-                want("S", strs[0], "s", caption(t, cls)[:sroom(strs[0])].strip(), f, why)
+            elif prop == "View" and len(ints) == 1 and "ListView" in typeof(t) and re.search(r"\b%s\.Columns\b" % t, texts[f]):
+                want("C", ints[0], "i", 1, f, why)
+            elif prop in ("Text", "Caption") and strs and len(r) == 1:
+                want("S", strs[0], "s", fit(caption(t, cls), sroom(strs[0])), f, why)
             elif prop == "TabIndex" and len(ints) == 1 and len(r) == 1:
                 want("C", ints[0], "i", tabs.get(t, 0), f, why)
             elif prop == "AutoScaleMode" and len(ints) == 1:

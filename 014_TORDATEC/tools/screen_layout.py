@@ -133,6 +133,17 @@ texts = {f: open(f, encoding="utf-8", errors="replace").read() for f in files}
 for f, t in texts.items():
     for _, c, b in classes_in(t):
         if b: bases.setdefault(c, b)
+CONTROLBASES = {"Form", "UserControl", "Control", "Panel", "ContainerControl", "ScrollableControl", "GroupBox",
+                "Label", "Button", "TextBox", "ComboBox", "ListBox", "ListView", "PictureBox", "TabPage", "TabControl"}
+notcontrol = []
+def iscontrol(c):
+    seen = set()
+    while c not in seen:
+        seen.add(c)
+        if c.split(".")[-1] in CONTROLBASES or c in ("BaseForm", "BaseForm2"): return True
+        if c not in bases: return False
+        c = bases[c]
+    return False
 def kind(c):
     seen = set()
     while c in bases and c not in seen:
@@ -190,6 +201,7 @@ for f in files:
         D = PER[(os.path.dirname(f), cls)]
         D["fields"].update(fields)
         D["file"] = D["file"] or f
+        if meth.startswith("InitializeComponent"): D["ic"] = True
         designer = meth.startswith("InitializeComponent") or meth == cls
         # creations
         m = re.match(r"^(?:this\.)?(\w+)\s*=\s*(?:new\s+([\w.]+)\s*\(|(\w+)\.(\w+)\(\s*\)$)", st)
@@ -220,10 +232,10 @@ for f in files:
             if len(args) == 2:
                 target, prop, val = strip_this(args[0]), PROXY[m.group(1)][m.group(2)][1], args[1]
         m = re.match(r"^((?:this\.)?(\w+)\.)?(\w+)\s*=\s*(.*)$", st, re.S)
-        if not prop and m and m.group(3) in LAYOUTPROPS:
+        if not prop and m and (m.group(3) in LAYOUTPROPS or m.group(3).endswith("Color") or m.group(3) == "Increment"):
             target = strip_this(m.group(1)[:-1]) if m.group(1) else "this"
             prop, val = m.group(3), m.group(4)
-        if not prop or prop not in LAYOUTPROPS: continue
+        if not prop or not (prop in LAYOUTPROPS or prop.endswith("Color") or prop == "Increment"): continue
         if not designer and prop not in ("Location", "Size", "Font", "Name", "TabIndex", "AutoScaleMode", "Margin", "Padding", "AutoScaleDimensions"):
             continue
         D["props"].append((target, prop, val, reads(val), meth, f))
@@ -231,6 +243,9 @@ for f in files:
 for pas in (1, 2):
   for (dr, cls), D in sorted(PER.items()):
         if not D["props"]: continue
+        if not (D.get("ic") or iscontrol(cls)):
+            if pas == 2: notcontrol.append(cls)
+            continue
         f = D["file"]; fields = D["fields"]
         k = kind(cls)
         # children of each parent, in creation order (then order of first use)
@@ -312,6 +327,12 @@ for pas in (1, 2):
             elif prop == "Name" and strs:
                 nm = cls if t == "this" else t
                 want("S", strs[0], "s", nm[:sroom(strs[0])].strip(), f, why)
+            elif prop.endswith("Color") and len(ints) in (3, 4) and len(r) == len(ints) and re.search(r"FromArgb|HavenRef", val):
+                rgb = (0, 120, 215) if "Bar" in prop else (128, 128, 128) if re.search("Frame|Border", prop) else \
+                    (240, 240, 240) if re.search("Back|Face|Field|Box|Dial|Gauge", prop) else (0, 0, 0)
+                for o, v in zip(ints, ((255,) if len(ints) == 4 else ()) + rgb): want("C", o, "i", v, f, why)
+            elif prop == "Increment" and len(r) == 1 and r[0][1] == "LabelLookup":
+                want("C", r[0][2], "d", 1.0, f, why)
             elif prop == "View" and len(ints) == 1 and "ListView" in typeof(t) and re.search(r"\b%s\.Columns\b" % t, texts[f]):
                 want("C", ints[0], "i", 1, f, why)
             elif prop in ("Text", "Caption") and strs and len(r) == 1:
@@ -372,4 +393,8 @@ for tab, path in (("C", "ConstantTable.tbl"), ("S", "Strings.tbl")):
 print("props:", dict(stat))
 print("conflicts (mine vs mine):", len(conflicts), "C:", sum(1 for c in conflicts if c.startswith("C"))); print("\n".join([c for c in conflicts if c.startswith("C")][:10]))
 print("skipped:", len(skipped)); open("/tmp/w4t/skipped.txt", "w").write("\n".join(skipped))
+print("not controls (left alone):", sorted(set(notcontrol)))
 print("overflow:", len(overflow)); print("\n".join(overflow[:30]))
+covered = {c for (d, c), D in PER.items() if D["props"]}
+allforms = sorted(c for c in bases if kind(c) in ("screen", "step"))
+print("screens/panels:", len(allforms), "without layout reads:", [c for c in allforms if c not in covered])

@@ -318,7 +318,7 @@ for pas in (1, 2):
             elif prop == "Font" and strs and len(r) >= 2:
                 want("S", strs[0], "s", FAMILY if sroom(strs[0]) >= len(FAMILY) else "Sans", f, why)
                 rest = [(mm, o) for tab, mm, o in r if tab == "C"]
-                title = t == "this" or re.search(r"title|header|head", t, re.I)
+                title = t != "this" and re.search(r"title|header|head", t, re.I)
                 for i, (mm, o) in enumerate(rest):
                     if i == 0: want("C", o, "f", 12.0 if title else 9.0, f, why)
                     elif i == 1: want("C", o, "i", 1 if title else 0, f, why)

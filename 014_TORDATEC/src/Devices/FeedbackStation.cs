@@ -101,7 +101,7 @@ namespace App
             get { return AppHost.Instance.Commands.CodeData.Result; }
         }
 
-        public FeedbackCommands.Codes.StatusCode Status
+        public ContentPage.MessageKind Status
         {
             get { return AppHost.Instance.Commands.CodeData.Status; }
         }

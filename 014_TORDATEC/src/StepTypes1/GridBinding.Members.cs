@@ -26,8 +26,8 @@ namespace App
 		public sealed partial class GridState
 		{
 			/// <summary>The tile graph's answers that the run's states take: its result and its status.</summary>
-			public bool Result;
-			public bool TileStatus;
+			public FeedbackCommands.Codes.ResultCode Result;
+			public ContentPage.MessageKind TileStatus;
 		}
 	}
 }

@@ -142,6 +142,9 @@ namespace App {
 				threshold = value;
 			}
 		}
+		/// <summary>The unload-side upper work tables, one per table index.</summary>
+		public object[] UnloadUpperTable { get; set; }
+
 		private sealed class Sampler {
 			private int channelCount;
 			private int depth;

@@ -305,7 +305,7 @@ namespace App
             }
         }
 
-        public FeedbackCommands.Codes.StatusCode Status
+        public ContentPage.MessageKind Status
         {
             get
             {
@@ -393,6 +393,9 @@ namespace App
                 return AppHost.Instance.Commands.Display.Margin;
             }
         }
+
+        /// <summary>The header table of the work tables, as last read from the device.</summary>
+        public object HeaderData { get; set; }
 
         public delegate void ResumeHandler();
 

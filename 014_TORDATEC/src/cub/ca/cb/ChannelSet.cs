@@ -203,6 +203,9 @@ namespace App {
             set { this.thirdBuffer.Limit = value; }
         }
 
+        /// <summary>The load-side upper work tables, one per table index.</summary>
+        public object[] LoadUpperTable { get; set; }
+
         private sealed class ChannelBuffer {
             private Filter[] filters;
             private double[] values;

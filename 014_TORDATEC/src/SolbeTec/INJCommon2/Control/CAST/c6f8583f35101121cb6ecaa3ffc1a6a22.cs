@@ -128,6 +128,9 @@ namespace App
         public DataPoint[] Points { get { return AppHost.Instance.Machine.Assist.Points; } }
 
         /// <summary>チャンネル管理クラス</summary>
+        /// <summary>The load-side lower work tables, one per table index.</summary>
+        public object[] LoadLowerTable { get; set; }
+
         private sealed class ChannelSet
         {
             /// <summary>対象個数</summary>

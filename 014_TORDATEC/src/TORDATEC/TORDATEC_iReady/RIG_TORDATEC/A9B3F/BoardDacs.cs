@@ -87,5 +87,10 @@ namespace App
             get { return AppHost.Instance.CtrlBoards.InputMode.Target; }
             set { AppHost.Instance.CtrlBoards.InputMode.Target = value; }
         }
+
+        /// <summary>The temporary memory table and the registered unload tables (one per table index).</summary>
+        public object TempMemory { get; set; }
+
+        public object[] UnloadRegistrationTable { get; set; }
     }
 }

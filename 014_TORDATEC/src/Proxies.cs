@@ -2128,4 +2128,11 @@ namespace App
     // ---- state machines (issue 9) ----
 
     // ---- end of state machines (issue 9) ----
+
+    // ---- leftovers 2 (w4b2) ----
+    internal static class SingletonHolder1332
+    {
+        internal static void Invoke<TKey, TValue>(System.Collections.Generic.Dictionary<TKey, TValue> dictionary) => dictionary.Clear();
+    }
+    // ---- end of leftovers 2 (w4b2) ----
 }

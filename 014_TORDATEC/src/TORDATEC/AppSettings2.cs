@@ -149,7 +149,7 @@ namespace App {
                         if (d == ConstantTable.ValueLookup(77732)) {
                             c[f] = e.Items[f];
                         } else {
-                            c[f] = Propagator.Merge(e.Items[f], c[f]);
+                            c[f] = Propagator.Combine(e.Items[f], c[f]);
                         }
                         f += ConstantTable.ValueLookup(77736);
                     }

@@ -11,6 +11,7 @@ namespace App
 			Bounds = bounds;
 			Option = option;
 		}
+		public Binding(string name, Range<T> bounds, int position) : this(name, bounds) { Position = position; }
 
 		public string Name { get; }
 		public bool Confirmed { get; }
@@ -22,5 +23,7 @@ namespace App
 		public BindingOption Option { get; set; }
 		public BindingOption Options { get => Option; set => Option = value; }
 		public BindingOption Mode { get => Option; set => Option = value; }
+		/// <summary>The position (step) that the range was set at, as a cell keeps its own.</summary>
+		public int Position { get; set; }
 	}
 }

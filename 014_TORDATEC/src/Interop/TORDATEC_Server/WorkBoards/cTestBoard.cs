@@ -273,7 +273,7 @@ namespace App
                 int frameIndex = ConstantTable.ValueLookup(97756);
                 while (frameIndex < Depth)
                 {
-                    Alignment merged = Propagator.MergeTruths(
+                    Alignment merged = Propagator.Combine(
                         HandlerSlots[slot].Value,
                         frames[frameIndex].Assignments[slot].Value);
                     frameIndex += ConstantTable.ValueLookup(97760);
@@ -378,8 +378,8 @@ namespace App
             clone.UpperLimit = UpperLimit;
             clone.frames = new List<Timeline.Frame>();
             clone.axisBinding = new Binding<AxisKind>(Strings.GetString(79453), 
-                new Range<AxisKind>(AxisKind.Min(OriginAxis, 
-                selectedAxis.Value), AxisKind.Max(OriginAxis, 
+                new Range<AxisKind>(AxisKind.Min(Renderer, 
+                selectedAxis.Value), AxisKind.Max(Renderer, 
                 selectedAxis.Value)), ConstantTable.ValueLookup(98304));
             int index = ConstantTable.ValueLookup(98308);
             while (index < Frames.Count)
@@ -556,10 +556,10 @@ namespace App
             HostState.snapshotItems[ConstantTable.ValueLookup(98364)] = base.SecondaryLayout;
             HostState.snapshotBackup[ConstantTable.ValueLookup(98368)] = base.PrimaryLayout;
             HostState.snapshotBackup[ConstantTable.ValueLookup(98372)] = base.SecondaryLayout;
-            HostState.snapshotOrigin = OriginAxis;
+            HostState.snapshotOrigin = Renderer;
             HostState.snapshotCursor = cursor;
-            HostState.snapshotStart = StartChoice;
-            HostState.minMeasure = MinimumQuantity;
+            HostState.snapshotStart = SelectedChoice;
+            HostState.minMeasure = StartQuantity;
             HostState.snapshotFrameRange = axisBinding.Bounds;
             HostState.snapshotResult = (ContentPage.MessageKind)ConstantTable.ValueLookup(98376);
             HostState.snapshotMask = ContentPage.DefaultMask;
@@ -604,13 +604,13 @@ namespace App
                     if (CurrentKind != 0)
                     {
                         bool shown = ConstantTable.ValueLookup(98396) != 0;
-                        Outcome = (Alignment)ConstantTable.ValueLookup(98400);
+                        Handler = (Alignment)ConstantTable.ValueLookup(98400);
                         ContentPage.MessageKind kind = CurrentKind;
                         switch ((int)kind - ConstantTable.ValueLookup(98404))
                         {
                             case 0:
                             case 1:
-                                ServiceHolder124.Get(this).Notify(ref shown, Summary);
+                                ServiceHolder124.Get(this).Notify(ref shown, StatusText);
                                 ServiceHolder124.Get(this).ShowNotice();
                                 return;
                             case 2:
@@ -620,16 +620,16 @@ namespace App
                             case 6:
                             case 7:
                             case 9:
-                                ServiceHolder124.Get(this).Notify(ref shown, Summary);
+                                ServiceHolder124.Get(this).Notify(ref shown, StatusText);
                                 ServiceHolder124.Get(this).ShowFault();
                                 return;
                             default:
-                                ServiceHolder124.Get(this).Notify(ref shown, Summary);
+                                ServiceHolder124.Get(this).Notify(ref shown, StatusText);
                                 ServiceHolder124.Get(this).ShowOk();
                                 return;
                         }
                     }
-                    Outcome = (Alignment)ConstantTable.ValueLookup(98408);
+                    Handler = (Alignment)ConstantTable.ValueLookup(98408);
                     ServiceHolder124.Get(this).ShowOk();
                 }
                 return;

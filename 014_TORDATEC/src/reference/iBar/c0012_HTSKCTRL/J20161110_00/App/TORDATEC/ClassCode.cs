@@ -206,12 +206,12 @@ namespace App
                     List<Timeline.Frame> frames = paths[j];
                     for (Int32 l = ValueLookup(98624); l < frames.Count; l += ValueLookup(98664))
                     {
-                        if (l == 0 && (Int32)frames[l].Enabled[(Int32)c].Value != 0)
+                        if (l == 0 && (Int32)frames[l].Assignments[(Int32)c].Value != 0)
                         {
                             stru.Xs[j - ValueLookup(98628)] = frames[l].Currents[(Int32)c].Value.GetValue((Quantity.ConditionKind)ValueLookup(98632));
                             stru.Ys[j - ValueLookup(98636)] = frames[l].Offset.Value.GetValue((Quantity.ConditionKind)ValueLookup(98640));
                         }
-                        else if (l == ValueLookup(98644) && (Int32)frames[l].Enabled[(Int32)c].Value != 0)
+                        else if (l == ValueLookup(98644) && (Int32)frames[l].Assignments[(Int32)c].Value != 0)
                         {
                             stru.Zs[j - ValueLookup(98648)] = frames[l].Currents[(Int32)c].Value.GetValue((Quantity.ConditionKind)ValueLookup(98652));
                             stru.Weights[j - ValueLookup(98656)] = frames[l].Offset.Value.GetValue((Quantity.ConditionKind)ValueLookup(98660));
@@ -518,8 +518,8 @@ namespace App
                 {
                     Timeline timeline = (Timeline)page;
                     LumenRelay.Invoke(paths, timeline.StepIndex, timeline.Frames);
-                    if ((Int32)timeline.Frames[ValueLookup(99560)].Enabled[(Int32)c].Value == 0
-                        || (Int32)timeline.Frames[ValueLookup(99564)].Enabled[(Int32)c].Value == ValueLookup(99568))
+                    if ((Int32)timeline.Frames[ValueLookup(99560)].Assignments[(Int32)c].Value == 0
+                        || (Int32)timeline.Frames[ValueLookup(99564)].Assignments[(Int32)c].Value == ValueLookup(99568))
                     {
                         ready = ValueLookup(99572) != 0;
                         break;

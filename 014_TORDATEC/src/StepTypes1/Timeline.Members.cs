@@ -32,7 +32,7 @@ namespace App
 			Cell<Quantity>[] results;
 			Cell<Quantity>[] currents;
 			Cell<ColorScheme>[] spans;
-			Cell<ColorScheme>[] readings;
+			Cell<Quantity>[] readings;
 
 			public Option<ColorScheme> Limit { get { return limit; } }
 			public Option<ColorScheme> Target { get { return target; } }
@@ -47,7 +47,7 @@ namespace App
 			public Cell<Quantity>[] Results { get { return results ?? (results = NewCells<Quantity>("Results")); } }
 			public Cell<Quantity>[] Currents { get { return currents ?? (currents = NewCells<Quantity>("Currents")); } }
 			public Cell<ColorScheme>[] Spans { get { return spans ?? (spans = NewCells<ColorScheme>("Spans")); } }
-			public Cell<ColorScheme>[] Readings { get { return readings ?? (readings = NewCells<ColorScheme>("Readings")); } }
+			public Cell<Quantity>[] Readings { get { return readings ?? (readings = NewCells<Quantity>("Readings")); } }
 
 			Cell<T>[] NewCells<T>(string name)
 			{

@@ -55,6 +55,7 @@ namespace App
 		public static string GetUnit(ConditionKind unit) => units[(int)unit];
 		public string ToText() => ToString();
 		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
+		public string GetText(int decimals) => ToText(decimals);
 		public string ToText(string format) => UnitValue.Text(value.ToString(format), units[(int)unit]);
 		/// <summary>The number alone, without its unit (a gauge that shows the unit beside it).</summary>
 		public string FormatShort(int decimals) => value.ToString("F" + decimals);

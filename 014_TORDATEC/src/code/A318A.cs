@@ -14,7 +14,7 @@ namespace App
     {
       bool committed = ChannelSet.Instance.TryCommit();
       SingletonHolder016.Send(this.Machine.messageHandler, ServiceHolder027.Format(Strings.GetString(86364), (object) this.Machine.snapshotSeed, (object) ChannelSet.Instance.Channels[(int) this.Machine.snapshotSeed]));
-      this.Machine.snapshotCursor.Value = AppController.Instance.CurrentValue;
+      this.Machine.snapshotCursor.Value = AppController.Instance.CurrentPosition;
       return this.Current;
     }
 

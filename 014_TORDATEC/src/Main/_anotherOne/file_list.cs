@@ -312,17 +312,17 @@ namespace App
 
         private void UploadProperties()
         {
-            HostState.headerInfo = HeaderInfo;
+            HostState.headerInfo = Settings;
             HostState.footerInfo = Preferences;
             HostState.isReady = ConstantTable.ValueLookup(91712) != 0;
             HostState.currentIndex = ConstantTable.ValueLookup(91716);
-            HostState.filterInfo = FilterChoice;
-            HostState.previousItem = PreviousValue;
+            HostState.filterInfo = SelectedChoice;
+            HostState.previousItem = StartQuantity;
             HostState.keyValues[ConstantTable.ValueLookup(91720)] = PrimaryLayout;
             HostState.keyValues[ConstantTable.ValueLookup(91724)] = SecondaryLayout; 
             HostState.defaultItem = TertiaryLayout; 
             HostState.currentItem = base.Renderer;
-            HostState.headerInfo = HeaderInfo;
+            HostState.headerInfo = Settings;
             HostState.footerInfo = Preferences;
             HostState.pageItems = items; 
             HostState.lastItem = lastItemProperty.Value;
@@ -369,12 +369,12 @@ namespace App
 
                                     if ((int)CurrentKind == ConstantTable.ValueLookup(91760) || (int)CurrentKind == ConstantTable.ValueLookup(91764))
                                     {
-                                        ServiceHolder124.Invoke(this).SetPower(ref ToTigger, DeviceKey);
+                                        ServiceHolder124.Invoke(this).SetPower(ref ToTigger, StatusText);
                                         ServiceHolder124.Invoke(this).ContinueNext();
                                     }
                                     else
                                     {
-                                        ServiceHolder124.Invoke(this).SetPower(ref ToTigger, DeviceKey);
+                                        ServiceHolder124.Invoke(this).SetPower(ref ToTigger, StatusText);
                                         ServiceHolder124.Invoke(this).ReadData();
                                     }
                                 }

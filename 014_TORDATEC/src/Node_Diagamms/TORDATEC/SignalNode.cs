@@ -304,9 +304,9 @@ namespace App
             HostState.Snapshot[ConstantTable.ValueLookup(84736)] = base.PrimaryLayout;
             HostState.Snapshot[ConstantTable.ValueLookup(84740)] = base.SecondaryLayout;
             HostState.Fourth = base.TertiaryLayout;
-            HostState.Choice = AxisSetting;
-            HostState.ModeOne = ModeChoice;
-            HostState.Fifth = TitleValue;
+            HostState.Choice = Renderer;
+            HostState.ModeOne = SelectedChoice;
+            HostState.Fifth = StartQuantity;
             HostState.Primary = _Test_Result.Value;
             HostState.Secondary = _Test_Pass_Fail.Value;
             HostState.Tertiary = _Fail_Data.Value;
@@ -318,8 +318,8 @@ namespace App
             HostState.CurrentMode = _bResetRetryCount.Value;
             HostState.RangeRoute = _ERSData.Items;
             HostState.ParameterRoute = _ERSOldData.Items;
-            HostState.Title = TitleValue;
-            HostState.ModeTwo = ModeChoice;
+            HostState.Title = StartQuantity;
+            HostState.ModeTwo = SelectedChoice;
             HostState.Parameters[ConstantTable.ValueLookup(84744)] = base.PrimaryLayout;
             HostState.Outcome = (MessageKind)ConstantTable.ValueLookup(84748);
             HostState.Outcomes = KindList;
@@ -364,7 +364,7 @@ namespace App
                             {
                                 case 0:
                                 case 1:
-                                    ServiceHolder124.Invoke(this).Prepare(ref notify, StatusContext);
+                                    ServiceHolder124.Invoke(this).Prepare(ref notify, StatusText);
                                     ServiceHolder124.Invoke(this).Retry();
                                     return;
                                 case 2:
@@ -374,11 +374,11 @@ namespace App
                                 case 6:
                                 case 7:
                                 case 9:
-                                    ServiceHolder124.Invoke(this).Prepare(ref notify, StatusContext);
+                                    ServiceHolder124.Invoke(this).Prepare(ref notify, StatusText);
                                     ServiceHolder124.Invoke(this).Reject();
                                     return;
                                 default:
-                                    ServiceHolder124.Invoke(this).Prepare(ref notify, StatusContext);
+                                    ServiceHolder124.Invoke(this).Prepare(ref notify, StatusText);
                                     ServiceHolder124.Invoke(this).Proceed();
                                     return;
                             }

@@ -19,7 +19,7 @@ namespace App
 		public override ParserState5 Check()
 		{
 			ChannelSet.Instance.TryCommit();
-			SingletonHolder016.Write(Machine.messageHandler, ServiceHolder027.Format(Strings.GetString(86364), Machine.snapshotSeed, ChannelSet.Instance.Values[(int)Machine.snapshotSeed]));
+			SingletonHolder016.Write(Machine.messageHandler, ServiceHolder027.Format(Strings.GetString(86364), Machine.snapshotSeed, ChannelSet.Instance.Channels[(int)Machine.snapshotSeed]));
 			return Current;
 		}
 		public override ParserState5 Skip()
@@ -77,7 +77,7 @@ namespace App
 						while (i < FjordVault.Count(snapshot.snapshotFrames))
 						{
 							InstanceHolder50.FrameAt(snapshot.snapshotFrames, i).Results[(int)index].Value = new Quantity(ConstantTable.LabelLookup(97428), (Quantity.ConditionKind)ConstantTable.ValueLookup(97436));
-							InstanceHolder50.FrameAt(snapshot.snapshotFrames, i).States[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97440);
+							InstanceHolder50.FrameAt(snapshot.snapshotFrames, i).Assignments[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97440);
 							i += ConstantTable.ValueLookup(97444);
 						}
 						return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97448));
@@ -99,10 +99,10 @@ namespace App
 			if (ColorScheme.IsAtLeast(cell.span, frame.Target.Value))
 			{
 				Extrapolate(snapshot, frame);
-				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).States[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97472);
+				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Assignments[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97472);
 				if (InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index].Value < frame.MaxAttempts.Value.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(97476)))
 				{
-					InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).States[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97480);
+					InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Assignments[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97480);
 					return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97484));
 				}
 				snapshot.snapshotCount = snapshot.snapshotCount - ConstantTable.ValueLookup(97488);
@@ -118,7 +118,7 @@ namespace App
 			snapshot.snapshotItems[ConstantTable.ValueLookup(97512)] = Correct(snapshot, frame);
 			if (Quantity.IsLess(snapshot.snapshotItems[ConstantTable.ValueLookup(97516)], frame.LowerLimit.Value))
 			{
-				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).States[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97520);
+				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Assignments[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97520);
 				return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97524));
 			}
 			return new ReadState3(snapshot);
@@ -198,7 +198,7 @@ namespace App
 				Quantity delta = new Quantity(ColorScheme.Subtract(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97716)).span, frame.Target.Value).GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(97720), ConstantTable.LabelLookup(97724)) * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(97732));
 				frame.Results[(int)index].Value = Quantity.Subtract(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97736)).anchor, delta);
 				frame.Spans[(int)index].Value = frame.Target.Value;
-				frame.Readings[(int)index].Value = ChannelSet.Instance.Values[(int)index];
+				frame.Readings[(int)index].Value = ChannelSet.Instance.Channels[(int)index];
 				SingletonHolder016.Write(snapshot.messageHandler, InstanceHolder94.Format(Strings.GetString(86728), snapshot.snapshotCount, frame.Results[(int)index].Value.ToString(), frame.Spans[(int)index].Value.ToString()));
 			}
 		}

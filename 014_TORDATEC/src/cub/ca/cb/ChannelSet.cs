@@ -203,6 +203,12 @@ namespace App {
             set { this.thirdBuffer.Limit = value; }
         }
 
+        /// <summary>The channels' filtered values (first group) as of the last commit.</summary>
+        public Quantity[] Channels
+        {
+            get { return this.firstBuffer.ToSamples(); }
+        }
+
         /// <summary>The load-side upper work tables, one per table index.</summary>
         public object[] LoadUpperTable { get; set; }
 

@@ -13,13 +13,13 @@ namespace App
 
         public override DecoderState Continue()
         {
-            Propagator.PropagateAll<AxisKind>(AppController.Instance.Target, ConstantTable.ValueLookup(89272), Context.Columns.AxisCells, Context.AxisBinding.Bounds);
+            Propagator.PropagateEach<AxisKind>(AppController.Instance.Target, ConstantTable.ValueLookup(89272), Context.Columns.AxisCells, Context.AxisBinding.Bounds);
             return CurrentState;
         }
 
         public override DecoderState Render()
         {
-            Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Target, ConstantTable.ValueLookup(89276), Context.Columns.ColorCells, Context.ColorBinding.Bounds);
+            Propagator.PropagateEach<ColorScheme>(FeedbackController2.Instance.Values, ConstantTable.ValueLookup(89276), Context.Columns.ColorCells, Context.ColorBinding.Bounds);
             return CurrentState;
         }
 

@@ -8,12 +8,12 @@ namespace App {
             FeedbackController2.Instance.Reset();
         }
         public override DecoderState Continue() {
-            Propagator.PropagateAll<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89304), Context.Columns.AxisCells, Context.AxisBinding.Bounds);
+            Propagator.PropagateEach<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89304), Context.Columns.AxisCells, Context.AxisBinding.Bounds);
             return CurrentState;
         }
         public override DecoderState Render() {
             bool flagged = (byte)ConstantTable.ValueLookup(89308) != 0;
-            bool[] frameResults = Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Values, ConstantTable.ValueLookup(89312), Context.Columns.ColorCells, Context.ColorBinding.Bounds);
+            bool[] frameResults = Propagator.PropagateEach<ColorScheme>(FeedbackController2.Instance.Values, ConstantTable.ValueLookup(89312), Context.Columns.ColorCells, Context.ColorBinding.Bounds);
             if (Choice.IsLess(Context.Columns.Caption, new Choice(ConstantTable.LabelLookup(89316), (Choice.FormatKind)ConstantTable.ValueLookup(89324)))) {
                 Context.Columns.Caption = Choice.Add(Context.Columns.Caption, new Choice(ConstantTable.LabelLookup(89328), (Choice.FormatKind)ConstantTable.ValueLookup(89336)));
             } else {

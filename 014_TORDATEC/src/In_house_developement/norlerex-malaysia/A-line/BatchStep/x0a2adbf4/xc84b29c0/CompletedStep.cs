@@ -17,7 +17,7 @@ namespace App {
             RuleEngine.Instance.CheckCount(Context.ColumnLayout);
         }
         public override DecoderState Continue() {
-            Propagator.PropagateAll<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89392), Context.Columns.AxisCells, Context.AxisBinding.Bounds);
+            Propagator.PropagateEach<AxisKind>(AppController.Instance.Axes, ConstantTable.ValueLookup(89392), Context.Columns.AxisCells, Context.AxisBinding.Bounds);
             return CurrentState;
         }
         public override DecoderState Tick() {

@@ -16,7 +16,7 @@ namespace App {
             this.context.baseData = snapshot.initialValue;
             this.context.initChoice = snapshot.lowLimitChoice;
             this.targetRange = new Range<AxisKind>(AxisKind.Subtract(this.context.currentValue, this.context.tolerance), AxisKind.Add(this.context.currentValue, this.context.tolerance));
-            bool merged = Settings2.Instance.Merge(this.context.settings);
+            bool merged = Settings2.Instance.Merge(this.context.preferences);
             bool executed = RuleEngine.Instance.ExecuteCommand(this.context.currentValue);
         }
         

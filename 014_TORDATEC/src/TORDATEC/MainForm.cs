@@ -602,5 +602,8 @@ namespace App
 			SingletonHolder1192.Call(this, ConstantTable.ValueLookup(10224) != 0);
 		}
 
+
+		/// <summary>The lines of the application's main log (a run clears it when it ends).</summary>
+		public System.Collections.Generic.List<string> LogView { get; } = new System.Collections.Generic.List<string>();
 	}
 }

@@ -97,7 +97,7 @@ namespace App
 
 		public virtual ParserState2 Evaluate()
 		{
-			this.Context.Origin = AppController.Instance.CurrentPosition;
+			this.Context.Origin = AppController.Instance.CurrentTime;
 			SingletonHolder076.Send(this.Context.Messenger, InstanceHolder146.Pack(Strings.GetString(85367), AppController.Instance.CurrentPosition.ToString()));
 			return ParserState2.Result;
 		}

@@ -92,8 +92,5 @@ namespace App
         public object TempMemory { get; set; }
 
         public object[] UnloadRegistrationTable { get; set; }
-
-        /// <summary>The value the session last read (a ramp step keeps it as its end value).</summary>
-        public Quantity CurrentValue { get; set; }
     }
 }

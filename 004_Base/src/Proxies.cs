@@ -77,6 +77,7 @@ namespace App {
         internal static string Encode(ref double value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Get(ref double value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Invoke<T>(ref T value, string format) where T : IFormattable { return value.ToString(format, CultureInfo.InvariantCulture); }
+        internal static CloseReason Invoke(FormClosingEventArgs e) { return e.CloseReason; }
     }
 
     internal static class InstanceHolder48 {

@@ -116,5 +116,40 @@ namespace App
         public bool ShowHeader { get; set; }
         public bool ShowLabels { get; set; }
         public bool WrapItems { get; set; }
+
+        /// <summary>Raised when another page (row) is chosen.</summary>
+        public event EventHandler SelectionChanged;
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            SelectionChanged?.Invoke(this, e);
+        }
+
+        /// <summary>The number of rows; setting it adds blank rows or drops the last ones.</summary>
+        public int ItemCount
+        {
+            get { return Items.Count; }
+            set
+            {
+                while (Items.Count > Math.Max(value, 0))
+                {
+                    Items.RemoveAt(Items.Count - 1);
+                    styles.RemoveAt(styles.Count - 1);
+                    states.RemoveAt(states.Count - 1);
+                }
+                while (Items.Count < value)
+                {
+                    AddItem(string.Empty);
+                }
+            }
+        }
+
+        /// <summary>Whether the strip has a frame.</summary>
+        public bool ShowFrame { get { return BorderStyle != BorderStyle.None; } set { BorderStyle = value ? BorderStyle.FixedSingle : BorderStyle.None; } }
+        /// <summary>Whether the vertical scroll bar is always shown.</summary>
+        public bool ShowScrollBar { get { return ScrollAlwaysVisible; } set { ScrollAlwaysVisible = value; } }
+        /// <summary>The number of rows a page holds.</summary>
+        public int PageSize { get; set; }
     }
 }

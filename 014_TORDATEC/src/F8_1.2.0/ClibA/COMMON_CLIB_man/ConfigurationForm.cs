@@ -40,8 +40,8 @@ namespace App
             BindingMode value = new BindingMode(
 	             Marker80.Invoke(ServiceHolder088.Call(heightUpDown)),
                 (BindingMode.FontFamilyName)ConstantTable.ValueLookup(74436));
-            FeedbackSession.Current.Height = value;
-            if (BindingMode.IsSame(value, FeedbackSession.Current.Height))
+            FeedbackSession.Instance.Height = value;
+            if (BindingMode.IsSame(value, FeedbackSession.Instance.Height))
             {
                 SingletonHolder134.Call(pageCountUpDown, Holder047.Invoke());
                 return;
@@ -54,8 +54,8 @@ namespace App
             BindingMode value = new BindingMode(
 	             Marker80.Invoke(ServiceHolder088.Call(limitUpDown)),
                 (BindingMode.FontFamilyName)ConstantTable.ValueLookup(74440));
-            FeedbackSession.Current.Limit = value;
-            if (BindingMode.IsSame(value, FeedbackSession.Current.Limit))
+            FeedbackSession.Instance.Limit = value;
+            if (BindingMode.IsSame(value, FeedbackSession.Instance.Limit))
             {
                 SingletonHolder134.Call(pageCountUpDown, Holder047.Invoke());
                 return;

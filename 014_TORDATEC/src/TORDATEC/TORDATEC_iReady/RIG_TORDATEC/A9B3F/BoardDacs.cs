@@ -87,5 +87,11 @@ namespace App
             get { return AppHost.Instance.CtrlBoards.InputMode.Target; }
             set { AppHost.Instance.CtrlBoards.InputMode.Target = value; }
         }
+
+        /// <summary>The height that the settings page sets and checks back.</summary>
+        public BindingMode Height { get; set; }
+
+        /// <summary>The limit that the settings page sets and checks back.</summary>
+        public BindingMode Limit { get; set; }
     }
 }

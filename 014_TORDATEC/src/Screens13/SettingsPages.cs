@@ -22,7 +22,7 @@ namespace App
             StoreSettings(currentState);
             if (selectionContext != null && useCustomSettings)
             {
-                selectionContext.CustomSettings = currentState;
+                selectionContext.Configuration = currentState;
             }
             AppSettings2.Modified = AppSettings2.Modified || isDirty;
             isDirty = false;

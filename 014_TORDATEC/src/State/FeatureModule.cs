@@ -33,6 +33,10 @@ namespace App
 			get { return currentStep == null ? string.Empty : currentStep.DisplayTitle; }
 		}
 
+		/// <summary>The page state and page count that the limits screen shows.</summary>
+		public int PageStatus { get; set; }
+		public int PageCount { get; set; }
+
 		public override void Start()
 		{
 			ApplyState();

@@ -339,7 +339,7 @@ namespace App {
         public static object Gallery;
         public static object GalleryEvents;
         public static object Chart;
-        public static object Charts;
+        public static ChartHost Charts;
         public static object ChartItems;
         public static object Channels;
         public static object Current;

@@ -102,6 +102,12 @@ namespace App
 			get { return pages.Find(p => p is UserSettings) as UserSettings; }
 		}
 
+		/// <summary>The results page whose preferences the steps take when they have none of their own.</summary>
+		public UserPreferences GlobalPreferences
+		{
+			get { return pages.Find(p => p is UserPreferences) as UserPreferences; }
+		}
+
 		public List<ChildControl> Items { get { return items; } }
 		public int ItemCount { get { return items.Count; } }
 		public int Count { get { return items.Count; } }

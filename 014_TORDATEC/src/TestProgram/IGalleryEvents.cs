@@ -34,6 +34,8 @@ namespace App
 		public bool IsLocked { get; set; }
 		public bool IsRemote { get; set; }
 		public bool IsActive { get; set; }
+		/// <summary>Whether the document's file is write-protected.</summary>
+		public bool IsReadOnly { get { return Pages != null && Pages.IsProtected; } }
 
 		public int SelectedIndex
 		{

@@ -136,14 +136,14 @@ namespace App
 
         private void OnCopyGlobal()
         {
-            currentState = AppSettings2.Current.Settings.Clone();
+            currentState = ((ChartHost)AppSettings2.Current).Configuration.Clone();
             useCustomSettings = ConstantTable.ValueLookup(56964) != 0;
             isDirty = ConstantTable.ValueLookup(56968) != 0;
         }
 
         private void OnUseGlobal()
         {
-            currentState = AppSettings2.Current.Settings;
+            currentState = ((ChartHost)AppSettings2.Current).Configuration;
             ShowSettings(currentState);
             useCustomSettings = ConstantTable.ValueLookup(56972) != 0;
             isDirty = ConstantTable.ValueLookup(56976) != 0;
@@ -218,7 +218,7 @@ namespace App
         {
             compactMode = AppSettings2.CompactMode;
             advancedMode = AppSettings2.AdvancedMode;
-            initialSettings = AppSettings2.Current.Settings.Clone();
+            initialSettings = ((ChartHost)AppSettings2.Current).Configuration.Clone();
             useCustomSettings = selectionContext.IsConfigured;
             initialSettings = useCustomSettings ? selectionContext.Configuration : initialSettings;
             currentState = initialSettings;

@@ -139,7 +139,7 @@ namespace App {
 
         public override void RefreshState()
         {
-            if (AppSettings2.Current.IsReadOnly || AppSettings2.Current.IsLocked)
+            if (((IGalleryEvents)AppSettings2.Current).IsReadOnly || ((IGalleryEvents)AppSettings2.Current).IsLocked)
             {
                 ChartLayout.SetButtonState(ConstantTable.ValueLookup(70160), (ChartLayout.State)ConstantTable.ValueLookup(70164));
                 return;

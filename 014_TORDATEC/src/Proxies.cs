@@ -1317,7 +1317,7 @@ namespace App
 
     internal static class InstanceHolder131
     {
-        internal static decimal Invoke(string text) => decimal.Parse(text);
+        internal static decimal Invoke(int value) => new decimal(value);
     }
 
     internal static class SingletonHolder052
@@ -2023,8 +2023,8 @@ namespace App
 
     internal static class ServiceHolder056
     {
-        internal static decimal Invoke(double value) => (decimal)value;
-        internal static decimal FromDouble(double value) => (decimal)value;
+        internal static uint Invoke(double value) => Convert.ToUInt32(value);
+        internal static uint FromDouble(double value) => Convert.ToUInt32(value);
     }
 
     internal static class Holder102

@@ -124,7 +124,8 @@ namespace App
         public Color DialColor { get; set; }
         public Color GaugeColor { get; set; }
         public Color TextColor { get; set; }
-        public Font CaptionFont { get; set; }
+        /// <summary>The colour of the caption's text when the gauge is disabled (the designers give it a grey or black).</summary>
+        public Color CaptionFont { get; set; }
         public Font ValueFont { get; set; }
         public Padding CaptionPadding { get; set; }
         public Padding ValuePadding { get; set; }
@@ -200,7 +201,7 @@ namespace App
             bool bad = OutOfRange || style == GaugeStyle.Error;
             if (box.Left > 0)
             {
-                TextRenderer.DrawText(g, caption, CaptionFont ?? Font, new Rectangle(0, 0, box.Left, Height), Enabled ? CaptionColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+                TextRenderer.DrawText(g, caption, Font, new Rectangle(0, 0, box.Left, Height), Enabled ? CaptionColor : CaptionFont.IsEmpty ? SystemColors.GrayText : CaptionFont, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
             }
             Color back = bad ? Color.MistyRose : style == GaugeStyle.Disabled || !Enabled ? SystemColors.Control : style == GaugeStyle.Warning ? Color.LightYellow : editable ? Color.White : ValueBackColor.IsEmpty ? Color.WhiteSmoke : ValueBackColor;
             using (SolidBrush brush = new SolidBrush(back))

@@ -30,7 +30,7 @@ namespace App
         public bool AutoScrollEnabled { get { return AutoScroll; } set { AutoScroll = value; } }
         public bool ShowBorder { get { return BorderStyle != BorderStyle.None; } set { BorderStyle = value ? BorderStyle.FixedSingle : BorderStyle.None; } }
 
-        /// <summary>How far the content is scrolled down.</summary>
-        public int Offset { get { return -AutoScrollPosition.Y; } }
+        /// <summary>The panel's on/off state, which the reports screen saves as a setting (held as set).</summary>
+        public bool Offset { get; set; }
     }
 }

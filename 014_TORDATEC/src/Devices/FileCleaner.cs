@@ -24,6 +24,9 @@ namespace App
 			}
 		}
 
+		/// <summary>The page index that a test-program file is opened at (held as set).</summary>
+		public static int DefaultPath { get; set; }
+
 		private static bool CanStart()
 		{
 			return null != clockView;

@@ -38,3 +38,30 @@ namespace App
     // The chosen test plan (GlobalSettings.TPlanIndex, which InstanceHolder98 writes): -1 none.
     internal static class ServiceHolder127 { internal static int Invoke() => GlobalSettings.TPlanIndex; }
 }
+
+namespace App
+{
+    // The administration flags of GlobalSettings that the reports screen (MainForm20) saves from its six toggles, next
+    // to the plan, maker and prefix choices and the last test plan, before it writes the settings file; nothing in the
+    // code names which toggle is which flag, so they are taken in the order the settings file keeps the flags that no
+    // other call reads or writes. The transfer screen's lock and the item picker read the customer flag; the reports
+    // screen's buttons are live for the manufacturer.
+    internal static class Holder132 { internal static void Invoke(bool value) => GlobalSettings.AllowEndurance = value; }
+    internal static class Marker19 { internal static void Invoke(bool value) => GlobalSettings.EnduranceTest = value; }
+    internal static class Marker43 { internal static void Invoke(bool value) => GlobalSettings.AutoTest = value; }
+    internal static class ServiceHolder002 { internal static void Invoke(bool value) => GlobalSettings.IsManufacturer = value; }
+    internal static class LumenOutbox { internal static void Invoke(bool value) => GlobalSettings.IsCustomer = value; }
+    internal static class OpalAnchor { internal static void Invoke(bool value) => GlobalSettings.AbortOnFailure = value; }
+    internal static class InstanceHolder71
+    {
+        internal static bool Invoke() => GlobalSettings.IsManufacturer;
+        internal static bool Call() => GlobalSettings.IsManufacturer;
+    }
+    internal static class FjordRelay { internal static bool Invoke() => GlobalSettings.IsManufacturer; }
+    internal static class HollowLedger { internal static void Invoke(bool value) => GlobalSettings.GlobalGradingEnable = value; }
+    internal static class Marker47 { internal static bool Invoke() => GlobalSettings.IsCustomer; }
+    internal static class ServiceHolder023 { internal static void Invoke(bool value) => GlobalSettings.IsCustomer = value; }
+
+    // The communication page (DesktopClient ConfigurationForm): the electrical duration beside the ports and the readers.
+    internal static class ServiceHolder114 { internal static double Invoke() => AppSettings4.ElectricalDuration.Value; }
+}

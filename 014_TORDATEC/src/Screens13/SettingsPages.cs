@@ -71,6 +71,20 @@ namespace App
         }
     }
 
+    public sealed partial class MainView : BaseForm
+    {
+        /// <summary>Keeps the shown values in the settings of SettingsForm and returns to it.</summary>
+        private void OnStatusChanged()
+        {
+            if (currentState != null && isDirty)
+            {
+                StoreToSettings(currentState);
+                AppSettings2.Modified = true;
+            }
+            AppFlags.GoBack();
+        }
+    }
+
     public sealed partial class DashboardForm3 : BaseForm
     {
         private void GoBack()

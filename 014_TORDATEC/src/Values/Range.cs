@@ -21,6 +21,8 @@ namespace App
 		public T Maximum { get => Max; set => Max = value; }
 		public T First { get => Min; set => Min = value; }
 		public T Second { get => Max; set => Max = value; }
+		/// <summary>The value within the range that is in use (held as set; the item picker offers the steps of that value).</summary>
+		public T CurrentAxis { get; set; }
 
 		public bool Contains(T value) => Comparer<T>.Default.Compare(value, Min) >= 0 && Comparer<T>.Default.Compare(value, Max) <= 0;
 

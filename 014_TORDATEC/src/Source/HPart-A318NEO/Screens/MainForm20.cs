@@ -149,7 +149,7 @@ namespace App {
             Marker43.Invoke(this.helpButton.Value);
             ServiceHolder002.Invoke(this.finishButton.Value);
             LumenOutbox.Invoke(this.scrollPanel.Offset);
-            OpalAnchor.Invoke(this.timerState.FrameIndex);
+            OpalAnchor.Invoke(this.timerState.Checked);
             GlobalSettings.SaveSettingsFile();
         }
 

@@ -51,6 +51,11 @@ namespace App {
 			get { return base.Items.Find(i => i is CalcEngine) as CalcEngine; }
 		}
 
+		// whether the print and calculation steps are filtered out (ReportGenerator.ApplyFilters)
+		public bool IsFiltered() {
+			return !HasMarkedChild();
+		}
+
 		public bool HasMarkedChild() {
 			bool found = (false);
 			int i = 0;

@@ -22,7 +22,7 @@ namespace App
             StoreSettings(currentState);
             if (selectionContext != null && useCustomSettings)
             {
-                selectionContext.CustomSettings = currentState;
+                selectionContext.Configuration = currentState;
             }
             AppSettings2.Modified = AppSettings2.Modified || isDirty;
             isDirty = false;
@@ -65,6 +65,20 @@ namespace App
             if (currentState != null && isDirty)
             {
                 SaveSettings(currentState);
+                AppSettings2.Modified = true;
+            }
+            AppFlags.GoBack();
+        }
+    }
+
+    public sealed partial class MainView : BaseForm
+    {
+        /// <summary>Keeps the shown values in the settings of SettingsForm and returns to it.</summary>
+        private void OnStatusChanged()
+        {
+            if (currentState != null && isDirty)
+            {
+                StoreToSettings(currentState);
                 AppSettings2.Modified = true;
             }
             AppFlags.GoBack();

@@ -86,6 +86,10 @@ namespace App
         internal static void Apply(Form form, bool topLevel) => form.TopLevel = topLevel;
         internal static void Set(Form form, bool topLevel) => form.TopLevel = topLevel;
         internal static void Execute(Form form, bool topLevel) => form.TopLevel = topLevel;
+        internal static void Invoke(Control control, bool visible) => control.Visible = visible;
+        internal static void Call(Control control, bool visible) => control.Visible = visible;
+        internal static void Apply(Control control, bool visible) => control.Visible = visible;
+        internal static void Set(Control control, bool visible) => control.Visible = visible;
     }
 
     internal static class Holder004

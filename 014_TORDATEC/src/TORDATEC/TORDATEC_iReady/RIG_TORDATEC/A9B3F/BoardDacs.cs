@@ -92,5 +92,11 @@ namespace App
         public object TempMemory { get; set; }
 
         public object[] UnloadRegistrationTable { get; set; }
+
+        /// <summary>The height that the settings page sets and checks back.</summary>
+        public BindingMode Height { get; set; }
+
+        /// <summary>The limit that the settings page sets and checks back.</summary>
+        public BindingMode Limit { get; set; }
     }
 }

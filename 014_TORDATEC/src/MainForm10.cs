@@ -78,7 +78,7 @@ namespace App {
             resetButton.Style = ActionButtonStyle.Default;
             resetButton.Clicked += new System.EventHandler(OnLoad);
             resetButton.IsShown = ConstantTable.ValueLookup(78804) != 0;
-            resetButton.Caption = Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78808));
+            resetButton.Caption = App.Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78808));
             resetButton.SortOrder = ConstantTable.ValueLookup(78812);
             resetButton.ValueRange = new Range<double>(InstanceHolder142.Get(AmberAnchor2.Get().Lower.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78816))), InstanceHolder142.Get(AmberAnchor2.Get().Upper.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78820))));
             activeIcon.Style = IconStyle.Default;
@@ -87,7 +87,7 @@ namespace App {
             UmberMark.Invoke(activeIcon, KestrelFixture.Invoke(resetButton));
             SingletonHolder004.Invoke(activeIcon, ServiceHolder006.Invoke(resetButton));
             LumenRef.Invoke(activeIcon, ServiceHolder026.Invoke(resetButton));
-            activeIcon.IconName = Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78824));
+            activeIcon.IconName = App.Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78824));
             string activeName = activeIcon.IconName;
             MenuPanel activePanel = activeIcon;
             string[] activeImages = new string[ConstantTable.ValueLookup(78828)];

@@ -1817,7 +1817,7 @@ namespace App
 
     internal static class SingletonHolder139
     {
-        internal static void Apply(AxHost control, AxHost.State state) => control.OcxState = state;
+        internal static void Apply(AxWMPLib.AxWindowsMediaPlayer control, AxHost.State state) => control.OcxState = state;
     }
 
     internal static class UmberMark
@@ -1869,7 +1869,7 @@ namespace App
 
     internal static class AmberRelay
     {
-        internal static void Apply(AxHost control, bool enabled) => control.Enabled = enabled;
+        internal static void Apply(Control control, bool enabled) => control.Enabled = enabled;
     }
 
     internal static class SingletonHolder04

@@ -302,8 +302,8 @@ namespace App
 				if (SelectionContext != null)
 				{
 					base.RefreshView();
-					ElementStyling.ApplyState<SeriesItem, AxisKind>(axisItems, SelectionContext.Data.AxisStates, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.IsRunning);
-					ElementStyling.ApplyState<SeriesItem, ColorScheme>(schemeItems, SelectionContext.Data.SchemeStates, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.IsRunning);
+					ElementStyling.ApplyState<SeriesItem, AxisKind>(axisItems, SelectionContext.Data.AxisStates, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.Initialized);
+					ElementStyling.ApplyState<SeriesItem, ColorScheme>(schemeItems, SelectionContext.Data.SchemeStates, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.Initialized);
 					ElementStyling.UpdatePictureBoxes(pictureBoxes, ContentPage.VisibleChannels);
 				}
 			}

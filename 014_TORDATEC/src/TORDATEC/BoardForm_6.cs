@@ -22,7 +22,6 @@ namespace App
 	using App.Singletons;
 	using HXmlDatRw;
 	using App.Singletons;
-	using System.Printing;
 	using HTskCtrl;
 	using BoschCode;
 	using ContiCode;
@@ -58,7 +57,7 @@ namespace App
 			SeriesItem e = c as SeriesItem;
             if (e != null)
             {
-                eventRegistry.SetRange(9, ElementStyling.MeasureElements(e, secondaryCells[3]));
+                eventRegistry.SetRange(9, ElementStyling.MeasureElements<SeriesItem>(e, secondaryCells[3]));
                 OnAltCellClicked(e, null);
                 AppSettings2.IsModified = true;
             }
@@ -69,7 +68,7 @@ namespace App
 			SeriesItem e = c as SeriesItem;
             if (e != null)
             {
-                eventRegistry.SetRange(15, ElementStyling.MeasureElements(e, secondaryCells[6]));
+                eventRegistry.SetRange(15, ElementStyling.MeasureElements<SeriesItem>(e, secondaryCells[6]));
                 HandleSeriesAdded(e, null);
                 AppSettings2.IsModified = true;
             }

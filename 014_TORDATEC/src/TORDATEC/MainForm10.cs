@@ -111,7 +111,7 @@ namespace App
             this.pageView.SelectionChanged += new EventHandler(this.HandlePageSelected);
             for (int index = ConstantTable.ValueLookup(81696); index <= ConstantTable.ValueLookup(81708); index += ConstantTable.ValueLookup(81704))
             {
-                this.pageView.SetPage(index, AppSettings2.Pages[index - ConstantTable.ValueLookup(81700)]);
+                this.pageView.SetPage(index, ((ChartHost)AppSettings2.Pages).GetPage(index - ConstantTable.ValueLookup(81700)));
             }
         }
 

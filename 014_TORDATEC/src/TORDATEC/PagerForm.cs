@@ -30,13 +30,13 @@ namespace App
 
         private void pbAccept_Click(object sender, EventArgs e)
         {
-            state.Source.Reply(ConstantTable.ValueLookup(105224) != 0);
+            state.Source.Invoke(ConstantTable.ValueLookup(105224) != 0);
         }
 
         private void pbReject_Click(object sender, EventArgs e)
         {
             AuditLogger.Record((TORDATEC.AuditAction)ConstantTable.ValueLookup(105228), string.Concat(Strings.GetString(61131), state.Major.ToString(), Strings.GetString(95076), state.Minor.ToString()));
-            state.Source.Reply(ConstantTable.ValueLookup(105232) != 0);
+            state.Source.Invoke(ConstantTable.ValueLookup(105232) != 0);
         }
 
         private void LoadImages()

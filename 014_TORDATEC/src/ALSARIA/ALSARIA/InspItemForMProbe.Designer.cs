@@ -207,7 +207,7 @@ namespace App
             SeriesItem item = sender as SeriesItem;
             if (item != null)
             {
-                this.sequence.Items[this.currentIndex].JudgeSpec.Value = ElementStyling.MeasureElements(item, this.judgeItems);
+                this.sequence.Items[this.currentIndex].JudgeSpec.Value = ElementStyling.MeasureElements<SeriesItem>(item, this.judgeItems);
                 AppSettings2.IsSaved = ConstantTable.ValueLookup(34916) != 0;
             }
         }
@@ -236,7 +236,7 @@ namespace App
             LabelSlot slot = sender as LabelSlot;
             if (slot != null)
             {
-                this.sequence.Items[this.currentIndex].MeasureSpec.Value = ElementStyling.MeasureElements(slot, this.specSlots);
+                this.sequence.Items[this.currentIndex].MeasureSpec.Value = ElementStyling.MeasureElements<LabelSlot>(slot, this.specSlots);
                 AppSettings2.IsSaved = ConstantTable.ValueLookup(34932) != 0;
             }
         }
@@ -290,8 +290,8 @@ namespace App
 	
 		private void ApplyStates()
 		{
-            ElementStyling.ApplyState<SeriesItem, AxisKind>(this.judgeItems[ConstantTable.ValueLookup(34976)], this.sequence.States[this.currentIndex].JudgeState, ConstantTable.ValueLookup(34980) != 0, this.sequence.IsLocked, MainForm10.EditMode);
-            ElementStyling.ApplyState<LabelSlot, AxisKind>(this.specSlots, this.sequence.States[this.currentIndex].SpecStates, ContentPage.ColumnFlags, this.sequence.IsLocked, MainForm10.EditMode);
+            ElementStyling.ApplyState<SeriesItem, AxisKind>(this.judgeItems[ConstantTable.ValueLookup(34976)], this.sequence.States[this.currentIndex].JudgeState, ConstantTable.ValueLookup(34980) != 0, this.sequence.IsLocked, MainForm10.Initialized);
+            ElementStyling.ApplyState<LabelSlot, AxisKind>(this.specSlots, this.sequence.States[this.currentIndex].SpecStates, ContentPage.ColumnFlags, this.sequence.IsLocked, MainForm10.Initialized);
             ElementStyling.UpdatePictureBoxes(this.pictureBoxes, ContentPage.ColumnFlags);
 		}
 

@@ -3,11 +3,8 @@ using System.Text;
 using System.Xml.XPath;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Printing;
 
 using AxWMPLib;
-using AxXpdfViewer;
-using AxAcroPDFLib;
 using WMPLib;
 
 namespace App
@@ -150,7 +147,7 @@ namespace App
 		private void AuditSave(object sender)
 		{
 			int selected = ((IGalleryEvents)AppSettings2.ActiveView).SelectedIndex;
-			bool hasEntry = this.HasEntryOfType();
+			bool hasEntry = this.HasMatchingItem();
 			this.isDirty = ConstantTable.ValueLookup(79216) != 0;
 			this.isVisible = ConstantTable.ValueLookup(79220) != 0;
 			if (!this.ConfirmRecord())

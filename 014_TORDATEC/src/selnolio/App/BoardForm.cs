@@ -66,14 +66,14 @@ namespace App
                 for (int y = ConstantTable.ValueLookup(47052); y < primaryCells[ConstantTable.ValueLookup(47132)].Length; y += ConstantTable.ValueLookup(47128))
                 {
                     primaryCells[x][y].ButtonPressed = PrintIcons.Default;
-                    primaryCells[x][y].BackgroundColor = ((Coordinate.Axis)ConstantTable.ValueLookup(47056)).ToString();
+                    primaryCells[x][y].Unit = ((Coordinate.Axis)ConstantTable.ValueLookup(47056)).ToString();
                     primaryCells[x][y].ForegroundColour = ConstantTable.ValueLookup(47060);
                     primaryCells[x][y].BrushInfo = new Range<double>(InstanceHolder142.Invoke(PewterLantern.Invoke().First.GetValue((Coordinate.Axis)ConstantTable.ValueLookup(47064))), InstanceHolder142.Invoke(PewterLantern.Invoke().Second.GetValue((Coordinate.Axis)ConstantTable.ValueLookup(47068))));
                     primaryCells[x][y].PenInfo = new Range<double>(ConstantTable.LabelLookup(47072), ConstantTable.LabelLookup(47080));
                     primaryCells[x][y].ShowBorder = ConstantTable.ValueLookup(47088) != 0;
 
                     secondaryCells[x][y].ButtonPressed = CopyIcons.Default;
-                    secondaryCells[x][y].BackgroundColor = Bound.GetUnit((Bound.Kind)ConstantTable.ValueLookup(47092));
+                    secondaryCells[x][y].Unit = Bound.GetUnit((Bound.Kind)ConstantTable.ValueLookup(47092));
                     secondaryCells[x][y].ForegroundColour = ConstantTable.ValueLookup(47096);
                     secondaryCells[x][y].BrushInfo = new Range<double>(InstanceHolder142.Invoke(SingletonHolder92.Invoke().First.GetValue((Bound.Kind)ConstantTable.ValueLookup(47100))), InstanceHolder142.Invoke(SingletonHolder92.Invoke().Second.GetValue((Bound.Kind)ConstantTable.ValueLookup(47104))));
                     secondaryCells[x][y].PenInfo = new Range<double>(ConstantTable.LabelLookup(47108), ConstantTable.LabelLookup(47116));
@@ -194,7 +194,7 @@ namespace App
             SeriesItem cell = sender as SeriesItem;
             if (cell != null)
             {
-                eventRegistry.SetRange(ConstantTable.ValueLookup(44912), ElementStyling.MeasureElements(cell, primaryCells[ConstantTable.ValueLookup(44916)]));
+                eventRegistry.SetRange(ConstantTable.ValueLookup(44912), ElementStyling.MeasureElements<SeriesItem>(cell, primaryCells[ConstantTable.ValueLookup(44916)]));
                 OnPrimaryCellClicked(cell, null);
                 AppSettings2.IsModified = ConstantTable.ValueLookup(44920) != 0;
             }
@@ -205,7 +205,7 @@ namespace App
             SeriesItem cell = sender as SeriesItem;
             if (cell != null)
             {
-                eventRegistry.SetRange(ConstantTable.ValueLookup(44924), ElementStyling.MeasureElements(cell, primaryCells[ConstantTable.ValueLookup(44928)]));
+                eventRegistry.SetRange(ConstantTable.ValueLookup(44924), ElementStyling.MeasureElements<SeriesItem>(cell, primaryCells[ConstantTable.ValueLookup(44928)]));
                 OnSecondaryCellClicked(cell, null);
                 AppSettings2.IsModified = ConstantTable.ValueLookup(44932) != 0;
             }

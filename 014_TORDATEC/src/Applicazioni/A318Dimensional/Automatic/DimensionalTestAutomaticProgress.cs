@@ -154,7 +154,7 @@ namespace App
             if (_currentPanel != null)
             {
                 base.RefreshView();
-                ElementStyling.ApplyState<SeriesItem, Capacitance>(_elements, _currentPanel.GetRows(), ContentPage.ShowValues, _currentPanel.Compact, MainForm10.Simulation);
+                ElementStyling.ApplyState<SeriesItem, Capacitance>(_elements, _currentPanel.GetRows(), ContentPage.ShowValues, _currentPanel.Compact, MainForm10.Initialized);
             }
         }
 

@@ -269,8 +269,8 @@ namespace App
                 base.Deactivate();
                 UpdatePanels();
                 chartFlush_Recurr();
-                ElementStyling.ApplyState<SeriesItem, AxisKind>(Series, SelectionContext.Data.PrimaryValues, ContentPage.VisibleFlags, SelectionContext.ShowDetails, MainForm10.IsLocked);
-                ElementStyling.ApplyState<SeriesItem, ColorScheme>(SeriesLbp, SelectionContext.Data.SecondaryValues, ContentPage.VisibleFlags, SelectionContext.ShowDetails, MainForm10.IsLocked);
+                ElementStyling.ApplyState<SeriesItem, AxisKind>(Series, SelectionContext.Data.PrimaryValues, ContentPage.VisibleFlags, SelectionContext.ShowDetails, MainForm10.Initialized);
+                ElementStyling.ApplyState<SeriesItem, ColorScheme>(SeriesLbp, SelectionContext.Data.SecondaryValues, ContentPage.VisibleFlags, SelectionContext.ShowDetails, MainForm10.Initialized);
                 ElementStyling.UpdatePictureBoxes(PBoxMsg, ContentPage.VisibleFlags);
             }
         }

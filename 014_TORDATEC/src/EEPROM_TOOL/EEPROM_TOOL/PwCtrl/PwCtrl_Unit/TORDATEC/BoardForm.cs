@@ -5,8 +5,8 @@ namespace App
         private void InitializeComponent()
         {
             global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(global::App.BoardForm));
-            this.leftPreview = new global::System.Windows.Forms.Panel();
-            this.rightPreview = new global::System.Windows.Forms.Panel();
+            this.leftPreview = new global::System.Windows.Forms.PictureBox();
+            this.rightPreview = new global::System.Windows.Forms.PictureBox();
             this.secondaryBottomCell = new global::App.SeriesItem();
             this.primaryBottomCell = new global::App.SeriesItem();
             this.secondaryExtraCell = new global::App.SeriesItem();

@@ -1,0 +1,124 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace App
+{
+    /// <summary>
+    /// The piece of the home screen that none of its other pieces holds: the controls (PrepareForm), the load, and
+    /// the members that move the selected step between the screen, its panel and the pager.
+    /// </summary>
+    public sealed partial class MainForm10 : BaseForm
+    {
+        /// <summary>Whether the step panels mark tolerance values (ElementStyling's marked flag).</summary>
+        public static bool ShowTolerance { get; set; }
+
+        /// <summary>Whether the step panels mark the values of their settings (ElementStyling's marked flag).</summary>
+        public static bool Settings { get; set; }
+
+        /// <summary>Creates the controls of the screen: the panels' area, the value buttons and the pager.</summary>
+        private void PrepareForm()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.titleLabel = new Label { Dock = DockStyle.Top, Height = 28, Font = new Font(this.Font.FontFamily, 12f, FontStyle.Bold) };
+            this.subtitleLabel = new Label { Dock = DockStyle.Top, Height = 20 };
+            this.footerLabel = new Label { Dock = DockStyle.Fill };
+            this.searchBox = new TextBox { Dock = DockStyle.Right, Width = 160 };
+            this.logoBox = new PictureBox { Dock = DockStyle.Left, Width = 48 };
+            this.pager = new PageStripControl(this.components) { Dock = DockStyle.Left, Width = 220 };
+            this.pageView = new PageView2 { Dock = DockStyle.Bottom, Height = 24 };
+            this.headerPanel = new Panel { Dock = DockStyle.Fill };
+            this.footerPanel = new Panel { Dock = DockStyle.Bottom, Height = 64 };
+            this.normalStyle = new ButtonStyle2();
+            this.hoverStyle = new ButtonStyle2();
+            this.activeIcon = new MenuPanel();
+            this.inactiveIcon = new MenuPanel();
+            this.prevButton = new AnimatedButton();
+            this.nextButton = new AnimatedButton();
+            this.refreshButton = new AnimatedButton();
+            this.nameColumn = new AnimatedButton();
+            this.cancelButton = new AnimatedButton();
+            this.ownerColumn = new AnimatedButton();
+            this.reasonColumn = new AnimatedButton();
+            this.amountColumn = new AnimatedButton();
+            this.resetButton = new AnimatedButton();
+            this.helpButton = new AnimatedButton();
+            Control[] buttons = { this.prevButton, this.nextButton, this.refreshButton, this.nameColumn, this.cancelButton, this.ownerColumn, this.reasonColumn, this.amountColumn, this.resetButton, this.helpButton, this.activeIcon, this.inactiveIcon };
+            FlowLayoutPanel buttonRow = new FlowLayoutPanel { Dock = DockStyle.Fill };
+            foreach (Control button in buttons)
+            {
+                button.Size = new Size(88, 56);
+                buttonRow.Controls.Add(button);
+            }
+            this.footerPanel.Controls.Add(buttonRow);
+            this.footerPanel.Controls.Add(this.footerLabel);
+            Panel top = new Panel { Dock = DockStyle.Top, Height = 48 };
+            top.Controls.Add(this.subtitleLabel);
+            top.Controls.Add(this.titleLabel);
+            top.Controls.Add(this.searchBox);
+            top.Controls.Add(this.logoBox);
+            this.SuspendLayout();
+            this.ClientSize = new Size(1024, 768);
+            this.Controls.Add(this.headerPanel);
+            this.Controls.Add(this.pager);
+            this.Controls.Add(this.pageView);
+            this.Controls.Add(this.footerPanel);
+            this.Controls.Add(top);
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>On load: hides the panels, then brings the pager and the selected step's panel up to date.</summary>
+        private void OnFormLoad(object sender, EventArgs e)
+        {
+            this.inner.Initialize();
+            isInitialized = true;
+            this.RefreshView();
+        }
+
+        /// <summary>Clears the pager and lists the steps of the test program in it again, one row per step.</summary>
+        private void ClearAndReport()
+        {
+            this.statusText = string.Empty;
+            this.pager.ClearItems();
+            ChartHost host = (ChartHost)AppSettings2.Chart;
+            for (int i = 0; i < host.Count; i++)
+            {
+                ContentPage page = host.GetItem(i) as ContentPage;
+                this.pager.AddItem(page == null ? string.Empty : Localizer.Translate(page.Title));
+            }
+        }
+
+        /// <summary>Shows the selected step in the panel registered for its type, and its title.</summary>
+        private void LoadSourceState()
+        {
+            if (this.document == null)
+            {
+                return;
+            }
+            this.titleLabel.Text = Localizer.Translate(this.document.Title);
+            this.subtitleLabel.Text = this.document.Kind;
+            this.inner.ShowPage(this.document.Kind, (object)this.pageLoader ?? this.document);
+        }
+
+        /// <summary>The run cost of the step at that index (0 where there is none).</summary>
+        private uint GetItemValue(int index)
+        {
+            ContentPage page = ((ChartHost)AppSettings2.Host).GetPage(index) as ContentPage;
+            return page == null ? 0u : page.RunCost;
+        }
+
+        /// <summary>Lets the step go when the screen is left.</summary>
+        private void ReleaseView()
+        {
+            this.document = null;
+            this.pageLoader = null;
+        }
+
+        /// <summary>Whether the step reads the channel of that slot (the channel is enabled).</summary>
+        private static bool CanReadItem(ContentPage page, uint slot)
+        {
+            bool[] channels = ContentPage.EnabledChannels;
+            return channels != null && slot < channels.Length && channels[slot];
+        }
+    }
+}

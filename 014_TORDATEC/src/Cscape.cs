@@ -121,7 +121,7 @@ namespace App
                 this.SelectionContext.QuantityValue = new Quantity(this.quantityGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(18540));
                 this.SelectionContext.ChoiceA = new Choice(this.choiceGaugeA.Value, (Choice.FormatKind)ConstantTable.ValueLookup(18544));
                 this.SelectionContext.ChoiceB = new Choice(this.choiceGaugeB.Value, (Choice.FormatKind)ConstantTable.ValueLookup(18548));
-                AppSettings2.HasChanges = ConstantTable.ValueLookup(18552) != 0;
+                AppSettings2.Modified = ConstantTable.ValueLookup(18552) != 0;
             }
         }
 
@@ -144,7 +144,7 @@ namespace App
             if (this.editingEnabled)
             {
                 this.SyncToggles();
-                AppSettings2.HasChanges = ConstantTable.ValueLookup(18556) != 0;
+                AppSettings2.Modified = ConstantTable.ValueLookup(18556) != 0;
             }
         }
 

@@ -146,7 +146,7 @@ namespace App {
                 this.settings.Value4=new ColorScheme(this.valueBox4.Value,
                     ConstantTable.LabelLookup(23640),
                     (ColorScheme.RangeKind)ConstantTable.ValueLookup(23648));
-                AppSettings2.HasChanges=ConstantTable.ValueLookup(23652)!=0;
+                AppSettings2.Modified=ConstantTable.ValueLookup(23652)!=0;
             }
         }
         private void UpdateOptions() {
@@ -171,7 +171,7 @@ namespace App {
             //Only process (and store) settings when have now completed _updating_ instead of _initialising_...
             if(this.isReady) {
                 this.UpdateOptions();
-                AppSettings2.HasChanges=ConstantTable.ValueLookup(23656)!=0;
+                AppSettings2.Modified=ConstantTable.ValueLookup(23656)!=0;
             }
         }
 

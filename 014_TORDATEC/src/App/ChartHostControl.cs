@@ -121,7 +121,7 @@ namespace App
 			OnItemHovered(InstanceHolder105.Call(), ((IGalleryEvents)AppSettings2.GalleryEvents).SelectedIndex);
 		}
 
-		public override void OnCreateControl()
+		protected override void OnCreateControl()
 		{
 			object lockObject = syncRoot;
 			bool lockTaken = ConstantTable.ValueLookup(35992) != 0;

@@ -97,7 +97,7 @@ namespace App
             }
             this.titleLabel.Text = Localizer.Translate(this.document.Title);
             this.subtitleLabel.Text = this.document.Kind;
-            this.inner.ShowPage(this.document.Kind, (object)this.pageLoader ?? this.document);
+            this.inner.ShowPage(EntryRegistry.Instance.PanelKey(this.document.Kind), this.document);
         }
 
         /// <summary>The run cost of the step at that index (0 where there is none).</summary>

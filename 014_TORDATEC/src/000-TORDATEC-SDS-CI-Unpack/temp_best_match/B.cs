@@ -175,10 +175,10 @@ namespace App {
 		void BindControls() {
 			if (series != null) {
 				base.RefreshView();
-				ElementStyling.ApplyState<SeriesItem, AxisKind>(leftBars, series.Layout.XTrackStyles, ContentPage.ActiveChannels, series.IsLocked, MainForm10.Initialized);
-				ElementStyling.ApplyState<SeriesItem, Quantity>(rightBars, series.Layout.YTrackStyles, ContentPage.ActiveChannels, series.IsLocked, MainForm10.Initialized);
-				ElementStyling.ApplyState<LabelSlot, ColorScheme, BindingMode>(leftLanes, series.Layout.XNumericStyles, series.Layout.XNumericModes, ContentPage.ActiveChannels, series.IsLocked, MainForm10.Initialized);
-				ElementStyling.ApplyState<LabelSlot, ColorScheme, BindingMode>(rightLanes, series.Layout.YNumericStyles, series.Layout.YNumericModes, ContentPage.ActiveChannels, series.IsLocked, MainForm10.Initialized);
+				ElementStyling.ApplyState<SeriesItem, AxisKind>(leftBars, series.Layout.XTrackStyles, ContentPage.ActiveChannels, series.Locked, MainForm10.Initialized);
+				ElementStyling.ApplyState<SeriesItem, Quantity>(rightBars, series.Layout.YTrackStyles, ContentPage.ActiveChannels, series.Locked, MainForm10.Initialized);
+				ElementStyling.ApplyState<LabelSlot, ColorScheme, BindingMode>(leftLanes, series.Layout.XNumericStyles, series.Layout.XNumericModes, ContentPage.ActiveChannels, series.Locked, MainForm10.Initialized);
+				ElementStyling.ApplyState<LabelSlot, ColorScheme, BindingMode>(rightLanes, series.Layout.YNumericStyles, series.Layout.YNumericModes, ContentPage.ActiveChannels, series.Locked, MainForm10.Initialized);
 				ElementStyling.ApplyState<ImageButton, Quantity>(labels, series.Layout.LabelStyles, ContentPage.ActiveChannels);
 				ElementStyling.UpdatePictureBoxes(peakBoxes, ContentPage.ActiveChannels);
 			}

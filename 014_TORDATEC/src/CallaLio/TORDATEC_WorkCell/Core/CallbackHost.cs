@@ -126,9 +126,9 @@ namespace App
             }
         }
 
-        public override void Refresh()
+        public override void RefreshView()
         {
-            object lockObject = this.contextObject;
+            object lockObject = this.syncRoot;
             bool lockTaken = ConstantTable.ValueLookup(47264) != 0;
             try
             {

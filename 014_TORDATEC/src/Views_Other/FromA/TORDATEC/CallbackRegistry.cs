@@ -263,13 +263,13 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 
 		}
 
-		AppSettings2.Gallery.Cleared += new IGalleryEvents.ClearedHandler(ObserveSeries);
+		((IGalleryEvents)AppSettings2.Gallery).Cleared += new IGalleryEvents.ClearedHandler(ObserveSeries);
 
-		AppSettings2.Gallery.ItemHovered += new IGalleryEvents.ItemHoveredHandler(HandleSeriesIndexChanged);
+		((IGalleryEvents)AppSettings2.Gallery).ItemHovered += new IGalleryEvents.ItemHoveredHandler(HandleSeriesIndexChanged);
 
-		AppSettings2.Gallery.ItemChanged += new IGalleryEvents.ItemChangedHandler(LoadSeries);
+		((IGalleryEvents)AppSettings2.Gallery).ItemChanged += new IGalleryEvents.ItemChangedHandler(LoadSeries);
 
-		AppSettings2.Gallery.ItemClicked += new IGalleryEvents.ItemClickedHandler(HandleSeriesNameChanged);
+		((IGalleryEvents)AppSettings2.Gallery).ItemClicked += new IGalleryEvents.ItemClickedHandler(HandleSeriesNameChanged);
 
 	}
 

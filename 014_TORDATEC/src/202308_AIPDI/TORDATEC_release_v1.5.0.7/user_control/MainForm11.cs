@@ -63,7 +63,7 @@ namespace App
         private void OnStateChanged(object sender, EventArgs e)
         {
             FeedbackController.Instance.DisplayState = EmberCompass.Invoke(this);
-            RefreshDisplay();
+            RefreshView();
         }
 
         private void InitializeHeaders()

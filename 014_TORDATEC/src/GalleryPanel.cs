@@ -96,7 +96,7 @@ namespace App {
 
       private void ApplyEnabled()
       {
-         series.Enabled = enabledButton.Checked;
+         series.IsEnabled = enabledButton.Checked;
       }
 
       private void OnEnabledRefreshed(EventArgs e)

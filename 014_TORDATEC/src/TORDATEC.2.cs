@@ -167,7 +167,7 @@ namespace App
                 (
                     countGauge.Value
                 );
-                model.Axis = new AxisKind
+                model.Renderer = new AxisKind
                 (
                     axisGauge.Value,
                     (AxisKind.BoundKind)ConstantTable.ValueLookup(20688)
@@ -176,12 +176,12 @@ namespace App
                 string s = primaryMarginSelector.Items[primaryMarginSelector.SelectedIndex];
                 char[] separator = new char[ConstantTable.ValueLookup(20692)];
                 separator[ConstantTable.ValueLookup(20696)] = (char)ConstantTable.ValueLookup(20700);
-                sender.PrimaryMargin = new Margin(SingletonHolder40.Call(SingletonHolder027.Apply(s, separator)[ConstantTable.ValueLookup(20704)]), (Margin.MarkerKind)ConstantTable.ValueLookup(20708));
+                sender.PrimaryMargin = new Margin(SingletonHolder40.Invoke(SingletonHolder027.Apply(s, separator)[ConstantTable.ValueLookup(20704)]), (Margin.MarkerKind)ConstantTable.ValueLookup(20708));
                 sender = model;
                 s = secondaryMarginSelector.Items[secondaryMarginSelector.SelectedIndex];
                 separator = new char[ConstantTable.ValueLookup(20712)];
                 separator[ConstantTable.ValueLookup(20716)] = (char)ConstantTable.ValueLookup(20720);
-                sender.SecondaryMargin = new Margin(SingletonHolder40.Call(SingletonHolder027.Apply(s, separator)[ConstantTable.ValueLookup(20724)]), (Margin.MarkerKind)ConstantTable.ValueLookup(20728));
+                sender.SecondaryMargin = new Margin(SingletonHolder40.Invoke(SingletonHolder027.Apply(s, separator)[ConstantTable.ValueLookup(20724)]), (Margin.MarkerKind)ConstantTable.ValueLookup(20728));
                 model.ActiveMargin = model.SecondaryMargin;
                 AppSettings2.Modified = ConstantTable.ValueLookup(20732) != 0;
             }

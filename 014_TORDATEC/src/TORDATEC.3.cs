@@ -56,7 +56,7 @@ namespace App
             optionButton2 . Checked = settings . Option2Enabled ;
             secondFrameButton . Checked = settings . SecondFrameEnabled ;
             bindingButton . Checked = settings . BindingEnabled ;
-            SingletonHolder63 . Call ( optionButton2 , StoreRefresher . HistoryStore . Current ) ;
+            SingletonHolder63 . Call ( optionButton2 , StoreRefresher . HistoryStore . Enabled ) ;
             valueGauge . Value = (double)settings . Value ;
             firstFrameGauge . Unit = settings . FirstFrame . ToText ( ConstantTable . ValueLookup ( 21840 ) ) ;
             secondFrameGauge . Unit = settings . SecondFrame . ToText ( ConstantTable . ValueLookup ( 21844 ) ) ;
@@ -97,7 +97,7 @@ namespace App
                 settings . FirstBinding = new BindingMode ( firstBindingGauge . Value , (BindingMode.FontFamilyName)ConstantTable . ValueLookup ( 21960 ) ) ;
                 settings . SecondBinding = new BindingMode ( secondBindingGauge . Value , (BindingMode.FontFamilyName)ConstantTable . ValueLookup ( 21964 ) ) ;
                 settings . ThirdBinding = new BindingMode ( thirdBindingGauge . Value , (BindingMode.FontFamilyName)ConstantTable . ValueLookup ( 21968 ) ) ;
-                settings . Axis = new AxisKind ( axisGauge . Value , (AxisKind.BoundKind)ConstantTable . ValueLookup ( 21972 ) ) ;
+                settings . Renderer = new AxisKind ( axisGauge . Value , (AxisKind.BoundKind)ConstantTable . ValueLookup ( 21972 ) ) ;
                 string secondItem = secondMarginSelector . Items [ secondMarginSelector . SelectedIndex ] ;
                 char [ ] secondSeparator = new char [ ConstantTable . ValueLookup ( 21976 ) ];
                 secondSeparator [ ConstantTable . ValueLookup ( 21980 ) ] = (char)ConstantTable . ValueLookup ( 21984 ) ;

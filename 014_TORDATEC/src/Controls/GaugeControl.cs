@@ -126,8 +126,8 @@ namespace App
         public Color TextColor { get; set; }
         public Font CaptionFont { get; set; }
         public Font ValueFont { get; set; }
-        public Padding CaptionPadding { get; set; }
-        public Padding ValuePadding { get; set; }
+        public Color CaptionPadding { get; set; }
+        public Color ValuePadding { get; set; }
         public FontStyle PrimaryStyle { get; set; }
         public FontStyle SecondaryStyle { get; set; }
         public Keys TriggerKey { get; set; }

@@ -86,7 +86,7 @@ namespace App {
       QuartzRelay.Apply(gauge1, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14108));
       gauge1.DecimalPlaces = ConstantTable.ValueLookup(14112);
       gauge1.Caption = Strings.GetString(15333);
-      gauge1.CaptionFont = ServiceHolder100.Invoke();
+      gauge1.CaptionPadding = ServiceHolder100.Invoke();
       gauge1.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14116), ConstantTable.ValueLookup(14120), ConstantTable.ValueLookup(14124));
       QuartzCompass.Apply(gauge1, new System.Drawing.Point(ConstantTable.ValueLookup(14128), ConstantTable.ValueLookup(14132)));
       EmberEmitter.Apply(gauge1, Strings.GetString(15364));
@@ -96,7 +96,7 @@ namespace App {
       UmberRelay.Apply(gauge1, new System.Drawing.Size(ConstantTable.ValueLookup(14152), ConstantTable.ValueLookup(14156)));
       InstanceHolder60.Apply(gauge1, ConstantTable.ValueLookup(14160));
       gauge1.Format = Strings.GetString(748);
-      gauge1.ValueFont = ServiceHolder100.Invoke();
+      gauge1.ValuePadding = ServiceHolder100.Invoke();
       gauge1.ShowUnit = ConstantTable.ValueLookup(14164) != 0;
       gauge1.Value = ConstantTable.LabelLookup(14168);
       gauge1.Unit = Strings.GetString(751);
@@ -106,7 +106,7 @@ namespace App {
       QuartzRelay.Apply(gauge2, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14180));
       gauge2.DecimalPlaces = ConstantTable.ValueLookup(14184);
       gauge2.Caption = Strings.GetString(15399);
-      gauge2.CaptionFont = ServiceHolder100.Invoke();
+      gauge2.CaptionPadding = ServiceHolder100.Invoke();
       gauge2.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14188), ConstantTable.ValueLookup(14192), ConstantTable.ValueLookup(14196));
       QuartzCompass.Apply(gauge2, new System.Drawing.Point(ConstantTable.ValueLookup(14200), ConstantTable.ValueLookup(14204)));
       EmberEmitter.Apply(gauge2, Strings.GetString(15422));
@@ -116,7 +116,7 @@ namespace App {
       UmberRelay.Apply(gauge2, new System.Drawing.Size(ConstantTable.ValueLookup(14224), ConstantTable.ValueLookup(14228)));
       InstanceHolder60.Apply(gauge2, ConstantTable.ValueLookup(14232));
       gauge2.Format = Strings.GetString(748);
-      gauge2.ValueFont = ServiceHolder100.Invoke();
+      gauge2.ValuePadding = ServiceHolder100.Invoke();
       gauge2.ShowUnit = ConstantTable.ValueLookup(14236) != 0;
       gauge2.Value = ConstantTable.LabelLookup(14240);
       gauge2.Unit = Strings.GetString(15449);
@@ -126,7 +126,7 @@ namespace App {
       QuartzRelay.Apply(gauge3, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14252));
       gauge3.DecimalPlaces = ConstantTable.ValueLookup(14256);
       gauge3.Caption = Strings.GetString(15462);
-      gauge3.CaptionFont = ServiceHolder100.Invoke();
+      gauge3.CaptionPadding = ServiceHolder100.Invoke();
       gauge3.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14260), ConstantTable.ValueLookup(14264), ConstantTable.ValueLookup(14268));
       QuartzCompass.Apply(gauge3, new System.Drawing.Point(ConstantTable.ValueLookup(14272), ConstantTable.ValueLookup(14276)));
       EmberEmitter.Apply(gauge3, Strings.GetString(15485));
@@ -136,7 +136,7 @@ namespace App {
       UmberRelay.Apply(gauge3, new System.Drawing.Size(ConstantTable.ValueLookup(14296), ConstantTable.ValueLookup(14300)));
       InstanceHolder60.Apply(gauge3, ConstantTable.ValueLookup(14304));
       gauge3.Format = Strings.GetString(748);
-      gauge3.ValueFont = ServiceHolder100.Invoke();
+      gauge3.ValuePadding = ServiceHolder100.Invoke();
       gauge3.ShowUnit = ConstantTable.ValueLookup(14308) != 0;
       gauge3.Value = ConstantTable.LabelLookup(14312);
       gauge3.Unit = Strings.GetString(15449);
@@ -146,7 +146,7 @@ namespace App {
       QuartzRelay.Apply(gauge4, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14324));
       gauge4.DecimalPlaces = ConstantTable.ValueLookup(14328);
       gauge4.Caption = Strings.GetString(15512);
-      gauge4.CaptionFont = ServiceHolder100.Invoke();
+      gauge4.CaptionPadding = ServiceHolder100.Invoke();
       gauge4.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14332), ConstantTable.ValueLookup(14336), ConstantTable.ValueLookup(14340));
       QuartzCompass.Apply(gauge4, new System.Drawing.Point(ConstantTable.ValueLookup(14344), ConstantTable.ValueLookup(14348)));
       EmberEmitter.Apply(gauge4, Strings.GetString(15531));
@@ -156,7 +156,7 @@ namespace App {
       UmberRelay.Apply(gauge4, new System.Drawing.Size(ConstantTable.ValueLookup(14368), ConstantTable.ValueLookup(14372)));
       InstanceHolder60.Apply(gauge4, ConstantTable.ValueLookup(14376));
       gauge4.Format = Strings.GetString(748);
-      gauge4.ValueFont = ServiceHolder100.Invoke();
+      gauge4.ValuePadding = ServiceHolder100.Invoke();
       gauge4.ShowUnit = ConstantTable.ValueLookup(14380) != 0;
       gauge4.Value = ConstantTable.LabelLookup(14384);
       gauge4.Unit = Strings.GetString(15449);
@@ -166,7 +166,7 @@ namespace App {
       QuartzRelay.Apply(gauge5, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14396));
       gauge5.DecimalPlaces = ConstantTable.ValueLookup(14400);
       gauge5.Caption = Strings.GetString(15554);
-      gauge5.CaptionFont = ServiceHolder100.Invoke();
+      gauge5.CaptionPadding = ServiceHolder100.Invoke();
       gauge5.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14404), ConstantTable.ValueLookup(14408), ConstantTable.ValueLookup(14412));
       QuartzCompass.Apply(gauge5, new System.Drawing.Point(ConstantTable.ValueLookup(14416), ConstantTable.ValueLookup(14420)));
       EmberEmitter.Apply(gauge5, Strings.GetString(15577));
@@ -176,7 +176,7 @@ namespace App {
       UmberRelay.Apply(gauge5, new System.Drawing.Size(ConstantTable.ValueLookup(14440), ConstantTable.ValueLookup(14444)));
       InstanceHolder60.Apply(gauge5, ConstantTable.ValueLookup(14448));
       gauge5.Format = Strings.GetString(748);
-      gauge5.ValueFont = ServiceHolder100.Invoke();
+      gauge5.ValuePadding = ServiceHolder100.Invoke();
       gauge5.ShowUnit = ConstantTable.ValueLookup(14452) != 0;
       gauge5.Value = ConstantTable.LabelLookup(14456);
       gauge5.Unit = Strings.GetString(15449);
@@ -186,7 +186,7 @@ namespace App {
       QuartzRelay.Apply(gauge6, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(14468));
       gauge6.DecimalPlaces = ConstantTable.ValueLookup(14472);
       gauge6.Caption = Strings.GetString(15604);
-      gauge6.CaptionFont = ServiceHolder100.Invoke();
+      gauge6.CaptionPadding = ServiceHolder100.Invoke();
       gauge6.ValueColor = HavenRef.Invoke(ConstantTable.ValueLookup(14476), ConstantTable.ValueLookup(14480), ConstantTable.ValueLookup(14484));
       QuartzCompass.Apply(gauge6, new System.Drawing.Point(ConstantTable.ValueLookup(14488), ConstantTable.ValueLookup(14492)));
       EmberEmitter.Apply(gauge6, Strings.GetString(15627));
@@ -196,7 +196,7 @@ namespace App {
       UmberRelay.Apply(gauge6, new System.Drawing.Size(ConstantTable.ValueLookup(14512), ConstantTable.ValueLookup(14516)));
       InstanceHolder60.Apply(gauge6, ConstantTable.ValueLookup(14520));
       gauge6.Format = Strings.GetString(748);
-      gauge6.ValueFont = ServiceHolder100.Invoke();
+      gauge6.ValuePadding = ServiceHolder100.Invoke();
       gauge6.ShowUnit = ConstantTable.ValueLookup(14524) != 0;
       gauge6.Value = ConstantTable.LabelLookup(14528);
       gauge6.Unit = Strings.GetString(15449);

@@ -25,7 +25,7 @@ namespace App
             this.contextMenu.LastIndex = ((ChartHost) AppSettings2.Chart).LastIndex;
             this.contextMenu.CurrentIndex = ((IGalleryEvents) AppSettings2.Gallery).CurrentIndex;
             this.contextMenu.IsSpecialPage = XenonRelay.Invoke(this.document.Kind, Strings.GetString(72469));
-            this.contextMenu.Store = StoreRefresher.CookieStore.Current;
+            this.contextMenu.Store = StoreRefresher.CookieStore.Enabled;
             this.contextMenu.Caption = Localizer.Translate(this.document.Title);
             Point ca = new Point();
             Holder051.Invoke(ref ca, ConstantTable.ValueLookup(79864), ConstantTable.ValueLookup(79868));

@@ -61,7 +61,7 @@ private void OnRefreshed(EventArgs e)
 {
 if(editable)
 {
-model.IsActive=activeBox.Checked;
+model.Active=activeBox.Checked;
 AppSettings2.Modified=ConstantTable.ValueLookup(1284)!=0;
 }
 }

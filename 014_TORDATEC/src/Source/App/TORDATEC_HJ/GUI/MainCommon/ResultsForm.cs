@@ -92,8 +92,8 @@ namespace App {
             this.listPanel.AddHeaderItem(Strings.GetString(46593));
             this.listPanel.AddHeaderItem(Strings.GetString(46612));
             this.listPanel.AddHeaderItem(Strings.GetString(46633));
-            this.listPanel.ColumnWidth = (ConstantTable.ValueLookup(52444));
-            this.listPanel.MultiColumn = (ConstantTable.ValueLookup(52448) != 0);
+            this.listPanel.DetailColumn = (ConstantTable.ValueLookup(52444));
+            this.listPanel.CompactColumn = (ConstantTable.ValueLookup(52448) != 0);
         }
         
         private void FillList(bool flag) {

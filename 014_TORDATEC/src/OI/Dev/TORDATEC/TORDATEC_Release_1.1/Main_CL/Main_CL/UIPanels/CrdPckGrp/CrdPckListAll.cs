@@ -124,7 +124,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             ReportService.GetInstance().ProcessFile(InstanceHolder56.Invoke(fileName), ConstantTable.ValueLookup(50152) != 0);
             ServiceHolder091.Invoke(ReportService.ProcessSignal);
             AppSettings2.Completed = ConstantTable.ValueLookup(50156) != 0;
-            pcGrp_UISizeM.Finished = ConstantTable.ValueLookup(50160) != 0;
+            pcGrp_UISizeM.PendingSave = ConstantTable.ValueLookup(50160) != 0;
             btn_Report.Selected = ConstantTable.ValueLookup(50164) != 0;
         }
 
@@ -138,7 +138,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             dialog.ShowDialog();
             if ((int)dialog.DialogResult == ConstantTable.ValueLookup(50176)) {
                 AppSettings2.Completed = ConstantTable.ValueLookup(50180) != 0;
-                pcGrp_UISizeM.Finished = ConstantTable.ValueLookup(50184) != 0;
+                pcGrp_UISizeM.PendingSave = ConstantTable.ValueLookup(50184) != 0;
             }
             dialog.Dispose();
             btn_Close.Selected = ConstantTable.ValueLookup(50188) != 0;
@@ -198,7 +198,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
         }
 
         private void OnBackButtonClick(object sender, System.EventArgs e) {
-            pcGrp_UISizeM.Finished = ConstantTable.ValueLookup(50240) != 0;
+            pcGrp_UISizeM.PendingSave = ConstantTable.ValueLookup(50240) != 0;
         }
  }
 }

@@ -63,7 +63,7 @@ namespace App
             firstBindingGauge . Unit = settings . FirstBinding . ToText ( ConstantTable . ValueLookup ( 21848 ) ) ;
             secondBindingGauge . Unit = settings . SecondBinding . ToText ( ConstantTable . ValueLookup ( 21852 ) ) ;
             thirdBindingGauge . Unit = settings . ThirdBinding . ToText ( ConstantTable . ValueLookup ( 21856 ) ) ;
-            axisGauge . Unit = settings . Axis . ToText ( ConstantTable . ValueLookup ( 21860 ) ) ;
+            axisGauge . Unit = settings . Axis . ToString ( ConstantTable . ValueLookup ( 21860 ) ) ;
             for ( int i = ConstantTable . ValueLookup ( 21864 ) ; i < secondMarginSelector . Items . Length ; i += ConstantTable . ValueLookup ( 21900 ) ) {
                 char [ ] itemSeparator = new char [ ConstantTable . ValueLookup ( 21868 ) ];
                 itemSeparator [ ConstantTable . ValueLookup ( 21872 ) ] = (char)ConstantTable . ValueLookup ( 21876 ) ;

@@ -130,7 +130,7 @@ namespace App
         public bool AllowCustom { get; set; }
         public Color BorderColor { get; set; }
         public Color CaptionColor { get; set; }
-        public Padding CaptionPadding { get; set; }
+        public Color CaptionPadding { get; set; }
         public bool DropDownOnly { get; set; }
         public Color FieldColor { get; set; }
         public Color FrameColor { get; set; }
@@ -139,6 +139,6 @@ namespace App
         public Color TextColor { get; set; }
         public Color UnitColor { get; set; }
         public Color ValueForeColor { get; set; }
-        public Padding ValuePadding { get; set; }
+        public Color ValuePadding { get; set; }
     }
 }

@@ -72,7 +72,7 @@ PageCache4 selectedItem;
 		secondaryMarkers[ConstantTable.ValueLookup(49332)] = secondaryMarkerThird;
 		secondaryMarkers[ConstantTable.ValueLookup(49336)] = secondaryMarkerFourth;
 		currentItem.Palette = DefaultColors.Default;
-		currentItem.Kind = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(49340));
+		currentItem.Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(49340));
 		currentItem.Decimals = ConstantTable.ValueLookup(49344);
 		currentItem.AutoScale = ConstantTable.ValueLookup(49348) != 0;
 		currentItem.Limits = new Range<double>(InstanceHolder142.ToDouble(CalibrationLimits.Current.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(49352))), InstanceHolder142.ToDouble(CalibrationLimits.Current.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(49356))));
@@ -83,7 +83,7 @@ PageCache4 selectedItem;
 		{
 			SeriesItem primary = primarySeries[index];
 			primary.Palette = ColorKind.Default;
-			primary.Kind = Quantity.GetUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(49380));
+			primary.Unit = Quantity.GetUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(49380));
 			primary.Decimals = ConstantTable.ValueLookup(49384);
 			primary.AutoScale = ConstantTable.ValueLookup(49388) != 0;
 			primary.Limits = new Range<double>(InstanceHolder142.ToDouble(IconStyle.Instance().Lower.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(49392))), InstanceHolder142.ToDouble(IconStyle.Instance().Upper.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(49396))));
@@ -93,7 +93,7 @@ PageCache4 selectedItem;
 
 			SeriesItem secondary = secondarySeries[index];
 			secondary.Palette = ColorKind.Default;
-			secondary.Kind = Quantity.GetUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(49416));
+			secondary.Unit = Quantity.GetUnit((Quantity.ConditionKind)ConstantTable.ValueLookup(49416));
 			secondary.Decimals = ConstantTable.ValueLookup(49420);
 			secondary.AutoScale = ConstantTable.ValueLookup(49424) != 0;
 			secondary.Limits = new Range<double>(InstanceHolder142.ToDouble(IconStyle.Instance().Lower.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(49428))), InstanceHolder142.ToDouble(IconStyle.Instance().Upper.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(49432))));
@@ -103,7 +103,7 @@ PageCache4 selectedItem;
 
 			LabelSlot marker = primaryMarkers[index];
 			marker.Palette = FillKind.Default;
-			marker.Format = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(49452));
+			marker.Unit = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(49452));
 			marker.DecimalPlaces = ConstantTable.ValueLookup(49456);
 			marker.DecimalPlaces = ConstantTable.ValueLookup(49460);
 			marker.Binding = BindingMode.GetUnit((BindingMode.FontFamilyName)ConstantTable.ValueLookup(49464));
@@ -115,7 +115,7 @@ PageCache4 selectedItem;
 
 			LabelSlot extra = secondaryMarkers[index];
 			extra.Palette = ExitIcons.Default;
-			extra.Format = DataPoint.GetUnit((DataPoint.StringFormat)ConstantTable.ValueLookup(49516));
+			extra.Unit = DataPoint.GetUnit((DataPoint.StringFormat)ConstantTable.ValueLookup(49516));
 			extra.DecimalPlaces = ConstantTable.ValueLookup(49520);
 			extra.DecimalPlaces = ConstantTable.ValueLookup(49524);
 			extra.Binding = BindingMode.GetUnit((BindingMode.FontFamilyName)ConstantTable.ValueLookup(49528));

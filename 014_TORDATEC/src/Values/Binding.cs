@@ -22,5 +22,7 @@ namespace App
 		public BindingOption Option { get; set; }
 		public BindingOption Options { get => Option; set => Option = value; }
 		public BindingOption Mode { get => Option; set => Option = value; }
+		public BindingOption Tolerance { get => Option; set => Option = value; }
+		public Range<T> Range { get => Bounds; set => Bounds = value; }
 	}
 }

@@ -108,7 +108,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 
 			labels[index].IsRadio = ConstantTable.ValueLookup(33772) != 0;
 
-			leftBars[index].PanelStyle =
+			leftBars[index].Images =
 				DefaultColors.Default;
 
 			leftBars[index].Caption =
@@ -144,7 +144,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				ConstantTable.LabelLookup(33796),
 				ConstantTable.LabelLookup(33804));
 
-			rightBars[index].PanelStyle =
+			rightBars[index].Images =
 				ColorKind.Default;
 
 			rightBars[index].Caption =
@@ -177,7 +177,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				ConstantTable.LabelLookup(33832),
 				ConstantTable.LabelLookup(33840));
 
-			rightLanes[index].Style =
+			rightLanes[index].Images =
 				FillKind.Default;
 
 			rightLanes[index].Scheme =
@@ -219,7 +219,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				BindingMode.GetUnit(
 					(BindingMode.FontFamilyName) ConstantTable.ValueLookup(33908));
 
-			leftLanes[index].Style =
+			leftLanes[index].Images =
 				FillKind.Default;
 
 			leftLanes[index].Scheme =

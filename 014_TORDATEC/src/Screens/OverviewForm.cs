@@ -5,14 +5,15 @@ namespace App
 
     // The three step panels of the home screen whose files are lost (OverviewForm, ChartPanel, MainForm6): each
     // shows the title and the description of the step it is bound to, under the panel key of its step type
-    // (GridControl, SignalNode and GaugeView, the step types that no other panel of the home screen shows).
+    // (SignalNode, GridControl and GaugeView in that order: the step types whose panel keys no other panel of the
+    // home screen takes).
 
     public class OverviewForm : BaseForm2
     {
         private readonly Label titleLabel = new Label { Dock = DockStyle.Top, Height = 32, Font = new Font(FontFamily.GenericSansSerif, 12f, FontStyle.Bold) };
         private readonly Label descriptionLabel = new Label { Dock = DockStyle.Fill };
 
-        public OverviewForm() : this(Strings.GetString(31144))
+        public OverviewForm() : this(Strings.GetString(29322))
         {
         }
 
@@ -34,7 +35,7 @@ namespace App
 
     public sealed class ChartPanel : OverviewForm
     {
-        public ChartPanel() : base(Strings.GetString(29322))
+        public ChartPanel() : base(Strings.GetString(31144))
         {
         }
     }

@@ -75,13 +75,13 @@ namespace App
             this.RefreshView();
         }
 
-        /// <summary>Clears the pager and lists the steps of the test program in it again, one row per step.</summary>
+        /// <summary>Clears the pager and lists the steps of the test program in it again, one row per step (steps count from 1).</summary>
         private void ClearAndReport()
         {
             this.statusText = string.Empty;
             this.pager.ClearItems();
             ChartHost host = (ChartHost)AppSettings2.Chart;
-            for (int i = 0; i < host.Count; i++)
+            for (int i = 1; i <= host.LastIndex; i++)
             {
                 ContentPage page = host.GetItem(i) as ContentPage;
                 this.pager.AddItem(page == null ? string.Empty : Localizer.Translate(page.Title));

@@ -127,8 +127,8 @@ namespace App
         /// <summary>The colour of the caption's text when the gauge is disabled (the designers give it a grey or black).</summary>
         public Color CaptionFont { get; set; }
         public Font ValueFont { get; set; }
-        public Padding CaptionPadding { get; set; }
-        public Padding ValuePadding { get; set; }
+        public Color CaptionPadding { get; set; }
+        public Color ValuePadding { get; set; }
         public Color PrimaryStyle { get; set; }
         public Color SecondaryStyle { get; set; }
         public Color TriggerKey { get; set; }

@@ -302,8 +302,8 @@ namespace App
 				if (SelectionContext != null)
 				{
 					base.RefreshView();
-					ElementStyling.ApplyState<SeriesItem, AxisKind>(axisItems, SelectionContext.Tags.OutputSlots, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.IsRunning);
-					ElementStyling.ApplyState<SeriesItem, ColorScheme>(schemeItems, SelectionContext.Tags.TextSlots, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.IsRunning);
+					ElementStyling.ApplyState<SeriesItem, AxisKind>(axisItems, SelectionContext.Tags.OutputSlots, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.Initialized);
+					ElementStyling.ApplyState<SeriesItem, ColorScheme>(schemeItems, SelectionContext.Tags.TextSlots, ContentPage.VisibleChannels, SelectionContext.IsActive, MainForm10.Initialized);
 					ElementStyling.UpdatePictureBoxes(pictureBoxes, ContentPage.VisibleChannels);
 				}
 			}

@@ -22,7 +22,6 @@ namespace App
 	using App.Singletons;
 	using HXmlDatRw;
 	using App.Singletons;
-	using System.Printing;
 	using HTskCtrl;
 	using BoschCode;
 	using ContiCode;

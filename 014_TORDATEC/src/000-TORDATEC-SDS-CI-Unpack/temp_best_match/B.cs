@@ -57,7 +57,7 @@ namespace App {
 		}
 
 		void BindDataSources() {
-			if (MainForm10.IsLive) {
+			if (MainForm10.Initialized) {
 				HandleXTrackValue(InstanceHolder105.Invoke(), InstanceHolder54.Invoke());
 				HandleYTrackValue(InstanceHolder105.Invoke(), InstanceHolder54.Invoke());
 				HandleXNumericValue(InstanceHolder105.Invoke(), InstanceHolder54.Invoke());
@@ -175,10 +175,10 @@ namespace App {
 		void BindControls() {
 			if (series != null) {
 				base.RefreshView();
-				ElementStyling.ApplyState<SeriesItem, AxisKind>(leftBars, series.Table.Tags, ContentPage.ActiveChannels, series.Locked, MainForm10.IsLive);
-				ElementStyling.ApplyState<SeriesItem, Quantity>(rightBars, series.Table.Origins, ContentPage.ActiveChannels, series.Locked, MainForm10.IsLive);
-				ElementStyling.ApplyState<LabelSlot, ColorScheme, BindingMode>(leftLanes, series.Table.Frames, series.Table.Modes, ContentPage.ActiveChannels, series.Locked, MainForm10.IsLive);
-				ElementStyling.ApplyState<LabelSlot, ColorScheme, BindingMode>(rightLanes, series.Table.Sprites, series.Table.Markers, ContentPage.ActiveChannels, series.Locked, MainForm10.IsLive);
+				ElementStyling.ApplyState<SeriesItem, AxisKind>(leftBars, series.Table.Tags, ContentPage.ActiveChannels, series.Locked, MainForm10.Initialized);
+				ElementStyling.ApplyState<SeriesItem, Quantity>(rightBars, series.Table.Origins, ContentPage.ActiveChannels, series.Locked, MainForm10.Initialized);
+				ElementStyling.ApplyState<LabelSlot, ColorScheme, BindingMode>(leftLanes, series.Table.Frames, series.Table.Modes, ContentPage.ActiveChannels, series.Locked, MainForm10.Initialized);
+				ElementStyling.ApplyState<LabelSlot, ColorScheme, BindingMode>(rightLanes, series.Table.Sprites, series.Table.Markers, ContentPage.ActiveChannels, series.Locked, MainForm10.Initialized);
 				ElementStyling.ApplyState<ImageButton, Quantity>(labels, series.Table.Pivots, ContentPage.ActiveChannels);
 				ElementStyling.UpdatePictureBoxes(peakBoxes, ContentPage.ActiveChannels);
 			}

@@ -290,8 +290,8 @@ namespace App
 	
 		private void ApplyStates()
 		{
-            ElementStyling.ApplyState<SeriesItem, AxisKind>(this.judgeItems[ConstantTable.ValueLookup(34976)], this.sequence.Channels[this.currentIndex].handle, ConstantTable.ValueLookup(34980) != 0, this.sequence.ReadOnly, MainForm10.EditMode);
-            ElementStyling.ApplyState<LabelSlot, AxisKind>(this.specSlots, this.sequence.Channels[this.currentIndex].links, ContentPage.ColumnFlags, this.sequence.ReadOnly, MainForm10.EditMode);
+            ElementStyling.ApplyState<SeriesItem, AxisKind>(this.judgeItems[ConstantTable.ValueLookup(34976)], this.sequence.Channels[this.currentIndex].handle, ConstantTable.ValueLookup(34980) != 0, this.sequence.ReadOnly, MainForm10.Initialized);
+            ElementStyling.ApplyState<LabelSlot, AxisKind>(this.specSlots, this.sequence.Channels[this.currentIndex].links, ContentPage.ColumnFlags, this.sequence.ReadOnly, MainForm10.Initialized);
             ElementStyling.UpdatePictureBoxes(this.pictureBoxes, ContentPage.ColumnFlags);
 		}
 

@@ -154,7 +154,7 @@ namespace App
             if (_currentPanel != null)
             {
                 base.RefreshView();
-                ElementStyling.ApplyState<SeriesItem, Capacitance>(_elements, _currentPanel.GetRows(), ContentPage.ShowValues, _currentPanel.ReadOnly, MainForm10.Simulation);
+                ElementStyling.ApplyState<SeriesItem, Capacitance>(_elements, _currentPanel.GetRows(), ContentPage.ShowValues, _currentPanel.ReadOnly, MainForm10.Initialized);
             }
         }
 

@@ -25,7 +25,7 @@ namespace App
             this.contextMenu.EntryCount = ((ChartHost) AppSettings2.Chart).LastIndex;
             this.contextMenu.SelectedEntry = ((IGalleryEvents) AppSettings2.Gallery).CurrentIndex;
             this.contextMenu.OptionEnabled = XenonRelay.Invoke(this.document.Kind, Strings.GetString(72469));
-            this.contextMenu.IsEngaged = StoreRefresher.CookieStore.Current;
+            this.contextMenu.IsEngaged = StoreRefresher.CookieStore.Enabled;
             this.contextMenu.QueryText = Localizer.Translate(this.document.Title);
             Point ca = new Point();
             Holder051.Invoke(ref ca, ConstantTable.ValueLookup(79864), ConstantTable.ValueLookup(79868));

@@ -108,7 +108,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 
 			labels[index].IsRadio = ConstantTable.ValueLookup(33772) != 0;
 
-			leftBars[index].PanelStyle =
+			leftBars[index].Images =
 				DefaultColors.Default;
 
 			leftBars[index].Caption =
@@ -144,7 +144,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				ConstantTable.LabelLookup(33796),
 				ConstantTable.LabelLookup(33804));
 
-			rightBars[index].PanelStyle =
+			rightBars[index].Images =
 				ColorKind.Default;
 
 			rightBars[index].Caption =
@@ -177,7 +177,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				ConstantTable.LabelLookup(33832),
 				ConstantTable.LabelLookup(33840));
 
-			rightLanes[index].Style =
+			rightLanes[index].Images =
 				FillKind.Default;
 
 			rightLanes[index].Unit =
@@ -219,7 +219,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 				BindingMode.GetUnit(
 					(BindingMode.FontFamilyName) ConstantTable.ValueLookup(33908));
 
-			leftLanes[index].Style =
+			leftLanes[index].Images =
 				FillKind.Default;
 
 			leftLanes[index].Unit =
@@ -263,13 +263,13 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 
 		}
 
-		AppSettings2.Gallery.Cleared += new IGalleryEvents.ClearedHandler(ObserveSeries);
+		((IGalleryEvents)AppSettings2.Gallery).Cleared += new IGalleryEvents.ClearedHandler(ObserveSeries);
 
-		AppSettings2.Gallery.ItemHovered += new IGalleryEvents.ItemHoveredHandler(HandleSeriesIndexChanged);
+		((IGalleryEvents)AppSettings2.Gallery).ItemHovered += new IGalleryEvents.ItemHoveredHandler(HandleSeriesIndexChanged);
 
-		AppSettings2.Gallery.ItemChanged += new IGalleryEvents.ItemChangedHandler(LoadSeries);
+		((IGalleryEvents)AppSettings2.Gallery).ItemChanged += new IGalleryEvents.ItemChangedHandler(LoadSeries);
 
-		AppSettings2.Gallery.ItemClicked += new IGalleryEvents.ItemClickedHandler(HandleSeriesNameChanged);
+		((IGalleryEvents)AppSettings2.Gallery).ItemClicked += new IGalleryEvents.ItemClickedHandler(HandleSeriesNameChanged);
 
 	}
 

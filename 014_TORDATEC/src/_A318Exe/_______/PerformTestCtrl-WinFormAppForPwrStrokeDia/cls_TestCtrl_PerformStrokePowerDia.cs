@@ -269,8 +269,8 @@ namespace App
                 base.Deactivate();
                 UpdatePanels();
                 chartFlush_Recurr();
-                ElementStyling.ApplyState<SeriesItem, AxisKind>(Series, SelectionContext.Columns.AxisCells, ContentPage.VisibleFlags, SelectionContext.IsActive, MainForm10.IsLocked);
-                ElementStyling.ApplyState<SeriesItem, ColorScheme>(SeriesLbp, SelectionContext.Columns.ColorCells, ContentPage.VisibleFlags, SelectionContext.IsActive, MainForm10.IsLocked);
+                ElementStyling.ApplyState<SeriesItem, AxisKind>(Series, SelectionContext.Columns.AxisCells, ContentPage.VisibleFlags, SelectionContext.IsActive, MainForm10.Initialized);
+                ElementStyling.ApplyState<SeriesItem, ColorScheme>(SeriesLbp, SelectionContext.Columns.ColorCells, ContentPage.VisibleFlags, SelectionContext.IsActive, MainForm10.Initialized);
                 ElementStyling.UpdatePictureBoxes(PBoxMsg, ContentPage.VisibleFlags);
             }
         }

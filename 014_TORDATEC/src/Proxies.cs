@@ -77,6 +77,7 @@ namespace App
         internal static void Invoke(IContainer components) => components.Dispose();
         internal static void Execute(IContainer components) => components.Dispose();
         internal static void Release(IContainer components) => components.Dispose();
+        internal static void Invoke(IDisposable value) => value.Dispose();
     }
 
     internal static class WillowMarker

@@ -440,5 +440,11 @@ namespace App {
             modified = value;
         }
 
+        /// <summary>The code file that says how the print step codes a unit, and the encoders it codes with.</summary>
+        public static string CodeSource = string.Empty;
+        public static Torvomex.Library.CodeGen.CodeEncoder PrimaryEncoder = new Torvomex.Library.CodeGen.CodeEncoder();
+        public static Torvomex.Library.CodeGen.CodeCorrector CorrectionEncoder = new Torvomex.Library.CodeGen.CodeCorrector();
+        public static Torvomex.Library.CodeGen.CodeEncoder SecondaryEncoder = new Torvomex.Library.CodeGen.CodeEncoder();
+
     }
 }

@@ -107,7 +107,7 @@ namespace App
 				cells[(int)idx].offsetValue.Value = ConstantTable.LabelLookup(86708);
 				cells[(int)idx].offsetValue.Status = state;
 			}
-			OverallStatus = (Alignment)ConstantTable.ValueLookup(86720);
+			Handler = (Alignment)ConstantTable.ValueLookup(86720);
 		}
 
 		public override string Description
@@ -166,10 +166,10 @@ namespace App
 			HandlerSlots = Propagator.ResetAssignments(HandlerSlots);
 			for (int idx = ConstantTable.ValueLookup(86768); idx < cells.Length; idx += ConstantTable.ValueLookup(86772))
 			{
-				HandlerSlots[idx].Value = Propagator.ApplyAssignments(HandlerSlots[idx].Value, cells[idx].primaryLabel.Status);
+				HandlerSlots[idx].Value = Propagator.Merge(HandlerSlots[idx].Value, cells[idx].primaryLabel.Status);
 				if (specialFunction != default(specialFuncEnums))
 				{
-					HandlerSlots[idx].Value = Propagator.ApplyAssignments(HandlerSlots[idx].Value, cells[idx].secondaryLabel.Status);
+					HandlerSlots[idx].Value = Propagator.Merge(HandlerSlots[idx].Value, cells[idx].secondaryLabel.Status);
 				}
 			}
 		}
@@ -183,7 +183,7 @@ namespace App
 		private void ReportResult()
 		{
 			ReportStatus(CurrentKind);
-			if ((int)OverallStatus == ConstantTable.ValueLookup(86792))
+			if ((int)Handler == ConstantTable.ValueLookup(86792))
 			{
 				ServiceHolder124.Call(this).Accept();
 				return;
@@ -588,7 +588,7 @@ namespace App
 				{
 					cells[(int)index].primaryLabel.Status = (Alignment)ConstantTable.ValueLookup(87264);
 					ResetCellText(index);
-					ErrorCode = Holder059.Call(SingletonHolder112.Invoke(record));
+					ErrorCode = (uint)Holder059.Call(SingletonHolder112.Invoke(record));
 					StatusMessage = Localizer.Translate(Holder080.Call(Strings.GetString(43568), message));
 					return;
 				}

@@ -364,7 +364,7 @@ namespace App {
         private void PrepareState() {
             ResetState();
             HostState.Table = table;
-            HostState.Timestamp = Timestamp;
+            HostState.Timestamp = Settings;
             HostState.Ticker = Preferences;
             HostState.IsActive = ConstantTable.ValueLookup(93140) != 0;
             HostState.Offsets[ConstantTable.ValueLookup(93144)] = new Quantity(base.PrimaryLayout.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(93148)), (Quantity.ConditionKind)ConstantTable.ValueLookup(93152));
@@ -422,12 +422,12 @@ namespace App {
                         ReportStatus(CurrentKind);
                         if ((int)CurrentKind != 0) {
                             bool k = ConstantTable.ValueLookup(93200) != 0;
-                            ResultState = (Alignment)ConstantTable.ValueLookup(93204);
+                            Handler = (Alignment)ConstantTable.ValueLookup(93204);
                             var f = HostState.Phase;
                             switch ((int)(f) - ConstantTable.ValueLookup(93208)) {
                             case 0:
                             case 1:
-                                ServiceHolder124.Invoke(this).Prepare(ref k, ReportTitle);
+                                ServiceHolder124.Invoke(this).Prepare(ref k, Title);
                                 ServiceHolder124.Invoke(this).ShowNotice();
                                 break;
                             case 2:
@@ -437,11 +437,11 @@ namespace App {
                             case 6:
                             case 7:
                             case 12:
-                                ServiceHolder124.Invoke(this).Prepare(ref k, ReportTitle);
+                                ServiceHolder124.Invoke(this).Prepare(ref k, Title);
                                 ServiceHolder124.Invoke(this).ShowWarning();
                                 break;
                             default:
-                                ServiceHolder124.Invoke(this).Prepare(ref k, ReportTitle);
+                                ServiceHolder124.Invoke(this).Prepare(ref k, Title);
                                 ServiceHolder124.Invoke(this).ShowDone();
                                 break;
                             }

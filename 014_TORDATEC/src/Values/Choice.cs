@@ -25,6 +25,7 @@ namespace App
 		/// <summary>The value converted into the given unit.</summary>
 		public double GetValue(FormatKind unit) => value * scales[(int)this.unit] / scales[(int)unit];
 		public double Lookup(FormatKind unit) => GetValue(unit);
+		public string Format(FormatKind unit) => GetValue(unit).ToString();
 		public int CompareTo(Choice other) => UnitValue.Compare(value, other.GetValue(unit));
 
 		public static Choice Add(Choice a, Choice b) => new Choice(a.value + b.GetValue(a.unit), a.unit);

@@ -148,8 +148,8 @@ namespace App
 			endCell = new Cell<AxisKind>(StringTable.GetString(79660));
 			ResizeKeyframes(ConstantTable.ValueLookup(86500));
 			InitializeState();
-			HelpText = Localizer.Translate(StringTable.GetString(79776));
-			ResourceText = Localizer.Translate(StringTable.GetString(79813));
+			ThirdText = Localizer.Translate(StringTable.GetString(79776));
+			FourthText = Localizer.Translate(StringTable.GetString(79813));
 		}
 		protected override void OnBeforeApply()
 		{
@@ -363,7 +363,7 @@ namespace App
 			hostState.changedHandler = new Sequence.ChangedHandler(OnChanged);
 			hostState.currentIndex = ConstantTable.ValueLookup(86428);
 			hostState.looping = ConstantTable.ValueLookup(86432) != 0;
-			hostState.startValue = new Quantity((double)InstanceHolder11.Invoke(Selection.Format((Choice.FormatKind)ConstantTable.ValueLookup(86436))), (Quantity.ConditionKind)ConstantTable.ValueLookup(86440));
+			hostState.startValue = new Quantity((double)InstanceHolder11.Invoke(SelectedChoice.Format((Choice.FormatKind)ConstantTable.ValueLookup(86436))), (Quantity.ConditionKind)ConstantTable.ValueLookup(86440));
 			hostState.primaryLink = hostState.startValue;
 			hostState.channels = channels;
 			hostState.dataHandler = new Sequence.DataHandler(WriteMessage);
@@ -371,9 +371,9 @@ namespace App
 		}
 		private void StartScan()
 		{
-			if (HasRule)
+			if (IsConfigured)
 			{
-				RuleEngine.Instance.Evaluate(RuleText);
+				RuleEngine.Instance.Evaluate(Settings);
 			}
 			if (!hostState.looping)
 			{
@@ -385,7 +385,7 @@ namespace App
 			Calibrator.Instance.UpperLimit = upperLimit;
 			Calibrator.Instance.LowerLimit = lowerLimit;
 			hostState.isReady = ConstantTable.ValueLookup(86460) != 0;
-			hostState.startValue = new Quantity((double)InstanceHolder11.Invoke(Selection.Format((Choice.FormatKind)ConstantTable.ValueLookup(86464))), (Quantity.ConditionKind)ConstantTable.ValueLookup(86468));
+			hostState.startValue = new Quantity((double)InstanceHolder11.Invoke(SelectedChoice.Format((Choice.FormatKind)ConstantTable.ValueLookup(86464))), (Quantity.ConditionKind)ConstantTable.ValueLookup(86468));
 			hostState.primaryLink = hostState.startValue;
 			hostState.reference = Reference;
 			hostState.lowerLimit = lowerLimit;
@@ -426,7 +426,7 @@ namespace App
 							{
 							case 0:
 							case 1:
-								ServiceHolder124.Invoke(this).Publish(ref publish, ReportData);
+								ServiceHolder124.Invoke(this).Publish(ref publish, Title);
 								ServiceHolder124.Invoke(this).ShowWarning();
 								return;
 							case 2:
@@ -436,11 +436,11 @@ namespace App
 							case 6:
 							case 7:
 							case 9:
-								ServiceHolder124.Invoke(this).Publish(ref publish, ReportData);
+								ServiceHolder124.Invoke(this).Publish(ref publish, Title);
 								ServiceHolder124.Invoke(this).ShowFailure();
 								return;
 							}
-							ServiceHolder124.Invoke(this).Publish(ref publish, ReportData);
+							ServiceHolder124.Invoke(this).Publish(ref publish, Title);
 							ServiceHolder124.Invoke(this).ShowPass();
 							return;
 						}

@@ -230,5 +230,8 @@ namespace App
 		}
 		#endregion ちぇるﾁｪｯｸ処理ｸﾗｽ（単数変数）定数・変数取得
 		#endregion ﾕｰｻﾞｰｲﾍﾞﾝﾄ
+		/// <summary>The limits of the running step (set by Sequence before its scan).</summary>
+		public double UpperLimit { get; set; }
+		public double LowerLimit { get; set; }
 	}
 }

@@ -30,7 +30,7 @@ namespace App
             switch ( Cursor.StartPhase)
             {
                 default:
-                    Cursor.CurrentReading = AppController.Instance.Reading;
+                    Cursor.CurrentReading = AppController.Instance.CurrentValue;
                     if ( ! upperLimitFixed)
                     {
                         if ( ! lowerCaptured)

@@ -104,7 +104,7 @@ namespace App
 
         public virtual ParseState Accept()
 		{
-            this.Context.DefaultId = AppController.Instance.CurrentPosition;
+            this.Context.DefaultId = AppController.Instance.CurrentValue;
             FeedbackSession.Instance.CanSubmit();
             this.Context.Choice = FeedbackSession.Instance.c837bc077bafd5ea34a660b501fa060ea;
             InstanceHolder88.c20a4ea397dbca3700b6aaa0e46d7d341(this.Context.MessageCallback, ServiceHolder027.cc597f04714932fd2a1eaca27aad7fc0f(Strings.GetString(85766), AppController.Instance.CurrentPosition.ToText(ConstantTable.ValueLookup(95708)), this.Context.Choice.ToText(ConstantTable.ValueLookup(95712))));

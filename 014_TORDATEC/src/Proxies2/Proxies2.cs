@@ -57,13 +57,13 @@ namespace App
     {
         internal static void Invoke(DeviceChannel.DataHandler handler, string text) => handler(text);
         internal static void Send(DeviceChannel.DataHandler handler, string text) => handler(text);
-        internal static void Show(GridControl.MessageHandler handler, string text) => handler(text);
+        internal static void Show(DeviceChannel.DataHandler handler, string text) => handler(text);
     }
 
     internal static class SableHolder
     {
-        internal static void Dispatch(GridControl.MessageHandler handler, string text) => handler(text);
-        internal static void Log(GridControl.MessageHandler handler, string text) => handler(text);
+        internal static void Dispatch(SessionState3.MessageHandler handler, string text) => handler(text);
+        internal static void Log(SessionState3.MessageHandler handler, string text) => handler(text);
     }
 
     internal static class ServiceHolder104

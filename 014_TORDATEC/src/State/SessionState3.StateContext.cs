@@ -88,12 +88,12 @@ namespace App
         /// </summary>
         public sealed class ResultCells
         {
-            public Cell<Quantity> Reference = new Cell<Quantity>("Reference");
+            public Cell<AxisKind> Reference = new Cell<AxisKind>("Reference");
             public Cell<Quantity> Channel = new Cell<Quantity>("Channel");
             public Cell<Quantity> Feedback = new Cell<Quantity>("Feedback");
             public Cell<Quantity> FeedbackChannel = new Cell<Quantity>("FeedbackChannel");
-            public Cell<Quantity> Controller = new Cell<Quantity>("Controller");
-            public Cell<Quantity> Sample = new Cell<Quantity>("Sample");
+            public Cell<ColorScheme> Controller = new Cell<ColorScheme>("Controller");
+            public Cell<DataPoint> Sample = new Cell<DataPoint>("Sample");
             public Cell<BorderBinding> Scale = new Cell<BorderBinding>("Scale");
         }
 

@@ -16,8 +16,8 @@ namespace App
             {
                 Cursor.Results.Reference.Value = AppController.Instance.ReferenceValue;
                 SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84842), AppController.Instance.ReferenceValue.ToString(), AppController.Instance.ReferenceValue.ToString()));
-                Cursor.Results.Channel.Value = ChannelSet.Instance.Values[(int)TableIndex];
-                SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84877), ServiceHolder012.Join(ChannelSet.Instance.Values), ServiceHolder012.Join(ChannelSet.Instance.Values)));
+                Cursor.Results.Channel.Value = ChannelSet.Instance.FirstLatest[(int)TableIndex];
+                SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84877), ServiceHolder012.Join(ChannelSet.Instance.FirstLatest), ServiceHolder012.Join(ChannelSet.Instance.FirstLatest)));
                 Cursor.Results.Feedback.Value = FeedbackSession.Instance.Level;
                 Cursor.Results.FeedbackChannel.Value = FeedbackSession.Instance.ChannelLevels[(int)TableIndex];
             }

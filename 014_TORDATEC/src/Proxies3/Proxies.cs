@@ -63,7 +63,7 @@ namespace App
 
     internal static class NobleBeacon
     {
-        internal static void Notify(PageCache3.RefreshHandler handler) => handler();
+        internal static void Notify(PageCache4.RefreshHandler handler) => handler();
     }
 
     internal static class ServiceHolder003

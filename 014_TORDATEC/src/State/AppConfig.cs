@@ -89,26 +89,26 @@ namespace App {
                 /// <summary>Seconds since the last feedback check.</summary>
                 public double LongitudinalTimePassed { get { return (DateTime.Now - LastProcessTime).TotalSeconds; } }
             }
-            private readonly Dictionary<string, TimingSnapshot> records = new Dictionary<string, TimingSnapshot>();
-            public string CurrentId;
+            private readonly Dictionary<uint, TimingSnapshot> records = new Dictionary<uint, TimingSnapshot>();
+            public uint CurrentId;
             public string FilePath = System.IO.Path.Combine(AppSettings.DataFolder, "Timing.txt");
-            public bool HasRecord(string id) {
+            public bool HasRecord(uint id) {
                 return records.ContainsKey(id);
             }
-            public TimingSnapshot GetRecord(string id) {
+            public TimingSnapshot GetRecord(uint id) {
                 return records[id];
             }
-            public bool Update(string id, TimingSnapshot snapshot) {
+            public bool Update(uint id, TimingSnapshot snapshot) {
                 records[id] = snapshot;
                 return HasRecord(id);
             }
             public bool Save() {
-                if (CurrentId == null || !records.ContainsKey(CurrentId)) {
+                if (!records.ContainsKey(CurrentId)) {
                     return false;
                 }
                 List<string> lines = new List<string>();
-                foreach (KeyValuePair<string, TimingSnapshot> r in records) {
-                    lines.Add(string.Join("\t", r.Key, r.Value.Date.ToString("o"), r.Value.Threshold.ToString("R"), r.Value.Torque.ToString("R"), r.Value.Width.ToString("R"), r.Value.IsValid.ToString()));
+                foreach (KeyValuePair<uint, TimingSnapshot> r in records) {
+                    lines.Add(string.Join("\t", r.Key.ToString(), r.Value.Date.ToString("o"), r.Value.Threshold.ToString("R"), r.Value.Torque.ToString("R"), r.Value.Width.ToString("R"), r.Value.IsValid.ToString()));
                 }
                 System.IO.File.WriteAllLines(FilePath, lines.ToArray());
                 return true;

@@ -29,4 +29,7 @@ namespace App
     internal static class PineMark { internal static int Invoke(ResultRecord record) => record.Number; }
     internal static class SingletonHolder86 { internal static char Invoke(ResultRecord record) => record.ISACode; }
     internal static class SingletonHolder112 { internal static Torvomex.Library.CodeGen.errorEnums Invoke(ResultRecord record) => record.Error; }
+
+    // The signal channels' error number (SignalChannel.OnMessage sets it from the state's mode and reads its label by it).
+    internal static class InstanceHolder144 { internal static void Invoke(SignalChannel channel, int value) => channel.ErrorNumber = value; }
 }

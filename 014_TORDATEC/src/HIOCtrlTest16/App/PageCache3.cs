@@ -152,7 +152,7 @@ namespace App {
 		{
 			get
 			{
-				return this.connectionState.Identifier;
+				return this.connectionState.Name;
 			}
 		}
 		public bool IsDirty

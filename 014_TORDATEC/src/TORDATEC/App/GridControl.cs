@@ -174,7 +174,7 @@ namespace App
         {
             base.ResetState();
             columns = new ColumnSet((uint)ConstantTable.ValueLookup(89816));
-            IsDirty = ConstantTable.ValueLookup(89820) != 0;
+            Modified = ConstantTable.ValueLookup(89820) != 0;
         }
 
         public override ChildControl Clone(ChildControl c)
@@ -430,12 +430,12 @@ namespace App
                             bool e = ConstantTable.ValueLookup(89964) != 0;
                             if ((int)CurrentKind == ConstantTable.ValueLookup(89968) || (int)CurrentKind == ConstantTable.ValueLookup(89972))
                             {
-                                ServiceHolder124.Invoke(this).ShowResult(ref e, Report);
+                                ServiceHolder124.Invoke(this).ShowResult(ref e, Title);
                                 ServiceHolder124.Invoke(this).Abort();
                             }
                             else
                             {
-                                ServiceHolder124.Invoke(this).ShowResult(ref e, Report);
+                                ServiceHolder124.Invoke(this).ShowResult(ref e, Title);
                                 ServiceHolder124.Invoke(this).Complete();
                             }
                         }

@@ -247,7 +247,7 @@ namespace App {
 			IsVisible = ConstantTable.ValueLookup(83848) != 0;
 			IsCacheable = ConstantTable.ValueLookup(83852) != 0;
 			IsSecure = ConstantTable.ValueLookup(83856) != 0;
-			Primary = new Quantity(
+			PrimaryLayout = new Quantity(
 			    ConstantTable.LabelLookup(83860),
 			    (Quantity.ConditionKind) ConstantTable.ValueLookup(83868));
 			Renderer = new AxisKind(
@@ -268,13 +268,13 @@ namespace App {
 		private void ApplySettings() {
 			ResetState();
 			ApplyDefaults();
-			HostState.Headers = Headers;
+			HostState.Headers = Settings;
 			HostState.Footers = Preferences;
 			HostState.Enabled = ConstantTable.ValueLookup(83908) != 0;
 			HostState.MinValue = SelectedChoice;
 			HostState.Current = CurrentQuantity;
 			HostState.Limits = Renderer;
-			HostState.Headers = Headers;
+			HostState.Headers = Settings;
 			HostState.Footers = Preferences;
 			HostState.Phase = (ContentPage.MessageKind) ConstantTable.ValueLookup(83912);
 			IOperatingMode = new StartState4(HostState);

@@ -192,7 +192,7 @@ namespace App
 		public string StatusText
 		{
 			get {
-				return this.presenter.CurrentText;
+				return this.presenter.Label;
 			}
 		}
 
@@ -260,9 +260,9 @@ namespace App
 			this.IsVisible = ConstantTable.ValueLookup(91016) != 0;
 			this.IsCacheable = ConstantTable.ValueLookup(91020) != 0;
 			this.IsSecure = ConstantTable.ValueLookup(91024) != 0;
-			this.LowerLimit = new Quantity(ConstantTable.LabelLookup(91028), (Quantity.ConditionKind)ConstantTable.ValueLookup(91036));
-			this.UpperLimit = new Quantity(ConstantTable.LabelLookup(91040), (Quantity.ConditionKind)ConstantTable.ValueLookup(91048));
-			this.Nominal = new Quantity(ConstantTable.LabelLookup(91052), (Quantity.ConditionKind)ConstantTable.ValueLookup(91060));
+			this.PrimaryLayout = new Quantity(ConstantTable.LabelLookup(91028), (Quantity.ConditionKind)ConstantTable.ValueLookup(91036));
+			this.SecondaryLayout = new Quantity(ConstantTable.LabelLookup(91040), (Quantity.ConditionKind)ConstantTable.ValueLookup(91048));
+			this.TertiaryLayout = new Quantity(ConstantTable.LabelLookup(91052), (Quantity.ConditionKind)ConstantTable.ValueLookup(91060));
 			this.Renderer = new AxisKind(ConstantTable.LabelLookup(91064), (AxisKind.BoundKind)ConstantTable.ValueLookup(91072));
 			Quantity quantity = new Quantity(ConstantTable.LabelLookup(91076), (Quantity.ConditionKind)ConstantTable.ValueLookup(91084));
 			if (Quantity.IsLess(this.Tolerance, quantity))

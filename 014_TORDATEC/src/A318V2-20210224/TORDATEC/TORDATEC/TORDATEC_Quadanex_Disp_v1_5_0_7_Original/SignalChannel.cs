@@ -590,6 +590,7 @@ namespace App
             public bool SecondaryEnabled;
             public bool Confirmed;
             public bool Finished;
+            public Choice FastSink;
             public ChannelState()
             {
             }

@@ -86,6 +86,8 @@ namespace App
         public AxisKind TargetAxis { get { return _Configuration.TargetAxis; } }
 
         public DataPoint Marker { get { return _Configuration.Marker; } }
+        /// <summary>The label the test card last reported with its axis (held as it was given).</summary>
+        public Choice CurrentLabel { get; set; }
     }
 
 }

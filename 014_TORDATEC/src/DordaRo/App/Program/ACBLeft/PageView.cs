@@ -68,9 +68,9 @@ namespace App {
 		}
 
 		public void RefreshPageState() {
-			if (XenonRelay.Invoke(ServiceHolder112.Invoke(AppSettings2.Current.TaskCtrl.ProcessCode), Strings.GetString(90632))) {
-				if (SingletonHolder31.Invoke(ServiceHolder112.Invoke(AppSettings2.Current.TaskCtrl.CheckState), Strings.GetString(71695))) {
-					if (AppSettings2.Current.TaskCtrl.IsReady) {
+			if (XenonRelay.Invoke(ServiceHolder112.Invoke(AppSettings2.View.TaskCtrl.ProcessCode), Strings.GetString(90632))) {
+				if (SingletonHolder31.Invoke(ServiceHolder112.Invoke(AppSettings2.View.TaskCtrl.CheckState), Strings.GetString(71695))) {
+					if (AppSettings2.View.TaskCtrl.IsReady) {
 						// set partition mode
 						UserSettings.SharedCount = (uint) ConstantTable.ValueLookup(103036);
 						for (int i = 0; i < base.PageCount; i++) {

@@ -40,7 +40,7 @@ namespace App
 
     internal static class VelvetWorker
     {
-        internal static void Invoke(ChartSeries.RefreshCallback handler) => handler();
+        internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
     }
 
     internal static class CedarRelay
@@ -68,6 +68,7 @@ namespace App
 
     internal static class ServiceHolder104
     {
+        internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
         internal static void Invoke(ChartSeries.RefreshCallback handler) => handler();
     }
 

@@ -15,7 +15,8 @@ namespace App
 			public RunSession Session = new RunSession();
 		}
 
-		public sealed class RunSession
+		/// <summary>The session of a grid run (its other members are read by DecoderState).</summary>
+		public sealed partial class RunSession
 		{
 			public Quantity Origin;
 		}

@@ -87,6 +87,7 @@ namespace App
         internal static void Apply(Form form, bool topLevel) => form.TopLevel = topLevel;
         internal static void Set(Form form, bool topLevel) => form.TopLevel = topLevel;
         internal static void Execute(Form form, bool topLevel) => form.TopLevel = topLevel;
+        internal static void Invoke(SeriesItem item, bool invalidateChildren) => item.Invalidate(invalidateChildren);
     }
 
     internal static class Holder004

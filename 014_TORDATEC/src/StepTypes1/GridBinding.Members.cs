@@ -26,7 +26,7 @@ namespace App
 		public sealed partial class GridState
 		{
 			/// <summary>The tile graph's answers that the run's states take: its result and its status.</summary>
-			public bool Result;
+			public FeedbackCommands.Codes.ResultCode Result;
 			public bool TileStatus;
 		}
 	}

@@ -32,4 +32,7 @@ namespace App
 
     // The signal channels' error number (SignalChannel.OnMessage sets it from the state's mode and reads its label by it).
     internal static class InstanceHolder144 { internal static void Invoke(SignalChannel channel, int value) => channel.ErrorNumber = value; }
+
+    // The axis cache's size from the settings' level (RuleEngine).
+    internal static class InstanceHolder82 { internal static int Invoke(int value) => System.Math.Abs(value); }
 }

@@ -1,7 +1,7 @@
 namespace App {
 	internal sealed class SampleChart {
 		private static volatile SampleChart instance;
-		private ChartWindow chartWindow;
+		private LogWriter chartWindow;
 		private uint connectionId;
 		private SampleChart.Sampler sampler;
 		private int depth = ConstantTable.ValueLookup(13380);
@@ -36,7 +36,7 @@ namespace App {
 
 		private void ShowPlot() {
 			if ((object)chartWindow == null) {
-				chartWindow = new ChartWindow(Holder080.Invoke(AppSettings.DataFolder, Strings.GetString(14340)));
+				chartWindow = new LogWriter(Holder080.Invoke(AppSettings.DataFolder, Strings.GetString(14340)));
 				((IPlotSink)chartWindow).AddLine(Strings.GetString(14371));
 				((IPlotSink)chartWindow).AddLine(ServiceHolder027.Invoke(Strings.GetString(14490), (object)depth, (object)threshold));
 				((IPlotSink)chartWindow).AddLine(Strings.GetString(14593));
@@ -45,7 +45,7 @@ namespace App {
 
 			int index = ConstantTable.ValueLookup(13336);
 			while (index < AppHost.Instance.Station.Data.Points.Length) {
-				ChartWindow window = chartWindow;
+				LogWriter window = chartWindow;
 				string format = Strings.GetString(14787);
 				object[] args = new object[ConstantTable.ValueLookup(13340)];
 				args[ConstantTable.ValueLookup(13344)] = Marker28.Invoke(ref index, Strings.GetString(1176));

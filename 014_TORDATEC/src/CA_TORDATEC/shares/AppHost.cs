@@ -56,8 +56,8 @@ namespace App {
         public FeedbackCommands GetSettings() {
             return configuration;
         }
-        public Board Board { get; set; }
-        public Context Context { get; set; }
+        public Board Board { get; set; } = new Board();
+        public Context Context { get; set; } = new Context();
         public MainForm MainForm { get; set; }
         public string ModelName {
             get {

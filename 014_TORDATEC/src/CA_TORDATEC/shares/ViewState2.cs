@@ -75,7 +75,7 @@ namespace App {
                     AppController.Instance.Reset();
                 }
             }
-            PageCache.Instance.Version = version;
+            PageCache.Instance.Version = version.ToString();
             return AxisKind.IsSame(viewSettings.Version, version);
         }
         /// <summary>Puts the view back on its default version.</summary>

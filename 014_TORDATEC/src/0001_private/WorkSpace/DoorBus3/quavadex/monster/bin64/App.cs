@@ -306,7 +306,7 @@ namespace App
             {
                 slots[i].ValueRange = new Range<double>(minimum, maximum);
                 double interval = option.GetValue((BindingOption.FlagKind) ConstantTable.ValueLookup(0x13174));
-                slots[i].Scale = InstanceHolder32.Call(ref interval);
+                slots[i].Scale = interval;
             }
         }
 

@@ -27,7 +27,7 @@ namespace App
 		{
 			/// <summary>The tile graph's answers that the run's states take: its result and its status.</summary>
 			public FeedbackCommands.Codes.ResultCode Result;
-			public bool TileStatus;
+			public ContentPage.MessageKind TileStatus;
 		}
 	}
 }

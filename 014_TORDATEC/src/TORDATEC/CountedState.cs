@@ -29,7 +29,7 @@ namespace App
 
         public override DecoderState Render()
         {
-            Propagator.PropagateAll<ColorScheme>(FeedbackController2.Instance.Values, ConstantTable.ValueLookup(89252), Context.Columns.ColorCells, Context.ColorBinding.Bounds);
+            Propagator.PropagateEach<ColorScheme>(FeedbackController2.Instance.Values, ConstantTable.ValueLookup(89252), Context.Columns.ColorCells, Context.ColorBinding.Bounds);
             return CurrentState;
         }
 

@@ -166,10 +166,10 @@ namespace App
 			HandlerSlots = Propagator.ResetAssignments(HandlerSlots);
 			for (int idx = ConstantTable.ValueLookup(86768); idx < cells.Length; idx += ConstantTable.ValueLookup(86772))
 			{
-				HandlerSlots[idx].Value = Propagator.Merge(HandlerSlots[idx].Value, cells[idx].primaryLabel.Status);
+				HandlerSlots[idx].Value = Propagator.Combine(HandlerSlots[idx].Value, cells[idx].primaryLabel.Status);
 				if (specialFunction != default(specialFuncEnums))
 				{
-					HandlerSlots[idx].Value = Propagator.Merge(HandlerSlots[idx].Value, cells[idx].secondaryLabel.Status);
+					HandlerSlots[idx].Value = Propagator.Combine(HandlerSlots[idx].Value, cells[idx].secondaryLabel.Status);
 				}
 			}
 		}

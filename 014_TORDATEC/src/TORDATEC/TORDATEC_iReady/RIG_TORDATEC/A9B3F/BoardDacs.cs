@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace App
 {
-    internal sealed class FeedbackSession
+    internal sealed partial class FeedbackSession
     {
         private static volatile FeedbackSession _instance;
 
@@ -87,13 +87,5 @@ namespace App
             get { return AppHost.Instance.CtrlBoards.InputMode.Target; }
             set { AppHost.Instance.CtrlBoards.InputMode.Target = value; }
         }
-
-        /// <summary>The readings of the user driver that the steps take: the transfer position, the level and the
-        /// levels per channel, the current value and the choice; held as the driver last gave them.</summary>
-        public BindingMode Position { get; set; }
-        public Quantity Level { get; set; }
-        public Quantity[] ChannelLevels { get; set; } = new Quantity[AppHost.Instance.Hardware.Feedback.FirstValues.Length];
-        public Quantity CurrentValue { get; set; }
-        public Choice c837bc077bafd5ea34a660b501fa060ea { get; set; }
     }
 }

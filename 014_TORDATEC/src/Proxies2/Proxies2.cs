@@ -57,18 +57,19 @@ namespace App
     {
         internal static void Invoke(DeviceChannel.DataHandler handler, string text) => handler(text);
         internal static void Send(DeviceChannel.DataHandler handler, string text) => handler(text);
-        internal static void Show(GridControl.MessageHandler handler, string text) => handler(text);
+        internal static void Show(DeviceChannel.DataHandler handler, string text) => handler(text);
     }
 
     internal static class SableHolder
     {
-        internal static void Dispatch(GridControl.MessageHandler handler, string text) => handler(text);
-        internal static void Log(GridControl.MessageHandler handler, string text) => handler(text);
+        internal static void Dispatch(SessionState3.MessageHandler handler, string text) => handler(text);
+        internal static void Log(SessionState3.MessageHandler handler, string text) => handler(text);
     }
 
     internal static class ServiceHolder104
     {
         internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
+        internal static void Invoke(ChartSeries.RefreshCallback handler) => handler();
     }
 
     internal static class Marker32

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace App
 {
-    internal sealed class FeedbackSession
+    internal sealed partial class FeedbackSession
     {
         private static volatile FeedbackSession _instance;
 

@@ -53,7 +53,7 @@ namespace App
 			const int Slots = 8;
 			public SourceKind Source { get; set; }
 			public ResultCode Result { get; set; }
-			public ContentPage.MessageKind Status { get; set; }
+			public StatusCode Status { get; set; }
 			public MarginValue UpperValue { get; set; }
 			public MarginValue LowerValue { get; set; }
 			public Choice Target { get; set; }

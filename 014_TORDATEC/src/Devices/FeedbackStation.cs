@@ -103,7 +103,7 @@ namespace App
 
         public ContentPage.MessageKind Status
         {
-            get { return AppHost.Instance.Commands.CodeData.Status; }
+            get { return (ContentPage.MessageKind)AppHost.Instance.Commands.CodeData.Status; }
         }
     }
 }

@@ -309,7 +309,7 @@ namespace App
         {
             get
             {
-                return AppHost.Instance.Commands.CodeData.Status;
+                return (ContentPage.MessageKind)AppHost.Instance.Commands.CodeData.Status;
             }
         }
 

@@ -47,5 +47,6 @@ namespace App
 		public static string[] Invoke(Assembly assembly) { return assembly.GetManifestResourceNames(); }
 		public static string Call(ref double value) { return value.ToString(); }
 		public static string Format(ref double value) { return value.ToString(); }
+		public static string Invoke(ref double value) { return value.ToString(); }
 	}
 }

@@ -113,8 +113,8 @@ namespace App {
             helpButton.Limits = new Range<double>(InstanceHolder142.Get(SingletonHolder028.Get().Lower.Lookup((Choice.FormatKind)ConstantTable.ValueLookup(78872))), InstanceHolder142.Get(SingletonHolder028.Get().Upper.Lookup((Choice.FormatKind)ConstantTable.ValueLookup(78876))));
             helpButton.TextColor = Holder047.Get();
             helpButton.IsSticky = ConstantTable.ValueLookup(78880) != 0;
-            ((IVisualStyle)hoverStyle).State = StyleState.Hover;
-            ((IVisualStyle)normalStyle).State = StyleState.Normal;
+            ((ImageButton)hoverStyle).State = ImageButton.AxisState.Hover;
+            ((ImageButton)normalStyle).State = ImageButton.AxisState.Normal;
             hoverStyle.Kind = (StyleKind)ConstantTable.ValueLookup(78884);
             normalStyle.Kind = (StyleKind)ConstantTable.ValueLookup(78888);
             normalStyle.IsActive = ConstantTable.ValueLookup(78892) != 0;

@@ -2139,4 +2139,11 @@ namespace App
         internal static void Invoke<TKey, TValue>(System.Collections.Generic.Dictionary<TKey, TValue> dictionary) => dictionary.Clear();
     }
     // ---- end of leftovers 2 (w4b2) ----
+
+    // ---- w5b ----
+    internal static class LumenRef
+    {
+        internal static void Invoke(Control control, int height) => control.Height = height;
+    }
+    // ---- end of w5b ----
 }

@@ -179,7 +179,7 @@ namespace App
 				while (j < xValues[i].Length && j < InstanceHolder93.Invoke(timeline.TrackSet[i]))
 				{
 					xValues[i][j] = NovaRelay.Invoke(timeline.TrackSet[i], j).anchor.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(36064), ConstantTable.ValueLookup(36068));
-					yValues[i][j] = NovaRelay.Invoke(timeline.TrackSet[i], j).span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(36072), ConstantTable.LabelLookup(36076), ConstantTable.ValueLookup(36084));
+					yValues[i][j] = NovaRelay.Invoke(timeline.TrackSet[i], j).span.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(36072), ConstantTable.LabelLookup(36076), ConstantTable.ValueLookup(36084));
 					j += ConstantTable.ValueLookup(36088);
 				}
 				chart.SetSeriesData(i + ConstantTable.ValueLookup(36092), xValues[i], yValues[i]);

@@ -17,7 +17,8 @@ namespace App
         {
             Normal,
             Selected,
-            Disabled
+            Disabled,
+            Hover
         }
 
         public enum ButtonState

@@ -239,6 +239,11 @@ namespace App
         public static Image SourceIcon { get; } = PlaceholderImages.Blank(32, 32);
     }
 
+    internal static partial class IconStyle
+    {
+        public static Image[] Default { get; } = PlaceholderImages.Blanks(4, 32, 32);
+    }
+
     internal static class IconResources
     {
         public static Image Image { get; } = PlaceholderImages.Blank(32, 32);

@@ -30,6 +30,16 @@ namespace App
         public static Image[] Frames { get; } = PlaceholderImages.Blanks(2, 32, 32);
     }
 
+    internal static class ButtonFrameSet
+    {
+        public static Image[] Frames { get; } = PlaceholderImages.Blanks(2, 32, 32);
+    }
+
+    internal static class TotalFrameSet
+    {
+        public static Image[] Frames { get; } = PlaceholderImages.Blanks(2, 32, 32);
+    }
+
     internal static class MenuIcon2
     {
         public static Image Image { get; } = PlaceholderImages.Blank(48, 48);

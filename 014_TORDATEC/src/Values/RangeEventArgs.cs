@@ -36,5 +36,6 @@ namespace App
 		/// <summary>The symbol of a unit.</summary>
 		public static string GetUnit(Kind unit) => units[(int)unit];
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 	}
 }

@@ -27,5 +27,6 @@ namespace App
 		public int CompareTo(SinkSetting other) => UnitValue.Compare(value, other.GetValue(unit));
 
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
+		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 	}
 }

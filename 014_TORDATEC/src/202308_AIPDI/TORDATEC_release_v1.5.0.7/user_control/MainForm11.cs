@@ -90,21 +90,21 @@ namespace App
             SingletonHolder071.Call(panels[ConstantTable.ValueLookup(52916)], (enabled ? 1 : 0) == ConstantTable.ValueLookup(52920));
 
             int row = ConstantTable.ValueLookup(52924);
-            AddRow(ref row, 52928, 52932, 52936, FeedbackController.Instance.Value01.Format(ConstantTable.ValueLookup(52940)), 52944);
-            AddRow(ref row, 52948, 52952, 52956, FeedbackController.Instance.Value02.Format(ConstantTable.ValueLookup(52960)), 52964);
-            AddRow(ref row, 52968, 52972, 52976, FeedbackController.Instance.Value03.Format(ConstantTable.ValueLookup(52980)), 52984);
-            AddRow(ref row, 52988, 52992, 52996, FeedbackController.Instance.Value04.Format(ConstantTable.ValueLookup(53000)), 53004);
-            AddRow(ref row, 53008, 53012, 53016, FeedbackController.Instance.Value05.Format(ConstantTable.ValueLookup(53020)), 53024);
-            AddRow(ref row, 53028, 53032, 53036, FeedbackController.Instance.Value06.Format(ConstantTable.ValueLookup(53040)), 53044);
-            AddRow(ref row, 53048, 53052, 53056, FeedbackController.Instance.Value07.Format(ConstantTable.ValueLookup(53060)), 53064);
-            AddRow(ref row, 53068, 53072, 53076, FeedbackController.Instance.Value08.Format(ConstantTable.ValueLookup(53080)), 53084);
-            AddRow(ref row, 53088, 53092, 53096, FeedbackController.Instance.Value09.ToString(), 53100);
-            AddRow(ref row, 53104, 53108, 53112, FeedbackController.Instance.Value10.Format(ConstantTable.ValueLookup(53116)), 53120);
-            AddRow(ref row, 53124, 53128, 53132, FeedbackController.Instance.Value11.Format(ConstantTable.ValueLookup(53136)), 53140);
-            AddRow(ref row, 53144, 53148, 53152, FeedbackController.Instance.Value12.Format(ConstantTable.ValueLookup(53156)), 53160);
-            AddRow(ref row, 53164, 53168, 53172, FeedbackController.Instance.Value13.Format(ConstantTable.ValueLookup(53176)), 53180);
-            AddRow(ref row, 53184, 53188, 53192, FeedbackController.Instance.Value14.Format(ConstantTable.ValueLookup(53196)), 53200);
-            AddRow(ref row, 53204, 53208, 53212, FeedbackController.Instance.Value15.ToString(), 53216);
+            AddRow(ref row, 52928, 52932, 52936, FeedbackController.Instance.DeviceAcqResult.ToText(ConstantTable.ValueLookup(52940)), 52944);
+            AddRow(ref row, 52948, 52952, 52956, FeedbackController.Instance.BinarizationResult.ToText(ConstantTable.ValueLookup(52960)), 52964);
+            AddRow(ref row, 52968, 52972, 52976, FeedbackController.Instance.ResolutionResult.ToText(ConstantTable.ValueLookup(52980)), 52984);
+            AddRow(ref row, 52988, 52992, 52996, FeedbackController.Instance.ColorAve.ToText(ConstantTable.ValueLookup(53000)), 53004);
+            AddRow(ref row, 53008, 53012, 53016, FeedbackController.Instance.Gray.ToText(ConstantTable.ValueLookup(53020)), 53024);
+            AddRow(ref row, 53028, 53032, 53036, FeedbackController.Instance.ColorStd.ToText(ConstantTable.ValueLookup(53040)), 53044);
+            AddRow(ref row, 53048, 53052, 53056, FeedbackController.Instance.Blur.ToText(ConstantTable.ValueLookup(53060)), 53064);
+            AddRow(ref row, 53068, 53072, 53076, FeedbackController.Instance.Hue.ToText(ConstantTable.ValueLookup(53080)), 53084);
+            AddRow(ref row, 53088, 53092, 53096, FeedbackController.Instance.AverageRgb.ToString(), 53100);
+            AddRow(ref row, 53104, 53108, 53112, FeedbackController.Instance.ParticleStd.ToText(ConstantTable.ValueLookup(53116)), 53120);
+            AddRow(ref row, 53124, 53128, 53132, FeedbackController.Instance.AreaStd.ToText(ConstantTable.ValueLookup(53136)), 53140);
+            AddRow(ref row, 53144, 53148, 53152, FeedbackController.Instance.AreaSpecks.ToText(ConstantTable.ValueLookup(53156)), 53160);
+            AddRow(ref row, 53164, 53168, 53172, FeedbackController.Instance.TotalParticles.ToText(ConstantTable.ValueLookup(53176)), 53180);
+            AddRow(ref row, 53184, 53188, 53192, FeedbackController.Instance.AreaScratch.ToText(ConstantTable.ValueLookup(53196)), 53200);
+            AddRow(ref row, 53204, 53208, 53212, FeedbackController.Instance.ParticleLargest.ToString(), 53216);
         }
 
         private void AddRow(ref int row, int panelKey, int stepKey, int columnKey, string text, int flagKey)

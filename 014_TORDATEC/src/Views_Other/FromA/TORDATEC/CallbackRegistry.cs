@@ -98,7 +98,7 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 					(uint) (index + ConstantTable.ValueLookup(33760))));
 
 			labels[index].Style =
-				ButtonStyle.Default;
+				ImageButton.ButtonStyle.Default;
 
 			labels[index].Caption =
 				Quantity.GetUnit(

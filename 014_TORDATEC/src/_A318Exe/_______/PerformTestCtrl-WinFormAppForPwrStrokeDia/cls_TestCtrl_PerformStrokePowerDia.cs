@@ -323,7 +323,7 @@ namespace App
                         {
                             XSourceData[i][j] = j - ConstantTable.LabelLookup(38412);
                             XSourceData[i][ConstantTable.ValueLookup(38420)] = ConstantTable.LabelLookup(38424);
-                            YSourceData[i][j] = Marker37.Apply(SelectionContext.Columns.Rows[i], j).Color.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(38432), ConstantTable.LabelLookup(38436), ConstantTable.ValueLookup(38444));
+                            YSourceData[i][j] = Marker37.Apply(SelectionContext.Columns.Rows[i], j).Color.Value.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(38432), ConstantTable.LabelLookup(38436), ConstantTable.ValueLookup(38444));
                         }
                     }
 

@@ -45,6 +45,13 @@ namespace App
             set { isFeedbackPending = value; }
         }
 
+        bool displayState = false;
+        public bool DisplayState
+        {
+            get { return displayState; }
+            set { displayState = value; }
+        }
+
         uint feedbackId = 0;
         public bool ApplyCommands(uint id)
         {

@@ -55,6 +55,7 @@ namespace App {
         internal static string Encode(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Get(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Invoke<T>(ref T value, string format) where T : IFormattable { return value.ToString(format, CultureInfo.InvariantCulture); }
+        internal static void Apply(System.Windows.Forms.ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
     }
 
     internal static class InstanceHolder37 {

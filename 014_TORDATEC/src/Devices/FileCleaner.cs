@@ -26,6 +26,7 @@ namespace App
 
 		/// <summary>The page index that a test-program file is opened at (held as set).</summary>
 		public static int DefaultPath { get; set; }
+		public static uint Value { get; set; }
 
 		private static bool CanStart()
 		{

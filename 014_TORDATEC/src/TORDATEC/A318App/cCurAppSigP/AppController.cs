@@ -74,6 +74,8 @@ namespace App
             }
         }
 
+        public Quantity Texts { get; set; }
+
         public bool IsReady
         {
             get

@@ -90,6 +90,7 @@ namespace App
 
         /// <summary>The temporary memory table and the registered unload tables (one per table index).</summary>
         public object TempMemory { get; set; }
+        public Quantity CurrentValue { get; set; }
 
         public object[] UnloadRegistrationTable { get; set; }
 

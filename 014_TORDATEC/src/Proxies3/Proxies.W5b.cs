@@ -30,4 +30,7 @@ namespace App
 
     // The name of a step's panel (the page the screen's audit log shows for the step).
     internal static class Marker59 { internal static string Apply(ContentPage page) => page.DataPane; }
+
+    // The name of the chart's reference-line series (its marker is set after the step series').
+    internal static class ZenithOutbox { internal static string Invoke() => AppSettings2.ReferenceSeries; }
 }

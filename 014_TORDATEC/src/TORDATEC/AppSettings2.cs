@@ -399,6 +399,7 @@ namespace App {
         public static string[] SeriesNames = { "Series1", "Series2", "Series3", "Series4" };
         public static string[] SeriesKeys = SeriesNames;
         public static string[] SeriesMarkers = SeriesNames;
+        public static string ReferenceSeries = string.Empty;
 
         static bool modified;
 

@@ -277,7 +277,7 @@ namespace App
             this.pageStrip.ClearRows();           
             for (int row = ConstantTable.ValueLookup(34948); row < this.sequence.KeyframeCount; row += ConstantTable.ValueLookup(34956))			
             {
-                this.pageStrip.AddRow(this.sequence.Items[row].Format.GetText(ConstantTable.ValueLookup(34952)));
+                this.pageStrip.AddRow(this.sequence.Keyframes[row].Format.GetText(ConstantTable.ValueLookup(34952)));
             }
             this.RefreshView();
 		}
@@ -323,7 +323,7 @@ namespace App
         {          
             for (int row = ConstantTable.ValueLookup(34992); row < this.sequence.KeyframeCount; row += ConstantTable.ValueLookup(35036))
             {
-                this.pageStrip.SetRowText(row, this.sequence.Items[row].Format.GetText(ConstantTable.ValueLookup(34996)));
+                this.pageStrip.SetRowText(row, this.sequence.Keyframes[row].Format.GetText(ConstantTable.ValueLookup(34996)));
 				if (row == this.currentIndex)
 				{
 					this.pageStrip.SetRowStyle(row, (PageStripControl.RowStyle)ConstantTable.ValueLookup(35000));

@@ -9,6 +9,7 @@ namespace App
 			public AxisKind value;
 			public Binding<AxisKind> inTangent;
 			public Binding<AxisKind> outTangent;
+			public Quantity Format;
 		}
 		public struct Channel
 		{

@@ -55,6 +55,8 @@ namespace App {
         internal static string Encode(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Get(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Invoke<T>(ref T value, string format) where T : IFormattable { return value.ToString(format, CultureInfo.InvariantCulture); }
+        internal static void Invoke(ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
+        internal static void Apply(ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
     }
 
     internal static class InstanceHolder37 {

@@ -75,20 +75,20 @@ public sealed class DashboardForm : BaseForm2
 		gbmMeasLTL.Checked = session.ShowLtl;
 		
 		tMeasurementN.Value = (Double)session.Priority;
-		tGaugeN.DisplayText = session.PrimaryFrame.Format( ConstantTable.ValueLookup(16584));
-		tGaugeNGot.DisplayText=session.SecondaryFrame.Format( ConstantTable.ValueLookup(16588));
-		tGaugeA.DisplayText = session.FirstBinding.Format( ConstantTable.ValueLookup(16592));
-		tGaugeAGot.DisplayText= session.SecondBinding.Format( ConstantTable.ValueLookup(16596));
-		lGaugeDate.DisplayText= session.ThirdBinding.Format( ConstantTable.ValueLookup(16600));
+		tGaugeN.DisplayText = session.PrimaryFrame.ToText( ConstantTable.ValueLookup(16584));
+		tGaugeNGot.DisplayText=session.SecondaryFrame.ToText( ConstantTable.ValueLookup(16588));
+		tGaugeA.DisplayText = session.FirstBinding.ToText( ConstantTable.ValueLookup(16592));
+		tGaugeAGot.DisplayText= session.SecondBinding.ToText( ConstantTable.ValueLookup(16596));
+		lGaugeDate.DisplayText= session.ThirdBinding.ToText( ConstantTable.ValueLookup(16600));
 		tGaugeTool.DisplayText = session.GaugeTool.Minimum.ToString();
 		tGaugeType.DisplayText= session.GaugeType.ToString();
 		tGaugeSerial.DisplayText= session.GaugeSerial.ToString();
-		tMeasIdT.DisplayText= session.MeasIdT.Minimum.Format( ConstantTable.ValueLookup(16604));
-		tMeasIdI.DisplayText= session.MeasIdI.Format( ConstantTable.ValueLookup(16608));
-		tMeasIdDate.DisplayText= session.MeasIdDate.Format( ConstantTable.ValueLookup(16612));
-		tLTLtemp.DisplayText= session.Marker.Values.Maximum.Format( ConstantTable.ValueLookup(16616));
-		tLTLage.DisplayText= session.Marker.Values.Minimum.Format( ConstantTable.ValueLookup(16620));
-		tLTLspring.DisplayText= session.LtlSpring.Format( ConstantTable.ValueLookup(16624));
+		tMeasIdT.DisplayText= session.MeasIdT.Minimum.ToText( ConstantTable.ValueLookup(16604));
+		tMeasIdI.DisplayText= session.MeasIdI.ToText( ConstantTable.ValueLookup(16608));
+		tMeasIdDate.DisplayText= session.MeasIdDate.ToText( ConstantTable.ValueLookup(16612));
+		tLTLtemp.DisplayText= session.Marker.Values.Maximum.ToText( ConstantTable.ValueLookup(16616));
+		tLTLage.DisplayText= session.Marker.Values.Minimum.ToText( ConstantTable.ValueLookup(16620));
+		tLTLspring.DisplayText= session.LtlSpring.ToText( ConstantTable.ValueLookup(16624));
 	}
 	
 	private void OnValueChanged(Object c, EventArgs d)

@@ -531,5 +531,34 @@ namespace App
             }
         }
 
+        public bool State1 { get; set; }
+        public bool State2 { get; set; }
+        public bool State3 { get; set; }
+        public bool State4 { get; set; }
+        public bool State5 { get; set; }
+        public bool State6 { get; set; }
+        public bool State7 { get; set; }
+        public bool State8 { get; set; }
+        public bool State9 { get; set; }
+        public bool State10 { get; set; }
+        public bool State11 { get; set; }
+        public bool State12 { get; set; }
+        public bool State13 { get; set; }
+        public bool State14 { get; set; }
+        public bool State15 { get; set; }
+        public bool State16 { get; set; }
+        public bool State17 { get; set; }
+        public bool State18 { get; set; }
+        public bool State19 { get; set; }
+        public bool State20 { get; set; }
+        public ushort Code { get; set; }
+        public uint Counter { get; set; }
+        public MotionState Reading1 { get; set; }
+        public MotionState Reading2 { get; set; }
+        public MotionState Reading3 { get; set; }
+        public MotionState Reading4 { get; set; }
+        public MotionState Reading5 { get; set; }
+        public MotionState Reading6 { get; set; }
+        public bool IsLoggedIn { get; set; }
     }
 }

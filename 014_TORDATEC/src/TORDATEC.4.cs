@@ -95,11 +95,11 @@ namespace App {
             this.optionButton3.Checked=this.settings.Tracked;
             this.optionButton2.Checked=this.settings.Option2Enabled;
             SingletonHolder63.Run(this.optionButton3, StoreRefresher.HistoryStore.Enabled);
-            this.valueBox2.DisplayText=this.settings.PrimaryFrame.Format(ConstantTable.ValueLookup(23556));
-            this.valueBox12.DisplayText=this.settings.SecondaryFrame.Format(ConstantTable.ValueLookup(23560));
-            this.valueBox1.DisplayText=this.settings.FirstBinding.Format(ConstantTable.ValueLookup(23564));
-            this.valueBox13.DisplayText=this.settings.SecondBinding.Format(ConstantTable.ValueLookup(23568));
-            this.valueBox14.DisplayText=this.settings.ThirdBinding.Format(ConstantTable.ValueLookup(23572));
+            this.valueBox2.DisplayText=this.settings.PrimaryFrame.ToText(ConstantTable.ValueLookup(23556));
+            this.valueBox12.DisplayText=this.settings.SecondaryFrame.ToText(ConstantTable.ValueLookup(23560));
+            this.valueBox1.DisplayText=this.settings.FirstBinding.ToText(ConstantTable.ValueLookup(23564));
+            this.valueBox13.DisplayText=this.settings.SecondBinding.ToText(ConstantTable.ValueLookup(23568));
+            this.valueBox14.DisplayText=this.settings.ThirdBinding.ToText(ConstantTable.ValueLookup(23572));
             this.valueBox11.DisplayText=this.settings.ParamNowDec09.ToString();
             this.valueBox10.DisplayText=this.settings.ParamNowDec03.ToString();
             this.valueBox9.DisplayText=this.settings.ParamNowDec02.ToString();

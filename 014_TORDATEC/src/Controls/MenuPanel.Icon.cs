@@ -24,9 +24,13 @@ namespace App
         /// <summary>The pictures shown where the image files are missing.</summary>
         public Image[] Images { get; set; }
 
-        public Image Image
+        /// <summary>The value the icon stands for (MainForm10 reads it into the margin and the cursor).</summary>
+        public double Image { get; set; }
+
+        /// <summary>The picture shown now.</summary>
+        public Image Picture
         {
-            get { return imagePaths.Length > 0 && System.IO.File.Exists(imagePaths[shown]) ? Image.FromFile(imagePaths[shown]) : Images != null && Images.Length > 0 ? Images[Math.Min(shown, Images.Length - 1)] : null; }
+            get { return imagePaths.Length > 0 && System.IO.File.Exists(imagePaths[shown]) ? System.Drawing.Image.FromFile(imagePaths[shown]) : Images != null && Images.Length > 0 ? Images[Math.Min(shown, Images.Length - 1)] : null; }
         }
 
         protected override void OnClick(EventArgs e)

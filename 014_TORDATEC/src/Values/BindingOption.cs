@@ -27,6 +27,7 @@ namespace App
 		public int CompareTo(BindingOption other) => UnitValue.Compare(value, other.GetValue(unit));
 
 		public string ToText(string format) => UnitValue.Text(value.ToString(format), units[(int)unit]);
+		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
 	}
 }

@@ -28,6 +28,7 @@ namespace App
 
 		public static bool IsSame(MotionState a, MotionState b) => a.CompareTo(b) == 0;
 
+		public string ToText(int decimals) => UnitValue.Text(value.ToString("F" + decimals), units[(int)unit]);
 		public override string ToString() => UnitValue.Text(value.ToString(), units[(int)unit]);
 	}
 }

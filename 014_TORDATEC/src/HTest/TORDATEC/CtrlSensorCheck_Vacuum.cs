@@ -190,19 +190,19 @@ namespace App
 			uint counter = session.Counter;
 			sixthPanel.AddItemWithDetails(row, column, counter.ToString(), Matches(inactive, 11380));
 			sixthPanel.AddItemWithDetails(Next(ref index, 11384), ConstantTable.ValueLookup(11388),
-				session.Reading1.Format(ConstantTable.ValueLookup(11392)), Matches(inactive, 11396));
+				session.Reading1.ToText(ConstantTable.ValueLookup(11392)), Matches(inactive, 11396));
 			sixthPanel.AddItemWithDetails(Next(ref index, 11400), ConstantTable.ValueLookup(11404),
-				session.Reading2.Format(ConstantTable.ValueLookup(11408)), Matches(inactive, 11412));
+				session.Reading2.ToText(ConstantTable.ValueLookup(11408)), Matches(inactive, 11412));
 			sixthPanel.AddItemWithDetails(Next(ref index, 11416), ConstantTable.ValueLookup(11420),
-				session.Reading3.Format(ConstantTable.ValueLookup(11424)), Matches(inactive, 11428));
+				session.Reading3.ToText(ConstantTable.ValueLookup(11424)), Matches(inactive, 11428));
 
 			index = ConstantTable.ValueLookup(11432);
 			seventhPanel.AddItemWithDetails(Next(ref index, 11436), ConstantTable.ValueLookup(11440),
-				session.Reading4.Format(ConstantTable.ValueLookup(11444)), Matches(inactive, 11448));
+				session.Reading4.ToText(ConstantTable.ValueLookup(11444)), Matches(inactive, 11448));
 			seventhPanel.AddItemWithDetails(Next(ref index, 11452), ConstantTable.ValueLookup(11456),
-				session.Reading5.Format(ConstantTable.ValueLookup(11460)), Matches(inactive, 11464));
+				session.Reading5.ToText(ConstantTable.ValueLookup(11460)), Matches(inactive, 11464));
 			seventhPanel.AddItemWithDetails(Next(ref index, 11468), ConstantTable.ValueLookup(11472),
-				session.Reading6.Format(ConstantTable.ValueLookup(11476)), Matches(inactive, 11480));
+				session.Reading6.ToText(ConstantTable.ValueLookup(11476)), Matches(inactive, 11480));
 		}
 
 		protected override void Dispose(bool disposing)

@@ -396,6 +396,8 @@ namespace App
 
         /// <summary>The header table of the work tables, as last read from the device.</summary>
         public object HeaderData { get; set; }
+        public Quantity TestInfo { get; set; }
+        public Quantity TextTable { get; set; }
 
         public delegate void ResumeHandler();
 

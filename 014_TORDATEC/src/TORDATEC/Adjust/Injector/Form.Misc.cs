@@ -162,7 +162,7 @@ namespace App
         {
             this.seriesItem.ValueRange = new Range<double>(this.page.Settings.Bounds.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41860)), this.page.Settings.Bounds.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41864)));
             double value = this.page.Settings.Value.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(41868));
-            this.seriesItem.Tolerance = InstanceHolder32.Invoke(ref value);
+            this.seriesItem.Tolerance = InstanceHolder32.Call(ref value);
             this.CompleteStep(ConstantTable.ValueLookup(41872) != 0);
         }
         private void MediaPlayerForm_Load(object c, System.EventArgs d)

@@ -44,7 +44,7 @@ namespace App
             firstQuantityGauge.DisplayText = calcEngine.Temperature.ToString();
             firstOptionToggle.Checked = calcEngine.FirstOption;
             secondOptionToggle.Checked = calcEngine.SecondOption;
-            secondQuantityGauge.DisplayText = calcEngine.Pressure.Format(ConstantTable.ValueLookup(14668));
+            secondQuantityGauge.DisplayText = calcEngine.Pressure.ToText(ConstantTable.ValueLookup(14668));
             firstValueGauge.Value = (double)calcEngine.InputKind;
             secondValueGauge.Value = (double)calcEngine.InputCount;
             thirdValueGauge.Value = (double)calcEngine.Stage;

@@ -164,7 +164,7 @@ namespace App
 					PewterFixture.Invoke(ConstantTable.ValueLookup(30448));
 					PageCache.Instance.MarkDirty();
 					bool ran = RuleEngine.Instance.Run();
-					AppHost.Instance.Status.Options.Mode = 89;
+					AppHost.Instance.Status.Options.Mode = new BindingMode(89, default(BindingMode.FontFamilyName));
 					DialogHost.IsCompleted = true;
 				}
 				// 关闭提示框

@@ -646,4 +646,5 @@ internal static class ImageResources
     public static System.Drawing.Image StatusPanel { get; } = App.PlaceholderImages.Blank(320, 64);
     public static System.Drawing.Image WarningIcon { get; } = App.PlaceholderImages.Blank(32, 32);
     public static System.Drawing.Image CleanIcon { get; } = App.PlaceholderImages.Blank(32, 32);
+    public static System.Drawing.Image Logo { get; } = App.PlaceholderImages.Blank(120, 90);
 }

@@ -18,21 +18,8 @@ namespace App
         internal static bool Invoke() => Value;
     }
 
-    // A switch read together with the grading switch (SingletonHolder127) before a finished page is closed; nothing names
-    // the setting it stands for, so it holds what is set.
-    internal static class Marker34
-    {
-        internal static bool Value { get; set; }
-        internal static bool Invoke() => Value;
-        internal static bool Call() => Value;
-    }
-
-    // The logo of the main form; nothing names the resource it comes from, so it holds what is set.
-    internal static class IrisRelay
-    {
-        internal static System.Drawing.Image Image { get; set; }
-        internal static System.Drawing.Image Call() => Image;
-    }
+    // The logo of the main form (a picture resource).
+    internal static class IrisRelay { internal static System.Drawing.Image Call() => ImageResources.Logo; }
 
     // The report stamp padded to the width that the table gives (cast to OpenMode at the caller).
     internal static class TextPadder

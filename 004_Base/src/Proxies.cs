@@ -51,12 +51,12 @@ namespace App {
     }
 
     internal static class InstanceHolder36 {
+        internal static void Invoke(ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
         public static string Invoke(Assembly assembly) { return assembly.FullName; }
         internal static string Encode(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Get(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Invoke<T>(ref T value, string format) where T : IFormattable { return value.ToString(format, CultureInfo.InvariantCulture); }
-        internal static void Invoke(ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
-        internal static void Apply(ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
+        internal static void Apply(System.Windows.Forms.ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
     }
 
     internal static class InstanceHolder37 {

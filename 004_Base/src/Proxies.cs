@@ -51,6 +51,7 @@ namespace App {
     }
 
     internal static class InstanceHolder36 {
+        internal static void Invoke(ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
         public static string Invoke(Assembly assembly) { return assembly.FullName; }
         internal static string Encode(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static string Get(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }

@@ -641,6 +641,12 @@ namespace App
     {
         internal static int Call<T>(System.Collections.Generic.List<T> list) => list.Count;
         internal static int Invoke<T>(System.Collections.Generic.List<T> list) => list.Count;
+        internal static string Call(object item) => Convert.ToString(item);
+    }
+
+    internal static class ZephyrVault
+    {
+        internal static void Invoke(string path) => AppSettings2.DocumentPath = path;
     }
 
     internal static class SingletonHolder102

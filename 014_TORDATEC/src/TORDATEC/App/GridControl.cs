@@ -312,7 +312,7 @@ namespace App
                 object[] h = new object[ConstantTable.ValueLookup(89852)];
                 h[ConstantTable.ValueLookup(89856)] = c + ConstantTable.ValueLookup(89860);
                 h[ConstantTable.ValueLookup(89864)] = ContentPage.EnabledChannels[c];
-                h[ConstantTable.ValueLookup(89868)] = markerBinding.Data.Current.Format(ConstantTable.ValueLookup(89872));
+                h[ConstantTable.ValueLookup(89868)] = columns.MarkerCells[c].Value.ToText(ConstantTable.ValueLookup(89872));
                 h[ConstantTable.ValueLookup(89876)] = ContentPage.EnabledChannels[c];
                 h[ConstantTable.ValueLookup(89880)] = columns.Kinds[c].ToString();
                 WriteMessage(InstanceHolder13.Invoke(g, h));

@@ -90,7 +90,6 @@ namespace App
 
         /// <summary>The temporary memory table and the registered unload tables (one per table index).</summary>
         public object TempMemory { get; set; }
-        public Quantity CurrentValue { get; set; }
 
         public object[] UnloadRegistrationTable { get; set; }
 

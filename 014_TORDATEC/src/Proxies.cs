@@ -644,11 +644,6 @@ namespace App
         internal static string Call(object item) => Convert.ToString(item);
     }
 
-    internal static class ZephyrVault
-    {
-        internal static void Invoke(string path) => AppSettings2.DocumentPath = path;
-    }
-
     internal static class SingletonHolder102
     {
         internal static bool Invoke(System.Text.RegularExpressions.Match match) => match.Success;

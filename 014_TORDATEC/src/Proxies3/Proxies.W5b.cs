@@ -33,4 +33,9 @@ namespace App
 
     // The name of the chart's reference-line series (its marker is set after the step series').
     internal static class ZenithOutbox { internal static string Invoke() => AppSettings2.ReferenceSeries; }
+
+    internal static class ZephyrVault
+    {
+        internal static void Invoke(string path) => AppSettings2.DocumentPath = path;
+    }
 }

@@ -30,7 +30,10 @@ namespace App
 		public static System.ComponentModel.ComponentResourceManager Call(Type type) { return new System.ComponentModel.ComponentResourceManager(type); }
 		public static System.ComponentModel.ComponentResourceManager Execute(Type type) { return new System.ComponentModel.ComponentResourceManager(type); }
 	}
-	internal static class InstanceHolder47 { public static Stream Invoke(Assembly assembly, string name) { return assembly.GetManifestResourceStream(name); } }
+	internal static class InstanceHolder47 {
+		public static Stream Invoke(Assembly assembly, string name) { return assembly.GetManifestResourceStream(name); }
+		public static int Invoke(SignalChannel channel) { return channel.ErrorNumber; }
+	}
 	internal static class InstanceHolder68 {
 		public static Assembly InvokeStatic(byte[] rawAssembly) { return Assembly.Load(rawAssembly); }
 		public static int Invoke(string s) { return s.Length; }

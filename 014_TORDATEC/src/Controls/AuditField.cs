@@ -13,7 +13,7 @@ namespace App
 
         public AuditField()
         {
-            SetStyle(ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
             editor.Dock = DockStyle.Bottom;
             editor.TextChanged += (s, e) => ValueChanged?.Invoke(this, EventArgs.Empty);
             editor.KeyPress += (s, e) => e.Handled = Numeric && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != '-';

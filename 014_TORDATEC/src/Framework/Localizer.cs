@@ -9,7 +9,7 @@ namespace App
     internal static class Localizer
     {
         /// <summary>The language of the user interface, as its two-letter code.</summary>
-        public static string Language { get; set; } = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
+        public static string Language { get; set; } = CultureInfo.CurrentUICulture.Equals(CultureInfo.InvariantCulture) ? "en" : CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
 
         private static readonly string[] languageCodes = { "en", "ja", "de", "fr", "it", "zh" };
 

@@ -373,7 +373,7 @@ namespace App
 
         public static string DataPath
         {
-            get { return SettingsReader.Read<string>("DataPath", System.IO.Path.Combine(DataFolder, "Data.xml")); }
+            get { return Folder("DataPath", "Reports"); }
         }
 
         public static string FilePath

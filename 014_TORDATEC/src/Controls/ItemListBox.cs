@@ -53,9 +53,11 @@ namespace App
             selected = -1;
         }
 
+        /// <summary>Sets the state of a listed item; a position not listed (yet) has none to set.</summary>
         public void SetItemState(int index, ItemState state)
         {
-            states[index] = state;
+            if (index >= 0 && index < states.Count)
+                states[index] = state;
         }
 
         public void UpdateView()

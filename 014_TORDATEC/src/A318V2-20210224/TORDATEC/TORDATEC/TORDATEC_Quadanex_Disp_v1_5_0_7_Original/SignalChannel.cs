@@ -80,15 +80,15 @@ namespace App
             label=string.Empty;
             channel = AppHost.Current.Configuration.Timing;
             string[] labels = new string[ConstantTable.ValueLookup(106820)];
-            labels[ConstantTable.ValueLookup(106824)] = StringTable.GetString(91503);
-            labels[ConstantTable.ValueLookup(106828)] = StringTable.GetString(97591);
-            labels[ConstantTable.ValueLookup(106832)] = StringTable.GetString(97622);
-            labels[ConstantTable.ValueLookup(106836)] = StringTable.GetString(91520);
-            labels[ConstantTable.ValueLookup(106840)] = StringTable.GetString(91539);
-            labels[ConstantTable.ValueLookup(106844)] = StringTable.GetString(97663);
-            labels[ConstantTable.ValueLookup(106848)] = StringTable.GetString(91672);
-            labels[ConstantTable.ValueLookup(106852)] = StringTable.GetString(97708);
-            labels[ConstantTable.ValueLookup(106856)] = StringTable.GetString(97741);
+            labels[ConstantTable.ValueLookup(106824)] = Strings.GetString(91503);
+            labels[ConstantTable.ValueLookup(106828)] = Strings.GetString(97591);
+            labels[ConstantTable.ValueLookup(106832)] = Strings.GetString(97622);
+            labels[ConstantTable.ValueLookup(106836)] = Strings.GetString(91520);
+            labels[ConstantTable.ValueLookup(106840)] = Strings.GetString(91539);
+            labels[ConstantTable.ValueLookup(106844)] = Strings.GetString(97663);
+            labels[ConstantTable.ValueLookup(106848)] = Strings.GetString(91672);
+            labels[ConstantTable.ValueLookup(106852)] = Strings.GetString(97708);
+            labels[ConstantTable.ValueLookup(106856)] = Strings.GetString(97741);
             Labels = labels;
             #endregion
             Initialize();
@@ -121,7 +121,7 @@ namespace App
        /// <summary>
         /// Gets the Plant Code
         /// </summary>
-        public virtual string Label { get { return Localizer.Translate(StringTable.GetString(97550)); } }
+        public virtual string Label { get { return Localizer.Translate(Strings.GetString(97550)); } }
 
        /// <summary>
         /// Gets the Measured Length
@@ -517,7 +517,7 @@ namespace App
                    
                     InstanceHolder144.Invoke(this, ConstantTable.ValueLookup(106748));
 
-                    label = Localizer.Translate(StringTable.GetString(95837));
+                    label = Localizer.Translate(Strings.GetString(95837));
                     if (state.Pending)
                     {
                         channel.CurrentId = serialNumber;

@@ -45,6 +45,14 @@ namespace App
 
     public sealed partial class SettingsForm : BaseForm
     {
+        /// <summary>Lays the settings page out, loads it when shown and sets the ranges of its gauges (as MainView does).</summary>
+        public SettingsForm()
+        {
+            InitializeComponent();
+            Load += new System.EventHandler(SettingsForm_Load);
+            InitializeRanges();
+        }
+
         private void GoPrevious()
         {
             AppFlags.GoBack();

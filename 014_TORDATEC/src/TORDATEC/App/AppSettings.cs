@@ -373,7 +373,7 @@ namespace App
 
         public static string DataPath
         {
-            get { return Folder("DataPath", "Reports"); }
+            get { return SettingsReader.Read<string>("DataPath", ReportFolder); }
         }
 
         public static string FilePath

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using App;
 using App.Singletons;
+using SettingsStore = App.Singletons.SettingsStore;
 using Drawing;
 using Xunit;
 using BinaryFileHeader = App.Files.FileHeader;

@@ -58,7 +58,15 @@ namespace App {
         }
         public Board Board { get; set; } = new Board();
         public Context Context { get; set; } = new Context();
-        public MainForm MainForm { get; set; }
+        private MainForm mainForm;
+        public MainForm MainForm {
+            get {
+                return mainForm ?? (mainForm = new MainForm());
+            }
+            set {
+                mainForm = value;
+            }
+        }
         public string ModelName {
             get {
                 return AppSettings2.ModelName;

@@ -7,6 +7,8 @@ namespace App
 
         partial void StartPlugins()
         {
+            // the application's state (DialogHost) comes up first: it gives AppHost the program's commands that the screens read
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DialogHost).TypeHandle);
             pluginHost = new PluginHost();
             pluginHost.Activate();
         }

@@ -32,7 +32,14 @@ namespace App {
         public static AppHost GetInstance() {
             return Instance;
         }
-        public FeedbackCommands Commands { get; set; }
+        public FeedbackCommands Commands {
+            get {
+                return Configuration;
+            }
+            set {
+                Configuration = value;
+            }
+        }
         public FeedbackCommands Feedback {
             get {
                 return Commands;

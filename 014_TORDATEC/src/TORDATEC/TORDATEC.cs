@@ -402,6 +402,9 @@ namespace App
 		/// <summary>機種の設定ファイル</summary>
 		public static string FilePath { get { return SettingsReader.Read<string>("ModelFilePath", System.IO.Path.Combine(AppSettings.DataFolder, "Model.xml")); } }
 
+		/// <summary>校正の限界値ファイル (CalibrationLimits)</summary>
+		public static string LimitsFilePath { get { return SettingsReader.Read<string>("LimitsFilePath", System.IO.Path.Combine(AppSettings.DataFolder, "CalibrationLimits.xml")); } }
+
 		public static AxisKind MinPressureDemand { get { return _profile.PrimaryAxis; } }
 
 		/// <summary>最新版を置くファイルサーバのフォルダ (設定 "ServerFolder"、既定はなし)</summary>

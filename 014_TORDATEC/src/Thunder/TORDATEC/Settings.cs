@@ -270,7 +270,7 @@ namespace App
 			// try to read limits from file, catch exception if can't read
 			try
 			{
-				ConfigDocument2 cfgFile = new ConfigDocument2(AppSettings.LimitFilePath, (OpenMode)ConstantTable.ValueLookup(81900));
+				ConfigDocument2 cfgFile = new ConfigDocument2(AppPaths.LimitsFilePath, (OpenMode)ConstantTable.ValueLookup(81900));
 				IConfigReader reader = cfgFile;
 				ConfigDocument header = new ConfigDocument();
 				if (header.Read(reader))
@@ -361,7 +361,7 @@ namespace App
 					else
 					{
 						ActionEventArgs dlg = new ActionEventArgs(Localizer.Translate(Strings.GetString(64208)),
-							string.Concat(Localizer.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppSettings.LimitFilePath),
+							string.Concat(Localizer.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppPaths.LimitsFilePath),
 							null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(82548), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(82552));
 						dlg.BringToFront();
 						dlg.ShowDialog();
@@ -371,7 +371,7 @@ namespace App
 			catch (Exception ex)
 			{
 				ActionEventArgs dlg = new ActionEventArgs(ex.Message,
-					string.Concat(Localizer.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppSettings.LimitFilePath),
+					string.Concat(Localizer.Translate(Strings.GetString(58819)), Strings.GetString(8307), AppPaths.LimitsFilePath),
 					null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(82556), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(82560));
 				dlg.BringToFront();
 				dlg.ShowDialog();
@@ -395,12 +395,12 @@ namespace App
             try
             {
                 // get the file attributes for file or directory
-                FileAttributes attributes = File.GetAttributes(AppSettings.LimitFilePath);
+                FileAttributes attributes = File.GetAttributes(AppPaths.LimitsFilePath);
 
                 // set file attributes for writing
-                File.SetAttributes(AppSettings.LimitFilePath, (FileAttributes)ConstantTable.ValueLookup(82564));
+                File.SetAttributes(AppPaths.LimitsFilePath, (FileAttributes)ConstantTable.ValueLookup(82564));
 
-                ConfigDocument2 cfgFile = new ConfigDocument2(AppSettings.LimitFilePath, (OpenMode)ConstantTable.ValueLookup(82568));
+                ConfigDocument2 cfgFile = new ConfigDocument2(AppPaths.LimitsFilePath, (OpenMode)ConstantTable.ValueLookup(82568));
                 IConfigWriter writer = cfgFile;
                 writer.SetRoot(Strings.GetString(76622));
                 writer.Indent = ConstantTable.ValueLookup(82572) != 0;
@@ -469,12 +469,12 @@ namespace App
 
                 // set previous file attributes
                 attributes |= (FileAttributes)(ConstantTable.ValueLookup(82692) | ConstantTable.ValueLookup(82696));
-                File.SetAttributes(AppSettings.LimitFilePath, attributes);
+                File.SetAttributes(AppPaths.LimitsFilePath, attributes);
             }
             catch (Exception ex)
             {
                 ActionEventArgs dlg = new ActionEventArgs(ex.Message,
-                    string.Concat(Localizer.Translate(Strings.GetString(76694)), Strings.GetString(8307), AppSettings.LimitFilePath),
+                    string.Concat(Localizer.Translate(Strings.GetString(76694)), Strings.GetString(8307), AppPaths.LimitsFilePath),
                     null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(82700), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(82704));
                 dlg.BringToFront();
                 dlg.ShowDialog();

@@ -33,7 +33,14 @@ namespace App {
         public static AppHost GetInstance() {
             return Instance;
         }
-        public FeedbackCommands Commands { get; set; }
+        public FeedbackCommands Commands {
+            get {
+                return Configuration;
+            }
+            set {
+                Configuration = value;
+            }
+        }
         public FeedbackCommands Feedback {
             get {
                 return Commands;
@@ -59,7 +66,15 @@ namespace App {
         }
         public Board Board { get; set; } = new Board();
         public Context Context { get; set; } = new Context();
-        public MainForm MainForm { get; set; }
+        private MainForm mainForm;
+        public MainForm MainForm {
+            get {
+                return mainForm ?? (mainForm = new MainForm());
+            }
+            set {
+                mainForm = value;
+            }
+        }
         public string ModelName {
             get {
                 return AppSettings2.ModelName;

@@ -147,7 +147,6 @@ namespace App
             // 
             firstListView.AutoArrange = ConstantTable.ValueLookup(53224) != 0;
             firstListView.BackColor = SingletonHolder1282.Invoke();
-            firstListView.Columns.AddRange(new ColumnHeader[ConstantTable.ValueLookup(53228)]);
             firstListView.Columns.Clear();
             ColumnHeader[] firstColumns = new ColumnHeader[ConstantTable.ValueLookup(53228)];
             firstColumns[ConstantTable.ValueLookup(53232)] = firstNameHeader;

@@ -11,6 +11,7 @@ namespace App
         public PageListForm()
         {
             this.Name = "PageListForm";
+            this.TopLevel = false;
             this.FormBorderStyle = FormBorderStyle.None;
             this.list.Columns.Add(string.Empty, 240);
             this.list.Columns.Add(string.Empty, 320);

@@ -47,7 +47,7 @@ namespace App
 		{
 			InitializeComponent();
 			Name = Strings.GetString(13907);
-			Visible = ConstantTable.ValueLookup(12292) != 0;
+			TopLevel = ConstantTable.ValueLookup(12292) != 0;
 			VisibleChanged += new EventHandler(ListViewForm2_VisibleChanged);
 
 			firstPanel = new ThumbnailPanel(firstListView);

@@ -94,11 +94,11 @@ namespace App {
                 return System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
             }
         }
-        public string Info1 { get; set; }
-        public string Info2 { get; set; }
-        public string Info3 { get; set; }
-        public string Info4 { get; set; }
-        public string Info5 { get; set; }
+        public string Info1 { get; set; } = string.Empty;
+        public string Info2 { get; set; } = string.Empty;
+        public string Info3 { get; set; } = string.Empty;
+        public string Info4 { get; set; } = string.Empty;
+        public string Info5 { get; set; } = string.Empty;
         public FeedbackCommands Configuration {
             get {
                 return configuration;

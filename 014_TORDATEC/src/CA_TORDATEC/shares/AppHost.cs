@@ -3,6 +3,7 @@ namespace App {
         private static volatile AppHost instance;
         private FeedbackCommands configuration;
         public AppHost() {
+            Configuration = new FeedbackCommands();
         }
         private static object lockObject = InstanceHolder105.Invoke();
         public static AppHost Instance {

@@ -51,7 +51,7 @@ namespace App
 		{
 			get
 			{
-				return StringTable.GetString(72549);
+				return Strings.GetString(72549);
 			}
 		}
 		public Sequence.Keyframe[] Keyframes
@@ -144,13 +144,13 @@ namespace App
 		public Sequence()
 		{
 			keyframeCount = ConstantTable.ValueLookup(86492);
-			headerVisible = new Setting<bool>(StringTable.GetString(78233), ConstantTable.ValueLookup(86496) != 0);
-			startCell = new Cell<AxisKind>(StringTable.GetString(79660));
-			endCell = new Cell<AxisKind>(StringTable.GetString(79660));
+			headerVisible = new Setting<bool>(Strings.GetString(78233), ConstantTable.ValueLookup(86496) != 0);
+			startCell = new Cell<AxisKind>(Strings.GetString(79660));
+			endCell = new Cell<AxisKind>(Strings.GetString(79660));
 			ResizeKeyframes(ConstantTable.ValueLookup(86500));
 			InitializeState();
-			ThirdText = Localizer.Translate(StringTable.GetString(79776));
-			FourthText = Localizer.Translate(StringTable.GetString(79813));
+			ThirdText = Localizer.Translate(Strings.GetString(79776));
+			FourthText = Localizer.Translate(Strings.GetString(79813));
 		}
 		protected override void OnBeforeApply()
 		{
@@ -184,7 +184,7 @@ namespace App
 		}
 		public ChildControl Clone(ChildControl source, int count)
 		{
-			Sequence copy = EntryRegistry.Instance.Create(StringTable.GetString(72549)) as Sequence;
+			Sequence copy = EntryRegistry.Instance.Create(Strings.GetString(72549)) as Sequence;
 			base.Clone(copy);
 			copy.keyframeCount = count;
 			copy.keyframes = new Sequence.Keyframe[count];
@@ -194,15 +194,15 @@ namespace App
 			for (; i < count; i += ConstantTable.ValueLookup(86364))
 			{
 				copy.keyframes[i] = default(Sequence.Keyframe);
-				copy.keyframes[i].inTangent = new Binding<AxisKind>(StringTable.GetString(79660), keyframes[sourceIndex].inTangent.Bounds.Clone(), keyframes[sourceIndex].inTangent.Mode);
-				copy.keyframes[i].outTangent = new Binding<AxisKind>(StringTable.GetString(79685), keyframes[sourceIndex].outTangent.Bounds.Clone(), keyframes[sourceIndex].outTangent.Mode);
+				copy.keyframes[i].inTangent = new Binding<AxisKind>(Strings.GetString(79660), keyframes[sourceIndex].inTangent.Bounds.Clone(), keyframes[sourceIndex].inTangent.Mode);
+				copy.keyframes[i].outTangent = new Binding<AxisKind>(Strings.GetString(79685), keyframes[sourceIndex].outTangent.Bounds.Clone(), keyframes[sourceIndex].outTangent.Mode);
 				copy.keyframes[i].value = new AxisKind(keyframes[sourceIndex].value.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(86336)), (AxisKind.BoundKind)ConstantTable.ValueLookup(86340));
 				copy.channels[i] = default(Sequence.Channel);
-				copy.channels[i].handle = new Cell<AxisKind>(StringTable.GetString(79710));
+				copy.channels[i].handle = new Cell<AxisKind>(Strings.GetString(79710));
 				copy.channels[i].links = new Cell<AxisKind>[ConstantTable.ValueLookup(86344)];
 				for (int j = ConstantTable.ValueLookup(86348); j < copy.channels[i].links.Length; j += ConstantTable.ValueLookup(86352))
 				{
-					copy.channels[i].links[j] = new Cell<AxisKind>(StringTable.GetString(79741));
+					copy.channels[i].links[j] = new Cell<AxisKind>(Strings.GetString(79741));
 				}
 				if (sourceIndex + ConstantTable.ValueLookup(86356) < keyframeCount)
 				{
@@ -245,12 +245,12 @@ namespace App
 			{
 				keyframes[i] = default(Sequence.Keyframe);
 				channels[i].links = new Cell<AxisKind>[ConstantTable.ValueLookup(86396)];
-				keyframes[i].inTangent = new Binding<AxisKind>(StringTable.GetString(79660));
-				keyframes[i].outTangent = new Binding<AxisKind>(StringTable.GetString(79685));
-				channels[i].handle = new Cell<AxisKind>(StringTable.GetString(79710));
+				keyframes[i].inTangent = new Binding<AxisKind>(Strings.GetString(79660));
+				keyframes[i].outTangent = new Binding<AxisKind>(Strings.GetString(79685));
+				channels[i].handle = new Cell<AxisKind>(Strings.GetString(79710));
 				for (int j = ConstantTable.ValueLookup(86400); j < channels[i].links.Length; j += ConstantTable.ValueLookup(86404))
 				{
-					channels[i].links[j] = new Cell<AxisKind>(StringTable.GetString(79741));
+					channels[i].links[j] = new Cell<AxisKind>(Strings.GetString(79741));
 				}
 			}
 		}

@@ -54,6 +54,28 @@ namespace App
         private object owner;
         #endregion
 
+        #region Construction
+
+        public GridControl()
+        {
+            recordOption = new Option<string>("Record", "");
+            HeaderVisible = new Setting<bool>("HeaderVisible", true);
+            FooterVisible = new Setting<bool>("FooterVisible", true);
+            countSetting = new Setting<int>("Count", 1);
+            primaryColumnOption = new Option<ColumnInfo>("PrimaryColumn");
+            secondaryColumnOption = new Option<ColumnInfo>("SecondaryColumn");
+            primaryMarginSetting = new Setting<MarginValue>("PrimaryMargin", default(MarginValue));
+            secondaryMarginSetting = new Setting<MarginValue>("SecondaryMargin", default(MarginValue));
+            measureOption = new Option<Quantity>("Measure");
+            firstChoiceOption = new Option<Choice>("FirstChoice");
+            secondChoiceOption = new Option<Choice>("SecondChoice");
+            colorBinding = new Binding<ColorScheme>(Strings.GetString(78937));
+            axisBinding = new Binding<AxisKind>(Strings.GetString(79453));
+            markerBinding = new Binding<ColorScheme>(Strings.GetString(82847));
+        }
+
+        #endregion
+
         #region Properties
 
         public override string DefaultTitle

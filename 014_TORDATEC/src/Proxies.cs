@@ -1507,12 +1507,12 @@ namespace App
 
     internal static class Holder091
     {
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Transparent;
-        internal static System.Drawing.Color Call() => System.Drawing.Color.Transparent;
-        internal static System.Drawing.Color Get() => System.Drawing.Color.Transparent;
-        internal static System.Drawing.Color Execute() => System.Drawing.Color.Transparent;
-        internal static System.Drawing.Color cc597f04714932fd2a1eaca27aad7fc0f() => System.Drawing.Color.Transparent;
-        internal static System.Drawing.Color GetImage() => System.Drawing.Color.Transparent;
+        internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.Control;
+        internal static System.Drawing.Color Call() => System.Drawing.SystemColors.Control;
+        internal static System.Drawing.Color Get() => System.Drawing.SystemColors.Control;
+        internal static System.Drawing.Color Execute() => System.Drawing.SystemColors.Control;
+        internal static System.Drawing.Color cc597f04714932fd2a1eaca27aad7fc0f() => System.Drawing.SystemColors.Control;
+        internal static System.Drawing.Color GetImage() => System.Drawing.SystemColors.Control;
     }
 
     internal static class SingletonHolder1282

@@ -48,6 +48,8 @@ namespace App {
             d[ConstantTable.ValueLookup(77816)] = Holder031.Invoke();
             d[ConstantTable.ValueLookup(77820)] = XenonVault.Invoke();
             palette = d;
+            Gallery = new IGalleryEvents(null);
+            GalleryEvents = Gallery;
         }
 
         public static bool Option3 {

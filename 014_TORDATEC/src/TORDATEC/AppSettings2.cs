@@ -50,6 +50,7 @@ namespace App {
             palette = d;
             Gallery = new IGalleryEvents(null);
             GalleryEvents = Gallery;
+            PageSource = Gallery;
         }
 
         public static bool Option3 {

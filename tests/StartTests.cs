@@ -18,28 +18,40 @@ namespace Program.Tests
         {
             MethodInfo main = typeof(MainForm13).Assembly.GetType("App.Bootstrapper").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             string title = null, licenceMessage = null;
+            bool closing = false;
             Exception failure = null;
             Thread program = new Thread(() =>
             {
+                // the test's hand on the program: every 200 ms it answers the dialogs and, once the licence was refused,
+                // closes the main window
+                System.Windows.Forms.Timer hand = new System.Windows.Forms.Timer { Interval = 200 };
                 EventHandler idle = null;
                 idle = (sender, e) =>
                 {
                     ActionEventArgs dialog = Application.OpenForms.OfType<ActionEventArgs>().FirstOrDefault(f => f.Visible);
                     if (dialog != null)
                     {
-                        licenceMessage = dialog.Body;
+                        if (licenceMessage == null && dialog.Body.StartsWith(Licensing.LicenceMessages.GetMessage(LicenceMsgType.NoLicenceFile)))
+                        {
+                            licenceMessage = dialog.Body;
+                        }
                         dialog.Close();
                         return;
                     }
                     MainForm13 window = Application.OpenForms.OfType<MainForm13>().FirstOrDefault();
-                    if (window != null && window.Visible && licenceMessage != null)
+                    if (window != null && window.Visible && licenceMessage != null && !closing)
                     {
-                        Application.Idle -= idle;
+                        closing = true;
                         title = window.Text;
+                        foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != window && f.TopLevel && f.Visible).ToList())
+                        {
+                            other.Close();
+                        }
                         window.Close();
                     }
                 };
-                Application.Idle += idle;
+                hand.Tick += idle;
+                hand.Start();
                 try { main.Invoke(null, null); } catch (Exception error) { failure = error; }
             });
             program.SetApartmentState(ApartmentState.STA);

@@ -9,5 +9,9 @@ namespace App
 {
     public class PictureForm : Form
     {
+        public PictureForm()
+        {
+            TopLevel = false;
+        }
     }
 }

@@ -34,6 +34,11 @@ namespace App
     /// </summary>
     public class BaseForm2 : Form
     {
+        public BaseForm2()
+        {
+            TopLevel = false;
+        }
+
         /// <summary>The step (or other model) that the panel shows.</summary>
         public object Model { get; private set; }
 

@@ -48,9 +48,10 @@ namespace App {
             d[ConstantTable.ValueLookup(77816)] = Holder031.Invoke();
             d[ConstantTable.ValueLookup(77820)] = XenonVault.Invoke();
             palette = d;
-            Gallery = new IGalleryEvents(null);
-            GalleryEvents = Gallery;
-            PageSource = Gallery;
+            PageView document = new PageView(string.Empty, 0);
+            Chart = ChartItems = Channels = Host = ItemHost = PageList = Pages = Source = ActiveHost = Charts = document;
+            Gallery = new IGalleryEvents(document);
+            GalleryEvents = CurrentSource = Items = PageSource = ActiveGallery = Current = ActiveView = Gallery;
         }
 
         public static bool Option3 {

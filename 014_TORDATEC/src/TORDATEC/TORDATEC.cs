@@ -403,7 +403,7 @@ namespace App
 		public static string FilePath { get { return SettingsReader.Read<string>("ModelFilePath", System.IO.Path.Combine(AppSettings.DataFolder, "Model.xml")); } }
 
 		/// <summary>校正の限界値ファイル (CalibrationLimits)</summary>
-		public static string LimitsFilePath { get { return SettingsReader.Read<string>("LimitsFilePath", System.IO.Path.Combine(AppSettings.DataFolder, "CalibrationLimits.xml")); } }
+		public static string LimitsFilePath { get { return SettingsReader.Read<string>("LimitsFilePath", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "CalibrationLimits.xml")); } }
 
 		public static AxisKind MinPressureDemand { get { return _profile.PrimaryAxis; } }
 

@@ -6,6 +6,7 @@ namespace App
     using System.Reflection;
     using System.Threading;
     using System.Windows.Forms;
+    using System.Drawing;
 
     internal static class Marker15
     {
@@ -2148,4 +2149,684 @@ namespace App
         internal static void Invoke(Control control, int height) => control.Height = height;
     }
     // ---- end of w5b ----
+
+    // ---- the proxies that call the program's own members (their signatures name 014 types) ----
+
+    internal static class SingletonHolder093
+    {
+        internal static System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> Invoke() => new System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID>();
+    }
+
+    internal static class Holder073
+    {
+        internal static char Invoke(ISettings settings) => settings.ISACode;
+    }
+
+    internal static class JadeOutbox
+    {
+        internal static void Invoke(ISettings settings, double value) => settings.machineDeliveryOffset = value;
+    }
+
+    internal static class Marker29
+    {
+        internal static System.Collections.Generic.List<string> Invoke(ISettings settings) => settings.injRefList;
+    }
+
+    internal static class Marker39
+    {
+        internal static void Invoke(IExportSettings settings, System.Collections.Generic.List<string> value) => settings.injRefList = value;
+    }
+
+    internal static class SingletonHolder019
+    {
+        internal static void Invoke(ISettings settings, bool value) => settings.useOffsetDelivery = value;
+    }
+
+    internal static class Marker56
+    {
+        internal static AxWMPLib.AxWindowsMediaPlayer Invoke() => new AxWMPLib.AxWindowsMediaPlayer();
+    }
+
+    internal static class SingletonHolder045
+    {
+        internal static WMPLib.IWMPSettings Apply(AxWMPLib.AxWindowsMediaPlayer player) => player.settings;
+    }
+
+    internal static class WillowFixture
+    {
+        internal static void Call(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
+        internal static void Apply(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
+        internal static void Append(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
+    }
+
+    internal static class CobaltEmitter
+    {
+        internal static void Invoke(ISettings settings, char code) => settings.ISACode = code;
+    }
+
+    internal static class LumenSession
+    {
+        internal static bool Invoke(ISettings settings) => settings.useOffsetDelivery;
+    }
+
+    internal static class SingletonHolder1242
+    {
+        internal static string Invoke(ISettings settings) => settings.logPath;
+    }
+
+    internal static class Holder077
+    {
+        internal static void Invoke(IExportSettings settings, double offset) => settings.machineDeliveryOffset = offset;
+    }
+
+    internal static class BasaltAnchor
+    {
+        internal static void Invoke(ISettings settings, System.Collections.Generic.List<string> list) => settings.injRefList = list;
+    }
+
+    internal static class VelvetWorker
+    {
+        internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
+    }
+
+    internal static class CedarRelay
+    {
+        internal static void Invoke(PageCache3.DataHandler handler, string data) => handler(data);
+    }
+
+    internal static class ServiceHolder039
+    {
+        internal static void Relay(SignalChannel.StateChangedHandler handler) => handler();
+    }
+
+    internal static class SingletonHolder037
+    {
+        internal static void Invoke(DeviceChannel.DataHandler handler, string text) => handler(text);
+        internal static void Send(DeviceChannel.DataHandler handler, string text) => handler(text);
+        internal static void Show(DeviceChannel.DataHandler handler, string text) => handler(text);
+    }
+
+    internal static class SableHolder
+    {
+        internal static void Dispatch(SessionState3.MessageHandler handler, string text) => handler(text);
+        internal static void Log(SessionState3.MessageHandler handler, string text) => handler(text);
+    }
+
+    internal static class ServiceHolder104
+    {
+        internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
+        internal static void Invoke(ChartSeries.RefreshCallback handler) => handler();
+    }
+
+    internal static class Marker32
+    {
+        internal static void Raise(SessionModel.ResetHandler handler) => handler();
+    }
+
+    internal static class SingletonHolder50
+    {
+        internal static void Raise(OptionsPanel.ActionHandler handler) => handler();
+    }
+
+    internal static class InstanceHolder134
+    {
+        internal static void Call(AppController.ResumeHandler handler) => handler();
+    }
+
+    internal static class SingletonHolder59
+    {
+        internal static void Call(AppController.StopHandler handler) => handler();
+    }
+
+    internal static class Holder112
+    {
+        internal static void Invoke(SessionModel.MessageHandler handler, string text) => handler(text);
+    }
+
+    internal static class InstanceHolder52
+    {
+        internal static void Apply(AxWMPLib.AxWindowsMediaPlayer player, string url) => player.URL = url;
+    }
+
+    internal static class Holder011
+    {
+        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.gotoNextPage();
+    }
+
+    internal static class ZephyrHolder
+    {
+        internal static int Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.numPages;
+    }
+
+    internal static class SingletonHolder071
+    {
+        internal static void Invoke(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
+        internal static void Call(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
+        internal static void Apply(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
+    }
+
+    internal static class SingletonHolder016
+    {
+        internal static void Invoke(Timeline.MessageHandler handler, string message) => handler(message);
+        internal static void Send(Timeline.MessageHandler handler, string message) => handler(message);
+        internal static void Write(Timeline.MessageHandler handler, string message) => handler(message);
+    }
+
+    internal static class SingletonHolder84
+    {
+        internal static void Write(GridControl.MessageHandler handler, string message) => handler(message);
+    }
+
+    internal static class ServiceHolder128
+    {
+        internal static void Call(SignalNode.Emitter emitter, string message) => emitter(message);
+        internal static void Raise(SignalNode.Emitter emitter, string message) => emitter(message);
+    }
+
+    internal static class SingletonHolder042
+    {
+        internal static void Raise(PagingControl.CompletedHandler handler) => handler();
+    }
+
+    internal static class Holder079
+    {
+        internal static void Raise(OptionsPanel.DataHandler handler, string data) => handler(data);
+    }
+
+    internal static class ServiceHolder117
+    {
+        internal static void Raise(Sequence.DataHandler handler, string data) => handler(data);
+    }
+
+    internal static class HavenAnchor
+    {
+        internal static void Call(AppController.StartHandler handler) => handler();
+    }
+
+    internal static class InstanceHolder8
+    {
+        internal static void Call(AppController.PauseHandler handler) => handler();
+    }
+
+    internal static class InstanceHolder102
+    {
+        internal static void Start(Timeline.RunHandler handler) => handler();
+    }
+
+    internal static class NobleBeacon
+    {
+        internal static void Notify(PageCache4.RefreshHandler handler) => handler();
+    }
+
+    internal static class ServiceHolder003
+    {
+        internal static void Invoke(System.Collections.Generic.List<Timeline.Frame> frames, Timeline.Frame frame) => frames.Add(frame);
+    }
+
+    internal static class TextStyle
+    {
+        internal static void Invoke(System.Collections.Generic.List<Timeline.Frame> frames, int index) => frames.RemoveAt(index);
+    }
+
+    internal static class InstanceHolder98
+    {
+        internal static void Invoke(int value) => GlobalSettings.TPlanIndex = value;
+    }
+
+    internal static class InstanceHolder29
+    {
+        internal static void Invoke(string value) => GlobalSettings.LastTestPlan = value;
+    }
+
+    internal static class Holder083
+    {
+        internal static void Invoke(string value) => GlobalSettings.OwnersFaxNum = value;
+    }
+
+    internal static class YarrowMark
+    {
+        internal static void Invoke(string value) => GlobalSettings.OwnersTown = value;
+    }
+
+    internal static class SingletonHolder16
+    {
+        internal static void Invoke(string value) => GlobalSettings.OwnersPostCode = value;
+    }
+
+    internal static class Holder022
+    {
+        internal static void Invoke(string value) => GlobalSettings.Language = value;
+    }
+
+    internal static class SingletonHolder135
+    {
+        internal static string Invoke() => GlobalSettings.OwnersTelNum;
+    }
+
+    internal static class SingletonHolder007
+    {
+        internal static string Invoke() => GlobalSettings.OwnersFaxNum;
+    }
+
+    internal static class MapleAnchor
+    {
+        internal static string Invoke() => GlobalSettings.OwnersStreet;
+    }
+
+    internal static class SingletonHolder053
+    {
+        internal static string Invoke() => GlobalSettings.OwnersTown;
+    }
+
+    internal static class SingletonHolder1272
+    {
+        internal static Range<ColorScheme> Invoke() => CalibrationLimits.QuantityLimits;
+        internal static Range<ColorScheme> Current() => CalibrationLimits.QuantityLimits;
+        internal static Range<ColorScheme> Instance() => CalibrationLimits.QuantityLimits;
+    }
+
+    internal static class RavenHolder
+    {
+        internal static Range<DataPoint> Invoke() => CalibrationLimits.BKLeakFlowLimits;
+        internal static Range<DataPoint> Instance() => CalibrationLimits.BKLeakFlowLimits;
+    }
+
+    internal static class InstanceHolder12
+    {
+        internal static Range<Capacitance> Invoke() => CalibrationLimits.CapacitanceLimits;
+    }
+
+    internal static class AmberAnchor2
+    {
+        internal static Range<Margin> Get() => CalibrationLimits.SpeedLimits;
+    }
+
+    internal static class SingletonHolder089
+    {
+        internal static void Invoke(IExportSettings settings, char code) => settings.ISACode = code;
+    }
+
+    internal static class ServiceHolder044
+    {
+        internal static void Invoke(IExportSettings settings, string path) => settings.logPath = path;
+    }
+
+    internal static class ServiceHolder105
+    {
+        internal static double Invoke(ISettings settings) => settings.machineDeliveryOffset;
+    }
+
+    internal static class Holder023
+    {
+        internal static void Invoke(ISettings settings, Torvomex.Library.CodeGen.specialFuncEnums function) => settings.specialFunction = function;
+    }
+
+    internal static class ServiceHolder124
+    {
+        internal static IGalleryEvents Invoke(ContentPage page) => page.Gallery;
+        internal static IGalleryEvents Call(ContentPage page) => page.Gallery;
+        internal static IGalleryEvents Get(ContentPage page) => page.Gallery;
+    }
+
+    internal static class SingletonHolder62
+    {
+        internal static void Invoke(ContentPage page, IGalleryEvents gallery) => page.Gallery = gallery;
+        internal static void Call(ContentPage page, IGalleryEvents gallery) => page.Gallery = gallery;
+        internal static void Apply(ContentPage page, IGalleryEvents gallery) => page.Gallery = gallery;
+    }
+
+    // ThumbnailPanel (TORDATEC.7.cs): its list view, columns, items and image list.
+    internal static class IvoryVault { internal static int Invoke(ListView.ColumnHeaderCollection columns) => columns.Count; }
+    internal static class Holder094 { internal static ColumnHeader Invoke(ListView.ColumnHeaderCollection columns, int index) => columns[index]; }
+    internal static class Marker26 { internal static string Invoke(ColumnHeader header) => header.Text; }
+    internal static class KestrelMark { internal static ListView Invoke(ColumnHeader header) => header.ListView; }
+    internal static class SingletonHolder46 { internal static System.Drawing.Font Invoke(Control control) => control.Font; }
+    internal static class Holder012 { internal static ImageList.ImageCollection Invoke(ImageList list) => list.Images; }
+    internal static class LumenAnchor { internal static void Invoke(ImageList.ImageCollection images) => images.Clear(); }
+    internal static class OnyxLedger { internal static void Invoke(ImageList.ImageCollection images, System.Drawing.Image image) => images.Add(image); }
+    internal static class IvoryKernel { internal static void Invoke(ImageList list, System.Drawing.Size size) => list.ImageSize = size; }
+    internal static class OpalHolder { internal static void Invoke(ImageList list, ColorDepth depth) => list.ColorDepth = depth; }
+    internal static class HeaderStyle { internal static void Invoke(ListView listView, ImageList list) => listView.SmallImageList = list; }
+    internal static class Marker35 { internal static void Invoke(ListView listView, ImageList list) => listView.LargeImageList = list; }
+    internal static class Holder049 { internal static bool Call(ThumbnailPanel panel) => panel.Blank; }
+    internal static class ServiceHolder011 { internal static ListViewItem Invoke(ListView.ListViewItemCollection items, int index) => items[index]; }
+    internal static class QuartzGateway { internal static void Invoke(ListViewItem item, int imageIndex) => item.ImageIndex = imageIndex; }
+    internal static class SingletonHolder24 { internal static ListViewItem.ListViewSubItemCollection Invoke(ListViewItem item) => item.SubItems; }
+    internal static class ServiceHolder089 { internal static ListViewItem.ListViewSubItem Invoke(ListViewItem.ListViewSubItemCollection subItems, int index) => subItems[index]; }
+    internal static class YarrowHolder { internal static void Invoke(ListViewItem.ListViewSubItem subItem, string text) => subItem.Text = text; }
+    internal static class BriskMarker { internal static int Invoke(ListViewItem.ListViewSubItemCollection subItems) => subItems.Count; }
+    internal static class FrostAnchor { internal static string Invoke(ListViewItem.ListViewSubItem subItem) => subItem.Text; }
+    internal static class ServiceHolder116 { internal static ListViewItem Call() => new ListViewItem(); }
+    internal static class Marker69 { internal static void Invoke(ListViewItem item, System.Drawing.Font font) => item.Font = font; }
+    internal static class GaleHolder { internal static System.Drawing.Font Call(System.Drawing.Font font, System.Drawing.FontStyle style) => new System.Drawing.Font(font, style); }
+    internal static class SingletonHolder70 { internal static ListViewItem.ListViewSubItem Invoke(ListViewItem.ListViewSubItemCollection subItems, string text) => subItems.Add(text); }
+    internal static class SingletonHolder1102 { internal static ListViewItem Invoke(ListView.ListViewItemCollection items, ListViewItem item) => items.Add(item); }
+
+    // The device links' settings (AppSettings4): the ACB and drive network addresses and ports, the PCAN adapter's numbers.
+    internal static class SingletonHolder68 { internal static string Invoke() => AppSettings4.ACBIPAddress; }
+    internal static class BriskLantern { internal static long Invoke() => AppSettings4.ACBNetPort; }
+    internal static class SingletonHolder086
+    {
+        internal static string Invoke() => AppSettings4.DriveIPAddress;
+        internal static string Call() => AppSettings4.DriveIPAddress;
+    }
+    internal static class ZephyrAnchor
+    {
+        internal static long Invoke() => AppSettings4.DriveNetPort;
+        internal static long Call() => AppSettings4.DriveNetPort;
+    }
+    internal static class NovaHolder { internal static ulong Call() => AppSettings4.PcanUsbDeviceID; }
+    internal static class WillowAnchor { internal static uint Call() => AppSettings4.PcanPortAdd; }
+    internal static class Marker18 { internal static uint Call() => AppSettings4.PcanBaudRate; }
+    internal static class InstanceHolder18 { internal static uint Call() => AppSettings4.PcanLenzeAdd; }
+
+    // The owner's data and the test plan choices (GlobalSettings), in the order the settings store keeps them.
+    internal static class SingletonHolder129 { internal static string Invoke() => GlobalSettings.OwnersName; }
+    internal static class Marker64 { internal static string Invoke() => GlobalSettings.OwnersEMail; }
+    internal static class InstanceHolder1 { internal static string Invoke() => GlobalSettings.OwnersAddNum; }
+    internal static class InstanceHolder5 { internal static string Invoke() => GlobalSettings.OwnersPostCode; }
+    internal static class InstanceHolder62 { internal static string Invoke() => GlobalSettings.OwnersCountry; }
+    internal static class ServiceHolder025 { internal static void Invoke(string value) => GlobalSettings.OwnersName = value; }
+    internal static class SingletonHolder063
+    {
+        internal static void Invoke(string value) => GlobalSettings.OwnersTelNum = value;
+        internal static void Apply(Control control, bool enabled) => control.Enabled = enabled;
+    }
+    internal static class SingletonHolder05 { internal static void Invoke(string value) => GlobalSettings.OwnersEMail = value; }
+    internal static class SingletonHolder95 { internal static void Invoke(string value) => GlobalSettings.OwnersAddNum = value; }
+    internal static class InstanceHolder69 { internal static void Invoke(string value) => GlobalSettings.OwnersStreet = value; }
+    internal static class InstanceHolder73 { internal static void Invoke(string value) => GlobalSettings.OwnersCountry = value; }
+    internal static class SingletonHolder67 { internal static string Invoke() => GlobalSettings.Language; }
+    internal static class InstanceHolder92 { internal static void Invoke(int value) => GlobalSettings.ManufIndex = value; }
+    internal static class KestrelAnchor2 { internal static void Invoke(int value) => GlobalSettings.PrefixIndex = value; }
+
+    // ContentPage: whether the step may run (copied by Clone; a step that may not is reported before the report is made).
+    internal static class SingletonHolder136
+    {
+        internal static bool Invoke(ContentPage page) => page.IsPermitted;
+        internal static bool Call(ContentPage page) => page.IsPermitted;
+    }
+    internal static class SingletonHolder098 { internal static void Invoke(ContentPage page, bool permitted) => page.IsPermitted = permitted; }
+
+    // The state machines' and steps' handlers, raised with their arguments.
+    internal static class SingletonHolder11 { internal static void Refresh(Delegate handler) => handler.DynamicInvoke(); }
+    internal static class QuartzMark { internal static void Apply(Delegate handler) => handler.DynamicInvoke(); }
+    internal static class Holder016 { internal static void Update(Delegate handler) => handler.DynamicInvoke(); }
+    internal static class ServiceHolder030 { internal static void Dispatch(Delegate handler) => handler.DynamicInvoke(); }
+    internal static class SingletonHolder69 { internal static void Write(Delegate handler, string message) => handler.DynamicInvoke(message); }
+
+    internal static class FjordRef { internal static void Apply(ChildControl item, bool selected) => item.Selected = selected; }
+    internal static class InstanceHolder11 { internal static decimal Invoke(string text) => decimal.Parse(text); }
+    internal static class ServiceHolder103 { internal static string[] Invoke(string path) => System.IO.File.ReadAllLines(path); }
+
+    // The piston settings (PistonSettings), which the user preferences take as their options' defaults, in the same order.
+    internal static class Marker72 { internal static DataBinding GetDefault() => PistonSettings.PistonPreTravel; }
+    internal static class TimberLedger { internal static Choice GetDefault() => PistonSettings.MinFlyingStarts; }
+    internal static class UmberDispatch { internal static Choice GetDefault() => PistonSettings.MaxFlyingStarts; }
+    internal static class SingletonHolder008 { internal static DataBinding GetDefault() => PistonSettings.DrainPoint; }
+    internal static class SingletonHolder001
+    {
+        internal static DataBinding GetDefault() => PistonSettings.ReturnPoint;
+        internal static DataBinding Invoke() => PistonSettings.ReturnPoint;
+        internal static DataBinding Read() => PistonSettings.ReturnPoint;
+        internal static DataBinding Call() => PistonSettings.ReturnPoint;
+    }
+    internal static class LumenGateway { internal static double GetDefault() => PistonSettings.PistonArea; }
+    internal static class SingletonHolder035 { internal static Choice GetDefault() => PistonSettings.ShotCount; }
+    internal static class Holder118 { internal static bool GetDefault() => PistonSettings.EnableResponseTime; }
+    internal static class Holder072 { internal static ColorScheme GetDefault() => PistonSettings.ResponseTimeThreshold; }
+
+    // The calibration limits (CalibrationLimits) that the screens and the calibration channels read: the pressure demand
+    // limits and range, the pulse width and duration limits of the step editor, the response limits (mean and spread) of
+    // the meter, the DAQ count, resistance and inductance limits, and the rail (PageCache2) and venturi (CommandBar)
+    // pressure calibrations (period, gain range, offset range, pressure limits).
+    internal static class ServiceHolder059
+    {
+        internal static Range<AxisKind> Invoke() => CalibrationLimits.PressureDmndLimits;
+        internal static Range<AxisKind> Get() => CalibrationLimits.PressureDmndLimits;
+        internal static Range<AxisKind> GetInstance() => CalibrationLimits.PressureDmndLimits;
+    }
+    internal static class BasaltJournal
+    {
+        internal static Range<AxisKind> Invoke() => CalibrationLimits.PressureDmndRange;
+        internal static Range<AxisKind> Execute() => CalibrationLimits.PressureDmndRange;
+    }
+    internal static class InstanceHolder103 { internal static Range<Quantity> Get() => CalibrationLimits.PulseWidthLimits; }
+    internal static class AmberRef { internal static Range<Quantity> Get() => CalibrationLimits.DurationLimits; }
+    internal static class ServiceHolder037
+    {
+        internal static Range<Quantity> Invoke() => CalibrationLimits.ResponseLimits;
+        internal static Range<Quantity> GetInstance() => CalibrationLimits.ResponseLimits;
+    }
+    internal static class InstanceHolder133
+    {
+        internal static Range<double> Invoke() => CalibrationLimits.ResponseSDLimits;
+        internal static Range<double> GetInstance() => CalibrationLimits.ResponseSDLimits;
+    }
+    internal static class SingletonHolder028 { internal static Range<Choice> Get() => CalibrationLimits.DAQCountLimits; }
+    internal static class PewterLantern { internal static Range<Coordinate> Invoke() => CalibrationLimits.ResistanceLimits; }
+    internal static class SingletonHolder92 { internal static Range<Bound> Invoke() => CalibrationLimits.InductanceLimits; }
+    internal static class Holder028 { internal static TimeSpan Invoke() => CalibrationLimits.RailPressCalPeriod; }
+    internal static class Holder015 { internal static Range<double> Invoke() => CalibrationLimits.PressureCalGain; }
+    internal static class Holder101 { internal static Range<AxisKind> Invoke() => CalibrationLimits.PressureCalOffset; }
+    internal static class SingletonHolder099
+    {
+        internal static Range<AxisKind> Invoke() => CalibrationLimits.RailPressureCalLimits;
+        internal static Range<AxisKind> GetInstance() => CalibrationLimits.RailPressureCalLimits;
+    }
+    internal static class SingletonHolder51 { internal static TimeSpan Run() => CalibrationLimits.VenturiPressCalPeriod; }
+    internal static class ToolStyle { internal static Range<double> Run() => CalibrationLimits.VenturiPressureCalGain; }
+    internal static class BirchAnchor { internal static Range<AxisKind> Run() => CalibrationLimits.VenturiPressureCalOffset; }
+    internal static class OnyxEmitter { internal static Range<AxisKind> Invoke() => CalibrationLimits.VenturiPressureCalLimits; }
+
+    // Whether the steps' results are graded (GlobalSettings): the report's grade lines, the grading step's choice, the store.
+    internal static class SingletonHolder127
+    {
+        internal static bool Invoke() => GlobalSettings.GlobalGradingEnable;
+        internal static bool Call() => GlobalSettings.GlobalGradingEnable;
+    }
+
+    internal static class ServiceHolder122 { internal static void Invoke(IExportSettings settings, bool value) => settings.useOffsetDelivery = value; }
+
+    // The height of a list's rows (designers, and the file browser's month list that fills its height).
+    internal static class Marker67
+    {
+        internal static void Invoke(ListBox list, int height) => list.ItemHeight = height;
+        internal static void Call(ListBox list, int height) => list.ItemHeight = height;
+        internal static void Apply(ListBox list, int height) => list.ItemHeight = height;
+    }
+
+    // The screens' background picture (a placeholder panel image, CONVENTIONS §6).
+    internal static class KestrelVault
+    {
+        internal static Image Invoke() => PanelImages.Banner;
+        internal static Image Call() => PanelImages.Banner;
+        internal static Image Get() => PanelImages.Banner;
+        internal static Image Execute() => PanelImages.Banner;
+    }
+
+    // The access icon of the clean-up screen.
+    internal static class ServiceHolder001 { internal static Image Invoke() => IconResources.Image; }
+
+    // The limits screen's preview box is redrawn after its text is set.
+    internal static class InstanceHolder96 { internal static void Apply(Control control) => control.Refresh(); }
+
+    // Whether the full report is made (GlobalSettings.FullReport): a short report's file and title carry a suffix; the
+    // PDF viewer's mode buttons switch it and save the settings.
+    internal static class RavenAnchor { internal static bool Invoke() => GlobalSettings.FullReport; }
+    internal static class Marker33 { internal static void Invoke(bool full) => GlobalSettings.FullReport = full; }
+
+    // The chosen test plan (GlobalSettings.TPlanIndex, which InstanceHolder98 writes): -1 none.
+    internal static class ServiceHolder127 { internal static int Invoke() => GlobalSettings.TPlanIndex; }
+
+    // The administration flags of GlobalSettings that the reports screen (MainForm20) saves from its six toggles, next
+    // to the plan, maker and prefix choices and the last test plan, before it writes the settings file; nothing in the
+    // code names which toggle is which flag, so they are taken in the order the settings file keeps the flags that no
+    // other call reads or writes. The transfer screen's lock and the item picker read the customer flag; the reports
+    // screen's buttons are live for the manufacturer.
+    internal static class Holder132 { internal static void Invoke(bool value) => GlobalSettings.AllowEndurance = value; }
+    internal static class Marker19 { internal static void Invoke(bool value) => GlobalSettings.EnduranceTest = value; }
+    internal static class Marker43 { internal static void Invoke(bool value) => GlobalSettings.AutoTest = value; }
+    internal static class ServiceHolder002 { internal static void Invoke(bool value) => GlobalSettings.IsManufacturer = value; }
+    internal static class LumenOutbox { internal static void Invoke(bool value) => GlobalSettings.IsCustomer = value; }
+    internal static class OpalAnchor { internal static void Invoke(bool value) => GlobalSettings.AbortOnFailure = value; }
+    internal static class InstanceHolder71
+    {
+        internal static bool Invoke() => GlobalSettings.IsManufacturer;
+        internal static bool Call() => GlobalSettings.IsManufacturer;
+    }
+    internal static class FjordRelay { internal static bool Invoke() => GlobalSettings.IsManufacturer; }
+    internal static class HollowLedger { internal static void Invoke(bool value) => GlobalSettings.GlobalGradingEnable = value; }
+    internal static class Marker47 { internal static bool Invoke() => GlobalSettings.IsCustomer; }
+    internal static class ServiceHolder023 { internal static void Invoke(bool value) => GlobalSettings.IsCustomer = value; }
+
+    // The communication page (DesktopClient ConfigurationForm): the electrical duration beside the ports and the readers.
+    internal static class ServiceHolder114 { internal static double Invoke() => AppSettings4.ElectricalDuration.Value; }
+
+    // A gauge that the designer sets enabled or not (the binding panel reads bindingGaugeC.Enabled back).
+    internal static class GaleVault
+    {
+        internal static void Apply(Control control, bool value) => control.Enabled = value;
+    }
+
+    // A switch of the program that the callers only read (whether the extra header item and image are shown); nothing
+    // names the setting it stands for, so it holds what is set.
+    internal static class WillowHolder
+    {
+        internal static bool Value { get; set; }
+        internal static bool Invoke() => Value;
+    }
+
+    // The logo of the main form (a picture resource).
+    internal static class IrisRelay { internal static System.Drawing.Image Call() => ImageResources.Logo; }
+
+    // The report stamp padded to the width that the table gives (cast to OpenMode at the caller).
+    internal static class TextPadder
+    {
+        internal static string Pad(string text, OpenMode width) => text.PadRight((int)width);
+    }
+
+    // The pulse-width limits: a test point's pressure, pulse width, quantity and back-leak rows take their limits from
+    // CalibrationLimits in that order (the pressure, QuantityLimits and BKLeakFlowLimits rows beside it).
+    internal static partial class IconStyle
+    {
+        internal static Range<Quantity> Invoke() => CalibrationLimits.PulseWidthLimits;
+        internal static Range<Quantity> Instance() => CalibrationLimits.PulseWidthLimits;
+        internal static Range<Quantity> Current() => CalibrationLimits.PulseWidthLimits;
+    }
+
+    // Whether the test stops at a failure (gated by GlobalGradingEnable at each caller: the view is finished).
+    internal static class Marker34
+    {
+        internal static bool Invoke() => GlobalSettings.AbortOnFailure;
+        internal static bool Call() => GlobalSettings.AbortOnFailure;
+    }
+
+    // The injector reference: the report's file name and title are the model, this reference and the date.
+    internal static class SingletonHolder1292 { internal static string Invoke() => GlobalSettings.InjRef; }
+
+    // The warning picture (a status with an error code, a page not yet judged).
+    internal static class SingletonHolder145 { internal static Image Invoke() => ImageResources.WarningIcon; }
+
+    // The name of a step's panel (the page the screen's audit log shows for the step).
+    internal static class Marker59 { internal static string Apply(ContentPage page) => page.DataPane; }
+
+    // The name of the chart's reference-line series (its marker is set after the step series').
+    internal static class ZenithOutbox { internal static string Invoke() => AppSettings2.ReferenceSeries; }
+
+    internal static class ZephyrVault
+    {
+        internal static void Invoke(string path) => AppSettings2.DocumentPath = path;
+    }
+
+    internal static class DuskRelay
+    {
+        internal static int Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.zoomWidth;
+    }
+
+    internal static class SingletonHolder029
+    {
+        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer, int zoom) => viewer.zoom = zoom;
+    }
+
+    internal static class SingletonHolder074
+    {
+        internal static string Invoke() => AppSettings2.DocumentPath;
+    }
+
+    internal static class SingletonHolder94
+    {
+        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer, string fileName) => viewer.loadFile(fileName);
+    }
+
+    internal static class ZephyrMark
+    {
+        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.gotoPrevPage();
+    }
+
+    internal static class Holder062
+    {
+        internal static int Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.currentPage;
+    }
+
+    internal static class Marker77
+    {
+        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.zoomOut();
+    }
+
+    internal static class InstanceHolder34
+    {
+        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.zoomIn();
+    }
+
+    internal static class SingletonHolder1142
+    {
+        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.rotate = viewer.rotate + 90;
+    }
+
+    internal static class Holder135
+    {
+        internal static string Apply(AxWMPLib.AxWindowsMediaPlayer player) => player.URL;
+    }
+
+    internal static class SingletonHolder058
+    {
+        internal static void Apply(WMPLib.IWMPSettings settings, string modeName, bool value) => settings.setMode(modeName, value);
+    }
+
+    internal static class SingletonHolder059 { internal static void Invoke(LayoutScope scope) => scope.Dispose(); }
+    internal static class SingletonHolder37 { internal static int Call() => AppSettings2.injFamDebug; }
+
+    internal static class InstanceHolder58 { internal static string Invoke(ResultSet result) => result.Code; }
+    internal static class InstanceHolder132 { internal static string Invoke(ResultSet result) => result.SecondCode; }
+    internal static class SingletonHolder1152 { internal static double[] Invoke(ResultSet result) => result.Values; }
+    internal static class Holder067 { internal static string Invoke(ResultSet result) => result.Remark; }
+    internal static class ServiceHolder052 { internal static int Invoke(ResultSet result) => result.Number; }
+    internal static class SingletonHolder18 { internal static char Invoke(ResultSet result) => result.ISACode; }
+    internal static class Holder058 { internal static Torvomex.Library.CodeGen.errorEnums Invoke(ResultSet result) => result.Error; }
+
+    internal static class Marker22 { internal static void Invoke(ResultRecord record, string value) => record.Note = value; }
+    internal static class InstanceHolder129 { internal static void Invoke(ResultRecord record, string value) => record.Code = value; }
+    internal static class Holder052 { internal static void Invoke(ResultRecord record, string value) => record.SecondCode = value; }
+    internal static class LumenHolder { internal static void Invoke(ResultRecord record, double[] value) => record.Values = value; }
+    internal static class RavenRelay2 { internal static void Invoke(ResultRecord record, string value) => record.Remark = value; }
+    internal static class SingletonHolder64 { internal static void Invoke(ResultRecord record, int value) => record.Number = value; }
+    internal static class WillowDispatch { internal static void Invoke(ResultRecord record, char value) => record.ISACode = value; }
+    internal static class ServiceHolder051 { internal static void Invoke(ResultRecord record, Torvomex.Library.CodeGen.errorEnums value) => record.Error = value; }
+
+    internal static class SingletonHolder29 { internal static string Invoke(ResultRecord record) => record.Code; }
+    internal static class InstanceHolder120 { internal static string Invoke(ResultRecord record) => record.SecondCode; }
+    internal static class InstanceHolder3 { internal static double[] Invoke(ResultRecord record) => record.Values; }
+    internal static class SingletonHolder1182 { internal static string Invoke(ResultRecord record) => record.Remark; }
+    internal static class PineMark { internal static int Invoke(ResultRecord record) => record.Number; }
+    internal static class SingletonHolder86 { internal static char Invoke(ResultRecord record) => record.ISACode; }
+    internal static class SingletonHolder112 { internal static Torvomex.Library.CodeGen.errorEnums Invoke(ResultRecord record) => record.Error; }
+
+    // The signal channels' error number (SignalChannel.OnMessage sets it from the state's mode and reads its label by it).
+    internal static class InstanceHolder144 { internal static void Invoke(SignalChannel channel, int value) => channel.ErrorNumber = value; }
+
+    // The axis cache's size from the settings' level (RuleEngine).
+    internal static class InstanceHolder82 { internal static int Invoke(int value) => System.Math.Abs(value); }
+
+    // ---- end of the proxies that call the program's own members ----
 }

@@ -116,5 +116,31 @@ namespace Program.Tests
                 Assert.Equal(DialogResult.No, alert.DialogResult);
             }
         }
+
+        // The join in the program: a touch text field of 014 (ImageButton, e.g. FileBrowserForm's search) that allows the
+        // keyboard opens the keyboard dialog on a click; the text entered there becomes the field's value.
+        [Fact]
+        public void ATouchFieldTakesItsTextFromTheKeyboardDialog()
+        {
+            var field = new App.ImageButton { AllowKeyboard = true, MaxLength = 8 };
+            DialogResult finished = DialogResult.None;
+            field.EditFinished += result => finished = result;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                KeyboardDialog dialog = Application.OpenForms.OfType<KeyboardDialog>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                Key(dialog, b => "x".Equals(b.Tag)).PerformClick();
+                Key(dialog, b => "ENT".Equals(b.Tag)).PerformClick();
+            };
+            timer.Start();
+            field.Value = "a";
+            Call(field, "OnClick", EventArgs.Empty);
+            timer.Dispose();
+
+            Assert.Equal("ax", field.Value);
+            Assert.Equal(DialogResult.OK, finished);
+        }
     }
 }

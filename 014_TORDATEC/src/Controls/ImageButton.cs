@@ -91,6 +91,25 @@ namespace App
             Focus();
         }
 
+        /// <summary>Where the field allows it, a touch opens 005's on-screen keyboard on the text; its answer ends the edit.</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (!AllowKeyboard)
+            {
+                return;
+            }
+            using (App.Controls.KeyboardDialog keyboard = new App.Controls.KeyboardDialog { EntryText = value, PasswordMode = PasswordMode, MaxEntryLength = MaxLength, DialogTitle = Caption ?? "" })
+            {
+                DialogResult result = keyboard.ShowDialog(FindForm());
+                if (result == DialogResult.OK)
+                {
+                    Value = keyboard.EntryText;
+                }
+                EditFinished?.Invoke(result);
+            }
+        }
+
         protected override void OnMouseEnter(EventArgs e)
         {
             base.OnMouseEnter(e);

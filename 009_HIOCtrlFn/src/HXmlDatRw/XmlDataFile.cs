@@ -15,26 +15,26 @@ namespace HXmlDatRw
 	}
 
 	/// <summary>
-	/// An XML data file of keyed values; a missing file or key reads as the default.
+	/// An XML data file of keyed values on 010's XmlConfigFile: one element per key below the root; a missing file or key
+	/// reads as the default; each write is saved.
 	/// </summary>
-	public sealed class XmlDataFile : IXmlDataWriter
+	public sealed class XmlDataFile : App.XmlConfigFile, IXmlDataWriter
 	{
-		private readonly string path;
-
 		public XmlDataFile(string path)
 		{
-			this.path = path;
+			FilePath = path;
+			NamespaceUri = string.Empty;
+			Document = new XmlDocument();
+			if (File.Exists(path))
+			{
+				Document.Load(path);
+				NamespaceUri = Document.DocumentElement.Name;
+			}
 		}
 
 		public T Read<T>(string key, T defaultValue)
 		{
-			if (!File.Exists(path))
-			{
-				return defaultValue;
-			}
-			XmlDocument document = new XmlDocument();
-			document.Load(path);
-			XmlNode node = document.DocumentElement == null ? null : document.DocumentElement[key];
+			XmlNode node = NamespaceUri.Length == 0 ? null : Document.SelectSingleNode(ApplyNamespacePrefix(key));
 			if (node == null)
 			{
 				return defaultValue;
@@ -44,23 +44,14 @@ namespace HXmlDatRw
 
 		public void CreateRoot(string name)
 		{
-			XmlDocument document = new XmlDocument();
-			document.AppendChild(document.CreateXmlDeclaration("1.0", "utf-8", null));
-			document.AppendChild(document.CreateElement(name));
-			document.Save(path);
+			CreateDocument(name);
+			Save();
 		}
 
 		public void Write(string key, string value)
 		{
-			XmlDocument document = new XmlDocument();
-			document.Load(path);
-			XmlElement node = document.DocumentElement[key];
-			if (node == null)
-			{
-				node = (XmlElement)document.DocumentElement.AppendChild(document.CreateElement(key));
-			}
-			node.InnerText = value;
-			document.Save(path);
+			ReplaceMatches(ApplyNamespacePrefix(key), value);
+			Save();
 		}
 	}
 }

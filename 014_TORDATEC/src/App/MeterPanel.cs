@@ -81,7 +81,7 @@ public sealed partial class MeterPanel : BaseForm {
 				new StatusHandler(OnPrevClicked));
 
 			
-			currentState = ChartForm2.CurrentSettings;
+			currentState = ChartForm2.CurrentSettings ?? AppSettings2.Charts.Configuration;
 
 			LoadSettings(currentState);
 

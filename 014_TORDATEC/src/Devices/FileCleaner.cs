@@ -28,6 +28,9 @@ namespace App
 		public static int DefaultPath { get; set; }
 		public static uint Value { get; set; }
 
+		/// <summary>The device name of the connected unit (a setting).</summary>
+		public static string Device = "Unit";
+
 		private static bool CanStart()
 		{
 			return null != clockView;

@@ -49,7 +49,7 @@ namespace App {
             d[ConstantTable.ValueLookup(77820)] = XenonVault.Invoke();
             palette = d;
             PageView document = new PageView(string.Empty, 0);
-            Chart = ChartItems = Channels = Host = ItemHost = PageList = Pages = Source = ActiveHost = Charts = document;
+            Chart = ChartItems = Channels = Host = ItemHost = PageList = Pages = Source = ActiveHost = Charts = Instance = document;
             Gallery = new IGalleryEvents(document);
             GalleryEvents = CurrentSource = Items = PageSource = ActiveGallery = Current = ActiveView = Gallery;
         }

@@ -87,7 +87,7 @@ namespace App {
 		}
 		public string PageTitle {
 			get {
-				return handler.Label;
+				return handler == null ? string.Empty : handler.Label;
 			}
 		}
 		private void InitializeState() {

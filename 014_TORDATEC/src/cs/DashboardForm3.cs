@@ -200,7 +200,7 @@ namespace App
 					, (ChartLayout.State) ConstantTable.ValueLookup( 55324 )
 					, new StatusHandler( ShowStatus ) );
 
-				if( (int) AppSettings2.Mode
+				if( (int) AppSettings2.CurrentZoomMode
 				    == ConstantTable.ValueLookup( 55328  ) )
 				{
 					Title =
@@ -221,7 +221,7 @@ namespace App
 					LoadPreferences( SelectionContext.Preferences );
 				}
 
-				if( (int) AppSettings2.Mode
+				if( (int) AppSettings2.CurrentZoomMode
 				    == ConstantTable.ValueLookup( 55336  ) )
 				{
 					Title =

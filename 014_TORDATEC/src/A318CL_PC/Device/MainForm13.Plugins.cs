@@ -11,6 +11,7 @@ namespace App
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DialogHost).TypeHandle);
             pluginHost = new PluginHost();
             pluginHost.Activate();
+            FileCleaner.Start(FileCleaner.Device, this);
         }
 
         partial void StopPlugins()

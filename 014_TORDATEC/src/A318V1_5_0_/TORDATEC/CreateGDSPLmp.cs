@@ -107,7 +107,7 @@ namespace App
                 ChartLayout.AddButton(ConstantTable.ValueLookup(56936), ResourceImage6.Image, (ChartLayout.State)ConstantTable.ValueLookup(56940), new StatusHandler(OnHelp));
                 if (!globalMode)
                 {
-                    selectionContext = ((ChartHost)AppSettings2.Current).FindPage(((IGalleryEvents)AppSettings2.Gallery).SelectedItem) as ContentPage;
+                    selectionContext = ((ChartHost)AppSettings2.Charts).FindPage(((IGalleryEvents)AppSettings2.Gallery).SelectedItem) as ContentPage;
                     LoadSettings();
                     isDirty = ConstantTable.ValueLookup(56944) != 0;
                 }
@@ -136,14 +136,14 @@ namespace App
 
         private void OnCopyGlobal()
         {
-            currentState = ((ChartHost)AppSettings2.Current).Configuration.Clone();
+            currentState = ((ChartHost)AppSettings2.Charts).Configuration.Clone();
             useCustomSettings = ConstantTable.ValueLookup(56964) != 0;
             isDirty = ConstantTable.ValueLookup(56968) != 0;
         }
 
         private void OnUseGlobal()
         {
-            currentState = ((ChartHost)AppSettings2.Current).Configuration;
+            currentState = ((ChartHost)AppSettings2.Charts).Configuration;
             ShowSettings(currentState);
             useCustomSettings = ConstantTable.ValueLookup(56972) != 0;
             isDirty = ConstantTable.ValueLookup(56976) != 0;
@@ -218,8 +218,8 @@ namespace App
         {
             compactMode = AppSettings2.CompactMode;
             advancedMode = AppSettings2.AdvancedMode;
-            initialSettings = ((ChartHost)AppSettings2.Current).Configuration.Clone();
-            useCustomSettings = selectionContext.IsConfigured;
+            initialSettings = ((ChartHost)AppSettings2.Charts).Configuration.Clone();
+            useCustomSettings = selectionContext != null && selectionContext.IsConfigured;
             initialSettings = useCustomSettings ? selectionContext.Configuration : initialSettings;
             currentState = initialSettings;
             ShowSettings(initialSettings);

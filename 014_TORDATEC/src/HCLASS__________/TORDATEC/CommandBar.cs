@@ -93,7 +93,7 @@ namespace App
 
         public string StateTitle
         {
-            get { return currentState.Title; }
+            get { return currentState == null ? string.Empty : currentState.Title; }
         }
 
         /// <summary>The limits the screen sets for the command bar.</summary>

@@ -72,7 +72,7 @@ namespace App
 		private void PathTextChanged(object sender, System.EventArgs e)
 		{
 			this.selectedPath =
-				ZenithCompass.Call(sender as TextBox);
+				ZenithCompass.Call(sender as Control);
 			ResetLayout();
 		}
 

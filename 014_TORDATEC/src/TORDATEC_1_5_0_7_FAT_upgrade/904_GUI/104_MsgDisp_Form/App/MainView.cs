@@ -62,7 +62,7 @@ namespace App
             {
                 ChartLayout.ClearButtons();
                 ChartLayout.AddButton(ConstantTable.ValueLookup(54568), ToolbarButtonPrev.Id, (ChartLayout.State) ConstantTable.ValueLookup(54572), new StatusHandler(this.OnStatusChanged));
-                currentState = SettingsForm.CurrentState;
+                currentState = SettingsForm.CurrentState ?? AppSettings2.Instance.Configuration;
                 this.designMode = StoreRefresher.CookieStore.Enabled;
                 this.LoadAndStore();
                 this.RefreshPowerModes();

@@ -1,0 +1,213 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App;
+using Xunit;
+
+namespace Program.Tests
+{
+    // The settings pages, the limits and the file clean-up of issue 13, each opened by its key in the main window (behind
+    // the refused licence) and driven through its own toolbar handlers.
+    public class SettingsScreenTests
+    {
+        // Further limits (MainView, key "Limits2"): a value entered and kept with the back button is saved in the
+        // global settings, and shows again when the page is opened anew.
+        [Fact]
+        public void FurtherLimitsPageSavesAValueAndShowsItAgain()
+        {
+            WithWindow(() =>
+            {
+                MainView page = Open<MainView>("Limits2");
+                Field<GaugeControl>(page, "gaugeTop").Value = 42.5;
+                Run(page, "OnStatusChanged");
+                Assert.Equal(42.5, AppSettings2.Instance.Configuration.Factor2);
+                Assert.True(AppSettings2.Modified);
+
+                AppFlags.GoHome();
+                page = Open<MainView>("Limits2");
+                Assert.Equal(42.5, Field<GaugeControl>(page, "gaugeTop").Value);
+            });
+        }
+
+        // Preferences (DashboardForm3, key "Preferences"): opened by its key they are the global ones; save writes the
+        // shown values into them, revert brings back the values last loaded, reset takes the global defaults again.
+        [Fact]
+        public void PreferencesPageSavesRevertsAndResets()
+        {
+            WithWindow(() =>
+            {
+                AppSettings2.CurrentZoomMode = AppSettings2.ZoomMode.FitPage;
+                DashboardForm3 page = Open<DashboardForm3>("Preferences");
+                Assert.Equal("Global preferences", page.Title);
+                UserPreferences global = AppSettings2.Charts.GlobalPreferences;
+                GaugeControl gauge = Field<GaugeControl>(page, "gauge2");
+
+                gauge.Value = 7;
+                Assert.True(Field<bool>(page, "isDirty"));
+                Run(page, "SaveSettings");
+                Assert.Equal(7, global.DeviceChoice.Value);
+                Assert.True(AppSettings2.PreferencesChanged);
+                Assert.False(Field<bool>(page, "isDirty"));
+
+                gauge.Value = 9;
+                Run(page, "RevertChanges");
+                Assert.Equal(Field<UserPreferences>(page, "savedPrefs").DeviceChoice.Value, Field<UserPreferences>(page, "currentPrefs").DeviceChoice.Value);
+                Assert.False(Field<bool>(page, "isDirty"));
+
+                Run(page, "ResetToDefaults");
+                Assert.Equal(7, Field<UserPreferences>(page, "currentPrefs").DeviceChoice.Value);
+                Assert.True(Field<bool>(page, "isDirty"));
+            });
+        }
+
+        // Step limits (ChartForm2, key "StepLimits") of a selected step: "copy global" gives the step settings of its own,
+        // save keeps the values shown in them; the meter panel (key "MeterPanel") edits the same settings and goes back.
+        [Fact]
+        public void StepLimitsPageSavesTheStepsOwnSettingsAndTheMeterPanelEditsThem()
+        {
+            ContentPage step = new ContentPage();
+            AppSettings2.Charts.AddItem(step);
+            IGalleryEvents gallery = (IGalleryEvents)AppSettings2.Gallery;
+            Assert.True(gallery.SelectIndex(AppSettings2.Charts.ItemCount));
+            try
+            {
+                WithWindow(() =>
+                {
+                    ChartForm2 page = Open<ChartForm2>("StepLimits");
+                    Assert.False(step.IsConfigured);
+                    Run(page, "OnCopyGlobal");
+                    Field<GaugeControl>(page, "gauge1").Value = 3.25;
+                    Run(page, "OnSave");
+                    Assert.True(step.IsConfigured);
+                    Assert.Equal(3.25, step.Configuration.Column1.Value);
+                    Assert.NotSame(AppSettings2.Charts.Configuration, step.Configuration);
+
+                    Run(page, "OnHelp");
+                    MeterPanel meter = Assert.IsType<MeterPanel>(AppFlags.CurrentForm);
+                    Field<GaugeControl>(meter, "gaugeTop").Value = 11;
+                    Run(meter, "OnPrevClicked");
+                    Assert.Same(page, AppFlags.CurrentForm);
+                    Assert.Equal(11, step.Configuration.Factor2);
+                });
+            }
+            finally
+            {
+                AppSettings2.Charts.RemoveItem(AppSettings2.Charts.ItemCount);
+            }
+        }
+
+        // File clean-up (MainForm19, key "FileCleanup") on the connected unit: clean stores the source/target pair on
+        // the unit with the keep count, and the page then shows the folder as clean.
+        [Fact]
+        public void FileCleanupPageCleansOnTheConnectedUnit()
+        {
+            UnitFileStore unit = UnitFileStore.Attach(FileCleaner.Device, 1000);
+            typeof(FileCleaner).GetField("monitor", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            AppSettings2.SourceFolder = "Programs";
+            AppSettings2.TargetFolder = "Backup";
+            AppSettings2.KeepCount = 3;
+            WithWindow(() =>
+            {
+                Assert.True(FileCleaner.IsOpen);
+                MainForm19 page = Open<MainForm19>("FileCleanup");
+                Assert.False(Field<bool>(page, "isClean"));
+                Assert.Equal(3u, Field<uint>(page, "keepCount"));
+                Run(page, "OnCleanClicked");
+                Assert.True(Field<bool>(page, "isClean"));
+                Assert.Equal(new[] { "Programs__Backup" }, unit.Names);
+                Assert.Equal(3u, unit.SizeOf("Programs__Backup"));
+                Assert.Equal(1u, Field<uint>(page, "fileCount"));
+            });
+        }
+
+        // Configuration (ConfigurationForm, key "Config"): the data path entered is kept by save (which goes back) and
+        // shows again when the page is opened anew.
+        [Fact]
+        public void ConfigurationPageSavesThePathAndShowsItAgain()
+        {
+            string before = PageCache.Instance.Path;
+            try
+            {
+                WithWindow(() =>
+                {
+                    ConfigurationForm page = Open<ConfigurationForm>("Config");
+                    Field<Caption>(page, "settingsHolder").Text = "/tmp/s13a-data";
+                    Run(page, "SaveSettings");
+                    Assert.Equal("/tmp/s13a-data", PageCache.Instance.Path);
+                    Assert.NotSame(page, AppFlags.CurrentForm);
+
+                    page = Open<ConfigurationForm>("Config");
+                    Assert.Equal("/tmp/s13a-data", Field<Caption>(page, "settingsHolder").Text);
+                });
+            }
+            finally
+            {
+                PageCache.Instance.Path = before;
+            }
+        }
+
+        // Limits (MainForm4, key "Limits"): the limits entered in the boxes go to the page cache and the command bar, and
+        // the refresh shows the channels' limits again.
+        [Fact]
+        public void LimitsScreenSetsTheChannelsLimitsAndShowsThem()
+        {
+            WithWindow(() =>
+            {
+                MainForm4 screen = Open<MainForm4>("Limits");
+                AnimatedButton upper = Field<AnimatedButton>(screen, "computerWinsBox");
+                AnimatedButton lower = Field<AnimatedButton>(screen, "humanWinsBox");
+                upper.Value = 80;
+                Run(screen, "OnTitleRadioChanged", upper, EventArgs.Empty);
+                lower.Value = 20;
+                Run(screen, "OnBodyRadioChanged", lower, EventArgs.Empty);
+                Field<AnimatedButton>(screen, "bodySizeBox").Value = 5;
+                Run(screen, "OnTitleSizeChanged", null, EventArgs.Empty);
+                Assert.Equal(80, PageCache2.Instance.UpperLimit);
+                Assert.Equal(20, PageCache2.Instance.LowerLimit);
+                Assert.Equal(5, CommandBar.Instance.UpperLimit);
+
+                PageCache2.Instance.UpperLimit = 60;
+                Run(screen, "ReloadAll", null, EventArgs.Empty);
+                Assert.Equal(60, upper.Value);
+                Assert.Equal(20, lower.Value);
+            });
+        }
+
+        private static void Answer(object sender, EventArgs e)
+        {
+            foreach (ActionEventArgs box in Application.OpenForms.OfType<ActionEventArgs>().ToList()) box.Close();
+        }
+
+        private static void WithWindow(Action body)
+        {
+            Timer hand = new Timer { Interval = 100 };
+            hand.Tick += Answer;
+            hand.Start();
+            using (MainForm13 window = new MainForm13())
+            {
+                window.Show();
+                Application.DoEvents();
+                try { body(); }
+                finally { AppFlags.GoHome(); window.Close(); hand.Stop(); }
+            }
+        }
+
+        private static T Open<T>(string key) where T : BaseForm
+        {
+            Assert.True(AppFlags.ShowForm(key));
+            Application.DoEvents();
+            return Assert.IsType<T>(AppFlags.CurrentForm);
+        }
+
+        private static object Run(object screen, string handler, params object[] args)
+        {
+            return screen.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).Single(m => m.Name == handler && m.GetParameters().Length == args.Length).Invoke(screen, args);
+        }
+
+        private static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Static).GetValue(screen);
+        }
+    }
+}

@@ -68,8 +68,10 @@ namespace Program.Tests
         {
             ContentPage step = new ContentPage();
             AppSettings2.Charts.AddItem(step);
-            IGalleryEvents gallery = (IGalleryEvents)AppSettings2.Gallery;
-            Assert.True(gallery.SelectIndex(AppSettings2.Charts.ItemCount));
+            // the step is selected as the editor leaves it (without the gallery's events: the home screens of the
+            // earlier tests' windows still follow them)
+            FieldInfo selected = typeof(IGalleryEvents).GetField("selectedIndex", BindingFlags.Instance | BindingFlags.NonPublic);
+            selected.SetValue(AppSettings2.Gallery, AppSettings2.Charts.ItemCount);
             try
             {
                 WithWindow(() =>
@@ -94,6 +96,7 @@ namespace Program.Tests
             finally
             {
                 AppSettings2.Charts.RemoveItem(AppSettings2.Charts.ItemCount);
+                selected.SetValue(AppSettings2.Gallery, 0);
             }
         }
 

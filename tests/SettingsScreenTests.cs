@@ -124,29 +124,30 @@ namespace Program.Tests
             });
         }
 
-        // Configuration (ConfigurationForm, key "Config"): the data path entered is kept by save (which goes back) and
-        // shows again when the page is opened anew.
+        // Configuration (ConfigurationForm, key "Config"): the auto-save box sets the setting, save goes back, and the
+        // page opened anew shows the setting as saved.
         [Fact]
-        public void ConfigurationPageSavesThePathAndShowsItAgain()
+        public void ConfigurationPageSavesAutoSaveAndShowsItAgain()
         {
-            string before = PageCache.Instance.Path;
+            bool before = DialogHost.AutoSave;
             try
             {
                 WithWindow(() =>
                 {
                     ConfigurationForm page = Open<ConfigurationForm>("Config");
-                    Field<Caption>(page, "settingsHolder").Text = "/tmp/s13a-data";
+                    CheckBox box = Field<CheckBox>(page, "autoSaveCheckBox");
+                    box.Checked = !before;
+                    Assert.Equal(!before, DialogHost.AutoSave);
                     Run(page, "SaveSettings");
-                    Assert.Equal("/tmp/s13a-data", PageCache.Instance.Path);
                     Assert.NotSame(page, AppFlags.CurrentForm);
 
                     page = Open<ConfigurationForm>("Config");
-                    Assert.Equal("/tmp/s13a-data", Field<Caption>(page, "settingsHolder").Text);
+                    Assert.Equal(!before, Field<CheckBox>(page, "autoSaveCheckBox").Checked);
                 });
             }
             finally
             {
-                PageCache.Instance.Path = before;
+                DialogHost.AutoSave = before;
             }
         }
 

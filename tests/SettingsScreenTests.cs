@@ -61,6 +61,35 @@ namespace Program.Tests
             });
         }
 
+        // From the editor's step menu (MainForm10) the preferences page edits the selected step's own preferences.
+        [Fact]
+        public void PreferencesFromTheEditorSaveTheSelectedStepsPreferences()
+        {
+            ContentPage step = new ContentPage();
+            AppSettings2.Charts.AddItem(step);
+            FieldInfo selected = typeof(IGalleryEvents).GetField("selectedIndex", BindingFlags.Instance | BindingFlags.NonPublic);
+            selected.SetValue(AppSettings2.Gallery, AppSettings2.Charts.ItemCount);
+            try
+            {
+                WithWindow(() =>
+                {
+                    Run(Assert.IsType<MainForm10>(AppFlags.CurrentForm), "HandleLoad", null, EventArgs.Empty);
+                    DashboardForm3 page = Assert.IsType<DashboardForm3>(AppFlags.CurrentForm);
+                    Assert.Equal("Step preferences", page.Title);
+                    Field<GaugeControl>(page, "gauge2").Value = 4;
+                    Run(page, "SaveSettings");
+                    Assert.Equal(4, step.Preferences.DeviceChoice.Value);
+                    Assert.NotEqual(4, AppSettings2.Charts.GlobalPreferences.DeviceChoice.Value);
+                });
+            }
+            finally
+            {
+                AppSettings2.Charts.RemoveItem(AppSettings2.Charts.ItemCount);
+                selected.SetValue(AppSettings2.Gallery, 0);
+                AppSettings2.CurrentZoomMode = AppSettings2.ZoomMode.FitPage;
+            }
+        }
+
         // Step limits (ChartForm2, key "StepLimits") of a selected step: "copy global" gives the step settings of its own,
         // save keeps the values shown in them; the meter panel (key "MeterPanel") edits the same settings and goes back.
         [Fact]

@@ -25,7 +25,7 @@ namespace App
             this.FormName = Strings.GetString(63340);
             this.Title = Localizer.Translate(Strings.GetString(63355));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(68836) != 0);
-            base.Load += new EventHandler(this.MainForm22_Load);
+            base.VisibleChanged += new EventHandler(this.MainForm22_Load);
             this.InitializePages();
         }
         
@@ -64,11 +64,14 @@ namespace App
                 ChartLayout.AddButton(ConstantTable.ValueLookup(68760), PlaceholderResources.Image, (ChartLayout.State)ConstantTable.ValueLookup(68764), new StatusHandler(this.OnThirdButtonClick));
                 ChartLayout.AddButton(ConstantTable.ValueLookup(68768), ActionImages.Image, (ChartLayout.State)ConstantTable.ValueLookup(68772), new StatusHandler(this.OnFourthButtonClick));
                 this.contentPage = ((ChartHost)AppSettings2.ActiveHost).FindPage(((IGalleryEvents)AppSettings2.ActiveGallery).SelectedItem) as ContentPage;
-                this.baseFolder = Holder080.Invoke(Strings.GetString(63279), Marker59.Apply(this.contentPage));
-                this.filePath = Holder080.Invoke(this.baseFolder, Strings.GetString(21497));
-                if (InstanceHolder31.Invoke(this.auditLog.Context, Marker59.Apply(this.contentPage)))
+                if (this.contentPage != null)
                 {
-                    this.auditLog.ShowPage(this.baseFolder, ((ChartHost)AppSettings2.ActiveHost).FindPage(((IGalleryEvents)AppSettings2.ActiveGallery).SelectedItem));
+                    this.baseFolder = Holder080.Invoke(Strings.GetString(63279), Marker59.Apply(this.contentPage));
+                    this.filePath = Holder080.Invoke(this.baseFolder, Strings.GetString(21497));
+                    if (InstanceHolder31.Invoke(this.auditLog.Context, Marker59.Apply(this.contentPage)))
+                    {
+                        this.auditLog.ShowPage(this.baseFolder, ((ChartHost)AppSettings2.ActiveHost).FindPage(((IGalleryEvents)AppSettings2.ActiveGallery).SelectedItem));
+                    }
                 }
                 this.UpdateToolbar();
             }

@@ -1,0 +1,149 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App;
+using Xunit;
+
+namespace Program.Tests
+{
+    // The step editor from the start: the home screen inserts a step of a type (its insert menu's handler), opens the
+    // step's settings (its menu entry "Steps"), and the editor panel shown edits that step.
+    public class StepEditorTests
+    {
+        private static MainForm13 window;
+
+        // The main window as the program starts it (the licence refused); the home screen is shown.
+        private static MainForm10 Home()
+        {
+            if (window == null)
+            {
+                Timer answer = new Timer { Interval = 100 };
+                answer.Tick += (sender, e) => { foreach (ActionEventArgs box in Application.OpenForms.OfType<ActionEventArgs>().ToList()) box.Close(); };
+                answer.Start();
+                window = new MainForm13();
+                window.Show();
+                Application.DoEvents();
+            }
+            AppFlags.GoHome();
+            return (MainForm10)AppFlags.CurrentForm;
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        // Inserts a step by the home screen's command and opens its settings: the editor panel shown, bound to the step.
+        private static BaseForm2 OpenEditor(string command)
+        {
+            MainForm10 home = Home();
+            Call(home, command, home, EventArgs.Empty);
+            Call(home, "ShowNotice", home, EventArgs.Empty);
+            MainForm22 editor = Assert.IsType<MainForm22>(AppFlags.CurrentForm);
+            BaseForm2 panel = Field<Panel>(editor, "contentPanel").Controls.OfType<BaseForm2>().Single(p => p.Visible);
+            Assert.Same(((IGalleryEvents)AppSettings2.Gallery).SelectedItem, panel.Model);
+            AppSettings2.Modified = false;
+            return panel;
+        }
+
+        private static void Click(Control toggle)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(toggle, new object[] { EventArgs.Empty });
+        }
+
+        private static object Read(object step, string path)
+        {
+            foreach (string name in path.Split('.'))
+            {
+                PropertyInfo property = step.GetType().GetProperty(name);
+                step = property != null ? property.GetValue(step) : step.GetType().GetField(name).GetValue(step);
+            }
+            return step;
+        }
+
+        // Opens the editor of a new step of the command's type, changes a value (a gauge) and a toggle of the editor:
+        // both reach the step, and the test program is marked modified.
+        private static BaseForm2 Edit(string command, string gauge, string value, string toggle, string flag)
+        {
+            BaseForm2 panel = OpenEditor(command);
+            object step = panel.Model;
+            if (gauge != null)
+            {
+                object before = Read(step, value);
+                Field<GaugeControl>(panel, gauge).Value += 5;
+                Assert.NotEqual(before, Read(step, value));
+                Assert.True(AppSettings2.Modified);
+                AppSettings2.Modified = false;
+            }
+            bool was = (bool)Read(step, flag);
+            Click(Field<ImageBox>(panel, toggle));
+            Assert.NotEqual(was, (bool)Read(step, flag));
+            Assert.True(AppSettings2.Modified);
+            return panel;
+        }
+
+        [Fact]
+        public void PhotoCardFormEditsTheSlotStep()
+        {
+            Assert.IsType<PhotoCardForm>(Edit("OnCommand04", "Gge_1", "FirstBinding", "Btn_1", "Enable1"));
+        }
+
+        [Fact]
+        public void MainForm9EditsTheDeviceStep()
+        {
+            Assert.IsType<MainForm9>(Edit("OnCommand03", "valueBox7", "ParamNowDec05", "optionButton1", "Option1Enabled"));
+        }
+
+        [Fact]
+        public void PreviewFormEditsTheAxisStep()
+        {
+            Assert.IsType<PreviewForm>(Edit("OnCommand11", "gauge1", "Setting1", "button1", "Option1"));
+        }
+
+        [Fact]
+        public void MainForm16EditsTheScanStep()
+        {
+            Assert.IsType<MainForm16>(Edit("OnCommand09", "gauge1", "SecondaryValue", "button1", "Option1"));
+        }
+
+        [Fact]
+        public void GalleryPanelEditsTheApproachStep()
+        {
+            Assert.IsType<GalleryPanel>(Edit("OnCommand13", "amountBox", "Amount", "enabledButton", "IsEnabled"));
+        }
+
+        [Fact]
+        public void ImageGalleryPanel2EditsTheCoefficientStep()
+        {
+            Assert.IsType<ImageGalleryPanel2>(Edit("OnCommand14", "stdLeftGauge", "StdLeftCoef1.Coef", "leftButton", "EnableExam1_Left"));
+        }
+
+        // The grid step's toggles (its values wait for the step's columns); the history toggle stays as the refused
+        // licence sets it.
+        [Fact]
+        public void CatalogFormEditsTheGridStep()
+        {
+            CatalogForm panel = Assert.IsType<CatalogForm>(Edit("OnCommand01", null, null, "valueToggle", "ValueEnabled"));
+            Assert.False(Field<ImageBox>(panel, "historyToggle").Enabled);
+        }
+
+        // Opened with no step selected, the editor shows no panel and goes back.
+        [Fact]
+        public void StepsWithoutAStepShowsNoPanel()
+        {
+            MainForm10 home = Home();
+            ((ChartHost)AppSettings2.Chart).Items.Clear();
+            ((IGalleryEvents)AppSettings2.Gallery).Rebuild();
+            Assert.True(AppFlags.ShowForm("Steps"));
+            Assert.IsType<MainForm22>(AppFlags.CurrentForm);
+            AppFlags.GoBack();
+            Assert.Same(home, AppFlags.CurrentForm);
+        }
+    }
+}

@@ -145,5 +145,16 @@ namespace Program.Tests
             AppFlags.GoBack();
             Assert.Same(home, AppFlags.CurrentForm);
         }
+
+        // A second step of the same type: the editor is bound to it, and its edit leaves the first step as it was.
+        [Fact]
+        public void TheEditorEditsTheSecondStepOfAType()
+        {
+            object first = Edit("OnCommand11", "gauge1", "Setting1", "button1", "Option1").Model;
+            object setting = Read(first, "Setting1");
+            object second = Edit("OnCommand11", "gauge1", "Setting1", "button1", "Option1").Model;
+            Assert.NotSame(first, second);
+            Assert.Equal(setting, Read(first, "Setting1"));
+        }
     }
 }

@@ -891,13 +891,13 @@ namespace App
 
     internal static class Holder035
     {
-        internal static void Invoke(Form form, EventHandler handler) => form.Load += handler;
-        internal static void Execute(Form form, EventHandler handler) => form.Load += handler;
-        internal static void Call(Form form, EventHandler handler) => form.Load += handler;
-        internal static void Attach(Form form, EventHandler handler) => form.Load += handler;
-        internal static void Invoke(UserControl control, EventHandler handler) => control.Load += handler;
-        internal static void Call(UserControl control, EventHandler handler) => control.Load += handler;
-        internal static void Attach(UserControl control, EventHandler handler) => control.Load += handler;
+        internal static void Invoke(Form form, EventHandler handler) => form.VisibleChanged += handler;
+        internal static void Execute(Form form, EventHandler handler) => form.VisibleChanged += handler;
+        internal static void Call(Form form, EventHandler handler) => form.VisibleChanged += handler;
+        internal static void Attach(Form form, EventHandler handler) => form.VisibleChanged += handler;
+        internal static void Invoke(UserControl control, EventHandler handler) => control.VisibleChanged += handler;
+        internal static void Call(UserControl control, EventHandler handler) => control.VisibleChanged += handler;
+        internal static void Attach(UserControl control, EventHandler handler) => control.VisibleChanged += handler;
     }
 
     internal static class HollowCursor

@@ -67,7 +67,7 @@ namespace Program.Tests
             return step;
         }
 
-        // Opens the editor of a new step of the command's type, changes a value (a gauge) and a toggle of the editor:
+        // Opens the editor of a new step of the command's type, enters a value (in a gauge) and clicks a toggle of the editor:
         // both reach the step, and the test program is marked modified.
         private static BaseForm2 Edit(string command, string gauge, string value, string toggle, string flag)
         {
@@ -76,7 +76,8 @@ namespace Program.Tests
             if (gauge != null)
             {
                 object before = Read(step, value);
-                Field<GaugeControl>(panel, gauge).Value += 5;
+                GaugeControl input = Field<GaugeControl>(panel, gauge);
+                Call(input, "Input", input.Value + 5);
                 Assert.NotEqual(before, Read(step, value));
                 Assert.True(AppSettings2.Modified);
                 AppSettings2.Modified = false;
@@ -122,6 +123,18 @@ namespace Program.Tests
         public void ImageGalleryPanel2EditsTheCoefficientStep()
         {
             Assert.IsType<ImageGalleryPanel2>(Edit("OnCommand14", "stdLeftGauge", "StdLeftCoef1.Coef", "leftButton", "EnableExam1_Left"));
+        }
+
+        [Fact]
+        public void MainForm14EditsTheSignalStep()
+        {
+            Assert.IsType<MainForm14>(Edit("OnCommand02", "quantityGauge1", "FirstQuantity", "mainToggle", "MainEnabled"));
+        }
+
+        [Fact]
+        public void PageSetupFormEditsThePageStep()
+        {
+            Assert.IsType<PageSetupForm>(Edit("OnCommand10", "cycleBox", "LastItem", "itemControlButton", "ItemControlEnabled"));
         }
 
         // The grid step's toggles (its values wait for the step's columns); the history toggle stays as the refused

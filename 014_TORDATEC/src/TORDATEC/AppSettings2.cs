@@ -376,7 +376,7 @@ namespace App {
         public static string SourceName = string.Empty;
         public static string TargetName = string.Empty;
         public static string StatusText = string.Empty;
-        public static bool Changed;
+        public static bool Changed { get { return modified; } set { modified = value; } }
         public static bool IsSaved;
         public static bool IsUpdated;
         public static bool NeedsRefresh;

@@ -62,7 +62,8 @@ namespace Program.Tests
             foreach (string name in path.Split('.'))
             {
                 PropertyInfo property = step.GetType().GetProperty(name);
-                step = property != null ? property.GetValue(step) : step.GetType().GetField(name).GetValue(step);
+                FieldInfo field = step.GetType().GetField(name);
+                step = property != null ? property.GetValue(step) : field != null ? field.GetValue(step) : step.GetType().GetMethod(name, Type.EmptyTypes).Invoke(step, null);
             }
             return step;
         }
@@ -135,6 +136,36 @@ namespace Program.Tests
         public void PageSetupFormEditsThePageStep()
         {
             Assert.IsType<PageSetupForm>(Edit("OnCommand10", "cycleBox", "LastItem", "itemControlButton", "ItemControlEnabled"));
+        }
+
+        [Fact]
+        public void PhotoViewFormEditsTheCalibrationStep()
+        {
+            Assert.IsType<PhotoViewForm>(Edit("OnCommand05", "limitBox1", "GetLimit1", "overlayButton", "GetShowOverlay"));
+        }
+
+        [Fact]
+        public void MainForm8EditsTheChartStep()
+        {
+            Assert.IsType<MainForm8>(Edit("OnCommand06", "valueGauge", "Value", "optionButton1", "Option1Enabled"));
+        }
+
+        [Fact]
+        public void DashboardFormEditsTheWingHeightStep()
+        {
+            Assert.IsType<DashboardForm>(Edit("OnCommand07", "tGaugeSerial", "GaugeSerial", "gbmMeasFl", "ShowFlow"));
+        }
+
+        [Fact]
+        public void PreviewControlEditsTheRampRateStep()
+        {
+            Assert.IsType<PreviewControl>(Edit("OnCommand15", "primaryGauge", "Primary.Value", "activeBox", "Active"));
+        }
+
+        [Fact]
+        public void ImageViewerFormEditsTheTestBoardStep()
+        {
+            Assert.IsType<ImageViewerForm>(Edit("OnCommand08", "countGauge", "Count", "firstOptionButton", "FirstOptionEnabled"));
         }
 
         // The grid step's toggles (its values wait for the step's columns); the history toggle stays as the refused

@@ -19,8 +19,8 @@ namespace App
 		readonly Option<BindingOption> extraValues = new Option<BindingOption>("ExtraValues");
 		readonly Option<FrameSpec> firstFrame = new Option<FrameSpec>("FirstFrame");
 		readonly Option<FrameSpec> secondFrame = new Option<FrameSpec>("SecondFrame");
-		readonly Option<Margin> firstMargin = new Option<Margin>("FirstMargin");
-		readonly Option<Margin> secondMargin = new Option<Margin>("SecondMargin");
+		readonly Option<Margin> firstMargin = new Option<Margin>("FirstMargin", new Margin(1, Margin.MarkerKind.MillimeterPerSecond));
+		readonly Option<Margin> secondMargin = new Option<Margin>("SecondMargin", new Margin(1, Margin.MarkerKind.MillimeterPerSecond));
 		readonly Option<bool> option1Enabled = new Option<bool>("Option1Enabled");
 		readonly Option<bool> option2Enabled = new Option<bool>("Option2Enabled");
 		readonly Option<bool> valueEnabled = new Option<bool>("ValueEnabled");

@@ -168,6 +168,12 @@ namespace Program.Tests
             Assert.IsType<ImageViewerForm>(Edit("OnCommand08", "countGauge", "Count", "firstOptionButton", "FirstOptionEnabled"));
         }
 
+        [Fact]
+        public void MainForm15EditsTheGaugeStep()
+        {
+            Assert.IsType<MainForm15>(Edit("OnCommand16", "gauge1", "FrameA", "switch1", "Switch1"));
+        }
+
         // The grid step's toggles (its values wait for the step's columns); the history toggle stays as the refused
         // licence sets it.
         [Fact]

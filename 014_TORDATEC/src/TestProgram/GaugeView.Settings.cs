@@ -8,8 +8,8 @@ namespace App
 		readonly Option<BindingMode> bindingA = new Option<BindingMode>("BindingA");
 		readonly Option<BindingMode> bindingB = new Option<BindingMode>("BindingB");
 		readonly Option<BindingMode> bindingC = new Option<BindingMode>("BindingC");
-		readonly Option<Margin> marginA = new Option<Margin>("MarginA");
-		readonly Option<Margin> marginB = new Option<Margin>("MarginB");
+		readonly Option<Margin> marginA = new Option<Margin>("MarginA", new Margin(1, Margin.MarkerKind.MillimeterPerSecond));
+		readonly Option<Margin> marginB = new Option<Margin>("MarginB", new Margin(1, Margin.MarkerKind.MillimeterPerSecond));
 		readonly Option<bool> switch1 = new Option<bool>("Switch1");
 		readonly Option<bool> switch2 = new Option<bool>("Switch2");
 		readonly Option<bool> switch3 = new Option<bool>("Switch3");

@@ -174,6 +174,26 @@ namespace Program.Tests
             Assert.IsType<MainForm15>(Edit("OnCommand16", "gauge1", "FrameA", "switch1", "Switch1"));
         }
 
+        // The Timeline step's second page (the toolbar's fourth button): its frames, an edit reaches the step's frame;
+        // the first button goes back to the first page.
+        [Fact]
+        public void ThumbnailGalleryControlEditsTheFramesOfTheTestBoardStep()
+        {
+            BaseForm2 first = OpenEditor("OnCommand08");
+            Timeline step = (Timeline)first.Model;
+            ChartLayout.Strip.Items[ChartLayout.Strip.Items.Count - 1].PerformClick();
+            MainForm22 editor = (MainForm22)AppFlags.CurrentForm;
+            ThumbnailGalleryControl frames = Assert.IsType<ThumbnailGalleryControl>(Field<Panel>(editor, "contentPanel").Controls.OfType<BaseForm2>().Single(p => p.Visible));
+            Assert.Same(step, frames.Model);
+            Assert.NotEmpty(step.Frames);
+            GaugeControl delay = Field<GaugeControl>(frames, "delayGauge");
+            Call(delay, "Input", delay.Value + 5);
+            Assert.Equal(delay.Value, step.Frames[0].QuantityOption.Value.Value);
+            Assert.True(AppSettings2.Modified);
+            ChartLayout.Strip.Items[0].PerformClick();
+            Assert.True(first.Visible);
+        }
+
         // The grid step's toggles (its values wait for the step's columns); the history toggle stays as the refused
         // licence sets it.
         [Fact]

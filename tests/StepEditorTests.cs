@@ -76,7 +76,7 @@ namespace Program.Tests
             object step = panel.Model;
             if (gauge != null)
             {
-                object before = Read(step, value);
+            object before = Read(step, value);
                 GaugeControl input = Field<GaugeControl>(panel, gauge);
                 Call(input, "Input", input.Value + 5);
                 Assert.NotEqual(before, Read(step, value));

@@ -194,6 +194,12 @@ namespace Program.Tests
             Assert.True(first.Visible);
         }
 
+        [Fact]
+        public void DashboardForm2EditsTheConveyorStep()
+        {
+            Assert.IsType<DashboardForm2>(Edit("OnCommand12", "firstQuantityGauge", "FirstQuantity", "generalToggle", "GeneralEnabled"));
+        }
+
         // The grid step's toggles (its values wait for the step's columns); the history toggle stays as the refused
         // licence sets it.
         [Fact]

@@ -50,6 +50,7 @@ namespace App
             this.contentPanel.Controls.Add(new ImageGalleryPanel2());
             this.contentPanel.Controls.Add(new PreviewControl());
             this.contentPanel.Controls.Add(new MainForm15());
+            this.contentPanel.Controls.Add(new DashboardForm2());
             this.auditLog = new AuditLog(this.contentPanel);
             this.auditLog.Initialize();
         }

@@ -76,7 +76,7 @@ namespace Program.Tests
             object step = panel.Model;
             if (gauge != null)
             {
-            object before = Read(step, value);
+                object before = Read(step, value);
                 GaugeControl input = Field<GaugeControl>(panel, gauge);
                 Call(input, "Input", input.Value + 5);
                 Assert.NotEqual(before, Read(step, value));
@@ -209,9 +209,9 @@ namespace Program.Tests
             Assert.False(Field<ImageBox>(panel, "historyToggle").Enabled);
         }
 
-        // Opened with no step selected, the editor shows no panel and goes back.
+        // Opened by its key with no step selected (the start), the editor opens and goes back.
         [Fact]
-        public void StepsWithoutAStepShowsNoPanel()
+        public void StepsOpensWithoutAStep()
         {
             MainForm10 home = Home();
             ((ChartHost)AppSettings2.Chart).Items.Clear();

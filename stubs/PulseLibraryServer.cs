@@ -1,8 +1,8 @@
 // Stand-in for the server of the injection-pulse variant library that DialogHost loads (its LAN addresses are never
-// called: DialogBackendImpl.LibraryServer points at 127.0.0.1, where this listens). It keeps the library's variants;
-// "LOAD index version" is answered "OK" when the index names a variant of that version, else "ERR"; then the server
-// sends the lines the bench pushes (a sample to pick: "SAMPLE n Passed|Failed|NotTested|NotProduced|Doubtful text",
-// "NAME Name|Code|NameAndCode", "TITLE") to every loaded client.
+// called: the settings AppSettings4.ACBIPAddress and ACBNetPort point DialogState.Load at 127.0.0.1 and this port).
+// It keeps the library's variants; "LOAD" is answered "OK n" (n variants) when the library holds any, else "ERR";
+// then the server sends the lines the bench pushes (a sample to pick: "SAMPLE n Passed|Failed|NotTested|NotProduced|
+// Doubtful text", "NAME Name|Code|NameAndCode", "TITLE") to every loaded client.
 namespace App
 {
 	using System.Collections.Generic;
@@ -59,12 +59,12 @@ namespace App
 		{
 			StreamReader reader = new StreamReader(client.GetStream());
 			StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\n" };
-			string[] request = (reader.ReadLine() ?? string.Empty).Split(' ');
-			bool known;
+			string request = reader.ReadLine();
+			int count;
 			lock (variants)
-				known = request.Length == 3 && request[0] == "LOAD" && int.TryParse(request[1], out int index)
-					&& index >= 0 && index < variants.Count && variants[index] == request[2];
-			writer.WriteLine(known ? "OK" : "ERR");
+				count = variants.Count;
+			bool known = request == "LOAD" && count > 0;
+			writer.WriteLine(known ? "OK " + count : "ERR");
 			if (!known)
 			{
 				client.Close();

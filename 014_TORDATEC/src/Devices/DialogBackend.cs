@@ -71,10 +71,6 @@ namespace App
 	/// <summary>The handler on the network (011's SessionChannel: "local port.link mode.address offset"), and the library server.</summary>
 	public class DialogBackendImpl : IDialogBackend
 	{
-		/// <summary>The library server: the address the program's setting gives (never the LAN address the library names).</summary>
-		public static string LibraryServer = "127.0.0.1";
-		public static int LibraryPort = 5025;
-
 		protected readonly ChannelBase channel;
 		TcpClient library;
 
@@ -105,14 +101,14 @@ namespace App
 		public void Close() { UnitHandler.Detach(OnHandlerLine); channel.Disconnect(); }
 		void OnHandlerLine(string line) => TextReceived?.Invoke(this, line);
 
-		/// <summary>Opens the library (index, version address) on the library server; its lines arrive as TextReceived.</summary>
+		/// <summary>Opens the library on the library server at address:port (the settings DialogState.Load reads); its lines arrive as TextReceived.</summary>
 		public bool Load(long index, string address)
 		{
 			Dismiss();
-			library = new TcpClient(LibraryServer, LibraryPort);
+			library = new TcpClient(address, (int)index);
 			StreamWriter writer = new StreamWriter(library.GetStream()) { AutoFlush = true, NewLine = "\n" };
 			StreamReader reader = new StreamReader(library.GetStream());
-			writer.WriteLine("LOAD " + index + " " + address);
+			writer.WriteLine("LOAD");
 			string answer = reader.ReadLine();
 			if (answer == null || !answer.StartsWith("OK"))
 			{

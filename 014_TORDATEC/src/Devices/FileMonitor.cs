@@ -34,7 +34,8 @@ namespace App
 			unit.ConnectionLost += () => ConnectionLost?.Invoke();
 		}
 
-		public bool IsOpen => unit != null && unit.Connected;
+		/// <summary>Open while the unit is connected; a unit attached since the last look is connected to now.</summary>
+		public bool IsOpen { get { if (unit == null) Initialize(); return unit != null && unit.Connected; } }
 		public bool IsRunning => IsOpen && unit.Status == 0;
 		public uint Status => unit == null ? uint.MaxValue : unit.Status;
 		public uint LastError => unit == null ? uint.MaxValue : unit.LastError;

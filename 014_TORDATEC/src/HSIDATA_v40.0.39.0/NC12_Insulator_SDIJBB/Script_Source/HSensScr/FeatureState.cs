@@ -18,7 +18,7 @@ namespace App {
 			}
 		}
 		private int level = ConstantTable.ValueLookup(108272);
-		private FeedbackCommands.FlagSnapshot snapshot = AppHost.Instance.Feedback.Snapshot;
+		private FeedbackCommands.FlagSnapshot snapshot => AppHost.Instance.Feedback.Snapshot;
 		public ulong Token {
 			get {
 				return snapshot.Token;

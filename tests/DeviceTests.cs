@@ -11,6 +11,12 @@ namespace Program.Tests
     // connection wizard and its handler, AppController, RuleEngine, FileCleaner and DialogHost's pulse library.
     public class DeviceTests
     {
+        // As at the program's start (MainForm13.StartPlugins), DialogHost gives AppHost the program's commands first.
+        public DeviceTests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DialogHost).TypeHandle);
+        }
+
         // Runs an action while a timer of this thread answers (closes) the program's message dialogs; their texts.
         internal static List<string> AnsweringDialogs(Action action)
         {
@@ -77,8 +83,6 @@ namespace Program.Tests
             AppController.PauseHandler paused = () => raised.Add("Paused");
             AppController.ResumeHandler resumed = () => raised.Add("Resumed");
             AppController.StopHandler stopped = () => raised.Add("Stopped");
-            // as at the program's start, DialogHost gives AppHost the commands first
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DialogHost).TypeHandle);
             FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
             ulong before = flags.Token;
             AppController controller = AppController.Instance;
@@ -125,6 +129,19 @@ namespace Program.Tests
 
             Assert.True(RuleEngine.Instance.TestBit(3));
             Assert.Equal(new[] { false, false, true, false, false, false, false, false }, RuleEngine.Instance.Bits);
+
+            // a command version within the pressure-demand limit is taken and reads back; one above it is refused
+            double upper = CalibrationLimits.PressureDmndLimits.Upper.GetValue(AxisKind.BoundKind.Bar);
+            AxisKind version = new AxisKind(upper, AxisKind.BoundKind.Bar);
+            bool taken = false, refused = true;
+            AnsweringDialogs(() =>
+            {
+                taken = RuleEngine.Instance.ExecuteCommand(version);
+                refused = RuleEngine.Instance.ExecuteCommand(new AxisKind(upper + 1, AxisKind.BoundKind.Bar));
+            });
+            Assert.True(taken);
+            Assert.False(refused);
+            Assert.True(AxisKind.IsSame(version, AppHost.Instance.Config.View.Version));
         }
 
         // FileCleaner, started on the unit of the station, stores test-program files on it, lists them, refuses what

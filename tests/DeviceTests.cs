@@ -11,10 +11,24 @@ namespace Program.Tests
     // connection wizard and its handler, AppController, RuleEngine, FileCleaner and DialogHost's pulse library.
     public class DeviceTests
     {
-        // As at the program's start (MainForm13.StartPlugins), DialogHost gives AppHost the program's commands first.
         public DeviceTests()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DialogHost).TypeHandle);
+            AsAtStart();
+        }
+
+        // As at the program's start (MainForm13.StartPlugins), DialogHost gives AppHost the program's commands first; the
+        // log queue that an earlier test's program closed at its exit is open again, as in a program that starts anew.
+        internal static void AsAtStart()
+        {
+            AnsweringDialogs(() =>
+            {
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DialogHost).TypeHandle);
+                System.Reflection.FieldInfo queue = typeof(ErrorReporter).GetField("logQueue", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+                if (((System.Collections.Concurrent.BlockingCollection<string>)queue.GetValue(null)).IsAddingCompleted)
+                {
+                    queue.SetValue(null, new System.Collections.Concurrent.BlockingCollection<string>());
+                }
+            });
         }
 
         // Runs an action while a timer of this thread answers (closes) the program's message dialogs; their texts.

@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using App;
+using Xunit;
+
+namespace Program.Tests
+{
+    // A test step's state machine run to its result, started as the program starts its steps: the step's ProcessRequest,
+    // AppController's start/stop/resume as the unit reports them, and the EventBinder ticks.
+    public class StepRunTests
+    {
+        public StepRunTests()
+        {
+            DeviceTests.AsAtStart();
+        }
+
+        // Runs a GaugeView step: the unit reports a start (its Beige flag), then the ticks; pausing the step (Reverse) mid-run
+        // when asked. The run's outcome and the states passed.
+        private static IGalleryEvents.StepEnd RunGauge(bool pauseMidStep, ulong unitFlags, List<string> states)
+        {
+            IGalleryEvents gallery = new IGalleryEvents(null);
+            FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
+            ulong before = flags.Token;
+            DeviceTests.AnsweringDialogs(() =>
+            {
+                bool ready = AppController.Instance.IsReady;
+                GaugeView step = new GaugeView();
+                step.ProcessRequest(gallery);
+                states.Add(step.ModeText);
+                if (pauseMidStep)
+                {
+                    step.Reverse();
+                    states.Add(step.ModeText);
+                }
+                flags.Token = unitFlags;
+                for (int i = 0; i < 20 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
+                {
+                    AppController.Instance.Refresh();
+                    states.Add(step.ModeText);
+                    EventBinder.Tick();
+                    states.Add(step.ModeText);
+                }
+            });
+            flags.Token = before;
+            return gallery.Outcome;
+        }
+
+        private const ulong Started = 1UL << 4 | 1UL << 47, NotStarted = 1UL << 47;
+
+        // GaugeView runs from its start, is ready after the unit's start and completes on the next tick; while the unit
+        // reports no start, the step keeps waiting.
+        [Fact]
+        public void AGaugeStepRunsToAPassOnceTheUnitStarts()
+        {
+            List<string> states = new List<string>();
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, RunGauge(false, Started, states));
+            Assert.Equal(IGalleryEvents.StepEnd.Running, RunGauge(false, NotStarted, states));
+        }
+
+        // A GaugeView step paused mid-run ends suspended: it fails.
+        [Fact]
+        public void AGaugeStepPausedMidRunFails()
+        {
+            List<string> states = new List<string>();
+            Assert.Equal(IGalleryEvents.StepEnd.Failed, RunGauge(true, NotStarted, states));
+        }
+    }
+}

@@ -134,7 +134,7 @@ namespace Program.Tests
         [Fact]
         public void FileCleanupPageCleansOnTheConnectedUnit()
         {
-            UnitFileStore unit = UnitFileStore.Attach(FileCleaner.Device, 1000);
+            UnitFileStore unit = UnitFileStore.Attach(AppSettings2.StationName, 1000);
             typeof(FileCleaner).GetField("monitor", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             AppSettings2.SourceFolder = "Programs";
             AppSettings2.TargetFolder = "Backup";

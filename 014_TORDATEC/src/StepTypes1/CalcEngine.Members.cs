@@ -3,6 +3,11 @@ namespace App
 	/// <summary>The calculation step's two switches that its input panel (NewInputInfo1) edits.</summary>
 	public sealed partial class CalcEngine : IConfigSource
 	{
+		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>
+		public override ChildControl Clone(ChildControl c)
+		{
+			return base.Clone(EntryRegistry.Instance.Create(this.Key));
+		}
 		readonly Option<bool> firstOption = new Option<bool>("FirstOption");
 		readonly Option<bool> secondOption = new Option<bool>("SecondOption");
 

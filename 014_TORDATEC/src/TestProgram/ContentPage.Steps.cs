@@ -1,7 +1,22 @@
+using System.Collections.Generic;
+
 namespace App
 {
 	public partial class ContentPage
 	{
+		/// <summary>Gives the copy the settings of the step's own type (those that the document saves), as values of its own.</summary>
+		void CopySettings(ContentPage copy)
+		{
+			List<string> lines = new List<string>();
+			SettingsText.Write(this, lines);
+			Dictionary<string, string> values = new Dictionary<string, string>();
+			foreach (string line in lines)
+				if (!line.StartsWith("ContentPage."))
+					values[line.Substring(0, line.IndexOf('='))] = line.Substring(line.IndexOf('=') + 1);
+			SettingsText.Read(copy, values);
+		}
+
+
 		/// <summary>The key the step was registered under (EntryRegistry), which the document saves it by.</summary>
 		public string Key { get; set; }
 

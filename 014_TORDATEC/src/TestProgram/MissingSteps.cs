@@ -4,6 +4,11 @@ namespace App
 	/// ParserState6 machine.</summary>
 	public partial class PageCache4 : ContentPage
 	{
+		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>
+		public override ChildControl Clone(ChildControl c)
+		{
+			return base.Clone(EntryRegistry.Instance.Create(this.Key));
+		}
 		readonly Option<Range<AxisKind>> axisRange = new Option<Range<AxisKind>>("AxisRange", new Range<AxisKind>(default(AxisKind), default(AxisKind)));
 		readonly Option<Range<Quantity>> firstRange = new Option<Range<Quantity>>("FirstRange", new Range<Quantity>(default(Quantity), default(Quantity)));
 		readonly Option<Range<Quantity>> secondaryRange = new Option<Range<Quantity>>("SecondaryRange", new Range<Quantity>(default(Quantity), default(Quantity)));
@@ -69,6 +74,11 @@ namespace App
 	/// machine.</summary>
 	public sealed partial class ChartSeries : ContentPage
 	{
+		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>
+		public override ChildControl Clone(ChildControl c)
+		{
+			return base.Clone(EntryRegistry.Instance.Create(this.Key));
+		}
 
 		readonly Option<int> pointCount = new Option<int>("PointCount", 10);
 		readonly Option<DataBinding>[] points = new Option<DataBinding>[] { new Option<DataBinding>("Point1"), new Option<DataBinding>("Point2"), new Option<DataBinding>("Point3"), new Option<DataBinding>("Point4"), new Option<DataBinding>("Point5"), new Option<DataBinding>("Point6"), new Option<DataBinding>("Point7"), new Option<DataBinding>("Point8"), new Option<DataBinding>("Point9"), new Option<DataBinding>("Point10") };
@@ -146,6 +156,11 @@ namespace App
 	/// <summary>The conveyor step run by the ParserState6 machine; its panels edit the ranges and tolerances of its settings.</summary>
 	public sealed partial class SessionState3 : ContentPage
 	{
+		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>
+		public override ChildControl Clone(ChildControl c)
+		{
+			return base.Clone(EntryRegistry.Instance.Create(this.Key));
+		}
 		readonly Binding<AxisKind> axisSetting = new Binding<AxisKind>("AxisSetting");
 		readonly Binding<Quantity> quantitySetting = new Binding<Quantity>("QuantitySetting");
 		readonly Binding<ColorScheme> schemeSetting = new Binding<ColorScheme>("SchemeSetting");
@@ -223,6 +238,11 @@ namespace App
 	/// <summary>The coefficient step run by the ParseState machine.</summary>
 	public sealed partial class SessionState4 : ContentPage
 	{
+		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>
+		public override ChildControl Clone(ChildControl c)
+		{
+			return base.Clone(EntryRegistry.Instance.Create(this.Key));
+		}
 
 		readonly Option<bool> enableExam1Left = new Option<bool>("EnableExam1_Left");
 		readonly Option<Quantity> rightCoef1 = new Option<Quantity>("RightCoef1");
@@ -240,6 +260,11 @@ namespace App
 	/// <summary>The ramp-rate step run by the OpeningState/RampState machine: a grid of rows with header, footer and limits.</summary>
 	public sealed partial class GridControl2 : ContentPage
 	{
+		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>
+		public override ChildControl Clone(ChildControl c)
+		{
+			return base.Clone(EntryRegistry.Instance.Create(this.Key));
+		}
 
 		readonly Option<Quantity> amount = new Option<Quantity>("Amount");
 		readonly Cell<DataBinding> primary = new Cell<DataBinding>("Primary");

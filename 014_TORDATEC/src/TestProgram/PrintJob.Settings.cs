@@ -3,6 +3,11 @@ namespace App
 	/// <summary>The settings that the print step's form (18417.yaz) edits: a time value and two options.</summary>
 	public sealed partial class PrintJob : IConfigSource
 	{
+		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>
+		public override ChildControl Clone(ChildControl c)
+		{
+			return base.Clone(EntryRegistry.Instance.Create(this.Key));
+		}
 		readonly Option<Quantity> valueSetting = new Option<Quantity>("Value");
 		readonly Option<bool> firstOption = new Option<bool>("FirstOption");
 		readonly Option<bool> secondOption = new Option<bool>("SecondOption");

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using App;
@@ -15,6 +16,7 @@ namespace Program.Tests
             return Path.Combine(Path.GetTempPath(), "DocumentTests-" + Guid.NewGuid().ToString("N") + ".tpg");
         }
 
+        // the document as its file holds it
         private static string Text(ChartHost document)
         {
             string path = NewPath();
@@ -22,78 +24,126 @@ namespace Program.Tests
             return File.ReadAllText(path);
         }
 
-        private static string Values(object step)
+        // the settings of one step as the document saves them: the common ones of ContentPage or those of its type
+        private static string Values(ContentPage step, bool common = false)
         {
-            var lines = new System.Collections.Generic.List<string>();
+            List<string> lines = new List<string>();
             SettingsText.Write(step, lines);
-            return string.Join("\n", lines);
+            return string.Join("\n", lines.Where(line => line.StartsWith("ContentPage.") == common));
         }
 
-        [Fact]
-        public void ExploreValidate()
+        // a step of that key inserted at the end as the editor's insert menu does (Form_c65f.ExecuteCommand), with values
+        // of its own: common ones and, for some types, those of the type
+        private static ContentPage Insert(ChartHost document, string key, int n)
         {
-            PageView document = new PageView(NewPath(), 0);
-            foreach (string key in new[] { "Approach", "DelphiCode", "Coefficient", "Chart", "Conveyor", "RampRate" })
+            ContentPage step = (ContentPage)EntryRegistry.Instance.CreateItem(key);
+            Assert.True(document.InsertAt(document.LastIndex + 1, step));
+            step.Configuration = document.Configuration;
+            step.Query = "step " + n;
+            step.UseRange = n % 2 == 0;
+            step.Sortable = true;
+            switch (step)
             {
-                ContentPage step = (ContentPage)EntryRegistry.Instance.CreateItem(key);
-                document.InsertAt(1, step);
-                try { Console.WriteLine(key + " unconfigured " + step.ProcessRequest((IGalleryEvents)AppSettings2.Gallery)); } catch (Exception e) { Console.WriteLine(key + " THROWS " + e); }
-                step.Configuration = document.Configuration;
-                try { Console.WriteLine(key + " configured " + step.ProcessRequest((IGalleryEvents)AppSettings2.Gallery)); } catch (Exception e) { Console.WriteLine(key + " THROWS " + e); }
-                Console.WriteLine("Eval " + RuleEngine.Instance.Evaluate(step.Settings));
-                Console.WriteLine("Merge " + Settings2.Instance.Merge(step.Preferences));
-                Console.WriteLine("Chain " + RuleEngine.Instance.RunChain(step.ActiveMargin, step.PreferSecondaryMargin, step.SecondaryFrame, new Quantity[] { step.PrimaryLayout, step.SecondaryLayout }, step.TertiaryLayout));
-                Console.WriteLine("Bits " + RuleEngine.Instance.ValidateBits(ContentPage.PrimaryFlags));
-                Console.WriteLine("Check " + Session.Instance.Check(step.Cursor));
-                Console.WriteLine("Range " + RuleEngine.Instance.CheckWithRange(step.UseRange, step.FirstBinding, step.SecondBinding, step.ThirdBinding));
-                break;
+                case Sequence sequence: sequence.PrimaryValue = n + 0.25; sequence.Option1 = true; break;
+                case GaugeView gauge: gauge.Switch2 = true; break;
+                case PrintJob job: job.SecondOption = true; break;
+                case CalcEngine engine: engine.FirstOption = true; break;
+                case PageCache4 chart: chart.Value = n; break;
+                case SessionState4 coefficient: coefficient.EnableExam1_Left = true; break;
             }
+            return step;
         }
 
         [Fact]
-        public void ExploreClone()
-        {
-            foreach (string key in EntryRegistry.Instance.MenuKeys)
-            {
-                ContentPage step = (ContentPage)EntryRegistry.Instance.CreateItem(key);
-                step.UseRange = true;
-                for (Type t = step.GetType(); t != typeof(ContentPage); t = t.BaseType)
-                    foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly))
-                        if (f.GetValue(step) is Setting<bool> sb) sb.Value = true;
-                        else if (f.GetValue(step) is Setting<int> sn) sn.Value = 3;
-                ContentPage copy = null;
-                try { copy = (ContentPage)step.Clone(step); } catch (Exception e) { Console.WriteLine(key + " THROWS " + e.GetType().Name + " " + e.Message + e.StackTrace.Split('\n')[0]); continue; }
-                if (ReferenceEquals(copy, step)) { Console.WriteLine(key + " SAME"); continue; }
-                if (copy.GetType() != step.GetType()) { Console.WriteLine(key + " TYPE " + copy.GetType()); continue; }
-                string a = Values(step), b = Values(copy);
-                if (a != b) { var la = a.Split('\n'); var lb = b.Split('\n'); Console.WriteLine(key + " DIFF " + string.Join(" | ", la.Except(lb).Take(6))); }
-                else Console.WriteLine(key + " OK " + copy.Key + " " + copy.DataPane);
-            }
-        }
-
-        [Fact]
-        public void Explore()
+        public void ATestProgramOfAllNineteenStepTypesSavesAndLoadsBackUnchanged()
         {
             string path = NewPath();
             PageView document = new PageView(path, 0);
             string[] keys = EntryRegistry.Instance.MenuKeys;
-            Console.WriteLine(string.Join(",", keys));
-            int n = 0;
-            foreach (string key in keys)
+            Assert.Equal(19, keys.Length);
+            Assert.Equal(19, keys.Select(k => EntryRegistry.Instance.CreateItem(k).GetType()).Distinct().Count());
+            for (int n = 0; n < keys.Length; n++)
             {
-                ContentPage step = (ContentPage)EntryRegistry.Instance.CreateItem(key);
-                Assert.True(document.InsertAt(document.LastIndex + 1, step));
-                step.Configuration = document.Configuration;
-                step.Title = "Step " + (++n);
-                step.DeepCopySettings = true;
-                step.UseRange = true;
+                Insert(document, keys[n], n);
             }
             document.Title = "Valve line 3";
+            Assert.True(document.IsModified);
             Assert.True(document.Save());
-            Console.WriteLine(File.ReadAllText(path));
+            Assert.False(document.IsModified);
+
             PageView loaded = new PageView(path, 0);
             Assert.True(loaded.Load());
+            Assert.Equal(19, loaded.LastIndex);
+            Assert.Equal("Valve line 3", loaded.Title);
+            for (int n = 0; n < keys.Length; n++)
+            {
+                ContentPage step = (ContentPage)loaded.GetItem(n + 1);
+                Assert.Equal(document.GetItem(n + 1).GetType(), step.GetType());
+                Assert.Equal(keys[n], step.Key);
+                Assert.Equal(EntryRegistry.Instance.PanelKey(keys[n]), step.DataPane);
+                Assert.False(string.IsNullOrEmpty(step.DataPane));
+                Assert.Equal("step " + n, step.Query);
+                Assert.Equal(n % 2 == 0, step.UseRange);
+            }
+            int scan = loaded.Items.FindIndex(i => i is Sequence);
+            Assert.Equal(scan + 0.25, ((Sequence)loaded.Items[scan]).PrimaryValue);
+            Assert.True(((Sequence)loaded.Items[scan]).Option1);
+            Assert.True(loaded.Items.OfType<GaugeView>().Single().Switch2);
+            Assert.Equal(new[] { 3, 12 }, loaded.Items.OfType<PageCache4>().Select(c => c.Value).ToArray());
             Assert.Equal(Text(document), Text(loaded));
+        }
+
+        // MainForm10 repeats the selected step with document.Clone(document): each of the 19 types gives a new step of its
+        // type with the same settings, and a change to the copy leaves the original as it was
+        [Fact]
+        public void ACloneIsAnIndependentCopyOfItsStep()
+        {
+            PageView document = new PageView(NewPath(), 0);
+            string[] keys = EntryRegistry.Instance.MenuKeys;
+            for (int n = 0; n < keys.Length; n++)
+            {
+                ContentPage step = Insert(document, keys[n], n);
+                string before = Values(step), common = Values(step, true);
+                ContentPage copy = (ContentPage)step.Clone(step);
+                Assert.NotSame(step, copy);
+                Assert.Equal(step.GetType(), copy.GetType());
+                Assert.Equal(keys[n], copy.Key);
+                Assert.Equal(step.DataPane, copy.DataPane);
+                Assert.Equal(before, Values(copy));
+                Assert.Equal(new object[] { step.Query, step.UseRange, step.Settings }, new object[] { copy.Query, copy.UseRange, copy.Settings });
+
+                copy.Query = "copy";
+                copy.UseRange = !copy.UseRange;
+                switch (copy)
+                {
+                    case Sequence sequence: sequence.PrimaryValue = -1; break;
+                    case GaugeView gauge: gauge.Switch2 = false; break;
+                    case PageCache4 chart: chart.Value = -1; break;
+                }
+                Assert.Equal(before, Values(step));
+                Assert.Equal(common, Values(step, true));
+                Assert.Equal(new object[] { "step " + n, n % 2 == 0 }, new object[] { step.Query, step.UseRange });
+            }
+        }
+
+        // Validate (run by ProcessRequest when a step starts) accepts a step that has the test page's settings and whose
+        // values the unit took, and refuses a step that has no test settings
+        [Fact]
+        public void ValidateAcceptsAConfiguredStepAndRefusesOneWithoutSettings()
+        {
+            PageView document = new PageView(NewPath(), 0);
+            IGalleryEvents gallery = (IGalleryEvents)AppSettings2.Gallery;
+            ContentPage unconfigured = (ContentPage)EntryRegistry.Instance.CreateItem(EntryRegistry.Instance.KeyOf(new ChartSeries()));
+            Assert.True(document.InsertAt(1, unconfigured));
+            Assert.False(unconfigured.IsConfigured);
+            Assert.False(unconfigured.ProcessRequest(gallery));
+
+            ContentPage configured = Insert(document, unconfigured.Key, 2);
+            Assert.True(configured.IsConfigured);
+            Assert.True(configured.ProcessRequest(gallery));
+
+            configured.Preferences = null;
+            Assert.False(configured.ProcessRequest(gallery));
         }
     }
 }

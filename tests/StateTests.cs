@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using App;
+using RegistryKey = Microsoft.Win32.RegistryKey;
 using Xunit;
 
 namespace Program.Tests
@@ -118,6 +120,110 @@ namespace Program.Tests
             string path = Path.Combine(folder, "Services.xml");
             File.WriteAllText(path, File.ReadAllText(path).Replace("5000", "5001"));
             Assert.Equal(5001, new Registry(folder).Entries[0].Port);
+        }
+
+        // The administration settings (GlobalSettings, saved by the delivery menu and the report screens) live in the
+        // encrypted Settings.xml, which is there from the first run: what a screen saved is read back at the next start
+        // (ExecuteTestPlan, which the class's static constructor runs).
+        [Fact]
+        public void AdministrationSettingsSavedOnAScreenAreThereAfterARestart()
+        {
+            string path = AppSettings.SettingsFilePath;
+            byte[] before = File.ReadAllBytes(path);
+            try
+            {
+                GlobalSettings.OwnersName = "Line 3 workshop";
+                GlobalSettings.AbortOnFailure = true;
+                GlobalSettings.TPlanIndex = 4;
+                GlobalSettings.ResultsViewPercentScale = 80;
+                GlobalSettings.InjRef = "INJ-0815";
+                GlobalSettings.gradeResults[2] = true;
+                GlobalSettings.SaveSettingsFile();
+                Assert.DoesNotContain("workshop", Encoding.UTF8.GetString(File.ReadAllBytes(path)));
+
+                GlobalSettings.OwnersName = string.Empty;
+                GlobalSettings.AbortOnFailure = false;
+                GlobalSettings.TPlanIndex = 0;
+                GlobalSettings.ResultsViewPercentScale = 100;
+                GlobalSettings.InjRef = string.Empty;
+                GlobalSettings.gradeResults[2] = false;
+                Assert.True(GlobalSettings.ExecuteTestPlan());
+                Assert.Equal("Line 3 workshop", GlobalSettings.OwnersName);
+                Assert.True(GlobalSettings.AbortOnFailure);
+                Assert.Equal(4, GlobalSettings.TPlanIndex);
+                Assert.Equal(80, GlobalSettings.ResultsViewPercentScale);
+                Assert.Equal("INJ-0815", GlobalSettings.InjRef);
+                Assert.Equal(new[] { false, false, true, false }, GlobalSettings.gradeResults);
+            }
+            finally
+            {
+                File.SetAttributes(path, FileAttributes.Normal);
+                File.WriteAllBytes(path, before);
+                GlobalSettings.ExecuteTestPlan();
+            }
+        }
+
+        // EventHub reads the ATML installation from the registry: the three versions make it valid, the status name its
+        // state, and the maintenance expiry date the days since it (RestDays: positive once expired, which TimerTick
+        // warns of from AppSettings.RestDaysThreshold days on). Without the key the ATML is not installed.
+        [Fact]
+        public void EventHubCountsTheDaysSinceTheMaintenanceExpiry()
+        {
+            string path = Strings.GetString(21864);
+            EventHub hub = EventHub.Instance;
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(path, false);
+            Assert.False(hub.AllInstallCheck());
+            Assert.Equal(EventHub.TransferStatus.NotInstalled, hub.CheckStatus);
+            try
+            {
+                using (RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(path))
+                {
+                    key.SetValue(Strings.GetString(21921), "2.1");
+                    key.SetValue(Strings.GetString(21938), "1.4");
+                    key.SetValue(Strings.GetString(21959), "3.0");
+                    key.SetValue(Strings.GetString(21988), DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd"));
+                    key.SetValue(Strings.GetString(22005), "Connected");
+                }
+                Assert.True(hub.AllInstallCheck());
+                Assert.Equal(EventHub.TransferStatus.Connected, hub.CheckStatus);
+                Assert.Equal(DateTime.Today.AddDays(-10), hub.LimitDate);
+                Assert.Equal(10, hub.RestDays);
+                Assert.True(hub.RestDays >= AppSettings.RestDaysThreshold);
+
+                using (RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(path))
+                {
+                    key.SetValue(Strings.GetString(21988), DateTime.Today.AddDays(30).ToString("yyyy-MM-dd"));
+                    key.SetValue(Strings.GetString(22005), "Disconnected");
+                }
+                Assert.True(hub.AllInstallCheck());
+                Assert.Equal(EventHub.TransferStatus.Disconnected, hub.CheckStatus);
+                Assert.InRange(hub.RestDays, -30, -29);
+
+                using (RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(path))
+                {
+                    key.SetValue(Strings.GetString(22005), "Restarting");
+                    key.DeleteValue(Strings.GetString(21959));
+                }
+                Assert.False(hub.AllInstallCheck());
+                Assert.False(hub.IsValid);
+                Assert.Equal(EventHub.TransferStatus.Unknown, hub.CheckStatus);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(path, false);
+                hub.AllInstallCheck();
+            }
+        }
+
+        // A step change goes into the audit log (Audit.log in the data folder) as one line: the time, the action and
+        // its details.
+        [Fact]
+        public void TheAuditLogRecordsAStepChange()
+        {
+            string details = "Step 3 Leak at idle " + Guid.NewGuid().ToString("N");
+            AuditLogger.Record(TORDATEC.AuditAction.StepStarted, details);
+            string line = File.ReadAllLines(Path.Combine(AppSettings.DataFolder, "Audit.log")).Last();
+            Assert.Matches(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2} StepStarted: " + details + "$", line);
         }
     }
 }

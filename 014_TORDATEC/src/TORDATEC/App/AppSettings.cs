@@ -393,7 +393,7 @@ namespace App
 
         public static string SettingsFilePath
         {
-            get { return SettingsReader.Read<string>("SettingsFilePath", System.IO.Path.Combine(DataFolder, "Settings.xml")); }
+            get { return Created(SettingsReader.Read<string>("SettingsFilePath", System.IO.Path.Combine(DataFolder, "Settings.xml"))); }
         }
 
         public static string StoreFilePath
@@ -403,7 +403,7 @@ namespace App
 
         public static string ConfigFilePath
         {
-            get { return SettingsReader.Read<string>("ConfigFilePath", System.IO.Path.Combine(DataFolder, "Config.xml")); }
+            get { return Created(SettingsReader.Read<string>("ConfigFilePath", System.IO.Path.Combine(DataFolder, "Config.xml"))); }
         }
 
         public static string LogFile
@@ -482,6 +482,19 @@ namespace App
         }
 
         /// <summary>The folder of that setting, by default a folder of that name under the root; made on first use.</summary>
+        /// <summary>A settings file that the screens save back is there from the first run: empty (no header), so that its
+        /// reader keeps its defaults until it is first saved.</summary>
+        private static string Created(string path)
+        {
+            if (!System.IO.File.Exists(path))
+            {
+                ConfigDocument2 file = new ConfigDocument2(path, OpenMode.Write);
+                file.SetRoot(string.Empty);
+                file.Flush();
+            }
+            return path;
+        }
+
         private static string Folder(string name, string folder)
         {
             string path = SettingsReader.Read<string>(name, System.IO.Path.Combine(rootDirectory, folder));

@@ -225,5 +225,108 @@ namespace Program.Tests
             string line = File.ReadAllLines(Path.Combine(AppSettings.DataFolder, "Audit.log")).Last();
             Assert.Matches(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2} StepStarted: " + details + "$", line);
         }
+
+        // the usage-counter files of the data folder as an installation leaves them: the slot store with the total limit
+        // and the counters (Primary: the total time, Secondary, ten pages)
+        private static void WriteUsageFiles(double limitHours, double primaryHours)
+        {
+            ConfigFile store = new ConfigFile(AppSettings.StoreFilePath, OpenMode.Write);
+            store.SetRoot("Store");
+            store.SetValue("TotalLimit", limitHours + " h");
+            for (int i = 1; i <= 10; i++)
+            {
+                store.SetValue(Hasher.BuildKey("", "Slot", i), new Axis(i * 10, Axis.AxisKind.Millimeter).ToText());
+            }
+            Assert.True(new ConfigDocument { Application = "TORDATEC", DocumentType = "SlotStore", FormatVersion = "1.0" }.Write(store));
+            store.Flush();
+            ConfigFile counters = new ConfigFile(AppSettings.LimitFilePath, OpenMode.Write);
+            counters.SetRoot("Pages");
+            counters.SetValue("Primary", primaryHours + " h");
+            counters.SetValue("Secondary", "2 h");
+            for (int i = 1; i <= 10; i++)
+            {
+                counters.SetValue(Hasher.BuildKey("", "Page", i), i + " h");
+            }
+            Assert.True(new ConfigDocument { Application = "TORDATEC", DocumentType = "Counters", FormatVersion = "1.0" }.Write(counters));
+            counters.Flush();
+        }
+
+        // the usage counters as the next start reads them (PageCache.Instance makes one per run)
+        private static PageCache NextStart()
+        {
+            Assert.NotNull(PageCache.Instance);
+            return (PageCache)Activator.CreateInstance(typeof(PageCache), true);
+        }
+
+        private static double Hours(Measure value)
+        {
+            return value.GetValue(Measure.AxisKind.Hour);
+        }
+
+        // The usage counters (PageCache) load from their file, or from its first or second backup where it is lost, and
+        // write the other copies from the one they loaded; the remaining time is the store's limit less the total, low
+        // under 100 h and used up at 0; the counts that the controller's memory holds are taken over and saved.
+        [Fact]
+        public void TheUsageCountersPersistWithTheirBackupsAndKeepTheirLimit()
+        {
+            string limits = AppSettings.LimitFilePath;
+            string[] files = { limits, limits + ".b1", limits + ".b2", AppSettings.StoreFilePath };
+            byte[][] before = files.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
+            try
+            {
+                foreach (string file in files.Where(File.Exists))
+                {
+                    File.SetAttributes(file, FileAttributes.Normal);
+                    File.Delete(file);
+                }
+                WriteUsageFiles(500, 420);
+                PageCache cache = NextStart();
+                Assert.Equal(80, Hours(cache.Remaining));
+                Assert.True(cache.RemainingLow);
+                Assert.False(cache.RemainingExhausted);
+                Assert.Equal(2, Hours(cache.SecondaryValue));
+                Assert.Equal(new double[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 }, Enumerable.Range(0, 10).Select(i => Hours(cache.GetPage(i))));
+                Assert.Contains("420.000 h", File.ReadAllText(limits + ".b1"));
+                Assert.Contains("420.000 h", File.ReadAllText(limits + ".b2"));
+
+                // the controller counted on: its memory holds [Secondary, Primary, pages]; a reload takes them over
+                Measure[] memory = new Measure[12];
+                for (int i = 0; i < memory.Length; i++)
+                {
+                    memory[i] = new Measure(i == 1 ? 520 : 20, Measure.AxisKind.Hour);
+                }
+                Assert.True(AppHost.Instance.Board.Store.Write(DateTime.Now, memory));
+                cache.Reload();
+                Assert.Equal(0, Hours(cache.Remaining));
+                Assert.True(cache.RemainingExhausted);
+                cache.MarkDirty();
+                Assert.Contains("520.000 h", File.ReadAllText(limits));
+
+                // the next start reads the saved counts and renews the backups; with the file lost, the one after that
+                // restores it from the first backup
+                Assert.True(NextStart().RemainingExhausted);
+                File.SetAttributes(limits, FileAttributes.Normal);
+                File.Delete(limits);
+                PageCache restored = NextStart();
+                Assert.True(restored.RemainingExhausted);
+                Assert.Equal(20, Hours(restored.GetPage(3)));
+                Assert.Contains("520.000 h", File.ReadAllText(limits));
+            }
+            finally
+            {
+                for (int i = 0; i < files.Length; i++)
+                {
+                    if (File.Exists(files[i]))
+                    {
+                        File.SetAttributes(files[i], FileAttributes.Normal);
+                        File.Delete(files[i]);
+                    }
+                    if (before[i] != null)
+                    {
+                        File.WriteAllBytes(files[i], before[i]);
+                    }
+                }
+            }
+        }
     }
 }

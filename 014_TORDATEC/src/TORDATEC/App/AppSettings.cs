@@ -388,7 +388,7 @@ namespace App
 
         public static string SettingsFile
         {
-            get { return SettingsReader.Read<string>("SettingsFile", System.IO.Path.Combine(DataFolder, "Settings.xml")); }
+            get { return SettingsReader.Read<string>("SettingsFile", System.IO.Path.Combine(DataFolder, "Logging.xml")); }
         }
 
         public static string SettingsFilePath

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using App;
+using RegistryKey = Microsoft.Win32.RegistryKey;
 using Xunit;
 
 namespace Program.Tests
@@ -118,6 +120,213 @@ namespace Program.Tests
             string path = Path.Combine(folder, "Services.xml");
             File.WriteAllText(path, File.ReadAllText(path).Replace("5000", "5001"));
             Assert.Equal(5001, new Registry(folder).Entries[0].Port);
+        }
+
+        // The administration settings (GlobalSettings, saved by the delivery menu and the report screens) live in the
+        // encrypted Settings.xml, which is there from the first run: what a screen saved is read back at the next start
+        // (ExecuteTestPlan, which the class's static constructor runs).
+        [Fact]
+        public void AdministrationSettingsSavedOnAScreenAreThereAfterARestart()
+        {
+            string path = AppSettings.SettingsFilePath;
+            byte[] before = File.ReadAllBytes(path);
+            try
+            {
+                GlobalSettings.OwnersName = "Line 3 workshop";
+                GlobalSettings.AbortOnFailure = true;
+                GlobalSettings.TPlanIndex = 4;
+                GlobalSettings.ResultsViewPercentScale = 80;
+                GlobalSettings.InjRef = "INJ-0815";
+                GlobalSettings.gradeResults[2] = true;
+                GlobalSettings.SaveSettingsFile();
+                Assert.DoesNotContain("workshop", Encoding.UTF8.GetString(File.ReadAllBytes(path)));
+
+                GlobalSettings.OwnersName = string.Empty;
+                GlobalSettings.AbortOnFailure = false;
+                GlobalSettings.TPlanIndex = 0;
+                GlobalSettings.ResultsViewPercentScale = 100;
+                GlobalSettings.InjRef = string.Empty;
+                GlobalSettings.gradeResults[2] = false;
+                Assert.True(GlobalSettings.ExecuteTestPlan());
+                Assert.Equal("Line 3 workshop", GlobalSettings.OwnersName);
+                Assert.True(GlobalSettings.AbortOnFailure);
+                Assert.Equal(4, GlobalSettings.TPlanIndex);
+                Assert.Equal(80, GlobalSettings.ResultsViewPercentScale);
+                Assert.Equal("INJ-0815", GlobalSettings.InjRef);
+                Assert.Equal(new[] { false, false, true, false }, GlobalSettings.gradeResults);
+            }
+            finally
+            {
+                File.SetAttributes(path, FileAttributes.Normal);
+                File.WriteAllBytes(path, before);
+                GlobalSettings.ExecuteTestPlan();
+            }
+        }
+
+        // EventHub reads the ATML installation from the registry: the three versions make it valid, the status name its
+        // state, and the maintenance expiry date the days since it (RestDays: positive once expired, which TimerTick
+        // warns of from AppSettings.RestDaysThreshold days on). Without the key the ATML is not installed.
+        [Fact]
+        public void EventHubCountsTheDaysSinceTheMaintenanceExpiry()
+        {
+            string path = Strings.GetString(21864);
+            EventHub hub = EventHub.Instance;
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(path, false);
+            Assert.False(hub.AllInstallCheck());
+            Assert.Equal(EventHub.TransferStatus.NotInstalled, hub.CheckStatus);
+            try
+            {
+                using (RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(path))
+                {
+                    key.SetValue(Strings.GetString(21921), "2.1");
+                    key.SetValue(Strings.GetString(21938), "1.4");
+                    key.SetValue(Strings.GetString(21959), "3.0");
+                    key.SetValue(Strings.GetString(21988), DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd"));
+                    key.SetValue(Strings.GetString(22005), "Connected");
+                }
+                Assert.True(hub.AllInstallCheck());
+                Assert.Equal(EventHub.TransferStatus.Connected, hub.CheckStatus);
+                Assert.Equal(DateTime.Today.AddDays(-10), hub.LimitDate);
+                Assert.Equal(10, hub.RestDays);
+                Assert.True(hub.RestDays >= AppSettings.RestDaysThreshold);
+
+                using (RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(path))
+                {
+                    key.SetValue(Strings.GetString(21988), DateTime.Today.AddDays(30).ToString("yyyy-MM-dd"));
+                    key.SetValue(Strings.GetString(22005), "Disconnected");
+                }
+                Assert.True(hub.AllInstallCheck());
+                Assert.Equal(EventHub.TransferStatus.Disconnected, hub.CheckStatus);
+                Assert.InRange(hub.RestDays, -30, -29);
+
+                using (RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(path))
+                {
+                    key.SetValue(Strings.GetString(22005), "Restarting");
+                    key.DeleteValue(Strings.GetString(21959));
+                }
+                Assert.False(hub.AllInstallCheck());
+                Assert.False(hub.IsValid);
+                Assert.Equal(EventHub.TransferStatus.Unknown, hub.CheckStatus);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(path, false);
+                hub.AllInstallCheck();
+            }
+        }
+
+        // A step change goes into the audit log (Audit.log in the data folder) as one line: the time, the action and
+        // its details.
+        [Fact]
+        public void TheAuditLogRecordsAStepChange()
+        {
+            string details = "Step 3 Leak at idle " + Guid.NewGuid().ToString("N");
+            AuditLogger.Record(TORDATEC.AuditAction.StepStarted, details);
+            string line = File.ReadAllLines(Path.Combine(AppSettings.DataFolder, "Audit.log")).Last();
+            Assert.Matches(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2} StepStarted: " + details + "$", line);
+        }
+
+        // the usage-counter files of the data folder as an installation leaves them: the slot store with the total limit
+        // and the counters (Primary: the total time, Secondary, ten pages)
+        private static void WriteUsageFiles(double limitHours, double primaryHours)
+        {
+            ConfigFile store = new ConfigFile(AppSettings.StoreFilePath, OpenMode.Write);
+            store.SetRoot("Store");
+            store.SetValue("TotalLimit", limitHours + " h");
+            for (int i = 1; i <= 10; i++)
+            {
+                store.SetValue(Hasher.BuildKey("", "Slot", i), new Axis(i * 10, Axis.AxisKind.Millimeter).ToText());
+            }
+            Assert.True(new ConfigDocument { Application = "TORDATEC", DocumentType = "SlotStore", FormatVersion = "1.0" }.Write(store));
+            store.Flush();
+            ConfigFile counters = new ConfigFile(AppSettings.LimitFilePath, OpenMode.Write);
+            counters.SetRoot("Pages");
+            counters.SetValue("Primary", primaryHours + " h");
+            counters.SetValue("Secondary", "2 h");
+            for (int i = 1; i <= 10; i++)
+            {
+                counters.SetValue(Hasher.BuildKey("", "Page", i), i + " h");
+            }
+            Assert.True(new ConfigDocument { Application = "TORDATEC", DocumentType = "Counters", FormatVersion = "1.0" }.Write(counters));
+            counters.Flush();
+        }
+
+        // the usage counters as the next start reads them (PageCache.Instance makes one per run)
+        private static PageCache NextStart()
+        {
+            Assert.NotNull(PageCache.Instance);
+            return (PageCache)Activator.CreateInstance(typeof(PageCache), true);
+        }
+
+        private static double Hours(Measure value)
+        {
+            return value.GetValue(Measure.AxisKind.Hour);
+        }
+
+        // The usage counters (PageCache) load from their file, or from its first or second backup where it is lost, and
+        // write the other copies from the one they loaded; the remaining time is the store's limit less the total, low
+        // under 100 h and used up at 0; the counts that the controller's memory holds are taken over and saved.
+        [Fact]
+        public void TheUsageCountersPersistWithTheirBackupsAndKeepTheirLimit()
+        {
+            string limits = AppSettings.LimitFilePath;
+            string[] files = { limits, limits + ".b1", limits + ".b2", AppSettings.StoreFilePath };
+            byte[][] before = files.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
+            try
+            {
+                foreach (string file in files.Where(File.Exists))
+                {
+                    File.SetAttributes(file, FileAttributes.Normal);
+                    File.Delete(file);
+                }
+                WriteUsageFiles(500, 420);
+                PageCache cache = NextStart();
+                Assert.Equal(80, Hours(cache.Remaining));
+                Assert.True(cache.RemainingLow);
+                Assert.False(cache.RemainingExhausted);
+                Assert.Equal(2, Hours(cache.SecondaryValue));
+                Assert.Equal(new double[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 }, Enumerable.Range(0, 10).Select(i => Hours(cache.GetPage(i))));
+                Assert.Contains("420.000 h", File.ReadAllText(limits + ".b1"));
+                Assert.Contains("420.000 h", File.ReadAllText(limits + ".b2"));
+
+                // the controller counted on: its memory holds [Secondary, Primary, pages]; a reload takes them over
+                Measure[] memory = new Measure[12];
+                for (int i = 0; i < memory.Length; i++)
+                {
+                    memory[i] = new Measure(i == 1 ? 520 : 20, Measure.AxisKind.Hour);
+                }
+                Assert.True(AppHost.Instance.Board.Store.Write(DateTime.Now, memory));
+                cache.Reload();
+                Assert.Equal(0, Hours(cache.Remaining));
+                Assert.True(cache.RemainingExhausted);
+                cache.MarkDirty();
+                Assert.Contains("520.000 h", File.ReadAllText(limits));
+
+                // the next start reads the saved counts and renews the backups; with the file lost, the one after that
+                // restores it from the first backup
+                Assert.True(NextStart().RemainingExhausted);
+                File.SetAttributes(limits, FileAttributes.Normal);
+                File.Delete(limits);
+                PageCache restored = NextStart();
+                Assert.True(restored.RemainingExhausted);
+                Assert.Equal(20, Hours(restored.GetPage(3)));
+                Assert.Contains("520.000 h", File.ReadAllText(limits));
+            }
+            finally
+            {
+                for (int i = 0; i < files.Length; i++)
+                {
+                    if (File.Exists(files[i]))
+                    {
+                        File.SetAttributes(files[i], FileAttributes.Normal);
+                        File.Delete(files[i]);
+                    }
+                    if (before[i] != null)
+                    {
+                        File.WriteAllBytes(files[i], before[i]);
+                    }
+                }
+            }
         }
     }
 }

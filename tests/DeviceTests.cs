@@ -164,6 +164,7 @@ namespace Program.Tests
         public void FileCleanerListsStoresAndTrimsTheUnitsFiles()
         {
             UnitFileStore unit = UnitFileStore.Attach(AppSettings2.StationName, 1000);
+            typeof(FileCleaner).GetField("monitor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
             StatusView view = new StatusView();
             Assert.True(FileCleaner.Start(AppSettings2.StationName, view));
             Assert.True(FileCleaner.IsOpen);

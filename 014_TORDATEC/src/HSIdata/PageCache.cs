@@ -57,6 +57,13 @@ namespace App
 
         private PageCache()
         {
+            if (!File.Exists(AppSettings.StoreFilePath))
+            {
+                // the first run: the store of the default slots and a counter file of zero counts are made, then loaded
+                File.WriteAllText(AppSettings.StoreFilePath, string.Empty);
+                store.Save();
+                this.SaveFile(AppSettings.LimitFilePath);
+            }
             if (this.LoadFile())
             {
                 if (store.Load() && (store.Count == pageValues.Length))
@@ -702,7 +709,7 @@ namespace App
                 return flag2;
             }
 
-            private void Save()
+            internal void Save()
             {
                 CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
                 Thread.CurrentThread.CurrentCulture = Holder045.Invoke(Strings.GetString(63967));

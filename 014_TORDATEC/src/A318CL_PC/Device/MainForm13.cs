@@ -193,6 +193,7 @@ namespace App
             toolStrip.Name = "toolStrip";
             ChartLayout.Strip = toolStrip;
             statusStrip.Items.Add(statusLabel);
+            statusStrip.Items.Add(new ToolStripButton(Localizer.Translate(Strings.GetString(58713)), null, (sender, e) => AppFlags.ShowForm(Strings.GetString(47974))));
             statusStrip.Name = "statusStrip";
             statusLabel.Spring = true;
             statusLabel.TextAlign = ContentAlignment.MiddleLeft;

@@ -67,6 +67,7 @@ namespace App
             }
             pageSwitcher = new AuditLog(Panel2);
             pageSwitcher.Initialize();
+            pageSwitcher.Start();
 
             lblTestTitle.Frames = ProgressImagesA.Images;
             lblTestTitle.AutoAnimate = ConstantTable.ValueLookup(63880) != 0;
@@ -150,8 +151,8 @@ namespace App
         private void ConfirmValidate()
         {
             ActionEventArgs d = new ActionEventArgs(Localizer.Translate(Strings.GetString(58522)), (string)null, new ActionEventArgs.ActionRequest(OnValidateConfirmed), (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(64020), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(64024));
-            InstanceHolder20.Invoke(d);
             ServiceHolder110.Invoke(d);
+            InstanceHolder20.Invoke(d);
         }
 
         private void OnValidateConfirmed(ActionEventArgs c, System.Windows.Forms.DialogResult d)
@@ -171,8 +172,8 @@ namespace App
         private void ConfirmReset()
         {
             ActionEventArgs d = new ActionEventArgs(Localizer.Translate(Strings.GetString(58553)), (string)null, new ActionEventArgs.ActionRequest(OnResetConfirmed), (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(64032), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(64036));
-            InstanceHolder20.Invoke(d);
             ServiceHolder110.Invoke(d);
+            InstanceHolder20.Invoke(d);
         }
 
         private void OnResetConfirmed(ActionEventArgs c, System.Windows.Forms.DialogResult d)
@@ -202,6 +203,11 @@ namespace App
         private void ResetPages()
         {
             PageCache.Instance.ResetPages();
+        }
+
+        public override void Deactivate()
+        {
+            pageSwitcher.Deactivate();
         }
 
         public override void RefreshState()

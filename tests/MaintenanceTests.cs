@@ -1,0 +1,288 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App;
+using Xunit;
+
+namespace Program.Tests
+{
+    // The maintenance page AlbumForm (key "Functions"): opened from the main window's status line, its nine tabs show
+    // the state of the device stand-ins and the program, its toolbar runs the usage counters' commands (PageCache).
+    public class MaintenanceTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static void Call(object owner, string name)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, null);
+        }
+
+        // Shows the maintenance page on its own, with its tab chosen, runs the change and refreshes the page as its
+        // refresh timer does; gives the tab's page.
+        private static Control ShowTab(AlbumForm album, int tab, Action change)
+        {
+            Field<PageStripControl>(album, "pageStrip").SelectedIndex = tab;
+            change();
+            album.RefreshState();
+            Application.DoEvents();
+            Panel pages = Field<Panel>(album, "Panel2");
+            return pages.Controls[Field<string[]>(album, "pageNames")[tab]];
+        }
+
+        // The application's state behind the tabs (DialogHost's machine): loaded, testing, sample selection shown.
+        private static void WithMachine(string field, Action test)
+        {
+            object machine = typeof(DialogHost).GetField("machine", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            FieldInfo flag = machine.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic);
+            object before = flag.GetValue(machine);
+            flag.SetValue(machine, true);
+            try
+            {
+                test();
+            }
+            finally
+            {
+                flag.SetValue(machine, before);
+            }
+        }
+
+        private static IEnumerable<ListView> Lists(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is ListView)
+                {
+                    yield return (ListView)child;
+                }
+                foreach (ListView inner in Lists(child))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        private static List<string> Texts(Control page)
+        {
+            List<string> texts = new List<string>();
+            foreach (Control child in page.Controls)
+            {
+                texts.Add(child.Text);
+                texts.AddRange(Texts(child));
+            }
+            foreach (ListView list in page.Controls.OfType<ListView>())
+            {
+                foreach (ListViewItem item in list.Items)
+                {
+                    texts.AddRange(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                }
+            }
+            return texts;
+        }
+
+        private static List<int> Images(Control page)
+        {
+            return Lists(page).SelectMany(l => l.Items.Cast<ListViewItem>().Select(i => i.ImageIndex)).ToList();
+        }
+
+        private static void WithAlbum(Action<AlbumForm> test)
+        {
+            ChartLayout.Strip = new ToolStrip();
+            using (AlbumForm album = new AlbumForm())
+            {
+                album.Show();
+                Application.DoEvents();
+                test(album);
+                album.Close();
+            }
+        }
+
+        // From the start: the main window's "Function test" button opens the page, which puts its eleven commands in
+        // the toolbar.
+        [Fact]
+        public void TheMainWindowOpensThePageWithItsToolbar()
+        {
+            EventHandler answer = (sender, e) => { foreach (ActionEventArgs box in Application.OpenForms.OfType<ActionEventArgs>().ToList()) box.Close(); };
+            Application.Idle += answer;
+            try
+            {
+                using (MainForm13 window = new MainForm13())
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    StatusStrip status = window.Controls.OfType<StatusStrip>().Single();
+                    status.Items.OfType<ToolStripButton>().Single().PerformClick();
+                    Application.DoEvents();
+                    Assert.IsType<AlbumForm>(AppFlags.CurrentForm);
+                    for (int slot = 0; slot <= 10; slot++)
+                    {
+                        Assert.Equal(ChartLayout.State.Enabled, ChartLayout.GetButtonState(slot));
+                    }
+                    window.Close();
+                }
+            }
+            finally
+            {
+                Application.Idle -= answer;
+            }
+        }
+
+        [Fact]
+        public void ContinuityTabListsTheUnitsInformation()
+        {
+            WithMachine("isLoaded", () => WithAlbum(album => Assert.Contains("QA-4711", Texts(ShowTab(album, 0, () => AppHost.Instance.Info1 = "QA-4711")))));
+        }
+
+        [Fact]
+        public void CameraTabListsTheInspectionUnitsResults()
+        {
+            WithAlbum(album =>
+            {
+                List<string> texts = Texts(ShowTab(album, 1, () => AppHost.Instance.Inspection.GrayScan.Gray = new BindingMode(12.5, BindingMode.FontFamilyName.Millimeter)));
+                Assert.Contains(texts, t => t.StartsWith("12.5"));
+            });
+        }
+
+        [Fact]
+        public void ResultsTabListsTheLoggedResults()
+        {
+            WithAlbum(album => Assert.Contains("42.25", Texts(ShowTab(album, 2, () => DataLog.Instance.Values01[0] = 42.25))));
+        }
+
+        [Fact]
+        public void CuTabShowsTheFeatureConditions()
+        {
+            WithMachine("testingActive", () => WithAlbum(album =>
+            {
+                List<int> off = Images(ShowTab(album, 3, () => FeatureGate.Instance.Condition1 = false));
+                List<int> on = Images(ShowTab(album, 3, () => FeatureGate.Instance.Condition1 = true));
+                Assert.NotEqual(off, on);
+            }));
+        }
+
+        [Fact]
+        public void FlashTabShowsTheFeatureFlags()
+        {
+            WithMachine("testingActive", () => WithAlbum(album =>
+            {
+                FeedbackCommands.FlagSnapshot snapshot = AppHost.Instance.Feedback.Snapshot;
+                ulong token = snapshot.Token;
+                List<int> off = Images(ShowTab(album, 4, () => snapshot.Token = token & ~1UL));
+                List<int> on = Images(ShowTab(album, 4, () => snapshot.Token = token | 1UL));
+                snapshot.Token = token;
+                Assert.NotEqual(off, on);
+            }));
+        }
+
+        [Fact]
+        public void StatusTabShowsTheExtraOption()
+        {
+            WithAlbum(album =>
+            {
+                bool variant = WillowHolder.Value;
+                WillowHolder.Value = true;
+                try
+                {
+                    List<int> off = Images(ShowTab(album, 5, () => AppHost.Instance.Config.Flags.ExtraOption = false));
+                    List<int> on = Images(ShowTab(album, 5, () => AppHost.Instance.Config.Flags.ExtraOption = true));
+                    Assert.NotEqual(off, on);
+                }
+                finally
+                {
+                    WillowHolder.Value = variant;
+                    AppHost.Instance.Config.Flags.ExtraOption = false;
+                }
+            });
+        }
+
+        [Fact]
+        public void UsageCountersTabListsTheCountersFile()
+        {
+            WithAlbum(album =>
+            {
+                string model = AppSettings2.ModelName;
+                try
+                {
+                    Assert.Contains("M-318", Texts(ShowTab(album, 6, () => AppSettings2.ModelName = "M-318")));
+                }
+                finally
+                {
+                    AppSettings2.ModelName = model;
+                }
+            });
+        }
+
+        [Fact]
+        public void SensorsTabListsTheSessionsCounter()
+        {
+            WithAlbum(album => Assert.Contains("98765", Texts(ShowTab(album, 7, () => Session.Current.Counter = 98765))));
+        }
+
+        [Fact]
+        public void SummaryTabShowsTheCounts()
+        {
+            WithAlbum(album =>
+            {
+                Measure[] memory = new Measure[12];
+                memory[2] = new Measure(7, Measure.AxisKind.Second);
+                AppHost.Instance.Board.Store.Write(DateTime.Now, memory);
+                Assert.Contains(Texts(ShowTab(album, 8, () => PageCache.Instance.LoadPages())), t => t.StartsWith("7"));
+            });
+        }
+
+        // Confirms the reset of the counters on a timer, as the user does, and waits until they are saved.
+        private static void ConfirmReset(AlbumForm album)
+        {
+            DateTime before = PageCache.Instance.WriteTime;
+            Timer hand = new Timer { Interval = 100 };
+            hand.Tick += (sender, e) =>
+            {
+                foreach (ActionEventArgs box in Application.OpenForms.OfType<ActionEventArgs>().Where(f => f.Visible).ToList())
+                {
+                    box.DialogResult = DialogResult.OK;
+                    box.Close();
+                }
+            };
+            hand.Start();
+            Call(album, "ConfirmReset");
+            for (int i = 0; i < 100 && PageCache.Instance.WriteTime == before; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            hand.Stop();
+            Assert.NotEqual(before, PageCache.Instance.WriteTime);
+        }
+
+        // Reset pages clears the board's memory, Load takes the counts that the board holds, Reset (after the
+        // confirmation) zeroes the total and saves them all: the counters read from the file again have them.
+        [Fact]
+        public void CounterCommandsChangeTheCountsAndTheyPersist()
+        {
+            WithAlbum(album =>
+            {
+                Call(album, "ResetPages");
+                DateTime time = DateTime.MinValue;
+                Measure[] memory = null;
+                Assert.True(AppHost.Instance.Board.Store.Read(ref time, ref memory));
+                Assert.All(memory, m => Assert.Equal(0.0, m.GetValue(Measure.AxisKind.Second)));
+
+                memory[1] = new Measure(30, Measure.AxisKind.Second);
+                memory[2] = new Measure(7, Measure.AxisKind.Second);
+                AppHost.Instance.Board.Store.Write(DateTime.Now, memory);
+                Call(album, "LoadPages");
+                Assert.Equal(7.0, PageCache.Instance.GetPage(0).GetValue(Measure.AxisKind.Second));
+
+                ConfirmReset(album);
+                PageCache reread = (PageCache)Activator.CreateInstance(typeof(PageCache), true);
+                Assert.Equal(7.0, reread.GetPage(0).GetValue(Measure.AxisKind.Second));
+                Assert.Contains("<Primary>0.000", File.ReadAllText(AppSettings.LimitFilePath));
+            });
+        }
+    }
+}

@@ -179,24 +179,14 @@ namespace Program.Tests
             }));
         }
 
+        // The Status tab's lists show the feature flags while a test runs, and go blank otherwise.
         [Fact]
-        public void StatusTabShowsTheExtraOption()
+        public void StatusTabShowsTheFlagsWhileTesting()
         {
             WithAlbum(album =>
             {
-                bool variant = WillowHolder.Value;
-                WillowHolder.Value = true;
-                try
-                {
-                    List<int> off = Images(ShowTab(album, 5, () => AppHost.Instance.Config.Flags.ExtraOption = false));
-                    List<int> on = Images(ShowTab(album, 5, () => AppHost.Instance.Config.Flags.ExtraOption = true));
-                    Assert.NotEqual(off, on);
-                }
-                finally
-                {
-                    WillowHolder.Value = variant;
-                    AppHost.Instance.Config.Flags.ExtraOption = false;
-                }
+                Assert.True(Field<ThumbnailPanel>(ShowTab(album, 5, () => { }), "firstItems").Blank);
+                WithMachine("testingActive", () => Assert.False(Field<ThumbnailPanel>(ShowTab(album, 5, () => { }), "firstItems").Blank));
             });
         }
 

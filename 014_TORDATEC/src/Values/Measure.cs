@@ -9,6 +9,8 @@ namespace App
 		/// <summary>The units of <see cref="Quantity.ConditionKind"/>, in its order.</summary>
 		public enum AxisKind { Second, Millisecond, Minute, Hour }
 
+		/// <summary>The unit names, as the settings files read them back (ConfigValue).</summary>
+		static readonly string[] units = { "s", "ms", "min", "h" };
 		readonly Quantity quantity;
 
 		public Measure(double value, AxisKind unit)

@@ -152,7 +152,7 @@ namespace App
         {
             ActionEventArgs d = new ActionEventArgs(Localizer.Translate(Strings.GetString(58522)), (string)null, new ActionEventArgs.ActionRequest(OnValidateConfirmed), (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(64020), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(64024));
             ServiceHolder110.Invoke(d);
-            InstanceHolder20.Invoke(d);
+            ServiceHolder004.Invoke(d);
         }
 
         private void OnValidateConfirmed(ActionEventArgs c, System.Windows.Forms.DialogResult d)
@@ -173,7 +173,7 @@ namespace App
         {
             ActionEventArgs d = new ActionEventArgs(Localizer.Translate(Strings.GetString(58553)), (string)null, new ActionEventArgs.ActionRequest(OnResetConfirmed), (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(64032), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(64036));
             ServiceHolder110.Invoke(d);
-            InstanceHolder20.Invoke(d);
+            ServiceHolder004.Invoke(d);
         }
 
         private void OnResetConfirmed(ActionEventArgs c, System.Windows.Forms.DialogResult d)

@@ -9,8 +9,9 @@ namespace App
 		/// <summary>The units of <see cref="Quantity.ConditionKind"/>, in its order.</summary>
 		public enum AxisKind { Second, Millisecond, Minute, Hour }
 
-		/// <summary>The unit names, as the settings files read them back (ConfigValue).</summary>
-		static readonly string[] units = { "s", "ms", "min", "h" };
+		/// <summary>The unit names that the settings files write the counters with (those of Quantity, in its order).</summary>
+		static readonly string[] units = Array.ConvertAll((Quantity.ConditionKind[])Enum.GetValues(typeof(Quantity.ConditionKind)), Quantity.GetUnit);
+
 		readonly Quantity quantity;
 
 		public Measure(double value, AxisKind unit)

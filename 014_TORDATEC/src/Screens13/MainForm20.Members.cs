@@ -66,6 +66,7 @@ namespace App {
 
         public MainForm20() {
             InitializeComponent();
+            FormName = Strings.GetString(63229);
             this.columns = new AuditField[] { this.entryOne, this.entryTwo, this.entryThree, this.domainName };
             this.auditSource = new AuditSource();
             this.Load += new EventHandler(this.OnFormLoad);

@@ -364,7 +364,8 @@ namespace App {
         public static PageView CurrentPage;
         public static string DocumentPath = string.Empty;
         public static string CurrentFile = string.Empty;
-        public static string SelectedFile = string.Empty;
+        /// <summary>The file chosen in the file browser: the document that the PDF viewer shows.</summary>
+        public static string SelectedFile { get { return DocumentPath; } set { DocumentPath = value; } }
         public static string ReportPath = string.Empty;
         public static string LastReportPath = string.Empty;
         public static string ModelName = string.Empty;

@@ -428,7 +428,7 @@ namespace App
 
         public static string ViewerArguments
         {
-            get { return SettingsReader.Read<string>("ViewerArguments", "\"{0}\""); }
+            get { return SettingsReader.Read<string>("ViewerArguments", ""); }
         }
 
         public static string OffsetText

@@ -19,8 +19,6 @@ namespace Program.Tests
 
         // The main window with the home screen and the screens given as its registry; the message boxes are answered
         // (Yes where they ask, else closed).
-        private static readonly List<string> Boxes = new List<string>();
-
         private sealed class Host : IDisposable
         {
             public readonly BaseForm Home = new BaseForm { FormName = AppFlags.HomeScreen };
@@ -30,7 +28,6 @@ namespace Program.Tests
             {
                 foreach (ActionEventArgs box in Application.OpenForms.OfType<ActionEventArgs>().Where(f => f.Visible).ToList())
                 {
-                    Boxes.Add(box.Body);
                     if (box.Status == ActionEventArgs.ActionStatus.YesNo) box.DialogResult = DialogResult.Yes; else box.Close();
                 }
             };
@@ -188,6 +185,28 @@ namespace Program.Tests
                 reports.Items[0].Selected = true;
                 Click(1);
                 Assert.Equal(february, AppSettings2.DocumentPath);
+            }
+        }
+
+        // Transfer: an owner field changed in the grid makes the screen dirty; its Save (answered Yes) writes it into the
+        // settings and saves them.
+        [Fact]
+        public void TransferSavesTheChangedSettings()
+        {
+            string owner = GlobalSettings.OwnersName;
+            using (Host host = new Host(() => new TransferForm()))
+            {
+                Assert.True(AppFlags.ShowForm("Transfer"));
+                BaseForm screen = AppFlags.CurrentForm;
+                DataGridView grid = Field<DataGridView>(screen, "BCPsList");
+                grid.Rows[0].Cells[1].Value = "ACME Test";
+                Call(screen, "BCPsList_CellClick", grid, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(ChartLayout.State.Enabled, ChartLayout.GetButtonState(2));
+                Call(screen, "OnConfirmSaveClosed", null, DialogResult.Yes);
+                Assert.Equal("ACME Test", GlobalSettings.OwnersName);
+                Assert.Equal(ChartLayout.State.Disabled, ChartLayout.GetButtonState(2));
+                GlobalSettings.OwnersName = owner;
+                GlobalSettings.SaveSettingsFile();
             }
         }
 

@@ -152,7 +152,9 @@ namespace Program.Tests
             using (Host host = new Host(() => new PdfViewerControl()))
             {
                 Assert.True(AppFlags.ShowForm("PdfViewer"));
-                Assert.Equal(pdf, Field<AxAcroPDFLib.AxAcroPDF>(AppFlags.CurrentForm, "axAcroPDF1").src);
+                AxAcroPDFLib.AxAcroPDF viewer = Field<AxAcroPDFLib.AxAcroPDF>(AppFlags.CurrentForm, "axAcroPDF1");
+                Assert.Equal(pdf, viewer.src);
+                Assert.True(viewer.Visible);
                 Click(2);
                 string printed = Path.Combine(folder, "printed.txt");
                 for (int i = 0; i < 100 && !File.Exists(printed); i++) Thread.Sleep(100);

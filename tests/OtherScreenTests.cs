@@ -212,6 +212,25 @@ namespace Program.Tests
             }
         }
 
+        // SignalCheck: ticking a signal's check cell sets its setting On, unticking it sets it Off.
+        [Fact]
+        public void SignalCheckSetsTheTickedSignalsSetting()
+        {
+            using (Host host = new Host(() => new MainForm18()))
+            {
+                Assert.True(AppFlags.ShowForm("SignalCheck"));
+                BaseForm screen = AppFlags.CurrentForm;
+                DataGridView grid = Field<DataGridView>(screen, "ctqCamera");
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                grid.Rows[0].Cells[1].Value = true;
+                Call(screen, "jobPlayExpected_CellContentClick", grid, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(AppConfig.SettingsStore.SettingValue.On, AppSettings3.Instance.GetSlot01());
+                grid.Rows[0].Cells[1].Value = false;
+                Call(screen, "jobPlayExpected_CellContentClick", grid, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(AppConfig.SettingsStore.SettingValue.Off, AppSettings3.Instance.GetSlot01());
+            }
+        }
+
         // PlanCheck: a readable plan file is taken (OK) and the screen goes back; an unreadable one (NG) is refused.
         [Fact]
         public void PlanCheckTakesAGoodPlanFileAndRefusesABadOne()

@@ -25,7 +25,8 @@ namespace App
             this.footerLabel = new Label { Dock = DockStyle.Fill };
             this.searchBox = new TextBox { Dock = DockStyle.Right, Width = 160 };
             this.logoBox = new PictureBox { Dock = DockStyle.Left, Width = 48 };
-            this.pager = new PageStripControl(this.components) { Dock = DockStyle.Left, Width = 220 };
+            this.pager = new PageStripControl(this.components) { Dock = DockStyle.Left, Width = 220, ItemHeight = 28 };
+            this.pager.MouseClick += new MouseEventHandler(this.ShowPopupMenu);
             this.pageView = new PageView2 { Dock = DockStyle.Bottom, Height = 24 };
             this.headerPanel = new Panel { Dock = DockStyle.Fill };
             this.footerPanel = new Panel { Dock = DockStyle.Bottom, Height = 64 };
@@ -75,7 +76,8 @@ namespace App
             this.RefreshView();
         }
 
-        /// <summary>Clears the pager and lists the steps of the test program in it again, one row per step (steps count from 1).</summary>
+        /// <summary>Clears the pager and lists the steps of the test program in it again, one row per step (steps count from 1),
+        /// each by its title (its type's title where it has none), and marks the selected one.</summary>
         private void ClearAndReport()
         {
             this.statusText = string.Empty;
@@ -84,8 +86,9 @@ namespace App
             for (int i = 1; i <= host.LastIndex; i++)
             {
                 ContentPage page = host.GetItem(i) as ContentPage;
-                this.pager.AddItem(page == null ? string.Empty : Localizer.Translate(page.Title));
+                this.pager.AddItem(page == null ? string.Empty : Localizer.Translate(page.Title.Length > 0 ? page.Title : page.DefaultTitle));
             }
+            this.pager.SelectedRow = ((IGalleryEvents)AppSettings2.Gallery).CurrentIndex - 1;
         }
 
         /// <summary>Shows the selected step in the panel registered for its type, and its title.</summary>

@@ -80,11 +80,14 @@ namespace App
 			return Pages.ItemCount;
 		}
 
-		/// <summary>After the document changed: keeps the selection within its steps and tells the screens.</summary>
+		/// <summary>After the document changed: keeps the selection within its steps and tells the screens (the step at the
+		/// selected index may be another one now).</summary>
 		public bool Rebuild()
 		{
 			if (Pages.GetItem(selectedIndex) == null)
 				selectedIndex = Pages.ItemCount > 0 ? 1 : 0;
+			if (selectedIndex > 0)
+				PageChanged?.Invoke(this, selectedIndex);
 			Cleared?.Invoke(this);
 			return Pages.ItemCount > 0;
 		}

@@ -72,6 +72,7 @@ namespace App
             colorBinding = new Binding<ColorScheme>(Strings.GetString(78937));
             axisBinding = new Binding<AxisKind>(Strings.GetString(79453));
             markerBinding = new Binding<ColorScheme>(Strings.GetString(82847));
+            columns = new ColumnSet((uint)ConstantTable.ValueLookup(89816));
         }
 
         #endregion

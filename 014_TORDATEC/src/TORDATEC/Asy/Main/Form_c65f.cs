@@ -24,9 +24,9 @@ namespace App
             this.CheckPageAndRefresh(c, InstanceHolder54.Invoke());
             this.contextMenu.EntryCount = ((ChartHost) AppSettings2.Chart).LastIndex;
             this.contextMenu.SelectedEntry = ((IGalleryEvents) AppSettings2.Gallery).CurrentIndex;
-            this.contextMenu.OptionEnabled = XenonRelay.Invoke(this.document.Kind, Strings.GetString(72469));
+            this.contextMenu.OptionEnabled = this.document != null && XenonRelay.Invoke(this.document.Kind, Strings.GetString(72469));
             this.contextMenu.IsEngaged = StoreRefresher.CookieStore.Enabled;
-            this.contextMenu.QueryText = Localizer.Translate(this.document.Title);
+            this.contextMenu.QueryText = this.document == null ? string.Empty : Localizer.Translate(this.document.Title);
             Point ca = new Point();
             Holder051.Invoke(ref ca, ConstantTable.ValueLookup(79864), ConstantTable.ValueLookup(79868));
             Holder057.Apply(this.pager, ca);

@@ -1,0 +1,207 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App;
+using Xunit;
+
+namespace Program.Tests
+{
+    // The home screen, the test-program editor MainForm10: its insert menu (EntryRegistry), the selection of a step
+    // and the panel registered for its type, the moves, the delete after its confirmation, and the document's save.
+    public class EditorTests
+    {
+        private static ChartHost Document
+        {
+            get { return (ChartHost)AppSettings2.Chart; }
+        }
+
+        private static IGalleryEvents Gallery
+        {
+            get { return (IGalleryEvents)AppSettings2.Gallery; }
+        }
+
+        // Runs the editor in a window on an empty test program, as the main window shows it.
+        private static void WithEditor(Action<MainForm10> job)
+        {
+            Document.Items.Clear();
+            Gallery.Rebuild();
+            // the user's hand: answers the dialog that a test expects, and closes the others (the messages of the machine's
+            // settings file)
+            Timer hand = new Timer { Interval = 100 };
+            hand.Tick += (sender, e) =>
+            {
+                ActionEventArgs dialog = Application.OpenForms.OfType<ActionEventArgs>().FirstOrDefault(f => f.Visible);
+                if (dialog != null && answer.HasValue)
+                {
+                    answered?.Invoke(dialog);
+                    dialog.DialogResult = answer.Value;
+                    answer = null;
+                }
+                else if (dialog != null)
+                {
+                    dialog.Close();
+                }
+            };
+            hand.Start();
+            using (hand)
+            using (Form window = new Form { Size = new System.Drawing.Size(1100, 800) })
+            using (MainForm10 editor = new MainForm10 { TopLevel = false, Dock = DockStyle.Fill })
+            {
+                window.Controls.Add(editor);
+                window.Show();
+                editor.Show();
+                Application.DoEvents();
+                job(editor);
+                window.Close();
+            }
+            Document.Items.Clear();
+            Gallery.Rebuild();
+        }
+
+        // Calls one of the editor's commands (the handlers of its menus) as the menu does.
+        private static void Command(MainForm10 editor, string name)
+        {
+            typeof(MainForm10).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { editor, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        // The insert command of the menu entry for that step key (the entries the editor registers in its context menu).
+        private static void Insert(MainForm10 editor, string key)
+        {
+            MenuPanel menu = (MenuPanel)typeof(MainForm10).GetField("contextMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+            System.Collections.IList[] entries = (System.Collections.IList[])typeof(MenuPanel).GetField("entries", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
+            object entry = entries.Where(list => list != null).SelectMany(list => list.Cast<object>())
+                .First(e => (string)e.GetType().GetField("Name").GetValue(e) == key);
+            Assert.True((bool)entry.GetType().GetField("enabled").GetValue(entry));
+            ((EventHandler)entry.GetType().GetField("Handler").GetValue(entry))(menu, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static BaseForm2 ShownPanel(MainForm10 editor)
+        {
+            return Field<Panel>(editor, "headerPanel").Controls.OfType<BaseForm2>().Single(p => p.Visible);
+        }
+
+        private static DialogResult? answer;
+        private static Action<ActionEventArgs> answered;
+
+        // The next message dialog is answered with that button, as the user does.
+        private static void Answer(DialogResult result, Action<ActionEventArgs> seen = null)
+        {
+            answer = result;
+            answered = seen;
+        }
+
+        // Inserting through the menu puts a step of the entry's type before the selected one, selects it and shows the
+        // panel registered for its type, with the step as the panel's model; the step list names each step.
+        [Fact]
+        public void InsertAddsTheStepOfTheMenuEntryAndShowsItsPanel()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72558));
+                Assert.Equal(2, Document.LastIndex);
+                Assert.IsType<PageCache3>(Document.GetItem(1));
+                Assert.IsType<GridBinding>(Document.GetItem(2));
+                Assert.Equal(1, Gallery.CurrentIndex);
+                BaseForm2 panel = ShownPanel(editor);
+                Assert.Equal(Strings.GetString(33353), panel.Name);
+                Assert.Same(Document.GetItem(1), panel.Model);
+                PageStripControl pager = Field<PageStripControl>(editor, "pager");
+                Assert.Equal(2, pager.Items.Count);
+                Assert.Equal(0, pager.SelectedIndex);
+                Assert.Equal(((ContentPage)Document.GetItem(2)).DefaultTitle, pager.Items[1]);
+            });
+        }
+
+        // A click on a row of the step list selects that step and shows its panel.
+        [Fact]
+        public void ClickingARowSelectsTheStepAndShowsItsPanel()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72558));
+                PageStripControl pager = Field<PageStripControl>(editor, "pager");
+                pager.SelectedIndex = 1;
+                typeof(MainForm10).GetMethod("CheckPageAndRefresh", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { pager, EventArgs.Empty });
+                Application.DoEvents();
+                Assert.Equal(2, Gallery.CurrentIndex);
+                Assert.Equal(Strings.GetString(40449), ShownPanel(editor).Name);
+                Assert.Same(Document.GetItem(2), ShownPanel(editor).Model);
+            });
+        }
+
+        // Moving the selected step down and up again changes its place and keeps it selected.
+        [Fact]
+        public void MoveDownAndUpMoveTheSelectedStep()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72558));
+                ChildControl step = Document.GetItem(1);
+                Command(editor, "MoveItemDown");
+                Assert.Same(step, Document.GetItem(2));
+                Assert.Equal(2, Gallery.CurrentIndex);
+                Assert.Same(step, ShownPanel(editor).Model);
+                Command(editor, "MoveItemUp");
+                Assert.Same(step, Document.GetItem(1));
+                Assert.Equal(1, Gallery.CurrentIndex);
+            });
+        }
+
+        // Delete asks first (naming the step); No keeps it, Yes removes it and selects the step before.
+        [Fact]
+        public void DeleteRemovesTheSelectedStepOnlyAfterYes()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72558));
+                ((ContentPage)Document.GetItem(1)).Title = "Media step";
+                string question = null;
+                Answer(DialogResult.No, d => question = d.Body);
+                Command(editor, "SaveItemDialog");
+                Assert.Contains("Media step", question);
+                Assert.Equal(2, Document.LastIndex);
+                Answer(DialogResult.Yes);
+                Command(editor, "SaveItemDialog");
+                Assert.Equal(1, Document.LastIndex);
+                Assert.IsType<GridBinding>(Document.GetItem(1));
+                Assert.Equal(1, Gallery.CurrentIndex);
+                Assert.Same(Document.GetItem(1), ShownPanel(editor).Model);
+            });
+        }
+
+        // The test program that the editor built saves to its file and reads back with its steps in their order.
+        [Fact]
+        public void TheEditedProgramSavesAndReopens()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72558));
+                ((ContentPage)Document.GetItem(2)).Title = "Board step";
+                string name = Document.Name;
+                Document.Name = file;
+                try { Assert.True(Document.Save()); } finally { Document.Name = name; }
+            });
+            PageView reopened = new PageView(file, 0);
+            Assert.True(reopened.Load());
+            Assert.Equal(2, reopened.LastIndex);
+            Assert.IsType<PageCache3>(reopened.GetItem(1));
+            Assert.IsType<GridBinding>(reopened.GetItem(2));
+            Assert.Equal("Board step", ((ContentPage)reopened.GetItem(2)).Title);
+            System.IO.File.Delete(file);
+        }
+    }
+}

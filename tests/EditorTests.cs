@@ -24,6 +24,11 @@ namespace Program.Tests
         // Runs the editor in a window on an empty test program, as the main window shows it.
         private static void WithEditor(Action<MainForm10> job)
         {
+            // the gallery is the program's one: the screens of the windows that earlier tests closed let go of its events
+            foreach (FieldInfo handlers in typeof(IGalleryEvents).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+            {
+                handlers.SetValue(Gallery, null);
+            }
             Document.Items.Clear();
             Gallery.Rebuild();
             // the user's hand: answers the dialog that a test expects, and closes the others (the messages of the machine's

@@ -208,5 +208,35 @@ namespace Program.Tests
             Assert.Equal("Board step", ((ContentPage)reopened.GetItem(2)).Title);
             System.IO.File.Delete(file);
         }
+    
+        // The Board panel (GridBinding): the selected step's title reaches it, and a range chosen on its
+        // first cell becomes the limits of the step's first slot.
+        [Fact]
+        public void BoardPanelShowsTheStepAndWritesTheChosenRangeToIt()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                GridBinding step = (GridBinding)Document.GetItem(1);
+                step.Title = "Board A";
+                Insert(editor, Strings.GetString(72558));
+                Insert(editor, Strings.GetString(51904));
+                PageStripControl pager = Field<PageStripControl>(editor, "pager");
+                pager.SelectedIndex = 2;
+                typeof(MainForm10).GetMethod("CheckPageAndRefresh", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { pager, EventArgs.Empty });
+                Application.DoEvents();
+                Assert.Same(step, Document.GetItem(3));
+                BoardForm panel = (BoardForm)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                Assert.Equal("Board A", panel.Text);
+                SeriesItem cell = Field<SeriesItem[][]>(panel, "primaryCells")[0][0];
+
+                cell.ValueRange = new Range<double>(2, 5);
+                typeof(BoardForm).GetMethod("OnPrimaryCellClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { cell, EventArgs.Empty });
+                Range<Coordinate> limits = step.LeftSlot(0).Limits;
+                Assert.Equal(2, limits.Min.Value);
+                Assert.Equal(5, limits.Max.Value);
+            });
+        }
     }
 }

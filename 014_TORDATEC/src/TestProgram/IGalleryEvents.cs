@@ -87,7 +87,10 @@ namespace App
 			if (Pages.GetItem(selectedIndex) == null)
 				selectedIndex = Pages.ItemCount > 0 ? 1 : 0;
 			if (selectedIndex > 0)
+			{
+				ItemChanged?.Invoke(this, selectedIndex);
 				PageChanged?.Invoke(this, selectedIndex);
+			}
 			Cleared?.Invoke(this);
 			return Pages.ItemCount > 0;
 		}

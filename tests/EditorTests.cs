@@ -238,5 +238,30 @@ namespace Program.Tests
                 Assert.Equal(5, limits.Max.Value);
             });
         }
+    
+        // The PhotoViewerForm panel (CalcEngine) shows the selected step's row results in its value boxes; the editor
+        // keeps the calculation step at the end of the program.
+        [Fact]
+        public void PhotoViewerPanelShowsTheRowsOfTheSelectedCalculationStep()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(72665));
+                CalcEngine step = (CalcEngine)Document.GetItem(1);
+                Insert(editor, Strings.GetString(51904));
+                Assert.Same(step, Document.GetItem(2));
+                step.GetRowName(0).Value = "12.5 mm";
+                step.GetRowName(3).Value = "OK";
+                PageStripControl pager = Field<PageStripControl>(editor, "pager");
+                pager.SelectedIndex = 1;
+                typeof(MainForm10).GetMethod("CheckPageAndRefresh", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { pager, EventArgs.Empty });
+                Application.DoEvents();
+                PhotoViewerForm panel = (PhotoViewerForm)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                TextBox[] boxes = Field<TextBox[]>(panel, "valueTextBoxes");
+                Assert.Equal("12.5 mm", boxes[0].Text);
+                Assert.Equal("OK", boxes[3].Text);
+            });
+        }
     }
 }

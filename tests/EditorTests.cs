@@ -36,7 +36,7 @@ namespace Program.Tests
             Timer hand = new Timer { Interval = 100 };
             hand.Tick += (sender, e) =>
             {
-                ActionEventArgs dialog = Application.OpenForms.OfType<ActionEventArgs>().FirstOrDefault(f => f.Visible);
+                ActionEventArgs dialog = Application.OpenForms.OfType<ActionEventArgs>().LastOrDefault(f => f.Visible);
                 if (dialog != null && answer.HasValue)
                 {
                     answered?.Invoke(dialog);

@@ -232,5 +232,31 @@ namespace Program.Tests
             Assert.NotSame(first, second);
             Assert.Equal(setting, Read(first, "Setting1"));
         }
+
+        [Fact]
+        public void MonitorFormEditsTheCalcStep()
+        {
+            Assert.IsType<MonitorForm>(Edit("OnRemoveAndRunNext", "firstQuantityGauge", "Temperature", "firstOptionToggle", "FirstOption"));
+        }
+
+        [Fact]
+        public void SpecialFunctionEditorEditsThePrintStep()
+        {
+            Assert.IsType<SpecialFunctionEditor>(Edit("OnRemoveAndRun", "valueGauge", "Value", "firstButton", "FirstOption"));
+        }
+
+        // The CalcEngine step's second page (the toolbar's fourth button): its gauges edit the step's stage and angles.
+        [Fact]
+        public void GaugeFormEditsTheCalcStep()
+        {
+            CalcEngine step = (CalcEngine)OpenEditor("OnRemoveAndRunNext").Model;
+            ChartLayout.Strip.Items[ChartLayout.Strip.Items.Count - 1].PerformClick();
+            GaugeForm panel = Assert.IsType<GaugeForm>(Field<Panel>((MainForm22)AppFlags.CurrentForm, "contentPanel").Controls.OfType<BaseForm2>().Single(p => p.Visible));
+            Assert.Same(step, panel.Model);
+            GaugeControl azimuth = Field<GaugeControl>(panel, "gauge2");
+            Call(azimuth, "Input", azimuth.Value + 5);
+            Assert.Equal(azimuth.Value, step.Azimuth);
+            Assert.True(AppSettings2.Modified);
+        }
     }
 }

@@ -200,12 +200,12 @@ namespace Program.Tests
             Assert.IsType<DashboardForm2>(Edit("OnCommand12", "firstQuantityGauge", "FirstQuantity", "generalToggle", "GeneralEnabled"));
         }
 
-        // The grid step's toggles (its values wait for the step's columns); the history toggle stays as the refused
-        // licence sets it.
+        // The grid step's count and toggle (a gauge's edit sets all of the step's values, its colour range too); the
+        // history toggle stays as the refused licence sets it.
         [Fact]
         public void CatalogFormEditsTheGridStep()
         {
-            CatalogForm panel = Assert.IsType<CatalogForm>(Edit("OnCommand01", null, null, "valueToggle", "ValueEnabled"));
+            CatalogForm panel = Assert.IsType<CatalogForm>(Edit("OnCommand01", "valueGauge", "Count", "valueToggle", "ValueEnabled"));
             Assert.False(Field<ImageBox>(panel, "historyToggle").Enabled);
         }
 

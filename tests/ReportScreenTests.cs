@@ -19,6 +19,7 @@ namespace Program.Tests
         private sealed class Host : IDisposable
         {
             public readonly BaseForm Home = new BaseForm { FormName = AppFlags.HomeScreen };
+            public string ExportName = string.Empty;
             private readonly MainForm13 window = new MainForm13();
             private readonly Timer hand = new Timer { Interval = 100 };
 
@@ -29,6 +30,11 @@ namespace Program.Tests
                     foreach (ActionEventArgs box in Application.OpenForms.OfType<ActionEventArgs>().Where(f => f.Visible).ToList())
                     {
                         if (box.Status == ActionEventArgs.ActionStatus.YesNo) box.DialogResult = DialogResult.Yes; else box.Close();
+                    }
+                    foreach (ExportRequest request in Application.OpenForms.OfType<ExportRequest>().Where(f => f.Visible).ToList())
+                    {
+                        request.ReportName = ExportName;
+                        typeof(ExportRequest).GetMethod("Accept", Any).Invoke(request, null);
                     }
                 };
                 hand.Start();
@@ -103,6 +109,45 @@ namespace Program.Tests
                 string line = File.ReadAllLines(Path.Combine(AppSettings.DataFolder, "Audit.log")).Last();
                 Assert.Contains("StepSelection: Selected size: 0", line);
                 Assert.Same(host.Home, AppFlags.CurrentForm);
+            }
+        }
+    
+        // Reports: a saved test program of the data folder is chosen in the file list and opened; with its four audit
+        // fields filled the audit records it, builds its report and saves it (on to the step picker); back on the
+        // screen, export writes the program under the name given in the save dialog and hands it to the viewer.
+        [Fact]
+        public void ReportsAuditsASavedTestProgramAndExportsIt()
+        {
+            Directory.CreateDirectory(AppSettings.DataFolder);
+            string name = "r13_" + Guid.NewGuid().ToString("N");
+            string path = Path.Combine(AppSettings.DataFolder, name + ".tpg");
+            PageView program = new PageView(path, 0);
+            Insert(program, typeof(Sequence)).Title = "Leak";
+            Insert(program, typeof(GaugeView)).Title = "Flow";
+            program.Title = "Valve line 3";
+            Assert.True(program.Save());
+            using (Host host = new Host(new MainForm20(), new ItemPickerForm()))
+            {
+                Assert.True(AppFlags.ShowForm("Reports"));
+                BaseForm screen = AppFlags.CurrentForm;
+                PageStripControl files = Field<PageStripControl>(screen, "fileList");
+                files.SelectedIndex = files.Items.IndexOf(name);
+                Assert.Equal(path, AppSettings2.CurrentFile);
+                Assert.Equal("Valve line 3", AppSettings2.CurrentReport.Title);
+                string[] fields = { "entryOne", "entryTwo", "entryThree", "domainName" };
+                foreach (string field in fields) Field<AuditField>(screen, field).Value = "Inspector " + field;
+                Click(0);
+                Assert.Contains(name, File.ReadAllLines(Path.Combine(AppSettings.DataFolder, "Audit.log")).Last());
+                Assert.Equal("ItemPicker", AppFlags.CurrentForm.FormName);
+                Assert.Equal(fields.Select(f => "Inspector " + f), Enumerable.Range(0, 4).Select(i => AppSettings2.CurrentReport.Settings.GetName((uint)i)));
+                AppFlags.GoBack();
+                host.ExportName = name + "_export";
+                Click(1);
+                string exported = Path.Combine(AppSettings.DataFolder, "Reports", name + "_export.tpg");
+                PageView report = new PageView(exported, 0);
+                Assert.True(report.Load());
+                Assert.Equal(new[] { "Valve line 3", "Leak", "Flow" }, new[] { report.Title }.Concat(report.Items.Cast<ContentPage>().Select(s => s.Title)));
+                Assert.Equal(exported, AppSettings2.DocumentPath);
             }
         }
     }

@@ -69,10 +69,14 @@ namespace App {
             FormName = Strings.GetString(63229);
             this.columns = new AuditField[] { this.entryOne, this.entryTwo, this.entryThree, this.domainName };
             this.auditSource = new AuditSource();
-            this.Load += new EventHandler(this.OnFormLoad);
+            this.VisibleChanged += new EventHandler(this.OnFormLoad);
         }
 
+        /// <summary>Each time the screen shows: its toolbar, the chosen grades and the file list.</summary>
         private void OnFormLoad(object sender, EventArgs e) {
+            if(!this.Visible) {
+                return;
+            }
             ChartLayout.ClearButtons();
             ChartLayout.AddButton(0, this.finishButton.Image, ChartLayout.State.Enabled, new StatusHandler(this.RunAudit));
             ChartLayout.AddButton(1, this.helpButton.Image, ChartLayout.State.Enabled, new StatusHandler(this.ExportReport));

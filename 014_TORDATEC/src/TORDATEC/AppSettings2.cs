@@ -347,7 +347,8 @@ namespace App {
         public static object ChartItems;
         public static object Channels;
         public static object Current;
-        public static PageView CurrentReport;
+        /// <summary>The report of the reports screen: the test program it opened.</summary>
+        public static PageView CurrentReport { get { return CurrentPage; } set { CurrentPage = value; } }
         public static object CurrentSource;
         public static object Host;
         public static object Items;

@@ -352,10 +352,11 @@ namespace App
 
 		public bool ShowAll { get { return Options.ShowDetails; } }
 
-		/// <summary>A document can be edited and run when its file may be written and each of its steps is a step type.</summary>
+		/// <summary>A document's file (read in here: the reports screen opens a file by validating it) can be edited and run
+		/// when it reads, may be written and each of its steps is a step type.</summary>
 		public bool Validate()
 		{
-			return !IsProtected && items.TrueForAll(i => i is ContentPage);
+			return Load() && !IsProtected && items.TrueForAll(i => i is ContentPage);
 		}
 
 		/// <summary>Moves the selection from the current step to the step at the index.</summary>

@@ -148,6 +148,8 @@ namespace Program.Tests
                 Assert.True(report.Load());
                 Assert.Equal(new[] { "Valve line 3", "Leak", "Flow" }, new[] { report.Title }.Concat(report.Items.Cast<ContentPage>().Select(s => s.Title)));
                 Assert.Equal(exported, AppSettings2.DocumentPath);
+                File.Delete(exported);
+                File.Delete(path);
             }
         }
     }

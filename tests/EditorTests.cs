@@ -263,5 +263,49 @@ namespace Program.Tests
                 Assert.Equal("OK", boxes[3].Text);
             });
         }
-    }
+    
+        // Selects the step at that place (steps count from 1) as a click on its row of the step list does.
+        private static void Select(MainForm10 editor, int index)
+        {
+            PageStripControl pager = Field<PageStripControl>(editor, "pager");
+            pager.SelectedIndex = index - 1;
+            typeof(MainForm10).GetMethod("CheckPageAndRefresh", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { pager, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        private static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        // The MediaPlayerForm panel (PageCache3): the step's pressure bounds reach its series, a range chosen there
+        // becomes the step's bounds, and the edit is still shown when the user comes back to the step.
+        [Fact]
+        public void MediaPlayerPanelShowsTheBoundsAndKeepsAnEditWhenComingBack()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72558));
+                PageCache3 step = (PageCache3)Document.GetItem(1);
+                step.Settings.Bounds = new Range<AxisKind>(new AxisKind(2, AxisKind.BoundKind.Bar), new AxisKind(5, AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                MediaPlayerForm panel = (MediaPlayerForm)ShownPanel(editor);
+                SeriesItem series = Field<SeriesItem>(panel, "seriesItem");
+                Assert.Equal(2, series.ValueRange.Min);
+                Assert.Equal(5, series.ValueRange.Max);
+
+                series.ValueRange = new Range<double>(1, 4);
+                Call(panel, "OnSeriesBoundsChanged", series, EventArgs.Empty);
+                Assert.Equal(1, step.Settings.Bounds.Min.GetValue(AxisKind.BoundKind.Bar));
+                Assert.Equal(4, step.Settings.Bounds.Max.GetValue(AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                Assert.Same(panel, ShownPanel(editor));
+                Assert.Equal(1, series.ValueRange.Min);
+                Assert.Equal(4, series.ValueRange.Max);
+            });
+        }
+}
 }

@@ -307,5 +307,57 @@ namespace Program.Tests
                 Assert.Equal(4, series.ValueRange.Max);
             });
         }
+
+        // The CallbackHost panel (PageCache4): the step's axis range reaches its series, and a range chosen there
+        // becomes the step's axis range.
+        [Fact]
+        public void CallbackHostPanelShowsTheAxisRangeAndWritesTheChosenOne()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72469));
+                PageCache4 step = (PageCache4)Document.GetItem(1);
+                step.AxisRange = new Range<AxisKind>(new AxisKind(3, AxisKind.BoundKind.Bar), new AxisKind(7, AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                CallbackHost panel = (CallbackHost)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem series = Field<SeriesItem>(panel, "currentItem");
+                Assert.Equal(3, series.ValueRange.Min);
+                Assert.Equal(7, series.ValueRange.Max);
+
+                series.ValueRange = new Range<double>(1, 6);
+                Call(panel, "HandleSeriesRangeChanged", series, EventArgs.Empty);
+                Assert.Equal(1, step.AxisRange.Min.GetValue(AxisKind.BoundKind.Bar));
+                Assert.Equal(6, step.AxisRange.Max.GetValue(AxisKind.BoundKind.Bar));
+            });
+        }
+
+        // The ChartForm panel (DeviceChannel): the step's first parameter range reaches its axis items, and a range
+        // chosen on one of them becomes the step's range.
+        [Fact]
+        public void ChartFormPanelShowsTheParameterRangeAndWritesTheChosenOne()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72500));
+                DeviceChannel step = (DeviceChannel)Document.GetItem(1);
+                step.ParamSetDec01Range = new Range<AxisKind>(new AxisKind(2, AxisKind.BoundKind.Bar), new AxisKind(8, AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                ChartForm panel = (ChartForm)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem item = Field<SeriesItem[]>(panel, "axisItems")[0];
+                Assert.Equal(2, item.ValueRange.Min);
+                Assert.Equal(8, item.ValueRange.Max);
+
+                item.ValueRange = new Range<double>(4, 9);
+                Call(panel, "AxisItem_RangeChanged", item, EventArgs.Empty);
+                Assert.Equal(4, step.ParamSetDec01Range.Min.GetValue(AxisKind.BoundKind.Bar));
+                Assert.Equal(9, step.ParamSetDec01Range.Max.GetValue(AxisKind.BoundKind.Bar));
+            });
+        }
 }
 }

@@ -359,5 +359,57 @@ namespace Program.Tests
                 Assert.Equal(9, step.ParamSetDec01Range.Max.GetValue(AxisKind.BoundKind.Bar));
             });
         }
+
+        // The ImageSequenceControl panel (OptionsPanel): the step's capacitance range reaches its elements, and a range
+        // chosen on one of them becomes the step's range.
+        [Fact]
+        public void ImageSequencePanelShowsTheCapacitanceRangeAndWritesTheChosenOne()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(51913));
+                OptionsPanel step = (OptionsPanel)Document.GetItem(1);
+                step.CapacitanceRange = new Range<Capacitance>(new Capacitance(10, Capacitance.Unit.Farad), new Capacitance(20, Capacitance.Unit.Farad));
+                Select(editor, 2);
+                Select(editor, 1);
+                ImageSequenceControl panel = (ImageSequenceControl)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem element = Field<SeriesItem[]>(panel, "_elements")[0];
+                Assert.Equal(10, element.ValueRange.Min);
+                Assert.Equal(20, element.ValueRange.Max);
+
+                element.ValueRange = new Range<double>(12, 18);
+                Call(panel, "OnElementRangeChanged", element, EventArgs.Empty);
+                Assert.Equal(12, step.CapacitanceRange.Low.ValueIn(Capacitance.Unit.Farad));
+                Assert.Equal(18, step.CapacitanceRange.High.ValueIn(Capacitance.Unit.Farad));
+            });
+        }
+
+        // The PageCacheForm panel (SessionState3): the step's pressure bounds reach its axis item, and bounds chosen
+        // there become the step's.
+        [Fact]
+        public void PageCachePanelShowsTheAxisBoundsAndWritesTheChosenOnes()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72569));
+                SessionState3 step = (SessionState3)Document.GetItem(1);
+                step.AxisSetting.Bounds = new Range<AxisKind>(new AxisKind(2, AxisKind.BoundKind.Bar), new AxisKind(6, AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                PageCacheForm panel = (PageCacheForm)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem axis = Field<SeriesItem>(panel, "axisItem");
+                Assert.Equal(2, axis.ValueRange.Min);
+                Assert.Equal(6, axis.ValueRange.Max);
+
+                axis.ValueRange = new Range<double>(3, 5);
+                Call(panel, "AxisValueChanged", axis, EventArgs.Empty);
+                Assert.Equal(3, step.AxisSetting.Bounds.Min.GetValue(AxisKind.BoundKind.Bar));
+                Assert.Equal(5, step.AxisSetting.Bounds.Max.GetValue(AxisKind.BoundKind.Bar));
+            });
+        }
 }
 }

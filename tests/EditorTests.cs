@@ -411,5 +411,31 @@ namespace Program.Tests
                 Assert.Equal(5, step.AxisSetting.Bounds.Max.GetValue(AxisKind.BoundKind.Bar));
             });
         }
+
+        // The CallbackRegistry panel (SessionModel): the step's tag range reaches its left bars, and a range chosen on
+        // one of them becomes the step's tag range.
+        [Fact]
+        public void CallbackRegistryPanelShowsTheTagRangeAndWritesTheChosenOne()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72507));
+                SessionModel step = (SessionModel)Document.GetItem(1);
+                step.TagSet = new Range<AxisKind>(new AxisKind(1, AxisKind.BoundKind.Bar), new AxisKind(9, AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                CallbackRegistry panel = (CallbackRegistry)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem bar = Field<SeriesItem[]>(panel, "leftBars")[0];
+                Assert.Equal(1, bar.ValueRange.Min);
+                Assert.Equal(9, bar.ValueRange.Max);
+
+                bar.ValueRange = new Range<double>(2, 7);
+                Call(panel, "HandleXTrackBarChanged", bar, EventArgs.Empty);
+                Assert.Equal(2, step.TagSet.Min.GetValue(AxisKind.BoundKind.Bar));
+                Assert.Equal(7, step.TagSet.Max.GetValue(AxisKind.BoundKind.Bar));
+            });
+        }
 }
 }

@@ -437,5 +437,31 @@ namespace Program.Tests
                 Assert.Equal(7, step.TagSet.Max.GetValue(AxisKind.BoundKind.Bar));
             });
         }
+
+        // The MainForm5 panel (Sequence): the judgement bounds of the step's current keyframe reach its judge items,
+        // and bounds chosen on one of them become the keyframe's.
+        [Fact]
+        public void SequencePanelShowsTheJudgementBoundsAndWritesTheChosenOnes()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72549));
+                Sequence step = (Sequence)Document.GetItem(1);
+                step.Keyframes[0].inTangent.Bounds = new Range<AxisKind>(new AxisKind(2, AxisKind.BoundKind.Bar), new AxisKind(5, AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                MainForm5 panel = (MainForm5)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem judge = Field<SeriesItem[]>(panel, "judgeItems")[0];
+                Assert.Equal(2, judge.ValueRange.Min);
+                Assert.Equal(5, judge.ValueRange.Max);
+
+                judge.ValueRange = new Range<double>(3, 4);
+                Call(panel, "OnJudgeRangeChanged", judge, EventArgs.Empty);
+                Assert.Equal(3, step.Keyframes[0].inTangent.Bounds.Min.GetValue(AxisKind.BoundKind.Bar));
+                Assert.Equal(4, step.Keyframes[0].inTangent.Bounds.Max.GetValue(AxisKind.BoundKind.Bar));
+            });
+        }
 }
 }

@@ -463,5 +463,26 @@ namespace Program.Tests
                 Assert.Equal(4, step.Keyframes[0].inTangent.Bounds.Max.GetValue(AxisKind.BoundKind.Bar));
             });
         }
+
+        // The PhotoGalleryForm panel (PrintJob) shows the selected print step's left and right texts in its boxes.
+        [Fact]
+        public void PhotoGalleryPanelShowsTheTextsOfTheSelectedPrintStep()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(72642));
+                PrintJob step = (PrintJob)Document.GetItem(1);
+                Insert(editor, Strings.GetString(51904));
+                Assert.Same(step, Document.GetItem(2));
+                step.LeftText(0).Value = "Serial";
+                step.GetRightText(0).Value = "A-17";
+                Select(editor, 1);
+                Select(editor, 2);
+                PhotoGalleryForm panel = (PhotoGalleryForm)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                Assert.Equal("Serial", Field<TextBox[]>(panel, "titleBoxes")[0].Text);
+                Assert.Equal("A-17", Field<TextBox[]>(panel, "valueBoxes")[0].Text);
+            });
+        }
 }
 }

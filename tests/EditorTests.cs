@@ -484,5 +484,25 @@ namespace Program.Tests
                 Assert.Equal("A-17", Field<TextBox[]>(panel, "valueBoxes")[0].Text);
             });
         }
+
+        // The ImageGalleryPanel (SessionState4) shows the selected step's bounds on its range item.
+        [Fact]
+        public void ImageGalleryPanelShowsTheBoundsOfTheSelectedStep()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(63873));
+                SessionState4 step = (SessionState4)Document.GetItem(1);
+                step.Bounds = new Range<BorderBinding>(new BorderBinding(0.2, BorderBinding.FieldType.Ratio), new BorderBinding(0.6, BorderBinding.FieldType.Ratio));
+                Select(editor, 2);
+                Select(editor, 1);
+                ImageGalleryPanel panel = (ImageGalleryPanel)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem range = Field<SeriesItem>(panel, "rangeItem");
+                Assert.Equal(0.2, range.ValueRange.Min, 6);
+                Assert.Equal(0.6, range.ValueRange.Max, 6);
+            });
+        }
 }
 }

@@ -504,5 +504,27 @@ namespace Program.Tests
                 Assert.Equal(0.6, range.ValueRange.Max, 6);
             });
         }
+
+        // The PhotoGalleryForm2 panel (GridControl2) shows the selected step's limits on the series of each of its rows.
+        [Fact]
+        public void PhotoGallery2PanelShowsTheLimitsOfTheSelectedStepOnEachRow()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(63896));
+                GridControl2 step = (GridControl2)Document.GetItem(1);
+                step.Limits.Bounds = new Range<BorderBinding>(new BorderBinding(0.1, BorderBinding.FieldType.Ratio), new BorderBinding(0.9, BorderBinding.FieldType.Ratio));
+                Select(editor, 2);
+                Select(editor, 1);
+                PhotoGalleryForm2 panel = (PhotoGalleryForm2)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                foreach (SeriesItem row in Field<SeriesItem[]>(panel, "seriesItems"))
+                {
+                    Assert.Equal(0.1, row.ValueRange.Min, 6);
+                    Assert.Equal(0.9, row.ValueRange.Max, 6);
+                }
+            });
+        }
 }
 }

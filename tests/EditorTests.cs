@@ -263,5 +263,268 @@ namespace Program.Tests
                 Assert.Equal("OK", boxes[3].Text);
             });
         }
-    }
+    
+        // Selects the step at that place (steps count from 1) as a click on its row of the step list does.
+        private static void Select(MainForm10 editor, int index)
+        {
+            PageStripControl pager = Field<PageStripControl>(editor, "pager");
+            pager.SelectedIndex = index - 1;
+            typeof(MainForm10).GetMethod("CheckPageAndRefresh", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { pager, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        private static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        // The MediaPlayerForm panel (PageCache3): the step's pressure bounds reach its series, a range chosen there
+        // becomes the step's bounds, and the edit is still shown when the user comes back to the step.
+        [Fact]
+        public void MediaPlayerPanelShowsTheBoundsAndKeepsAnEditWhenComingBack()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72558));
+                PageCache3 step = (PageCache3)Document.GetItem(1);
+                step.Settings.Bounds = new Range<AxisKind>(new AxisKind(2, AxisKind.BoundKind.Bar), new AxisKind(5, AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                MediaPlayerForm panel = (MediaPlayerForm)ShownPanel(editor);
+                SeriesItem series = Field<SeriesItem>(panel, "seriesItem");
+                Assert.Equal(2, series.ValueRange.Min);
+                Assert.Equal(5, series.ValueRange.Max);
+
+                series.ValueRange = new Range<double>(1, 4);
+                Call(panel, "OnSeriesBoundsChanged", series, EventArgs.Empty);
+                Assert.Equal(1, step.Settings.Bounds.Min.GetValue(AxisKind.BoundKind.Bar));
+                Assert.Equal(4, step.Settings.Bounds.Max.GetValue(AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                Assert.Same(panel, ShownPanel(editor));
+                Assert.Equal(1, series.ValueRange.Min);
+                Assert.Equal(4, series.ValueRange.Max);
+            });
+        }
+
+        // The CallbackHost panel (PageCache4): the step's axis range reaches its series, and a range chosen there
+        // becomes the step's axis range.
+        [Fact]
+        public void CallbackHostPanelShowsTheAxisRangeAndWritesTheChosenOne()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72469));
+                PageCache4 step = (PageCache4)Document.GetItem(1);
+                step.AxisRange = new Range<AxisKind>(new AxisKind(3, AxisKind.BoundKind.Bar), new AxisKind(7, AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                CallbackHost panel = (CallbackHost)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem series = Field<SeriesItem>(panel, "currentItem");
+                Assert.Equal(3, series.ValueRange.Min);
+                Assert.Equal(7, series.ValueRange.Max);
+
+                series.ValueRange = new Range<double>(1, 6);
+                Call(panel, "HandleSeriesRangeChanged", series, EventArgs.Empty);
+                Assert.Equal(1, step.AxisRange.Min.GetValue(AxisKind.BoundKind.Bar));
+                Assert.Equal(6, step.AxisRange.Max.GetValue(AxisKind.BoundKind.Bar));
+            });
+        }
+
+        // The ChartForm panel (DeviceChannel): the step's first parameter range reaches its axis items, and a range
+        // chosen on one of them becomes the step's range.
+        [Fact]
+        public void ChartFormPanelShowsTheParameterRangeAndWritesTheChosenOne()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72500));
+                DeviceChannel step = (DeviceChannel)Document.GetItem(1);
+                step.ParamSetDec01Range = new Range<AxisKind>(new AxisKind(2, AxisKind.BoundKind.Bar), new AxisKind(8, AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                ChartForm panel = (ChartForm)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem item = Field<SeriesItem[]>(panel, "axisItems")[0];
+                Assert.Equal(2, item.ValueRange.Min);
+                Assert.Equal(8, item.ValueRange.Max);
+
+                item.ValueRange = new Range<double>(4, 9);
+                Call(panel, "AxisItem_RangeChanged", item, EventArgs.Empty);
+                Assert.Equal(4, step.ParamSetDec01Range.Min.GetValue(AxisKind.BoundKind.Bar));
+                Assert.Equal(9, step.ParamSetDec01Range.Max.GetValue(AxisKind.BoundKind.Bar));
+            });
+        }
+
+        // The ImageSequenceControl panel (OptionsPanel): the step's capacitance range reaches its elements, and a range
+        // chosen on one of them becomes the step's range.
+        [Fact]
+        public void ImageSequencePanelShowsTheCapacitanceRangeAndWritesTheChosenOne()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(51913));
+                OptionsPanel step = (OptionsPanel)Document.GetItem(1);
+                step.CapacitanceRange = new Range<Capacitance>(new Capacitance(10, Capacitance.Unit.Farad), new Capacitance(20, Capacitance.Unit.Farad));
+                Select(editor, 2);
+                Select(editor, 1);
+                ImageSequenceControl panel = (ImageSequenceControl)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem element = Field<SeriesItem[]>(panel, "_elements")[0];
+                Assert.Equal(10, element.ValueRange.Min);
+                Assert.Equal(20, element.ValueRange.Max);
+
+                element.ValueRange = new Range<double>(12, 18);
+                Call(panel, "OnElementRangeChanged", element, EventArgs.Empty);
+                Assert.Equal(12, step.CapacitanceRange.Low.ValueIn(Capacitance.Unit.Farad));
+                Assert.Equal(18, step.CapacitanceRange.High.ValueIn(Capacitance.Unit.Farad));
+            });
+        }
+
+        // The PageCacheForm panel (SessionState3): the step's pressure bounds reach its axis item, and bounds chosen
+        // there become the step's.
+        [Fact]
+        public void PageCachePanelShowsTheAxisBoundsAndWritesTheChosenOnes()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72569));
+                SessionState3 step = (SessionState3)Document.GetItem(1);
+                step.AxisSetting.Bounds = new Range<AxisKind>(new AxisKind(2, AxisKind.BoundKind.Bar), new AxisKind(6, AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                PageCacheForm panel = (PageCacheForm)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem axis = Field<SeriesItem>(panel, "axisItem");
+                Assert.Equal(2, axis.ValueRange.Min);
+                Assert.Equal(6, axis.ValueRange.Max);
+
+                axis.ValueRange = new Range<double>(3, 5);
+                Call(panel, "AxisValueChanged", axis, EventArgs.Empty);
+                Assert.Equal(3, step.AxisSetting.Bounds.Min.GetValue(AxisKind.BoundKind.Bar));
+                Assert.Equal(5, step.AxisSetting.Bounds.Max.GetValue(AxisKind.BoundKind.Bar));
+            });
+        }
+
+        // The CallbackRegistry panel (SessionModel): the step's tag range reaches its left bars, and a range chosen on
+        // one of them becomes the step's tag range.
+        [Fact]
+        public void CallbackRegistryPanelShowsTheTagRangeAndWritesTheChosenOne()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72507));
+                SessionModel step = (SessionModel)Document.GetItem(1);
+                step.TagSet = new Range<AxisKind>(new AxisKind(1, AxisKind.BoundKind.Bar), new AxisKind(9, AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                CallbackRegistry panel = (CallbackRegistry)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem bar = Field<SeriesItem[]>(panel, "leftBars")[0];
+                Assert.Equal(1, bar.ValueRange.Min);
+                Assert.Equal(9, bar.ValueRange.Max);
+
+                bar.ValueRange = new Range<double>(2, 7);
+                Call(panel, "HandleXTrackBarChanged", bar, EventArgs.Empty);
+                Assert.Equal(2, step.TagSet.Min.GetValue(AxisKind.BoundKind.Bar));
+                Assert.Equal(7, step.TagSet.Max.GetValue(AxisKind.BoundKind.Bar));
+            });
+        }
+
+        // The MainForm5 panel (Sequence): the judgement bounds of the step's current keyframe reach its judge items,
+        // and bounds chosen on one of them become the keyframe's.
+        [Fact]
+        public void SequencePanelShowsTheJudgementBoundsAndWritesTheChosenOnes()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(72549));
+                Sequence step = (Sequence)Document.GetItem(1);
+                step.Keyframes[0].inTangent.Bounds = new Range<AxisKind>(new AxisKind(2, AxisKind.BoundKind.Bar), new AxisKind(5, AxisKind.BoundKind.Bar));
+                Select(editor, 2);
+                Select(editor, 1);
+                MainForm5 panel = (MainForm5)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem judge = Field<SeriesItem[]>(panel, "judgeItems")[0];
+                Assert.Equal(2, judge.ValueRange.Min);
+                Assert.Equal(5, judge.ValueRange.Max);
+
+                judge.ValueRange = new Range<double>(3, 4);
+                Call(panel, "OnJudgeRangeChanged", judge, EventArgs.Empty);
+                Assert.Equal(3, step.Keyframes[0].inTangent.Bounds.Min.GetValue(AxisKind.BoundKind.Bar));
+                Assert.Equal(4, step.Keyframes[0].inTangent.Bounds.Max.GetValue(AxisKind.BoundKind.Bar));
+            });
+        }
+
+        // The PhotoGalleryForm panel (PrintJob) shows the selected print step's left and right texts in its boxes.
+        [Fact]
+        public void PhotoGalleryPanelShowsTheTextsOfTheSelectedPrintStep()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(72642));
+                PrintJob step = (PrintJob)Document.GetItem(1);
+                Insert(editor, Strings.GetString(51904));
+                Assert.Same(step, Document.GetItem(2));
+                step.LeftText(0).Value = "Serial";
+                step.GetRightText(0).Value = "A-17";
+                Select(editor, 1);
+                Select(editor, 2);
+                PhotoGalleryForm panel = (PhotoGalleryForm)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                Assert.Equal("Serial", Field<TextBox[]>(panel, "titleBoxes")[0].Text);
+                Assert.Equal("A-17", Field<TextBox[]>(panel, "valueBoxes")[0].Text);
+            });
+        }
+
+        // The ImageGalleryPanel (SessionState4) shows the selected step's bounds on its range item.
+        [Fact]
+        public void ImageGalleryPanelShowsTheBoundsOfTheSelectedStep()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(63873));
+                SessionState4 step = (SessionState4)Document.GetItem(1);
+                step.Bounds = new Range<BorderBinding>(new BorderBinding(0.2, BorderBinding.FieldType.Ratio), new BorderBinding(0.6, BorderBinding.FieldType.Ratio));
+                Select(editor, 2);
+                Select(editor, 1);
+                ImageGalleryPanel panel = (ImageGalleryPanel)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                SeriesItem range = Field<SeriesItem>(panel, "rangeItem");
+                Assert.Equal(0.2, range.ValueRange.Min, 6);
+                Assert.Equal(0.6, range.ValueRange.Max, 6);
+            });
+        }
+
+        // The PhotoGalleryForm2 panel (GridControl2) shows the selected step's limits on the series of each of its rows.
+        [Fact]
+        public void PhotoGallery2PanelShowsTheLimitsOfTheSelectedStepOnEachRow()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(51904));
+                Insert(editor, Strings.GetString(63896));
+                GridControl2 step = (GridControl2)Document.GetItem(1);
+                step.Limits.Bounds = new Range<BorderBinding>(new BorderBinding(0.1, BorderBinding.FieldType.Ratio), new BorderBinding(0.9, BorderBinding.FieldType.Ratio));
+                Select(editor, 2);
+                Select(editor, 1);
+                PhotoGalleryForm2 panel = (PhotoGalleryForm2)ShownPanel(editor);
+                Assert.Same(step, panel.Model);
+                foreach (SeriesItem row in Field<SeriesItem[]>(panel, "seriesItems"))
+                {
+                    Assert.Equal(0.1, row.ValueRange.Min, 6);
+                    Assert.Equal(0.9, row.ValueRange.Max, 6);
+                }
+            });
+        }
+}
 }

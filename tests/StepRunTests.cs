@@ -63,5 +63,36 @@ namespace Program.Tests
             List<string> states = new List<string>();
             Assert.Equal(IGalleryEvents.StepEnd.Failed, RunGauge(true, NotStarted, states));
         }
+
+        // Runs a step of the given type as a test program runs it: the step holds the document's test and results pages, is
+        // started (ProcessRequest), the unit reports a start and the ticks follow until the step has its result.
+        private static IGalleryEvents.StepEnd Run(ContentPage step)
+        {
+            IGalleryEvents gallery = new IGalleryEvents(null);
+            PageView document = new PageView("run", 0);
+            step.Configuration = document.TestPage;
+            step.Preferences = document.ResultsPage;
+            FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
+            ulong before = flags.Token;
+            DeviceTests.AnsweringDialogs(() =>
+            {
+                step.ProcessRequest(gallery);
+                flags.Token = Started;
+                for (int i = 0; i < 20 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
+                {
+                    AppController.Instance.Refresh();
+                    EventBinder.Tick();
+                }
+            });
+            flags.Token = before;
+            return gallery.Outcome;
+        }
+
+        // OptionsPanel (B.cs) checks the unit, reads the capacitances of its channels and completes: it accepts its phase.
+        [Fact]
+        public void AnOptionsStepRunsToAPass()
+        {
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(new OptionsPanel()));
+        }
     }
 }

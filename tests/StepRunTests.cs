@@ -94,5 +94,15 @@ namespace Program.Tests
         {
             Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(new OptionsPanel()));
         }
+
+        // GridBinding (plugin/App/*) scans for the unit, then waits in its read for the unit's check; when the check does not
+        // come within its 10 ticks the read ends Timeout and the step reports it.
+        [Fact]
+        public void AGridStepWhoseReadIsNotAnsweredTimesOut()
+        {
+            GridBinding step = new GridBinding();
+            Assert.NotEqual(IGalleryEvents.StepEnd.Running, Run(step));
+            Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+        }
     }
 }

@@ -104,5 +104,15 @@ namespace Program.Tests
             Assert.NotEqual(IGalleryEvents.StepEnd.Running, Run(step));
             Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
         }
+
+        // Timeline (HTestCtrl/Src/Test/CDb_TestContent_DEV_BJ.cs) finds its first channel's track and counts down for the unit
+        // to reach the measuring range; the unit standing still, the countdown ends the track Timeout, which the step notes.
+        [Fact]
+        public void ATimelineStepWhoseUnitNeverReachesTheRangeTimesOut()
+        {
+            Timeline step = new Timeline();
+            Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step));
+            Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+        }
     }
 }

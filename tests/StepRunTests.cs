@@ -78,7 +78,7 @@ namespace Program.Tests
             {
                 step.ProcessRequest(gallery);
                 flags.Token = Started;
-                for (int i = 0; i < 20 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
+                for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
                 {
                     AppController.Instance.Refresh();
                     EventBinder.Tick();
@@ -113,6 +113,14 @@ namespace Program.Tests
             Timeline step = new Timeline();
             Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step));
             Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+        }
+
+        // DeviceChannel (App/ReadyState2.cs ...) waits for the unit, then matches the position channel by channel, each in 10
+        // ticks; past the last channel it marks itself changed and reports its result.
+        [Fact]
+        public void ADeviceChannelStepRunsThroughItsChannelsToItsResult()
+        {
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(new DeviceChannel()));
         }
     }
 }

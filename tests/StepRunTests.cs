@@ -76,7 +76,6 @@ namespace Program.Tests
             ulong before = flags.Token;
             DeviceTests.AnsweringDialogs(() =>
             {
-                bool ready = AppController.Instance.IsReady;
                 step.ProcessRequest(gallery);
                 flags.Token = Started;
                 for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)

@@ -76,6 +76,7 @@ namespace Program.Tests
             ulong before = flags.Token;
             DeviceTests.AnsweringDialogs(() =>
             {
+                bool ready = AppController.Instance.IsReady;
                 step.ProcessRequest(gallery);
                 flags.Token = Started;
                 for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
@@ -105,10 +106,11 @@ namespace Program.Tests
             Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
         }
 
-        // Timeline (HTestCtrl/Src/Test/CDb_TestContent_DEV_BJ.cs) finds its first channel's track and counts down for the unit
-        // to reach the measuring range; the unit standing still, the countdown ends the track Timeout, which the step notes.
+        // Timeline (HTestCtrl/Src/Test/CDb_TestContent_DEV_BJ.cs) finds its first channel's track, waits for the unit to reach
+        // the measuring range and then for its read; the read not answered within 10 ticks ends the track Timeout, which the
+        // step notes.
         [Fact]
-        public void ATimelineStepWhoseUnitNeverReachesTheRangeTimesOut()
+        public void ATimelineStepWhoseReadIsNotAnsweredTimesOut()
         {
             Timeline step = new Timeline();
             Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step));

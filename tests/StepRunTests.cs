@@ -63,5 +63,66 @@ namespace Program.Tests
             List<string> states = new List<string>();
             Assert.Equal(IGalleryEvents.StepEnd.Failed, RunGauge(true, NotStarted, states));
         }
+
+        // Runs a step of the given type as a test program runs it: the step holds the document's test and results pages, is
+        // started (ProcessRequest), the unit reports a start and the ticks follow until the step has its result.
+        private static IGalleryEvents.StepEnd Run(ContentPage step)
+        {
+            IGalleryEvents gallery = new IGalleryEvents(null);
+            PageView document = new PageView("run", 0);
+            step.Configuration = document.TestPage;
+            step.Preferences = document.ResultsPage;
+            FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
+            ulong before = flags.Token;
+            DeviceTests.AnsweringDialogs(() =>
+            {
+                bool ready = AppController.Instance.IsReady;
+                step.ProcessRequest(gallery);
+                flags.Token = Started;
+                for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
+                {
+                    AppController.Instance.Refresh();
+                    EventBinder.Tick();
+                }
+            });
+            flags.Token = before;
+            return gallery.Outcome;
+        }
+
+        // OptionsPanel (B.cs) checks the unit, reads the capacitances of its channels and completes: it accepts its phase.
+        [Fact]
+        public void AnOptionsStepRunsToAPass()
+        {
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(new OptionsPanel()));
+        }
+
+        // GridBinding (plugin/App/*) scans for the unit, then waits in its read for the unit's check; when the check does not
+        // come within its 10 ticks the read ends Timeout and the step reports it.
+        [Fact]
+        public void AGridStepWhoseReadIsNotAnsweredTimesOut()
+        {
+            GridBinding step = new GridBinding();
+            Assert.NotEqual(IGalleryEvents.StepEnd.Running, Run(step));
+            Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+        }
+
+        // Timeline (HTestCtrl/Src/Test/CDb_TestContent_DEV_BJ.cs) finds its first channel's track, waits for the unit to reach
+        // the measuring range and then for its read; the read not answered within 10 ticks ends the track Timeout, which the
+        // step notes.
+        [Fact]
+        public void ATimelineStepWhoseReadIsNotAnsweredTimesOut()
+        {
+            Timeline step = new Timeline();
+            Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step));
+            Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+        }
+
+        // DeviceChannel (App/ReadyState2.cs ...) waits for the unit, then matches the position channel by channel, each in 10
+        // ticks; past the last channel it marks itself changed and reports its result.
+        [Fact]
+        public void ADeviceChannelStepRunsThroughItsChannelsToItsResult()
+        {
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(new DeviceChannel()));
+        }
     }
 }

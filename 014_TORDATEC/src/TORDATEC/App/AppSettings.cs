@@ -481,7 +481,6 @@ namespace App
             get { return SettingsReader.Read<int>("SecondarySetting", 0); }
         }
 
-        /// <summary>The folder of that setting, by default a folder of that name under the root; made on first use.</summary>
         /// <summary>A settings file that the screens save back is there from the first run: empty (no header), so that its
         /// reader keeps its defaults until it is first saved.</summary>
         private static string Created(string path)
@@ -495,6 +494,7 @@ namespace App
             return path;
         }
 
+        /// <summary>The folder of that setting, by default a folder of that name under the root; made on first use.</summary>
         private static string Folder(string name, string folder)
         {
             string path = SettingsReader.Read<string>(name, System.IO.Path.Combine(rootDirectory, folder));

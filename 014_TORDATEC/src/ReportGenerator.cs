@@ -119,7 +119,7 @@ namespace App
 				report.Settings = ((ChartHost)page).Settings;
 				report.AddSource((IConfigSource)page.Job);
 				report.AddSource((IConfigSource)page.Engine);
-				for (int last = ((ChartHost)page).Settings.LastIndex, i = ConstantTable.ValueLookup(102980); i <= last; i += ConstantTable.ValueLookup(102984))
+				for (int last = ((ChartHost)page).LastIndex, i = ConstantTable.ValueLookup(102980); i <= last; i += ConstantTable.ValueLookup(102984))
 				{
 					report.AddItem(((ChartHost)page).GetItem(i));
 				}

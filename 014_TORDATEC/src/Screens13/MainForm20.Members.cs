@@ -160,8 +160,9 @@ namespace App {
             return AppSettings2.CurrentReport != null;
         }
 
-        /// <summary>Builds the report of the open test program (the two transforms and the converter).</summary>
+        /// <summary>Builds the report of the open test program (the two transforms and the converter), beside it.</summary>
         private void BuildReport() {
+            ReportService.GetInstance().ReportFolder = Path.GetDirectoryName(this.currentTitle);
             ReportService.GetInstance().ProcessFile(this.currentTitle, true);
         }
 
@@ -201,9 +202,10 @@ namespace App {
             }
         }
 
-        /// <summary>Shows the exported report in the PDF viewer.</summary>
+        /// <summary>Shows the exported report in the PDF viewer (whose report service builds the PDFs of its folder).</summary>
         private void OpenFile(string reportName) {
             AppSettings2.DocumentPath = Path.Combine(Path.Combine(this.SelectedFolder(), Strings.GetString(42791)), reportName + Strings.GetString(42950));
+            ReportService.GetInstance().ReportFolder = Path.GetDirectoryName(AppSettings2.DocumentPath);
             AppFlags.ShowForm(Strings.GetString(56482));
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Xml.Linq;
 
 namespace App
 {
@@ -129,9 +130,11 @@ namespace App
 			pages.Add(page);
 		}
 
+		/// <summary>Adds a step of another document as a page (ReportGenerator: its print and calculation steps, where it has them).</summary>
 		public void AddSource(IConfigSource page)
 		{
-			AddPage(page);
+			if (page != null)
+				AddPage(page);
 		}
 
 		public ChildControl GetItem(int index)
@@ -245,7 +248,10 @@ namespace App
 			}
 			try
 			{
-				File.WriteAllLines(fileName, lines);
+				if (IsDerived)
+					ReportXml(lines).Save(fileName);
+				else
+					File.WriteAllLines(fileName, lines);
 				return true;
 			}
 			catch (IOException)
@@ -256,6 +262,27 @@ namespace App
 			{
 				return false;
 			}
+		}
+
+		/// <summary>The report made from a document (IsDerived) is XML for the report stylesheets: Report with the header,
+		/// then each page and each step (its key and title) with a Setting (Name, Value) for each of its lines.</summary>
+		XElement ReportXml(List<string> lines)
+		{
+			XElement report = new XElement("Report", new XAttribute("Title", Title ?? string.Empty), new XAttribute("Remarks", Remarks ?? string.Empty),
+				new XAttribute("Footer", Footer ?? string.Empty), new XAttribute("CreatedAt", CreatedAt.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
+			XElement current = null;
+			int step = 0;
+			foreach (string line in lines)
+			{
+				int split = line.IndexOf('=');
+				if (line.StartsWith(PageMark))
+					report.Add(current = new XElement("Page", new XAttribute("Name", line.Substring(PageMark.Length))));
+				else if (line.StartsWith(StepMark))
+					report.Add(current = new XElement("Step", new XAttribute("Key", line.Substring(StepMark.Length)), new XAttribute("Title", ((ContentPage)items[step++]).Title ?? string.Empty)));
+				else if (current != null && split > 0)
+					current.Add(new XElement("Setting", new XAttribute("Name", line.Substring(0, split)), new XAttribute("Value", line.Substring(split + 1))));
+			}
+			return report;
 		}
 
 		/// <summary>Reads the document back from its file; the steps are created through the entry table by their keys.</summary>

@@ -356,9 +356,10 @@ namespace App
             get { return Folder("ConverterFolder", "Converter"); }
         }
 
+        /// <summary>The report stylesheets: those that ship beside the program unless the setting names another folder.</summary>
         public static string StylesheetFolder
         {
-            get { return Folder("StylesheetFolder", "Stylesheet"); }
+            get { return SettingsReader.Read<string>("StylesheetFolder", System.IO.Path.Combine(baseDirectory, "Stylesheet")); }
         }
 
         public static string SyncedDataDir

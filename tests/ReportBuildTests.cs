@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App;
+using Xunit;
+
+namespace Program.Tests
+{
+    // Issue 13, the report job: a saved test program made into its report (ReportService: the report XML, the two
+    // shipped stylesheets, then the converter program of the setting) from the reports screen, and shown in the viewer.
+    public class ReportBuildTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        // The main window with the home screen and the given screens as its registry; message boxes are closed (Yes
+        // where they ask) and the save dialog takes ExportName.
+        private sealed class Host : IDisposable
+        {
+            public readonly BaseForm Home = new BaseForm { FormName = AppFlags.HomeScreen };
+            public string ExportName = string.Empty;
+            private readonly MainForm13 window = new MainForm13();
+            private readonly Timer hand = new Timer { Interval = 100 };
+
+            public Host(params BaseForm[] screens)
+            {
+                hand.Tick += (sender, e) =>
+                {
+                    foreach (ActionEventArgs box in Application.OpenForms.OfType<ActionEventArgs>().Where(f => f.Visible).ToList())
+                    {
+                        if (box.Status == ActionEventArgs.ActionStatus.YesNo) box.DialogResult = DialogResult.Yes; else box.Close();
+                    }
+                    foreach (ExportRequest request in Application.OpenForms.OfType<ExportRequest>().Where(f => f.Visible).ToList())
+                    {
+                        request.ReportName = ExportName;
+                        typeof(ExportRequest).GetMethod("Accept", Any).Invoke(request, null);
+                    }
+                };
+                hand.Start();
+                Dictionary<string, BaseForm> registry = screens.ToDictionary(s => s.FormName);
+                registry[Home.FormName] = Home;
+                typeof(MainForm13).GetField("screens", Any).SetValue(window, registry);
+                window.Show();
+                Application.DoEvents();
+            }
+
+            public void Dispose()
+            {
+                window.Close();
+                window.Dispose();
+                hand.Dispose();
+            }
+        }
+
+        // A setting of the program's configuration (appSettings), as a user writes it in the program's .config file.
+        private static void Setting(string name, string value)
+        {
+            Type manager = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration");
+            object system = manager.GetField("configSystem", Any).GetValue(null);
+            object configuration = system.GetType().GetProperty("Configuration", Any).GetValue(system);
+            object section = configuration.GetType().GetProperty("AppSettings").GetValue(configuration);
+            object settings = section.GetType().GetProperty("Settings").GetValue(section);
+            settings.GetType().GetMethod("Remove", new[] { typeof(string) }).Invoke(settings, new object[] { name });
+            settings.GetType().GetMethod("Add", new[] { typeof(string), typeof(string) }).Invoke(settings, new object[] { name, value });
+        }
+
+        private static string Stub(string name)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "stubs")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            return Path.Combine(dir, "stubs", name);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        private static void Click(int slot)
+        {
+            Dictionary<int, ToolStripButton> buttons = (Dictionary<int, ToolStripButton>)typeof(ChartLayout).GetField("buttons", Any).GetValue(null);
+            Assert.True(buttons[slot].Enabled);
+            buttons[slot].PerformClick();
+            Application.DoEvents();
+        }
+
+        // a step of the type made by the editor's insert menu, appended to the document
+        private static void Insert(ChartHost document, Type type, string title)
+        {
+            string key = EntryRegistry.Instance.MenuKeys.First(k => EntryRegistry.Instance.CreateItem(k).GetType() == type);
+            ContentPage step = (ContentPage)EntryRegistry.Instance.CreateItem(key);
+            Assert.True(document.InsertAt(document.LastIndex + 1, step));
+            step.Configuration = document.Configuration;
+            step.Title = title;
+        }
+
+        // Reports: a saved test program chosen on the screen and exported through its save dialog is built into its two
+        // PDFs beside the export (its title and every step), and the viewer shows the English one.
+        [Fact]
+        public void ReportsBuildsTheExportedTestProgramIntoItsPdfAndShowsIt()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "rb13_" + Guid.NewGuid().ToString("N"));
+            Setting("DataFolder", data);
+            Setting("ConverterFolder", Stub("converter"));
+            GlobalSettings.FullReport = false;
+            PageView program = new PageView(Path.Combine(AppSettings.DataFolder, "valve.tpg"), 0);
+            program.Title = "Valve line 3";
+            Insert(program, typeof(Sequence), "Leak");
+            Insert(program, typeof(GaugeView), "Flow");
+            Insert(program, typeof(Sequence), "Seat");
+            Insert(program, typeof(GaugeView), "Drain");
+            Assert.True(program.Save());
+            using (Host host = new Host(new MainForm20(), new PdfViewerControl()))
+            {
+                Assert.True(AppFlags.ShowForm("Reports"));
+                PageStripControl files = Field<PageStripControl>(AppFlags.CurrentForm, "fileList");
+                files.SelectedIndex = files.Items.IndexOf("valve");
+                host.ExportName = "valve_report";
+                Click(1);
+                Assert.Equal("PdfViewer", AppFlags.CurrentForm.FormName);
+                string reports = Path.Combine(data, "Reports");
+                AxAcroPDFLib.AxAcroPDF viewer = Field<AxAcroPDFLib.AxAcroPDF>(AppFlags.CurrentForm, "axAcroPDF1");
+                Assert.Equal(Path.Combine(reports, "valve_reportE.pdf"), viewer.src);
+                string shown = Field<string>(viewer, "text");
+                Assert.Contains("Valve line 3", shown);
+                Assert.Contains("1 Scan Leak", shown.Replace("\n", " "));
+                Assert.Contains("4 Gauge Drain", shown.Replace("\n", " "));
+                Assert.True(new FileInfo(Path.Combine(reports, "valve_report.pdf")).Length > 0);
+                Assert.Empty(Directory.GetFiles(reports, "*.htm"));
+            }
+        }
+    }
+}

@@ -99,8 +99,9 @@ namespace Program.Tests
             step.Title = title;
         }
 
-        // Reports: a saved test program chosen on the screen and exported through its save dialog is built into its two
-        // PDFs beside the export (its title and every step), and the viewer shows the English one.
+        // Reports: a saved test program chosen on the screen is built into its report beside it by the audit; exported
+        // through the save dialog it is built into its two PDFs beside the export (its title and every step), and the
+        // viewer shows the English one.
         [Fact]
         public void ReportsBuildsTheExportedTestProgramIntoItsPdfAndShowsIt()
         {
@@ -120,6 +121,9 @@ namespace Program.Tests
                 Assert.True(AppFlags.ShowForm("Reports"));
                 PageStripControl files = Field<PageStripControl>(AppFlags.CurrentForm, "fileList");
                 files.SelectedIndex = files.Items.IndexOf("valve");
+                foreach (string field in new[] { "entryOne", "entryTwo", "entryThree", "domainName" }) Field<AuditField>(AppFlags.CurrentForm, field).Value = "QA";
+                Click(0);
+                Assert.Contains("Seat", string.Join(" ", PdfPages.Read(Path.Combine(data, "valveE.pdf"))));
                 host.ExportName = "valve_report";
                 Click(1);
                 Assert.Equal("PdfViewer", AppFlags.CurrentForm.FormName);

@@ -77,8 +77,12 @@ namespace App
             return Current;
         }
 
+        /// <summary>
+        /// 装置の読み値を取り込む
+        /// </summary>
         public virtual SessionState2 ProcessInput()
         {
+            Context.Device = AppController.Instance.CurrentValue;
             return Current;
         }
 

@@ -1,0 +1,73 @@
+using System;
+using App;
+using Xunit;
+
+namespace Program.Tests
+{
+    // The step types ChartSeries, PageCache4, GridControl2 and SessionState3 run to their results as a test program runs its
+    // steps: the step's ProcessRequest, AppController's refresh as the unit reports its start, and the EventBinder ticks.
+    public class StepRunCTests
+    {
+        public StepRunCTests()
+        {
+            DeviceTests.AsAtStart();
+        }
+
+        private const ulong Started = 1UL << 4 | 1UL << 47;
+
+        // Runs the step (as StepRunTests.Run does); before each refresh the unit reports the reading that reading(i) gives.
+        private static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading)
+        {
+            IGalleryEvents gallery = new IGalleryEvents(null);
+            PageView document = new PageView("run", 0);
+            step.Configuration = document.TestPage;
+            step.Preferences = document.ResultsPage;
+            FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
+            ulong before = flags.Token;
+            DataBinding display = AppHost.Instance.Commands.Display.Data;
+            DeviceTests.AnsweringDialogs(() =>
+            {
+                bool ready = AppController.Instance.IsReady;
+                AppHost.Instance.Commands.Display.Data = new DataBinding(reading(0), DataBinding.BindingMode.Millimeter);
+                step.ProcessRequest(gallery);
+                flags.Token = Started;
+                for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
+                {
+                    AppHost.Instance.Commands.Display.Data = new DataBinding(reading(i), DataBinding.BindingMode.Millimeter);
+                    AppController.Instance.Refresh();
+                    EventBinder.Tick();
+                }
+            });
+            flags.Token = before;
+            AppHost.Instance.Commands.Display.Data = display;
+            return gallery.Outcome;
+        }
+
+        private static GridControl2 RampStep(double lower, double upper)
+        {
+            GridControl2 step = new GridControl2();
+            step.Limits.Bounds = new Range<BorderBinding>(new BorderBinding(lower, BorderBinding.FieldType.Ratio), new BorderBinding(upper, BorderBinding.FieldType.Ratio));
+            return step;
+        }
+
+        // GridControl2 (OpeningState, RampState, ActiveState): channel by channel it measures how fast the unit's reading falls
+        // (1 mm a tick of 0.1 s: 10 mm/s); a rate within the limits passes, a rate beyond them fails.
+        [Fact]
+        public void ARampStepRunsToAPassWithinItsLimitsAndFailsBeyondThem()
+        {
+            GridControl2 step = RampStep(5, 15);
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500 - i));
+            Assert.Equal(10, step.GetRowCell(0).Value.Value, 6);
+            Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(RampStep(20, 30), i => 500 - i));
+        }
+
+        // A unit whose reading is at the on-mark while the step opens ends the step Failure without a ramp.
+        [Fact]
+        public void ARampStepWhoseUnitIsOnAtTheOpeningFails()
+        {
+            GridControl2 step = RampStep(0, 100);
+            Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 0));
+            Assert.Equal(ContentPage.MessageKind.Failure, step.JudgeState);
+        }
+    }
+}

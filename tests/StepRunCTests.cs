@@ -69,5 +69,15 @@ namespace Program.Tests
             Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 0));
             Assert.Equal(ContentPage.MessageKind.Failure, step.JudgeState);
         }
-    }
+    
+        // PageCache4 (Debug/*): for each enabled channel it asks the unit for its check; a check not answered within its 10
+        // ticks ends the channel Timeout, which the step notes.
+        [Fact]
+        public void AChartStepWhoseCheckIsNotAnsweredTimesOut()
+        {
+            PageCache4 step = new PageCache4();
+            Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step, i => 500));
+            Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+        }
+}
 }

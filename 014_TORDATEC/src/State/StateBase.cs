@@ -33,11 +33,13 @@ namespace App
 		}
 
 		/// <summary>
-		/// 次の有効チャンネルを検索 (見つかれば false、残りがなければ true)
+		/// 次の有効チャンネルを検索 (見つかれば false、残りがなければ true); 接続と読込の計数は新しいチャンネルで 0 から
 		/// </summary>
 		protected static bool Scan(PageCache4.PageCacheState c, bool fromStart)
 		{
 			c.Version = fromStart ? 0 : c.Version + 1;
+			c.DefaultLink = default(Quantity);
+			c.LastTag = default(Choice);
 			while (c.Version < c.Mask.Length)
 			{
 				if (c.Mask[(int)c.Version])

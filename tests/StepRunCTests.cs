@@ -15,8 +15,9 @@ namespace Program.Tests
 
         private const ulong Started = 1UL << 4 | 1UL << 47;
 
-        // Runs the step (as StepRunTests.Run does); before each refresh the unit reports the reading that reading(i) gives.
-        private static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading)
+        // Runs the step (as StepRunTests.Run does); before each refresh the unit reports the reading that reading(i) gives; the
+        // run stops the step (its Finish) after the tick stopAt.
+        private static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, int stopAt = -1)
         {
             IGalleryEvents gallery = new IGalleryEvents(null);
             PageView document = new PageView("run", 0);
@@ -36,6 +37,8 @@ namespace Program.Tests
                     AppHost.Instance.Commands.Display.Data = new DataBinding(reading(i), DataBinding.BindingMode.Millimeter);
                     AppController.Instance.Refresh();
                     EventBinder.Tick();
+                    if (i == stopAt)
+                        step.Finish();
                 }
             });
             flags.Token = before;
@@ -78,6 +81,27 @@ namespace Program.Tests
             PageCache4 step = new PageCache4();
             Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step, i => 500));
             Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+        }
+
+        // ChartSeries (Gun____/*): it waits at its first point for the unit; a point not reached within its 10 tries ends the
+        // step Timeout, which it notes.
+        [Fact]
+        public void APointStepWhosePointIsNotReachedTimesOut()
+        {
+            ChartSeries step = new ChartSeries();
+            Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step, i => 500));
+            Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+        }
+
+        // Stopped mid-run (Finish), each of these steps ends Suspended: it fails.
+        [Fact]
+        public void StepsStoppedMidRunEndSuspended()
+        {
+            foreach (ContentPage step in new ContentPage[] { new ChartSeries(), new PageCache4(), RampStep(0, 100) })
+            {
+                Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 500 - i, 1));
+                Assert.Equal(ContentPage.MessageKind.Suspended, step.JudgeState);
+            }
         }
 }
 }

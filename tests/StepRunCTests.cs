@@ -97,11 +97,30 @@ namespace Program.Tests
         [Fact]
         public void StepsStoppedMidRunEndSuspended()
         {
-            foreach (ContentPage step in new ContentPage[] { new ChartSeries(), new PageCache4(), RampStep(0, 100) })
+            foreach (ContentPage step in new ContentPage[] { new ChartSeries(), new PageCache4(), RampStep(0, 100), ConveyorStep(0, 100) })
             {
                 Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 500 - i, 1));
                 Assert.Equal(ContentPage.MessageKind.Suspended, step.JudgeState);
             }
+        }
+
+        private static SessionState3 ConveyorStep(double lower, double upper)
+        {
+            SessionState3 step = new SessionState3();
+            step.FirstBorderSetting.Bounds = new Range<BorderBinding>(new BorderBinding(lower, BorderBinding.FieldType.Ratio), new BorderBinding(upper, BorderBinding.FieldType.Ratio));
+            return step;
+        }
+
+        // SessionState3 (ReadState ... BranchState, StartupState ... MeasuringState): after the hand-off and its waits it takes
+        // the clearance's upper limit from the fall of the unit's reading between two reports (10 mm); within the first
+        // border setting it passes, beyond it it fails.
+        [Fact]
+        public void AConveyorStepRunsToAPassWithinItsLimitAndFailsBeyondIt()
+        {
+            SessionState3 step = ConveyorStep(5, 15);
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500 - 10 * i));
+            Assert.Equal(10, step.UpperLimit.Value, 6);
+            Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(ConveyorStep(20, 30), i => 500 - 10 * i));
         }
 }
 }

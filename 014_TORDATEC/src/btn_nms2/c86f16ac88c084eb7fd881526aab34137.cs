@@ -143,7 +143,7 @@ namespace App {
 			}
 		}
 		/// <summary>The unload-side upper work tables, one per table index.</summary>
-		public object[] UnloadUpperTable { get; set; }
+		public object[] UnloadUpperTable { get; set; } = new object[1];
 
 		private sealed class Sampler {
 			private int channelCount;

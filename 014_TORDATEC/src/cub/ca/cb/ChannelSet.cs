@@ -210,7 +210,7 @@ namespace App {
         }
 
         /// <summary>The load-side upper work tables, one per table index.</summary>
-        public object[] LoadUpperTable { get; set; }
+        public object[] LoadUpperTable { get; set; } = new object[1];
 
         private sealed class ChannelBuffer {
             private Filter[] filters;

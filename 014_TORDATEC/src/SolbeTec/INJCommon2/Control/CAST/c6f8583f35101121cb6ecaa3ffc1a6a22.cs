@@ -129,7 +129,7 @@ namespace App
 
         /// <summary>チャンネル管理クラス</summary>
         /// <summary>The load-side lower work tables, one per table index.</summary>
-        public object[] LoadLowerTable { get; set; }
+        public object[] LoadLowerTable { get; set; } = new object[1];
 
         private sealed class ChannelSet
         {

@@ -91,7 +91,7 @@ namespace App
         /// <summary>The temporary memory table and the registered unload tables (one per table index).</summary>
         public object TempMemory { get; set; }
 
-        public object[] UnloadRegistrationTable { get; set; }
+        public object[] UnloadRegistrationTable { get; set; } = new object[1];
 
         /// <summary>The height that the settings page sets and checks back.</summary>
         public BindingMode Height { get; set; }

@@ -15,7 +15,7 @@ namespace App
 			bool result = base.ProcessRequest(c);
 			this.BeginRun();
 			this.isLoaded = true;
-			return true;
+			return result;
 		}
 
 		public override bool Finish()

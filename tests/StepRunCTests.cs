@@ -16,8 +16,8 @@ namespace Program.Tests
         private const ulong Started = 1UL << 4 | 1UL << 47;
 
         // Runs the step (as StepRunTests.Run does); before each refresh the unit reports the reading that reading(i) gives; the
-        // run stops the step (its Finish) after the tick stopAt.
-        private static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, int stopAt = -1)
+        // run stops the step (its Finish) after the tick stopAt; the unit reports unitFlags.
+        private static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, int stopAt = -1, ulong unitFlags = Started)
         {
             IGalleryEvents gallery = new IGalleryEvents(null);
             PageView document = new PageView("run", 0);
@@ -31,7 +31,7 @@ namespace Program.Tests
                 bool ready = AppController.Instance.IsReady;
                 AppHost.Instance.Commands.Display.Data = new DataBinding(reading(0), DataBinding.BindingMode.Millimeter);
                 step.ProcessRequest(gallery);
-                flags.Token = Started;
+                flags.Token = unitFlags;
                 for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
                 {
                     AppHost.Instance.Commands.Display.Data = new DataBinding(reading(i), DataBinding.BindingMode.Millimeter);
@@ -121,6 +121,18 @@ namespace Program.Tests
             Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500 - 10 * i));
             Assert.Equal(10, step.UpperLimit.Value, 6);
             Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(ConveyorStep(20, 30), i => 500 - 10 * i));
+        }
+
+        // A unit that reports its start without the running flag (1 << 47) ends the run at its first report (AppController's
+        // Resumed): ChartSeries (Fail) and SessionState3 (Fallback) end Timeout, which they note.
+        [Fact]
+        public void StepsWhoseUnitEndsTheRunTimeOut()
+        {
+            foreach (ContentPage step in new ContentPage[] { new ChartSeries(), ConveyorStep(0, 100) })
+            {
+                Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step, i => 500, -1, 1UL << 4));
+                Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+            }
         }
 }
 }

@@ -46,9 +46,15 @@ namespace Program.Tests
             return gallery.Outcome;
         }
 
+        // A step of the type as the editor inserts it: made by the registry from its key.
+        private static T New<T>() where T : ContentPage, new()
+        {
+            return (T)EntryRegistry.Instance.CreateItem(EntryRegistry.Instance.KeyOf(new T()));
+        }
+
         private static GridControl2 RampStep(double lower, double upper)
         {
-            GridControl2 step = new GridControl2();
+            GridControl2 step = New<GridControl2>();
             step.Limits.Bounds = new Range<BorderBinding>(new BorderBinding(lower, BorderBinding.FieldType.Ratio), new BorderBinding(upper, BorderBinding.FieldType.Ratio));
             return step;
         }
@@ -73,14 +79,16 @@ namespace Program.Tests
             Assert.Equal(ContentPage.MessageKind.Failure, step.JudgeState);
         }
     
-        // PageCache4 (Debug/*): for each enabled channel it asks the unit for its check; a check not answered within its 10
-        // ticks ends the channel Timeout, which the step notes.
+        // PageCache4 (Debug/*) and its TerminalState2: for each enabled channel it asks the unit for its check; a check not
+        // answered within its 10 ticks ends the channel Timeout, which the step notes.
         [Fact]
         public void AChartStepWhoseCheckIsNotAnsweredTimesOut()
         {
-            PageCache4 step = new PageCache4();
-            Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step, i => 500));
-            Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+            foreach (PageCache4 step in new PageCache4[] { New<PageCache4>(), New<TerminalState2>() })
+            {
+                Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step, i => 500));
+                Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+            }
         }
 
         // ChartSeries (Gun____/*): it waits at its first point for the unit; a point not reached within its 10 tries ends the
@@ -88,7 +96,7 @@ namespace Program.Tests
         [Fact]
         public void APointStepWhosePointIsNotReachedTimesOut()
         {
-            ChartSeries step = new ChartSeries();
+            ChartSeries step = New<ChartSeries>();
             Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step, i => 500));
             Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
         }
@@ -97,7 +105,7 @@ namespace Program.Tests
         [Fact]
         public void StepsStoppedMidRunEndSuspended()
         {
-            foreach (ContentPage step in new ContentPage[] { new ChartSeries(), new PageCache4(), RampStep(0, 100), ConveyorStep(0, 100) })
+            foreach (ContentPage step in new ContentPage[] { New<ChartSeries>(), New<PageCache4>(), RampStep(0, 100), ConveyorStep(0, 100) })
             {
                 Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 500 - i, 1));
                 Assert.Equal(ContentPage.MessageKind.Suspended, step.JudgeState);
@@ -106,7 +114,7 @@ namespace Program.Tests
 
         private static SessionState3 ConveyorStep(double lower, double upper)
         {
-            SessionState3 step = new SessionState3();
+            SessionState3 step = New<SessionState3>();
             step.FirstBorderSetting.Bounds = new Range<BorderBinding>(new BorderBinding(lower, BorderBinding.FieldType.Ratio), new BorderBinding(upper, BorderBinding.FieldType.Ratio));
             return step;
         }
@@ -128,7 +136,7 @@ namespace Program.Tests
         [Fact]
         public void StepsWhoseUnitEndsTheRunTimeOut()
         {
-            foreach (ContentPage step in new ContentPage[] { new ChartSeries(), ConveyorStep(0, 100) })
+            foreach (ContentPage step in new ContentPage[] { New<ChartSeries>(), ConveyorStep(0, 100) })
             {
                 Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step, i => 500, -1, 1UL << 4));
                 Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);

@@ -78,7 +78,7 @@ namespace Program.Tests
             Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 0));
             Assert.Equal(ContentPage.MessageKind.Failure, step.JudgeState);
         }
-    
+
         // PageCache4 (Debug/*) and its TerminalState2: for each enabled channel it asks the unit for its check; a check not
         // answered within its 10 ticks ends the channel Timeout, which the step notes.
         [Fact]

@@ -1,0 +1,146 @@
+using System;
+using App;
+using Xunit;
+
+namespace Program.Tests
+{
+    // The step types ChartSeries, PageCache4, GridControl2 and SessionState3 run to their results as a test program runs its
+    // steps: the step's ProcessRequest, AppController's refresh as the unit reports its start, and the EventBinder ticks.
+    public class StepRunCTests
+    {
+        public StepRunCTests()
+        {
+            DeviceTests.AsAtStart();
+        }
+
+        private const ulong Started = 1UL << 4 | 1UL << 47;
+
+        // Runs the step (as StepRunTests.Run does); before each refresh the unit reports the reading that reading(i) gives; the
+        // run stops the step (its Finish) after the tick stopAt; the unit reports unitFlags.
+        private static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, int stopAt = -1, ulong unitFlags = Started)
+        {
+            IGalleryEvents gallery = new IGalleryEvents(null);
+            PageView document = new PageView("run", 0);
+            step.Configuration = document.TestPage;
+            step.Preferences = document.ResultsPage;
+            FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
+            ulong before = flags.Token;
+            DataBinding display = AppHost.Instance.Commands.Display.Data;
+            DeviceTests.AnsweringDialogs(() =>
+            {
+                bool ready = AppController.Instance.IsReady;
+                AppHost.Instance.Commands.Display.Data = new DataBinding(reading(0), DataBinding.BindingMode.Millimeter);
+                step.ProcessRequest(gallery);
+                flags.Token = unitFlags;
+                for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
+                {
+                    AppHost.Instance.Commands.Display.Data = new DataBinding(reading(i), DataBinding.BindingMode.Millimeter);
+                    AppController.Instance.Refresh();
+                    EventBinder.Tick();
+                    if (i == stopAt)
+                        step.Finish();
+                }
+            });
+            flags.Token = before;
+            AppHost.Instance.Commands.Display.Data = display;
+            return gallery.Outcome;
+        }
+
+        // A step of the type as the editor inserts it: made by the registry from its key.
+        private static T New<T>() where T : ContentPage, new()
+        {
+            return (T)EntryRegistry.Instance.CreateItem(EntryRegistry.Instance.KeyOf(new T()));
+        }
+
+        private static GridControl2 RampStep(double lower, double upper)
+        {
+            GridControl2 step = New<GridControl2>();
+            step.Limits.Bounds = new Range<BorderBinding>(new BorderBinding(lower, BorderBinding.FieldType.Ratio), new BorderBinding(upper, BorderBinding.FieldType.Ratio));
+            return step;
+        }
+
+        // GridControl2 (OpeningState, RampState, ActiveState): channel by channel it measures how fast the unit's reading falls
+        // (1 mm a tick of 0.1 s: 10 mm/s); a rate within the limits passes, a rate beyond them fails.
+        [Fact]
+        public void ARampStepRunsToAPassWithinItsLimitsAndFailsBeyondThem()
+        {
+            GridControl2 step = RampStep(5, 15);
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500 - i));
+            Assert.Equal(10, step.GetRowCell(0).Value.Value, 6);
+            Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(RampStep(20, 30), i => 500 - i));
+        }
+
+        // A unit whose reading is at the on-mark while the step opens ends the step Failure without a ramp.
+        [Fact]
+        public void ARampStepWhoseUnitIsOnAtTheOpeningFails()
+        {
+            GridControl2 step = RampStep(0, 100);
+            Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 0));
+            Assert.Equal(ContentPage.MessageKind.Failure, step.JudgeState);
+        }
+
+        // PageCache4 (Debug/*) and its TerminalState2: for each enabled channel it asks the unit for its check; a check not
+        // answered within its 10 ticks ends the channel Timeout, which the step notes.
+        [Fact]
+        public void AChartStepWhoseCheckIsNotAnsweredTimesOut()
+        {
+            foreach (PageCache4 step in new PageCache4[] { New<PageCache4>(), New<TerminalState2>() })
+            {
+                Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step, i => 500));
+                Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+            }
+        }
+
+        // ChartSeries (Gun____/*): it waits at its first point for the unit; a point not reached within its 10 tries ends the
+        // step Timeout, which it notes.
+        [Fact]
+        public void APointStepWhosePointIsNotReachedTimesOut()
+        {
+            ChartSeries step = New<ChartSeries>();
+            Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step, i => 500));
+            Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+        }
+
+        // Stopped mid-run (Finish), each of these steps ends Suspended: it fails.
+        [Fact]
+        public void StepsStoppedMidRunEndSuspended()
+        {
+            foreach (ContentPage step in new ContentPage[] { New<ChartSeries>(), New<PageCache4>(), RampStep(0, 100), ConveyorStep(0, 100) })
+            {
+                Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 500 - i, 1));
+                Assert.Equal(ContentPage.MessageKind.Suspended, step.JudgeState);
+            }
+        }
+
+        private static SessionState3 ConveyorStep(double lower, double upper)
+        {
+            SessionState3 step = New<SessionState3>();
+            step.FirstBorderSetting.Bounds = new Range<BorderBinding>(new BorderBinding(lower, BorderBinding.FieldType.Ratio), new BorderBinding(upper, BorderBinding.FieldType.Ratio));
+            return step;
+        }
+
+        // SessionState3 (ReadState ... BranchState, StartupState ... MeasuringState): after the hand-off and its waits it takes
+        // the clearance's upper limit from the fall of the unit's reading between two reports (10 mm); within the first
+        // border setting it passes, beyond it it fails.
+        [Fact]
+        public void AConveyorStepRunsToAPassWithinItsLimitAndFailsBeyondIt()
+        {
+            SessionState3 step = ConveyorStep(5, 15);
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500 - 10 * i));
+            Assert.Equal(10, step.UpperLimit.Value, 6);
+            Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(ConveyorStep(20, 30), i => 500 - 10 * i));
+        }
+
+        // A unit that reports its start without the running flag (1 << 47) ends the run at its first report (AppController's
+        // Resumed): ChartSeries (Fail) and SessionState3 (Fallback) end Timeout, which they note.
+        [Fact]
+        public void StepsWhoseUnitEndsTheRunTimeOut()
+        {
+            foreach (ContentPage step in new ContentPage[] { New<ChartSeries>(), ConveyorStep(0, 100) })
+            {
+                Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step, i => 500, -1, 1UL << 4));
+                Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+            }
+        }
+}
+}

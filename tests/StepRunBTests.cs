@@ -1,0 +1,62 @@
+using System.Collections.Generic;
+using App;
+using Xunit;
+
+namespace Program.Tests
+{
+    // The PagingControl, Sequence and PageCache3 steps run to their results on the stand-ins, started as the program starts
+    // its steps: the step's ProcessRequest, AppController's start as the unit reports it, and the EventBinder ticks.
+    public class StepRunBTests
+    {
+        public StepRunBTests()
+        {
+            DeviceTests.AsAtStart();
+        }
+
+        private const ulong Started = 1UL << 4 | 1UL << 47;
+
+        // Runs a step as a test program runs it: the step holds the document's test and results pages, is started
+        // (ProcessRequest), the unit reports a start and the ticks follow until the step has its result.
+        private static IGalleryEvents.StepEnd Run(ContentPage step)
+        {
+            IGalleryEvents gallery = new IGalleryEvents(null);
+            PageView document = new PageView("run", 0);
+            step.Configuration = document.TestPage;
+            step.Preferences = document.ResultsPage;
+            FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
+            ulong before = flags.Token;
+            DeviceTests.AnsweringDialogs(() =>
+            {
+                bool ready = AppController.Instance.IsReady;
+                step.ProcessRequest(gallery);
+                flags.Token = Started;
+                for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
+                {
+                    AppController.Instance.Refresh();
+                    EventBinder.Tick();
+                    if (step is Sequence) System.Console.WriteLine("TRACE " + typeof(Sequence).GetField("scanState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(step).GetType().Name + " " + gallery.Outcome);
+                }
+            });
+            flags.Token = before;
+            return gallery.Outcome;
+        }
+
+        [Fact]
+        public void APagingStepRuns()
+        {
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(new PagingControl()));
+        }
+
+        [Fact]
+        public void ASequenceStepRuns()
+        {
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(new Sequence()));
+        }
+
+        [Fact]
+        public void APageCache3StepRuns()
+        {
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(new PageCache3()));
+        }
+    }
+}

@@ -13,11 +13,11 @@ namespace Program.Tests
             DeviceTests.AsAtStart();
         }
 
-        private const ulong Started = 1UL << 4 | 1UL << 47;
+        private const ulong Started = 1UL << 4 | 1UL << 47, NotStarted = 1UL << 47;
 
         // Runs a step as a test program runs it: the step holds the document's test and results pages, is started
         // (ProcessRequest), the unit reports a start and the ticks follow until the step has its result.
-        private static IGalleryEvents.StepEnd Run(ContentPage step)
+        private static IGalleryEvents.StepEnd Run(ContentPage step, int starts = 200)
         {
             IGalleryEvents gallery = new IGalleryEvents(null);
             PageView document = new PageView("run", 0);
@@ -25,6 +25,7 @@ namespace Program.Tests
             step.Preferences = document.ResultsPage;
             FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
             ulong before = flags.Token;
+            Session.Instance.CurrentTableSetter = new SheetBlockTable();
             DeviceTests.AnsweringDialogs(() =>
             {
                 bool ready = AppController.Instance.IsReady;
@@ -32,9 +33,12 @@ namespace Program.Tests
                 flags.Token = Started;
                 for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
                 {
+                    if (i == starts) flags.Token = NotStarted;
                     AppController.Instance.Refresh();
                     EventBinder.Tick();
-                    if (step is Sequence) System.Console.WriteLine("TRACE " + typeof(Sequence).GetField("scanState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(step).GetType().Name + " " + gallery.Outcome);
+                    foreach (string fn in new[] { "scanState", "pageState", "connectionState" }) { var f = step.GetType().GetField(fn, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance); if (f != null && f.FieldType.IsClass) System.Console.WriteLine("TRACE " + f.GetValue(step).GetType().Name + " " + gallery.Outcome); }
+                    System.Console.WriteLine("TRACE2 " + FeatureState.Instance.IsComplete + " " + FeatureFlags2.Instance.IsReady + " " + FeatureGate.Instance.IsOpen + " " + FeatureState.Instance.IsOverridden + " " + AppHost.Instance.CanProceed(true));
+                    if (false) System.Console.WriteLine("TRACE " + typeof(Sequence).GetField("scanState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(step).GetType().Name + " " + gallery.Outcome);
                 }
             });
             flags.Token = before;
@@ -44,7 +48,7 @@ namespace Program.Tests
         [Fact]
         public void APagingStepRuns()
         {
-            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(new PagingControl()));
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(new PagingControl(), 4));
         }
 
         [Fact]

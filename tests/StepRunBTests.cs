@@ -17,7 +17,7 @@ namespace Program.Tests
 
         // Runs a step as a test program runs it: the step holds the document's test and results pages, is started
         // (ProcessRequest), the unit reports a start and the ticks follow until the step has its result.
-        private static IGalleryEvents.StepEnd Run(ContentPage step, int starts = 200)
+        private static IGalleryEvents.StepEnd Run(ContentPage step, System.Action<int> poll = null)
         {
             IGalleryEvents gallery = new IGalleryEvents(null);
             PageView document = new PageView("run", 0);
@@ -33,11 +33,12 @@ namespace Program.Tests
                 flags.Token = Started;
                 for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
                 {
-                    if (i == starts) flags.Token = NotStarted;
+                    poll?.Invoke(i);
                     AppController.Instance.Refresh();
+                    { var f = step.GetType().GetField("pageState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance); if (f != null) System.Console.WriteLine("TRACE3 " + f.GetValue(step).GetType().Name); }
                     EventBinder.Tick();
                     foreach (string fn in new[] { "scanState", "pageState", "connectionState" }) { var f = step.GetType().GetField(fn, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance); if (f != null && f.FieldType.IsClass) System.Console.WriteLine("TRACE " + f.GetValue(step).GetType().Name + " " + gallery.Outcome); }
-                    System.Console.WriteLine("TRACE2 " + FeatureState.Instance.IsComplete + " " + FeatureFlags2.Instance.IsReady + " " + FeatureGate.Instance.IsOpen + " " + FeatureState.Instance.IsOverridden + " " + AppHost.Instance.CanProceed(true));
+                    System.Console.WriteLine("TRACE2 " + string.Join(",", ContentPage.PrimaryFlags) + " " + RuleEngine.Instance.CheckAndLoad(step.Settings) + " " + FeatureState.Instance.IsComplete + " " + FeatureFlags2.Instance.IsReady + " " + FeatureGate.Instance.IsOpen + " " + FeatureState.Instance.IsOverridden + " " + AppHost.Instance.CanProceed(true));
                     if (false) System.Console.WriteLine("TRACE " + typeof(Sequence).GetField("scanState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(step).GetType().Name + " " + gallery.Outcome);
                 }
             });
@@ -48,7 +49,8 @@ namespace Program.Tests
         [Fact]
         public void APagingStepRuns()
         {
-            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(new PagingControl(), 4));
+            PagingControl step = new PagingControl();
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => { if (i == 3) step.Refresh(); }));
         }
 
         [Fact]

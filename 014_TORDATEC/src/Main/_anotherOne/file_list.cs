@@ -336,14 +336,12 @@ namespace App
             pageState = new StartState8(HostState);
             EventBinder.Subscribe(new EventBinder.HandlerWrapper(MoveLast));
             AppController.Current.Stopped += new AppController.StopHandler(MovePrevious);
-            AppController.Current.Started += new AppController.StartHandler(Refresh);
             AppController.Current.Resumed += new AppController.ResumeHandler(OnDataChanged);
             pageState = pageState.GetCurrent();
         }
         private void DisconnectEvents()
         {
             AppController.Current.Stopped -= new AppController.StopHandler(MovePrevious);
-            AppController.Current.Started -= new AppController.StartHandler(Refresh);
             EventBinder.Unsubscribe(new EventBinder.HandlerWrapper(MoveLast));
             AppController.Current.Resumed -= new AppController.ResumeHandler(OnDataChanged);
         }

@@ -179,8 +179,8 @@ namespace App
 	{
 		public sealed class AssistData
 		{
-			public ColorScheme[] Results { get; set; } = new ColorScheme[4];
-			public DataPoint[] Points { get; set; } = new DataPoint[4];
+			public ColorScheme[] Results { get; set; } = new ColorScheme[8];
+			public DataPoint[] Points { get; set; } = new DataPoint[8];
 		}
 		public sealed class LogicLink
 		{

@@ -73,6 +73,7 @@ namespace App
             axisBinding = new Binding<AxisKind>(Strings.GetString(79453));
             markerBinding = new Binding<ColorScheme>(Strings.GetString(82847));
             columns = new ColumnSet((uint)ConstantTable.ValueLookup(89816));
+            Initialize();
         }
 
         #endregion

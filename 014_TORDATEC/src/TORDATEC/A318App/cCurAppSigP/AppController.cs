@@ -239,7 +239,7 @@ namespace App
         {
             get
             {
-                return new AxisKind[] { this.LastAxis, this.CurrentAxis };
+                return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Repeat(this.LastAxis, ContentPage.EnabledChannels.Length));
             }
         }
 
@@ -247,7 +247,7 @@ namespace App
         {
             get
             {
-                return new AxisKind[] { AppHost.Instance.Devices.Motion.Target };
+                return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Repeat(AppHost.Instance.Devices.Motion.Target, ContentPage.EnabledChannels.Length));
             }
         }
 

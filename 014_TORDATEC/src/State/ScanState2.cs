@@ -81,6 +81,11 @@ namespace App
             {
                 if (c.Flags[(int)c.Checksum])
                 {
+                    // チャンネルの最初のスロット (開始位置)
+                    if (c.Table.Entries[(int)c.Checksum].Count == 0)
+                    {
+                        c.Table.Entries[(int)c.Checksum].Add(new SessionModel.SlotTable.SlotEntry());
+                    }
                     return true;
                 }
                 c.Checksum++;

@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using App;
+using Xunit;
+
+namespace Program.Tests
+{
+    // The state machines of SessionState4, PageCache2, FeatureModule and DialogHost run to their results as the program
+    // runs them: the step's ProcessRequest (or the channel's start), AppController's reports of the unit and the
+    // EventBinder ticks, with the unit's reading coming from the stand-in's display.
+    public class StepRunDTests
+    {
+        public StepRunDTests()
+        {
+            DeviceTests.AsAtStart();
+        }
+
+        private const ulong Started = 1UL << 4 | 1UL << 47, Paused = 1UL << 45 | 1UL << 47;
+
+        // Runs a step as a test program runs it (StepRunTests.Run): the step holds the document's test and results pages, is
+        // started, the unit reports a start and the ticks follow until the step has its result. Before each report the unit
+        // shows the reading that reading(tick) gives, and its flags those of flags(tick).
+        private static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, Func<int, ulong> flags, List<string> states)
+        {
+            IGalleryEvents gallery = new IGalleryEvents(null);
+            PageView document = new PageView("run", 0);
+            step.Configuration = document.TestPage;
+            step.Preferences = document.ResultsPage;
+            FeedbackCommands.FlagSnapshot snapshot = AppHost.Instance.Feedback.Snapshot;
+            FeedbackCommands.DisplayState display = AppHost.Instance.Commands.Display;
+            ulong before = snapshot.Token;
+            DataBinding shown = display.Data;
+            DeviceTests.AnsweringDialogs(() =>
+            {
+                bool ready = AppController.Instance.IsReady;
+                step.ProcessRequest(gallery);
+                for (int i = 0; i < 400 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
+                {
+                    snapshot.Token = flags(i);
+                    display.Data = new DataBinding(reading(i), DataBinding.BindingMode.Millimeter);
+                    AppController.Instance.Refresh();
+                    EventBinder.Tick();
+                    if (step is SessionState4)
+                        states.Add(((SessionState4)step).State.GetType().Name);
+                }
+            });
+            snapshot.Token = before;
+            display.Data = shown;
+            return gallery.Outcome;
+        }
+
+        // A coefficient step whose standard position is 5 mm, approached from 2 mm away.
+        private static SessionState4 CoefficientStep()
+        {
+            SessionState4 step = new SessionState4();
+            step.StdLeftCoef1.Coef = new DataBinding(5, DataBinding.BindingMode.Millimeter);
+            step.LeftCoef1.Coef = new DataBinding(2, DataBinding.BindingMode.Millimeter);
+            return step;
+        }
+
+        // SessionState4 (App/ParseState.cs ...) starts its InitialState on the unit's start and waits in CountedState2 for the
+        // unit to leave the standard position and reach the measuring range; the stand-ins' unit moves (its reading leaves
+        // 5 mm) but never reports the range check (RuleEngine.CheckAndLoad: no sheet table is open), so after its 10 ticks
+        // the step ends Timeout and fails.
+        [Fact]
+        public void ACoefficientStepWhoseUnitNeverReachesTheRangeTimesOut()
+        {
+            List<string> states = new List<string>();
+            SessionState4 step = CoefficientStep();
+            Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 7, i => Started, states));
+            Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+            Assert.Equal(new[] { "CountedState2", "CompletedStage" }, new HashSet<string>(states));
+            Assert.Equal(new DataBinding(7, DataBinding.BindingMode.Millimeter), step.Record.Coef);
+        }
+
+        // The unit's pause (its Ruby flag) mid-step rejects the waiting state: the step ends Suspended and fails at once.
+        [Fact]
+        public void ACoefficientStepPausedMidStepIsSuspended()
+        {
+            List<string> states = new List<string>();
+            SessionState4 step = CoefficientStep();
+            Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 7, i => i < 3 ? Started : Paused, states));
+            Assert.Equal(ContentPage.MessageKind.Suspended, step.JudgeState);
+            Assert.Equal(4, states.Count);
+        }
+    }
+}

@@ -83,5 +83,70 @@ namespace Program.Tests
             Assert.Equal(ContentPage.MessageKind.Suspended, step.JudgeState);
             Assert.Equal(4, states.Count);
         }
+
+        // Runs a device channel of the limits screen (MainForm4) as its start button does: the channel starts, then AppController's
+        // reports of the unit (its Beige start flag) and the ticks follow for 40 ticks; atTick(i) acts before tick i. The
+        // channel's result (Source) as its report left it.
+        private static SignalChannel.ChannelMode RunChannel(SignalChannel channel, Action<int> atTick)
+        {
+            FeedbackCommands.FlagSnapshot snapshot = AppHost.Instance.Feedback.Snapshot;
+            ulong before = snapshot.Token;
+            DeviceTests.AnsweringDialogs(() =>
+            {
+                bool ready = AppController.Instance.IsReady;
+                snapshot.Token = Started;
+                channel.Start();
+                for (int i = 0; i < 40; i++)
+                {
+                    atTick(i);
+                    AppController.Instance.Refresh();
+                    EventBinder.Tick();
+                }
+            });
+            snapshot.Token = before;
+            return channel.Source;
+        }
+
+        // FeatureModule (TORDATEC/StartStep.cs, ProcessStep.cs, Typ/2/09/DTCRF940SRG/*) starts on the unit, waits for the card's
+        // pending text, connects and waits for its ready text, streams until the card's axis is in its callback range and
+        // closes, reporting the channel's result: the card reporting its texts and axis in range passes (no fault); a card
+        // whose text is out of range faults the run in its first wait.
+        [Fact]
+        public void AFeatureModuleRunPassesOnTheCardsTextsAndFaultsOnAnotherText()
+        {
+            Assert.Equal(SignalChannel.ChannelMode.None, RunChannel(FeatureModule.Instance, i => { }));
+            Assert.Equal(Localizer.Translate(Strings.GetString(95837)), FeatureModule.Instance.Description);
+            Choice label = FeedbackSession2.Instance.CurrentLabel;
+            try
+            {
+                FeedbackSession2.Instance.CurrentLabel = new Choice(3, Choice.FormatKind.Count);
+                Assert.Equal(SignalChannel.ChannelMode.Faulted, RunChannel(FeatureModule.Instance, i => { }));
+            }
+            finally
+            {
+                FeedbackSession2.Instance.CurrentLabel = label;
+            }
+        }
+
+        // The operator's disconnect (the limits screen's discard) mid-run closes the run Stopped.
+        [Fact]
+        public void AFeatureModuleRunDisconnectedMidRunStops()
+        {
+            Assert.Equal(SignalChannel.ChannelMode.Stopped, RunChannel(FeatureModule.Instance, i => { if (i == 3) FeatureModule.Instance.Disconnect(); }));
+        }
+
+        // The station's gate opening mid-run resumes the unit where the run cannot proceed: the run closes Faulted.
+        [Fact]
+        public void AFeatureModuleRunWhoseGateOpensMidRunFaults()
+        {
+            try
+            {
+                Assert.Equal(SignalChannel.ChannelMode.Faulted, RunChannel(FeatureModule.Instance, i => FeatureGate.Instance.IsOpen = i >= 3));
+            }
+            finally
+            {
+                FeatureGate.Instance.IsOpen = false;
+            }
+        }
     }
 }

@@ -23,6 +23,9 @@ namespace App
 		{
 			context = new ModuleState();
 			context.Context = state;
+			context.PendingTexts = new Range<Choice>(default(Choice), default(Choice));
+			context.ReadyTexts = new Range<Choice>(default(Choice), default(Choice));
+			context.Callbacks = new Range<AxisKind>(default(AxisKind), default(AxisKind));
 		}
 
 		ModuleState context;

@@ -148,5 +148,36 @@ namespace Program.Tests
                 FeatureGate.Instance.IsOpen = false;
             }
         }
+
+        // PageCache2 (TORDATEC/PageHandler.cs ... transformed/BCH_V1/HMI-FA-BC2.cs), started from the limits screen, goes on
+        // from its stale page after 0.3 s to the start phase; the operator's Next (Stop) sends the unit its interval, the
+        // confirm phase waits 0.3 s, Next sends the margin, Next again reviews and finishes: the record is saved and the
+        // channel reports no fault. Without the operator's Next it stays in its start phase.
+        [Fact]
+        public void APageCacheRunGoesThroughItsPhasesOnTheOperatorsNext()
+        {
+            string reported = Localizer.Translate(Strings.GetString(95837));
+            Assert.Equal(SignalChannel.ChannelMode.None, RunChannel(PageCache2.Instance, i => PageCache2.Instance.Stop()));
+            Assert.Equal(reported, PageCache2.Instance.Description);
+            RunChannel(PageCache2.Instance, i => { });
+            Assert.NotEqual(reported, PageCache2.Instance.Description);
+            PageCache2.Instance.Disconnect();
+        }
+
+        // The operator's disconnect mid-run stops the run; the station's gate opening mid-run (the unit resumed where the run
+        // cannot proceed) faults it.
+        [Fact]
+        public void APageCacheRunStopsOnDisconnectAndFaultsWhenItsGateOpens()
+        {
+            Assert.Equal(SignalChannel.ChannelMode.Stopped, RunChannel(PageCache2.Instance, i => { if (i == 2) PageCache2.Instance.Disconnect(); }));
+            try
+            {
+                Assert.Equal(SignalChannel.ChannelMode.Faulted, RunChannel(PageCache2.Instance, i => FeatureGate.Instance.IsOpen = i >= 2));
+            }
+            finally
+            {
+                FeatureGate.Instance.IsOpen = false;
+            }
+        }
     }
 }

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using App;
 using Xunit;
 
@@ -178,6 +181,58 @@ namespace Program.Tests
             {
                 FeatureGate.Instance.IsOpen = false;
             }
+        }
+
+        // From the program's start: on the limits screen (key "Limits") the page cache's and the command bar's buttons ask
+        // whether to start them; Yes, and OK in the record dialog (no valid record: it is put at the middle of the ranges),
+        // start their runs; the toolbar's Reset (Next, which steps both) takes the page cache through its phases to its report.
+        [Fact]
+        public void ThePageCacheRunsFromTheLimitsScreen()
+        {
+            Timer hand = new Timer { Interval = 100 };
+            hand.Tick += (sender, e) =>
+            {
+                foreach (ActionEventArgs box in Application.OpenForms.OfType<ActionEventArgs>().Where(f => f.Visible).ToList())
+                    box.BeginInvoke((Action)(() => box.DialogResult = box.Status == ActionEventArgs.ActionStatus.YesNo ? DialogResult.Yes : DialogResult.OK));
+            };
+            hand.Start();
+            FeedbackCommands.FlagSnapshot snapshot = AppHost.Instance.Feedback.Snapshot;
+            ulong before = snapshot.Token;
+            using (MainForm13 window = new MainForm13())
+            {
+                window.Show();
+                Application.DoEvents();
+                try
+                {
+                    Assert.True(AppFlags.ShowForm("Limits"));
+                    Application.DoEvents();
+                    MainForm4 screen = Assert.IsType<MainForm4>(AppFlags.CurrentForm);
+                    bool ready = AppController.Instance.IsReady;
+                    snapshot.Token = Started;
+                    Handler(screen, "RequestTitleEdit");
+                    Handler(screen, "RequestBodyEdit");
+                    for (int i = 0; i < 40; i++)
+                    {
+                        Handler(screen, "ResetEditors");
+                        AppController.Instance.Refresh();
+                        EventBinder.Tick();
+                    }
+                    Assert.Equal(SignalChannel.ChannelMode.None, PageCache2.Instance.Source);
+                    Assert.Equal(Localizer.Translate(Strings.GetString(95837)), PageCache2.Instance.Description);
+                }
+                finally
+                {
+                    snapshot.Token = before;
+                    AppFlags.GoHome();
+                    window.Close();
+                    hand.Stop();
+                }
+            }
+        }
+
+        private static void Handler(BaseForm screen, string name)
+        {
+            screen.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null);
         }
     }
 }

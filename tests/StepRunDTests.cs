@@ -189,6 +189,44 @@ namespace Program.Tests
         [Fact]
         public void ThePageCacheRunsFromTheLimitsScreen()
         {
+            OnTheLimitsScreen(screen =>
+            {
+                Handler(screen, "RequestTitleEdit");
+                Handler(screen, "RequestBodyEdit");
+                for (int i = 0; i < 40; i++)
+                {
+                    Handler(screen, "ResetEditors");
+                    AppController.Instance.Refresh();
+                    EventBinder.Tick();
+                }
+                Assert.Equal(SignalChannel.ChannelMode.None, PageCache2.Instance.Source);
+                Assert.Equal(Localizer.Translate(Strings.GetString(95837)), PageCache2.Instance.Description);
+            });
+        }
+
+        // From the program's start: on the limits screen the save button of a service or administrator user asks whether to
+        // start the feature module; OK starts its run, which the unit's reports and the ticks take to its report.
+        [Fact]
+        public void TheFeatureModuleRunsFromTheLimitsScreen()
+        {
+            OnTheLimitsScreen(screen =>
+            {
+                Assert.True(ServiceRegistry.IsAdministrator || ServiceRegistry.IsServiceUser, "the save button offers the start to service and administrator users only");
+                Handler(screen, "ShowSavePageDialog");
+                for (int i = 0; i < 40; i++)
+                {
+                    AppController.Instance.Refresh();
+                    EventBinder.Tick();
+                }
+                Assert.Equal(SignalChannel.ChannelMode.None, FeatureModule.Instance.Source);
+                Assert.Equal(Localizer.Translate(Strings.GetString(95837)), FeatureModule.Instance.Description);
+            });
+        }
+
+        // Opens the limits screen (key "Limits") in the main window as the program does, with the unit reporting its start;
+        // its questions are answered Yes, its other dialogs OK.
+        private static void OnTheLimitsScreen(Action<MainForm4> body)
+        {
             Timer hand = new Timer { Interval = 100 };
             hand.Tick += (sender, e) =>
             {
@@ -209,16 +247,7 @@ namespace Program.Tests
                     MainForm4 screen = Assert.IsType<MainForm4>(AppFlags.CurrentForm);
                     bool ready = AppController.Instance.IsReady;
                     snapshot.Token = Started;
-                    Handler(screen, "RequestTitleEdit");
-                    Handler(screen, "RequestBodyEdit");
-                    for (int i = 0; i < 40; i++)
-                    {
-                        Handler(screen, "ResetEditors");
-                        AppController.Instance.Refresh();
-                        EventBinder.Tick();
-                    }
-                    Assert.Equal(SignalChannel.ChannelMode.None, PageCache2.Instance.Source);
-                    Assert.Equal(Localizer.Translate(Strings.GetString(95837)), PageCache2.Instance.Description);
+                    body(screen);
                 }
                 finally
                 {

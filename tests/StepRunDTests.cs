@@ -76,6 +76,17 @@ namespace Program.Tests
             Assert.Equal(new DataBinding(7, DataBinding.BindingMode.Millimeter), step.Record.Coef);
         }
 
+        // The run's stop (the step's Finish) mid-step fails the waiting state: the step ends Failure.
+        [Fact]
+        public void ACoefficientStepStoppedMidStepFails()
+        {
+            List<string> states = new List<string>();
+            SessionState4 step = CoefficientStep();
+            Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => { if (i == 3) step.Finish(); return 7; }, i => Started, states));
+            Assert.Equal(ContentPage.MessageKind.Failure, step.JudgeState);
+            Assert.Equal(4, states.Count);
+        }
+
         // The unit's pause (its Ruby flag) mid-step rejects the waiting state: the step ends Suspended and fails at once.
         [Fact]
         public void ACoefficientStepPausedMidStepIsSuspended()

@@ -35,6 +35,13 @@ namespace App
 			return valid;
 		}
 
+		/// <summary>The run's stop: the machine fails the step.</summary>
+		public override bool Finish()
+		{
+			parseState = parseState.Fail();
+			return true;
+		}
+
 		void OnStart() { parseState = parseState.Peek(); }
 		void OnReport() { parseState = parseState.Accept(); }
 		void OnTick() { parseState = parseState.Resume(); }

@@ -76,6 +76,13 @@ namespace App
             this.RefreshView();
         }
 
+        /// <summary>Each time the screen shows: the pager and the panel of the test program shown (the reports screen may
+        /// have opened another).</summary>
+        public override void RefreshState()
+        {
+            this.RefreshView();
+        }
+
         /// <summary>Clears the pager and lists the steps of the test program in it again, one row per step (steps count from 1),
         /// each by its title (its type's title where it has none), and marks the selected one.</summary>
         private void ClearAndReport()

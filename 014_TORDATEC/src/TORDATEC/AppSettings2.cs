@@ -49,9 +49,9 @@ namespace App {
             d[ConstantTable.ValueLookup(77820)] = XenonVault.Invoke();
             palette = d;
             PageView document = new PageView(string.Empty, 0);
-            Chart = ChartItems = Channels = Host = ItemHost = PageList = Pages = Source = ActiveHost = Charts = Instance = document;
             Gallery = new IGalleryEvents(document);
             GalleryEvents = CurrentSource = Items = PageSource = ActiveGallery = Current = ActiveView = Gallery;
+            CurrentPage = document;
         }
 
         public static bool Option3 {
@@ -362,7 +362,19 @@ namespace App {
         public static object ActiveItem;
         public static ChartHost ActiveHost;
         public static ChartHost Instance;
-        public static PageView CurrentPage;
+        /// <summary>The test program of the screens (View): the editor builds it, and the file that the reports screen opens
+        /// (MainForm20.LoadDocument) becomes the one that the editor, its gallery and the run screens show; the null that
+        /// the reports screen sets before it opens one leaves them the one they show.</summary>
+        public static PageView CurrentPage {
+            get { return view; }
+            set {
+                view = value;
+                if (value != null) {
+                    Chart = ChartItems = Channels = Host = ItemHost = PageList = Pages = Source = ActiveHost = Charts = Instance = value;
+                    ((IGalleryEvents)Gallery).Pages = value;
+                }
+            }
+        }
         public static string DocumentPath = string.Empty;
         public static string CurrentFile = string.Empty;
         /// <summary>The file chosen in the file browser: the document that the PDF viewer shows.</summary>

@@ -258,7 +258,8 @@ namespace App
 			}
 		}
 
-		/// <summary>Reads the document back from its file; the steps are created through the entry table by their keys.</summary>
+		/// <summary>Reads the document back from its file; the steps are created through the entry table by their keys and added
+		/// as the editor adds them (ItemAdded: the opener gives them the document's pages).</summary>
 		public bool Load()
 		{
 			if (!File.Exists(Name))
@@ -275,7 +276,7 @@ namespace App
 					string name = line.Substring(PageMark.Length);
 					target = line.StartsWith(PageMark) ? pages.Find(p => p.GetType().Name == name) : entries.CreateItem(name);
 					if (target is ChildControl item)
-						items.Add(item);
+						AddItem(item);
 					continue;
 				}
 				int split = line.IndexOf('=');

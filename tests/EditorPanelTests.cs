@@ -116,12 +116,8 @@ namespace Program.Tests
         {
             string folder = Environment.GetEnvironmentVariable("EDITOR_SHOTS");
             if (string.IsNullOrEmpty(folder)) return;
-            Application.DoEvents();
-            using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(window.Width, window.Height))
-            {
-                window.DrawToBitmap(picture, new System.Drawing.Rectangle(0, 0, window.Width, window.Height));
-                picture.Save(Path.Combine(folder, name + ".png"));
-            }
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            System.Diagnostics.Process.Start("bash", "-c \"xwd -root -display $DISPLAY | convert xwd:- " + Path.Combine(folder, name + ".png") + "\"").WaitForExit();
         }
 
         // From the start: the program built in the editor is saved by the reports screen's export (its save dialog),
@@ -283,6 +279,53 @@ namespace Program.Tests
                 Call(panel, "OnLowerCheckClick", lower[1], EventArgs.Empty);
                 Assert.Equal(Alignment.Pass, item.Cells[0].Alignment);
                 Assert.Equal(Alignment.Fail, item.Cells[1].Alignment);
+            });
+        }
+
+        // Shows a page of the editor's panel area by its name, bound to the model, as the editor's page switcher does.
+        private static Control ShowPage(MainForm10 editor, string name, object model)
+        {
+            object pages = Field<object>(editor, "inner");
+            pages.GetType().GetMethod("ShowPage", new[] { typeof(string), typeof(object) }).Invoke(pages, new[] { name, model });
+            Application.DoEvents();
+            return Shown(editor);
+        }
+
+        // PagerForm (its model the two counts and the answer to give, GraniteBeacon): the counts and their difference
+        // reach its boxes; accept answers yes, reject answers no.
+        [Fact]
+        public void PagerPanelShowsTheCountsAndGivesTheAnswer()
+        {
+            WithEditor(editor =>
+            {
+                List<bool> answers = new List<bool>();
+                PagerForm panel = (PagerForm)ShowPage(editor, "PagerForm", new GraniteBeacon { Major = 7, Minor = 3, Source = answers.Add });
+                Assert.Equal("7", Field<Control>(panel, "apbMajor").Text);
+                Assert.Equal("3", Field<Control>(panel, "apbMinor").Text);
+                Assert.Equal("4", Field<Control>(panel, "apbDifference").Text);
+                Call(panel, "pbAccept_Click", panel, EventArgs.Empty);
+                Call(panel, "pbReject_Click", panel, EventArgs.Empty);
+                Assert.Equal(new[] { true, false }, answers);
+            });
+        }
+
+        // MainForm12, the result page of the editor's panel area: the row texts of the program's print step reach the
+        // document's result settings when it shows, and the remark typed in it becomes the document's remark.
+        [Fact]
+        public void ResultPageTakesThePrintRowsAndTheRemarkIntoTheDocument()
+        {
+            WithEditor(editor =>
+            {
+                Insert(editor, Strings.GetString(72642));
+                PrintJob step = (PrintJob)Document.GetItem(1);
+                step.LeftText(0).Value = "Serial";
+                step.GetRightText(0).Value = "A-17";
+                MainForm12 page = (MainForm12)ShowPage(editor, "MainForm12", null);
+                SettingsStore store = ((PageView)Document).Settings;
+                Assert.Equal("Serial", store.GetTitle(0));
+                Assert.Equal("A-17", store.GetUrl(0));
+                Field<TextBox>(page, "textBox_Remark").Text = "checked by night shift";
+                Assert.Equal("checked by night shift", store.FirstText);
             });
         }
     }

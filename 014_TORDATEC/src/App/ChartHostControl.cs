@@ -121,7 +121,7 @@ namespace App
 			OnItemHovered(InstanceHolder105.Call(), ((IGalleryEvents)AppSettings2.GalleryEvents).SelectedIndex);
 		}
 
-		protected override void OnCreateControl()
+		public override void Refresh()
 		{
 			object lockObject = syncRoot;
 			bool lockTaken = ConstantTable.ValueLookup(35992) != 0;
@@ -146,7 +146,7 @@ namespace App
 		{
 			if (timeline != null)
 			{
-				base.OnCreateControl();
+				base.Refresh();
 				UpdateToggles();
 				UpdateSeries();
 			}

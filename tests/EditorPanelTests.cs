@@ -105,19 +105,9 @@ namespace Program.Tests
                 editor.Show();
                 Application.DoEvents();
                 job(editor);
-                Shot(window, Shown(editor).Name);
                 window.Close();
             }
             Reset();
-        }
-
-        // A picture of the window for the one who looks (set EDITOR_SHOTS to a folder).
-        private static void Shot(Form window, string name)
-        {
-            string folder = Environment.GetEnvironmentVariable("EDITOR_SHOTS");
-            if (string.IsNullOrEmpty(folder)) return;
-            for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-            System.Diagnostics.Process.Start("bash", "-c \"xwd -root -display $DISPLAY | convert xwd:- " + Path.Combine(folder, name + ".png") + "\"").WaitForExit();
         }
 
         // From the start: the program built in the editor is saved by the reports screen's export (its save dialog),

@@ -80,7 +80,8 @@ namespace App
         /// have opened another).</summary>
         public override void RefreshState()
         {
-            this.RefreshView();
+            bool flag = ((IGalleryEvents)AppSettings2.Gallery).Rebuild();
+            this.ClearAndReport();
         }
 
         /// <summary>Clears the pager and lists the steps of the test program in it again, one row per step (steps count from 1),

@@ -124,57 +124,63 @@ namespace Program.Tests
             Dictionary<string, BaseForm> registry = new[] { (BaseForm)editor, reports }.ToDictionary(s => s.FormName);
             Assert.Equal(AppFlags.HomeScreen, editor.FormName);
             typeof(MainForm13).GetField("screens", Any).SetValue(window, registry);
-            using (Timer hand = Hand(() => name))
+            string saved = Path.Combine(AppSettings.DataFolder, "Reports", name + ".tpg");
+            try
             {
-                window.Show();
-                AppFlags.GoHome();
-                Application.DoEvents();
-                Insert(editor, Strings.GetString(51904));
-                Insert(editor, Strings.GetString(72558));
-                PageCache3 media = (PageCache3)Document.GetItem(1);
-                media.Title = "Media step";
-                media.Settings.Bounds = new Range<AxisKind>(new AxisKind(2, AxisKind.BoundKind.Bar), new AxisKind(5, AxisKind.BoundKind.Bar));
-                ChartHost built = Document;
+                using (Timer hand = Hand(() => name))
+                {
+                    window.Show();
+                    AppFlags.GoHome();
+                    Application.DoEvents();
+                    Insert(editor, Strings.GetString(51904));
+                    Insert(editor, Strings.GetString(72558));
+                    PageCache3 media = (PageCache3)Document.GetItem(1);
+                    media.Title = "Media step";
+                    media.Settings.Bounds = new Range<AxisKind>(new AxisKind(2, AxisKind.BoundKind.Bar), new AxisKind(5, AxisKind.BoundKind.Bar));
+                    ChartHost built = Document;
 
-                Assert.True(AppFlags.ShowForm("Reports"));
-                Assert.Same(built, AppSettings2.CurrentReport);
-                Dictionary<int, ToolStripButton> buttons = (Dictionary<int, ToolStripButton>)typeof(ChartLayout).GetField("buttons", Any).GetValue(null);
-                buttons[1].PerformClick();
-                Application.DoEvents();
-                string saved = Path.Combine(AppSettings.DataFolder, "Reports", name + ".tpg");
-                Assert.True(File.Exists(saved));
+                    Assert.True(AppFlags.ShowForm("Reports"));
+                    Assert.Same(built, AppSettings2.CurrentReport);
+                    Dictionary<int, ToolStripButton> buttons = (Dictionary<int, ToolStripButton>)typeof(ChartLayout).GetField("buttons", Any).GetValue(null);
+                    buttons[1].PerformClick();
+                    Application.DoEvents();
+                    Assert.True(File.Exists(saved));
 
-                media.Title = "changed after the save";
-                Assert.True(AppFlags.ShowForm("Reports"));
-                Assert.Equal(1, FileImporter.Instance.Import(Field<MainForm20.AuditSource>(reports, "auditSource"), new[] { saved }, false));
-                AppFlags.GoHome();
-                Assert.True(AppFlags.ShowForm("Reports"));
-                PageStripControl files = Field<PageStripControl>(reports, "fileList");
-                files.SelectedIndex = files.Items.IndexOf(name);
-                Application.DoEvents();
+                    media.Title = "changed after the save";
+                    Assert.True(AppFlags.ShowForm("Reports"));
+                    Assert.Equal(1, FileImporter.Instance.Import(Field<MainForm20.AuditSource>(reports, "auditSource"), new[] { saved }, false));
+                    AppFlags.GoHome();
+                    Assert.True(AppFlags.ShowForm("Reports"));
+                    PageStripControl files = Field<PageStripControl>(reports, "fileList");
+                    files.SelectedIndex = files.Items.IndexOf(name);
+                    Application.DoEvents();
 
-                Assert.NotSame(built, Document);
-                Assert.Same(AppSettings2.CurrentPage, Document);
-                Assert.Same(Document, Gallery.Pages);
-                AppFlags.GoHome();
-                Application.DoEvents();
-                Assert.Equal(2, Document.LastIndex);
-                PageCache3 reopened = Assert.IsType<PageCache3>(Document.GetItem(1));
-                Assert.IsType<GridBinding>(Document.GetItem(2));
-                Assert.Equal("Media step", reopened.Title);
-                Assert.Equal(5, reopened.Settings.Bounds.Max.GetValue(AxisKind.BoundKind.Bar));
-                PageStripControl pager = Field<PageStripControl>(editor, "pager");
-                Assert.Equal(new[] { "Media step", ((ContentPage)Document.GetItem(2)).DefaultTitle }, pager.Items.Cast<string>());
-                Assert.Same(reopened, ((BaseForm2)Shown(editor)).Model);
+                    Assert.NotSame(built, Document);
+                    Assert.Same(AppSettings2.CurrentPage, Document);
+                    Assert.Same(Document, Gallery.Pages);
+                    AppFlags.GoHome();
+                    Application.DoEvents();
+                    Assert.Equal(2, Document.LastIndex);
+                    PageCache3 reopened = Assert.IsType<PageCache3>(Document.GetItem(1));
+                    Assert.IsType<GridBinding>(Document.GetItem(2));
+                    Assert.Equal("Media step", reopened.Title);
+                    Assert.Equal(5, reopened.Settings.Bounds.Max.GetValue(AxisKind.BoundKind.Bar));
+                    PageStripControl pager = Field<PageStripControl>(editor, "pager");
+                    Assert.Equal(new[] { "Media step", ((ContentPage)Document.GetItem(2)).DefaultTitle }, pager.Items.Cast<string>());
+                    Assert.Same(reopened, ((BaseForm2)Shown(editor)).Model);
 
-                // an edit in the editor now changes the reopened program
-                Insert(editor, Strings.GetString(72469));
-                Assert.Equal(3, ((ChartHost)AppSettings2.CurrentReport).LastIndex);
+                    // an edit in the editor now changes the reopened program
+                    Insert(editor, Strings.GetString(72469));
+                    Assert.Equal(3, ((ChartHost)AppSettings2.CurrentReport).LastIndex);
+                }
+            }
+            finally
+            {
                 File.Delete(saved);
                 File.Delete(Path.Combine(AppSettings.DataFolder, name + ".tpg"));
+                window.Close();
+                window.Dispose();
             }
-            window.Close();
-            window.Dispose();
         }
 
         // PageBrowserForm (ChartSeries): the selected series' points are listed in its rows, and its chart shows the

@@ -38,6 +38,11 @@ namespace App
         {
             ToolStripButton button = new ToolStripButton(image);
             button.ImageScaling = ToolStripItemImageScaling.None;
+            if (image == null && handler != null)
+            {
+                // the screens' images were in their lost .resx files: such a button shows its command's name
+                button.Text = handler.Method.Name;
+            }
             button.Click += (sender, e) => handler?.Invoke();
             ToolStripButton old;
             if (buttons.TryGetValue(slot, out old))

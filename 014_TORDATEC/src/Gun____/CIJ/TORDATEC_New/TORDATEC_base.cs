@@ -97,7 +97,7 @@ namespace App
 
 		public virtual ParserState2 Evaluate()
 		{
-			this.Context.Origin = AppController.Instance.CurrentTime;
+			this.Context.Origin = AppController.Instance.CurrentValue;
 			SingletonHolder076.Send(this.Context.Messenger, InstanceHolder146.Pack(Strings.GetString(85367), AppController.Instance.CurrentPosition.ToString()));
 			return ParserState2.Result;
 		}

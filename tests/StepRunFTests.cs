@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using App;
+using Xunit;
+
+namespace Program.Tests
+{
+    // ChartSeries, PageCache4 and DialogHost run past the unit's check with the unit's session open (its sheet block table
+    // handed in as the host program does), to the results their states compute from what the unit stand-in reports.
+    public class StepRunFTests
+    {
+        public StepRunFTests()
+        {
+            DeviceTests.AsAtStart();
+        }
+
+        private const ulong Started = 1UL << 4 | 1UL << 47;
+
+        // Runs the step as a test program runs it (StepRunTests.Run) with the unit's sheet block current in the session: before
+        // each report the unit shows the reading reading(i) (mm); the run stops the step (its Finish) after the tick stopAt.
+        // states gets the name of the step's state after each tick.
+        private static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, List<string> states = null, int stopAt = -1)
+        {
+            IGalleryEvents gallery = new IGalleryEvents(null);
+            PageView document = new PageView("run", 0);
+            step.Configuration = document.TestPage;
+            step.Preferences = document.ResultsPage;
+            FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
+            ulong before = flags.Token;
+            DataBinding shown = AppHost.Instance.Commands.Display.Data;
+            Session.Instance.CurrentTableSetter = new SheetBlockTable();
+            try
+            {
+                DeviceTests.AnsweringDialogs(() =>
+                {
+                    bool ready = AppController.Instance.IsReady;
+                    AppHost.Instance.Commands.Display.Data = new DataBinding(reading(0), DataBinding.BindingMode.Millimeter);
+                    step.ProcessRequest(gallery);
+                    flags.Token = Started;
+                    for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
+                    {
+                        AppHost.Instance.Commands.Display.Data = new DataBinding(reading(i), DataBinding.BindingMode.Millimeter);
+                        AppController.Instance.Refresh();
+                        EventBinder.Tick();
+                        if (states != null)
+                            states.Add((step is PageCache4 ? typeof(PageCache4) : step.GetType()).GetField("state", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(step).GetType().Name);
+                        if (i == stopAt)
+                            step.Finish();
+                    }
+                });
+            }
+            finally
+            {
+                flags.Token = before;
+                AppHost.Instance.Commands.Display.Data = shown;
+                Session.Instance.CurrentTableSetter = null;
+            }
+            return gallery.Outcome;
+        }
+
+        private static T New<T>() where T : ContentPage, new()
+        {
+            return (T)EntryRegistry.Instance.CreateItem(EntryRegistry.Instance.KeyOf(new T()));
+        }
+
+        // A point step of the series 10 mm and 20 mm, the reference 2 mm and an amount of 1 s to hold each point.
+        private static ChartSeries PointStep(params double[] points)
+        {
+            ChartSeries step = New<ChartSeries>();
+            step.PointCount = points.Length;
+            for (int i = 0; i < points.Length; i++)
+                step.TrySetPoint(i, new DataBinding(points[i], DataBinding.BindingMode.Millimeter));
+            step.Reference = new DataBinding(2, DataBinding.BindingMode.Millimeter);
+            step.Amount = new Quantity(1, Quantity.ConditionKind.Second);
+            return step;
+        }
+
+        // ChartSeries (Gun____/*, InitialState4): for each point the unit's reading passes the point by the reference (the
+        // unit's check, now answered), comes back to the point within the reference and holds it: both points done, it passes.
+        // A reading that comes back below the point less the reference overshot it: the step fails.
+        [Fact]
+        public void APointStepPassesWhenTheUnitHoldsEachPointAndFailsWhenItOvershoots()
+        {
+            List<string> states = new List<string>();
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(PointStep(10, 20), i => i < 5 ? 0 : i < 10 ? 13 : i < 20 ? 9 : i < 25 ? 23 : 19, states));
+            Assert.Equal(new[] { "RepeatState3", "ValueState", "EndState", "InitialState4", "TerminalState" }, new List<string>(new HashSet<string>(states)).ToArray());
+            ChartSeries overshot = PointStep(10);
+            Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(overshot, i => i < 5 ? 0 : i < 10 ? 13 : 7));
+            Assert.Equal(ContentPage.MessageKind.Failure, overshot.JudgeState);
+        }
+
+        // A unit that passes the point and never comes back to it: ValueState waits its 1 s (10 ticks of 0.1 s) and the step
+        // ends Timeout, which it notes.
+        [Fact]
+        public void APointStepWhoseUnitNeverComesBackTimesOut()
+        {
+            List<string> states = new List<string>();
+            ChartSeries step = PointStep(10);
+            Assert.Equal(IGalleryEvents.StepEnd.Noted, Run(step, i => 13, states));
+            Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
+            Assert.Equal(10, states.FindAll(s => s == "ValueState").Count);
+        }
+
+        // PageCache4 (Debug/*) and its TerminalState2: with the unit's check answered, each enabled channel is connected (2
+        // ticks) and loaded (3 of the unit's starts) in turn; all loaded, the step passes. (Its states read no measurement,
+        // so there is no fail from one; its timeout is StepRunCTests'.)
+        [Fact]
+        public void AChartStepWhoseChecksAreAnsweredLoadsEachChannelAndPasses()
+        {
+            foreach (PageCache4 step in new PageCache4[] { New<PageCache4>(), New<TerminalState2>() })
+            {
+                List<string> states = new List<string>();
+                Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500, states));
+                Assert.Equal(ContentPage.MessageKind.None, step.JudgeState);
+                int loads = 0;
+                for (int i = 1; i < states.Count; i++)
+                    if (states[i] == "LoadingState" && states[i - 1] != "LoadingState")
+                        loads++;
+                Assert.Equal(Array.FindAll(ContentPage.DefaultMask, m => m).Length, loads);
+                Assert.Equal("ClosedState2", states[states.Count - 1]);
+            }
+        }
+    }
+}

@@ -120,5 +120,63 @@ namespace Program.Tests
                 Assert.Equal("ClosedState2", states[states.Count - 1]);
             }
         }
+
+        // DialogHost's machine (ContiCode/ViewState.cs, Parent/OperAvatarDataXchg.cs), ticked as PluginHost ticks it
+        // (DialogHost.Advance), with the unit registered (AppController.IsReady) and the settings saved (as the settings
+        // screen saves them; the file is put back afterwards). Tests are allowed; after the first tick the host reports its
+        // testing flag and, where received, that all its answers are in (nothing in this program sets them: the host does).
+        // Returns the state after each tick, with "+sent" / "+received" / "+testing" for the exchange flags then set.
+        private static List<string> DialogCycle(bool received)
+        {
+            DialogHost.DialogState machine = (DialogHost.DialogState)typeof(DialogHost).GetField("machine", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            System.Reflection.FieldInfo current = typeof(DialogHost).GetField("current", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            List<string> states = new List<string>();
+            string config = AppSettings.ConfigFilePath;
+            byte[] saved = System.IO.File.ReadAllBytes(config);
+            try
+            {
+                DeviceTests.AnsweringDialogs(() =>
+                {
+                    AppSettings4.SaveSettings();
+                    bool ready = AppController.Instance.IsReady;
+                    DialogHost.Restart();
+                    DialogHost.TestsAllowed = true;
+                    for (int i = 0; i < 5; i++)
+                    {
+                        DialogHost.Advance();
+                        states.Add(current.GetValue(null).GetType().Name + (machine.AllSent ? "+sent" : "") + (machine.AllReceived ? "+received" : "") + (machine.TestingActive ? "+testing" : ""));
+                        if (i == 0)
+                        {
+                            machine.TestingActive = true;
+                            machine.AllReceived = received;
+                        }
+                    }
+                });
+            }
+            finally
+            {
+                DialogHost.TestsAllowed = false;
+                machine.Reset();
+                DialogHost.Restart();
+                System.IO.File.WriteAllBytes(config, saved);
+            }
+            return states;
+        }
+
+        // While the host is testing and has all its answers in, the machine checks the settings and limits, logs and sends its
+        // request (ValidatingState: all sent), takes the unit's report (CompletionState: AppController.Refresh) and, the
+        // exchange done, clears its flags and goes back to wait for the next test (ReadyState6, testing off).
+        [Fact]
+        public void TheDialogHostsExchangeRunsOnceTheHostIsTestingWithItsAnswersIn()
+        {
+            Assert.Equal(new[] { "RetryState", "ValidatingState+received+testing", "CompletionState+sent+received+testing", "CompletionState+testing", "ReadyState6" }, DialogCycle(true).ToArray());
+        }
+
+        // Testing without all the answers in: ValidatingState sends nothing and goes back to ReadyState6, which ends the testing.
+        [Fact]
+        public void TheDialogHostSendsNothingWhileTheHostsAnswersAreNotIn()
+        {
+            Assert.Equal(new[] { "RetryState", "ValidatingState+testing", "ReadyState6", "RetryState", "ReadyState6" }, DialogCycle(false).ToArray());
+        }
     }
 }

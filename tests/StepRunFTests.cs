@@ -5,8 +5,9 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // ChartSeries, PageCache4 and DialogHost run past the unit's check with the unit's session open (its sheet block table
-    // handed in as the host program does), to the results their states compute from what the unit stand-in reports.
+    // ChartSeries and PageCache4 run past the unit's check with the unit's session open (its sheet block table handed in as
+    // the host program does) to the results their states compute from what the unit stand-in reports; DialogHost's machine
+    // runs its exchange once the host reports its testing flag and answers.
     public class StepRunFTests
     {
         public StepRunFTests()
@@ -17,9 +18,8 @@ namespace Program.Tests
         private const ulong Started = 1UL << 4 | 1UL << 47;
 
         // Runs the step as a test program runs it (StepRunTests.Run) with the unit's sheet block current in the session: before
-        // each report the unit shows the reading reading(i) (mm); the run stops the step (its Finish) after the tick stopAt.
-        // states gets the name of the step's state after each tick.
-        private static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, List<string> states = null, int stopAt = -1)
+        // each report the unit shows the reading reading(i) (mm); states gets the name of the step's state after each tick.
+        private static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, List<string> states = null)
         {
             IGalleryEvents gallery = new IGalleryEvents(null);
             PageView document = new PageView("run", 0);
@@ -44,8 +44,6 @@ namespace Program.Tests
                         EventBinder.Tick();
                         if (states != null)
                             states.Add((step is PageCache4 ? typeof(PageCache4) : step.GetType()).GetField("state", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(step).GetType().Name);
-                        if (i == stopAt)
-                            step.Finish();
                     }
                 });
             }
@@ -63,7 +61,7 @@ namespace Program.Tests
             return (T)EntryRegistry.Instance.CreateItem(EntryRegistry.Instance.KeyOf(new T()));
         }
 
-        // A point step of the series 10 mm and 20 mm, the reference 2 mm and an amount of 1 s to hold each point.
+        // A point step with these points (mm), its reference 2 mm and its amount 1 s.
         private static ChartSeries PointStep(params double[] points)
         {
             ChartSeries step = New<ChartSeries>();

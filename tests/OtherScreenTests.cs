@@ -52,7 +52,7 @@ namespace Program.Tests
         }
 
         // A setting of the program's configuration (appSettings), as a user writes it in the program's .config file.
-        private static void Setting(string name, string value)
+        internal static void Setting(string name, string value)
         {
             Type manager = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration");
             object system = manager.GetField("configSystem", Any).GetValue(null);
@@ -73,7 +73,7 @@ namespace Program.Tests
             owner.GetType().GetMethod(name, Any).Invoke(owner, args);
         }
 
-        private static void Click(int slot)
+        internal static void Click(int slot)
         {
             Dictionary<int, ToolStripButton> buttons = (Dictionary<int, ToolStripButton>)typeof(ChartLayout).GetField("buttons", Any).GetValue(null);
             Assert.True(buttons[slot].Enabled);
@@ -88,7 +88,7 @@ namespace Program.Tests
             return folder;
         }
 
-        private static string Stub(string name)
+        internal static string Stub(string name)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "stubs")))

@@ -15,78 +15,9 @@ namespace Program.Tests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
-        // The main window with the home screen and the given screens as its registry; message boxes are closed (Yes
-        // where they ask) and the save dialog takes ExportName.
-        private sealed class Host : IDisposable
-        {
-            public readonly BaseForm Home = new BaseForm { FormName = AppFlags.HomeScreen };
-            public string ExportName = string.Empty;
-            private readonly MainForm13 window = new MainForm13();
-            private readonly Timer hand = new Timer { Interval = 100 };
-
-            public Host(params BaseForm[] screens)
-            {
-                hand.Tick += (sender, e) =>
-                {
-                    foreach (ActionEventArgs box in Application.OpenForms.OfType<ActionEventArgs>().Where(f => f.Visible).ToList())
-                    {
-                        if (box.Status == ActionEventArgs.ActionStatus.YesNo) box.DialogResult = DialogResult.Yes; else box.Close();
-                    }
-                    foreach (ExportRequest request in Application.OpenForms.OfType<ExportRequest>().Where(f => f.Visible).ToList())
-                    {
-                        request.ReportName = ExportName;
-                        typeof(ExportRequest).GetMethod("Accept", Any).Invoke(request, null);
-                    }
-                };
-                hand.Start();
-                Dictionary<string, BaseForm> registry = screens.ToDictionary(s => s.FormName);
-                registry[Home.FormName] = Home;
-                typeof(MainForm13).GetField("screens", Any).SetValue(window, registry);
-                window.Show();
-                Application.DoEvents();
-            }
-
-            public void Dispose()
-            {
-                window.Close();
-                window.Dispose();
-                hand.Dispose();
-            }
-        }
-
-        // A setting of the program's configuration (appSettings), as a user writes it in the program's .config file.
-        private static void Setting(string name, string value)
-        {
-            Type manager = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration");
-            object system = manager.GetField("configSystem", Any).GetValue(null);
-            object configuration = system.GetType().GetProperty("Configuration", Any).GetValue(system);
-            object section = configuration.GetType().GetProperty("AppSettings").GetValue(configuration);
-            object settings = section.GetType().GetProperty("Settings").GetValue(section);
-            settings.GetType().GetMethod("Remove", new[] { typeof(string) }).Invoke(settings, new object[] { name });
-            settings.GetType().GetMethod("Add", new[] { typeof(string), typeof(string) }).Invoke(settings, new object[] { name, value });
-        }
-
-        private static string Stub(string name)
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            return Path.Combine(dir, "stubs", name);
-        }
-
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, Any).GetValue(owner);
-        }
-
-        private static void Click(int slot)
-        {
-            Dictionary<int, ToolStripButton> buttons = (Dictionary<int, ToolStripButton>)typeof(ChartLayout).GetField("buttons", Any).GetValue(null);
-            Assert.True(buttons[slot].Enabled);
-            buttons[slot].PerformClick();
-            Application.DoEvents();
         }
 
         // a step of the type made by the editor's insert menu, appended to the document
@@ -106,8 +37,8 @@ namespace Program.Tests
         public void ReportsBuildsTheExportedTestProgramIntoItsPdfAndShowsIt()
         {
             string data = Path.Combine(Path.GetTempPath(), "rb13_" + Guid.NewGuid().ToString("N"));
-            Setting("DataFolder", data);
-            Setting("ConverterFolder", Stub("converter"));
+            OtherScreenTests.Setting("DataFolder", data);
+            OtherScreenTests.Setting("ConverterFolder", OtherScreenTests.Stub("converter"));
             GlobalSettings.FullReport = false;
             PageView program = new PageView(Path.Combine(AppSettings.DataFolder, "valve.tpg"), 0);
             program.Title = "Valve line 3";
@@ -116,16 +47,16 @@ namespace Program.Tests
             Insert(program, typeof(Sequence), "Seat");
             Insert(program, typeof(GaugeView), "Drain");
             Assert.True(program.Save());
-            using (Host host = new Host(new MainForm20(), new PdfViewerControl()))
+            using (ReportScreenTests.Host host = new ReportScreenTests.Host(new MainForm20(), new PdfViewerControl()))
             {
                 Assert.True(AppFlags.ShowForm("Reports"));
                 PageStripControl files = Field<PageStripControl>(AppFlags.CurrentForm, "fileList");
                 files.SelectedIndex = files.Items.IndexOf("valve");
                 foreach (string field in new[] { "entryOne", "entryTwo", "entryThree", "domainName" }) Field<AuditField>(AppFlags.CurrentForm, field).Value = "QA";
-                Click(0);
+                OtherScreenTests.Click(0);
                 Assert.Contains("Seat", string.Join(" ", PdfPages.Read(Path.Combine(data, "valveE.pdf"))));
                 host.ExportName = "valve_report";
-                Click(1);
+                OtherScreenTests.Click(1);
                 Assert.Equal("PdfViewer", AppFlags.CurrentForm.FormName);
                 string reports = Path.Combine(data, "Reports");
                 AxAcroPDFLib.AxAcroPDF viewer = Field<AxAcroPDFLib.AxAcroPDF>(AppFlags.CurrentForm, "axAcroPDF1");

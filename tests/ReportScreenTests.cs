@@ -16,7 +16,7 @@ namespace Program.Tests
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         // The main window with the home screen and the given screens as its registry; message boxes are answered Yes or closed.
-        private sealed class Host : IDisposable
+        internal sealed class Host : IDisposable
         {
             public readonly BaseForm Home = new BaseForm { FormName = AppFlags.HomeScreen };
             public string ExportName = string.Empty;
@@ -58,14 +58,6 @@ namespace Program.Tests
             return (T)owner.GetType().GetField(name, Any).GetValue(owner);
         }
 
-        private static void Click(int slot)
-        {
-            Dictionary<int, ToolStripButton> buttons = (Dictionary<int, ToolStripButton>)typeof(ChartLayout).GetField("buttons", Any).GetValue(null);
-            Assert.True(buttons[slot].Enabled);
-            buttons[slot].PerformClick();
-            Application.DoEvents();
-        }
-
         // a step of the type made by the editor's insert menu, appended to the document
         private static ContentPage Insert(ChartHost document, Type type)
         {
@@ -104,7 +96,7 @@ namespace Program.Tests
                 Assert.False(spinner.GetItemChecked(2));
                 spinner.SetItemChecked(2, true);
                 Assert.False(spinner.GetItemChecked(2));
-                Click(1);
+                OtherScreenTests.Click(1);
                 Assert.Equal(new[] { true, true, false }, new[] { mandatory.Selected, first.Selected, second.Selected });
                 string line = File.ReadAllLines(Path.Combine(AppSettings.DataFolder, "Audit.log")).Last();
                 Assert.Contains("StepSelection: Selected size: 0", line);
@@ -136,13 +128,13 @@ namespace Program.Tests
                 Assert.Equal("Valve line 3", AppSettings2.CurrentReport.Title);
                 string[] fields = { "entryOne", "entryTwo", "entryThree", "domainName" };
                 foreach (string field in fields) Field<AuditField>(screen, field).Value = "Inspector " + field;
-                Click(0);
+                OtherScreenTests.Click(0);
                 Assert.Contains(name, File.ReadAllLines(Path.Combine(AppSettings.DataFolder, "Audit.log")).Last());
                 Assert.Equal("ItemPicker", AppFlags.CurrentForm.FormName);
                 Assert.Equal(fields.Select(f => "Inspector " + f), Enumerable.Range(0, 4).Select(i => AppSettings2.CurrentReport.Settings.GetName((uint)i)));
                 AppFlags.GoBack();
                 host.ExportName = name + "_export";
-                Click(1);
+                OtherScreenTests.Click(1);
                 string exported = Path.Combine(AppSettings.DataFolder, "Reports", name + "_export.tpg");
                 PageView report = new PageView(exported, 0);
                 Assert.True(report.Load());

@@ -16,8 +16,9 @@ namespace Program.Tests
         private const ulong Started = 1UL << 4 | 1UL << 47;
 
         // Runs the step (as StepRunTests.Run does); before each refresh the unit reports the reading that reading(i) gives; the
-        // run stops the step (its Finish) after the tick stopAt; the unit reports unitFlags.
-        private static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, int stopAt = -1, ulong unitFlags = Started)
+        // run stops the step (its Finish) after the tick stopAt; the unit reports unitFlags. With sessionOpen the unit's sheet
+        // block table is current in the session (handed in as the host program does); afterTick is called after each tick.
+        internal static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, int stopAt = -1, ulong unitFlags = Started, bool sessionOpen = false, Action afterTick = null)
         {
             IGalleryEvents gallery = new IGalleryEvents(null);
             PageView document = new PageView("run", 0);
@@ -26,23 +27,35 @@ namespace Program.Tests
             FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
             ulong before = flags.Token;
             DataBinding display = AppHost.Instance.Commands.Display.Data;
-            DeviceTests.AnsweringDialogs(() =>
+            if (sessionOpen)
+                Session.Instance.CurrentTableSetter = new SheetBlockTable();
+            try
             {
-                bool ready = AppController.Instance.IsReady;
-                AppHost.Instance.Commands.Display.Data = new DataBinding(reading(0), DataBinding.BindingMode.Millimeter);
-                step.ProcessRequest(gallery);
-                flags.Token = unitFlags;
-                for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
+                DeviceTests.AnsweringDialogs(() =>
                 {
-                    AppHost.Instance.Commands.Display.Data = new DataBinding(reading(i), DataBinding.BindingMode.Millimeter);
-                    AppController.Instance.Refresh();
-                    EventBinder.Tick();
-                    if (i == stopAt)
-                        step.Finish();
-                }
-            });
-            flags.Token = before;
-            AppHost.Instance.Commands.Display.Data = display;
+                    bool ready = AppController.Instance.IsReady;
+                    AppHost.Instance.Commands.Display.Data = new DataBinding(reading(0), DataBinding.BindingMode.Millimeter);
+                    step.ProcessRequest(gallery);
+                    flags.Token = unitFlags;
+                    for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
+                    {
+                        AppHost.Instance.Commands.Display.Data = new DataBinding(reading(i), DataBinding.BindingMode.Millimeter);
+                        AppController.Instance.Refresh();
+                        EventBinder.Tick();
+                        if (i == stopAt)
+                            step.Finish();
+                        if (afterTick != null)
+                            afterTick();
+                    }
+                });
+            }
+            finally
+            {
+                flags.Token = before;
+                AppHost.Instance.Commands.Display.Data = display;
+                if (sessionOpen)
+                    Session.Instance.CurrentTableSetter = null;
+            }
             return gallery.Outcome;
         }
 

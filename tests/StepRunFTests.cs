@@ -15,45 +15,15 @@ namespace Program.Tests
             DeviceTests.AsAtStart();
         }
 
-        private const ulong Started = 1UL << 4 | 1UL << 47;
-
-        // Runs the step as a test program runs it (StepRunTests.Run) with the unit's sheet block current in the session: before
+        // Runs the step as a test program runs it (StepRunCTests.Run) with the unit's sheet block current in the session: before
         // each report the unit shows the reading reading(i) (mm); states gets the name of the step's state after each tick.
         private static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, List<string> states = null)
         {
-            IGalleryEvents gallery = new IGalleryEvents(null);
-            PageView document = new PageView("run", 0);
-            step.Configuration = document.TestPage;
-            step.Preferences = document.ResultsPage;
-            FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
-            ulong before = flags.Token;
-            DataBinding shown = AppHost.Instance.Commands.Display.Data;
-            Session.Instance.CurrentTableSetter = new SheetBlockTable();
-            try
+            return StepRunCTests.Run(step, reading, sessionOpen: true, afterTick: () =>
             {
-                DeviceTests.AnsweringDialogs(() =>
-                {
-                    bool ready = AppController.Instance.IsReady;
-                    AppHost.Instance.Commands.Display.Data = new DataBinding(reading(0), DataBinding.BindingMode.Millimeter);
-                    step.ProcessRequest(gallery);
-                    flags.Token = Started;
-                    for (int i = 0; i < 200 && gallery.Outcome == IGalleryEvents.StepEnd.Running; i++)
-                    {
-                        AppHost.Instance.Commands.Display.Data = new DataBinding(reading(i), DataBinding.BindingMode.Millimeter);
-                        AppController.Instance.Refresh();
-                        EventBinder.Tick();
-                        if (states != null)
-                            states.Add((step is PageCache4 ? typeof(PageCache4) : step.GetType()).GetField("state", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(step).GetType().Name);
-                    }
-                });
-            }
-            finally
-            {
-                flags.Token = before;
-                AppHost.Instance.Commands.Display.Data = shown;
-                Session.Instance.CurrentTableSetter = null;
-            }
-            return gallery.Outcome;
+                if (states != null)
+                    states.Add((step is PageCache4 ? typeof(PageCache4) : step.GetType()).GetField("state", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(step).GetType().Name);
+            });
         }
 
         private static T New<T>() where T : ContentPage, new()

@@ -68,25 +68,6 @@ namespace Program.Tests
             Gallery.Rebuild();
         }
 
-        // Inserts a step through the editor's menu entry of that key (as the insert menu does).
-        private static void Insert(MainForm10 editor, string key)
-        {
-            MenuPanel menu = Field<MenuPanel>(editor, "contextMenu");
-            System.Collections.IList[] entries = Field<System.Collections.IList[]>(menu, "entries");
-            object entry = entries.Where(list => list != null).SelectMany(list => list.Cast<object>())
-                .First(e => (string)e.GetType().GetField("Name").GetValue(e) == key);
-            ((EventHandler)entry.GetType().GetField("Handler").GetValue(entry))(menu, EventArgs.Empty);
-            Application.DoEvents();
-        }
-
-        // Selects the step at that place (from 1) as a click on its row of the step list does.
-        private static void Select(MainForm10 editor, int index)
-        {
-            PageStripControl pager = Field<PageStripControl>(editor, "pager");
-            pager.SelectedIndex = index - 1;
-            Call(editor, "CheckPageAndRefresh", pager, EventArgs.Empty);
-        }
-
         private static Control Shown(MainForm10 editor)
         {
             return Field<Panel>(editor, "headerPanel").Controls.Cast<Control>().Single(p => p.Visible);
@@ -132,8 +113,8 @@ namespace Program.Tests
                     window.Show();
                     AppFlags.GoHome();
                     Application.DoEvents();
-                    Insert(editor, Strings.GetString(51904));
-                    Insert(editor, Strings.GetString(72558));
+                    EditorTests.Insert(editor, Strings.GetString(51904));
+                    EditorTests.Insert(editor, Strings.GetString(72558));
                     PageCache3 media = (PageCache3)Document.GetItem(1);
                     media.Title = "Media step";
                     media.Settings.Bounds = new Range<AxisKind>(new AxisKind(2, AxisKind.BoundKind.Bar), new AxisKind(5, AxisKind.BoundKind.Bar));
@@ -170,7 +151,7 @@ namespace Program.Tests
                     Assert.Same(reopened, ((BaseForm2)Shown(editor)).Model);
 
                     // an edit in the editor now changes the reopened program
-                    Insert(editor, Strings.GetString(72469));
+                    EditorTests.Insert(editor, Strings.GetString(72469));
                     Assert.Equal(3, ((ChartHost)AppSettings2.CurrentReport).LastIndex);
                 }
             }
@@ -190,15 +171,15 @@ namespace Program.Tests
         {
             WithEditor(editor =>
             {
-                Insert(editor, Strings.GetString(51904));
-                Insert(editor, Strings.GetString(63917));
+                EditorTests.Insert(editor, Strings.GetString(51904));
+                EditorTests.Insert(editor, Strings.GetString(63917));
                 ChartSeries step = (ChartSeries)Document.GetItem(1);
                 step.PointCount = 3;
                 step.TrySetPoint(0, new DataBinding(1.5, DataBinding.BindingMode.Millimeter));
                 step.TrySetPoint(1, new DataBinding(4, DataBinding.BindingMode.Millimeter));
                 step.TrySetPoint(2, new DataBinding(2.5, DataBinding.BindingMode.Millimeter));
-                Select(editor, 2);
-                Select(editor, 1);
+                EditorTests.Select(editor, 2);
+                EditorTests.Select(editor, 1);
                 PageBrowserForm panel = (PageBrowserForm)Shown(editor);
                 Assert.Same(step, panel.Model);
                 ListView rows = Field<ListView>(panel, "listView");
@@ -220,8 +201,8 @@ namespace Program.Tests
         {
             WithEditor(editor =>
             {
-                Insert(editor, Strings.GetString(51904));
-                Insert(editor, Strings.GetString(72530));
+                EditorTests.Insert(editor, Strings.GetString(51904));
+                EditorTests.Insert(editor, Strings.GetString(72530));
                 // the channels chosen on the editor's channel strip: the first one
                 bool[] channels = ContentPage.ChannelEnabled;
                 bool[] chosen = new bool[channels.Length];
@@ -233,8 +214,8 @@ namespace Program.Tests
                     step.TrackSet[0].Clear();
                     step.TrackSet[0].Add(new Timeline.Cell { anchor = new Quantity(2, Quantity.ConditionKind.Second), span = new ColorScheme(30, 0, ColorScheme.RangeKind.Normal) });
                     step.TrackSet[0].Add(new Timeline.Cell { anchor = new Quantity(5, Quantity.ConditionKind.Second), span = new ColorScheme(70, 0, ColorScheme.RangeKind.Normal) });
-                    Select(editor, 2);
-                    Select(editor, 1);
+                    EditorTests.Select(editor, 2);
+                    EditorTests.Select(editor, 1);
                     ChartHostControl panel = (ChartHostControl)Shown(editor);
                     Assert.Same(step, panel.Model);
                     object line = ((System.Collections.IList)Field<object>(Field<ChartControl>(panel, "chart"), "lines"))[0];
@@ -255,14 +236,14 @@ namespace Program.Tests
         {
             WithEditor(editor =>
             {
-                Insert(editor, Strings.GetString(51904));
-                Insert(editor, Strings.GetString(70726));
+                EditorTests.Insert(editor, Strings.GetString(51904));
+                EditorTests.Insert(editor, Strings.GetString(70726));
                 PagingControl step = (PagingControl)Document.GetItem(1);
                 PagingControl.PageItem item = step.PageItems[step.CurrentIndex - 1];
                 item.First = new Setting<AxisKind>("First", new AxisKind(3, AxisKind.BoundKind.Bar));
                 item.Second = new Setting<AxisKind>("Second", new AxisKind(8, AxisKind.BoundKind.Bar));
-                Select(editor, 2);
-                Select(editor, 1);
+                EditorTests.Select(editor, 2);
+                EditorTests.Select(editor, 1);
                 MainForm7 panel = (MainForm7)Shown(editor);
                 Assert.Same(step, panel.Model);
                 SeriesItem chart = Field<SeriesItem>(panel, "mainChart");
@@ -312,7 +293,7 @@ namespace Program.Tests
         {
             WithEditor(editor =>
             {
-                Insert(editor, Strings.GetString(72642));
+                EditorTests.Insert(editor, Strings.GetString(72642));
                 PrintJob step = (PrintJob)Document.GetItem(1);
                 step.LeftText(0).Value = "Serial";
                 step.GetRightText(0).Value = "A-17";

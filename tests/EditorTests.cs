@@ -72,7 +72,7 @@ namespace Program.Tests
         }
 
         // The insert command of the menu entry for that step key (the entries the editor registers in its context menu).
-        private static void Insert(MainForm10 editor, string key)
+        internal static void Insert(MainForm10 editor, string key)
         {
             MenuPanel menu = (MenuPanel)typeof(MainForm10).GetField("contextMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
             System.Collections.IList[] entries = (System.Collections.IList[])typeof(MenuPanel).GetField("entries", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
@@ -265,7 +265,7 @@ namespace Program.Tests
         }
     
         // Selects the step at that place (steps count from 1) as a click on its row of the step list does.
-        private static void Select(MainForm10 editor, int index)
+        internal static void Select(MainForm10 editor, int index)
         {
             PageStripControl pager = Field<PageStripControl>(editor, "pager");
             pager.SelectedIndex = index - 1;

@@ -25,7 +25,7 @@ namespace Examples
             timer.Tick += (s, e) =>
             {
                 count++;
-                port.Write("W1=" + count);
+                port.Read("W1=" + count, out _);
                 port.Read("R1", out string value);
                 Console.WriteLine("register 1 = " + value);
             };

@@ -8,7 +8,7 @@ namespace Examples
         [STAThread]
         private static int Main(string[] args)
         {
-            Type example = args.Length == 1 ? Type.GetType("Examples.Example_" + args[0]) : null;
+            Type example = args.Length >= 1 ? Type.GetType("Examples.Example_" + args[0]) : null;
             if (example == null)
             {
                 Console.Error.WriteLine("usage: Examples.exe PART (a part that has an example, such as 005_PELSALIX)");

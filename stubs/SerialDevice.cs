@@ -1,8 +1,9 @@
 // Stand-in for the serial device that 004_Base's Workbook talks to (framed packets: STX, two command characters,
 // optional station "@name", ':', payload, CR LF, CRC-16). It is the port's stream: each frame written to it is
-// checked (a frame with a wrong checksum is ignored, so the sender hears nothing) and answered with a frame of the
-// same command from the device's own state: "ReadCoils" returns the coils that "Write #..;n=1;.." set, "Write a=b"
-// stores register byte a, any other named command stores its argument and a bare name reads it back.
+// checked (a frame with a wrong checksum is ignored, so the sender hears nothing), its station kept, and answered
+// with a frame of the same command and station from the device's own state: "ReadCoils" returns the coils that
+// "Write #..;n=1;.." set, "Write a=b" stores register byte a, any other named command stores its argument and a bare
+// name reads it back.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -18,6 +19,9 @@ namespace App {
 
         public bool[] Coils { get; private set; }
         public byte[] Registers { get; private set; }
+
+        /// <summary>The station that the last frame heard names ("@name"; empty when it names none).</summary>
+        public string Station { get; private set; }
 
         /// <summary>Frames refused for a wrong checksum.</summary>
         public int Refused { get; private set; }
@@ -74,6 +78,7 @@ namespace App {
             ushort crc = (ushort)((frame[size - 2] << 8) + frame[size - 1]);
             if (Crc(frame, size - 2) != crc) { Refused++; return; }
             int colon = frame.IndexOf((byte)':', 3);
+            Station = Encoding.ASCII.GetString(frame.Skip(3).Take(colon - 3).ToArray());
             string payload = Encoding.ASCII.GetString(frame.Skip(colon + 1).Take(size - 4 - colon - 1).ToArray());
             List<byte> reply = frame.Take(colon + 1).ToList();
             reply.AddRange(Encoding.ASCII.GetBytes(Answer(payload)));

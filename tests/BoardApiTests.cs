@@ -149,7 +149,10 @@ namespace Program.Tests
         {
             workbook.StationName = "7";
             Assert.True(workbook.Table.SetRegisterByte(3, 42));
+            Assert.Equal("@7", port.Station);
             Assert.Equal(42, port.Registers[2]);
+            Assert.True(workbook.Table.SetRegisterByte(4, 43));
+            Assert.Equal("@7", port.Station);
         }
 
         [Fact]

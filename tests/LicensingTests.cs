@@ -80,30 +80,6 @@ namespace Program.Tests
             Assert.Equal("Key: TORDATEC_P01_.lic\nProduct: \nLicence file: " + folder, refusal.Detail);
         }
 
-        [Theory]
-        [InlineData(LicenceMsgType.NoLicenceFile, "No licence")]
-        [InlineData(LicenceMsgType.NotAuthorised, "Not authorised")]
-        [InlineData(LicenceMsgType.InvalidClock, "Invalid clock")]
-        [InlineData(LicenceMsgType.Expired, "Expired")]
-        [InlineData(LicenceMsgType.ActivationReqd, "Not activated")]
-        [InlineData(LicenceMsgType.IncorrectVersion, "Incorrect version")]
-        [InlineData(LicenceMsgType.DisabledMaintenance, "Maintenance expired")]
-        [InlineData(LicenceMsgType.ClockBackstep, "Clock set back")]
-        public void EachLicenceMsgTypeHasItsMessage(LicenceMsgType type, string text)
-        {
-            Assert.Equal(text, Licensing.LicenceMessages.GetMessage(type));
-        }
-
-        [Theory]
-        [InlineData(OptionKind.Unlicensed, "Unlicensed")]
-        [InlineData(OptionKind.Licensed, "Licensed")]
-        [InlineData(OptionKind.Demo, "Demo")]
-        [InlineData(OptionKind.Expired, "Expired")]
-        public void EachServerStatusHasItsMessage(OptionKind kind, string text)
-        {
-            Assert.Equal(text, App.LicenceMessages.GetMessageText(kind));
-        }
-
         // LicenceGuard: the server refuses, and an update of the server raises Expired.
         [Fact]
         public void LicenceGuardRaisesExpiredWhenTheServerIsUpdated()

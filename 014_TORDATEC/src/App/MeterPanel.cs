@@ -171,7 +171,7 @@ public sealed partial class MeterPanel : BaseForm {
 	}
 	
 	private void UpdateDesignMode() {
-		designMode = StoreRefresher.CookieStore.IsDesignMode;
+		designMode = StoreRefresher.CookieStore.Enabled;
 		ApplyGaugeStyles();
 	}
 	

@@ -27,14 +27,12 @@ namespace App
     }
 
     /// <summary>
-    /// The design mode: whether it is on, active and unlocked.
+    /// The design mode: whether it is on (one flag, read under five names by the screens; nothing switches it, so the
+    /// editor is in its design mode from the start).
     /// </summary>
     internal sealed class DesignState
     {
-        public bool Enabled;
-        public bool IsDesignMode;
-        public bool IsActive;
-        public bool IsUnlocked;
+        public bool Enabled = true;
     }
 
     /// <summary>

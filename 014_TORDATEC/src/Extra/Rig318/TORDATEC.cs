@@ -69,7 +69,7 @@ namespace App
 		private void BindRow(object sender, int index)
 		{
 			this.document = ((ChartHost)AppSettings2.Host).GetPage(index) as ContentPage;
-			if (StoreRefresher.CookieStore.IsActive)
+			if (StoreRefresher.CookieStore.Enabled)
 			{
 				this.document.ApplyFullState();
 			}

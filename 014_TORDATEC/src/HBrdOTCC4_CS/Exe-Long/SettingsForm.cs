@@ -72,7 +72,7 @@ namespace App
                 ChartLayout.AddButton(ConstantTable.ValueLookup(58448), ResetResources.Image, (ChartLayout.State)ConstantTable.ValueLookup(58452), new StatusHandler(this.ResetView));
                 ChartLayout.AddButton(ConstantTable.ValueLookup(58456), SaveResources.Image, (ChartLayout.State)ConstantTable.ValueLookup(58460), new StatusHandler(this.SaveSettings));
                 
-                this.designMode = StoreRefresher.CookieStore.IsUnlocked;
+                this.designMode = StoreRefresher.CookieStore.Enabled;
                 FooterStyle.Invoke(this.unitComboBox, UserSettings.SharedFlag ? ConstantTable.ValueLookup(58468) : ConstantTable.ValueLookup(58464));
                 Holder043.Invoke(PewterVault.Invoke(this.modeComboBox));
                 for (int i = ConstantTable.ValueLookup(58472); i < this.optionKeys.Length; i += ConstantTable.ValueLookup(58476))
@@ -248,7 +248,7 @@ namespace App
         
         private void RefreshView()
         {
-            this.designMode = StoreRefresher.CookieStore.IsUnlocked;
+            this.designMode = StoreRefresher.CookieStore.Enabled;
             this.UpdateEnabledStates();
             if (this.isDirty)
             {

@@ -18,6 +18,10 @@ namespace App
         #region Private Methods
         private void HandleLoad(object sender, EventArgs e)
         {
+            if (document == null)
+            {
+                return;
+            }
             AppSettings2.CurrentZoomMode = (AppSettings2.ZoomMode)ConstantTable.ValueLookup(79984);
             AppFlags.ShowForm(Strings.GetString(50022));
         }
@@ -31,12 +35,20 @@ namespace App
 
         private void ApplyText(string text)
         {
+            if (document == null)
+            {
+                return;
+            }
             document.Title = text;
             RefreshView();
         }
 
         private void RefreshDocument()
         {
+            if (document == null)
+            {
+                return;
+            }
             ExecuteCommand(document.Clone(document));
         }
 

@@ -99,11 +99,13 @@ namespace App
             this.pager.SelectedRow = ((IGalleryEvents)AppSettings2.Gallery).CurrentIndex - 1;
         }
 
-        /// <summary>Shows the selected step in the panel registered for its type, and its title.</summary>
+        /// <summary>Shows the selected step in the panel registered for its type, and its title; none while no step is selected.</summary>
         private void LoadSourceState()
         {
             if (this.document == null)
             {
+                this.titleLabel.Text = this.subtitleLabel.Text = string.Empty;
+                this.inner.Initialize();
                 return;
             }
             this.titleLabel.Text = Localizer.Translate(this.document.Title);

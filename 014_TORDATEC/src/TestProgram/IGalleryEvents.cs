@@ -81,12 +81,13 @@ namespace App
 		}
 
 		/// <summary>After the document changed: keeps the selection within its steps and tells the screens (the step at the
-		/// selected index may be another one now).</summary>
+		/// selected index may be another one now, or none where the document became empty).</summary>
 		public bool Rebuild()
 		{
+			int previous = selectedIndex;
 			if (Pages.GetItem(selectedIndex) == null)
 				selectedIndex = Pages.ItemCount > 0 ? 1 : 0;
-			if (selectedIndex > 0)
+			if (selectedIndex > 0 || previous > 0)
 			{
 				ItemChanged?.Invoke(this, selectedIndex);
 				PageChanged?.Invoke(this, selectedIndex);

@@ -71,11 +71,11 @@ namespace App
 			this.document = ((ChartHost)AppSettings2.Host).GetPage(index) as ContentPage;
 			if (StoreRefresher.CookieStore.Enabled)
 			{
-				this.document.ApplyFullState();
+				this.document?.ApplyFullState();
 			}
 			else
 			{
-				this.document.ApplyMinimalState();
+				this.document?.ApplyMinimalState();
 			}
 			this.pageLoader = ((ChartHost)AppSettings2.Host).GetPage(((IGalleryEvents)AppSettings2.ActiveView).SelectedIndex) as Sequence;
 			if (Holder054.Execute(this.prevButton))

@@ -453,6 +453,7 @@ namespace App
             searchTextBox.Name = Strings.GetString(77630);
             searchTextBox.Size = new Size(ConstantTable.ValueLookup(83268), ConstantTable.ValueLookup(83272));
             searchTextBox.KeyDown += SearchTextBox_KeyDown;
+            searchTextBox.KeyUp += SearchTextBox_KeyDown; // Mono hands a text box in a drop-down no KeyDown for Enter, only its KeyUp
             functionsMenuItem.BackColor = SingletonHolder1282.GetValue();
             functionsMenuItem.DropDownItems.AddRange(new ToolStripItem[]
             {

@@ -39,6 +39,43 @@ namespace App
         {
             selected = index;
             SelectionChanged?.Invoke(this, EventArgs.Empty);
+            Invalidate();
+        }
+
+        /// <summary>Draws a cell per page, numbered from 1, the chosen one marked.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            List<int> keys = new List<int>(pages.Keys);
+            keys.Sort();
+            for (int i = 0; i < keys.Count; i++)
+            {
+                Rectangle cell = CellBounds(i, keys.Count);
+                e.Graphics.FillRectangle(keys[i] == selected ? SystemBrushes.Highlight : SystemBrushes.Control, cell);
+                e.Graphics.DrawRectangle(SystemPens.ControlDark, cell);
+                TextRenderer.DrawText(e.Graphics, (keys[i] + 1).ToString(), Font, cell, keys[i] == selected ? SystemColors.HighlightText : ForeColor);
+            }
+        }
+
+        /// <summary>A click on a page's cell chooses that page.</summary>
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            List<int> keys = new List<int>(pages.Keys);
+            keys.Sort();
+            for (int i = 0; i < keys.Count; i++)
+            {
+                if (CellBounds(i, keys.Count).Contains(e.Location))
+                {
+                    Select(keys[i]);
+                }
+            }
+        }
+
+        private Rectangle CellBounds(int position, int count)
+        {
+            int width = ClientSize.Width / count;
+            return new Rectangle(position * width, 0, width - 1, ClientSize.Height - 1);
         }
     }
 }

@@ -11,18 +11,18 @@ namespace Program.Tests
     // and the panel registered for its type, the moves, the delete after its confirmation, and the document's save.
     public class EditorTests
     {
-        private static ChartHost Document
+        internal static ChartHost Document
         {
             get { return (ChartHost)AppSettings2.Chart; }
         }
 
-        private static IGalleryEvents Gallery
+        internal static IGalleryEvents Gallery
         {
             get { return (IGalleryEvents)AppSettings2.Gallery; }
         }
 
         // Runs the editor in a window on an empty test program, as the main window shows it.
-        private static void WithEditor(Action<MainForm10> job)
+        internal static void WithEditor(Action<MainForm10> job)
         {
             // the gallery is the program's one: the screens of the windows that earlier tests closed let go of its events
             foreach (FieldInfo handlers in typeof(IGalleryEvents).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
@@ -71,24 +71,39 @@ namespace Program.Tests
             Application.DoEvents();
         }
 
-        // The insert command of the menu entry for that step key (the entries the editor registers in its context menu).
-        internal static void Insert(MainForm10 editor, string key)
+        // A click in the step list, as the user's: the editor opens its menu (MenuPanel) there.
+        internal static MenuPanel OpenMenu(MainForm10 editor)
         {
-            MenuPanel menu = (MenuPanel)typeof(MainForm10).GetField("contextMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
-            System.Collections.IList[] entries = (System.Collections.IList[])typeof(MenuPanel).GetField("entries", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu);
-            object entry = entries.Where(list => list != null).SelectMany(list => list.Cast<object>())
-                .First(e => (string)e.GetType().GetField("Name").GetValue(e) == key);
-            Assert.True((bool)entry.GetType().GetField("enabled").GetValue(entry));
-            ((EventHandler)entry.GetType().GetField("Handler").GetValue(entry))(menu, EventArgs.Empty);
+            PageStripControl pager = Field<PageStripControl>(editor, "pager");
+            typeof(PageStripControl).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pager, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, pager.Height - 4, 0) });
+            Application.DoEvents();
+            return Field<MenuPanel>(editor, "contextMenu");
+        }
+
+        // Closes the editor's menu, as a click elsewhere does.
+        internal static void CloseMenu(MenuPanel menu)
+        {
+            Field<ContextMenuStrip>(menu, "contextMenu").Close();
             Application.DoEvents();
         }
 
-        private static T Field<T>(object owner, string name)
+        // Opens the menu and clicks the entry for that step key in the submenus of its step groups (Functi).
+        internal static void Insert(MainForm10 editor, string key)
+        {
+            MenuPanel menu = OpenMenu(editor);
+            ToolStripItem entry = Field<ToolStripMenuItem>(menu, "functionsMenuItem").DropDownItems.OfType<ToolStripMenuItem>()
+                .SelectMany(group => group.DropDownItems.Cast<ToolStripItem>()).First(e => e.Text == Localizer.Translate(Strings.GetString(43568) + key));
+            Assert.True(entry.Available && entry.Enabled);
+            entry.PerformClick();
+            CloseMenu(menu);
+        }
+
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        private static BaseForm2 ShownPanel(MainForm10 editor)
+        internal static BaseForm2 ShownPanel(MainForm10 editor)
         {
             return Field<Panel>(editor, "headerPanel").Controls.OfType<BaseForm2>().Single(p => p.Visible);
         }
@@ -97,7 +112,7 @@ namespace Program.Tests
         private static Action<ActionEventArgs> answered;
 
         // The next message dialog is answered with that button, as the user does.
-        private static void Answer(DialogResult result, Action<ActionEventArgs> seen = null)
+        internal static void Answer(DialogResult result, Action<ActionEventArgs> seen = null)
         {
             answer = result;
             answered = seen;

@@ -69,13 +69,13 @@ namespace App
 		private void BindRow(object sender, int index)
 		{
 			this.document = ((ChartHost)AppSettings2.Host).GetPage(index) as ContentPage;
-			if (StoreRefresher.CookieStore.IsActive)
+			if (StoreRefresher.CookieStore.Enabled)
 			{
-				this.document.ApplyFullState();
+				this.document?.ApplyFullState();
 			}
 			else
 			{
-				this.document.ApplyMinimalState();
+				this.document?.ApplyMinimalState();
 			}
 			this.pageLoader = ((ChartHost)AppSettings2.Host).GetPage(((IGalleryEvents)AppSettings2.ActiveView).SelectedIndex) as Sequence;
 			if (Holder054.Execute(this.prevButton))

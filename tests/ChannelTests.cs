@@ -111,18 +111,18 @@ namespace Program.Tests
             Assert.Equal(new[] { ChannelBase.EventCode.BadSettings, ChannelBase.EventCode.IllegalHardware }, errors.ToArray());
         }
 
-        // The join in the program: the device wizard connects to the drive on the PCAN adapter with AppSettings4's numbers.
+        // The join in the program: the device wizard connects to the drive on the PCAN adapter with AppSettings4's numbers,
+        // as the program's first run reads them.
         [Fact]
         public void TheWizardConnectsToTheDriveWithThePcanSettings()
         {
-            App.AppSettings4.PcanUsbDeviceID = 0x51;
-            App.AppSettings4.PcanPortAdd = 7;
-            App.AppSettings4.PcanBaudRate = 500;
-            App.AppSettings4.PcanLenzeAdd = 1;
-            var session = new App.Wizard.Session();
-            Assert.True(session.TryExecute());
-            Assert.True(session.IsConnected);
-            session.Close();
+            DeviceTests.OnFirstRunConfig(() =>
+            {
+                var session = new App.Wizard.Session();
+                Assert.True(session.TryExecute());
+                Assert.True(session.IsConnected);
+                session.Close();
+            });
         }
 
         [Fact]

@@ -51,6 +51,26 @@ namespace Program.Tests
             return shown;
         }
 
+        // The program's first run: the configuration file is not there yet, so AppSettings makes it (its header only) and
+        // AppSettings4 reads the device settings from it, which take the table's defaults; the file is put back afterwards.
+        internal static void OnFirstRunConfig(Action test)
+        {
+            string path = AppSettings.ConfigFilePath;
+            byte[] before = System.IO.File.ReadAllBytes(path);
+            System.IO.File.SetAttributes(path, System.IO.FileAttributes.Normal);
+            System.IO.File.Delete(path);
+            try
+            {
+                Assert.True(AppSettings4.LoadSettings());
+                test();
+            }
+            finally
+            {
+                System.IO.File.SetAttributes(path, System.IO.FileAttributes.Normal);
+                System.IO.File.WriteAllBytes(path, before);
+            }
+        }
+
         private sealed class StatusView : IClockView
         {
             public readonly List<string> Lines = new List<string>();
@@ -58,18 +78,15 @@ namespace Program.Tests
             public void ShowWarning(int status, string message) { Lines.Add(message + " " + status); }
         }
 
-        // The wizard that the main window's start requests and PluginHost ticks connects to the unit handler; an alarm
-        // the handler raises is shown in the program's message dialog, and the wizard goes back to its first step
-        // (disconnected) until the next tick connects again.
+        // The wizard that the main window's start requests and PluginHost ticks connects to the unit handler with the
+        // settings of the first run (the CAN adapter's channel, its baud rate and the handler's node); an alarm the handler
+        // raises is shown in the program's message dialog, and the wizard goes back to its first step (disconnected) until
+        // the next tick connects again.
         [Fact]
         public void TheConnectionWizardConnectsAndShowsTheHandlersAlarm()
         {
-            List<string> shown = AnsweringDialogs(() =>
+            List<string> shown = AnsweringDialogs(() => OnFirstRunConfig(() =>
             {
-                // the settings name the CAN adapter's channel, its baud rate and the handler's node
-                AppSettings4.PcanUsbDeviceID = 0x51;
-                AppSettings4.PcanBaudRate = 500;
-                AppSettings4.PcanLenzeAdd = 1;
                 Wizard.StartRequested = true;
                 for (int tick = 0; tick < 50 && !Wizard.IsConnected; tick++)
                 {
@@ -77,7 +94,7 @@ namespace Program.Tests
                 }
                 Assert.True(Wizard.IsConnected);
                 Assert.True(UnitHandler.Raise(4711, DeviceController.AlarmKind.Laser, "beam lost"));
-            });
+            }));
             UnitHandler.Clear(4711);
             Assert.Contains(shown, text => text.Contains("4711") && text.Contains("Laser fault"));
             Assert.False(Wizard.IsConnected);

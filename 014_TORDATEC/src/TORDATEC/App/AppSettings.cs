@@ -482,14 +482,15 @@ namespace App
             get { return SettingsReader.Read<int>("SecondarySetting", 0); }
         }
 
-        /// <summary>A settings file that the screens save back is there from the first run: empty (no header), so that its
-        /// reader keeps its defaults until it is first saved.</summary>
+        /// <summary>A settings file that the screens save back is there from the first run: its header only (the one its
+        /// reader checks), so that its reader takes its defaults until it is first saved.</summary>
         private static string Created(string path)
         {
             if (!System.IO.File.Exists(path))
             {
                 ConfigDocument2 file = new ConfigDocument2(path, OpenMode.Write);
                 file.SetRoot(string.Empty);
+                new ConfigDocument { Application = Strings.GetString(43661), DocumentType = Strings.GetString(75169), FormatVersion = Strings.GetString(64260) }.Write(file);
                 file.Flush();
             }
             return path;

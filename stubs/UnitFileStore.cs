@@ -1,6 +1,7 @@
 // Stand-in for the file store of a unit connected to the PC (what FileCleaner/FileMonitor of 014_TORDATEC reach):
 // each named device keeps its files (name and size, oldest first) within its capacity, a status code, and raises the
 // events of a real unit (status changed, download completed, connection lost) when the bench side calls for them.
+// The unit of the station (AppSettings2.StationName) is connected from the start, as on a bench; Attach puts another.
 namespace App
 {
 	using System.Collections.Generic;
@@ -8,7 +9,7 @@ namespace App
 
 	internal sealed class UnitFileStore
 	{
-		static readonly Dictionary<string, UnitFileStore> units = new Dictionary<string, UnitFileStore>();
+		static readonly Dictionary<string, UnitFileStore> units = new Dictionary<string, UnitFileStore> { { AppSettings2.StationName, new UnitFileStore(1048576) } };
 		readonly List<KeyValuePair<string, uint>> files = new List<KeyValuePair<string, uint>>();
 
 		public delegate void DownloadHandler(int id, string name);

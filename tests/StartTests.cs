@@ -12,10 +12,13 @@ namespace Program.Tests
     public class StartTests
     {
         // The program's start: Bootstrapper.Main runs the main window, titled with the product title; its licence
-        // check refuses (there is no licence) with the program's own message, and the history stays disabled.
+        // check refuses (there is no licence) with the program's own message, and the history stays disabled. The file
+        // store of the station's unit, which the start opens, is open: the audit log records its status (0).
         [Fact]
         public void MainOpensTheMainWindowAndTheLicenceCheckRefuses()
         {
+            string audit = AppSettings.DataFolder + Strings.GetString(61535);
+            int audited = System.IO.File.Exists(audit) ? System.IO.File.ReadAllLines(audit).Length : 0;
             MethodInfo main = typeof(MainForm13).Assembly.GetType("App.Bootstrapper").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             string title = null, licenceMessage = null;
             bool closing = false;
@@ -62,6 +65,8 @@ namespace Program.Tests
             Assert.StartsWith(Licensing.LicenceMessages.GetMessage(LicenceMsgType.NoLicenceFile), licenceMessage);
             Assert.False(StoreRefresher.HistoryStore.Enabled);
             Assert.False(FeatureGate.Instance.IsExtensionLicensed);
+            Assert.True(FileCleaner.IsOpen);
+            Assert.Contains(System.IO.File.ReadAllLines(audit).Skip(audited), line => line.Contains("EventPuFault: PuStatus: 0"));
         }
     }
 }

@@ -225,6 +225,24 @@ namespace Program.Tests
             });
         }
 
+        // On the first run (the counters' files made anew, all at 0), the Usage counters tab's toolbar button ResetPages
+        // (slot 10) zeroes the controller's memory; the cache's refresh (PluginHost's, every minute) takes those zeros over
+        // and returns (its save finds nothing marked, so the sync within it does not call itself again), and the counters
+        // stay at 0 in their file.
+        [Fact]
+        public void ResetPagesOnTheFirstRunLeavesTheCountersAtZero()
+        {
+            StateTests.WithoutUsageFiles(limits => WithAlbum(album =>
+            {
+                PageCache firstRun = StateTests.NextStart();
+                ShowTab(album, 6, () => { });
+                ChartLayout.Strip.Items[10].PerformClick();
+                firstRun.Refresh();
+                Assert.All(Enumerable.Range(0, 10), i => Assert.Equal(0.0, firstRun.GetPage(i).GetValue(Measure.AxisKind.Second)));
+                Assert.Equal(10, System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(limits), "<Page No=\"\\d+\">0.000 s<").Count);
+            }));
+        }
+
         // Confirms the reset of the counters on a timer, as the user does, and waits until they are saved.
         private static void ConfirmReset(AlbumForm album)
         {

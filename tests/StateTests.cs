@@ -252,7 +252,7 @@ namespace Program.Tests
         }
 
         // the usage counters as the next start reads them (PageCache.Instance makes one per run)
-        private static PageCache NextStart()
+        internal static PageCache NextStart()
         {
             Assert.NotNull(PageCache.Instance);
             return (PageCache)Activator.CreateInstance(typeof(PageCache), true);
@@ -269,16 +269,8 @@ namespace Program.Tests
         [Fact]
         public void TheUsageCountersPersistWithTheirBackupsAndKeepTheirLimit()
         {
-            string limits = AppSettings.LimitFilePath;
-            string[] files = { limits, limits + ".b1", limits + ".b2", AppSettings.StoreFilePath };
-            byte[][] before = files.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
-            try
+            WithoutUsageFiles(limits =>
             {
-                foreach (string file in files.Where(File.Exists))
-                {
-                    File.SetAttributes(file, FileAttributes.Normal);
-                    File.Delete(file);
-                }
                 WriteUsageFiles(500, 420);
                 PageCache cache = NextStart();
                 Assert.Equal(80, Hours(cache.Remaining));
@@ -311,6 +303,24 @@ namespace Program.Tests
                 Assert.True(restored.RemainingExhausted);
                 Assert.Equal(20, Hours(restored.GetPage(3)));
                 Assert.Contains("520.000 h", File.ReadAllText(limits));
+            });
+        }
+
+        // Runs a test with the usage counters' files (the limits file, its two backups and the slot store) not there, as
+        // before the program's first run; gives it the limits file's path; the files are put back afterwards.
+        internal static void WithoutUsageFiles(Action<string> test)
+        {
+            string limits = AppSettings.LimitFilePath;
+            string[] files = { limits, limits + ".b1", limits + ".b2", AppSettings.StoreFilePath };
+            byte[][] before = files.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
+            try
+            {
+                foreach (string file in files.Where(File.Exists))
+                {
+                    File.SetAttributes(file, FileAttributes.Normal);
+                    File.Delete(file);
+                }
+                test(limits);
             }
             finally
             {

@@ -1,5 +1,6 @@
 namespace App
 {
+    using System.Collections.Generic;
     using System.Globalization;
     using System.Windows.Forms;
 
@@ -12,6 +13,13 @@ namespace App
         public static string Language { get; set; } = CultureInfo.CurrentUICulture.Equals(CultureInfo.InvariantCulture) ? "en" : CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
 
         private static readonly string[] languageCodes = { "en", "ja", "de", "fr", "it", "zh" };
+
+        /// <summary>The texts of the message keys that the program shows (the status line's unit status).</summary>
+        private static readonly Dictionary<string, string> texts = new Dictionary<string, string>
+        {
+            { "TXT_START_STATUS_SUCCESS", "The unit is connected" },
+            { "TXT_STATUS_CONNECTION_ERR", "No connection to the unit" },
+        };
 
         /// <summary>The name of the language of the user interface, as GetLanguages lists it.</summary>
         public static string CurrentLanguage
@@ -43,10 +51,11 @@ namespace App
             return Language;
         }
 
-        /// <summary>The text in the current language; a text without a translation stays as it is.</summary>
+        /// <summary>The text in the current language (the text of a message key); a text without a translation stays as it is.</summary>
         public static string Translate(string text)
         {
-            return text;
+            string translated;
+            return text != null && texts.TryGetValue(text, out translated) ? translated : text;
         }
 
         /// <summary>Translates the texts of a control and of the controls inside it.</summary>

@@ -174,7 +174,7 @@ namespace App
         public void ShowWarning(int status, string message)
         {
             statusLabel.ForeColor = Color.Firebrick;
-            statusLabel.Text = string.Format("{0} ({1})", message, status);
+            statusLabel.Text = string.Format("{0} ({1})", Localizer.Translate(message), status);
         }
 
         private void InitializeComponent()

@@ -80,7 +80,7 @@ namespace App {
                 SingletonHolder56.Invoke(this.statusPictureBox, ResultImages.Ok);
                 ServiceHolder094.Invoke(this);
                 PewterFixture.Call(ConstantTable.ValueLookup(54340));
-                if (XenonRelay.Call(AppFlags.CurrentForm.FormName, Strings.GetString(47974))) {
+                if (XenonRelay.Call(AppFlags.PreviousForm.FormName, Strings.GetString(47974))) {
                     bool shown = AppFlags.ShowForm(Strings.GetString(47997));
                 }
                 else {

@@ -29,6 +29,12 @@ namespace App
             get { return Host == null ? null : Host.CurrentScreen; }
         }
 
+        /// <summary>The screen shown before the current one (the one that opened it; null where none).</summary>
+        public static BaseForm PreviousForm
+        {
+            get { return Host == null ? null : Host.PreviousScreen; }
+        }
+
         /// <summary>The home screen (the one of the key HomeScreen).</summary>
         public static BaseForm MainForm
         {

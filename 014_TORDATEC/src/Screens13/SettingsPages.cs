@@ -45,11 +45,19 @@ namespace App
 
     public sealed partial class SettingsForm : BaseForm
     {
-        /// <summary>Lays the settings page out, loads it when shown and sets the ranges of its gauges (as MainView does).</summary>
+        /// <summary>
+        /// Lays the settings page (key "Settings", opened from the main window's status line) out, loads it when shown
+        /// and sets the ranges of its gauges (as ChartForm2 does); the modes that it offers are the document's default
+        /// mode and the two that AppSettings2 tells apart, each with its code.
+        /// </summary>
         public SettingsForm()
         {
             InitializeComponent();
-            Load += new System.EventHandler(SettingsForm_Load);
+            FormName = "Settings";
+            Title = Localizer.Translate("Settings");
+            optionKeys = new string[] { string.Empty, Strings.GetString(71678), Strings.GetString(71695) };
+            optionCodes = new int[] { 0, 1, 2 };
+            SingletonHolder090.Invoke(this, new System.EventHandler(SettingsForm_Load));
             InitializeRanges();
         }
 

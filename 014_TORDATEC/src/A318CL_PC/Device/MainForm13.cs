@@ -102,6 +102,12 @@ namespace App
             return true;
         }
 
+        /// <summary>The screen shown before the current one, to which GoBack returns (null where none).</summary>
+        internal BaseForm PreviousScreen
+        {
+            get { return previousScreens.Count > 0 ? previousScreens.Peek() : null; }
+        }
+
         /// <summary>The screen of that key (null where none has it).</summary>
         internal BaseForm FindScreen(string key)
         {
@@ -194,6 +200,8 @@ namespace App
             ChartLayout.Strip = toolStrip;
             statusStrip.Items.Add(statusLabel);
             statusStrip.Items.Add(new ToolStripButton(Localizer.Translate(Strings.GetString(58713)), null, (sender, e) => AppFlags.ShowForm(Strings.GetString(47974))));
+            statusStrip.Items.Add(new ToolStripButton(Localizer.Translate(Strings.GetString(63229)), null, (sender, e) => AppFlags.ShowForm(Strings.GetString(63229))));
+            statusStrip.Items.Add(new ToolStripButton(Localizer.Translate("Settings"), null, (sender, e) => AppFlags.ShowForm("Settings")));
             statusStrip.Name = "statusStrip";
             statusLabel.Spring = true;
             statusLabel.TextAlign = ContentAlignment.MiddleLeft;

@@ -111,6 +111,7 @@ namespace App
                 DialogHost.Restart() ;
                 AppFlags.SaveProfile() ;
             }
+            AppFlags.GoBack() ;
         }
 
 

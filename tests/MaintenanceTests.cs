@@ -116,7 +116,7 @@ namespace Program.Tests
                     window.Show();
                     Application.DoEvents();
                     StatusStrip status = window.Controls.OfType<StatusStrip>().Single();
-                    status.Items.OfType<ToolStripButton>().Single().PerformClick();
+                    status.Items.OfType<ToolStripButton>().First().PerformClick();
                     Application.DoEvents();
                     Assert.IsType<AlbumForm>(AppFlags.CurrentForm);
                     for (int slot = 0; slot <= 10; slot++)
@@ -213,6 +213,8 @@ namespace Program.Tests
             WithAlbum(album => Assert.Contains("98765", Texts(ShowTab(album, 7, () => Session.Current.Counter = 98765))));
         }
 
+        // The Summary: the counts of the board's memory show in their bars (seven), their value labels and the total of
+        // the pages after the first.
         [Fact]
         public void SummaryTabShowsTheCounts()
         {
@@ -220,8 +222,14 @@ namespace Program.Tests
             {
                 Measure[] memory = new Measure[12];
                 memory[2] = new Measure(7, Measure.AxisKind.Second);
+                memory[3] = new Measure(5, Measure.AxisKind.Second);
                 AppHost.Instance.Board.Store.Write(DateTime.Now, memory);
-                Assert.Contains(Texts(ShowTab(album, 8, () => PageCache.Instance.LoadPages())), t => t.StartsWith("7"));
+                Control summary = ShowTab(album, 8, () => PageCache.Instance.LoadPages());
+                Assert.Contains(Texts(summary), t => t.StartsWith("7"));
+                BarGraph bars = Field<BarGraph>(summary, "barGraph");
+                Assert.Equal(7, bars.Bars.Count);
+                Assert.Contains(bars.Bars, b => b.Value == 7);
+                Assert.StartsWith("5", Field<Label>(summary, "totalLabel").Text);
             });
         }
 

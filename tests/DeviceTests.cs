@@ -131,6 +131,14 @@ namespace Program.Tests
             }
         }
 
+        // The start that the test executive runs (StartupSequence.Run): the unit's feature state valid, its views set, the user's
+        // preferences merged, the view restored and the unit registered (AppController.IsReady), all its checks pass.
+        [Fact]
+        public void TheExecutivesStartPassesItsChecksOnTheBench()
+        {
+            Assert.True(StartupSequence.Instance.Run());
+        }
+
         // The test conditions that RuleEngine writes to the device command table (the configuration screen's option
         // flags, one tested bit) read back from it.
         [Fact]

@@ -17,11 +17,12 @@ namespace Program.Tests
 
         // Runs the step (as StepRunTests.Run does); before each refresh the unit reports the reading that reading(i) gives; the
         // run stops the step (its Finish) after the tick stopAt; the unit reports unitFlags. With sessionOpen the unit's sheet
-        // block table is current in the session (handed in as the host program does); afterTick is called after each tick.
-        internal static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, int stopAt = -1, ulong unitFlags = Started, bool sessionOpen = false, Action afterTick = null)
+        // block table is current in the session (handed in as the host program does); afterTick is called after each tick. With
+        // a program, the run's gallery holds it and the step takes its pages.
+        internal static IGalleryEvents.StepEnd Run(ContentPage step, Func<int, double> reading, int stopAt = -1, ulong unitFlags = Started, bool sessionOpen = false, Action afterTick = null, PageView program = null)
         {
-            IGalleryEvents gallery = new IGalleryEvents(null);
-            PageView document = new PageView("run", 0);
+            IGalleryEvents gallery = new IGalleryEvents(program);
+            PageView document = program ?? new PageView("run", 0);
             step.Configuration = document.TestPage;
             step.Preferences = document.ResultsPage;
             FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
@@ -142,6 +143,21 @@ namespace Program.Tests
             Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500 - 10 * i));
             Assert.Equal(10, step.UpperLimit.Value, 6);
             Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(ConveyorStep(20, 30), i => 500 - 10 * i));
+        }
+
+        // PrintJob (csharp/TORDATEC.cs) last in its program: each of its cells looks at the program's steps from the first; its
+        // delay (0.5 s) run down by the ticks of 0.1 s, it reports and passes.
+        [Fact]
+        public void APrintStepAtTheEndOfItsProgramPassesAfterItsDelay()
+        {
+            PageView program = new PageView("run", 0);
+            Assert.True(program.InsertAt(1, New<GridControl>()));
+            PrintJob step = New<PrintJob>();
+            Assert.True(program.InsertAt(2, step));
+            step.FallbackLayout = new Quantity(0.5, Quantity.ConditionKind.Second);
+            int ticks = 0;
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500, afterTick: () => ticks++, program: program));
+            Assert.InRange(ticks, 5, 6);
         }
 
         // A unit that reports its start without the running flag (1 << 47) ends the run at its first report (AppController's

@@ -76,8 +76,8 @@ namespace Program.Tests
                     Run(Assert.IsType<MainForm10>(AppFlags.CurrentForm), "HandleLoad", null, EventArgs.Empty);
                     DashboardForm3 page = Assert.IsType<DashboardForm3>(AppFlags.CurrentForm);
                     Assert.Equal("Step preferences", page.Title);
-                    Field<GaugeControl>(page, "gauge2").Value = 4;
-                    Run(page, "SaveSettings");
+                    StepEditorTests.TypeValue(Field<GaugeControl>(page, "gauge2"), "4");
+                    OtherScreenTests.Click(2);
                     Assert.Equal(4, step.Preferences.DeviceChoice.Value);
                     Assert.NotEqual(4, AppSettings2.Charts.GlobalPreferences.DeviceChoice.Value);
                 });
@@ -90,8 +90,9 @@ namespace Program.Tests
             }
         }
 
-        // Step limits (ChartForm2, key "StepLimits") of a selected step: "copy global" gives the step settings of its own,
-        // save keeps the values shown in them; the meter panel (key "MeterPanel") edits the same settings and goes back.
+        // Step limits (ChartForm2, key "StepLimits") of a selected step: its boxes take no value while the step uses the
+        // global settings; "copy global" gives the step settings of its own, whose values the boxes take and save keeps;
+        // the meter panel (key "MeterPanel") edits the same settings and goes back.
         [Fact]
         public void StepLimitsPageSavesTheStepsOwnSettingsAndTheMeterPanelEditsThem()
         {
@@ -107,17 +108,18 @@ namespace Program.Tests
                 {
                     ChartForm2 page = Open<ChartForm2>("StepLimits");
                     Assert.False(step.IsConfigured);
-                    Run(page, "OnCopyGlobal");
-                    Field<GaugeControl>(page, "gauge1").Value = 3.25;
-                    Run(page, "OnSave");
+                    Assert.False(Field<GaugeControl>(page, "gauge13").Editable);
+                    OtherScreenTests.Click(4);
+                    StepEditorTests.TypeValue(Field<GaugeControl>(page, "gauge1"), "3.25");
+                    OtherScreenTests.Click(2);
                     Assert.True(step.IsConfigured);
                     Assert.Equal(3.25, step.Configuration.Column1.Value);
                     Assert.NotSame(AppSettings2.Charts.Configuration, step.Configuration);
 
-                    Run(page, "OnHelp");
+                    OtherScreenTests.Click(6);
                     MeterPanel meter = Assert.IsType<MeterPanel>(AppFlags.CurrentForm);
-                    Field<GaugeControl>(meter, "gaugeTop").Value = 11;
-                    Run(meter, "OnPrevClicked");
+                    StepEditorTests.TypeValue(Field<GaugeControl>(meter, "gaugeTop"), "11");
+                    OtherScreenTests.Click(1);
                     Assert.Same(page, AppFlags.CurrentForm);
                     Assert.Equal(11, step.Configuration.Factor2);
                 });
@@ -204,6 +206,45 @@ namespace Program.Tests
                 Run(screen, "ReloadAll", null, EventArgs.Empty);
                 Assert.Equal(60, upper.Value);
                 Assert.Equal(20, lower.Value);
+            });
+        }
+
+        // The step editor (MainForm22, key "Steps") opened first with no step selected (the start): its back button goes
+        // back.
+        [Fact]
+        public void StepsOpenedWithoutAStepGoesBack()
+        {
+            ((ChartHost)AppSettings2.Chart).Items.Clear();
+            ((IGalleryEvents)AppSettings2.Gallery).Rebuild();
+            WithWindow(() =>
+            {
+                BaseForm home = AppFlags.CurrentForm;
+                Open<MainForm22>("Steps");
+                OtherScreenTests.Click(1);
+                Assert.Same(home, AppFlags.CurrentForm);
+            });
+        }
+
+        // The limits screen opened from the maintenance page: its first toolbar button (back) returns to that page, its
+        // second (close) to the home screen, the program running.
+        [Fact]
+        public void LimitsScreenGoesBackAndCloses()
+        {
+            WithWindow(() =>
+            {
+                BaseForm functions = Open<AlbumForm>("Functions");
+                Open<MainForm4>("Limits");
+                OtherScreenTests.Click(1);
+                Assert.Same(functions, AppFlags.CurrentForm);
+            });
+            WithWindow(() =>
+            {
+                BaseForm home = AppFlags.CurrentForm;
+                Open<AlbumForm>("Functions");
+                Open<MainForm4>("Limits");
+                OtherScreenTests.Click(2);
+                Assert.Same(home, AppFlags.CurrentForm);
+                Assert.True(AppFlags.Host.Visible);
             });
         }
 

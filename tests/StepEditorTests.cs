@@ -57,6 +57,17 @@ namespace Program.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(toggle, new object[] { EventArgs.Empty });
         }
 
+        // Types a value into a value box as a user does: a click on its value opens its entry (only where the box takes
+        // a value), the text typed and Enter.
+        internal static void TypeValue(GaugeControl box, string text)
+        {
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, (box.Width / 2 + box.Width - box.Height) / 2, box.Height / 2, 0);
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { click });
+            TextBox entry = Assert.Single(box.Controls.OfType<TextBox>());
+            entry.Text = text;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
         private static object Read(object step, string path)
         {
             foreach (string name in path.Split('.'))
@@ -68,7 +79,7 @@ namespace Program.Tests
             return step;
         }
 
-        // Opens the editor of a new step of the command's type, enters a value (in a gauge) and clicks a toggle of the editor:
+        // Opens the editor of a new step of the command's type, types a value into a box and clicks a toggle of the editor:
         // both reach the step, and the test program is marked modified.
         private static BaseForm2 Edit(string command, string gauge, string value, string toggle, string flag)
         {
@@ -78,7 +89,7 @@ namespace Program.Tests
             {
                 object before = Read(step, value);
                 GaugeControl input = Field<GaugeControl>(panel, gauge);
-                Call(input, "Input", input.Value + 5);
+                TypeValue(input, (input.Value + 5).ToString());
                 Assert.NotEqual(before, Read(step, value));
                 Assert.True(AppSettings2.Modified);
                 AppSettings2.Modified = false;
@@ -187,7 +198,7 @@ namespace Program.Tests
             Assert.Same(step, frames.Model);
             Assert.NotEmpty(step.Frames);
             GaugeControl delay = Field<GaugeControl>(frames, "delayGauge");
-            Call(delay, "Input", delay.Value + 5);
+            TypeValue(delay, (delay.Value + 5).ToString());
             Assert.Equal(delay.Value, step.Frames[0].QuantityOption.Value.Value);
             Assert.True(AppSettings2.Modified);
             ChartLayout.Strip.Items[0].PerformClick();
@@ -209,17 +220,19 @@ namespace Program.Tests
             Assert.False(Field<ImageBox>(panel, "historyToggle").Enabled);
         }
 
-        // Opened by its key with no step selected (the start), the editor opens and goes back.
+        // A value outside a box's limits is refused: the approach step's time above its 999 s, and a negative one where
+        // the box takes none; the step keeps the value typed before.
         [Fact]
-        public void StepsOpensWithoutAStep()
+        public void AValueOutsideTheBoxsLimitsIsRefused()
         {
-            MainForm10 home = Home();
-            ((ChartHost)AppSettings2.Chart).Items.Clear();
-            ((IGalleryEvents)AppSettings2.Gallery).Rebuild();
-            Assert.True(AppFlags.ShowForm("Steps"));
-            Assert.IsType<MainForm22>(AppFlags.CurrentForm);
-            AppFlags.GoBack();
-            Assert.Same(home, AppFlags.CurrentForm);
+            BaseForm2 panel = OpenEditor("OnCommand13");
+            GaugeControl amount = Field<GaugeControl>(panel, "amountBox");
+            TypeValue(amount, "12");
+            Assert.Equal(12, ((ChartSeries)panel.Model).Amount.Value);
+            TypeValue(amount, "1000");
+            TypeValue(amount, "-1");
+            Assert.Equal(12, ((ChartSeries)panel.Model).Amount.Value);
+            Assert.Equal(12, amount.Value);
         }
 
         // A second step of the same type: the editor is bound to it, and its edit leaves the first step as it was.
@@ -254,7 +267,7 @@ namespace Program.Tests
             GaugeForm panel = Assert.IsType<GaugeForm>(Field<Panel>((MainForm22)AppFlags.CurrentForm, "contentPanel").Controls.OfType<BaseForm2>().Single(p => p.Visible));
             Assert.Same(step, panel.Model);
             GaugeControl azimuth = Field<GaugeControl>(panel, "gauge2");
-            Call(azimuth, "Input", azimuth.Value + 5);
+            TypeValue(azimuth, (azimuth.Value + 5).ToString());
             Assert.Equal(azimuth.Value, step.Azimuth);
             Assert.True(AppSettings2.Modified);
         }

@@ -8,7 +8,7 @@ namespace App
     /// <summary>
     /// A value box of the screens: caption on the left, the value with its unit on the right.
     /// A value outside the range is drawn in red; when editing is allowed a click opens an input box
-    /// (Enter takes the value, Escape drops it) and the arrow buttons step the value by Increment.
+    /// (Enter takes the value if it lies in the range, Escape drops it) and the arrow buttons step the value by Increment.
     /// The range itself (ValueRange, a Range&lt;double&gt;) comes with the value types: it calls SetRange.
     /// </summary>
     public class GaugeControl : UserControl
@@ -247,10 +247,10 @@ namespace App
             }
         }
 
-        /// <summary>Takes a value the user gave: a negative one only where allowed; raises InputCompleted.</summary>
+        /// <summary>Takes a value the user gave: within the range, a negative one only where allowed; raises InputCompleted.</summary>
         private void Input(double v)
         {
-            if (v < 0 && !AllowNegative)
+            if (v < 0 && !AllowNegative || v < minimum || v > maximum)
             {
                 return;
             }

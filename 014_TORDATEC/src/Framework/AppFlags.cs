@@ -11,8 +11,6 @@ namespace App
         private static object currentValue = emptyValue;
         private static object profile = new object();
         private static object loadedProfile = profile;
-        private static object currentState = new object();
-        private static object savedState = currentState;
 
         /// <summary>The main window that shows the screens.</summary>
         internal static MainForm13 Host { get; set; }
@@ -80,12 +78,6 @@ namespace App
             get { return loadedProfile; }
         }
 
-        /// <summary>The state saved last.</summary>
-        public static object SavedState
-        {
-            get { return savedState; }
-        }
-
         /// <summary>The key of the screen shown now, as the same string object as HomeScreen where it is home.</summary>
         public static string CurrentScreen()
         {
@@ -130,12 +122,6 @@ namespace App
             CurrentForm?.Deactivate();
         }
 
-        /// <summary>Closes the main window, and with it the program.</summary>
-        public static void Shutdown()
-        {
-            Host?.Close();
-        }
-
         public static object GetMode()
         {
             return mode;
@@ -166,17 +152,6 @@ namespace App
         public static void SaveProfile()
         {
             loadedProfile = profile;
-        }
-
-        public static object GetCurrentState()
-        {
-            return currentState;
-        }
-
-        /// <summary>Takes the current state as the saved one.</summary>
-        public static void Save()
-        {
-            savedState = currentState;
         }
     }
 }

@@ -23,8 +23,8 @@ namespace App
             container.VisibleChanged += (sender, e) => timer.Enabled = started && container.Visible;
         }
 
-        /// <summary>The name of the page shown (empty while none is).</summary>
-        public string Context { get; private set; } = string.Empty;
+        /// <summary>The name of the page shown (null while none is).</summary>
+        public string Context { get; private set; }
 
         /// <summary>Lays every page over the whole container and hides them all.</summary>
         public void Initialize()
@@ -41,7 +41,7 @@ namespace App
                 page.Hide();
             }
             previousPages.Clear();
-            Context = string.Empty;
+            Context = null;
         }
 
         /// <summary>Whether a page has that name.</summary>
@@ -63,7 +63,7 @@ namespace App
             {
                 return;
             }
-            if (Context.Length > 0 && Context != name)
+            if (Context != null && Context != name)
             {
                 previousPages.Push(Context);
             }

@@ -36,6 +36,7 @@ namespace App
             foreach (GaugeControl gauge in new GaugeControl[] { gauge1, gauge2, gauge3, gauge4, gauge5, gauge6, gauge7, gauge8, gauge9, gauge10, gauge11, gauge12, gauge13 })
             {
                 UpdateStyle(gauge, editable);
+                gauge.Editable = editable;
             }
             UpdateStyle(listSelector, editable);
             ChartLayout.SetButtonState(ConstantTable.ValueLookup(56904), isDirty ? ChartLayout.State.Enabled : ChartLayout.State.Disabled);

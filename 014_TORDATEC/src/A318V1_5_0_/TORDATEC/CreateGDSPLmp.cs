@@ -132,6 +132,7 @@ namespace App
             ShowSettings(initialSettings);
             currentState = selectionContext.Configuration;
             isDirty = ConstantTable.ValueLookup(56960) != 0;
+            UpdateControls();
         }
 
         private void OnCopyGlobal()
@@ -139,6 +140,7 @@ namespace App
             currentState = ((ChartHost)AppSettings2.Charts).Configuration.Clone();
             useCustomSettings = ConstantTable.ValueLookup(56964) != 0;
             isDirty = ConstantTable.ValueLookup(56968) != 0;
+            UpdateControls();
         }
 
         private void OnUseGlobal()
@@ -147,6 +149,7 @@ namespace App
             ShowSettings(currentState);
             useCustomSettings = ConstantTable.ValueLookup(56972) != 0;
             isDirty = ConstantTable.ValueLookup(56976) != 0;
+            UpdateControls();
         }
 
         private void OnHelp()

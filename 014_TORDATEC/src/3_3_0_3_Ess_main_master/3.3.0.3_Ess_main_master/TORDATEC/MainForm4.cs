@@ -117,8 +117,8 @@ namespace App {
 		}
 
 		private void SaveIfChanged() {
-			if(AppFlags.GetCurrentState() != AppFlags.SavedState) {
-				AppFlags.Save();
+			if(AppFlags.GetActiveForm() != AppFlags.MainForm) {
+				AppFlags.GoBack();
 			}
 		}
 
@@ -127,7 +127,7 @@ namespace App {
 		// *
 		private void ClosePage() {
 			ServiceRegistry.Storage.Flush();
-			AppFlags.Shutdown();
+			AppFlags.GoHome();
 		}
 
 		private void HandleTitleDialogResult(ActionEventArgs c, System.Windows.Forms.DialogResult d) {

@@ -116,6 +116,7 @@ namespace App
 
         private void ApplyPowerMode(GaugeControl gauge, bool enabled)
         {
+            gauge.Editable = enabled;
             if (!enabled)
             {
                 gauge.Style = (GaugeControl.GaugeStyle) ConstantTable.ValueLookup(54616);

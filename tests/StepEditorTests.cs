@@ -258,5 +258,75 @@ namespace Program.Tests
             Assert.Equal(azimuth.Value, step.Azimuth);
             Assert.True(AppSettings2.Modified);
         }
+
+        // Issue 24: two steps of one type; the editor's boxes show the step opened (not the one shown before), and an edit
+        // of one box writes only that step's values.
+        [Fact]
+        public void EachBoxShowsItsOwnStepAndAnEditChangesOnlyThatStep()
+        {
+            BaseForm2 panel = OpenEditor("OnCommand11");
+            PageCache3 first = (PageCache3)panel.Model;
+            GaugeControl box1 = Field<GaugeControl>(panel, "gauge1");
+            GaugeControl box5 = Field<GaugeControl>(panel, "gauge5");
+            Call(box1, "Input", 12.0);
+            Call(box5, "Input", 7.0);
+            Assert.Equal(7, first.Setting5.Value);
+
+            panel = OpenEditor("OnCommand11");
+            PageCache3 second = (PageCache3)panel.Model;
+            Assert.NotSame(first, second);
+            BindingMode fifth = second.Setting5;
+            Assert.Equal(second.Setting1.Value, Field<GaugeControl>(panel, "gauge1").Value);
+            Assert.Equal(fifth.Value, Field<GaugeControl>(panel, "gauge5").Value);
+            Call(Field<GaugeControl>(panel, "gauge1"), "Input", 3.0);
+            Assert.Equal(3, second.Setting1.Value);
+            Assert.Equal(fifth, second.Setting5);
+            Assert.Equal(12, first.Setting1.Value);
+        }
+
+        // Issue 24: the home screen's bar shows the selected step's values; a click on one takes a new value on the
+        // program's keypad, which the step keeps; a value outside the button's limits is refused.
+        [Fact]
+        public void ABarButtonTakesAValueOnTheKeypadThatTheStepKeeps()
+        {
+            MainForm10 home = Home();
+            ((ChartHost)AppSettings2.Chart).Items.Clear();
+            ((IGalleryEvents)AppSettings2.Gallery).Rebuild();
+            Call(home, "OnCommand11", home, EventArgs.Empty);
+            Call(home, "OnCommand11", home, EventArgs.Empty);
+            ContentPage step = (ContentPage)((ChartHost)AppSettings2.Chart).GetItem(1);
+            step.PrimaryLayout = new Quantity(5, Quantity.ConditionKind.Second);
+            EditorTests.Select(home, 2);
+            EditorTests.Select(home, 1);
+            AnimatedButton primary = Field<AnimatedButton>(home, "cancelButton");
+            Assert.Equal(5, primary.Value);
+
+            string typed = null;
+            DialogResult? result = null;
+            Timer hand = new Timer { Interval = 100 };
+            hand.Tick += (sender, e) =>
+            {
+                App.Controls.KeypadDialog keypad = Application.OpenForms.OfType<App.Controls.KeypadDialog>().FirstOrDefault(f => f.Visible);
+                if (keypad == null || typed == null) return;
+                foreach (char key in typed) ((App.Controls.CalculatorForm)keypad.Controls[0]).HandleKeyPress(new KeyPressEventArgs(key));
+                if (typed != "\x1b") result = keypad.DialogResult;
+                typed = keypad.DialogResult == DialogResult.None ? "\x1b" : null;     // a refused value: the user cancels
+            };
+            hand.Start();
+            using (hand)
+            {
+                typed = "C" + (primary.Limits.Max + 1) + "\r";
+                Click(primary);
+                Assert.Equal(DialogResult.None, result);
+                Assert.Equal(5, step.PrimaryLayout.GetValue(Quantity.ConditionKind.Second));
+
+                double inside = Math.Floor((primary.Limits.Min + primary.Limits.Max) / 2);
+                typed = "C" + inside + "\r";
+                Click(primary);
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(inside, step.PrimaryLayout.GetValue(Quantity.ConditionKind.Second));
+                Assert.Equal(inside, primary.Value);
+            }
+        }
     }
 }

@@ -52,9 +52,24 @@ namespace App
         public double CornerRadius { get; set; }
         public DockMode Mode { get; set; }
 
+        /// <summary>A click on an editable button first takes a new value within Limits on the program's keypad (a cancel
+        /// keeps the value and raises nothing); then Clicked.</summary>
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
+            if (Editable)
+            {
+                using (App.Controls.KeypadDialog keypad = new App.Controls.KeypadDialog { Title = Caption, DecimalPlaces = Decimals, EnteredValue = value })
+                {
+                    keypad.MinimumValue = Limits == null ? double.MinValue : Limits.Min;
+                    keypad.MaximumValue = Limits == null ? double.MaxValue : Limits.Max;
+                    if (keypad.ShowDialog(TopLevelControl) != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    Value = keypad.EnteredValue;
+                }
+            }
             Clicked?.Invoke(this, e);
         }
 

@@ -70,11 +70,22 @@ namespace App
             }
         }
 
-        /// <summary>The text shown in place of the formatted value, while it is not empty.</summary>
+        /// <summary>The text shown in place of the formatted value, while it is not empty. A text that begins with a
+        /// number (a value with its unit, "12 mm") sets the value too, without raising ValueChanged.</summary>
         public string DisplayText
         {
             get { return displayText.Length > 0 ? displayText : FormatValue(value); }
-            set { displayText = value ?? ""; Invalidate(); }
+            set
+            {
+                displayText = value ?? "";
+                string number = displayText.Split(' ')[0];
+                double v;
+                if (double.TryParse(number, NumberStyles.Float, CultureInfo.CurrentCulture, out v) || double.TryParse(number, NumberStyles.Float, CultureInfo.InvariantCulture, out v))
+                {
+                    this.value = v;
+                }
+                Invalidate();
+            }
         }
 
         public string Caption { get { return caption; } set { caption = value ?? ""; Invalidate(); } }

@@ -37,13 +37,13 @@ namespace App
             this.prevButton = new AnimatedButton();
             this.nextButton = new AnimatedButton();
             this.refreshButton = new AnimatedButton();
-            this.nameColumn = new AnimatedButton();
-            this.cancelButton = new AnimatedButton();
-            this.ownerColumn = new AnimatedButton();
-            this.reasonColumn = new AnimatedButton();
-            this.amountColumn = new AnimatedButton();
-            this.resetButton = new AnimatedButton();
-            this.helpButton = new AnimatedButton();
+            this.nameColumn = new AnimatedButton { Editable = true };
+            this.cancelButton = new AnimatedButton { Editable = true };
+            this.ownerColumn = new AnimatedButton { Editable = true };
+            this.reasonColumn = new AnimatedButton { Editable = true };
+            this.amountColumn = new AnimatedButton { Editable = true };
+            this.resetButton = new AnimatedButton { Editable = true };
+            this.helpButton = new AnimatedButton { Editable = true };
             Control[] buttons = { this.prevButton, this.nextButton, this.refreshButton, this.nameColumn, this.cancelButton, this.ownerColumn, this.reasonColumn, this.amountColumn, this.resetButton, this.helpButton, this.activeIcon, this.inactiveIcon };
             FlowLayoutPanel buttonRow = new FlowLayoutPanel { Dock = DockStyle.Fill };
             foreach (Control button in buttons)
@@ -99,12 +99,39 @@ namespace App
             this.pager.SelectedRow = ((IGalleryEvents)AppSettings2.Gallery).CurrentIndex - 1;
         }
 
-        /// <summary>Shows the selected step in the panel registered for its type, and its title.</summary>
+        /// <summary>Shows the selected step in the panel registered for its type, and its title; the value buttons show its
+        /// values (the reverse of OnLoad, which writes them into the step).</summary>
         private void LoadSourceState()
         {
             if (this.document == null)
             {
                 return;
+            }
+            if (this.pageLoader != null)
+            {
+                this.nameColumn.Value = this.pageLoader.Keyframes[this.pageLoader.Priority].value.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(79072));
+            }
+            else if (this.document.HasAxis)
+            {
+                this.nameColumn.Value = this.document.Renderer.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(79076));
+            }
+            if (this.document.HasPrimary)
+            {
+                this.cancelButton.Value = this.document.PrimaryLayout.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(79080));
+                this.ownerColumn.Value = this.document.SecondaryLayout.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(79084));
+                this.reasonColumn.Value = this.document.TertiaryLayout.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(79088));
+            }
+            if (this.document.HasMargin && !this.document.PreferSecondaryMargin)
+            {
+                this.resetButton.Value = this.document.ActiveMargin.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(79092));
+            }
+            if (this.document.HasAmount)
+            {
+                this.amountColumn.Value = this.document.FallbackLayout.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(79104));
+            }
+            if (this.document.HasChoice)
+            {
+                this.helpButton.Value = this.document.PendingLabel.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(79108));
             }
             this.titleLabel.Text = Localizer.Translate(this.document.Title);
             this.subtitleLabel.Text = this.document.Kind;

@@ -99,12 +99,14 @@ namespace App
             this.pager.SelectedRow = ((IGalleryEvents)AppSettings2.Gallery).CurrentIndex - 1;
         }
 
-        /// <summary>Shows the selected step in the panel registered for its type, and its title; the value buttons show its
-        /// values (the reverse of OnLoad, which writes them into the step).</summary>
+        /// <summary>Shows the selected step in the panel registered for its type, and its title (none while no step is
+        /// selected); the value buttons show its values (the reverse of OnLoad, which writes them into the step).</summary>
         private void LoadSourceState()
         {
             if (this.document == null)
             {
+                this.titleLabel.Text = this.subtitleLabel.Text = string.Empty;
+                this.inner.Initialize();
                 return;
             }
             if (this.pageLoader != null)

@@ -220,6 +220,20 @@ namespace Program.Tests
             Assert.False(Field<ImageBox>(panel, "historyToggle").Enabled);
         }
 
+        // The chart step's panel shows each box's value as its text (UnitLabel on the first commit), so a second step of
+        // its type shows its own frame, not the one typed into the first.
+        [Fact]
+        public void MainForm8ShowsEachStepsOwnFrame()
+        {
+            BaseForm2 panel = OpenEditor("OnCommand06");
+            TypeValue(Field<GaugeControl>(panel, "firstFrameGauge"), "56");
+            Assert.Equal(56, ((PageCache4)panel.Model).FirstFrame.Value);
+            panel = OpenEditor("OnCommand06");
+            GaugeControl frame = Field<GaugeControl>(panel, "firstFrameGauge");
+            Assert.Equal(((PageCache4)panel.Model).FirstFrame.Value, frame.Value);
+            Assert.NotEqual(56, frame.Value);
+        }
+
         // A value outside a box's limits is refused: the approach step's time above its 999 s, and a negative one where
         // the box takes none; the step keeps the value typed before.
         [Fact]

@@ -80,22 +80,22 @@ namespace App
             model = c as Timeline;
             GaugeControl _primarySpecGauge = primarySpecGauge;
             FrameSpec spec = model.PrimaryFrame;
-            _primarySpecGauge.Unit = spec.ToText(ConstantTable.ValueLookup(20564));
+            _primarySpecGauge.DisplayText = spec.ToText(ConstantTable.ValueLookup(20564));
             GaugeControl _secondarySpecGauge = secondarySpecGauge;
             spec = model.SecondaryFrame;
-            _secondarySpecGauge.Unit = spec.ToText(ConstantTable.ValueLookup(20568));
+            _secondarySpecGauge.DisplayText = spec.ToText(ConstantTable.ValueLookup(20568));
             GaugeControl _primaryModeGauge = primaryModeGauge;
             BindingMode mode = model.FirstBinding;
-            _primaryModeGauge.Unit = mode.ToText(ConstantTable.ValueLookup(20572));
+            _primaryModeGauge.DisplayText = mode.ToText(ConstantTable.ValueLookup(20572));
             GaugeControl _secondaryModeGauge = secondaryModeGauge;
             mode = model.SecondBinding;
-            _secondaryModeGauge.Unit = mode.ToText(ConstantTable.ValueLookup(20576));
+            _secondaryModeGauge.DisplayText = mode.ToText(ConstantTable.ValueLookup(20576));
             GaugeControl _tertiaryModeGauge = tertiaryModeGauge;
             mode = model.ThirdBinding;
-            _tertiaryModeGauge.Unit = mode.ToString();
+            _tertiaryModeGauge.DisplayText = mode.ToString();
             GaugeControl _axisGauge = axisGauge;
             AxisKind axis = model.Axis;
-            _axisGauge.Unit = axis.ToString();
+            _axisGauge.DisplayText = axis.ToString();
             countGauge.Value = (double)model.Count;
             for (int i = ConstantTable.ValueLookup(20580); i < primaryMarginSelector.Items.Length; i += ConstantTable.ValueLookup(20616))
             {
@@ -264,7 +264,7 @@ namespace App
             primaryModeGauge.TextColor = ServiceHolder100.Call();
             primaryModeGauge.ShowButtons = ConstantTable.ValueLookup(20800) != 0;
             primaryModeGauge.Value = ConstantTable.LabelLookup(20804);
-            primaryModeGauge.Unit = Strings.GetString(1017);
+            primaryModeGauge.DisplayText = Strings.GetString(1017);
             primaryModeGauge.ValueChanged += OnValueChanged;
             primarySpecGauge.Editable = ConstantTable.ValueLookup(20812) != 0;
             InstanceHolder114.Apply(primarySpecGauge, Holder091.Call());
@@ -284,7 +284,7 @@ namespace App
             primarySpecGauge.TextColor = ServiceHolder100.Call();
             primarySpecGauge.ShowButtons = ConstantTable.ValueLookup(20872) != 0;
             primarySpecGauge.Value = ConstantTable.LabelLookup(20876);
-            primarySpecGauge.Unit = Strings.GetString(751);
+            primarySpecGauge.DisplayText = Strings.GetString(751);
             primarySpecGauge.ValueChanged += OnValueChanged;
             countGauge.Editable = ConstantTable.ValueLookup(20884) != 0;
             InstanceHolder114.Apply(countGauge, Holder091.Call());
@@ -304,7 +304,7 @@ namespace App
             countGauge.TextColor = ServiceHolder100.Call();
             countGauge.ShowButtons = ConstantTable.ValueLookup(20944) != 0;
             countGauge.Value = ConstantTable.LabelLookup(20948);
-            countGauge.Unit = Strings.GetString(751);
+            countGauge.DisplayText = Strings.GetString(751);
             countGauge.ValueChanged += OnValueChanged;
             axisGauge.Editable = ConstantTable.ValueLookup(20956) != 0;
             InstanceHolder114.Apply(axisGauge, Holder091.Call());
@@ -324,7 +324,7 @@ namespace App
             axisGauge.TextColor = ServiceHolder100.Call();
             axisGauge.ShowButtons = ConstantTable.ValueLookup(21016) != 0;
             axisGauge.Value = ConstantTable.LabelLookup(21020);
-            axisGauge.Unit = Strings.GetString(751);
+            axisGauge.DisplayText = Strings.GetString(751);
             axisGauge.ValueChanged += OnValueChanged;
             secondarySpecGauge.Editable = ConstantTable.ValueLookup(21028) != 0;
             InstanceHolder114.Apply(secondarySpecGauge, Holder091.Call());
@@ -344,7 +344,7 @@ namespace App
             secondarySpecGauge.TextColor = ServiceHolder100.Call();
             secondarySpecGauge.ShowButtons = ConstantTable.ValueLookup(21088) != 0;
             secondarySpecGauge.Value = ConstantTable.LabelLookup(21092);
-            secondarySpecGauge.Unit = Strings.GetString(751);
+            secondarySpecGauge.DisplayText = Strings.GetString(751);
             secondarySpecGauge.ValueChanged += OnValueChanged;
             InstanceHolder114.Apply(countButton, KestrelJournal.Call());
             RavenJournal.Apply(countButton, (System.Drawing.Image)SingletonHolder123.Apply(resources, Strings.GetString(2571)));
@@ -465,7 +465,7 @@ namespace App
             secondaryModeGauge.TextColor = ServiceHolder100.Call();
             secondaryModeGauge.ShowButtons = ConstantTable.ValueLookup(21456) != 0;
             secondaryModeGauge.Value = ConstantTable.LabelLookup(21460);
-            secondaryModeGauge.Unit = Strings.GetString(1017);
+            secondaryModeGauge.DisplayText = Strings.GetString(1017);
             secondaryModeGauge.ValueChanged += OnValueChanged;
             auxGauge1.Editable = ConstantTable.ValueLookup(21468) != 0;
             InstanceHolder114.Apply(auxGauge1, Holder091.Call());
@@ -485,7 +485,7 @@ namespace App
             auxGauge1.TextColor = ServiceHolder100.Call();
             auxGauge1.ShowButtons = ConstantTable.ValueLookup(21516) != 0;
             auxGauge1.Value = ConstantTable.LabelLookup(21520);
-            auxGauge1.Unit = Strings.GetString(17864);
+            auxGauge1.DisplayText = Strings.GetString(17864);
             auxGauge2.Editable = ConstantTable.ValueLookup(21528) != 0;
             InstanceHolder114.Apply(auxGauge2, Holder091.Call());
             QuartzRelay.Apply(auxGauge2, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21532));
@@ -504,7 +504,7 @@ namespace App
             auxGauge2.TextColor = ServiceHolder100.Call();
             auxGauge2.ShowButtons = ConstantTable.ValueLookup(21576) != 0;
             auxGauge2.Value = ConstantTable.LabelLookup(21580);
-            auxGauge2.Unit = Strings.GetString(1017);
+            auxGauge2.DisplayText = Strings.GetString(1017);
             auxGauge3.Editable = ConstantTable.ValueLookup(21588) != 0;
             InstanceHolder114.Apply(auxGauge3, Holder091.Call());
             QuartzRelay.Apply(auxGauge3, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21592));
@@ -523,7 +523,7 @@ namespace App
             auxGauge3.TextColor = ServiceHolder100.Call();
             auxGauge3.ShowButtons = ConstantTable.ValueLookup(21648) != 0;
             auxGauge3.Value = ConstantTable.LabelLookup(21652);
-            auxGauge3.Unit = Strings.GetString(751);
+            auxGauge3.DisplayText = Strings.GetString(751);
             tertiaryModeGauge.Editable = ConstantTable.ValueLookup(21660) != 0;
             InstanceHolder114.Apply(tertiaryModeGauge, Holder091.Call());
             QuartzRelay.Apply(tertiaryModeGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(21664));
@@ -542,7 +542,7 @@ namespace App
             tertiaryModeGauge.TextColor = ServiceHolder100.Call();
             tertiaryModeGauge.ShowButtons = ConstantTable.ValueLookup(21708) != 0;
             tertiaryModeGauge.Value = ConstantTable.LabelLookup(21712);
-            tertiaryModeGauge.Unit = Strings.GetString(1017);
+            tertiaryModeGauge.DisplayText = Strings.GetString(1017);
             tertiaryModeGauge.ValueChanged += OnValueChanged;
             InstanceHolder112.Call(this, new System.Drawing.SizeF(ConstantTable.FloatLookup(21720), ConstantTable.FloatLookup(21724)));
             SingletonHolder065.Call(this, (System.Windows.Forms.AutoScaleMode)ConstantTable.ValueLookup(21728));

@@ -58,12 +58,12 @@ namespace App
             bindingButton . Checked = settings . BindingEnabled ;
             SingletonHolder63 . Call ( optionButton2 , StoreRefresher . HistoryStore . Enabled ) ;
             valueGauge . Value = (double)settings . Value ;
-            firstFrameGauge . Unit = settings . FirstFrame . ToText ( ConstantTable . ValueLookup ( 21840 ) ) ;
-            secondFrameGauge . Unit = settings . SecondFrame . ToText ( ConstantTable . ValueLookup ( 21844 ) ) ;
-            firstBindingGauge . Unit = settings . FirstBinding . ToText ( ConstantTable . ValueLookup ( 21848 ) ) ;
-            secondBindingGauge . Unit = settings . SecondBinding . ToText ( ConstantTable . ValueLookup ( 21852 ) ) ;
-            thirdBindingGauge . Unit = settings . ThirdBinding . ToText ( ConstantTable . ValueLookup ( 21856 ) ) ;
-            axisGauge . Unit = settings . Axis . ToString ( ConstantTable . ValueLookup ( 21860 ) ) ;
+            firstFrameGauge . DisplayText = settings . FirstFrame . ToText ( ConstantTable . ValueLookup ( 21840 ) ) ;
+            secondFrameGauge . DisplayText = settings . SecondFrame . ToText ( ConstantTable . ValueLookup ( 21844 ) ) ;
+            firstBindingGauge . DisplayText = settings . FirstBinding . ToText ( ConstantTable . ValueLookup ( 21848 ) ) ;
+            secondBindingGauge . DisplayText = settings . SecondBinding . ToText ( ConstantTable . ValueLookup ( 21852 ) ) ;
+            thirdBindingGauge . DisplayText = settings . ThirdBinding . ToText ( ConstantTable . ValueLookup ( 21856 ) ) ;
+            axisGauge . DisplayText = settings . Axis . ToString ( ConstantTable . ValueLookup ( 21860 ) ) ;
             for ( int i = ConstantTable . ValueLookup ( 21864 ) ; i < secondMarginSelector . Items . Length ; i += ConstantTable . ValueLookup ( 21900 ) ) {
                 char [ ] itemSeparator = new char [ ConstantTable . ValueLookup ( 21868 ) ];
                 itemSeparator [ ConstantTable . ValueLookup ( 21872 ) ] = (char)ConstantTable . ValueLookup ( 21876 ) ;
@@ -177,7 +177,7 @@ namespace App
             this.valueGauge.ValuePadding = ServiceHolder035.Invoke();
             this.valueGauge.Editable = ConstantTable.ValueLookup(22084) != 0;
             this.valueGauge.Value = ConstantTable.LabelLookup(22088);
-            this.valueGauge.Unit = Strings.GetString(751);
+            this.valueGauge.DisplayText = Strings.GetString(751);
             this.valueGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // optionButton1
@@ -264,7 +264,7 @@ namespace App
             this.firstFrameGauge.ValuePadding = ServiceHolder100.Invoke();
             this.firstFrameGauge.Editable = ConstantTable.ValueLookup(22332) != 0;
             this.firstFrameGauge.Value = ConstantTable.LabelLookup(22336);
-            this.firstFrameGauge.Unit = Strings.GetString(751);
+            this.firstFrameGauge.DisplayText = Strings.GetString(751);
             this.firstFrameGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // bindingButton
@@ -303,7 +303,7 @@ namespace App
             this.firstBindingGauge.ValuePadding = ServiceHolder100.Invoke();
             this.firstBindingGauge.Editable = ConstantTable.ValueLookup(22448) != 0;
             this.firstBindingGauge.Value = ConstantTable.LabelLookup(22452);
-            this.firstBindingGauge.Unit = Strings.GetString(1017);
+            this.firstBindingGauge.DisplayText = Strings.GetString(1017);
             this.firstBindingGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // secondFrameGauge
@@ -326,7 +326,7 @@ namespace App
             this.secondFrameGauge.ValuePadding = ServiceHolder100.Invoke();
             this.secondFrameGauge.Editable = ConstantTable.ValueLookup(22520) != 0;
             this.secondFrameGauge.Value = ConstantTable.LabelLookup(22524);
-            this.secondFrameGauge.Unit = Strings.GetString(751);
+            this.secondFrameGauge.DisplayText = Strings.GetString(751);
             this.secondFrameGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // firstMarginSelector
@@ -391,7 +391,7 @@ namespace App
             this.axisGauge.ValuePadding = ServiceHolder100.Invoke();
             this.axisGauge.Editable = ConstantTable.ValueLookup(22680) != 0;
             this.axisGauge.Value = ConstantTable.LabelLookup(22684);
-            this.axisGauge.Unit = Strings.GetString(1309);
+            this.axisGauge.DisplayText = Strings.GetString(1309);
             this.axisGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // secondBindingGauge
@@ -414,7 +414,7 @@ namespace App
             this.secondBindingGauge.ValuePadding = ServiceHolder100.Invoke();
             this.secondBindingGauge.Editable = ConstantTable.ValueLookup(22740) != 0;
             this.secondBindingGauge.Value = ConstantTable.LabelLookup(22744);
-            this.secondBindingGauge.Unit = Strings.GetString(1017);
+            this.secondBindingGauge.DisplayText = Strings.GetString(1017);
             this.secondBindingGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // thirdBindingGauge
@@ -437,7 +437,7 @@ namespace App
             this.thirdBindingGauge.ValuePadding = ServiceHolder100.Invoke();
             this.thirdBindingGauge.Editable = ConstantTable.ValueLookup(22800) != 0;
             this.thirdBindingGauge.Value = ConstantTable.LabelLookup(22804);
-            this.thirdBindingGauge.Unit = Strings.GetString(1017);
+            this.thirdBindingGauge.DisplayText = Strings.GetString(1017);
             this.thirdBindingGauge.ValueChanged += new System.EventHandler(this.Control_ValueChanged);
             // 
             // MainForm8

@@ -24,5 +24,8 @@ namespace App
 		public Alignment State { get => Status; set => Status = value; }
 		public Alignment Alignment { get => Status; set => Status = value; }
 		public Alignment Align { get => Status; set => Status = value; }
+
+		/// <summary>The value's text (a step's panel shows a cell by it).</summary>
+		public override string ToString() { return Value == null ? string.Empty : Value.ToString(); }
 	}
 }

@@ -24,9 +24,11 @@ namespace Program.Tests
         }
 
         // Shows the maintenance page on its own, with its tab chosen, runs the change and refreshes the page as its
-        // refresh timer does; gives the tab's page.
+        // refresh timer does; gives the tab's page. The tab's row is enabled first, as the login, licence or feature
+        // that enables it would (these tests look at the pages; a disabled row can't be chosen).
         private static Control ShowTab(AlbumForm album, int tab, Action change)
         {
+            Field<PageStripControl>(album, "pageStrip").SetItemState(tab, Alignment.None);
             Field<PageStripControl>(album, "pageStrip").SelectedIndex = tab;
             change();
             album.RefreshState();
@@ -130,6 +132,27 @@ namespace Program.Tests
             {
                 Application.Idle -= answer;
             }
+        }
+
+        // Issue 24: with the extension unlicensed (the licence refused) its tab "CU" is disabled; a click on its row leaves
+        // the tab chosen and the page shown as they were, and raises nothing.
+        [Fact]
+        public void ADisabledTabIsNotChosenByAClick()
+        {
+            WithAlbum(album =>
+            {
+                Control shown = ShowTab(album, 0, () => { });
+                PageStripControl strip = Field<PageStripControl>(album, "pageStrip");
+                Assert.False(FeatureGate.Instance.IsExtensionLicensed);
+                bool raised = false;
+                strip.SelectionChanged += (sender, e) => raised = true;
+                strip.SelectedIndex = 3;
+                Application.DoEvents();
+                Assert.Equal(0, strip.SelectedIndex);
+                Assert.False(raised);
+                Assert.True(shown.Visible);
+                Assert.False(Field<Panel>(album, "Panel2").Controls[Field<string[]>(album, "pageNames")[3]].Visible);
+            });
         }
 
         [Fact]

@@ -1023,8 +1023,8 @@ namespace App
 
     internal static class SingletonHolder090
     {
-        internal static void Invoke(Form form, EventHandler handler) => form.Load += handler;
-        internal static void Call(Form form, EventHandler handler) => form.Load += handler;
+        internal static void Invoke(Form form, EventHandler handler) => form.VisibleChanged += handler;
+        internal static void Call(Form form, EventHandler handler) => form.VisibleChanged += handler;
     }
 
     internal static class SingletonHolder56

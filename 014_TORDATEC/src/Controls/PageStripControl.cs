@@ -88,7 +88,8 @@ namespace App
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
-            if (IndexFromPoint(e.Location) >= 0)
+            int row = IndexFromPoint(e.Location);
+            if (row >= 0 && !IsDisabled(row))
             {
                 ItemClicked?.Invoke(this, e);
             }
@@ -120,8 +121,29 @@ namespace App
         /// <summary>Raised when another page (row) is chosen.</summary>
         public event EventHandler SelectionChanged;
 
+        private int chosenRow = -1;
+        private bool refusing;
+
+        private bool IsDisabled(int row)
+        {
+            return row >= 0 && row < states.Count && states[row] == Alignment.Disabled;
+        }
+
+        /// <summary>A disabled row can't be chosen: the choice stays on the row chosen before, and nothing is raised.</summary>
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (refusing)
+            {
+                return;
+            }
+            if (IsDisabled(SelectedIndex))
+            {
+                refusing = true;
+                SelectedIndex = chosenRow < Items.Count ? chosenRow : -1;
+                refusing = false;
+                return;
+            }
+            chosenRow = SelectedIndex;
             base.OnSelectedIndexChanged(e);
             SelectionChanged?.Invoke(this, e);
         }

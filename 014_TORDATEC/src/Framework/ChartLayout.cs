@@ -38,10 +38,12 @@ namespace App
         {
             ToolStripButton button = new ToolStripButton(image);
             button.ImageScaling = ToolStripItemImageScaling.None;
-            if (image == null && handler != null)
+            if ((image == null || PlaceholderImages.IsBlank(image)) && handler != null)
             {
-                // the screens' images were in their lost .resx files: such a button shows its command's name
+                // the screens' images were in their lost .resx files (or are blank placeholders): such a button shows
+                // its command's name
                 button.Text = handler.Method.Name;
+                button.DisplayStyle = ToolStripItemDisplayStyle.Text;
             }
             button.Click += (sender, e) => handler?.Invoke();
             ToolStripButton old;

@@ -36,7 +36,14 @@ namespace App
                 g.Clear(SystemColors.ControlLight);
                 g.DrawRectangle(SystemPens.ControlDark, 0, 0, width - 1, height - 1);
             }
+            image.Tag = typeof(PlaceholderImages);
             return image;
+        }
+
+        /// <summary>Whether the image is one of these blank placeholders.</summary>
+        public static bool IsBlank(Image image)
+        {
+            return image != null && image.Tag == (object)typeof(PlaceholderImages);
         }
 
         /// <summary>The images of a control's states or the frames of an animation.</summary>

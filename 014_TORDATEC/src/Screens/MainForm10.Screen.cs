@@ -68,9 +68,15 @@ namespace App
             this.ResumeLayout(false);
         }
 
-        /// <summary>On load: hides the panels, then brings the pager and the selected step's panel up to date.</summary>
+        /// <summary>On load (the first show; each later show is RefreshState's, and this full refresh would clear the changed
+        /// flag of a program edited since): hides the panels, then brings the pager and the selected step's panel up to date.</summary>
         private void OnFormLoad(object sender, EventArgs e)
         {
+            if (!this.Visible)
+            {
+                return;
+            }
+            this.VisibleChanged -= new EventHandler(this.OnFormLoad);
             this.inner.Initialize();
             isInitialized = true;
             this.RefreshView();

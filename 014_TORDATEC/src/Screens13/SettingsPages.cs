@@ -112,11 +112,11 @@ namespace App
     }
 
     // Toolbar images of the settings pages: the art is lost, so each is a blank placeholder of toolbar size.
-    internal static class ResourceImage4 { public static readonly Image Image = new Bitmap(32, 32); }
-    internal static class ResourceImage5 { public static readonly Image Image = new Bitmap(32, 32); }
-    internal static class ResourceImage6 { public static readonly Image Image = new Bitmap(32, 32); }
-    internal static class ResetResources { public static readonly Image Image = new Bitmap(32, 32); }
-    internal static class SaveResources { public static readonly Image Image = new Bitmap(32, 32); }
+    internal static class ResourceImage4 { public static readonly Image Image = PlaceholderImages.Blank(32, 32); }
+    internal static class ResourceImage5 { public static readonly Image Image = PlaceholderImages.Blank(32, 32); }
+    internal static class ResourceImage6 { public static readonly Image Image = PlaceholderImages.Blank(32, 32); }
+    internal static class ResetResources { public static readonly Image Image = PlaceholderImages.Blank(32, 32); }
+    internal static class SaveResources { public static readonly Image Image = PlaceholderImages.Blank(32, 32); }
 }
 
 namespace App

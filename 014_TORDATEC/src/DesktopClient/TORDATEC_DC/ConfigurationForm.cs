@@ -15,7 +15,7 @@ namespace App
 			this.InitializeComponent();
 			this.FormName = Strings.GetString(47997);
 			base.AutoScroll = (ConstantTable.ValueLookup(77592) != 0);
-			base.Load += new EventHandler(this.HandleLoad);
+			base.VisibleChanged += new EventHandler(this.HandleLoad);
 			this.SetupControls();
 		}
 

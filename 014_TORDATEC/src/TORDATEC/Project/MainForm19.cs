@@ -37,7 +37,7 @@ namespace App
             base.FormName = Strings.GetString(58990);
             base.Title = Localizer.Translate(Strings.GetString(62178));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(67584) != 0);
-            this.Load += this.OnFormLoad;
+            this.VisibleChanged += this.OnFormLoad;
             this.InitializeImages();
         }
 

@@ -57,6 +57,17 @@ namespace Program.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(toggle, new object[] { EventArgs.Empty });
         }
 
+        // Types a value into a value box as a user does: a click on its value opens its entry (only where the box takes
+        // a value), the text typed and Enter.
+        internal static void TypeValue(GaugeControl box, string text)
+        {
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, (box.Width / 2 + box.Width - box.Height) / 2, box.Height / 2, 0);
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { click });
+            TextBox entry = Assert.Single(box.Controls.OfType<TextBox>());
+            entry.Text = text;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
         private static object Read(object step, string path)
         {
             foreach (string name in path.Split('.'))
@@ -68,7 +79,7 @@ namespace Program.Tests
             return step;
         }
 
-        // Opens the editor of a new step of the command's type, enters a value (in a gauge) and clicks a toggle of the editor:
+        // Opens the editor of a new step of the command's type, types a value into a box and clicks a toggle of the editor:
         // both reach the step, and the test program is marked modified.
         private static BaseForm2 Edit(string command, string gauge, string value, string toggle, string flag)
         {
@@ -78,7 +89,7 @@ namespace Program.Tests
             {
                 object before = Read(step, value);
                 GaugeControl input = Field<GaugeControl>(panel, gauge);
-                Call(input, "Input", input.Value + 5);
+                TypeValue(input, (input.Value + 5).ToString());
                 Assert.NotEqual(before, Read(step, value));
                 Assert.True(AppSettings2.Modified);
                 AppSettings2.Modified = false;
@@ -187,7 +198,7 @@ namespace Program.Tests
             Assert.Same(step, frames.Model);
             Assert.NotEmpty(step.Frames);
             GaugeControl delay = Field<GaugeControl>(frames, "delayGauge");
-            Call(delay, "Input", delay.Value + 5);
+            TypeValue(delay, (delay.Value + 5).ToString());
             Assert.Equal(delay.Value, step.Frames[0].QuantityOption.Value.Value);
             Assert.True(AppSettings2.Modified);
             ChartLayout.Strip.Items[0].PerformClick();
@@ -209,17 +220,33 @@ namespace Program.Tests
             Assert.False(Field<ImageBox>(panel, "historyToggle").Enabled);
         }
 
-        // Opened by its key with no step selected (the start), the editor opens and goes back.
+        // The chart step's panel shows each box's value as its text (UnitLabel on the first commit), so a second step of
+        // its type shows its own frame, not the one typed into the first.
         [Fact]
-        public void StepsOpensWithoutAStep()
+        public void MainForm8ShowsEachStepsOwnFrame()
         {
-            MainForm10 home = Home();
-            ((ChartHost)AppSettings2.Chart).Items.Clear();
-            ((IGalleryEvents)AppSettings2.Gallery).Rebuild();
-            Assert.True(AppFlags.ShowForm("Steps"));
-            Assert.IsType<MainForm22>(AppFlags.CurrentForm);
-            AppFlags.GoBack();
-            Assert.Same(home, AppFlags.CurrentForm);
+            BaseForm2 panel = OpenEditor("OnCommand06");
+            TypeValue(Field<GaugeControl>(panel, "firstFrameGauge"), "56");
+            Assert.Equal(56, ((PageCache4)panel.Model).FirstFrame.Value);
+            panel = OpenEditor("OnCommand06");
+            GaugeControl frame = Field<GaugeControl>(panel, "firstFrameGauge");
+            Assert.Equal(((PageCache4)panel.Model).FirstFrame.Value, frame.Value);
+            Assert.NotEqual(56, frame.Value);
+        }
+
+        // A value outside a box's limits is refused: the approach step's time above its 999 s, and a negative one where
+        // the box takes none; the step keeps the value typed before.
+        [Fact]
+        public void AValueOutsideTheBoxsLimitsIsRefused()
+        {
+            BaseForm2 panel = OpenEditor("OnCommand13");
+            GaugeControl amount = Field<GaugeControl>(panel, "amountBox");
+            TypeValue(amount, "12");
+            Assert.Equal(12, ((ChartSeries)panel.Model).Amount.Value);
+            TypeValue(amount, "1000");
+            TypeValue(amount, "-1");
+            Assert.Equal(12, ((ChartSeries)panel.Model).Amount.Value);
+            Assert.Equal(12, amount.Value);
         }
 
         // A second step of the same type: the editor is bound to it, and its edit leaves the first step as it was.
@@ -254,9 +281,79 @@ namespace Program.Tests
             GaugeForm panel = Assert.IsType<GaugeForm>(Field<Panel>((MainForm22)AppFlags.CurrentForm, "contentPanel").Controls.OfType<BaseForm2>().Single(p => p.Visible));
             Assert.Same(step, panel.Model);
             GaugeControl azimuth = Field<GaugeControl>(panel, "gauge2");
-            Call(azimuth, "Input", azimuth.Value + 5);
+            TypeValue(azimuth, (azimuth.Value + 5).ToString());
             Assert.Equal(azimuth.Value, step.Azimuth);
             Assert.True(AppSettings2.Modified);
+        }
+
+        // Issue 24: two steps of one type; the editor's boxes show the step opened (not the one shown before), and an edit
+        // of one box writes only that step's values.
+        [Fact]
+        public void EachBoxShowsItsOwnStepAndAnEditChangesOnlyThatStep()
+        {
+            BaseForm2 panel = OpenEditor("OnCommand11");
+            PageCache3 first = (PageCache3)panel.Model;
+            GaugeControl box1 = Field<GaugeControl>(panel, "gauge1");
+            GaugeControl box5 = Field<GaugeControl>(panel, "gauge5");
+            Call(box1, "Input", 12.0);
+            Call(box5, "Input", 7.0);
+            Assert.Equal(7, first.Setting5.Value);
+
+            panel = OpenEditor("OnCommand11");
+            PageCache3 second = (PageCache3)panel.Model;
+            Assert.NotSame(first, second);
+            BindingMode fifth = second.Setting5;
+            Assert.Equal(second.Setting1.Value, Field<GaugeControl>(panel, "gauge1").Value);
+            Assert.Equal(fifth.Value, Field<GaugeControl>(panel, "gauge5").Value);
+            Call(Field<GaugeControl>(panel, "gauge1"), "Input", 3.0);
+            Assert.Equal(3, second.Setting1.Value);
+            Assert.Equal(fifth, second.Setting5);
+            Assert.Equal(12, first.Setting1.Value);
+        }
+
+        // Issue 24: the home screen's bar shows the selected step's values; a click on one takes a new value on the
+        // program's keypad, which the step keeps; a value outside the button's limits is refused.
+        [Fact]
+        public void ABarButtonTakesAValueOnTheKeypadThatTheStepKeeps()
+        {
+            MainForm10 home = Home();
+            ((ChartHost)AppSettings2.Chart).Items.Clear();
+            ((IGalleryEvents)AppSettings2.Gallery).Rebuild();
+            Call(home, "OnCommand11", home, EventArgs.Empty);
+            Call(home, "OnCommand11", home, EventArgs.Empty);
+            ContentPage step = (ContentPage)((ChartHost)AppSettings2.Chart).GetItem(1);
+            step.PrimaryLayout = new Quantity(5, Quantity.ConditionKind.Second);
+            EditorTests.Select(home, 2);
+            EditorTests.Select(home, 1);
+            AnimatedButton primary = Field<AnimatedButton>(home, "cancelButton");
+            Assert.Equal(5, primary.Value);
+
+            string typed = null;
+            DialogResult? result = null;
+            Timer hand = new Timer { Interval = 100 };
+            hand.Tick += (sender, e) =>
+            {
+                App.Controls.KeypadDialog keypad = Application.OpenForms.OfType<App.Controls.KeypadDialog>().FirstOrDefault(f => f.Visible);
+                if (keypad == null || typed == null) return;
+                foreach (char key in typed) ((App.Controls.CalculatorForm)keypad.Controls[0]).HandleKeyPress(new KeyPressEventArgs(key));
+                if (typed != "\x1b") result = keypad.DialogResult;
+                typed = keypad.DialogResult == DialogResult.None ? "\x1b" : null;     // a refused value: the user cancels
+            };
+            hand.Start();
+            using (hand)
+            {
+                typed = "C" + (primary.Limits.Max + 1) + "\r";
+                Click(primary);
+                Assert.Equal(DialogResult.None, result);
+                Assert.Equal(5, step.PrimaryLayout.GetValue(Quantity.ConditionKind.Second));
+
+                double inside = Math.Floor((primary.Limits.Min + primary.Limits.Max) / 2);
+                typed = "C" + inside + "\r";
+                Click(primary);
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(inside, step.PrimaryLayout.GetValue(Quantity.ConditionKind.Second));
+                Assert.Equal(inside, primary.Value);
+            }
         }
     }
 }

@@ -8,7 +8,7 @@ namespace App
     /// <summary>
     /// A value box of the screens: caption on the left, the value with its unit on the right.
     /// A value outside the range is drawn in red; when editing is allowed a click opens an input box
-    /// (Enter takes the value, Escape drops it) and the arrow buttons step the value by Increment.
+    /// (Enter takes the value if it lies in the range, Escape drops it) and the arrow buttons step the value by Increment.
     /// The range itself (ValueRange, a Range&lt;double&gt;) comes with the value types: it calls SetRange.
     /// </summary>
     public class GaugeControl : UserControl
@@ -70,11 +70,22 @@ namespace App
             }
         }
 
-        /// <summary>The text shown in place of the formatted value, while it is not empty.</summary>
+        /// <summary>The text shown in place of the formatted value, while it is not empty. A text that begins with a
+        /// number (a value with its unit, "12 mm") sets the value too, without raising ValueChanged.</summary>
         public string DisplayText
         {
             get { return displayText.Length > 0 ? displayText : FormatValue(value); }
-            set { displayText = value ?? ""; Invalidate(); }
+            set
+            {
+                displayText = value ?? "";
+                string number = displayText.Split(' ')[0];
+                double v;
+                if (double.TryParse(number, NumberStyles.Float, CultureInfo.CurrentCulture, out v) || double.TryParse(number, NumberStyles.Float, CultureInfo.InvariantCulture, out v))
+                {
+                    this.value = v;
+                }
+                Invalidate();
+            }
         }
 
         public string Caption { get { return caption; } set { caption = value ?? ""; Invalidate(); } }
@@ -247,10 +258,10 @@ namespace App
             }
         }
 
-        /// <summary>Takes a value the user gave: a negative one only where allowed; raises InputCompleted.</summary>
+        /// <summary>Takes a value the user gave: within the range, a negative one only where allowed; raises InputCompleted.</summary>
         private void Input(double v)
         {
-            if (v < 0 && !AllowNegative)
+            if (v < 0 && !AllowNegative || v < minimum || v > maximum)
             {
                 return;
             }

@@ -36,6 +36,7 @@ namespace App
             foreach (GaugeControl gauge in new GaugeControl[] { gauge1, gauge2, gauge3, gauge4, gauge5, gauge6, gauge7, gauge8, gauge9, gauge10, gauge11, gauge12, gauge13 })
             {
                 UpdateStyle(gauge, editable);
+                gauge.Editable = editable;
             }
             UpdateStyle(listSelector, editable);
             ChartLayout.SetButtonState(ConstantTable.ValueLookup(56904), isDirty ? ChartLayout.State.Enabled : ChartLayout.State.Disabled);
@@ -120,11 +121,11 @@ namespace App
     }
 
     // Toolbar images of the settings pages: the art is lost, so each is a blank placeholder of toolbar size.
-    internal static class ResourceImage4 { public static readonly Image Image = new Bitmap(32, 32); }
-    internal static class ResourceImage5 { public static readonly Image Image = new Bitmap(32, 32); }
-    internal static class ResourceImage6 { public static readonly Image Image = new Bitmap(32, 32); }
-    internal static class ResetResources { public static readonly Image Image = new Bitmap(32, 32); }
-    internal static class SaveResources { public static readonly Image Image = new Bitmap(32, 32); }
+    internal static class ResourceImage4 { public static readonly Image Image = PlaceholderImages.Blank(32, 32); }
+    internal static class ResourceImage5 { public static readonly Image Image = PlaceholderImages.Blank(32, 32); }
+    internal static class ResourceImage6 { public static readonly Image Image = PlaceholderImages.Blank(32, 32); }
+    internal static class ResetResources { public static readonly Image Image = PlaceholderImages.Blank(32, 32); }
+    internal static class SaveResources { public static readonly Image Image = PlaceholderImages.Blank(32, 32); }
 }
 
 namespace App

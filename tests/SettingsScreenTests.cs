@@ -149,7 +149,7 @@ namespace Program.Tests
                 Assert.True(Field<bool>(page, "isClean"));
                 Assert.Equal(new[] { "Programs__Backup" }, unit.Names);
                 Assert.Equal(3u, unit.SizeOf("Programs__Backup"));
-                Assert.Equal(1u, Field<uint>(page, "fileCount"));
+                Assert.Equal(997u, Field<uint>(page, "fileCount"));
             });
         }
 

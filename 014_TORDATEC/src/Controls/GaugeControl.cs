@@ -92,7 +92,8 @@ namespace App
         public string Unit { get { return unit; } set { unit = value ?? ""; Invalidate(); } }
         public string Format { get { return format; } set { format = value ?? ""; Invalidate(); } }
         public int DecimalPlaces { get { return decimals; } set { decimals = Math.Max(0, value); Invalidate(); } }
-        public GaugeStyle Style { get { return style; } set { style = value; Invalidate(); } }
+        /// <summary>The look of the box; an Input box takes entries (Editable) and stops taking them when it leaves Input.</summary>
+        public GaugeStyle Style { get { return style; } set { if (value == GaugeStyle.Input || style == GaugeStyle.Input) Editable = value == GaugeStyle.Input; style = value; Invalidate(); } }
         public bool ShowCaption { get { return showCaption; } set { showCaption = value; Invalidate(); } }
         public bool ShowUnit { get { return showUnit; } set { showUnit = value; Invalidate(); } }
         public bool ShowButtons { get { return showButtons; } set { showButtons = value; Invalidate(); } }

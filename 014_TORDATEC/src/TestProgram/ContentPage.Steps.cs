@@ -67,7 +67,7 @@ namespace App
 
 		public bool IsActive { get { return this.Active; } }
 
-		public bool Enabled { get { return this.IsEnabled; } }
+		public bool Enabled { get { return this.Active; } }
 
 		// The step's own values under the names the step types use for them.
 		protected Quantity CurrentQuantity { get { return this.Anchor; } set { this.Anchor = value; } }

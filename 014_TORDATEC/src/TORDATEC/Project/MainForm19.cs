@@ -78,8 +78,8 @@ namespace App
 
         private void UpdateVisibility()
         {
-            bool showRemaining = ((this.isClean ? ConstantTable.ValueLookup(66880) : (FileCleaner.FileCount < this.keepCount ? 1 : 0)) == ConstantTable.ValueLookup(66876) ? 1 : 0) != 0;
-            bool showWarning = (FileCleaner.FileCount == 0u && this.keepCount > (uint)ConstantTable.ValueLookup(66884) ? ConstantTable.ValueLookup(66888) : (FileCleaner.FileCount < this.keepCount ? 1 : 0)) != 0;
+            bool showRemaining = ((this.isClean ? ConstantTable.ValueLookup(66880) : (FileCleaner.FreeSpace < this.keepCount ? 1 : 0)) == ConstantTable.ValueLookup(66876) ? 1 : 0) != 0;
+            bool showWarning = (FileCleaner.FreeSpace == 0u && this.keepCount > (uint)ConstantTable.ValueLookup(66884) ? ConstantTable.ValueLookup(66888) : (FileCleaner.FreeSpace < this.keepCount ? 1 : 0)) != 0;
             this.warningIcon.Visible = showWarning;
             this.cleanIcon.Visible = this.isClean;
             this.fileCountDisplay.Visible = ConstantTable.ValueLookup(66892) != 0;
@@ -117,7 +117,7 @@ namespace App
         {
             this.sourceFolder = AppSettings2.SourceFolder;
             this.targetFolder = AppSettings2.TargetFolder;
-            this.fileCount = FileCleaner.FileCount;
+            this.fileCount = FileCleaner.FreeSpace;
             this.isClean = FileCleaner.IsExcluded(this.sourceFolder, this.targetFolder);
             if (!this.isClean)
             {

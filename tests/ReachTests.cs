@@ -9,7 +9,9 @@ namespace Program.Tests
 {
     // Issue 27, screens that a user reaches by clicks: the main window's status line opens the reports and settings
     // screens, whose audit can be tried again after an empty field; the plan check opened from the maintenance page takes the plan file chosen through its browse dialog and
-    // goes on to Config, which leads to the signal checks.
+    // goes on to Config, which leads to the signal checks. The reports screen exports the program twice, each time
+    // showing its PDF; its audit of a program chosen in its list leads to the step picker, where a step is picked, or,
+    // when the program can't be written, to the file clean-up, which cleans; the settings page takes an entry and saves it.
     public class ReachTests
     {
         private static void ClickStatus(string text)
@@ -94,6 +96,127 @@ namespace Program.Tests
             {
                 hand.Dispose();
                 File.Delete(plan);
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        // A test program of two steps made by the editor's insert menu, saved in a new data folder, chosen in the
+        // reports screen's list with its four audit fields filled.
+        private static string ChooseProgram()
+        {
+            OtherScreenTests.Setting("DataFolder", Path.Combine(Path.GetTempPath(), "i27b_" + Guid.NewGuid().ToString("N")));
+            OtherScreenTests.Setting("ConverterFolder", OtherScreenTests.Stub("converter"));
+            Directory.CreateDirectory(AppSettings.DataFolder);
+            string path = Path.Combine(AppSettings.DataFolder, "valve.tpg");
+            PageView program = new PageView(path, 0);
+            foreach (string key in new[] { "Grd", "Scan" })
+            {
+                ContentPage step = (ContentPage)EntryRegistry.Instance.CreateItem(key);
+                Assert.True(program.InsertAt(program.LastIndex + 1, step));
+                step.Configuration = program.Configuration;
+                step.Title = key + " step";
+            }
+            Assert.True(program.Save());
+            ClickStatus("Reports");
+            PageStripControl files = Field<PageStripControl>(AppFlags.CurrentForm, "fileList");
+            files.SelectedIndex = files.Items.IndexOf("valve");
+            foreach (string field in new[] { "entryOne", "entryTwo", "entryThree", "domainName" }) Field<AuditField>(AppFlags.CurrentForm, field).Value = "QA";
+            return path;
+        }
+
+        // Export, back to the reports screen by the viewer's button, export again: each export's PDF is built and shown.
+        [Fact]
+        public void TheProgramExportedTwiceShowsEachTimeItsPdf()
+        {
+            GlobalSettings.FullReport = false;
+            using (ReportScreenTests.Host host = new ReportScreenTests.Host(new MainForm20(), new PdfViewerControl()))
+            {
+                ChooseProgram();
+                foreach (string name in new[] { "valve1", "valve2" })
+                {
+                    host.ExportName = name;
+                    OtherScreenTests.Click(1);
+                    AxAcroPDFLib.AxAcroPDF viewer = Field<AxAcroPDFLib.AxAcroPDF>(Assert.IsType<PdfViewerControl>(AppFlags.CurrentForm), "axAcroPDF1");
+                    Assert.Equal(Path.Combine(AppSettings.DataFolder, "Reports", name + "E.pdf"), viewer.src);
+                    Assert.Contains("Scan step", Field<string>(viewer, "text"));
+                    OtherScreenTests.Click(5);
+                    Assert.IsType<MainForm20>(AppFlags.CurrentForm);
+                }
+            }
+        }
+
+        // The audit leads to the step picker, where the imported program's first step is taken out of the pick; its
+        // confirm writes the pick into the steps.
+        [Fact]
+        public void TheAuditLeadsToTheStepPickerWhereAStepIsPicked()
+        {
+            using (new ReportScreenTests.Host(new MainForm20(), new ItemPickerForm()))
+            {
+                ChooseProgram();
+                OtherScreenTests.Click(0);
+                ValueSpinner choices = Field<ValueSpinner>(Assert.IsType<ItemPickerForm>(AppFlags.CurrentForm), "choiceSpinner");
+                Assert.Equal(new[] { "Grd step", "Scan step" }, choices.Items.Cast<string>());
+                choices.SetItemChecked(0, false);
+                Assert.False(choices.GetItemChecked(0));
+                OtherScreenTests.Click(1);
+                ChartHost program = (ChartHost)AppSettings2.Pages;
+                Assert.Equal(new[] { false, true }, new[] { program.GetItem(1).Selected, program.GetItem(2).Selected });
+            }
+        }
+
+        // A program whose file can't be written (a folder stands in its place) makes the audit go to the file clean-up,
+        // whose clean stores the pair on the unit that has room for it; the page then shows the space left.
+        [Fact]
+        public void TheAuditOfAProgramThatCantBeWrittenLeadsToTheFileCleanupWhichCleans()
+        {
+            UnitFileStore unit = UnitFileStore.Attach(AppSettings2.StationName, 1000);
+            typeof(FileCleaner).GetField("monitor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            AppSettings2.SourceFolder = "Programs";
+            AppSettings2.TargetFolder = "Backup";
+            AppSettings2.KeepCount = 10;
+            using (new ReportScreenTests.Host(new MainForm20(), new ItemPickerForm(), new MainForm19()))
+            {
+                string path = ChooseProgram();
+                File.Delete(path);
+                Directory.CreateDirectory(path);
+                OtherScreenTests.Click(0);
+                MainForm19 cleanup = Assert.IsType<MainForm19>(AppFlags.CurrentForm);
+                OtherScreenTests.Click(3);
+                Assert.True(Field<bool>(cleanup, "isClean"));
+                Assert.Equal(10u, unit.SizeOf("Programs__Backup"));
+                Assert.Equal(990u, Field<uint>(cleanup, "fileCount"));
+            }
+        }
+
+        // Settings: a gauge of the default mode takes an entry; Area 1, off in that mode, takes none until the mode
+        // "Primary" is chosen, which changes the page; save keeps the entry in the page's settings and opens Limits2.
+        [Fact]
+        public void TheSettingsPageTakesAnEntryAndSavesIt()
+        {
+            using (new ReportScreenTests.Host(new SettingsForm(), new MainView()))
+            {
+                ClickStatus("Settings");
+                SettingsForm settings = Assert.IsType<SettingsForm>(AppFlags.CurrentForm);
+                GaugeControl area4 = Field<GaugeControl>(settings, "gauge10");
+                GaugeControl area1 = Field<GaugeControl>(settings, "gauge1");
+                Assert.Equal(new[] { "Area 4", "Area 1" }, new[] { area4.Caption, area1.Caption });
+                Assert.False(area1.Editable);
+                typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(area4, new object[] { new MouseEventArgs(MouseButtons.Left, 1, area4.Width - 10, area4.Height / 2, 0) });
+                TextBox entry = area4.Controls.OfType<TextBox>().Single();
+                entry.Text = "12.5";
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(entry, new object[] { new KeyEventArgs(Keys.Enter) });
+                Assert.Equal(12.5, area4.Value);
+                Field<ComboBox>(settings, "modeComboBox").SelectedIndex = 1;
+                Assert.True(area1.Editable);
+                OtherScreenTests.Click(5);
+                Assert.Equal(12.5, SettingsForm.CurrentState.Column4.ConvertTo(ColumnInfo.Mode.SquareMillimeter));
+                Assert.IsType<MainView>(AppFlags.CurrentForm);
             }
         }
     }

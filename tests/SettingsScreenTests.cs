@@ -153,6 +153,26 @@ namespace Program.Tests
             });
         }
 
+        // File clean-up on a unit with less free space than the size to store: the page warns, shows no space that
+        // would be left, and its clean button stays disabled.
+        [Fact]
+        public void FileCleanupPageRefusesToCleanOnAUnitWithoutRoom()
+        {
+            UnitFileStore.Attach(AppSettings2.StationName, 5);
+            typeof(FileCleaner).GetField("monitor", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            AppSettings2.SourceFolder = "Plans";
+            AppSettings2.TargetFolder = "Archive";
+            AppSettings2.KeepCount = 10;
+            WithWindow(() =>
+            {
+                MainForm19 page = Open<MainForm19>("FileCleanup");
+                Assert.True(Field<PictureBox>(page, "warningIcon").Visible);
+                Assert.False(Field<Label>(page, "remainingLabel").Visible);
+                System.Collections.Generic.Dictionary<int, ToolStripButton> buttons = (System.Collections.Generic.Dictionary<int, ToolStripButton>)typeof(ChartLayout).GetField("buttons", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                Assert.False(buttons[3].Enabled);
+            });
+        }
+
         // Configuration (ConfigurationForm, key "Config"): the auto-save box sets the setting, save goes back, and the
         // page opened anew shows the setting as saved.
         [Fact]

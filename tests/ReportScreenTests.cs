@@ -79,7 +79,6 @@ namespace Program.Tests
             ContentPage first = Insert(document, typeof(PrintJob));
             ContentPage second = Insert(document, typeof(PrintJob));
             first.IsExclusive = second.IsExclusive = true;
-            mandatory.IsEnabled = first.IsEnabled = second.IsEnabled = true;
             mandatory.Title = "Leak";
             first.Title = "Flow A";
             second.Title = "Flow B";

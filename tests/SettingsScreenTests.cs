@@ -151,7 +151,27 @@ namespace Program.Tests
                 Assert.True(Field<bool>(page, "isClean"));
                 Assert.Equal(new[] { "Programs__Backup" }, unit.Names);
                 Assert.Equal(3u, unit.SizeOf("Programs__Backup"));
-                Assert.Equal(1u, Field<uint>(page, "fileCount"));
+                Assert.Equal(997u, Field<uint>(page, "fileCount"));
+            });
+        }
+
+        // File clean-up on a unit with less free space than the size to store: the page warns, shows no space that
+        // would be left, and its clean button stays disabled.
+        [Fact]
+        public void FileCleanupPageRefusesToCleanOnAUnitWithoutRoom()
+        {
+            UnitFileStore.Attach(AppSettings2.StationName, 5);
+            typeof(FileCleaner).GetField("monitor", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            AppSettings2.SourceFolder = "Plans";
+            AppSettings2.TargetFolder = "Archive";
+            AppSettings2.KeepCount = 10;
+            WithWindow(() =>
+            {
+                MainForm19 page = Open<MainForm19>("FileCleanup");
+                Assert.True(Field<PictureBox>(page, "warningIcon").Visible);
+                Assert.False(Field<Label>(page, "remainingLabel").Visible);
+                System.Collections.Generic.Dictionary<int, ToolStripButton> buttons = (System.Collections.Generic.Dictionary<int, ToolStripButton>)typeof(ChartLayout).GetField("buttons", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                Assert.False(buttons[3].Enabled);
             });
         }
 

@@ -132,6 +132,7 @@ namespace App
                 CurrentScreen.Hide();
             }
             CurrentScreen = screen;
+            ChartLayout.ClearButtons();
             screen.TopLevel = false;
             screen.FormBorderStyle = FormBorderStyle.None;
             screen.Dock = DockStyle.Fill;

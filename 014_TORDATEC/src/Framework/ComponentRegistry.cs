@@ -118,7 +118,7 @@ namespace App
             Refresh();
         }
 
-        /// <summary>The program that shows the reports.</summary>
+        /// <summary>The program that shows the reports (where the registry names none, the ViewerPath setting).</summary>
         public string ViewerPath { get; private set; } = string.Empty;
 
         /// <summary>Reads the settings again.</summary>
@@ -126,7 +126,7 @@ namespace App
         {
             using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\" + Application.ProductName))
             {
-                ViewerPath = key == null ? string.Empty : Convert.ToString(key.GetValue("ViewerPath", string.Empty));
+                ViewerPath = key == null ? AppSettings.ViewerPath : Convert.ToString(key.GetValue("ViewerPath", AppSettings.ViewerPath));
             }
         }
     }

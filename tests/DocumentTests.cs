@@ -80,6 +80,7 @@ namespace Program.Tests
                 ContentPage step = (ContentPage)loaded.GetItem(n + 1);
                 Assert.Equal(document.GetItem(n + 1).GetType(), step.GetType());
                 Assert.Equal(keys[n], step.Key);
+                Assert.Equal(keys[n], step.DefaultTitle); // the editor lists an untitled step by it
                 Assert.Equal(EntryRegistry.Instance.PanelKey(keys[n]), step.DataPane);
                 Assert.False(string.IsNullOrEmpty(step.DataPane));
                 Assert.Equal("step " + n, step.Query);

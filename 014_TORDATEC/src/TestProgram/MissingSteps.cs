@@ -4,6 +4,9 @@ namespace App
 	/// ParserState6 machine.</summary>
 	public partial class PageCache4 : ContentPage
 	{
+		/// <summary>The name of an untitled step: its registered key, as the other step types have it.</summary>
+		public override string DefaultTitle { get { return Strings.GetString(72469); } }
+
 		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>
 		public override ChildControl Clone(ChildControl c)
 		{
@@ -74,6 +77,9 @@ namespace App
 	/// machine.</summary>
 	public sealed partial class ChartSeries : ContentPage
 	{
+		/// <summary>The name of an untitled step: its registered key, as the other step types have it.</summary>
+		public override string DefaultTitle { get { return Strings.GetString(63917); } }
+
 		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>
 		public override ChildControl Clone(ChildControl c)
 		{
@@ -156,6 +162,9 @@ namespace App
 	/// <summary>The conveyor step run by the ParserState6 machine; its panels edit the ranges and tolerances of its settings.</summary>
 	public sealed partial class SessionState3 : ContentPage
 	{
+		/// <summary>The name of an untitled step: its registered key, as the other step types have it.</summary>
+		public override string DefaultTitle { get { return Strings.GetString(72569); } }
+
 		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>
 		public override ChildControl Clone(ChildControl c)
 		{
@@ -238,6 +247,9 @@ namespace App
 	/// <summary>The coefficient step run by the ParseState machine.</summary>
 	public sealed partial class SessionState4 : ContentPage
 	{
+		/// <summary>The name of an untitled step: its registered key, as the other step types have it.</summary>
+		public override string DefaultTitle { get { return Strings.GetString(63873); } }
+
 		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>
 		public override ChildControl Clone(ChildControl c)
 		{
@@ -260,6 +272,9 @@ namespace App
 	/// <summary>The ramp-rate step run by the OpeningState/RampState machine: a grid of rows with header, footer and limits.</summary>
 	public sealed partial class GridControl2 : ContentPage
 	{
+		/// <summary>The name of an untitled step: its registered key, as the other step types have it.</summary>
+		public override string DefaultTitle { get { return Strings.GetString(63896); } }
+
 		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>
 		public override ChildControl Clone(ChildControl c)
 		{

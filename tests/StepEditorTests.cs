@@ -125,6 +125,23 @@ namespace Program.Tests
             Assert.IsType<MainForm16>(Edit("OnCommand09", "gauge1", "SecondaryValue", "button1", "Option1"));
         }
 
+        // The scan step's "Binding A" box writes its first binding and, the step's settings opened again, shows it there
+        // (it showed the second binding, so each opening swapped the two).
+        [Fact]
+        public void MainForm16ShowsTheBindingTypedIntoItsBox()
+        {
+            BaseForm2 panel = OpenEditor("OnCommand09");
+            Sequence step = (Sequence)panel.Model;
+            TypeValue(Field<GaugeControl>(panel, "gauge4"), "7");
+            Assert.Equal(7, step.FirstChoice.Value);
+            AppFlags.GoHome();
+            Call(AppFlags.CurrentForm, "ShowNotice", AppFlags.CurrentForm, EventArgs.Empty);
+            panel = Field<Panel>(AppFlags.CurrentForm, "contentPanel").Controls.OfType<BaseForm2>().Single(p => p.Visible);
+            Assert.Same(step, panel.Model);
+            Assert.Equal(7, Field<GaugeControl>(panel, "gauge4").Value);
+            Assert.Equal(step.SecondChoice.Value, Field<GaugeControl>(panel, "gauge7").Value);
+        }
+
         [Fact]
         public void GalleryPanelEditsTheApproachStep()
         {

@@ -52,8 +52,8 @@ namespace App {
             button5.Checked = sequence.Option5;
             SingletonHolder63.Apply(button2, StoreRefresher.HistoryStore.Enabled);
             gauge5.DisplayText = sequence.Frame.ToText(ConstantTable.ValueLookup(26332));
-            gauge4.DisplayText = sequence.SecondChoice.ToText(ConstantTable.ValueLookup(26336));
-            gauge7.DisplayText = sequence.FirstChoice.ToText(ConstantTable.ValueLookup(26340));
+            gauge4.DisplayText = sequence.FirstChoice.ToText(ConstantTable.ValueLookup(26336));
+            gauge7.DisplayText = sequence.SecondChoice.ToText(ConstantTable.ValueLookup(26340));
             gauge8.DisplayText = sequence.ThirdChoice.ToString();
             gauge2.Value = sequence.PrimaryValue;
             gauge1.Value = sequence.SecondaryValue;

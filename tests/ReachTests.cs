@@ -54,6 +54,22 @@ namespace Program.Tests
             }
         }
 
+        // The audit with its fields filled but no program chosen in the screen's list (the editor's program open) does
+        // nothing: it builds no report beside a file that isn't there (it ended the program).
+        [Fact]
+        public void TheAuditWithNoProgramChosenDoesNothing()
+        {
+            using (new ReportScreenTests.Host(new MainForm20()))
+            {
+                ClickStatus("Reports");
+                Assert.NotNull(AppSettings2.CurrentReport);
+                foreach (string field in new[] { "entryOne", "entryTwo", "entryThree", "domainName" })
+                    ((AuditField)typeof(MainForm20).GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(AppFlags.CurrentForm)).Value = "Inspector";
+                OtherScreenTests.Click(0);
+                Assert.IsType<MainForm20>(AppFlags.CurrentForm);
+            }
+        }
+
         // The maintenance page's plan check: its browse dialog lists files and its OK takes the plan, which opens Config;
         // Config opens the signal checks, whose back button returns to it.
         [Fact]

@@ -150,14 +150,14 @@ namespace App {
             this.RefreshItemStates();
         }
 
-        /// <summary>Every field of the audit holds a value and a document is open.</summary>
+        /// <summary>Every field of the audit holds a value and a document is open, chosen in the screen's list (the audit builds its report beside it).</summary>
         private bool ValidateInput() {
             foreach(AuditField column in this.columns) {
                 if(string.IsNullOrEmpty(column.Value)) {
                     return false;
                 }
             }
-            return AppSettings2.CurrentReport != null;
+            return AppSettings2.CurrentReport != null && this.currentTitle.Length != 0;
         }
 
         /// <summary>Builds the report of the open test program (the two transforms and the converter), beside it.</summary>

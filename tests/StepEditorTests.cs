@@ -142,6 +142,21 @@ namespace Program.Tests
             Assert.Equal(step.SecondChoice.Value, Field<GaugeControl>(panel, "gauge7").Value);
         }
 
+        // The scan step's repeat count typed into its box puts a copy of the step with that many keyframes in the
+        // step's place in the test program (the program's document and the editor's selection; it ended the program).
+        [Fact]
+        public void MainForm16PutsTheScanStepWithItsRepeatCountInItsPlace()
+        {
+            BaseForm2 panel = OpenEditor("OnCommand09");
+            ChartHost program = AppSettings2.ActiveHost;
+            int count = program.Items.Count;
+            TypeValue(Field<GaugeControl>(panel, "gauge3"), "3");
+            Assert.Equal(count, program.Items.Count);
+            Sequence copy = Assert.IsType<Sequence>(((IGalleryEvents)AppSettings2.Gallery).SelectedItem);
+            Assert.NotSame(panel.Model, copy);
+            Assert.Equal(3, copy.KeyframeCount);
+        }
+
         [Fact]
         public void GalleryPanelEditsTheApproachStep()
         {

@@ -64,8 +64,8 @@ namespace App {
             if (loaded) {
                 if (gauge3.Value > ConstantTable.LabelLookup(26344)) {
                     Sequence copy = sequence.Clone((ChildControl)sequence, (int)SingletonHolder91.Invoke(gauge3.Value)) as Sequence;
-                    bool removed = ((ChartHost)AppSettings2.ActiveView).RemoveAt(((IGalleryEvents)AppSettings2.ActiveItem).Index);
-                    bool inserted = ((ChartHost)AppSettings2.ActiveView).InsertAt(((IGalleryEvents)AppSettings2.ActiveItem).Index, (ChildControl)copy);
+                    bool removed = ((ChartHost)AppSettings2.ActiveHost).RemoveAt(((IGalleryEvents)AppSettings2.ActiveGallery).Index);
+                    bool inserted = ((ChartHost)AppSettings2.ActiveHost).InsertAt(((IGalleryEvents)AppSettings2.ActiveGallery).Index, (ChildControl)copy);
                 }
                 AppSettings2.Modified = ConstantTable.ValueLookup(26352) != 0;
             }

@@ -52,8 +52,8 @@ namespace App {
             button5.Checked = sequence.Option5;
             SingletonHolder63.Apply(button2, StoreRefresher.HistoryStore.Enabled);
             gauge5.DisplayText = sequence.Frame.ToText(ConstantTable.ValueLookup(26332));
-            gauge4.DisplayText = sequence.SecondChoice.ToText(ConstantTable.ValueLookup(26336));
-            gauge7.DisplayText = sequence.FirstChoice.ToText(ConstantTable.ValueLookup(26340));
+            gauge4.DisplayText = sequence.FirstChoice.ToText(ConstantTable.ValueLookup(26336));
+            gauge7.DisplayText = sequence.SecondChoice.ToText(ConstantTable.ValueLookup(26340));
             gauge8.DisplayText = sequence.ThirdChoice.ToString();
             gauge2.Value = sequence.PrimaryValue;
             gauge1.Value = sequence.SecondaryValue;
@@ -64,8 +64,8 @@ namespace App {
             if (loaded) {
                 if (gauge3.Value > ConstantTable.LabelLookup(26344)) {
                     Sequence copy = sequence.Clone((ChildControl)sequence, (int)SingletonHolder91.Invoke(gauge3.Value)) as Sequence;
-                    bool removed = ((ChartHost)AppSettings2.ActiveView).RemoveAt(((IGalleryEvents)AppSettings2.ActiveItem).Index);
-                    bool inserted = ((ChartHost)AppSettings2.ActiveView).InsertAt(((IGalleryEvents)AppSettings2.ActiveItem).Index, (ChildControl)copy);
+                    bool removed = ((ChartHost)AppSettings2.ActiveHost).RemoveAt(((IGalleryEvents)AppSettings2.ActiveGallery).Index);
+                    bool inserted = ((ChartHost)AppSettings2.ActiveHost).InsertAt(((IGalleryEvents)AppSettings2.ActiveGallery).Index, (ChildControl)copy);
                 }
                 AppSettings2.Modified = ConstantTable.ValueLookup(26352) != 0;
             }

@@ -338,5 +338,32 @@ namespace Program.Tests
                 }
             }
         }
+
+        // At its exit the program writes the logging settings (ErrorReporter.SaveReportFile); at its next start it reads
+        // them back under the file's header (TrySendReport), and neither shows an error
+        [Fact]
+        public void TheLoggingSettingsSavedAtTheExitAreReadAtTheNextStart()
+        {
+            bool existed = File.Exists(AppSettings.SettingsFile);
+            try
+            {
+                bool loaded = false;
+                Assert.Empty(DeviceTests.AnsweringDialogs(() =>
+                {
+                    ErrorReporter.SaveReportFile();
+                    loaded = ErrorReporter.TrySendReport();
+                }));
+                Assert.True(loaded);
+                Assert.Contains("<LoggingDisabled>", File.ReadAllText(AppSettings.SettingsFile));
+            }
+            finally
+            {
+                if (!existed)
+                {
+                    File.SetAttributes(AppSettings.SettingsFile, FileAttributes.Normal);
+                    File.Delete(AppSettings.SettingsFile);
+                }
+            }
+        }
     }
 }

@@ -165,6 +165,51 @@ namespace Program.Tests
             }
         }
 
+        // The recent-files button does nothing before any report; the viewer's open button hands the exported PDF to
+        // xdg-open (a stand-in on the PATH); a run file chosen in the file browser after the export shows its own report,
+        // which the recent-files button then reopens; without xdg-open the program stays up.
+        [Fact]
+        public void ReportsOpenOutsideAndTheFileBrowsersRunFileShowsItsReport()
+        {
+            string bin = Path.Combine(Path.GetTempPath(), "i35_" + Guid.NewGuid().ToString("N")), runs = Path.Combine(bin, "Report"), path = Environment.GetEnvironmentVariable("PATH");
+            Directory.CreateDirectory(runs);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + bin + "/opened\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            OtherScreenTests.Setting("ReportFolder", runs);
+            GlobalSettings.FullReport = false;
+            try
+            {
+                using (ReportScreenTests.Host host = new ReportScreenTests.Host(new MainForm20(), new PdfViewerControl(), new FileBrowserForm()))
+                {
+                    string run = Path.Combine(runs, "M1_REF_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".tpg");
+                    File.Copy(ChooseProgram(), run);
+                    OtherScreenTests.Click(5);
+                    host.ExportName = "valve1";
+                    OtherScreenTests.Click(1);
+                    OtherScreenTests.Click(1);
+                    OtherScreenTests.Click(6);
+                    ListViewItem item = Field<ListView>(AppFlags.CurrentForm, "lvwReports").Items.Cast<ListViewItem>().Single(i => (string)i.Tag == run);
+                    item.Focused = true;
+                    item.Selected = true;
+                    OtherScreenTests.Click(1);
+                    AxAcroPDFLib.AxAcroPDF viewer = Field<AxAcroPDFLib.AxAcroPDF>(AppFlags.CurrentForm, "axAcroPDF1");
+                    Assert.Equal(Path.ChangeExtension(run, null) + "E.pdf", viewer.src);
+                    OtherScreenTests.Click(5);
+                    OtherScreenTests.Click(5);
+                    string opened = Path.Combine(bin, "opened");
+                    for (int i = 0; i < 100 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 2); i++) System.Threading.Thread.Sleep(100);
+                    Assert.Equal(new[] { Path.Combine(AppSettings.DataFolder, "Reports", "valve1E.pdf"), viewer.src }, File.ReadAllLines(opened));
+                    Environment.SetEnvironmentVariable("PATH", runs);
+                    OtherScreenTests.Click(5);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
         // The audit leads to the step picker, where the imported program's first step is taken out of the pick; its
         // confirm writes the pick into the steps.
         [Fact]

@@ -1103,9 +1103,19 @@ namespace App
         internal static void Invoke(Control control) => control.PerformLayout();
     }
 
+    // Process.Start of a file: a program runs, a document opens in its program. Mono on Linux runs programs only (a
+    // document ends in "Access denied"), so there a document goes to xdg-open; without xdg-open nothing opens.
     internal static class SingletonHolder1112
     {
-        internal static System.Diagnostics.Process Invoke(string fileName) => System.Diagnostics.Process.Start(fileName);
+        internal static System.Diagnostics.Process Invoke(string fileName)
+        {
+            try { return System.Diagnostics.Process.Start(fileName); }
+            catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                try { return System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + fileName + "\"") { UseShellExecute = false }); }
+                catch (Win32Exception e) { Console.Error.WriteLine("xdg-open " + fileName + ": " + e.Message); return null; }
+            }
+        }
     }
 
     internal static class ServiceHolder055
@@ -2557,7 +2567,8 @@ namespace App
 
     internal static class FjordRef { internal static void Apply(ChildControl item, bool selected) => item.Selected = selected; }
     internal static class InstanceHolder11 { internal static decimal Invoke(string text) => decimal.Parse(text); }
-    internal static class ServiceHolder103 { internal static string[] Invoke(string path) => System.IO.File.ReadAllLines(path); }
+    // The recent reports list, newest first (the PDF viewer writes it); a missing list reads as one empty line.
+    internal static class ServiceHolder103 { internal static string[] Invoke(string path) => System.IO.File.Exists(path) ? System.IO.File.ReadAllLines(path) : new[] { string.Empty }; }
 
     // The piston settings (PistonSettings), which the user preferences take as their options' defaults, in the same order.
     internal static class Marker72 { internal static DataBinding GetDefault() => PistonSettings.PistonPreTravel; }

@@ -162,8 +162,14 @@ namespace App {
 
         /// <summary>Builds the report of the open test program (the two transforms and the converter), beside it.</summary>
         private void BuildReport() {
-            ReportService.GetInstance().ReportFolder = Path.GetDirectoryName(this.currentTitle);
-            ReportService.GetInstance().ProcessFile(this.currentTitle, true);
+            BuildReport(this.currentTitle);
+        }
+
+        /// <summary>Builds the report of a test-program file beside it, then gives the report service back the run files' folder.</summary>
+        private static void BuildReport(string file) {
+            ReportService.GetInstance().ReportFolder = Path.GetDirectoryName(file);
+            ReportService.GetInstance().ProcessFile(file, true);
+            ReportService.GetInstance().ReportFolder = AppSettings.ReportFolder;
         }
 
         private void UpdateChart() {
@@ -202,10 +208,10 @@ namespace App {
             }
         }
 
-        /// <summary>Shows the exported report in the PDF viewer (whose report service builds the PDFs of its folder).</summary>
+        /// <summary>Builds the exported report and shows it in the PDF viewer.</summary>
         private void OpenFile(string reportName) {
             AppSettings2.DocumentPath = Path.Combine(Path.Combine(this.SelectedFolder(), Strings.GetString(42791)), reportName + Strings.GetString(42950));
-            ReportService.GetInstance().ReportFolder = Path.GetDirectoryName(AppSettings2.DocumentPath);
+            BuildReport(AppSettings2.DocumentPath);
             AppFlags.ShowForm(Strings.GetString(56482));
         }
 

@@ -174,6 +174,7 @@ namespace App
                     if (WaitForFile(pdfPath))
                     {
                         axAcroPDF1.LoadFile(pdfPath);
+                        File.WriteAllLines(AppSettings.RecentFiles, System.Linq.Enumerable.Union(new[] { pdfPath }, ServiceHolder103.Invoke(AppSettings.RecentFiles)));
                         loaded = (byte)ConstantTable.ValueLookup(71460) != 0;
                     }
                     if (!loaded)

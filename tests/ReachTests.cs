@@ -11,7 +11,8 @@ namespace Program.Tests
     // screens, whose audit can be tried again after an empty field; the plan check opened from the maintenance page takes the plan file chosen through its browse dialog and
     // goes on to Config, which leads to the signal checks. The reports screen exports the program twice, each time
     // showing its PDF; its audit of a program chosen in its list leads to the step picker, where a step is picked, or,
-    // when the program can't be written, to the file clean-up, which cleans; the settings page takes an entry and saves it.
+    // when the program can't be written, to the file clean-up, which cleans; the settings page takes an entry and saves it
+    // in the test program (issue 34).
     public class ReachTests
     {
         private static void ClickStatus(string text)
@@ -208,31 +209,55 @@ namespace Program.Tests
             }
         }
 
-        // Settings: a gauge of the default mode takes an entry; Area 1, off in that mode, takes none until the mode
-        // "Primary" is chosen, which changes the page; save keeps the entry in the page's settings and opens Limits2.
+        // Settings: a gauge of the default mode takes an entry, which enables save; Area 1, off in that mode, takes none
+        // until the mode "Primary" is chosen, which changes the page; save makes the page's settings the test program's
+        // (kept by its export) and opens Limits2, whose entry back keeps there too; the page shown again after Limits2
+        // (again with its toolbar) still shows the entry, and after Preferences one not yet saved; the level list names three levels.
         [Fact]
         public void TheSettingsPageTakesAnEntryAndSavesIt()
         {
-            using (new ReportScreenTests.Host(new SettingsForm(), new MainView()))
+            using (new ReportScreenTests.Host(new SettingsForm(), new MainView(), new DashboardForm3()))
             {
+                AppSettings2.Modified = false;
                 ClickStatus("Settings");
                 SettingsForm settings = Assert.IsType<SettingsForm>(AppFlags.CurrentForm);
                 GaugeControl area4 = Field<GaugeControl>(settings, "gauge10");
                 GaugeControl area1 = Field<GaugeControl>(settings, "gauge1");
                 Assert.Equal(new[] { "Area 4", "Area 1" }, new[] { area4.Caption, area1.Caption });
+                Assert.Equal(new[] { "Standard", "Extended", "Full" }, Field<ComboBox>(settings, "levelComboBox").Items.Cast<string>());
                 Assert.False(area1.Editable);
-                typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(area4, new object[] { new MouseEventArgs(MouseButtons.Left, 1, area4.Width - 10, area4.Height / 2, 0) });
-                TextBox entry = area4.Controls.OfType<TextBox>().Single();
-                entry.Text = "12.5";
-                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(entry, new object[] { new KeyEventArgs(Keys.Enter) });
-                Assert.Equal(12.5, area4.Value);
+                Assert.Equal(ChartLayout.State.Disabled, ChartLayout.GetButtonState(5));
+                Action<GaugeControl, string> type = (gauge, text) =>
+                {
+                    typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(gauge, new object[] { new MouseEventArgs(MouseButtons.Left, 1, gauge.Width - 10, gauge.Height / 2, 0) });
+                    TextBox entry = gauge.Controls.OfType<TextBox>().Single();
+                    entry.Text = text;
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(entry, new object[] { new KeyEventArgs(Keys.Enter) });
+                };
+                type(area4, "12");
+                Assert.Equal(12, area4.Value);
+                Assert.Equal(ChartLayout.State.Enabled, ChartLayout.GetButtonState(5));
                 Field<ComboBox>(settings, "modeComboBox").SelectedIndex = 1;
                 Assert.True(area1.Editable);
                 OtherScreenTests.Click(5);
-                Assert.Equal(12.5, SettingsForm.CurrentState.Column4.ConvertTo(ColumnInfo.Mode.SquareMillimeter));
-                Assert.IsType<MainView>(AppFlags.CurrentForm);
+                Assert.Equal(12, AppSettings2.Instance.Configuration.Column4.ConvertTo(ColumnInfo.Mode.SquareMillimeter));
+                Field<GaugeControl>(Assert.IsType<MainView>(AppFlags.CurrentForm), "gaugeTop").Value = 3;
+                OtherScreenTests.Click(1);
+                Assert.Equal(3, AppSettings2.Instance.Configuration.Factor2);
+                OtherScreenTests.Click(2);
+                OtherScreenTests.Click(1);
+                type(area1, "5");
+                OtherScreenTests.Click(4);
+                OtherScreenTests.Click(1);
+                Assert.Same(settings, AppFlags.CurrentForm);
+                Assert.Equal(new[] { 12.0, 5 }, new[] { area4.Value, area1.Value });
+                string file = Path.GetTempFileName();
+                Assert.True(AppSettings2.Instance.Export(file));
+                PageView reopened = new PageView(file, 0);
+                Assert.True(reopened.Load());
+                Assert.Equal(12, reopened.Configuration.Column4.ConvertTo(ColumnInfo.Mode.SquareMillimeter));
             }
         }
     }

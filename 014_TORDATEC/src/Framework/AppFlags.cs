@@ -45,10 +45,11 @@ namespace App
             get { return CurrentForm == null ? string.Empty : CurrentForm.FormName; }
         }
 
-        /// <summary>True once the main window shows a screen.</summary>
+        /// <summary>True where the screen shown was opened anew (ShowForm), false where it was returned to (GoBack): a screen
+        /// returned to from one that it opened keeps what it edits.</summary>
         public static bool IsReady
         {
-            get { return CurrentForm != null; }
+            get { return CurrentForm != null && !RestoreSelection; }
         }
 
         /// <summary>True where the last move went back: the screen shown may restore its selection.</summary>

@@ -70,6 +70,7 @@ namespace App
         /// <summary>Opens the page of the further limits (MainView), which edits the same settings.</summary>
         private void ShowImages()
         {
+            StoreToSettings(currentState);
             AppFlags.ShowForm(Strings.GetString(49045));
         }
     }
@@ -90,12 +91,13 @@ namespace App
 
     public sealed partial class MainView : BaseForm
     {
-        /// <summary>Keeps the shown values in the settings of SettingsForm and returns to it.</summary>
+        /// <summary>Keeps the shown values in the settings of SettingsForm and in the test program's, and returns.</summary>
         private void OnStatusChanged()
         {
             if (currentState != null && isDirty)
             {
                 StoreToSettings(currentState);
+                StoreToSettings(AppSettings2.Instance.Configuration);
                 AppSettings2.Modified = true;
             }
             AppFlags.GoBack();

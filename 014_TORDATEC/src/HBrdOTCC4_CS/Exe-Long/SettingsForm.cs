@@ -90,7 +90,7 @@ namespace App
                 
                 this.FillLevelItems();
                 this.InitializeControls();
-                this.isDirty = AppSettings2.HasChanges;
+                this.isDirty = AppSettings2.HasChanges || (this.isDirty && !AppFlags.IsReady);
                 this.RefreshView();
             }
             this.isLoading = ConstantTable.ValueLookup(58480) != 0;
@@ -106,17 +106,21 @@ namespace App
             currentState = AppSettings2.Instance.Configuration.Clone();
             this.LoadFromSettings(currentState);
             this.isDirty = ConstantTable.ValueLookup(58496) != 0;
+            this.RefreshView();
         }
 
         private void ResetView()
         {
             AppSettings2.CurrentZoomMode = (AppSettings2.ZoomMode)ConstantTable.ValueLookup(58500);
+            this.StoreToSettings(currentState);
             AppFlags.ShowForm(Strings.GetString(50022));
         }
 
         private void SaveSettings()
         {
             this.StoreToSettings(currentState);
+            currentState.CopyTo(AppSettings2.Instance.Configuration);
+            AppSettings2.Modified = true;
             AppFlags.ShowForm(Strings.GetString(49045));
         }
         
@@ -125,6 +129,7 @@ namespace App
             if (!this.isLoading)
             {
                 this.isDirty = ConstantTable.ValueLookup(58512) != 0;
+                this.RefreshView();
             }
         }
         
@@ -299,6 +304,7 @@ namespace App
                 ((ChartHost)AppSettings2.Instance).Options.ModeKey = this.optionKeys[Holder109.Invoke(this.modeComboBox)];
                 this.FillLevelItems();
                 this.isDirty = ConstantTable.ValueLookup(58844) != 0;
+                this.RefreshView();
             }
         }
         
@@ -306,8 +312,8 @@ namespace App
         {
             if (!this.isLoading)
             {
-                this.RefreshView();
                 this.isDirty = ConstantTable.ValueLookup(58848) != 0;
+                this.RefreshView();
             }
         }
         
@@ -315,6 +321,7 @@ namespace App
         {
             currentState.Language = this.languageSelector.Items[this.languageSelector.SelectedIndex];
             this.isDirty = ConstantTable.ValueLookup(58852) != 0;
+            this.RefreshView();
         }
         
         protected override void Dispose(bool disposing)

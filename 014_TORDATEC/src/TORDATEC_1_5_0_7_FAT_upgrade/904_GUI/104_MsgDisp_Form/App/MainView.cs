@@ -28,7 +28,7 @@ namespace App
             base.FormName = Strings.GetString(49045);
             base.Title = Localizer.Translate(Strings.GetString(49074));
             SingletonHolder63.Apply(this, ConstantTable.ValueLookup(55196) != 0);
-            base.Load += new EventHandler(this.OnFormLoad);
+            base.VisibleChanged += new EventHandler(this.OnFormLoad);
             this.ApplyRanges();
         }
 

@@ -113,10 +113,13 @@ namespace Program.Tests
             Assert.IsType<MainForm9>(Edit("OnCommand03", "valueBox7", "ParamNowDec05", "optionButton1", "Option1Enabled"));
         }
 
+        // Its box 4 typed alone reaches the step too (it had no handler: only another box's edit wrote it).
         [Fact]
         public void PreviewFormEditsTheAxisStep()
         {
-            Assert.IsType<PreviewForm>(Edit("OnCommand11", "gauge1", "Setting1", "button1", "Option1"));
+            BaseForm2 panel = Assert.IsType<PreviewForm>(Edit("OnCommand11", "gauge1", "Setting1", "button1", "Option1"));
+            TypeValue(Field<GaugeControl>(panel, "gauge4"), "7");
+            Assert.Equal(7, ((PageCache3)panel.Model).Setting4.Value);
         }
 
         [Fact]
@@ -143,7 +146,8 @@ namespace Program.Tests
         }
 
         // The scan step's repeat count typed into its box puts a copy of the step with that many keyframes in the
-        // step's place in the test program (the program's document and the editor's selection; it ended the program).
+        // step's place in the test program (the program's document and the editor's selection; it ended the program);
+        // the form goes on editing the copy (a value typed next was written to the step removed).
         [Fact]
         public void MainForm16PutsTheScanStepWithItsRepeatCountInItsPlace()
         {
@@ -155,6 +159,8 @@ namespace Program.Tests
             Sequence copy = Assert.IsType<Sequence>(((IGalleryEvents)AppSettings2.Gallery).SelectedItem);
             Assert.NotSame(panel.Model, copy);
             Assert.Equal(3, copy.KeyframeCount);
+            TypeValue(Field<GaugeControl>(panel, "gauge2"), "5");
+            Assert.Equal(5, copy.PrimaryValue);
         }
 
         [Fact]

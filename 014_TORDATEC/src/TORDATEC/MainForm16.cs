@@ -66,6 +66,7 @@ namespace App {
                     Sequence copy = sequence.Clone((ChildControl)sequence, (int)SingletonHolder91.Invoke(gauge3.Value)) as Sequence;
                     bool removed = ((ChartHost)AppSettings2.ActiveHost).RemoveAt(((IGalleryEvents)AppSettings2.ActiveGallery).Index);
                     bool inserted = ((ChartHost)AppSettings2.ActiveHost).InsertAt(((IGalleryEvents)AppSettings2.ActiveGallery).Index, (ChildControl)copy);
+                    sequence = copy;
                 }
                 AppSettings2.Modified = ConstantTable.ValueLookup(26352) != 0;
             }

@@ -242,6 +242,7 @@ namespace App
 			this.gauge4.Editable = !(ConstantTable.ValueLookup(23408) != 0);
 			this.gauge4.Value = ConstantTable.LabelLookup(23412);
 			this.gauge4.DisplayText = Strings.GetString(1017);
+			this.gauge4.ValueChanged += new System.EventHandler(Gauge_ValueChanged);
 			this.gauge5.AutoRange = ConstantTable.ValueLookup(23420) != 0;
 			InstanceHolder114.Apply(this.gauge5, Holder091.Invoke());
 			QuartzRelay.Apply(this.gauge5, ((System.Windows.Forms.ImageLayout)(ConstantTable.ValueLookup(23424))));

@@ -61,11 +61,13 @@ namespace Program.Tests
             });
         }
 
-        // From the editor's step menu (MainForm10) the preferences page edits the selected step's own preferences.
+        // From the editor's step menu (MainForm10) the preferences page edits the selected step's own preferences; its
+        // ON/OFF shows the step's stored state, and a click on it alone enables save, which keeps it.
         [Fact]
         public void PreferencesFromTheEditorSaveTheSelectedStepsPreferences()
         {
             ContentPage step = new ContentPage();
+            step.Preferences.IsPowerOn = true;
             AppSettings2.Charts.AddItem(step);
             FieldInfo selected = typeof(IGalleryEvents).GetField("selectedIndex", BindingFlags.Instance | BindingFlags.NonPublic);
             selected.SetValue(AppSettings2.Gallery, AppSettings2.Charts.ItemCount);
@@ -80,6 +82,11 @@ namespace Program.Tests
                     OtherScreenTests.Click(2);
                     Assert.Equal(4, step.Preferences.DeviceChoice.Value);
                     Assert.NotEqual(4, AppSettings2.Charts.GlobalPreferences.DeviceChoice.Value);
+                    ImageBox power = Field<ImageBox>(page, "statusButton");
+                    Assert.True(power.Checked);
+                    Run(power, "OnClick", EventArgs.Empty);
+                    OtherScreenTests.Click(2);
+                    Assert.False(step.Preferences.IsPowerOn);
                 });
             }
             finally

@@ -390,6 +390,8 @@ namespace App
 				prefs.ChartChoice.ToText( ConstantTable.ValueLookup( 55424  ) );
 			ApplyGaugeStyle( gauge8 ).DisplayText =
 				prefs.InfoColorScheme.ToText( ConstantTable.ValueLookup( 55428  ) );
+			statusButton.Checked =
+				prefs.IsPowerOn;
 
 			if( isCustom || editingDefaults )
 			{
@@ -464,6 +466,8 @@ namespace App
 				ConstantTable.ValueLookup( 55568  )
 				!=
 				0;
+
+			UpdateToolbar(  );
 		}
 
 		#endregion

@@ -58,7 +58,7 @@ namespace Examples
             foreach (ContentPage step in program.Items)
             {
                 // the name the editor lists it by; the document's pages, as the program gives them to the steps it opens
-                string name = step.Title.Length > 0 ? step.Title : step.DefaultTitle;
+                string name = step.DisplayTitle;
                 if (!step.IsConfigured)
                     step.Configuration = program.TestPage;
                 if (step.Preferences == null)

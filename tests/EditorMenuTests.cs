@@ -99,7 +99,7 @@ namespace Program.Tests
             });
         }
 
-        // Delete (Tertiar) asks with the step's name and place; deleting the last step leaves no step selected, no
+        // Delete (Tertiar) asks with the step's name (its type's for a step never renamed) and place; deleting the last step leaves no step selected, no
         // row, no title and no panel, and relo brings nothing back.
         [Fact]
         public void DeletingTheLastStepEmptiesTheListAndThePanel()
@@ -107,12 +107,11 @@ namespace Program.Tests
             EditorTests.WithEditor(editor =>
             {
                 EditorTests.Insert(editor, Strings.GetString(51904));
-                Search(editor, "Board A");
-                string question = null;
+                string type = ((ContentPage)EditorTests.Document.GetItem(1)).DefaultTitle, question = null;
                 EditorTests.Answer(DialogResult.Yes, d => question = d.Body);
                 MenuPanel menu = EditorTests.OpenMenu(editor);
                 Raise(Field<ToolStripMenuItem>(menu, "tertiaryMenuItem"), "OnMouseDown", LeftButton);
-                Assert.Equal("Delete 'Board A' #1?", question);
+                Assert.Equal("Delete '" + type + "' #1?", question);
                 Field<ToolStripMenuItem>(menu, "reloadMenuItem").PerformClick();
                 EditorTests.CloseMenu(menu);
                 Assert.Equal(0, EditorTests.Document.LastIndex);

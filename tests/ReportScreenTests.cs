@@ -81,14 +81,13 @@ namespace Program.Tests
             first.IsExclusive = second.IsExclusive = true;
             mandatory.Title = "Leak";
             first.Title = "Flow A";
-            second.Title = "Flow B";
             AppSettings2.Pages = document;
             GlobalSettings.GlobalGradingEnable = true;
             using (Host host = new Host(new ItemPickerForm()))
             {
                 Assert.True(AppFlags.ShowForm("ItemPicker"));
                 ValueSpinner spinner = Field<ValueSpinner>(AppFlags.CurrentForm, "choiceSpinner");
-                Assert.Equal(3, spinner.Items.Count);
+                Assert.Equal(new[] { "Leak", "Flow A", second.DefaultTitle }, spinner.Items.Cast<string>()); // untitled: its type's name
                 Assert.True(spinner.GetItemChecked(0));
                 spinner.SetItemChecked(1, true);
                 Assert.True(spinner.GetItemChecked(1));

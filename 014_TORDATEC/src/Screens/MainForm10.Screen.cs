@@ -100,7 +100,7 @@ namespace App
             for (int i = 1; i <= host.LastIndex; i++)
             {
                 ContentPage page = host.GetItem(i) as ContentPage;
-                this.pager.AddItem(page == null ? string.Empty : Localizer.Translate(page.Title.Length > 0 ? page.Title : page.DefaultTitle));
+                this.pager.AddItem(page == null ? string.Empty : Localizer.Translate(page.DisplayTitle));
             }
             this.pager.SelectedRow = ((IGalleryEvents)AppSettings2.Gallery).CurrentIndex - 1;
         }

@@ -149,7 +149,7 @@ namespace App
                 ContentPage page = ((ChartHost)AppSettings2.Pages).GetItem(i + ConstantTable.ValueLookup(63276)) as ContentPage;
                 if (page != null)
                 {
-                    names[i] = page.Title;
+                    names[i] = page.DisplayTitle;
                 }
                 this.choiceSpinner.AddItem(Localizer.Translate(names[i]), this.choices.GetChangeable(i + ConstantTable.ValueLookup(63280)));
                 this.choiceSpinner.SetItemEnabled(i, this.choices.GetChoice(i + ConstantTable.ValueLookup(63284)));

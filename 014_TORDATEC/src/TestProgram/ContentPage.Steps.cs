@@ -51,6 +51,9 @@ namespace App
 		/// <summary>The step's key, which its log lines and the editor's menu name it by.</summary>
 		public string Kind { get { return this.Key; } }
 
+		/// <summary>The name the editor lists the step by: its title, or its type's title where it has none.</summary>
+		public string DisplayTitle { get { return this.Title.Length > 0 ? this.Title : this.DefaultTitle; } }
+
 		/// <summary>The judgement that the step last reported.</summary>
 		public ContentPage.MessageKind JudgeState { get { return this.CurrentKind; } }
 

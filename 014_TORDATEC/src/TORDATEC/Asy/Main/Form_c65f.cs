@@ -215,7 +215,7 @@ namespace App
                 string[] parts = new string[ConstantTable.ValueLookup(79940)];
                 parts[ConstantTable.ValueLookup(79944)] = Localizer.Translate(Strings.GetString(72700));
                 parts[ConstantTable.ValueLookup(79948)] = Strings.GetString(72715);
-                parts[ConstantTable.ValueLookup(79952)] = page.Title;
+                parts[ConstantTable.ValueLookup(79952)] = page.DisplayTitle;
                 parts[ConstantTable.ValueLookup(79956)] = Strings.GetString(72720);
                 int index = ((IGalleryEvents) AppSettings2.Gallery).CurrentIndex;
                 parts[ConstantTable.ValueLookup(79960)] = SingletonHolder1362.Invoke(ref index);

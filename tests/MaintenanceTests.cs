@@ -155,10 +155,28 @@ namespace Program.Tests
             });
         }
 
+        // The unit's information, its Model row the program's model name, and the Setting row the data path that the
+        // program's configuration gives.
         [Fact]
         public void ContinuityTabListsTheUnitsInformation()
         {
-            WithMachine("isLoaded", () => WithAlbum(album => Assert.Contains("QA-4711", Texts(ShowTab(album, 0, () => AppHost.Instance.Info1 = "QA-4711")))));
+            string model = AppSettings2.ModelName;
+            OtherScreenTests.Setting("DataPath", "/data/bench");
+            try
+            {
+                WithMachine("isLoaded", () => WithAlbum(album =>
+                {
+                    List<string> texts = Texts(ShowTab(album, 0, () => { AppHost.Instance.Info1 = "QA-4711"; AppSettings2.ModelName = "M-318"; }));
+                    Assert.Contains("QA-4711", texts);
+                    Assert.Contains("M-318", texts);
+                    Assert.Contains("/data/bench", texts);
+                }));
+            }
+            finally
+            {
+                AppSettings2.ModelName = model;
+                OtherScreenTests.Setting("DataPath", "");
+            }
         }
 
         [Fact]

@@ -212,7 +212,8 @@ namespace Program.Tests
             }
         }
 
-        // SignalCheck: ticking a signal's check cell sets its setting On, unticking it sets it Off.
+        // SignalCheck: its signals are listed by name in rows that show them; a click that ticks a signal's check cell
+        // (the cell still being edited, as the grid leaves it) sets its setting On, one that unticks it sets it Off.
         [Fact]
         public void SignalCheckSetsTheTickedSignalsSetting()
         {
@@ -221,13 +222,45 @@ namespace Program.Tests
                 Assert.True(AppFlags.ShowForm("SignalCheck"));
                 BaseForm screen = AppFlags.CurrentForm;
                 DataGridView grid = Field<DataGridView>(screen, "ctqCamera");
-                grid.CurrentCell = grid.Rows[0].Cells[1];
-                grid.Rows[0].Cells[1].Value = true;
-                Call(screen, "jobPlayExpected_CellContentClick", grid, new DataGridViewCellEventArgs(1, 0));
-                Assert.Equal(AppConfig.SettingsStore.SettingValue.On, AppSettings3.Instance.GetSlot01());
-                grid.Rows[0].Cells[1].Value = false;
-                Call(screen, "jobPlayExpected_CellContentClick", grid, new DataGridViewCellEventArgs(1, 0));
-                Assert.Equal(AppConfig.SettingsStore.SettingValue.Off, AppSettings3.Instance.GetSlot01());
+                Assert.Equal("Signal 1", grid.Rows[0].Cells[3].Value);
+                Assert.True(grid.Rows[0].Height > grid.DefaultCellStyle.Font.Height);
+                foreach (bool tick in new[] { true, false })
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells[1];
+                    grid.BeginEdit(false);
+                    ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = tick;
+                    grid.NotifyCurrentCellDirty(true);
+                    Call(screen, "jobPlayExpected_CellContentClick", grid, new DataGridViewCellEventArgs(1, 0));
+                    Assert.Equal(tick ? AppConfig.SettingsStore.SettingValue.On : AppConfig.SettingsStore.SettingValue.Off, AppSettings3.Instance.GetSlot01());
+                }
+            }
+        }
+
+        // Transfer: the language box is a list; the language chosen in it and saved is the one it shows when the screen
+        // is made again (at the next start).
+        [Fact]
+        public void TransferKeepsTheChosenLanguage()
+        {
+            string language = GlobalSettings.Language;
+            try
+            {
+                using (Host host = new Host(() => new TransferForm()))
+                {
+                    Assert.True(AppFlags.ShowForm("Transfer"));
+                    ComboBox box = Field<ComboBox>(AppFlags.CurrentForm, "languageBox");
+                    Assert.Equal(ComboBoxStyle.DropDownList, box.DropDownStyle);
+                    box.SelectedItem = "français";
+                    Call(AppFlags.CurrentForm, "OnConfirmSaveClosed", null, DialogResult.Yes);
+                }
+                using (TransferForm again = new TransferForm())
+                {
+                    Assert.Equal("français", Field<ComboBox>(again, "languageBox").Text);
+                }
+            }
+            finally
+            {
+                GlobalSettings.Language = language;
+                GlobalSettings.SaveSettingsFile();
             }
         }
 

@@ -21,10 +21,23 @@ namespace App
             { "TXT_STATUS_CONNECTION_ERR", "No connection to the unit" },
         };
 
-        /// <summary>The name of the language of the user interface, as GetLanguages lists it.</summary>
+        /// <summary>
+        /// The name of the language that the program's settings keep (GlobalSettings.Language, by its three-letter code), as
+        /// GetLanguages lists it; the user interface's where they keep none of these.
+        /// </summary>
         public static string CurrentLanguage
         {
-            get { return new CultureInfo(Language).NativeName; }
+            get
+            {
+                foreach (string code in languageCodes)
+                {
+                    if (new CultureInfo(code).ThreeLetterWindowsLanguageName == GlobalSettings.Language)
+                    {
+                        return new CultureInfo(code).NativeName;
+                    }
+                }
+                return new CultureInfo(Language).NativeName;
+            }
         }
 
         /// <summary>The names of the languages that the user interface offers.</summary>
@@ -38,17 +51,20 @@ namespace App
             return names;
         }
 
-        /// <summary>The two-letter code of the language of that name (the current one where the name is unknown).</summary>
+        /// <summary>
+        /// The code of the language of that name as the program's settings keep it (three letters, "DEU"); the kept one where
+        /// the name is unknown.
+        /// </summary>
         public static string GetLanguageCode(string name)
         {
             foreach (string code in languageCodes)
             {
                 if (new CultureInfo(code).NativeName == name)
                 {
-                    return code;
+                    return new CultureInfo(code).ThreeLetterWindowsLanguageName;
                 }
             }
-            return Language;
+            return GlobalSettings.Language;
         }
 
         /// <summary>The text in the current language (the text of a message key); a text without a translation stays as it is.</summary>

@@ -163,6 +163,7 @@ namespace App
 
             if (dg != null)
             {
+                dg.EndEdit();
                 chgDispCurvedList(dg);
             }
         }

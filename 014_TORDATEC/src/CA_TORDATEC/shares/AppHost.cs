@@ -112,7 +112,11 @@ namespace App {
         }
         public string Info1 { get; set; } = string.Empty;
         public string Info2 { get; set; } = string.Empty;
-        public string Info3 { get; set; } = string.Empty;
+        public string Info3 {
+            get {
+                return ModelName;
+            }
+        }
         public string Info4 { get; set; } = string.Empty;
         public string Info5 { get; set; } = string.Empty;
         public FeedbackCommands Configuration {

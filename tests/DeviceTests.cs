@@ -193,6 +193,7 @@ namespace Program.Tests
             StatusView view = new StatusView();
             Assert.True(FileCleaner.Start(AppSettings2.StationName, view));
             Assert.True(FileCleaner.IsOpen);
+            Assert.Equal(new[] { "TXT_START_STATUS_SUCCESS 0" }, view.Lines);
 
             Assert.True(FileCleaner.CleanDirectory("Injector", "1A2B", 300));
             Assert.True(FileCleaner.CleanDirectory("Pump", "77FF", 400));

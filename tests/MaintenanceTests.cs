@@ -155,6 +155,30 @@ namespace Program.Tests
             });
         }
 
+        // Issue 33: once the connection wizard (PluginHost's tick) has connected the unit, which logs its session in, the page
+        // lets Flash, Status, Usage counters, Sensors and Summary (the counters are there) be chosen; CU stays disabled.
+        [Fact]
+        public void TheTabsOfTheProgramsOwnStateCanBeChosen()
+        {
+            Wizard.StartRequested = true;
+            for (int tick = 0; tick < 50 && !Session.Current.IsLoggedIn; tick++)
+            {
+                Wizard.MoveNext();
+            }
+            WithAlbum(album =>
+            {
+                PageStripControl strip = Field<PageStripControl>(album, "pageStrip");
+                foreach (int tab in new[] { 4, 5, 6, 7, 8 })
+                {
+                    strip.SelectedIndex = tab;
+                    Assert.Equal(tab, strip.SelectedIndex);
+                }
+                strip.SelectedIndex = 3;
+                Assert.Equal(8, strip.SelectedIndex);
+                Assert.True(Field<Panel>(album, "Panel2").Controls[Field<string[]>(album, "pageNames")[8]].Visible);
+            });
+        }
+
         [Fact]
         public void ContinuityTabListsTheUnitsInformation()
         {

@@ -231,7 +231,8 @@ namespace Program.Tests
             }
         }
 
-        // PlanCheck: a readable plan file is taken (OK) and the screen goes back; an unreadable one (NG) is refused.
+        // PlanCheck: a readable plan file is taken (OK) and the screen goes back; an unreadable one, a folder and a missing
+        // file (NG) are refused.
         [Fact]
         public void PlanCheckTakesAGoodPlanFileAndRefusesABadOne()
         {
@@ -244,9 +245,12 @@ namespace Program.Tests
             {
                 Assert.True(AppFlags.ShowForm("PlanCheck"));
                 BaseForm screen = AppFlags.CurrentForm;
-                Field<TextBox>(Field<PathBox>(screen, "pathBox"), "box").Text = bad;
-                Call(screen, "statusPictureBox_Click", screen, EventArgs.Empty);
-                Assert.Same(screen, AppFlags.CurrentForm);
+                foreach (string refused in new[] { bad, folder, Path.Combine(folder, "Missing.xml") })
+                {
+                    Field<TextBox>(Field<PathBox>(screen, "pathBox"), "box").Text = refused;
+                    Call(screen, "statusPictureBox_Click", screen, EventArgs.Empty);
+                    Assert.Same(screen, AppFlags.CurrentForm);
+                }
 
                 Field<TextBox>(Field<PathBox>(screen, "pathBox"), "box").Text = good;
                 Call(screen, "statusPictureBox_Click", screen, EventArgs.Empty);

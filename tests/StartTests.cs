@@ -13,14 +13,15 @@ namespace Program.Tests
     {
         // The program's start: Bootstrapper.Main runs the main window, titled with the product title; its licence
         // check refuses (there is no licence) with the program's own message, and the history stays disabled. The file
-        // store of the station's unit, which the start opens, is open: the audit log records its status (0).
+        // store of the station's unit, which the start opens, is open: the audit log records its status (0), which the
+        // status line shows after the start.
         [Fact]
         public void MainOpensTheMainWindowAndTheLicenceCheckRefuses()
         {
             string audit = AppSettings.DataFolder + Strings.GetString(61535);
             int audited = System.IO.File.Exists(audit) ? System.IO.File.ReadAllLines(audit).Length : 0;
             MethodInfo main = typeof(MainForm13).Assembly.GetType("App.Bootstrapper").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-            string title = null, licenceMessage = null;
+            string title = null, licenceMessage = null, status = null;
             bool closing = false;
             Exception failure = null;
             Thread program = new Thread(() =>
@@ -46,6 +47,7 @@ namespace Program.Tests
                     {
                         closing = true;
                         title = window.Text;
+                        status = window.Controls.OfType<StatusStrip>().Single().Items.OfType<ToolStripStatusLabel>().First().Text;
                         foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != window && f.TopLevel && f.Visible).ToList())
                         {
                             other.Close();
@@ -66,7 +68,8 @@ namespace Program.Tests
             Assert.False(StoreRefresher.HistoryStore.Enabled);
             Assert.False(FeatureGate.Instance.IsExtensionLicensed);
             Assert.True(FileCleaner.IsOpen);
-            Assert.Contains(System.IO.File.ReadAllLines(audit).Skip(audited), line => line.Contains("EventPuFault: PuStatus: 0"));
+            Assert.Contains(System.IO.File.ReadAllLines(audit).Skip(audited), line => line.Contains("EventPuFault \"PuStatus: 0\""));
+            Assert.Equal("The unit is connected (0)", status);
         }
     }
 }

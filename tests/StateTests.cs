@@ -114,6 +114,7 @@ namespace Program.Tests
         public void TheServiceRegistryKeepsItsEntriesAndPointsThemAtThisComputer()
         {
             string folder = NewFolder();
+            File.WriteAllText(Path.Combine(folder, "Services.xml"), "<Services/>");
             Registry registry = new Registry(folder);
             Assert.Equal("127.0.0.1", registry.Entries[0].Address);
 
@@ -223,7 +224,7 @@ namespace Program.Tests
             string details = "Step 3 Leak at idle " + Guid.NewGuid().ToString("N");
             AuditLogger.Record(TORDATEC.AuditAction.StepStarted, details);
             string line = File.ReadAllLines(Path.Combine(AppSettings.DataFolder, "Audit.log")).Last();
-            Assert.Matches(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2} StepStarted: " + details + "\"$", line);
+            Assert.Matches(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2} StepStarted """ + details + "\"$", line);
         }
 
         // the usage-counter files of the data folder as an installation leaves them: the slot store with the total limit

@@ -559,6 +559,7 @@ namespace App
         public MotionState Reading4 { get; set; }
         public MotionState Reading5 { get; set; }
         public MotionState Reading6 { get; set; }
-        public bool IsLoggedIn { get; set; }
+        /// <summary>The connection wizard has connected the unit (Complete).</summary>
+        public bool IsLoggedIn { get { return completed; } }
     }
 }

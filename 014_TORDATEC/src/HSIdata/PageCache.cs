@@ -225,6 +225,15 @@ namespace App
             }
         }
 
+        /// <summary>The page counters are there: the counter and store files were loaded.</summary>
+        public bool HasPages
+        {
+            get
+            {
+                return pageNodes != null;
+            }
+        }
+
         public bool IsEmpty
         {
             get

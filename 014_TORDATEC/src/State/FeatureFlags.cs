@@ -36,7 +36,12 @@ namespace App
 
         protected FeatureFlags()
         {
-            TryLoad(AppSettings.DataFolder, "Services.xml");
+            if (!TryLoad(AppSettings.DataFolder, "Services.xml"))
+            {
+                // the first run (or a file that can't be read): the registry starts anew in its file
+                storage = new ConfigFile(Path.Combine(AppSettings.DataFolder, "Services.xml"), OpenMode.Write);
+                Reload();
+            }
         }
 
         public IList<ServiceEntry> Entries
@@ -56,9 +61,13 @@ namespace App
             return SettingsReader.Read<string>("Service" + id, "127.0.0.1");
         }
 
-        /// <summary>Opens the registry file; false where it exists and cannot be read.</summary>
+        /// <summary>Opens the registry file; false where it is not a file or cannot be read.</summary>
         public bool TryLoad(string folder, string file)
         {
+            if (!File.Exists(Path.Combine(folder, file)))
+            {
+                return false;
+            }
             try
             {
                 storage = new ConfigFile(Path.Combine(folder, file), OpenMode.ReadWrite);

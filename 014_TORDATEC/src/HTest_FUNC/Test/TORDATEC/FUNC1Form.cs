@@ -250,7 +250,7 @@ namespace App
             index += ConstantTable.ValueLookup(64152);
             pageStrip.SetItemState(index, (Alignment)(Session.Instance.IsLoggedIn ? ConstantTable.ValueLookup(64172) : ConstantTable.ValueLookup(64168)));
             index += ConstantTable.ValueLookup(64164);
-            pageStrip.SetItemState(index, (Alignment)(!PageCache.Instance.IsEmpty ? ConstantTable.ValueLookup(64184) : ConstantTable.ValueLookup(64180)));
+            pageStrip.SetItemState(index, (Alignment)(PageCache.Instance.HasPages ? ConstantTable.ValueLookup(64184) : ConstantTable.ValueLookup(64180)));
         }
 
         private void OnPageSelected(object c, System.EventArgs d)

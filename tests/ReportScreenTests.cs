@@ -98,7 +98,7 @@ namespace Program.Tests
                 OtherScreenTests.Click(1);
                 Assert.Equal(new[] { true, true, false }, new[] { mandatory.Selected, first.Selected, second.Selected });
                 string line = File.ReadAllLines(Path.Combine(AppSettings.DataFolder, "Audit.log")).Last();
-                Assert.Contains("StepSelection: Selected size: 0", line);
+                Assert.Contains("StepSelection \"Selected size: 0\"", line);
                 Assert.Same(host.Home, AppFlags.CurrentForm);
             }
         }

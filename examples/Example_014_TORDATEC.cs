@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App;
 
@@ -9,7 +8,7 @@ namespace Examples
 {
     // 014_TORDATEC: the test executive's part (the executive that hosts the steps is outside this program). It opens a test
     // program that the program saved (Examples.exe 014_TORDATEC FILE.tpg, e.g. the reports screen's export; without a file it
-    // writes one of four steps inserted as the editor inserts them), hands the steps what the executive hands in and runs each
+    // writes one of eight steps inserted as the editor inserts them), hands the steps what the executive hands in and runs each
     // one to its end, while the bench stand-in measures 0.5 on every channel and the unit's reading falls 1 mm a cycle.
     internal static class Example_014_TORDATEC
     {
@@ -30,7 +29,7 @@ namespace Examples
             }
             Console.WriteLine("{0}: \"{1}\", {2} steps", path, program.Title, program.ItemCount);
 
-            // DialogHost's start, its pulse library loaded from the stand-in server on 127.0.0.1, and its testing flag
+            // DialogHost's start, its pulse library loaded from the stand-in server on 127.0.0.1
             PulseLibraryServer library = new PulseLibraryServer(0);
             library.Add("1.0");
             AppSettings4.ACBIPAddress = "127.0.0.1";
@@ -38,10 +37,12 @@ namespace Examples
             DialogHost.Restart();
             DialogHost.TestsAllowed = true;
             DialogHost.Advance();
-            ((DialogHost.DialogState)typeof(DialogHost).GetField("machine", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).TestingActive = true;
-            // the program's start (the unit registered), and the unit's sheet block table current in its session
+            // the program's start (the unit registered), the unit's sheet block table current in its session, and the unit's
+            // start, with which DialogHost is testing
             bool started = StartupSequence.Instance.Run();
             Session.Instance.CurrentTableSetter = new SheetBlockTable();
+            AppHost.Instance.Feedback.Snapshot.Token = Started;
+            AppController.Instance.Refresh();
             Console.WriteLine("pulse library loaded: {0}, testing: {1}, started: {2}", DialogHost.IsOpen, DialogHost.IsActive, started);
 
             // the operator answers the steps' message dialogs
@@ -78,13 +79,17 @@ namespace Examples
                     AppController.Instance.Refresh();
                     EventBinder.Tick();
                 }
-                Console.WriteLine("{0} ({1}): {2}, judgement {3}", name, step.GetType().Name, run.Outcome, step.JudgeState);
+                Console.WriteLine("{0} ({1}): {2}, judgement {3}, result {4}", name, step.GetType().Name, run.Outcome, step.JudgeState, step.ResultState);
+                // the codes of a calculation or print step's channels
+                if (step is CalcEngine || step is PrintJob)
+                    Console.WriteLine("  codes: " + string.Join(" ", Enumerable.Range(0, 4).Select(c => step is CalcEngine ? ((CalcEngine)step).GetRowName((uint)c).Value : ((PrintJob)step).LeftText((uint)c).Value).Select(code => code.Length > 0 ? code : "-")));
             }
             operatorHand.Dispose();
             library.Stop();
         }
 
-        // A test program of four steps, inserted as the editor inserts them, with the limits its step settings editor sets.
+        // A test program of eight steps, inserted as the editor inserts them, with the limits its step settings editor sets, and
+        // two TestBoard steps (the points 1 and 2 of the calculation) with two frames each, as their frame panel inserts them.
         private static void Write(string path)
         {
             PageView program = new PageView(path, 0);
@@ -96,6 +101,15 @@ namespace Examples
             closing.Limits.Bounds = new Range<BorderBinding>(new BorderBinding(5, BorderBinding.FieldType.Ratio), new BorderBinding(15, BorderBinding.FieldType.Ratio));
             SessionState3 clearance = (SessionState3)Insert(program, new SessionState3(), "Clearance 5 .. 15 mm");
             clearance.FirstBorderSetting.Bounds = new Range<BorderBinding>(new BorderBinding(5, BorderBinding.FieldType.Ratio), new BorderBinding(15, BorderBinding.FieldType.Ratio));
+            for (int point = 1; point <= 2; point++)
+            {
+                Timeline board = (Timeline)Insert(program, new Timeline(), "Point " + point);
+                board.StepIndex = point;
+                board.Frames.Add(new Timeline.Frame(8));
+                board.Frames.Add(new Timeline.Frame(8));
+            }
+            Insert(program, new CalcEngine(), "C3I code");
+            Insert(program, new PrintJob(), "Trim code");
             program.Save();
         }
 

@@ -10,15 +10,17 @@ namespace Torvomex.Library.CodeGen
   }
 }
 
-// Stand-in for the vendor's injector code encoders of Torvomex.Library.CodeGen (not available): the coding algorithm
-// is the vendor's, so the stand-in computes no code. It hands back a record with the settings' values and ISA code,
-// marks it errorEnums.encoderUnavailable, and says so in its message; the print step then reports the unit as failed.
+// Stand-in for the injector code encoders of Torvomex.Library.CodeGen (not available): the vendor's coding is not, so
+// the stand-in writes a code in a plain format of its own: the settings' ISA code, then each value in steps of 0.1 as one
+// of the 32 characters 0-9 A-V (G stands for 0), then a check character (the sum of the value characters, modulo 32).
+// With a special function the second code is the function's number and the code. The corrector codes the values less
+// the machine's delivery offset where the settings use it. A value outside -1.6 .. 1.5 is errorEnums.valueOutOfRange.
 namespace Torvomex.Library.CodeGen
 {
   public enum errorEnums
   {
     none = 0,
-    encoderUnavailable = 1,
+    valueOutOfRange = 1,
   }
 
   public sealed class CodeEncoder
@@ -28,8 +30,12 @@ namespace Torvomex.Library.CodeGen
       record = new App.ViewSettings.ResultEntry();
       record.Values = settings.Values == null ? new double[0] : (double[])settings.Values.Clone();
       record.ISACode = settings.ISACode;
-      record.Error = errorEnums.encoderUnavailable;
-      return "code encoder not available";
+      errorEnums error;
+      record.Code = Code.Of(settings.ISACode, record.Values, out error);
+      record.SecondCode = settings.specialFunction == specialFuncEnums.none || error != errorEnums.none ? string.Empty : (int)settings.specialFunction + record.Code;
+      record.Number = record.Values.Length;
+      record.Error = error;
+      return error == errorEnums.none ? "coded" : "a value is outside the code's range";
     }
   }
 
@@ -37,20 +43,49 @@ namespace Torvomex.Library.CodeGen
   {
     public string Correct(App.IExportSettings settings, out App.ResultSet result)
     {
-      result = new Result(settings.Values == null ? new double[0] : (double[])settings.Values.Clone(), settings.ISACode);
-      return "code encoder not available";
+      double[] values = settings.Values == null ? new double[0] : (double[])settings.Values.Clone();
+      for (int i = 0; settings.useOffsetDelivery && i < values.Length; i++)
+        values[i] -= settings.machineDeliveryOffset;
+      errorEnums error;
+      string code = Code.Of(settings.ISACode, values, out error);
+      result = new Result(code, values, settings.ISACode, error);
+      return error == errorEnums.none ? "coded" : "a value is outside the code's range";
     }
 
     private sealed class Result : App.ResultSet
     {
-      public Result(double[] values, char isaCode) { Values = values; ISACode = isaCode; }
-      public string Code { get { return null; } }
-      public string SecondCode { get { return null; } }
+      public Result(string code, double[] values, char isaCode, errorEnums error) { Code = code; Values = values; ISACode = isaCode; Error = error; }
+      public string Code { get; }
+      public string SecondCode { get { return string.Empty; } }
       public double[] Values { get; }
       public string Remark { get { return null; } }
-      public int Number { get { return 0; } }
+      public int Number { get { return Values.Length; } }
       public char ISACode { get; }
-      public errorEnums Error { get { return errorEnums.encoderUnavailable; } }
+      public errorEnums Error { get; }
+    }
+  }
+
+  static class Code
+  {
+    const string Characters = "0123456789ABCDEFGHIJKLMNOPQRSTUV";
+
+    internal static string Of(char isaCode, double[] values, out errorEnums error)
+    {
+      System.Text.StringBuilder code = new System.Text.StringBuilder().Append(isaCode);
+      int sum = 0;
+      error = errorEnums.none;
+      foreach (double value in values)
+      {
+        int step = (int)System.Math.Round(value / 0.1) + 16;
+        if (step < 0 || step >= Characters.Length)
+        {
+          error = errorEnums.valueOutOfRange;
+          return string.Empty;
+        }
+        code.Append(Characters[step]);
+        sum += step;
+      }
+      return code.Append(Characters[sum % Characters.Length]).ToString();
     }
   }
 }

@@ -48,6 +48,7 @@ namespace Program.Tests
                 case GaugeView gauge: gauge.Switch2 = true; break;
                 case PrintJob job: job.SecondOption = true; break;
                 case CalcEngine engine: engine.FirstOption = true; break;
+                case Timeline board: board.Frames.Add(new Timeline.Frame(8)); break;
                 case PageCache4 chart: chart.Value = n; break;
                 case SessionState4 coefficient: coefficient.EnableExam1_Left = true; break;
             }

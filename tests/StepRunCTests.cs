@@ -145,19 +145,77 @@ namespace Program.Tests
             Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(ConveyorStep(20, 30), i => 500 - 10 * i));
         }
 
-        // PrintJob (csharp/TORDATEC.cs) last in its program: each of its cells looks at the program's steps from the first; its
-        // delay (0.5 s) run down by the ticks of 0.1 s, it reports and passes.
+        // PrintJob (csharp/TORDATEC.cs) last in its program: its delay (0.5 s) run down by the ticks of 0.1 s, it codes each
+        // selected cell by the code file's type (IMA) from its values (the ISA code A and six values 0: AGGGGGG0), its cells
+        // pass and it accepts. Once an earlier step has failed the unit's channels (a GridControl measuring 5, beyond its
+        // range), no cell is coded: they fail and the step rejects the unit.
         [Fact]
-        public void APrintStepAtTheEndOfItsProgramPassesAfterItsDelay()
+        public void APrintStepCodesItsCellsAfterItsDelayAndRejectsAUnitThatAnEarlierStepFailed()
+        {
+            string codeFile = AppSettings2.CodeSource;
+            string saved = System.IO.File.Exists(codeFile) ? System.IO.File.ReadAllText(codeFile) : null;
+            ColorScheme[] measured = (ColorScheme[])AppHost.Instance.Machine.Assist.Results.Clone();
+            try
+            {
+                System.IO.File.WriteAllLines(codeFile, new[] { "IMA", "A 123" });
+                PageView program = new PageView("run", 0);
+                GridControl grid = New<GridControl>();
+                grid.ColorRange = new Range<ColorScheme>(new ColorScheme(-1, 0, ColorScheme.RangeKind.Measured), new ColorScheme(1, 0, ColorScheme.RangeKind.Measured));
+                Assert.True(program.InsertAt(1, grid));
+                PrintJob step = New<PrintJob>();
+                Assert.True(program.InsertAt(2, step));
+                step.FallbackLayout = new Quantity(0.5, Quantity.ConditionKind.Second);
+                int ticks = 0;
+                Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500, afterTick: () => ticks++, program: program));
+                Assert.InRange(ticks, 5, 6);
+                Assert.Equal("AGGGGGG0", step.LeftText(0).Value);
+                for (int i = 0; i < measured.Length; i++)
+                    AppHost.Instance.Machine.Assist.Results[i] = new ColorScheme(5, 0, ColorScheme.RangeKind.Measured);
+                Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(grid, i => 500, program: program));
+                Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 500, program: program));
+                Assert.Equal(Alignment.Fail, step.LeftText(0).Status);
+            }
+            finally
+            {
+                measured.CopyTo(AppHost.Instance.Machine.Assist.Results, 0);
+                if (saved == null)
+                    System.IO.File.Delete(codeFile);
+                else
+                    System.IO.File.WriteAllText(codeFile, saved);
+            }
+        }
+
+        // CalcEngine (ClassCode.cs) after the TestBoard steps of the points 1 and 2, whose runs have judged their two frames: for
+        // each channel the library (its stand-in) codes the frames' currents less their offsets, the first frames' of the
+        // points as X (0.01, 0.02 ms: H I G G G), the second frames' as Z (0.02, 0.04: I K G G G), then the check character; a
+        // channel whose frame failed gets no code and fails. The step completes (Informational) and its result is Fail.
+        [Fact]
+        public void ADelphiCodeStepCodesEachChannelFromTheTestBoardsFrames()
         {
             PageView program = new PageView("run", 0);
-            Assert.True(program.InsertAt(1, New<GridControl>()));
-            PrintJob step = New<PrintJob>();
-            Assert.True(program.InsertAt(2, step));
-            step.FallbackLayout = new Quantity(0.5, Quantity.ConditionKind.Second);
-            int ticks = 0;
-            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500, afterTick: () => ticks++, program: program));
-            Assert.InRange(ticks, 5, 6);
+            for (int point = 1; point <= 2; point++)
+            {
+                Timeline board = New<Timeline>();
+                board.StepIndex = point;
+                Assert.True(program.InsertAt(point, board));
+                for (int frame = 0; frame < 2; frame++)
+                {
+                    board.Frames.Add(new Timeline.Frame(8));
+                    board.Frames[frame].Offset.Value = new Quantity(0.5, Quantity.ConditionKind.Millisecond);
+                    for (int channel = 0; channel < 8; channel++)
+                    {
+                        board.Frames[frame].Currents[channel].Value = new Quantity(0.5 + 0.01 * point * (frame + 1), Quantity.ConditionKind.Millisecond);
+                        board.Frames[frame].Assignments[channel].Value = channel == 1 ? Alignment.Fail : Alignment.Pass;
+                    }
+                }
+            }
+            CalcEngine step = New<CalcEngine>();
+            Assert.True(program.InsertAt(3, step));
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500, program: program));
+            Assert.Equal(ContentPage.MessageKind.Informational, step.JudgeState);
+            Assert.Equal("HIGGGIKGGG9", step.GetRowName(0).Value);
+            Assert.Equal(Alignment.Fail, step.GetRowName(1).Status);
+            Assert.Equal(Alignment.Fail, step.ResultState);
         }
 
         // A unit that reports its start without the running flag (1 << 47) ends the run at its first report (AppController's

@@ -10,8 +10,7 @@ namespace Program.Tests
 {
     // The state machines of SessionState4, FeatureModule and PageCache2 run to their results as the program runs them: the
     // step's ProcessRequest (or the channel's start from the limits screen), AppController's reports of the unit and the
-    // EventBinder ticks, with the unit's reading coming from the stand-in's display. (DialogHost's machine does not reach a
-    // result: nothing sets its testing flag.)
+    // EventBinder ticks, with the unit's reading coming from the stand-in's display.
     public class StepRunDTests
     {
         public StepRunDTests()

@@ -7,7 +7,7 @@ namespace Program.Tests
 {
     // ChartSeries and PageCache4 run past the unit's check with the unit's session open (its sheet block table handed in as
     // the host program does) to the results their states compute from what the unit stand-in reports; DialogHost's machine
-    // runs its exchange once the host reports its testing flag and answers.
+    // runs its exchange once the unit has started (its testing flag) and the host answers.
     public class StepRunFTests
     {
         public StepRunFTests()
@@ -91,8 +91,8 @@ namespace Program.Tests
 
         // DialogHost's machine (ContiCode/ViewState.cs, Parent/OperAvatarDataXchg.cs), ticked as PluginHost ticks it
         // (DialogHost.Advance), with the unit registered (AppController.IsReady) and the settings saved (as the settings
-        // screen saves them; the file is put back afterwards). Tests are allowed; after the first tick the host reports its
-        // testing flag and, where received, that all its answers are in (nothing in this program sets them: the host does).
+        // screen saves them; the file is put back afterwards). Tests are allowed; after the first tick the unit reports its start
+        // (DialogHost is then testing) and the host, where received, that all its answers are in (the host sets that).
         // Returns the state after each tick, with "+sent" / "+received" / "+testing" for the exchange flags then set.
         private static List<string> DialogCycle(bool received)
         {
@@ -115,7 +115,11 @@ namespace Program.Tests
                         states.Add(current.GetValue(null).GetType().Name + (machine.AllSent ? "+sent" : "") + (machine.AllReceived ? "+received" : "") + (machine.TestingActive ? "+testing" : ""));
                         if (i == 0)
                         {
-                            machine.TestingActive = true;
+                            FeedbackCommands.FlagSnapshot flags = AppHost.Instance.Feedback.Snapshot;
+                            ulong before = flags.Token;
+                            flags.Token = 1UL << 4 | 1UL << 47;
+                            AppController.Instance.Refresh();
+                            flags.Token = before;
                             machine.AllReceived = received;
                         }
                     }

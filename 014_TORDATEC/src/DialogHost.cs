@@ -220,6 +220,8 @@ namespace App
                 ((DialogEvents)config).SelectionRequested += new EventHandler<DialogEvents.DialogEventArgs>(DialogHost.OnSampleSelectionRequested);
                 config.RefreshInterval = 60 * 1000; // время повторений польностью обновленного представления
                 ((DialogNotifier)config).ErrorOccurred += (sender, e) => alarmActive = true;
+                // пуск теста блоком (его флаг старта, AppController.Started) начинает тестирование
+                AppController.Current.Started += () => testingActive = true;
             }
 
             /// <summary>

@@ -31,7 +31,6 @@ namespace App
 		public void WriteResult(ref bool posted, object report) { Post(ref posted, report); }
 
 		public void Accept() { End(StepEnd.Passed); }
-		public void Advance() { End(StepEnd.Passed); }
 		public void Complete() { End(StepEnd.Passed); }
 		public void Continue() { End(StepEnd.Passed); }
 		public void ContinueNext() { End(StepEnd.Passed); }
@@ -49,6 +48,7 @@ namespace App
 		public void Abort() { End(StepEnd.Failed); }
 		public void Cancel() { End(StepEnd.Failed); }
 		public void Reject() { End(StepEnd.Failed); }
+		public void Advance() { End(StepEnd.Failed); }
 		public void ShowFailure() { End(StepEnd.Failed); }
 		public void ShowFault() { End(StepEnd.Failed); }
 

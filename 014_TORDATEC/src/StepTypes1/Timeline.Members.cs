@@ -24,13 +24,11 @@ namespace App
 			readonly Option<ColorScheme> target = new Option<ColorScheme>("Target");
 			readonly Option<ColorScheme> tolerance = new Option<ColorScheme>("Tolerance");
 			readonly Option<Quantity> lowerLimit = new Option<Quantity>("LowerLimit");
-			readonly Option<Quantity> offset = new Option<Quantity>("Offset");
 			readonly Option<BindingOption> gain = new Option<BindingOption>("Gain");
 			readonly Option<Choice> maxAttempts = new Option<Choice>("MaxAttempts");
 			readonly Binding<Quantity> adjust = new Binding<Quantity>("Adjust");
 			Cell<int>[] attempts;
 			Cell<Quantity>[] results;
-			Cell<Quantity>[] currents;
 			Cell<ColorScheme>[] spans;
 			Cell<Quantity>[] readings;
 
@@ -38,14 +36,17 @@ namespace App
 			public Option<ColorScheme> Target { get { return target; } }
 			public Option<ColorScheme> Tolerance { get { return tolerance; } }
 			public Option<Quantity> LowerLimit { get { return lowerLimit; } }
-			public Option<Quantity> Offset { get { return offset; } }
+			/// <summary>The frame's reference (its panel's scale), from which the run measures: the offset that the calculation step
+			/// (CalcEngine) takes off the frame's currents.</summary>
+			public Setting<Quantity> Offset { get { return Reference; } }
 			public Option<BindingOption> Gain { get { return gain; } }
 			public Option<Choice> MaxAttempts { get { return maxAttempts; } }
 			public Binding<Quantity> Adjust { get { return adjust; } }
-			/// <summary>Per channel (as many as the frame's measurements): the tries, the results, the currents, the spans and the readings of the run.</summary>
+			/// <summary>Per channel (as many as the frame's measurements): the tries, the results, the spans and the readings of the run;
+			/// the results are the currents that the calculation step (CalcEngine) reads.</summary>
 			public Cell<int>[] Attempts { get { return attempts ?? (attempts = NewCells<int>("Attempts")); } }
 			public Cell<Quantity>[] Results { get { return results ?? (results = NewCells<Quantity>("Results")); } }
-			public Cell<Quantity>[] Currents { get { return currents ?? (currents = NewCells<Quantity>("Currents")); } }
+			public Cell<Quantity>[] Currents { get { return Results; } }
 			public Cell<ColorScheme>[] Spans { get { return spans ?? (spans = NewCells<ColorScheme>("Spans")); } }
 			public Cell<Quantity>[] Readings { get { return readings ?? (readings = NewCells<Quantity>("Readings")); } }
 

@@ -352,7 +352,7 @@ namespace App
 					{
 						while (PineVault.Call(ref enumerator))
 						{
-							string serial = SingletonHolder1372.Invoke(InstanceHolder2.Call(ref enumerator), Strings.GetString(748), "");
+							string serial = SingletonHolder1372.Invoke(InstanceHolder2.Call(ref enumerator), " ", "");
 							ServiceHolder111.Invoke(Marker29.Invoke(settings), serial);
 						}
 					}
@@ -363,7 +363,7 @@ namespace App
 				}
 				else
 				{
-					string serial = SingletonHolder1372.Invoke(AppSettings2.SerialNumber, Strings.GetString(748), "");
+					string serial = SingletonHolder1372.Invoke(AppSettings2.SerialNumber, " ", "");
 					ServiceHolder111.Invoke(Marker29.Invoke(settings), serial);
 				}
 				string logDirectory = AppSettings.LogDirectory;
@@ -462,7 +462,7 @@ namespace App
 				{
 					while (PineVault.Call(ref enumerator))
 					{
-						string codeLine = SingletonHolder1372.Invoke(InstanceHolder2.Call(ref enumerator), Strings.GetString(748), "");
+						string codeLine = SingletonHolder1372.Invoke(InstanceHolder2.Call(ref enumerator), " ", "");
 						ServiceHolder111.Invoke(Marker29.Invoke(settings), codeLine);
 					}
 				}

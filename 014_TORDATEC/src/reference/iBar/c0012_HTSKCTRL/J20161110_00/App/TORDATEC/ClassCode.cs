@@ -38,11 +38,9 @@ namespace App
         private static Setting<Double> spinSetting = new Setting<Double>(GetString(89569), LabelLookup(101616));
         private static Setting<Double> elevationSetting = new Setting<Double>(GetString(89590), LabelLookup(101624));
 
-        [DllImport("DELPHI_C3I_DLL.dll", EntryPoint = "DDAC2ICalcPh2", CharSet = CharSet.Ansi)]
-        public static extern Int32 DDAC2ICalcPh2(ref CalcInput stru, StringBuilder ph2Val);
+        public static Int32 DDAC2ICalcPh2(ref CalcInput stru, StringBuilder ph2Val) => DELPHI_C3I_DLL.DDAC2ICalcPh2(ref stru, ph2Val);
 
-        [DllImport("DELPHI_C3I_DLL.dll", EntryPoint = "C3IDDAC3ICalcPh3", CharSet = CharSet.Ansi)]
-        public static extern Int32 C3IDDAC3ICalcPh3(ref CalcOutput stru, StringBuilder ph3Val);
+        public static Int32 C3IDDAC3ICalcPh3(ref CalcOutput stru, StringBuilder ph3Val) => DELPHI_C3I_DLL.C3IDDAC3ICalcPh3(ref stru, ph3Val);
         #endregion
 
         public CalcEngine()

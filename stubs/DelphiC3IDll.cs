@@ -1,0 +1,45 @@
+// Stand-in for DELPHI_C3I_DLL.dll, the Delphi injector code library of the calculation step CalcEngine (ClassCode.cs),
+// which Mono does not have. The vendor's C2I/C3I algorithm is not available: the stand-in writes a code of its own from
+// the input's values, each value in steps of 0.01 as one of the 32 characters 0-9 A-V (G stands for 0), then a check
+// character (the sum of the others, modulo 32). It answers 0 when done and 10001 when a value is outside -0.16 .. 0.15.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using App;
+
+internal static class DELPHI_C3I_DLL
+{
+  const string Characters = "0123456789ABCDEFGHIJKLMNOPQRSTUV";
+
+  // Phase 2 (C2I): the first and second frames' values of each point
+  internal static int DDAC2ICalcPh2(ref CalcEngine.CalcInput input, StringBuilder code)
+  {
+    return Encode(input.Xs.Concat(input.Zs), code);
+  }
+
+  // Phase 3 (C3I): the matrix of each point's frames, then the deviation
+  internal static int C3IDDAC3ICalcPh3(ref CalcEngine.CalcOutput output, StringBuilder code)
+  {
+    return Encode(output.Matrix.Cast<double>().Concat(new[] { output.Deviation }), code);
+  }
+
+  static int Encode(IEnumerable<double> values, StringBuilder code)
+  {
+    int sum = 0;
+    code.Clear();
+    foreach (double value in values)
+    {
+      int step = (int)Math.Round(value / 0.01) + 16;
+      if (step < 0 || step >= Characters.Length)
+      {
+        code.Clear();
+        return 10001;
+      }
+      code.Append(Characters[step]);
+      sum += step;
+    }
+    code.Append(Characters[sum % Characters.Length]);
+    return 0;
+  }
+}

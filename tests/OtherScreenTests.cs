@@ -264,8 +264,8 @@ namespace Program.Tests
             }
         }
 
-        // PlanCheck: a readable plan file is taken (OK) and the screen goes back; an unreadable one, a folder and a missing
-        // file (NG) are refused.
+        // PlanCheck: a readable plan file is taken (OK) and the screen goes back; an empty box, an unreadable one, a folder
+        // and a missing file (NG) are refused.
         [Fact]
         public void PlanCheckTakesAGoodPlanFileAndRefusesABadOne()
         {
@@ -278,7 +278,7 @@ namespace Program.Tests
             {
                 Assert.True(AppFlags.ShowForm("PlanCheck"));
                 BaseForm screen = AppFlags.CurrentForm;
-                foreach (string refused in new[] { bad, folder, Path.Combine(folder, "Missing.xml") })
+                foreach (string refused in new[] { "", bad, folder, Path.Combine(folder, "Missing.xml") })
                 {
                     Field<TextBox>(Field<PathBox>(screen, "pathBox"), "box").Text = refused;
                     Call(screen, "statusPictureBox_Click", screen, EventArgs.Empty);

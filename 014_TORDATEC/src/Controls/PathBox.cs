@@ -29,7 +29,7 @@ namespace App
         }
 
         public string Caption { get; set; }
-        public string FolderPath { get { return System.IO.Path.GetDirectoryName(box.Text) ?? ""; } }
+        public string FolderPath { get { return box.Text.Length == 0 ? "" : System.IO.Path.GetDirectoryName(box.Text) ?? ""; } }
         public string FileName { get { return System.IO.Path.GetFileName(box.Text); } }
 
         /// <summary>Takes over a pair of outside buttons: the first browses, the second clears.</summary>

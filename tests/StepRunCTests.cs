@@ -145,12 +145,14 @@ namespace Program.Tests
             Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(ConveyorStep(20, 30), i => 500 - 10 * i));
         }
 
-        // PrintJob (csharp/TORDATEC.cs) last in its program: its delay (0.5 s) run down by the ticks of 0.1 s, it codes each
-        // selected cell by the code file's type (IMA) from its values (the ISA code A and six values 0: AGGGGGG0), its cells
-        // pass and it accepts. Once an earlier step has failed the unit's channels (a GridControl measuring 5, beyond its
-        // range), no cell is coded: they fail and the step rejects the unit.
+        // PrintJob (csharp/TORDATEC.cs) last in its program, after a GridControl and a SessionModel (value slot 1) that passed
+        // at 0.5 (the cells that their runs do not judge leave their channels passed, and a passed run is completed): its
+        // delay (0.5 s) run down by the ticks of 0.1 s, it codes each selected cell by the code file's type (IMA) from its
+        // values (the ISA code A, the session's 0.5 in slot 1, 0 in the others: AGLGGGG5), its cells pass and it accepts.
+        // Once an earlier step has failed the unit's channels (the GridControl measuring 5, beyond its range), no cell is
+        // coded: they fail and the step rejects the unit.
         [Fact]
-        public void APrintStepCodesItsCellsAfterItsDelayAndRejectsAUnitThatAnEarlierStepFailed()
+        public void APrintStepCodesItsCellsFromTheEarlierStepsAfterItsDelayAndRejectsAUnitThatOneFailed()
         {
             string codeFile = AppSettings2.CodeSource;
             string saved = System.IO.File.Exists(codeFile) ? System.IO.File.ReadAllText(codeFile) : null;
@@ -162,15 +164,20 @@ namespace Program.Tests
                 GridControl grid = New<GridControl>();
                 grid.ColorRange = new Range<ColorScheme>(new ColorScheme(-1, 0, ColorScheme.RangeKind.Measured), new ColorScheme(1, 0, ColorScheme.RangeKind.Measured));
                 Assert.True(program.InsertAt(1, grid));
+                SessionModel session = New<SessionModel>();
+                session.SlotIndex = 1;
+                Assert.True(program.InsertAt(2, session));
                 PrintJob step = New<PrintJob>();
-                Assert.True(program.InsertAt(2, step));
+                Assert.True(program.InsertAt(3, step));
                 step.FallbackLayout = new Quantity(0.5, Quantity.ConditionKind.Second);
+                Bench(time => 0.5);
+                Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(grid, i => 500, program: program));
+                Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(session, i => 500, program: program));
                 int ticks = 0;
                 Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500, afterTick: () => ticks++, program: program));
                 Assert.InRange(ticks, 5, 6);
-                Assert.Equal("AGGGGGG0", step.LeftText(0).Value);
-                for (int i = 0; i < measured.Length; i++)
-                    AppHost.Instance.Machine.Assist.Results[i] = new ColorScheme(5, 0, ColorScheme.RangeKind.Measured);
+                Assert.Equal("AGLGGGG5", step.LeftText(0).Value);
+                Bench(time => 5);
                 Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(grid, i => 500, program: program));
                 Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 500, program: program));
                 Assert.Equal(Alignment.Fail, step.LeftText(0).Status);
@@ -185,37 +192,61 @@ namespace Program.Tests
             }
         }
 
-        // CalcEngine (ClassCode.cs) after the TestBoard steps of the points 1 and 2, whose runs have judged their two frames: for
-        // each channel the library (its stand-in) codes the frames' currents less their offsets, the first frames' of the
-        // points as X (0.01, 0.02 ms: H I G G G), the second frames' as Z (0.02, 0.04: I K G G G), then the check character; a
-        // channel whose frame failed gets no code and fails. The step completes (Informational) and its result is Fail.
-        [Fact]
-        public void ADelphiCodeStepCodesEachChannelFromTheTestBoardsFrames()
+        // The bench measures on every channel what measure(time) gives for the injection time (ms) loaded into the unit.
+        private static void Bench(Func<double, double> measure)
         {
-            PageView program = new PageView("run", 0);
-            for (int point = 1; point <= 2; point++)
+            double time = AppHost.Instance.Commands.CodeData.PrimaryLoads[0].GetValue(Quantity.ConditionKind.Millisecond);
+            for (int i = 0; i < AppHost.Instance.Machine.Assist.Results.Length; i++)
+                AppHost.Instance.Machine.Assist.Results[i] = new ColorScheme(measure(time), 0, ColorScheme.RangeKind.Measured);
+        }
+
+        // TestBoard (Timeline: CDb_TestContent_DEV_BJ.cs, A318A.cs, ZJ0022.cs) steps of the points 1 and 2 from 1 ms on the
+        // bench, which measures 0.5 per ms of the injection time loaded: for each of its 4 channels a board searches, from its
+        // last frame to its first, the time at which the frame's target is met and passes the frame at that time (point 1:
+        // 0.4 at 0.8 ms, 0.6 at 1.2 ms). CalcEngine (ClassCode.cs) after them: for each channel the library (its stand-in)
+        // codes the times less the frames' references, the first frames' as X (0.01, 0.02 ms: H I G G G), the second frames'
+        // as Z (0.02, 0.04: I K G G G), then the check character, and completes (Informational). A board whose last frame's
+        // target (0.45) is met at the first try fails its frames (Overflow): the channels get no code and fail.
+        [Fact]
+        public void TestBoardStepsFindTheirFramesTimesOnTheBenchAndADelphiCodeStepCodesThem()
+        {
+            ColorScheme[] measured = (ColorScheme[])AppHost.Instance.Machine.Assist.Results.Clone();
+            Action bench = () => Bench(time => 0.5 * time);
+            try
             {
-                Timeline board = New<Timeline>();
-                board.StepIndex = point;
-                Assert.True(program.InsertAt(point, board));
-                for (int frame = 0; frame < 2; frame++)
+                PageView program = new PageView("run", 0);
+                double[,] frames = { { 0.4, 0.79, 0.6, 1.18 }, { 0.5, 0.98, 0.8, 1.56 } };
+                Timeline[] boards = new Timeline[2];
+                for (int point = 1; point <= 2; point++)
                 {
-                    board.Frames.Add(new Timeline.Frame(8));
-                    board.Frames[frame].Offset.Value = new Quantity(0.5, Quantity.ConditionKind.Millisecond);
-                    for (int channel = 0; channel < 8; channel++)
+                    Timeline board = boards[point - 1] = New<Timeline>();
+                    board.StepIndex = point;
+                    board.PrimaryLayout = new Quantity(1, Quantity.ConditionKind.Millisecond);
+                    Assert.True(program.InsertAt(point, board));
+                    for (int index = 0; index < 2; index++)
                     {
-                        board.Frames[frame].Currents[channel].Value = new Quantity(0.5 + 0.01 * point * (frame + 1), Quantity.ConditionKind.Millisecond);
-                        board.Frames[frame].Assignments[channel].Value = channel == 1 ? Alignment.Fail : Alignment.Pass;
+                        board.Frames.Add(new Timeline.Frame(8));
+                        board.Frames[index].Target.Value = new ColorScheme(frames[point - 1, 2 * index], 0, ColorScheme.RangeKind.Measured);
+                        board.Frames[index].Offset.Value = new Quantity(frames[point - 1, 2 * index + 1], Quantity.ConditionKind.Millisecond);
                     }
+                    Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(board, i => 500, sessionOpen: true, afterTick: bench, program: program));
                 }
+                Assert.Equal(1.2, boards[0].Frames[1].Results[3].Value.GetValue(Quantity.ConditionKind.Millisecond), 6);
+                CalcEngine step = New<CalcEngine>();
+                Assert.True(program.InsertAt(3, step));
+                Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500, program: program));
+                Assert.Equal(ContentPage.MessageKind.Informational, step.JudgeState);
+                Assert.Equal("HIGGGIKGGG9", step.GetRowName(0).Value);
+                boards[0].Frames[1].Target.Value = new ColorScheme(0.45, 0, ColorScheme.RangeKind.Measured);
+                Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(boards[0], i => 500, sessionOpen: true, afterTick: bench, program: program));
+                Assert.Equal(ContentPage.MessageKind.Overflow, boards[0].JudgeState);
+                Run(step, i => 500, program: program);
+                Assert.Equal(Alignment.Fail, step.GetRowName(0).Status);
             }
-            CalcEngine step = New<CalcEngine>();
-            Assert.True(program.InsertAt(3, step));
-            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500, program: program));
-            Assert.Equal(ContentPage.MessageKind.Informational, step.JudgeState);
-            Assert.Equal("HIGGGIKGGG9", step.GetRowName(0).Value);
-            Assert.Equal(Alignment.Fail, step.GetRowName(1).Status);
-            Assert.Equal(Alignment.Fail, step.ResultState);
+            finally
+            {
+                measured.CopyTo(AppHost.Instance.Machine.Assist.Results, 0);
+            }
         }
 
         // A unit that reports its start without the running flag (1 << 47) ends the run at its first report (AppController's

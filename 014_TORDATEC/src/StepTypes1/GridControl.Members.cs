@@ -10,7 +10,8 @@ namespace App
 		public bool ValueEnabled { get { return valueEnabled.Value; } set { valueEnabled.Value = value; } }
 		public bool OptionEnabled { get { return optionEnabled.Value; } set { optionEnabled.Value = value; } }
 		public bool FrameEnabled { get { return frameEnabled.Value; } set { frameEnabled.Value = value; } }
-		/// <summary>The step has run and ended with a result (its run flag is down again and a result kind is set).</summary>
-		public bool IsCompleted { get { return !isLoaded && (int)CurrentKind != 0; } }
+		/// <summary>The step has run and ended with a result (its run flag is down again and its channels' result is resolved: a
+		/// passed run reports no kind).</summary>
+		public bool IsCompleted { get { return !isLoaded && Handler != Alignment.None; } }
 	}
 }

@@ -34,7 +34,8 @@ namespace App
 		public Quantity LtlSpring { get { return ltlSpring.Value; } set { ltlSpring.Value = value; } }
 		public int SlotIndex { get { return slotIndex.Value; } set { slotIndex.Value = value; } }
 		public Range<ColorScheme> Reference { get { return reference.Value; } set { reference.Value = value; } }
-		/// <summary>The step has run and ended with a result (its run flag is down again and a result kind is set).</summary>
-		public bool IsCompleted { get { return !isLoaded && (int)CurrentKind != 0; } }
+		/// <summary>The step has run and ended with a result (its run flag is down again and its channels' result is resolved: a
+		/// passed run reports no kind).</summary>
+		public bool IsCompleted { get { return !isLoaded && Handler != Alignment.None; } }
 	}
 }

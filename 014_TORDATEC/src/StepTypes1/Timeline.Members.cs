@@ -18,45 +18,26 @@ namespace App
 		public bool FirstOptionEnabled { get { return firstOptionEnabled.Value; } set { firstOptionEnabled.Value = value; } }
 		public bool SecondaryEnabled { get { return secondaryEnabled.Value; } set { secondaryEnabled.Value = value; } }
 
+		/// <summary>The frame's values under the names its run (ExecutionFrame) reads them by: the ones its panel
+		/// (ThumbnailGalleryControl) edits, the target, tolerance and limit of the measured value, the least time, the gain,
+		/// the choice of tries, the range of a time's correction and the reference (the offset that the calculation step
+		/// CalcEngine takes off the frame's currents); and per channel the cells that its reset clears: the tries, the
+		/// results (the currents, the times found), the spans and the readings.</summary>
 		public sealed partial class Frame
 		{
-			readonly Option<ColorScheme> limit = new Option<ColorScheme>("Limit");
-			readonly Option<ColorScheme> target = new Option<ColorScheme>("Target");
-			readonly Option<ColorScheme> tolerance = new Option<ColorScheme>("Tolerance");
-			readonly Option<Quantity> lowerLimit = new Option<Quantity>("LowerLimit");
-			readonly Option<BindingOption> gain = new Option<BindingOption>("Gain");
-			readonly Option<Choice> maxAttempts = new Option<Choice>("MaxAttempts");
-			readonly Binding<Quantity> adjust = new Binding<Quantity>("Adjust");
-			Cell<int>[] attempts;
-			Cell<Quantity>[] results;
-			Cell<ColorScheme>[] spans;
-			Cell<Quantity>[] readings;
-
-			public Option<ColorScheme> Limit { get { return limit; } }
-			public Option<ColorScheme> Target { get { return target; } }
-			public Option<ColorScheme> Tolerance { get { return tolerance; } }
-			public Option<Quantity> LowerLimit { get { return lowerLimit; } }
-			/// <summary>The frame's reference (its panel's scale), from which the run measures: the offset that the calculation step
-			/// (CalcEngine) takes off the frame's currents.</summary>
+			public Option<ColorScheme> Target { get { return primaryScheme; } }
+			public Option<ColorScheme> Tolerance { get { return secondaryScheme; } }
+			public Option<ColorScheme> Limit { get { return tertiaryScheme; } }
+			public Option<Quantity> LowerLimit { get { return quantityOption; } }
 			public Setting<Quantity> Offset { get { return Reference; } }
-			public Option<BindingOption> Gain { get { return gain; } }
-			public Option<Choice> MaxAttempts { get { return maxAttempts; } }
-			public Binding<Quantity> Adjust { get { return adjust; } }
-			/// <summary>Per channel (as many as the frame's measurements): the tries, the results, the spans and the readings of the run;
-			/// the results are the currents that the calculation step (CalcEngine) reads.</summary>
-			public Cell<int>[] Attempts { get { return attempts ?? (attempts = NewCells<int>("Attempts")); } }
-			public Cell<Quantity>[] Results { get { return results ?? (results = NewCells<Quantity>("Results")); } }
-			public Cell<Quantity>[] Currents { get { return Results; } }
-			public Cell<ColorScheme>[] Spans { get { return spans ?? (spans = NewCells<ColorScheme>("Spans")); } }
-			public Cell<Quantity>[] Readings { get { return readings ?? (readings = NewCells<Quantity>("Readings")); } }
-
-			Cell<T>[] NewCells<T>(string name)
-			{
-				var cells = new Cell<T>[measurements.Length];
-				for (int i = 0; i < cells.Length; i++)
-					cells[i] = new Cell<T>(name);
-				return cells;
-			}
+			public Option<BindingOption> Gain { get { return bindingChoice; } }
+			public Option<Choice> MaxAttempts { get { return choiceOption; } }
+			public Binding<Quantity> Adjust { get { return quantityBinding; } }
+			public Cell<int>[] Attempts { get { return counts; } }
+			public Cell<Quantity>[] Results { get { return measurements; } }
+			public Cell<Quantity>[] Currents { get { return measurements; } }
+			public Cell<ColorScheme>[] Spans { get { return schemes; } }
+			public Cell<Quantity>[] Readings { get { return offsets; } }
 		}
 	}
 }

@@ -95,7 +95,7 @@ namespace Examples
                 Console.WriteLine("{0} ({1}): {2}, judgement {3}, result {4}", name, step.GetType().Name, run.Outcome, step.JudgeState, step.ResultState);
                 // a TestBoard step's frames: the time found for the first channel and its judgement
                 if (step is Timeline)
-                    Console.WriteLine("  frames: " + string.Join(", ", ((Timeline)step).Frames.Select(frame => frame.Results[0].Value.ToText(2) + " " + frame.Assignments[0].Value)));
+                    Console.WriteLine("  frames: " + string.Join(", ", ((Timeline)step).Frames.Select(frame => frame.Results[0].Value.GetValue(Quantity.ConditionKind.Millisecond).ToString("0.00 ms ") + frame.Assignments[0].Value)));
                 // the codes of a calculation or print step's channels
                 if (step is CalcEngine || step is PrintJob)
                     Console.WriteLine("  codes: " + string.Join(" ", Enumerable.Range(0, 4).Select(c => step is CalcEngine ? ((CalcEngine)step).GetRowName((uint)c).Value : ((PrintJob)step).LeftText((uint)c).Value).Select(code => code.Length > 0 ? code : "-")));

@@ -223,8 +223,8 @@ namespace Program.Tests
             Assert.IsType<MainForm15>(Edit("OnCommand16", "gauge1", "FrameA", "switch1", "Switch1"));
         }
 
-        // The Timeline step's second page (the toolbar's fourth button): its frames, an edit reaches the step's frame;
-        // the first button goes back to the first page.
+        // The Timeline step's second page (the toolbar's fourth button): its frames, an edit reaches the step's frame and
+        // keeps the frame's other values (its correction range -0.5 .. 0.5 ms); the first button goes back to the first page.
         [Fact]
         public void ThumbnailGalleryControlEditsTheFramesOfTheTestBoardStep()
         {
@@ -238,6 +238,7 @@ namespace Program.Tests
             GaugeControl delay = Field<GaugeControl>(frames, "delayGauge");
             TypeValue(delay, (delay.Value + 5).ToString());
             Assert.Equal(delay.Value, step.Frames[0].QuantityOption.Value.Value);
+            Assert.Equal(0.5, step.Frames[0].Adjust.Values.Max.GetValue(Quantity.ConditionKind.Millisecond), 6);
             Assert.True(AppSettings2.Modified);
             ChartLayout.Strip.Items[0].PerformClick();
             Assert.True(first.Visible);

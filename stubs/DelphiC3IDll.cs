@@ -10,8 +10,6 @@ using App;
 
 internal static class DELPHI_C3I_DLL
 {
-  const string Characters = "0123456789ABCDEFGHIJKLMNOPQRSTUV";
-
   // Phase 2 (C2I): the first and second frames' values of each point
   internal static int DDAC2ICalcPh2(ref CalcEngine.CalcInput input, StringBuilder code)
   {
@@ -24,22 +22,11 @@ internal static class DELPHI_C3I_DLL
     return Encode(output.Matrix.Cast<double>().Concat(new[] { output.Deviation }), code);
   }
 
+  // the code as the code library's stand-in writes it, in steps of 0.01
   static int Encode(IEnumerable<double> values, StringBuilder code)
   {
-    int sum = 0;
-    code.Clear();
-    foreach (double value in values)
-    {
-      int step = (int)Math.Round(value / 0.01) + 16;
-      if (step < 0 || step >= Characters.Length)
-      {
-        code.Clear();
-        return 10001;
-      }
-      code.Append(Characters[step]);
-      sum += step;
-    }
-    code.Append(Characters[sum % Characters.Length]);
-    return 0;
+    Torvomex.Library.CodeGen.errorEnums error;
+    code.Clear().Append(Torvomex.Library.CodeGen.Code.Of(string.Empty, values, 0.01, out error));
+    return error == Torvomex.Library.CodeGen.errorEnums.none ? 0 : 10001;
   }
 }

@@ -65,18 +65,26 @@ namespace Torvomex.Library.CodeGen
     }
   }
 
-  static class Code
+  // The plain code of the stand-ins (this library's and DELPHI_C3I_DLL's): a prefix, each value in steps of the given size
+  // as one of the 32 characters 0-9 A-V (G stands for 0), then a check character (the sum of the value characters,
+  // modulo 32); empty, with valueOutOfRange, where a value is beyond the 16 steps below and 15 above 0.
+  internal static class Code
   {
     const string Characters = "0123456789ABCDEFGHIJKLMNOPQRSTUV";
 
     internal static string Of(char isaCode, double[] values, out errorEnums error)
     {
-      System.Text.StringBuilder code = new System.Text.StringBuilder().Append(isaCode);
+      return Of(isaCode.ToString(), values, 0.1, out error);
+    }
+
+    internal static string Of(string prefix, System.Collections.Generic.IEnumerable<double> values, double stepSize, out errorEnums error)
+    {
+      System.Text.StringBuilder code = new System.Text.StringBuilder().Append(prefix);
       int sum = 0;
       error = errorEnums.none;
       foreach (double value in values)
       {
-        int step = (int)System.Math.Round(value / 0.1) + 16;
+        int step = (int)System.Math.Round(value / stepSize) + 16;
         if (step < 0 || step >= Characters.Length)
         {
           error = errorEnums.valueOutOfRange;

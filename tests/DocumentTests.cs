@@ -95,6 +95,28 @@ namespace Program.Tests
             Assert.Equal(Text(document), Text(loaded));
         }
 
+        // The preferences page (DashboardForm3) gives a step preferences of its own, ON/OFF and values: the document saves
+        // them with the step and loads them back.
+        [Fact]
+        public void AStepsOwnPreferencesAreSavedWithItAndLoadedBack()
+        {
+            string path = NewPath();
+            PageView document = new PageView(path, 0);
+            UserPreferences preferences = Insert(document, EntryRegistry.Instance.MenuKeys[0], 0).Preferences;
+            preferences.IsFlashing = true;
+            preferences.IsPowerOn = !preferences.IsPowerOn;
+            preferences.DeviceChoice = new Choice(12, Choice.FormatKind.Count);
+            preferences.SecondaryDeviceChoice = new Choice(3, Choice.FormatKind.Count);
+            Assert.True(document.Save());
+
+            PageView loaded = new PageView(path, 0);
+            Assert.True(loaded.Load());
+            UserPreferences kept = ((ContentPage)loaded.GetItem(1)).Preferences;
+            Assert.True(kept.IsFlashing);
+            Assert.Equal(preferences.IsPowerOn, kept.IsPowerOn);
+            Assert.Equal(new[] { 12.0, 3 }, new[] { kept.DeviceChoice.Value, kept.SecondaryDeviceChoice.Value });
+        }
+
         // MainForm10 repeats the selected step with document.Clone(document): each of the 19 types gives a new step of its
         // type with the same settings, and a change to the copy leaves the original as it was
         [Fact]

@@ -149,17 +149,17 @@ namespace Program.Tests
         // at 0.5 (the cells that their runs do not judge leave their channels passed, and a passed run is completed): its
         // delay (0.5 s) run down by the ticks of 0.1 s, it codes each selected cell by the code file's type (IMA) from its
         // values (the ISA code A, the session's 0.5 in slot 1, 0 in the others: AGLGGGG5), its cells pass and it accepts.
-        // Once an earlier step has failed the unit's channels (the GridControl measuring 5, beyond its range), no cell is
-        // coded: they fail and the step rejects the unit.
+        // The code file is the one that ships with the program; one that names an unknown code type fails the step. Once an
+        // earlier step has failed the unit's channels (the GridControl measuring 5, beyond its range), no cell is coded:
+        // they fail and the step rejects the unit.
         [Fact]
         public void APrintStepCodesItsCellsFromTheEarlierStepsAfterItsDelayAndRejectsAUnitThatOneFailed()
         {
             string codeFile = AppSettings2.CodeSource;
-            string saved = System.IO.File.Exists(codeFile) ? System.IO.File.ReadAllText(codeFile) : null;
+            string saved = System.IO.File.ReadAllText(codeFile);
             ColorScheme[] measured = (ColorScheme[])AppHost.Instance.Machine.Assist.Results.Clone();
             try
             {
-                System.IO.File.WriteAllLines(codeFile, new[] { "IMA", "A 123" });
                 PageView program = new PageView("run", 0);
                 GridControl grid = New<GridControl>();
                 grid.ColorRange = new Range<ColorScheme>(new ColorScheme(-1, 0, ColorScheme.RangeKind.Measured), new ColorScheme(1, 0, ColorScheme.RangeKind.Measured));
@@ -177,6 +177,9 @@ namespace Program.Tests
                 Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500, afterTick: () => ticks++, program: program));
                 Assert.InRange(ticks, 5, 6);
                 Assert.Equal("AGLGGGG5", step.LeftText(0).Value);
+                System.IO.File.WriteAllText(codeFile, "XYZ");
+                Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 500, program: program));
+                System.IO.File.WriteAllText(codeFile, saved);
                 Bench(time => 5);
                 Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(grid, i => 500, program: program));
                 Assert.Equal(IGalleryEvents.StepEnd.Failed, Run(step, i => 500, program: program));
@@ -185,10 +188,7 @@ namespace Program.Tests
             finally
             {
                 measured.CopyTo(AppHost.Instance.Machine.Assist.Results, 0);
-                if (saved == null)
-                    System.IO.File.Delete(codeFile);
-                else
-                    System.IO.File.WriteAllText(codeFile, saved);
+                System.IO.File.WriteAllText(codeFile, saved);
             }
         }
 

@@ -459,9 +459,9 @@ namespace App {
             modified = value;
         }
 
-        /// <summary>The code file that says how the print step codes a unit (setting CodeSource, by default Code.txt in the
-        /// data folder), and the encoders it codes with.</summary>
-        public static string CodeSource { get { return SettingsReader.Read<string>("CodeSource", System.IO.Path.Combine(AppSettings.DataFolder, "Code.txt")); } }
+        /// <summary>The code file that says how the print step codes a unit (setting CodeSource, by default Data/Code.txt, which
+        /// ships beside the program), and the encoders it codes with.</summary>
+        public static string CodeSource { get { return SettingsReader.Read<string>("CodeSource", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Code.txt")); } }
         public static Torvomex.Library.CodeGen.CodeEncoder PrimaryEncoder = new Torvomex.Library.CodeGen.CodeEncoder();
         public static Torvomex.Library.CodeGen.CodeCorrector CorrectionEncoder = new Torvomex.Library.CodeGen.CodeCorrector();
         public static Torvomex.Library.CodeGen.CodeEncoder SecondaryEncoder = new Torvomex.Library.CodeGen.CodeEncoder();

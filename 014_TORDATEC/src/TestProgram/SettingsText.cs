@@ -8,8 +8,8 @@ using System.Text;
 namespace App
 {
 	/// <summary>The settings of a page or step as "name=value" lines of the document: every setting holder (Setting, Option,
-	/// Property, Cell, Binding and arrays of them) that the object or its base classes hold, by field name, and a timeline
-	/// step's frames (which its frame panel edits).</summary>
+	/// Property, Cell, Binding and arrays of them) that the object or its base classes hold, by field name, a timeline
+	/// step's frames (which its frame panel edits) and a step's own preferences.</summary>
 	internal static class SettingsText
 	{
 		static readonly Type[] Holders = { typeof(Setting<>), typeof(Cell<>), typeof(Binding<>) };
@@ -26,7 +26,7 @@ namespace App
 		{
 			for (Type type = target.GetType(); type != null && type != typeof(object); type = type.BaseType)
 				foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (IsHolder(field.FieldType) || (field.FieldType.IsArray && IsHolder(field.FieldType.GetElementType())) || field.FieldType == typeof(List<Timeline.Frame>))
+					if (IsHolder(field.FieldType) || (field.FieldType.IsArray && IsHolder(field.FieldType.GetElementType())) || field.FieldType == typeof(List<Timeline.Frame>) || field.FieldType == typeof(UserPreferences))
 						yield return field;
 		}
 

@@ -117,6 +117,30 @@ namespace Program.Tests
             Assert.Equal(new[] { 12.0, 3 }, new[] { kept.DeviceChoice.Value, kept.SecondaryDeviceChoice.Value });
         }
 
+        // Step limits (ChartForm2: OnCopyGlobal, a value, OnApply) gives a step test settings of its own: the document saves
+        // them with that step and loads them back as its own, while a step that shares the document's settings is given the
+        // shared object again by the opener (the reports screen's ItemAdded)
+        [Fact]
+        public void AStepsOwnSettingsAreSavedWithItAndAStepWithoutKeepsTheShared()
+        {
+            string path = NewPath();
+            PageView document = new PageView(path, 0);
+            ContentPage own = Insert(document, EntryRegistry.Instance.MenuKeys[0], 0);
+            Insert(document, EntryRegistry.Instance.MenuKeys[1], 1);
+            own.Configuration = document.Configuration.Clone();
+            own.Configuration.Column1 = new ColumnInfo(7, ColumnInfo.Mode.SquareMillimeter);
+            Assert.True(document.Save());
+
+            PageView loaded = new PageView(path, 0);
+            loaded.ItemAdded += (sender, args) => { if (!((ContentPage)args.Item).IsConfigured) ((ContentPage)args.Item).Configuration = loaded.TestPage; };
+            Assert.True(loaded.Load());
+            UserSettings kept = ((ContentPage)loaded.GetItem(1)).Configuration;
+            Assert.NotSame(loaded.Configuration, kept);
+            Assert.Equal(7, kept.Column1.Value);
+            Assert.Equal(0, loaded.Configuration.Column1.Value);
+            Assert.Same(loaded.Configuration, ((ContentPage)loaded.GetItem(2)).Configuration);
+        }
+
         // MainForm10 repeats the selected step with document.Clone(document): each of the 19 types gives a new step of its
         // type with the same settings, and a change to the copy leaves the original as it was
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Xml.Linq;
 
 namespace App
@@ -227,7 +228,8 @@ namespace App
 			return true;
 		}
 
-		/// <summary>Writes the document into the file: the header, each page's settings and each step with its settings.</summary>
+		/// <summary>Writes the document into the file: the header, each page's settings and each step with its settings,
+		/// and its own test settings where it does not share the document's.</summary>
 		public bool Export(string fileName)
 		{
 			List<string> lines = new List<string>();
@@ -245,6 +247,8 @@ namespace App
 			{
 				lines.Add(StepMark + ((ContentPage)item).Key);
 				SettingsText.Write(item, lines);
+				if (((ContentPage)item).IsConfigured && ((ContentPage)item).Configuration != Configuration)
+					SettingsText.Write(((ContentPage)item).Configuration, lines);
 			}
 			try
 			{
@@ -298,7 +302,7 @@ namespace App
 			{
 				if (line.StartsWith(PageMark) || line.StartsWith(StepMark))
 				{
-					SettingsText.Read(target, values);
+					ReadItem(target, values);
 					values.Clear();
 					string name = line.Substring(PageMark.Length);
 					target = line.StartsWith(PageMark) ? pages.Find(p => p.GetType().Name == name) : entries.CreateItem(name);
@@ -312,10 +316,18 @@ namespace App
 				if (target == null)
 					ReadHeader(line.Substring(0, Math.Max(split, 0)), line.Substring(split + 1));
 			}
-			SettingsText.Read(target, values);
+			ReadItem(target, values);
 			Renumber();
 			IsModified = false;
 			return true;
+		}
+
+		/// <summary>Reads a page's or step's settings; a step whose lines hold settings of its own (UserSettings) gets them as its own object.</summary>
+		static void ReadItem(object target, Dictionary<string, string> values)
+		{
+			SettingsText.Read(target, values);
+			if (target is ContentPage step && values.Keys.Any(key => key.StartsWith(nameof(UserSettings) + ".")))
+				SettingsText.Read(step.Configuration = new UserSettings(), values);
 		}
 
 		void ReadHeader(string name, string text)

@@ -243,12 +243,12 @@ namespace App
 				lines.Add(PageMark + page.GetType().Name);
 				SettingsText.Write(page, lines);
 			}
-			foreach (ChildControl item in items)
+			foreach (ContentPage step in items)
 			{
-				lines.Add(StepMark + ((ContentPage)item).Key);
-				SettingsText.Write(item, lines);
-				if (((ContentPage)item).IsConfigured && ((ContentPage)item).Configuration != Configuration)
-					SettingsText.Write(((ContentPage)item).Configuration, lines);
+				lines.Add(StepMark + step.Key);
+				SettingsText.Write(step, lines);
+				if (step.IsConfigured && step.Configuration != Configuration)
+					SettingsText.Write(step.Configuration, lines);
 			}
 			try
 			{

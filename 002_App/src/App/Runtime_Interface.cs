@@ -81,7 +81,7 @@ namespace App
 			set
 			{
 				string[] parts = null;
-				if (this.lookups.Weights.Update(value))
+				if (this.lookups.Quantities.Update(value))
 				{
 					int commandId = EmbeddedData.ReadInt32(12228);
 					string prefix = Wisp.Format(ref commandId);

@@ -25,11 +25,11 @@ namespace App
       {
         set
         {
-          if (Meadow.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) Verdant.GetLength(this.currency)))
+          if (Meadow.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) Verdant.GetLength(value)))
             return;
           int num = EmbeddedData.ReadInt32(10524);
           string text = string.Empty;
-          if (!this.owner.TryQuery(num, StringTable.GetString(5335), Zephyr.Format(StringTable.GetString(5388), this.currency), out text) || !ConfigBase.TryExtractValue(text, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5335), Zephyr.Format(StringTable.GetString(5388), value), out text) || !ConfigBase.TryExtractValue(text, out string reply))
             return;
           this.currency = reply;
         }
@@ -39,11 +39,11 @@ namespace App
       {
         set
         {
-          if (Meadow.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) Verdant.GetLength(this.currency)))
+          if (Meadow.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) Verdant.GetLength(value)))
             return;
           int num = EmbeddedData.ReadInt32(10528);
           string text = string.Empty;
-          if (!this.owner.TryQuery(num, StringTable.GetString(5393), Zephyr.Format(StringTable.GetString(5466), this.reference), out text) || !ConfigBase.TryExtractValue(text, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5393), Zephyr.Format(StringTable.GetString(5466), value), out text) || !ConfigBase.TryExtractValue(text, out string reply))
             return;
           this.reference = reply;
         }
@@ -57,7 +57,7 @@ namespace App
             return;
           int num = EmbeddedData.ReadInt32(10532);
           string text = string.Empty;
-          if (!this.owner.TryQuery(num, StringTable.GetString(5471), Zephyr.Format(StringTable.GetString(5520), this.note), out text) || !ConfigBase.TryExtractValue(text, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5471), Zephyr.Format(StringTable.GetString(5520), value), out text) || !ConfigBase.TryExtractValue(text, out string reply))
             return;
           this.note = reply;
         }
@@ -88,7 +88,7 @@ namespace App
         }
         set
         {
-          if (!this.observers.HeightObserver.TryUpdate(value))
+          if (!this.observers.RangeObserver.TryUpdate(value))
             return;
           int num = EmbeddedData.ReadInt32(10544);
           string empty = string.Empty;

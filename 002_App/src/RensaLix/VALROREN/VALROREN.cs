@@ -283,6 +283,13 @@ namespace App
                                     slotIndex = index - (uint)EmbeddedData.ReadInt32(11580);
                                     slots[slotIndex] = (Slot)(int)value;
                                 }
+                                else
+                                {
+                                    for (int i = 0; i < slots.Length; i++)
+                                    {
+                                        slots[i] = (Slot)(int)value;
+                                    }
+                                }
                                 result = EmbeddedData.ReadInt32(11584) != 0;
                             }
                         }

@@ -130,7 +130,7 @@ namespace App
                     String[] dataStringList = dataString.Split((char)124);
                     for (int i = 0; i < Constants.GetInt(1780); i += 1)
                     {
-                        if (dataStringList[i] != null)
+                        if (i < dataStringList.Length && dataStringList[i] != null)
                         {
                             if (double.TryParse(dataStringList[i], out val) == false)
                             {

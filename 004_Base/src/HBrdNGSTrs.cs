@@ -143,7 +143,7 @@ namespace App
                     snapshot.Gain = value.Gain;
                     snapshot.Bias = value.Bias;
                     snapshot.Slope = value.Slope;
-                    snapshot.Intercept = value.Slope;
+                    snapshot.Intercept = value.Intercept;
                 }
             }
 

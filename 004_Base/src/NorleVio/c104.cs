@@ -104,8 +104,8 @@ namespace App {
             public bool SetRegisterByte(uint a, byte b) {
                 if (a <= this.data.Length) {
                     if (a == 0u) {
-                        for (a = (uint)Constants.GetInt(828); a < this.data.Length; a += (uint)Constants.GetInt(832)) {
-                            this.data[a] = b;
+                        for (uint i = (uint)Constants.GetInt(828); i < this.data.Length; i += (uint)Constants.GetInt(832)) {
+                            this.data[i] = b;
                         }
                     } else {
                         this.data[(int)a - Constants.GetInt(836)] = b;

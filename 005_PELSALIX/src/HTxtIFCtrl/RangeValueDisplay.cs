@@ -552,7 +552,7 @@ namespace App.Controls
                 }
                 else
                 {
-                    inrange = (dval >= limitUpp) || (dval <= limitLow);
+                    inrange = (dval >= limitLow) || (dval <= limitUpp);
                 }
                 dataTextBox.ForeColor = inrange ? InLimitColor : OutLimitColor;
                 dataTextBox.BackColor = DataBackColor;

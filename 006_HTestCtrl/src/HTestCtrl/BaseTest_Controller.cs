@@ -48,6 +48,8 @@ namespace App.Testing {
         /// <param name="plan">test plan</param>
         public void SetPlan(IRecordStore plan) {
             mThePlan = plan;
+            mCurStep = 0;
+            mCurrentStep = null;
             mStepActive = false;
         }
 
@@ -343,7 +345,7 @@ namespace App.Testing {
         public virtual bool StartStep() {
             bool retVal = false;
             mAutoMode = false;
-            if(mCurrentStep.IsEnabled && mCurrentStep.IsPermitted) {
+            if(mCurrentStep != null && mCurrentStep.IsEnabled && mCurrentStep.IsPermitted) {
                 if(mCurrentStep.Apply(this)) {
                     mStepActive = true;
                     if(eventPlanStateChanged != null) {
@@ -484,7 +486,7 @@ namespace App.Testing {
         public virtual bool StartPlan() {
             bool retVal = false;
             mAutoMode = true;
-            if(mCurrentStep.IsEnabled && mCurrentStep.IsPermitted) {
+            if(mCurrentStep != null && mCurrentStep.IsEnabled && mCurrentStep.IsPermitted) {
                 if(mCurrentStep.Apply(this)) {
                     mPlanActive = true;
                     if(eventPlanRunning != null) {
@@ -503,7 +505,7 @@ namespace App.Testing {
 
         public virtual bool StopPlan() {
             mPlanActive = false;
-            return mCurrentStep.Validate();
+            return mCurrentStep != null && mCurrentStep.Validate();
         }
 
         // Summarize - updates the cache of summary information in the event something else

@@ -417,7 +417,7 @@ namespace App.Charting
 
         public void SetAllActive(bool isActive)
         {
-            for (var i = 1; i < visibleInjectors; i++)
+            for (var i = 0; i < visibleInjectors; i++)
             {
                 SetInjectorActive(i + 1, isActive);
             }
@@ -428,7 +428,7 @@ namespace App.Charting
             get
             {
                 var iIndex = 0;
-                for (var i = 1; i < visibleInjectors; i++)
+                for (var i = 0; i < visibleInjectors; i++)
                 {
                     if (injState[i]) iIndex++;
                 }
@@ -647,6 +647,8 @@ namespace App.Charting
                     injDispState[injector - 1] = true;
                     RemotelySetActiveInjField = injector;
                 }
+
+                RemotelySetActiveInjField = injector;
             }
         }
 

@@ -347,6 +347,7 @@ public sealed class BarChartControl : Control
 		Region oldClip = e.Graphics.Clip;
 		e.Graphics.Clip = new Region(area);
 		List<Rectangle> drawRectlist = new List<Rectangle>();
+		Rectangle? focalRect = null;
 		try
 		{
 			uint index = (uint)EmbeddedDataReader.ReadInt32(104);
@@ -383,11 +384,13 @@ public sealed class BarChartControl : Control
 						barHeight = EmbeddedDataReader.ReadInt32(148);
 					}
 					int focalTop = barTop - barHeight / EmbeddedDataReader.ReadInt32(152);
-					drawRectlist.Add(new Rectangle(barX + EmbeddedDataReader.ReadInt32(156), focalTop,
-							barWidth - EmbeddedDataReader.ReadInt32(160), barHeight));
+					focalRect = new Rectangle(barX + EmbeddedDataReader.ReadInt32(156), focalTop,
+							barWidth - EmbeddedDataReader.ReadInt32(160), barHeight);
 				}
 				barX += barWidth;
 			}
+			if (focalRect.HasValue)
+				drawRectlist.Add(focalRect.Value);
 
 			foreach (Rectangle rect in drawRectlist)
 			{

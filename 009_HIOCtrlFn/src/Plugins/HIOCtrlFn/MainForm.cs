@@ -81,6 +81,8 @@ namespace DataLogger
 		private string titleKey;
 		private string logMessagesKey;
 		private string prefixKey;
+		private string basePath;
+		private string dailyPath;
 		private System.Collections.Generic.List<string> messageBuffer;
 		private readonly object syncRoot;
 		private int lastDay;
@@ -616,13 +618,22 @@ namespace DataLogger
 			}
 			return Path.Combine(directory, name);
 		}
+		private void ApplyDailyPath()
+		{
+			if (this.filePathTextBox.Text != this.dailyPath)
+			{
+				this.basePath = this.filePathTextBox.Text;
+			}
+			this.dailyPath = BuildDailyPath(this.basePath);
+			this.SetFilePath(this.dailyPath);
+		}
 		private void SetRecording(bool on)
 		{
 			if (on)
 			{
 				if (this.dailyFile)
 				{
-					this.SetFilePath(BuildDailyPath(this.filePathTextBox.Text));
+					this.ApplyDailyPath();
 				}
 				if (OpenArchive(this.filePathTextBox.Text))
 				{
@@ -660,7 +671,7 @@ namespace DataLogger
 			this.retentionTextBox.Text = this.retentionCount.ToString();
 			if (this.dailyFile)
 			{
-				this.SetFilePath(BuildDailyPath(this.filePathTextBox.Text));
+				this.ApplyDailyPath();
 			}
 			switch (this.sourceKind)
 			{
@@ -858,7 +869,7 @@ namespace DataLogger
 				Thread.CurrentThread.CurrentCulture = new CultureInfo(Strings.Get(820));
 				IXmlDataWriter writer = new XmlDataFile(this.settingsPath);
 				writer.CreateRoot(this.settingsRootName);
-				writer.Write(Strings.Get(831), this.filePathTextBox.Text);
+				writer.Write(Strings.Get(831), this.filePathTextBox.Text == this.dailyPath ? this.basePath : this.filePathTextBox.Text);
 				writer.Write(this.titleKey, this.windowTitle);
 				writer.Write(this.recordingKey, this.recording.ToString());
 				writer.Write(this.windowStateKey, this.startMaximized.ToString());

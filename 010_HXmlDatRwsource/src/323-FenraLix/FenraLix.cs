@@ -405,6 +405,7 @@ namespace App
         public bool AddValue(string a, string b, string c, int d)
         {
             bool e;
+            string g = b;
             e = ResourceReader.ReadInt32(404) != 0;
             a = string.Concat(a, StringResources.ReadString(935), b,
                 StringResources.ReadString(382));
@@ -439,7 +440,7 @@ namespace App
                         f = f + ResourceReader.ReadInt32(436);
                         if (f == d || d == 0)
                         {
-                            ad.RemoveAttribute(b);
+                            ad.RemoveAttribute(g);
                             this.FileCreated = ResourceReader.ReadInt32(440) != 0;
                         }
                     }

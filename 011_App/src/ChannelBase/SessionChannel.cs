@@ -256,41 +256,57 @@ namespace App.Interop
     public override bool Read(byte[] request, int timeout, out byte[] response)
     {
       this.waitTimeout = EmbeddedData.ReadInt32(836);
-      bool flag1 = CryptoHelper.Wait((System.Threading.EventWaitHandle) this.readGate, this.waitTimeout);
-      int num = this.retryCount;
-      PacketHeader packet1 = this.BuildHeader(request);
-      PacketHeader packet2 = this.BuildHeader(request);
-      response = new byte[packet1.Payload.Length];
-      if (!this.isOpen)
-        return EmbeddedData.ReadInt32(840) != 0;
-      for (int index = EmbeddedData.ReadInt32(844); index < response.Length; index += EmbeddedData.ReadInt32(852))
-        response[index] = (byte) EmbeddedData.ReadInt32(848);
-      this.lastResult = NativeBridge.Send(this.handle, ref packet1);
-      ProgressNotifier.Invoke((System.Delegate) this.progress, (object) this, request);
-      if ((uint) this.lastResult == 0U)
+      bool flag1;
+      lock (this.readGate)
       {
-        int num1;
-        do
+        flag1 = CryptoHelper.Wait((System.Threading.EventWaitHandle) this.readGate, this.waitTimeout);
+        if (flag1)
+          this.readGate.Reset();
+      }
+      if (!flag1)
+      {
+        response = new byte[0];
+        return false;
+      }
+      try
+      {
+        int num = this.retryCount;
+        PacketHeader packet1 = this.BuildHeader(request);
+        PacketHeader packet2 = this.BuildHeader(request);
+        response = new byte[packet1.Payload.Length];
+        if (!this.isOpen)
+          return EmbeddedData.ReadInt32(840) != 0;
+        for (int index = EmbeddedData.ReadInt32(844); index < response.Length; index += EmbeddedData.ReadInt32(852))
+          response[index] = (byte) EmbeddedData.ReadInt32(848);
+        this.lastResult = NativeBridge.Send(this.handle, ref packet1);
+        ProgressNotifier.Invoke((System.Delegate) this.progress, (object) this, request);
+        if ((uint) this.lastResult == 0U)
         {
-          this.lastResult = NativeBridge.Receive(this.handle, out packet2);
-          if ((uint) this.lastResult == 0U && this.Matches(packet1, packet2))
+          int num1;
+          do
           {
-            for (int index = EmbeddedData.ReadInt32(856); index < response.Length; index += EmbeddedData.ReadInt32(860))
-              response[index] = packet2.Payload[index];
-            DataNotifier.Invoke((System.Delegate) this.bytesReceived, (object) this, response);
-            VideoFrameReader.Set((System.Threading.EventWaitHandle) this.readGate);
-            return EmbeddedData.ReadInt32(864) != 0;
+            this.lastResult = NativeBridge.Receive(this.handle, out packet2);
+            if ((uint) this.lastResult == 0U && this.Matches(packet1, packet2))
+            {
+              for (int index = EmbeddedData.ReadInt32(856); index < response.Length; index += EmbeddedData.ReadInt32(860))
+                response[index] = packet2.Payload[index];
+              DataNotifier.Invoke((System.Delegate) this.bytesReceived, (object) this, response);
+              return EmbeddedData.ReadInt32(864) != 0;
+            }
+            ThreadPauser.Pause(this.pollInterval);
+            num1 = num;
+            num = num1 - EmbeddedData.ReadInt32(868);
           }
-          ThreadPauser.Pause(this.pollInterval);
-          num1 = num;
-          num = num1 - EmbeddedData.ReadInt32(868);
+          while (num1 > EmbeddedData.ReadInt32(872));
+          ClosedNotifier.Invoke((System.Delegate) this.closed, (object) this);
+          this.Cancel();
         }
-        while (num1 > EmbeddedData.ReadInt32(872));
-        ClosedNotifier.Invoke((System.Delegate) this.closed, (object) this);
-        this.Cancel();
+      }
+      finally
+      {
+        VideoFrameReader.Set((System.Threading.EventWaitHandle) this.readGate);
       }
       this.RaiseError((object) this, this.lastResult);
-      bool flag2 = VideoFrameReader.Set((System.Threading.EventWaitHandle) this.readGate);
       return EmbeddedData.ReadInt32(876) != 0;
     }
 

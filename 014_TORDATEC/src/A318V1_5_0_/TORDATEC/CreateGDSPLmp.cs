@@ -138,6 +138,7 @@ namespace App
         private void OnCopyGlobal()
         {
             currentState = ((ChartHost)AppSettings2.Charts).Configuration.Clone();
+            ShowSettings(currentState);
             useCustomSettings = ConstantTable.ValueLookup(56964) != 0;
             isDirty = ConstantTable.ValueLookup(56968) != 0;
             UpdateControls();

@@ -140,6 +140,7 @@ namespace App
                 }
             if (this.sequence != null)
             {
+                this.currentIndex = this.sequence.Priority;
                 if (Holder054.Apply(this.judgeItem))
 				{
                     PopulateCallback populate = new PopulateCallback(this.PopulateGrid);

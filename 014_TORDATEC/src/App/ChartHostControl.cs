@@ -228,6 +228,10 @@ namespace App
 		{
 			if (disposing)
 			{
+				((IGalleryEvents)AppSettings2.GalleryEvents).ItemChanged -= new IGalleryEvents.ItemChangedHandler(OnItemChanged);
+				((IGalleryEvents)AppSettings2.GalleryEvents).Cleared -= new IGalleryEvents.ClearedHandler(OnCleared);
+				((IGalleryEvents)AppSettings2.GalleryEvents).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(OnItemHovered);
+				((IGalleryEvents)AppSettings2.GalleryEvents).ItemClicked -= new IGalleryEvents.ItemClickedHandler(OnItemClicked);
 				if (components != null)
 				{
 					InstanceHolder106.Invoke(components);

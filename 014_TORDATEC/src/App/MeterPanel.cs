@@ -462,6 +462,7 @@ public sealed partial class MeterPanel : BaseForm {
 		contentPanel.Value = ConstantTable.LabelLookup(56752);
 		
 		contentPanel.DisplayText = Strings.GetString(48485);
+		contentPanel.ValueChanged += OnGaugeValueChanged;
 
 		InstanceHolder112.Invoke(this, new SizeF(ConstantTable.FloatLookup(56760), ConstantTable.FloatLookup(56764)));
 		SingletonHolder065.Invoke(this, (AutoScaleMode)ConstantTable.ValueLookup(56768));

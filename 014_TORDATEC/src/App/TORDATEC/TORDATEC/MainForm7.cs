@@ -170,7 +170,9 @@ namespace App {
 		private void OnResetClick(object sender, EventArgs e) {
 			resetButton.Selected = ConstantTable.ValueLookup(42340) != 0;
 			resetButton.Active = ConstantTable.ValueLookup(42344) != 0;
-			SelectionContext.Refresh();
+			if (SelectionContext != null) {
+				SelectionContext.Refresh();
+			}
 		}
 
 		private void ShowMedia(string videoPath, string imagePath) {

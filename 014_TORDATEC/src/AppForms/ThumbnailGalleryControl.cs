@@ -121,13 +121,19 @@ namespace App
         /// 插入帧
         private void OnInsertClick(object sender, EventArgs e)
         {
-            ServiceHolder003.Invoke(timeline.Frames, new Timeline.Frame((uint)ConstantTable.ValueLookup(15460)));
+            Timeline.Frame added = new Timeline.Frame((uint)ConstantTable.ValueLookup(15460));
+            ServiceHolder003.Invoke(timeline.Frames, added);
+            if (selectedIndex < 0)
+            {
+                selectedIndex = 0;
+            }
             if (FjordVault.Invoke(timeline.Frames) > ConstantTable.ValueLookup(15464))
             {
-                for (int i = FjordVault.Invoke(timeline.Frames); i < selectedIndex; i -= ConstantTable.ValueLookup(15472))
+                for (int i = FjordVault.Invoke(timeline.Frames) - 1; i > selectedIndex; i -= ConstantTable.ValueLookup(15472))
                 {
                     BirchRelay.Invoke(timeline.Frames, i, InstanceHolder50.FrameAt(timeline.Frames, i - ConstantTable.ValueLookup(15468)));
                 }
+                BirchRelay.Invoke(timeline.Frames, selectedIndex, added);
             }
             insertButton.Pressed = ConstantTable.ValueLookup(15476) != 0;
             RefreshFrameList();
@@ -137,6 +143,10 @@ namespace App
         private void OnDeleteClick(object sender, EventArgs e)
         {
             TextStyle.Invoke(timeline.Frames, selectedIndex);
+            if (selectedIndex >= FjordVault.Invoke(timeline.Frames))
+            {
+                selectedIndex = FjordVault.Invoke(timeline.Frames) - 1;
+            }
             deleteButton.Pressed = ConstantTable.ValueLookup(15480) != 0;
             RefreshFrameList();
         }

@@ -75,8 +75,11 @@ namespace App {
                     AppController.Instance.Reset();
                 }
             }
-            PageCache.Instance.Version = version.ToString();
-            return AxisKind.IsSame(viewSettings.Version, version);
+            bool applied = AxisKind.IsSame(viewSettings.Version, version);
+            if (applied) {
+                PageCache.Instance.Version = version.ToString();
+            }
+            return applied;
         }
         /// <summary>Puts the view back on its default version.</summary>
         public bool Restore() {

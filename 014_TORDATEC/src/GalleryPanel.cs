@@ -62,6 +62,7 @@ namespace App {
       private void HandleVisibleChanged(object sender, EventArgs e)
       {
          if (EmberCompass.Invoke(this)) {
+            enabledButton.Checked = series.IsEnabled;
             updatesEnabled = ConstantTable.ValueLookup(29056) != 0;
             ApplyEnabled();
          }

@@ -132,6 +132,12 @@ namespace App
                 );
 
             ElementStyling.SetVisibility(
+                secondModeGauge
+                , modeToggle.Checked
+                , EmberCompass.Apply(modeToggle)
+                );
+
+            ElementStyling.SetVisibility(
                 thirdModeGauge
                 , modeToggle.Checked
                 , EmberCompass.Apply(thirdModeGauge)

@@ -276,6 +276,7 @@ namespace App
                     Alignment merged = Propagator.Combine(
                         HandlerSlots[slot].Value,
                         frames[frameIndex].Assignments[slot].Value);
+                    HandlerSlots[slot].Value = merged;
                     frameIndex += ConstantTable.ValueLookup(97760);
                 }
             }

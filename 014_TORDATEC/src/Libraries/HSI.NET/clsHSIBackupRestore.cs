@@ -363,6 +363,11 @@ namespace App {
         {
             string destDir = Path.Combine(folder, Path.GetFileName(file));
 
+            if (string.Equals(Path.GetFullPath(destDir), Path.GetFullPath(file), StringComparison.OrdinalIgnoreCase))
+            {
+                return;
+            }
+
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);

@@ -152,6 +152,7 @@ namespace App
             base.Clone(copy);
             copy.ParamNowDec01 = this.ParamNowDec01;
             copy.ParamNowDec02 = this.ParamNowDec02;
+            copy.ParamNowDec03 = this.ParamNowDec03;
             copy.ParamNowDec04 = this.ParamNowDec04;
             copy.ParamNowDec05 = this.ParamNowDec05;
             copy.ParamNowDec07 = this.ParamNowDec07;
@@ -190,6 +191,7 @@ namespace App
         public override bool Finish()
         {
             this.IOperatingMode = this.IOperatingMode.Fail();
+            this.DetachEvents();
             return ConstantTable.ValueLookup(85668) != 0;
         }
         public string ModeText
@@ -262,6 +264,7 @@ namespace App
             this.HostState.indicators = ContentPage.Indicators;
             this.HostState.statusHistory = this.KindList;
             this.IOperatingMode = new ReadyState2(this.HostState);
+            this.DetachEvents();
             EventBinder.Subscribe(new EventBinder.HandlerWrapper(this.FaultMode));
             AppController.Instance.Stopped += new AppController.StopHandler(this.StopMode);
             AppController.Instance.Started += new AppController.StartHandler(this.ResumeMode);

@@ -86,6 +86,7 @@ namespace App
         {
             if (isReady)
             {
+                calcEngine.InputMode = modeComboBox.SelectedIndex;
                 UpdateValueGauges();
                 AppSettings2.IsModified = ConstantTable.ValueLookup(14696) != 0;
             }

@@ -151,13 +151,13 @@ namespace App
         public RangeEventArgs ClampToLimits(RangeEventArgs value)
         {  //現在の上下限値取得
             RangeEventArgs clamped = value;
-            if (RangeEventArgs.IsLess(value, monitorPatternLimits.Lower))
+            if (RangeEventArgs.IsLess(value, limitTable.Lower))
             {
-                clamped = monitorPatternLimits.Lower;
+                clamped = limitTable.Lower;
             }
-            if (RangeEventArgs.IsGreater(value, monitorPatternLimits.Upper))
+            if (RangeEventArgs.IsGreater(value, limitTable.Upper))
             {
-                clamped = monitorPatternLimits.Upper;
+                clamped = limitTable.Upper;
             }
             return clamped;
         }
@@ -264,7 +264,7 @@ namespace App
             testFlag = ConstantTable.ValueLookup(13148) != 0;
 
             RangeEventArgs cursor = limit;
-            if (RangeEventArgs.IsDifferent(monitorCursor, cursor))
+            if (RangeEventArgs.IsDifferent(currentTable.Monitor.State, cursor))
             {
                 for (int retry = ConstantTable.ValueLookup(13152); retry < ConstantTable.ValueLookup(13164); retry += ConstantTable.ValueLookup(13160))
                 {

@@ -90,7 +90,7 @@ namespace App
         /// <param name="depth">サンプル深さ</param>
         public void SetSampleDepth(int depth)
         {
-            if (depth != sampleDepth)
+            if (depth != sampleDepth || channelSet == null)
             {
                 // 値埋め込み
                 sampleDepth = depth;

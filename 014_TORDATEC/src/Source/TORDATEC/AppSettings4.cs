@@ -139,6 +139,7 @@ namespace App
                         {
                             ElectricalDuration = new Quantity(ConstantTable.LabelLookup(81792), (Quantity.ConditionKind)ConstantTable.ValueLookup(81800));
                         }
+                        ServicePeriod = CfgValues.Read<Quantity>(Strings.GetString(75664), ServicePeriod);
                         RollingAvDeliveryPoints = CfgValues.Read<int>(Strings.GetString(75441), ConstantTable.ValueLookup(81804));
                         SmokeAlarmfitted = CfgValues.Read<bool>(Strings.GetString(75488), ConstantTable.ValueLookup(81808) != 0);
                         // then get the Pcan values processed

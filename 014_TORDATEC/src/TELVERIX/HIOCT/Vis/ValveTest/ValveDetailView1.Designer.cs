@@ -90,7 +90,10 @@ namespace App
 
 		private void OnItemHovered(object sender, int index)
 		{
-			currentGrid = ((ChartHost)AppSettings2.Charts).GetItem(index) as GridControl2;
+			lock (syncRoot)
+			{
+				currentGrid = ((ChartHost)AppSettings2.Charts).GetItem(index) as GridControl2;
+			}
 			if (currentGrid != null)
 			{
 				if (seriesItem1.InvokeRequired)
@@ -148,6 +151,10 @@ namespace App
 		{
 			if (disposing)
 			{
+				((IGalleryEvents)AppSettings2.GalleryEvents).Cleared -= new IGalleryEvents.ClearedHandler(OnGalleryCleared);
+				((IGalleryEvents)AppSettings2.GalleryEvents).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(OnItemHovered);
+				((IGalleryEvents)AppSettings2.GalleryEvents).ItemChanged -= new IGalleryEvents.ItemChangedHandler(OnItemChanged);
+				((IGalleryEvents)AppSettings2.GalleryEvents).ItemClicked -= new IGalleryEvents.ItemClickedHandler(OnItemClicked);
 				if (components != null)
 				{
 					components.Dispose();

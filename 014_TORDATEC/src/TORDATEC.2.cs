@@ -132,6 +132,7 @@ namespace App
             historyButton.Checked = model.Tracked;
             SingletonHolder063.Apply(historyButton, StoreRefresher.HistoryStore.Enabled);
             secondaryButton.Checked = model.SecondaryEnabled;
+            modeButton.Checked = model.UseRange;
         }
 
         private void OnValueChanged(object c, System.EventArgs d)

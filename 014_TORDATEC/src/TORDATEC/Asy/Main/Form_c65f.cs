@@ -73,7 +73,6 @@ namespace App
                 if (SingletonHolder01.Invoke(Holder102.Apply(((ChartHost) AppSettings2.Chart).GetItem(i)), ServiceHolder131.Invoke(typeof(PrintJob).TypeHandle)) || SingletonHolder01.Invoke(Holder102.Apply(((ChartHost) AppSettings2.Chart).GetItem(i)), ServiceHolder131.Invoke(typeof(CalcEngine).TypeHandle)))
                 {
                     ((ChartHost) AppSettings2.Chart).RemoveAt(i);
-                    i -= ConstantTable.ValueLookup(79912);
                 }
             }
         }

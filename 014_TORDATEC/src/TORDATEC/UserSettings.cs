@@ -512,6 +512,7 @@ namespace App
             target.Quantity6 = this.Quantity6;
             target.Factor2 = this.Factor2;
             target.Factor3 = this.Factor3;
+            target.Count = this.Count;
             target.Language = this.Language;
         }
     }

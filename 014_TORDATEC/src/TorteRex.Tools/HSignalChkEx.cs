@@ -141,6 +141,7 @@ namespace App
 
             foreach( ColumnBinding binding in ltExprSigChk )
             {
+                binding.ApplyState() ;
                 binding.PaintCell() ;
             }
         }
@@ -250,6 +251,7 @@ namespace App
                 {
                     dgRow.Cells[ ConstantTable.ValueLookup( 108568 ) ].Value = (int)value == ConstantTable.ValueLookup( 108572 ) ;
                 }
+                isChk = value == FeedbackCommands.SettingsStore.SettingValue.On ;
                 RefreshCellStyle() ;
             }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -84,22 +85,20 @@ namespace App {
                         transform.Load(Path.Combine(stylesheetFolder, Strings.GetString(62231)));
                         transform.Transform(reportFile, tempFile);
                         pageSize = new Size(ConstantTable.ValueLookup(67612), ConstantTable.ValueLookup(67616));
-                        StreamReader reader = new StreamReader(tempFile);
-                        Stream output = new FileStream(outputFile, (FileMode)ConstantTable.ValueLookup(67620));
-                        ExternalConverter.TryConvert(AppSettings.ConverterFolder, reader, output, pageSize);
-                        output.Close();
-                        reader.Close();
+                        using (StreamReader reader = new StreamReader(tempFile))
+                        using (Stream output = new FileStream(outputFile, (FileMode)ConstantTable.ValueLookup(67620))) {
+                            ExternalConverter.TryConvert(AppSettings.ConverterFolder, reader, output, pageSize);
+                        }
                         File.Delete(tempFile);
                         outputFile = outputFile.Insert(outputFile.Length - ConstantTable.ValueLookup(67624), Strings.GetString(20615));
                         XslCompiledTransform secondTransform = new XslCompiledTransform();
                         secondTransform.Load(Path.Combine(stylesheetFolder, Strings.GetString(62258)));
                         secondTransform.Transform(reportFile, tempFile);
                         File.Delete(reportFile);
-                        reader = new StreamReader(tempFile);
-                        output = new FileStream(outputFile, (FileMode)ConstantTable.ValueLookup(67628));
-                        ExternalConverter.TryConvert(AppSettings.ConverterFolder, reader, output, pageSize);
-                        output.Close();
-                        reader.Close();
+                        using (StreamReader reader = new StreamReader(tempFile))
+                        using (Stream output = new FileStream(outputFile, (FileMode)ConstantTable.ValueLookup(67628))) {
+                            ExternalConverter.TryConvert(AppSettings.ConverterFolder, reader, output, pageSize);
+                        }
                         File.Delete(tempFile);
                     } else if (showMessages) {
                         ActionEventArgs dialog = new ActionEventArgs(string.Concat(Localizer.Translate(Strings.GetString(59149)), Strings.GetString(22183), name), Localizer.Translate(Strings.GetString(62287)), null, ActionEventArgs.ActionKind.Warning, ActionEventArgs.ActionStatus.Ok);
@@ -156,11 +155,27 @@ namespace App {
                     return false;
                 }
                 try {
-                    StreamWriter writer = new StreamWriter(process.StandardInput.BaseStream, Encoding.Default);
-                    writer.AutoFlush = true;
-                    writer.Write(input.ReadToEnd());
-                    writer.Close();
+                    string text = input.ReadToEnd();
+                    Exception inputError = null;
+                    Process running = process;
+                    process.BeginErrorReadLine();
+                    Thread inputThread = new Thread(delegate() {
+                        try {
+                            StreamWriter writer = new StreamWriter(running.StandardInput.BaseStream, Encoding.Default);
+                            writer.AutoFlush = true;
+                            writer.Write(text);
+                            writer.Close();
+                        } catch (Exception ex) {
+                            inputError = ex;
+                        }
+                    });
+                    inputThread.IsBackground = true;
+                    inputThread.Start();
                     CopyStream(process.StandardOutput.BaseStream, output);
+                    inputThread.Join();
+                    if (inputError != null) {
+                        throw inputError;
+                    }
                     process.StandardOutput.Close();
                     output.Position = ConstantTable.ValueLookup(109272);
                     process.WaitForExit(ConstantTable.ValueLookup(109276));

@@ -263,7 +263,7 @@ namespace App {
             var h = base.Clone(d);
             d.origin = origin;
             d.size = size;
-            d.bounds = bounds;
+            d.Bounds = Bounds;
             d.tagSet = new Binding<AxisKind>(Strings.GetString(79453), TagSet.Clone(), TagSetOption);
             d.originSet = new Binding<Quantity>(Strings.GetString(82461), OriginSet.Clone(), OriginSetOption);
             d.frameSet = new Binding<ColorScheme>(Strings.GetString(78937), FrameSet.Clone(), FrameSetOption);

@@ -35,7 +35,7 @@ namespace App
                 done = ConstantTable.ValueLookup(93752) != 0;
                 DataBinding elapsed;
                 elapsed = default(DataBinding);
-                elapsed = DataBinding.Subtract(Cursor.StartTime, AppController.Instance.CurrentTime);
+                elapsed = DataBinding.Subtract(AppController.Instance.CurrentTime, Cursor.StartTime);
                 double ratio = elapsed.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(93756)) / Cursor.NominalDuration.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(93760));
                 if (ratio < ConstantTable.LabelLookup(93764))
                 {

@@ -75,7 +75,7 @@ namespace App {
 			connectionId = id;
 			System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commands = SingletonHolder093.Invoke();
 			WillowFixture.Apply(commands, (FeedbackCommands.FeedbackCmdID)ConstantTable.ValueLookup(13376));
-			sampler = new SampleChart.Sampler(AppHost.Instance.Station.Data.Points.Length, depth);
+			sampler.Initialize(AppHost.Instance.Station.Data.Points.Length, depth);
 			return AppHost.Instance.Station.Feedback.Subscribe(connectionId, Strings.GetString(14856), LinkStyle.Apply(commands));
 		}
 
@@ -88,15 +88,15 @@ namespace App {
 
 		public void UpdateWithThreshold(int newDepth, double newThreshold) {
 			threshold = newThreshold;
-			sampler.Threshold = threshold;
 			SetDepth(newDepth);
+			sampler.Threshold = threshold;
 			ClosePlot();
 		}
 
 		public void SetDepth(int newDepth) {
 			if (newDepth != depth) {
 				depth = newDepth;
-				sampler = new SampleChart.Sampler(AppHost.Instance.Station.Data.Points.Length, depth);
+				sampler.Initialize(AppHost.Instance.Station.Data.Points.Length, depth);
 			}
 
 			sampler.Step();

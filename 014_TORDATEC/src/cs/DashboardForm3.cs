@@ -252,8 +252,10 @@ namespace App
 			}
 			else
 			{
-				SelectionContext.Preferences = currentPrefs;
+				SelectionContext.Preferences = currentPrefs.Duplicate(  );
 			}
+
+			savedPrefs = currentPrefs.Duplicate(  );
 
 			AppSettings2.PreferencesChanged =
 				ConstantTable.ValueLookup( 55344  )
@@ -315,7 +317,7 @@ namespace App
 		{
 			currentPrefs =
 				AppSettings2.Charts
-				            .GlobalPreferences;
+				            .GlobalPreferences.Duplicate(  );
 
 			isCustom =
 				ConstantTable.ValueLookup( 55372  )

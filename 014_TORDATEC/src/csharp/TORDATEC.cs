@@ -369,7 +369,8 @@ namespace App
 				string logDirectory = AppSettings.LogDirectory;
 				string prefix = Strings.GetString(79854);
 				uint cellNumber = index + (uint)ConstantTable.ValueLookup(87088);
-				ServiceHolder044.Invoke(exportSettings, Marker05.Call(logDirectory, prefix, SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176)), Strings.GetString(79875)));
+				string exportLogPath = Marker05.Call(logDirectory, prefix, SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176)), Strings.GetString(79875));
+				ServiceHolder044.Invoke(exportSettings, exportLogPath);
 				DateTime now = Marker13.Call();
 				startDate = SingletonHolder44.Call(ref now, Strings.GetString(56523));
 				now = Marker13.Call();
@@ -519,6 +520,7 @@ namespace App
 				{
 					ResultSet resultSet;
 					CloneToExport(settings, out exportSettings);
+					ServiceHolder044.Invoke(exportSettings, exportLogPath);
 					message = AppSettings2.CorrectionEncoder.Correct(exportSettings, out resultSet);
 					CopyResult(resultSet, out record);
 				}

@@ -90,7 +90,7 @@ namespace App {
             if (depth != this.firstDepth)
             {
                 this.firstDepth = depth;
-                this.firstBuffer = new ChannelBuffer(AppHost.Instance.Hardware.Feedback.FirstValues.Length, this.firstDepth);
+                this.firstBuffer.Allocate(AppHost.Instance.Hardware.Feedback.FirstValues.Length, this.firstDepth);
             }
             this.firstBuffer.Reset();
         }
@@ -104,7 +104,7 @@ namespace App {
             if (depth != this.secondDepth)
             {
                 this.secondDepth = depth;
-                this.secondBuffer = new ChannelBuffer(AppHost.Instance.Hardware.Feedback.SecondValues.Length, this.secondDepth);
+                this.secondBuffer.Allocate(AppHost.Instance.Hardware.Feedback.SecondValues.Length, this.secondDepth);
             }
             this.secondBuffer.Reset();
         }
@@ -118,7 +118,7 @@ namespace App {
             if (depth != this.thirdDepth)
             {
                 this.thirdDepth = depth;
-                this.thirdBuffer = new ChannelBuffer(AppHost.Instance.Hardware.Feedback.ThirdValues.Length, this.thirdDepth);
+                this.thirdBuffer.Allocate(AppHost.Instance.Hardware.Feedback.ThirdValues.Length, this.thirdDepth);
             }
             this.thirdBuffer.Reset();
         }

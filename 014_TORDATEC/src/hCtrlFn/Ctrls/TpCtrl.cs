@@ -109,7 +109,7 @@ namespace App
             functionsMenuItem.DropDownItems.Add(item);
             menuItems.Add(item);
             menuCount += ConstantTable.ValueLookup(82888);
-            this.entries = new List<MenuEntry>[menuCount];
+            Array.Resize(ref this.entries, menuCount);
         }
 
         public void RegisterEntry(string menuName, string name, Image[] images, bool enabled, bool visible, EventHandler handler)

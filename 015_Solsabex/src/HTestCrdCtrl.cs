@@ -281,7 +281,7 @@ namespace App.Storage {
 			}
 			// Say what the card's contens must be once contents has been read or a null file name.
 			memory = EmbeddedData.ReadInt32(788);
-			controller = null;
+			controller = new DeviceSession(memory);
 			// Unbind card controller object from the terminal.
 			base.Unbind();
 			// Return result.

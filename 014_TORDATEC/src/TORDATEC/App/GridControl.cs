@@ -206,18 +206,18 @@ namespace App
             // Zuweisung der Variablen und Zürckgabe
             GridControl d = EntryRegistry.Instance.Create(Strings.GetString(72486)) as GridControl;
             ChildControl h = base.Clone(d);
-            d.primaryColumnOption = primaryColumnOption;
-            d.primaryMarginSetting = primaryMarginSetting;
-            d.secondaryColumnOption = secondaryColumnOption;
-            d.secondaryMarginSetting = secondaryMarginSetting;
-            d.measureOption = measureOption;
-            d.firstChoiceOption = firstChoiceOption;
-            d.secondChoiceOption = secondChoiceOption;
+            d.PrimaryColumn = PrimaryColumn;
+            d.PrimaryMargin = PrimaryMargin;
+            d.SecondaryColumn = SecondaryColumn;
+            d.SecondaryMargin = SecondaryMargin;
+            d.Measure = Measure;
+            d.FirstChoice = FirstChoice;
+            d.SecondChoice = SecondChoice;
             d.colorBinding = new Binding<ColorScheme>(Strings.GetString(78937), ColorRange.Clone(), ColorOption);
             d.axisBinding = new Binding<AxisKind>(Strings.GetString(79453), AxisRange.Clone(), AxisOption);
             d.markerBinding = new Binding<ColorScheme>(Strings.GetString(82847), MarkerRange.Clone(), MarkerOption);
-            d.HeaderVisible = HeaderVisible;
-            d.FooterVisible = FooterVisible;
+            d.HeaderVisible.Value = HeaderVisible.Value;
+            d.FooterVisible.Value = FooterVisible.Value;
 
             return d;
         }

@@ -185,6 +185,10 @@ namespace App {
 		}
 		protected override void Dispose(bool disposing) {
 			if (disposing) {
+				((IGalleryEvents)AppSettings2.Gallery).Cleared -= new IGalleryEvents.ClearedHandler(ObserveSeries);
+				((IGalleryEvents)AppSettings2.Gallery).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(HandleSeriesIndexChanged);
+				((IGalleryEvents)AppSettings2.Gallery).ItemChanged -= new IGalleryEvents.ItemChangedHandler(LoadSeries);
+				((IGalleryEvents)AppSettings2.Gallery).ItemClicked -= new IGalleryEvents.ItemClickedHandler(HandleSeriesNameChanged);
 				if (components != null) {
 					InstanceHolder106.Execute(components);
 				}

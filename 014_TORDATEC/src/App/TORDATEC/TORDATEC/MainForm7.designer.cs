@@ -32,6 +32,10 @@ namespace App {
 
         protected override void Dispose(bool disposing) {
             if (disposing) {
+                ((IGalleryEvents)AppSettings2.Gallery).Cleared -= new IGalleryEvents.ClearedHandler(OnGalleryCleared);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(OnItemHovered);
+                ((IGalleryEvents)AppSettings2.Gallery).PageChanged -= new IGalleryEvents.ItemChangedHandler(OnPageChanged);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemClicked -= new IGalleryEvents.ItemClickedHandler(OnItemClicked);
                 if (this.components != null) {
                     this.components.Dispose();
                 }

@@ -162,6 +162,10 @@ namespace App
         {
             if (disposing)
             {
+                ((IGalleryEvents)AppSettings2.Gallery).Cleared -= new IGalleryEvents.ClearedHandler(OnGalleryCleared);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(OnItemHovered);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemChanged -= new IGalleryEvents.ItemChangedHandler(OnItemChanged);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemClicked -= new IGalleryEvents.ItemClickedHandler(OnItemClicked);
                 if (components != null)
                 {
                     components.Dispose();

@@ -421,6 +421,13 @@ namespace App
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				((IGalleryEvents)AppSettings2.Gallery).Cleared -= OnGalleryCleared;
+				((IGalleryEvents)AppSettings2.Gallery).ItemHovered -= OnItemHovered;
+				((IGalleryEvents)AppSettings2.Gallery).ItemChanged -= OnItemChanged;
+				((IGalleryEvents)AppSettings2.Gallery).ItemClicked -= OnItemClicked;
+			}
 			if (disposing && components != null)
 			{
 				InstanceHolder106.Apply(components);

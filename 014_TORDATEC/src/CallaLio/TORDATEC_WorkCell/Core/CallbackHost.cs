@@ -179,6 +179,13 @@ namespace App
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ((IGalleryEvents)AppSettings2.GalleryEvents).Cleared -= new IGalleryEvents.ClearedHandler(OnSelectionReset);
+                ((IGalleryEvents)AppSettings2.GalleryEvents).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(OnSeriesItemChanged);
+                ((IGalleryEvents)AppSettings2.GalleryEvents).PageChanged -= new IGalleryEvents.ItemChangedHandler(OnSeriesItemSelected);
+                ((IGalleryEvents)AppSettings2.GalleryEvents).ItemClicked -= new IGalleryEvents.ItemClickedHandler(RecordSetting);
+            }
             if (disposing && (this.components != null))
             {
                 InstanceHolder106.Release(this.components);

@@ -6,6 +6,10 @@ namespace App
         protected override void Dispose(bool
         disposing)
         {
+            if (disposing)
+            {
+                ((IGalleryEvents)AppSettings2.PageSource).PageChanged -= new IGalleryEvents.ItemChangedHandler(this.OnPageChanged);
+            }
             if ((disposing && (this.components != null)))
             {
                 this.components.Dispose();

@@ -60,6 +60,11 @@ namespace App
         {
             if (disposing)
             {
+                ((IGalleryEvents)AppSettings2.Items).Cleared -= new IGalleryEvents.ClearedHandler(this.AuditSave);
+                ((IGalleryEvents)AppSettings2.Items).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(this.AuditChange);
+                ((IGalleryEvents)AppSettings2.Items).PageChanged -= new IGalleryEvents.ItemChangedHandler(this.BindRow);
+                ((IGalleryEvents)AppSettings2.Items).PermissionRequested -= new IGalleryEvents.PermissionHandler(this.CheckPermissions);
+                ((IGalleryEvents)AppSettings2.Items).ItemClicked -= new IGalleryEvents.ItemClickedHandler(this.AuditMessage);
                 if (components != null)
                 {
                     components.Dispose();

@@ -406,6 +406,10 @@ namespace App
 		{
 			if (disposing)
 			{
+				((IGalleryEvents)AppSettings2.Gallery).PageChanged -= OnPageChanged;
+				((IGalleryEvents)AppSettings2.Gallery).Cleared -= OnGalleryCleared;
+				((IGalleryEvents)AppSettings2.Gallery).ItemHovered -= OnItemHovered;
+				((IGalleryEvents)AppSettings2.Gallery).ItemClicked -= OnItemClicked;
 				if (components != null)
 				{
 					InstanceHolder106.Apply(components);

@@ -113,6 +113,10 @@ namespace App
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ((IGalleryEvents) AppSettings2.GalleryEvents).PageChanged -= new IGalleryEvents.ItemChangedHandler(this.OnItemChanged);
+            }
             if (disposing && (this.components != null))
             {
                 InstanceHolder106.Apply(this.components);

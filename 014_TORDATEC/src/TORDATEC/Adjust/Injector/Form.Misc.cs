@@ -182,6 +182,10 @@ namespace App
         {
             if (disposing)
             {
+                ((IGalleryEvents)AppSettings2.Gallery).Cleared -= new IGalleryEvents.ClearedHandler(this.OnCleared);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(this.OnItemHovered);
+                ((IGalleryEvents)AppSettings2.Gallery).PageChanged -= new IGalleryEvents.ItemChangedHandler(this.OnPageChanged);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemClicked -= new IGalleryEvents.ItemClickedHandler(this.OnItemClicked);
                 if (this.components != null)
                 {
                     InstanceHolder106.Apply(this.components);

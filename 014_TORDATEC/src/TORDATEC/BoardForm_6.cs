@@ -98,6 +98,13 @@ namespace App
 
 		protected override void Dispose (bool disposing)
 		{
+			if (disposing)
+			{
+				((IGalleryEvents)AppSettings2.Gallery).Cleared -= new IGalleryEvents.ClearedHandler(OnCurrentChanged);
+				((IGalleryEvents)AppSettings2.Gallery).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(OnIndexChanged);
+				((IGalleryEvents)AppSettings2.Gallery).ItemChanged -= new IGalleryEvents.ItemChangedHandler(HandleItemChanged);
+				((IGalleryEvents)AppSettings2.Gallery).ItemClicked -= new IGalleryEvents.ItemClickedHandler(OnStatusChanged);
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose ();

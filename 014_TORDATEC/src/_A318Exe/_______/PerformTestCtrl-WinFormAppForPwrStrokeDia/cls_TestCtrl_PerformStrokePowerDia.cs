@@ -374,7 +374,13 @@ namespace App
         protected override void Dispose(bool disposing)
         {
             if (disposing)
+            {
+                ((IGalleryEvents)AppSettings2.Gallery).PageChanged -= new IGalleryEvents.ItemChangedHandler(Gallery_PageChanged);
+                ((IGalleryEvents)AppSettings2.Gallery).Cleared -= new IGalleryEvents.ClearedHandler(Gallery_Cleared);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(Gallery_ItemHovered);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemClicked -= new IGalleryEvents.ItemClickedHandler(Gallery_ItemClicked);
                 components?.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -98,6 +98,13 @@ namespace Program.Tests
             Assert.False(device.Registers.TrySetPrimary(9, 1.0));
             Assert.Throws<ArgumentOutOfRangeException>(() => device.Feedback.SendCommand(13, "x", new SensorDevice.FeedbackCmdID[0]));
         }
+
+        [Fact]
+        public void CurrencyIsSentAsGiven()
+        {
+            device.Series.Currency = "EUR";
+            Assert.Equal("CuEUR", board.ReadRegister(16450, ""));
+        }
     }
 }
 
@@ -162,6 +169,14 @@ namespace Program.Tests
             Assert.False(workbook.Commands.ParseStatus("5A0"));
             Assert.True(workbook.Table.ParseCoils("1,0,1"));
             Assert.False(workbook.Table.ParseCoils("1,x"));
+        }
+
+        [Fact]
+        public void AddressZeroWritesEveryRegister()
+        {
+            Assert.True(workbook.Table.SetRegisterByte(0, 7));
+            Assert.Equal(7, port.Registers[0]);
+            Assert.Equal(7, port.Registers[15]);
         }
     }
 }

@@ -181,6 +181,7 @@ namespace Program.Tests
             Assert.True(taken);
             Assert.False(refused);
             Assert.True(AxisKind.IsSame(version, AppHost.Instance.Config.View.Version));
+            Assert.Equal(version.ToString(), PageCache.Instance.Version);
         }
 
         // FileCleaner, started on the unit of the station, stores test-program files on it, lists them, refuses what
@@ -240,6 +241,54 @@ namespace Program.Tests
                 server.Stop();
             }
             Assert.False(DialogHost.IsOpen);
+        }
+
+        // A report in the syncing folder that fails its check is left where it is (the failure folder was the same folder,
+        // so the file was deleted and the move threw).
+        [Fact]
+        public void AReportThatFailsItsCheckIsKeptWhereItIs()
+        {
+            UnitFileStore unit = UnitFileStore.Attach(AppSettings2.StationName, 1000);
+            typeof(FileCleaner).GetField("monitor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            Assert.True(FileCleaner.Start(AppSettings2.StationName, new StatusView()));
+            string folder = System.IO.Path.Combine(AppSettings.SyncingDataDir, "unit1", "Reports");
+            System.IO.Directory.CreateDirectory(folder);
+            string file = System.IO.Path.Combine(folder, "r1.tpg");
+            System.IO.File.WriteAllText(file, "CreatedAt=not a date");
+            bool nfs = AppHost.Instance.Config.Flags.NfsAvailable;
+            AppHost.Instance.Config.Flags.NfsAvailable = true;
+            try
+            {
+                AnsweringDialogs(() => unit.CompleteDownload(1, "Partial"));
+                Assert.True(System.IO.File.Exists(file));
+            }
+            finally
+            {
+                AppHost.Instance.Config.Flags.NfsAvailable = nfs;
+                System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(folder), true);
+            }
+        }
+
+        // The configuration file keeps the service period through a save and a load.
+        [Fact]
+        public void TheConfigFileKeepsTheServicePeriod()
+        {
+            string path = AppSettings.ConfigFilePath;
+            byte[] saved = System.IO.File.ReadAllBytes(path);
+            try
+            {
+                Quantity period = new Quantity(30, Quantity.ConditionKind.Minute);
+                AppSettings4.ServicePeriod = period;
+                AnsweringDialogs(() => AppSettings4.SaveSettings());
+                AppSettings4.ServicePeriod = default(Quantity);
+                Assert.True(AppSettings4.LoadSettings());
+                Assert.True(Quantity.IsSame(period, AppSettings4.ServicePeriod));
+            }
+            finally
+            {
+                System.IO.File.SetAttributes(path, System.IO.FileAttributes.Normal);
+                System.IO.File.WriteAllBytes(path, saved);
+            }
         }
     }
 }

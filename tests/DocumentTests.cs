@@ -193,5 +193,23 @@ namespace Program.Tests
             configured.Preferences = null;
             Assert.False(configured.ProcessRequest(gallery));
         }
+
+        // A clone of a step gets setting objects of its own, so a change to the copy leaves the original as it was.
+        [Fact]
+        public void AClonesSettingsAreItsOwn()
+        {
+            SessionModel model = new SessionModel();
+            model.Bounds = new BindingOption(2, BindingOption.FlagKind.Percent);
+            SessionModel modelCopy = (SessionModel)model.Clone(model);
+            Assert.Equal(2, modelCopy.Bounds.Value);
+            modelCopy.Bounds = new BindingOption(7, BindingOption.FlagKind.Percent);
+            Assert.Equal(2, model.Bounds.Value);
+            GridControl grid = new GridControl();
+            grid.PrimaryMargin = new MarginValue(2, MarginValue.Unit.Millimeter);
+            GridControl gridCopy = (GridControl)grid.Clone(grid);
+            Assert.Equal(2, gridCopy.PrimaryMargin.Value);
+            gridCopy.PrimaryMargin = new MarginValue(7, MarginValue.Unit.Millimeter);
+            Assert.Equal(2, grid.PrimaryMargin.Value);
+        }
     }
 }

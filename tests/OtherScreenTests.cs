@@ -236,6 +236,22 @@ namespace Program.Tests
             }
         }
 
+        // SignalCheck shows each signal's stored setting in its check cell.
+        [Fact]
+        public void SignalCheckShowsTheStoredSetting()
+        {
+            using (Host host = new Host(() => new MainForm18()))
+            {
+                AppSettings3.Instance.SetSlot01(AppConfig.SettingsStore.SettingValue.On);
+                AppSettings3.Instance.SetSlot02(AppConfig.SettingsStore.SettingValue.Off);
+                Assert.True(AppFlags.ShowForm("SignalCheck"));
+                DataGridView grid = Field<DataGridView>(AppFlags.CurrentForm, "ctqCamera");
+                Assert.Equal(true, grid.Rows[0].Cells[1].Value);
+                Assert.Equal(false, grid.Rows[1].Cells[1].Value);
+                AppSettings3.Instance.SetSlot01(AppConfig.SettingsStore.SettingValue.Off);
+            }
+        }
+
         // Transfer: the language box is a list; the language chosen in it and saved is the one it shows when the screen
         // is made again (at the next start).
         [Fact]

@@ -310,5 +310,56 @@ namespace Program.Tests
         {
             return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Static).GetValue(screen);
         }
+
+        // Step limits' copy-global shows the document's values and saves them, not the values shown before the copy.
+        [Fact]
+        public void CopyGlobalShowsAndSavesTheGlobalValuesForAStepWithItsOwn()
+        {
+            ContentPage step = new ContentPage();
+            step.Configuration = AppSettings2.Charts.Configuration.Clone();
+            double global = AppSettings2.Charts.Configuration.Column1.Value;
+            step.Configuration.Column1 = new ColumnInfo(global + 7, ColumnInfo.Mode.SquareMillimeter);
+            AppSettings2.Charts.AddItem(step);
+            FieldInfo selected = typeof(IGalleryEvents).GetField("selectedIndex", BindingFlags.Instance | BindingFlags.NonPublic);
+            selected.SetValue(AppSettings2.Gallery, AppSettings2.Charts.ItemCount);
+            try
+            {
+                WithWindow(() =>
+                {
+                    ChartForm2 page = Open<ChartForm2>("StepLimits");
+                    Assert.Equal(global + 7, Field<GaugeControl>(page, "gauge1").Value);
+                    OtherScreenTests.Click(4);
+                    Assert.Equal(global, Field<GaugeControl>(page, "gauge1").Value);
+                    OtherScreenTests.Click(2);
+                    Assert.Equal(global, step.Configuration.Column1.Value);
+                });
+            }
+            finally
+            {
+                AppSettings2.Charts.RemoveItem(AppSettings2.Charts.ItemCount);
+                selected.SetValue(AppSettings2.Gallery, 0);
+            }
+        }
+
+        // The preferences page saves a copy to the step and works on a copy of the global preferences, so a revert after a
+        // save leaves the saved global preferences as they were.
+        [Fact]
+        public void PreferencesRevertAfterSaveLeavesTheSavedGlobalPreferences()
+        {
+            WithWindow(() =>
+            {
+                AppSettings2.CurrentZoomMode = AppSettings2.ZoomMode.FitPage;
+                DashboardForm3 page = Open<DashboardForm3>("Preferences");
+                GaugeControl gauge = Field<GaugeControl>(page, "gauge2");
+                gauge.Value = AppSettings2.Charts.GlobalPreferences.DeviceChoice.Value + 3;
+                Run(page, "SaveSettings");
+                double saved = AppSettings2.Charts.GlobalPreferences.DeviceChoice.Value;
+                Run(page, "UseGlobalDefaults");
+                gauge.Value = saved + 1;
+                Run(page, "RevertChanges");
+                Assert.Equal(saved, AppSettings2.Charts.GlobalPreferences.DeviceChoice.Value);
+                Assert.Equal(saved, Field<UserPreferences>(page, "currentPrefs").DeviceChoice.Value);
+            });
+        }
     }
 }

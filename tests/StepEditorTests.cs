@@ -394,5 +394,84 @@ namespace Program.Tests
                 Assert.Equal(inside, primary.Value);
             }
         }
+
+        // The frames page inserts a new frame at the selected one and, deleting the last frame, selects the one before.
+        [Fact]
+        public void ThumbnailGalleryControlInsertsAtTheSelectionAndDeletesTheLastFrame()
+        {
+            BaseForm2 first = OpenEditor("OnCommand08");
+            Timeline step = (Timeline)first.Model;
+            ChartLayout.Strip.Items[ChartLayout.Strip.Items.Count - 1].PerformClick();
+            MainForm22 editor = (MainForm22)AppFlags.CurrentForm;
+            ThumbnailGalleryControl frames = Assert.IsType<ThumbnailGalleryControl>(Field<Panel>(editor, "contentPanel").Controls.OfType<BaseForm2>().Single(p => p.Visible));
+            ComboBox list = Field<ComboBox>(frames, "frameComboBox");
+            int count = step.Frames.Count;
+            Timeline.Frame selected = step.Frames[0];
+            Call(frames, "OnInsertClick", frames, EventArgs.Empty);
+            Assert.Equal(count + 1, step.Frames.Count);
+            Assert.Same(selected, step.Frames[1]);
+            list.SelectedIndex = count;
+            Call(frames, "OnDeleteClick", frames, EventArgs.Empty);
+            Assert.Equal(count, step.Frames.Count);
+            Assert.Equal(count - 1, list.SelectedIndex);
+            ChartLayout.Strip.Items[0].PerformClick();
+        }
+
+        // The calculation step's mode list writes the chosen mode to the step (a mode all calculation steps share).
+        [Fact]
+        public void MonitorFormModeChoiceReachesTheCalcStep()
+        {
+            BaseForm2 panel = OpenEditor("OnRemoveAndRunNext");
+            CalcEngine step = (CalcEngine)panel.Model;
+            ComboBox mode = Field<ComboBox>(panel, "modeComboBox");
+            int was = step.InputMode;
+            try
+            {
+                mode.SelectedIndex = was == 0 ? 1 : 0;
+                Assert.Equal(was == 0 ? 1 : 0, step.InputMode);
+                Assert.True(AppSettings2.Modified);
+            }
+            finally
+            {
+                step.InputMode = was;
+            }
+        }
+
+        // The approach step's panel shows each step's own enabled flag, so showing a second step leaves its flag as it was.
+        [Fact]
+        public void GalleryPanelShowsEachStepsOwnEnabledFlag()
+        {
+            BaseForm2 panel = OpenEditor("OnCommand13");
+            bool was = ((ContentPage)panel.Model).IsEnabled;
+            Click(Field<ImageBox>(panel, "enabledButton"));
+            panel = OpenEditor("OnCommand13");
+            Assert.Equal(was, ((ContentPage)panel.Model).IsEnabled);
+        }
+
+        // The Timeline step's panel shows the step's range setting, so showing it leaves the setting as stored.
+        [Fact]
+        public void ImageViewerFormShowsTheStepsRangeSetting()
+        {
+            BaseForm2 panel = OpenEditor("OnCommand08");
+            Timeline step = (Timeline)panel.Model;
+            step.UseRange = true;
+            AppFlags.GoHome();
+            Call(AppFlags.CurrentForm, "ShowNotice", AppFlags.CurrentForm, EventArgs.Empty);
+            panel = Field<Panel>(AppFlags.CurrentForm, "contentPanel").Controls.OfType<BaseForm2>().Single(p => p.Visible);
+            Assert.Same(step, panel.Model);
+            Assert.True(Field<ImageBox>(panel, "modeButton").Checked);
+        }
+
+        // The print command removes the marked steps: two of them next to each other leave one.
+        [Fact]
+        public void ThePrintCommandLeavesOnePrintOrCalcStep()
+        {
+            MainForm10 home = Home();
+            ChartHost chart = (ChartHost)AppSettings2.Chart;
+            chart.InsertAt(0, new PrintJob());
+            chart.InsertAt(0, new CalcEngine());
+            Call(home, "OnRemoveAndRun", home, EventArgs.Empty);
+            Assert.Single(chart.Items, s => s is PrintJob || s is CalcEngine);
+        }
     }
 }

@@ -260,5 +260,16 @@ namespace Program.Tests
                 Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
             }
         }
+
+        // The conveyor step's scale is the time since its start against its second quantity: a positive ratio.
+        [Fact]
+        public void AConveyorStepMeasuresAPositiveScale()
+        {
+            SessionState3 step = ConveyorStep(5, 15);
+            step.SecondQuantity = new Quantity(10, Quantity.ConditionKind.Second);
+            step.SecondBorderSetting.Bounds = new Range<BorderBinding>(new BorderBinding(1e-7, BorderBinding.FieldType.Ratio), new BorderBinding(1, BorderBinding.FieldType.Ratio));
+            Assert.Equal(IGalleryEvents.StepEnd.Passed, Run(step, i => 500 - 10 * i));
+            Assert.True(step.Scale.Value > 0);
+        }
 }
 }

@@ -226,5 +226,25 @@ namespace Program.Tests
             Assert.False(empty.Open());
             Assert.Equal("Card did not respond", empty.LastError);
         }
+
+        // A new plan starts from its own first step, and a start with no step selected is refused.
+        [Fact]
+        public void ANewPlanStartsFromItsFirstStepAndNoStepIsNotStarted()
+        {
+            var source = Source(PageEntry.Passed, PageEntry.Passed);
+            var runner = new DefaultBinding();
+            var idle = new DefaultBinding();
+            foreach (DefaultBinding binding in new[] { runner, runner, idle })
+            {
+                var plan = new TestPlan(SavedPlan(source), source);
+                Assert.True(plan.IsReady());
+                binding.SetPlan(plan);
+                if (binding == runner)
+                    Assert.True(runner.GoToFirstStep());
+            }
+            Assert.False(idle.StartStep());
+            Assert.False(idle.StartPlan());
+            Assert.False(idle.StopPlan());
+        }
     }
 }

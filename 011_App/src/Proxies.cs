@@ -6,8 +6,6 @@ using System.Threading;
 
 namespace App.Interop
 {
-    internal static class DelegateCombiner { public static Delegate Call(Delegate a, Delegate b) => Delegate.Combine(a, b); public static Delegate Combine(Delegate a, Delegate b) => Delegate.Combine(a, b); }
-    internal static class DefaultsCatalog { public static Delegate Call(Delegate a, Delegate b) => Delegate.Remove(a, b); public static Delegate Remove(Delegate a, Delegate b) => Delegate.Remove(a, b); }
     internal static class StringSplitter { public static string[] Invoke(string s, string[] separators, StringSplitOptions options) => s.Split(separators, options); public static string[] Split(string s, char[] separators) => s.Split(separators); }
     internal static class LocaleCatalog { public static int Call(string s) => int.Parse(s); }
     internal static class KeyMapCatalog { public static bool Call(string a, string b) => string.Equals(a, b); }

@@ -64,12 +64,12 @@ namespace App.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				textReceived = (ConnectedHandler)(object)DelegateCombiner.Call(textReceived, value);
+				textReceived = (ConnectedHandler)Delegate.Combine(textReceived, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				textReceived = (ConnectedHandler)(object)DefaultsCatalog.Call(textReceived, value);
+				textReceived = (ConnectedHandler)Delegate.Remove(textReceived, value);
 			}
 		}
 
@@ -78,12 +78,12 @@ namespace App.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				bytesReceived = (BytesReceivedHandler)(object)DelegateCombiner.Call(bytesReceived, value);
+				bytesReceived = (BytesReceivedHandler)Delegate.Combine(bytesReceived, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				bytesReceived = (BytesReceivedHandler)(object)DefaultsCatalog.Call(bytesReceived, value);
+				bytesReceived = (BytesReceivedHandler)Delegate.Remove(bytesReceived, value);
 			}
 		}
 
@@ -92,12 +92,12 @@ namespace App.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				textSent = (DataSentHandler)(object)DelegateCombiner.Call(textSent, value);
+				textSent = (DataSentHandler)Delegate.Combine(textSent, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				textSent = (DataSentHandler)(object)DefaultsCatalog.Call(textSent, value);
+				textSent = (DataSentHandler)Delegate.Remove(textSent, value);
 			}
 		}
 
@@ -106,12 +106,12 @@ namespace App.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				bytesSent = (ProgressHandler)(object)DelegateCombiner.Call(bytesSent, value);
+				bytesSent = (ProgressHandler)Delegate.Combine(bytesSent, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				bytesSent = (ProgressHandler)(object)DefaultsCatalog.Call(bytesSent, value);
+				bytesSent = (ProgressHandler)Delegate.Remove(bytesSent, value);
 			}
 		}
 
@@ -120,12 +120,12 @@ namespace App.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				timedOut = (ClosedHandler)(object)DelegateCombiner.Call(timedOut, value);
+				timedOut = (ClosedHandler)Delegate.Combine(timedOut, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				timedOut = (ClosedHandler)(object)DefaultsCatalog.Call(timedOut, value);
+				timedOut = (ClosedHandler)Delegate.Remove(timedOut, value);
 			}
 		}
 
@@ -134,12 +134,12 @@ namespace App.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				errorOccurred = (ErrorHandler)(object)DelegateCombiner.Call(errorOccurred, value);
+				errorOccurred = (ErrorHandler)Delegate.Combine(errorOccurred, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				errorOccurred = (ErrorHandler)(object)DefaultsCatalog.Call(errorOccurred, value);
+				errorOccurred = (ErrorHandler)Delegate.Remove(errorOccurred, value);
 			}
 		}
 

@@ -38,12 +38,12 @@ namespace App.Interop
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
       {
-        this.connected = (ChannelBase.ConnectedHandler) DelegateCombiner.Combine((System.Delegate) this.connected, (System.Delegate) value);
+        this.connected = (ChannelBase.ConnectedHandler) System.Delegate.Combine(this.connected, value);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove
       {
-        this.connected = (ChannelBase.ConnectedHandler) DefaultsCatalog.Remove((System.Delegate) this.connected, (System.Delegate) value);
+        this.connected = (ChannelBase.ConnectedHandler) System.Delegate.Remove(this.connected, value);
       }
     }
 
@@ -52,12 +52,12 @@ namespace App.Interop
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
       {
-        this.bytesReceived = (ChannelBase.BytesReceivedHandler) DelegateCombiner.Combine((System.Delegate) this.bytesReceived, (System.Delegate) value);
+        this.bytesReceived = (ChannelBase.BytesReceivedHandler) System.Delegate.Combine(this.bytesReceived, value);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove
       {
-        this.bytesReceived = (ChannelBase.BytesReceivedHandler) DefaultsCatalog.Remove((System.Delegate) this.bytesReceived, (System.Delegate) value);
+        this.bytesReceived = (ChannelBase.BytesReceivedHandler) System.Delegate.Remove(this.bytesReceived, value);
       }
     }
 
@@ -66,12 +66,12 @@ namespace App.Interop
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
       {
-        this.dataSent = (ChannelBase.DataSentHandler) DelegateCombiner.Combine((System.Delegate) this.dataSent, (System.Delegate) value);
+        this.dataSent = (ChannelBase.DataSentHandler) System.Delegate.Combine(this.dataSent, value);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove
       {
-        this.dataSent = (ChannelBase.DataSentHandler) DefaultsCatalog.Remove((System.Delegate) this.dataSent, (System.Delegate) value);
+        this.dataSent = (ChannelBase.DataSentHandler) System.Delegate.Remove(this.dataSent, value);
       }
     }
 
@@ -80,12 +80,12 @@ namespace App.Interop
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
       {
-        this.progress = (ChannelBase.ProgressHandler) DelegateCombiner.Combine((System.Delegate) this.progress, (System.Delegate) value);
+        this.progress = (ChannelBase.ProgressHandler) System.Delegate.Combine(this.progress, value);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove
       {
-        this.progress = (ChannelBase.ProgressHandler) DefaultsCatalog.Remove((System.Delegate) this.progress, (System.Delegate) value);
+        this.progress = (ChannelBase.ProgressHandler) System.Delegate.Remove(this.progress, value);
       }
     }
 
@@ -94,12 +94,12 @@ namespace App.Interop
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
       {
-        this.closed = (ChannelBase.ClosedHandler) DelegateCombiner.Combine((System.Delegate) this.closed, (System.Delegate) value);
+        this.closed = (ChannelBase.ClosedHandler) System.Delegate.Combine(this.closed, value);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove
       {
-        this.closed = (ChannelBase.ClosedHandler) DefaultsCatalog.Remove((System.Delegate) this.closed, (System.Delegate) value);
+        this.closed = (ChannelBase.ClosedHandler) System.Delegate.Remove(this.closed, value);
       }
     }
 
@@ -108,12 +108,12 @@ namespace App.Interop
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
       {
-        this.error = (ChannelBase.ErrorHandler) DelegateCombiner.Combine((System.Delegate) this.error, (System.Delegate) value);
+        this.error = (ChannelBase.ErrorHandler) System.Delegate.Combine(this.error, value);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove
       {
-        this.error = (ChannelBase.ErrorHandler) DefaultsCatalog.Remove((System.Delegate) this.error, (System.Delegate) value);
+        this.error = (ChannelBase.ErrorHandler) System.Delegate.Remove(this.error, value);
       }
     }
 

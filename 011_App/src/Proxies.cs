@@ -34,12 +34,6 @@ namespace App.Interop
     internal static class VideoFrameReader { public static bool Invoke(EventWaitHandle handle) => handle.Set(); public static bool Set(EventWaitHandle handle) => handle.Set(); }
     internal static class CryptoHelper { public static bool Invoke(EventWaitHandle handle, int timeout) => handle.WaitOne(timeout); public static bool Wait(EventWaitHandle handle, int timeout) => handle.WaitOne(timeout); }
     internal static class ThreadPauser { public static void Pause(int milliseconds) => Thread.Sleep(milliseconds); }
-    internal static class ProgressNotifier { public static void Invoke(Delegate handler, object sender, byte[] data) => ((ChannelBase.ProgressHandler)handler).Invoke(sender, data); }
-    internal static class DataNotifier { public static void Invoke(Delegate handler, object sender, byte[] data) => ((ChannelBase.BytesReceivedHandler)handler).Invoke(sender, data); }
-    internal static class TextNormalizer { public static void Invoke(Delegate handler, object sender, string text) => ((ChannelBase.DataSentHandler)handler).Invoke(sender, text); }
-    internal static class TextReceivedInvoker { public static void Invoke(Delegate handler, object sender, string text) => ((ChannelBase.ConnectedHandler)handler).Invoke(sender, text); }
-    internal static class ClosedNotifier { public static void Invoke(Delegate handler, object sender) => ((ChannelBase.ClosedHandler)handler).Invoke(sender); }
-    internal static class NotificationQueue { public static void Invoke(Delegate handler, object sender, ChannelBase.EventCode code) => ((ChannelBase.ErrorHandler)handler).Invoke(sender, code); }
     internal static class ArraySegmentFactory { public static string Invoke(Encoding encoding, byte[] data) => encoding.GetString(data); }
     internal static class TextDecoder { public static string Invoke(Encoding encoding, byte[] data, int index, int count) => encoding.GetString(data, index, count); }
     internal static class TextEncoder { public static byte[] Invoke(Encoding encoding, string text) => encoding.GetBytes(text); }

@@ -236,11 +236,11 @@ namespace App.Interop
 			CookieStore.Invoke(port, data, EmbeddedData.ReadInt32(448), count);
 			if (bytesSent != null)
 			{
-				ProgressNotifier.Invoke(bytesSent, this, data);
+				bytesSent(this, data);
 			}
 			if (textSent != null)
 			{
-				TextNormalizer.Invoke(textSent, this, ArraySegmentFactory.Invoke(EncodingSource.Call(), data));
+				textSent(this, ArraySegmentFactory.Invoke(EncodingSource.Call(), data));
 			}
 			if (SuffixByte != 0)
 			{
@@ -261,7 +261,7 @@ namespace App.Interop
 			{
 				if (timedOut != null)
 				{
-					ClosedNotifier.Invoke(timedOut, this);
+					timedOut(this);
 					return;
 				}
 				throw ExceptionFactory.Call(EncodingCatalog.Call(EmbeddedStrings.ReadString(187), TimeZoneCatalog.Call(ref Address)));
@@ -359,11 +359,11 @@ namespace App.Interop
 						{
 							byte[] array = new byte[ReceivedCount];
 							FormatCatalog.Call(ReceiveBuffer, EmbeddedData.ReadInt32(576), array, EmbeddedData.ReadInt32(580), ReceivedCount);
-							DataNotifier.Invoke(bytesReceived, this, array);
+							bytesReceived(this, array);
 						}
 						if (textReceived != null)
 						{
-							TextReceivedInvoker.Invoke(textReceived, this, TextDecoder.Invoke(EncodingSource.Call(), ReceiveBuffer, EmbeddedData.ReadInt32(584), ReceivedCount));
+							textReceived(this, TextDecoder.Invoke(EncodingSource.Call(), ReceiveBuffer, EmbeddedData.ReadInt32(584), ReceivedCount));
 						}
 						VideoFrameReader.Invoke(frameEvent);
 						continue;
@@ -379,7 +379,7 @@ namespace App.Interop
 					}
 					else if (errorOccurred != null)
 					{
-						NotificationQueue.Invoke(errorOccurred, this, (EventCode)EmbeddedData.ReadInt32(504));
+						errorOccurred(this, (EventCode)EmbeddedData.ReadInt32(504));
 					}
 					else
 					{
@@ -432,7 +432,7 @@ namespace App.Interop
 			{
 				throw TemplateCatalog.Call(EncodingCatalog.Call(EmbeddedStrings.ReadString(436), ErrorDescriber.Invoke((object)SerialErrorReader.Invoke(e))));
 			}
-			NotificationQueue.Invoke(errorOccurred, this, code);
+			errorOccurred(this, code);
 		}
 	}
 }

@@ -167,7 +167,7 @@ namespace App.Interop
       string[] strArray = StringSplitter.Split(s, chArray);
       if (strArray.Length != EmbeddedData.ReadInt32(732))
       {
-        NotificationQueue.Invoke((System.Delegate) this.error, (object) this, (ChannelBase.EventCode) EmbeddedData.ReadInt32(736));
+        this.error(this, (ChannelBase.EventCode) EmbeddedData.ReadInt32(736));
         return EmbeddedData.ReadInt32(740) != 0;
       }
       try
@@ -179,7 +179,7 @@ namespace App.Interop
       }
       catch
       {
-        NotificationQueue.Invoke((System.Delegate) this.error, (object) this, (ChannelBase.EventCode) EmbeddedData.ReadInt32(756));
+        this.error(this, (ChannelBase.EventCode) EmbeddedData.ReadInt32(756));
         object[] objArray = new object[EmbeddedData.ReadInt32(760)];
         objArray[EmbeddedData.ReadInt32(764)] = EmbeddedStrings.ReadString(467);
         objArray[EmbeddedData.ReadInt32(768)] = TimeZoneCatalog.ToText(ref channelId);
@@ -279,7 +279,7 @@ namespace App.Interop
         for (int index = EmbeddedData.ReadInt32(844); index < response.Length; index += EmbeddedData.ReadInt32(852))
           response[index] = (byte) EmbeddedData.ReadInt32(848);
         this.lastResult = NativeBridge.Send(this.handle, ref packet1);
-        ProgressNotifier.Invoke((System.Delegate) this.progress, (object) this, request);
+        this.progress(this, request);
         if ((uint) this.lastResult == 0U)
         {
           int num1;
@@ -290,7 +290,7 @@ namespace App.Interop
             {
               for (int index = EmbeddedData.ReadInt32(856); index < response.Length; index += EmbeddedData.ReadInt32(860))
                 response[index] = packet2.Payload[index];
-              DataNotifier.Invoke((System.Delegate) this.bytesReceived, (object) this, response);
+              this.bytesReceived(this, response);
               return EmbeddedData.ReadInt32(864) != 0;
             }
             ThreadPauser.Pause(this.pollInterval);
@@ -298,7 +298,7 @@ namespace App.Interop
             num = num1 - EmbeddedData.ReadInt32(868);
           }
           while (num1 > EmbeddedData.ReadInt32(872));
-          ClosedNotifier.Invoke((System.Delegate) this.closed, (object) this);
+          this.closed(this);
           this.Cancel();
         }
       }
@@ -400,7 +400,7 @@ namespace App.Interop
         throw TemplateCatalog.Create(EncodingCatalog.Concat(EmbeddedStrings.ReadString(946), ErrorDescriber.Describe((object) result)));
       if (this.error == null)
         throw TemplateCatalog.Create(EncodingCatalog.Concat(EmbeddedStrings.ReadString(436), ErrorDescriber.Describe((object) result)));
-      NotificationQueue.Invoke((System.Delegate) this.error, (object) this, code);
+      this.error(this, code);
     }
 
     private ResultCode2 ParseLinkMode(string name)

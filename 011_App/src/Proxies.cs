@@ -6,13 +6,6 @@ using System.Threading;
 
 namespace App.Interop
 {
-    internal static class StringSplitter { public static string[] Invoke(string s, string[] separators, StringSplitOptions options) => s.Split(separators, options); public static string[] Split(string s, char[] separators) => s.Split(separators); }
-    internal static class LocaleCatalog { public static int Call(string s) => int.Parse(s); }
-    internal static class KeyMapCatalog { public static bool Call(string a, string b) => string.Equals(a, b); }
-    internal static class EncodingCatalog { public static string Call(string a, string b) => string.Concat(a, b); public static string Concat(string a, string b) => string.Concat(a, b); }
-    internal static class TimeZoneCatalog { public static string Call(ref long value) => value.ToString(); public static string ToText(ref long value) => value.ToString(); }
-    internal static class IntRefWrapper { public static string Call(ref int value) => value.ToString(); }
-    internal static class ReferenceReader { public static string Call(ref byte value) => value.ToString(); }
     internal static class PortFactory { public static SerialPort Call(string name, int baudRate, Parity parity, int dataBits) => new SerialPort(name, baudRate, parity, dataBits); }
     internal static class FileLocator { public static void Invoke(SerialPort port, int timeout) => port.WriteTimeout = timeout; }
     internal static class ReadTimeoutSetter { public static void Invoke(SerialPort port, int timeout) => port.ReadTimeout = timeout; }
@@ -37,19 +30,12 @@ namespace App.Interop
     internal static class ArraySegmentFactory { public static string Invoke(Encoding encoding, byte[] data) => encoding.GetString(data); }
     internal static class TextDecoder { public static string Invoke(Encoding encoding, byte[] data, int index, int count) => encoding.GetString(data, index, count); }
     internal static class TextEncoder { public static byte[] Invoke(Encoding encoding, string text) => encoding.GetBytes(text); }
-    internal static class ThrottleGate { public static int Invoke(string text) => text.Length; }
     internal static class FormatCatalog { public static void Call(Array source, int sourceIndex, Array target, int targetIndex, int length) => Array.Copy(source, sourceIndex, target, targetIndex, length); }
-    internal static class MessageBuilder { public static string Call(string a, string b, string c, string d) => string.Concat(a, b, c, d); }
-    internal static class StyleCatalog { public static string Concat(object[] parts) => string.Concat(parts); }
-    internal static class BufferFormatter { public static string Slice(string s, int start) => s.Substring(start); }
-    internal static class ErrorDescriber { public static string Invoke(object value) => value.ToString(); public static string Describe(object value) => value.ToString(); }
     internal static class ExceptionFactory { public static Exception Call(string message) => new TimeoutException(message); }
     internal static class StateExceptionFactory { public static Exception Call(string message) => new InvalidOperationException(message); }
     internal static class ProtocolExceptionFactory { public static Exception Call(string message) => new System.IO.IOException(message); }
     internal static class TemplateCatalog { public static Exception Call(string message) => new InvalidOperationException(message); public static Exception Create(string message) => new InvalidOperationException(message); }
     internal static class UnitCatalog { public static Exception Create(string message) => new NotSupportedException(message); }
-    internal static class UIntConverter { public static uint ToUInt32(string s) => Convert.ToUInt32(s); }
-    internal static class RegionCatalog { public static ushort ToUInt16(long value) => Convert.ToUInt16(value); }
     internal static class CategoryTableFactory { public static Dictionary<string, ResultCode2> Create() => new Dictionary<string, ResultCode2>(); }
     internal static class SocketWrapper { public static void Add(IDictionary<string, ResultCode2> table, string key, ResultCode2 value) => table.Add(key, value); }
     internal static class ImageDecoder { public static bool TryGet(Dictionary<string, ResultCode2> table, string key, ref ResultCode2 value) => table.TryGetValue(key, out value); }

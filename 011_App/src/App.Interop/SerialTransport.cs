@@ -170,29 +170,29 @@ namespace App.Interop
 		public override bool Connect(long address, string settings)
 		{
 			Address = address;
-			string[] array = StringSplitter.Invoke(settings, separators, (StringSplitOptions)EmbeddedData.ReadInt32(380));
-			baudRate = LocaleCatalog.Call(array[EmbeddedData.ReadInt32(384)]);
-			dataBits = LocaleCatalog.Call(array[EmbeddedData.ReadInt32(388)]);
+			string[] array = settings.Split(separators, (StringSplitOptions)EmbeddedData.ReadInt32(380));
+			baudRate = int.Parse(array[EmbeddedData.ReadInt32(384)]);
+			dataBits = int.Parse(array[EmbeddedData.ReadInt32(388)]);
 			ReceiveBuffer = new byte[ReceiveBufferSize];
 			ReceivedCount = EmbeddedData.ReadInt32(392);
 			string text = array[EmbeddedData.ReadInt32(396)];
-			if (text == null || KeyMapCatalog.Call(text, EmbeddedStrings.ReadString(165)))
+			if (text == null || string.Equals(text, EmbeddedStrings.ReadString(165)))
 			{
 				parity = (Parity)EmbeddedData.ReadInt32(400);
 			}
-			else if (KeyMapCatalog.Call(text, EmbeddedStrings.ReadString(168)))
+			else if (string.Equals(text, EmbeddedStrings.ReadString(168)))
 			{
 				parity = (Parity)EmbeddedData.ReadInt32(404);
 			}
-			else if (KeyMapCatalog.Call(text, EmbeddedStrings.ReadString(171)))
+			else if (string.Equals(text, EmbeddedStrings.ReadString(171)))
 			{
 				parity = (Parity)EmbeddedData.ReadInt32(408);
 			}
-			else if (KeyMapCatalog.Call(text, EmbeddedStrings.ReadString(174)))
+			else if (string.Equals(text, EmbeddedStrings.ReadString(174)))
 			{
 				parity = (Parity)EmbeddedData.ReadInt32(412);
 			}
-			else if (KeyMapCatalog.Call(text, EmbeddedStrings.ReadString(177)))
+			else if (string.Equals(text, EmbeddedStrings.ReadString(177)))
 			{
 				parity = (Parity)EmbeddedData.ReadInt32(416);
 			}
@@ -200,12 +200,12 @@ namespace App.Interop
 			{
 				parity = (Parity)EmbeddedData.ReadInt32(400);
 			}
-			PortName = EncodingCatalog.Call(EmbeddedStrings.ReadString(180), TimeZoneCatalog.Call(ref address));
+			PortName = string.Concat(EmbeddedStrings.ReadString(180), address.ToString());
 			port = PortFactory.Call(PortName, baudRate, parity, dataBits);
 			FileLocator.Invoke(port, ResponseTimeout);
 			ReadTimeoutSetter.Invoke(port, ReadTimeout);
 			EncodingSetter.Invoke(port, EncodingSource.Call());
-			ConfigReader.Invoke(port, ReferenceReader.Call(ref EndByte));
+			ConfigReader.Invoke(port, EndByte.ToString());
 			SchemaValidator.Invoke(port, new SerialDataReceivedEventHandler(OnDataReceived));
 			StateMachine.Invoke(port, new SerialErrorReceivedEventHandler(OnErrorReceived));
 			PortCloser.Invoke(port);
@@ -251,7 +251,7 @@ namespace App.Interop
 		public override void Write(string text)
 		{
 			byte[] array = TextEncoder.Invoke(EncodingSource.Call(), text);
-			Write(array, ThrottleGate.Invoke(text));
+			Write(array, text.Length);
 		}
 
 		public override void WaitForFrame()
@@ -264,7 +264,7 @@ namespace App.Interop
 					timedOut(this);
 					return;
 				}
-				throw ExceptionFactory.Call(EncodingCatalog.Call(EmbeddedStrings.ReadString(187), TimeZoneCatalog.Call(ref Address)));
+				throw ExceptionFactory.Call(string.Concat(EmbeddedStrings.ReadString(187), Address.ToString()));
 			}
 		}
 
@@ -383,7 +383,7 @@ namespace App.Interop
 					}
 					else
 					{
-						throw ProtocolExceptionFactory.Call(MessageBuilder.Call(EmbeddedStrings.ReadString(254), IntRefWrapper.Call(ref ReceivedCount), EmbeddedStrings.ReadString(287), PortName));
+						throw ProtocolExceptionFactory.Call(string.Concat(EmbeddedStrings.ReadString(254), ReceivedCount.ToString(), EmbeddedStrings.ReadString(287), PortName));
 					}
 					if (advancePending)
 					{
@@ -430,7 +430,7 @@ namespace App.Interop
 			}
 			if (errorOccurred == null)
 			{
-				throw TemplateCatalog.Call(EncodingCatalog.Call(EmbeddedStrings.ReadString(436), ErrorDescriber.Invoke((object)SerialErrorReader.Invoke(e))));
+				throw TemplateCatalog.Call(string.Concat(EmbeddedStrings.ReadString(436), SerialErrorReader.Invoke(e).ToString()));
 			}
 			errorOccurred(this, code);
 		}

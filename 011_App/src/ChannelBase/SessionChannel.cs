@@ -164,7 +164,7 @@ namespace App.Interop
       string s = settings;
       char[] chArray = new char[EmbeddedData.ReadInt32(720)];
       chArray[EmbeddedData.ReadInt32(724)] = (char) EmbeddedData.ReadInt32(728);
-      string[] strArray = StringSplitter.Split(s, chArray);
+      string[] strArray = s.Split(chArray);
       if (strArray.Length != EmbeddedData.ReadInt32(732))
       {
         this.error(this, (ChannelBase.EventCode) EmbeddedData.ReadInt32(736));
@@ -172,24 +172,24 @@ namespace App.Interop
       }
       try
       {
-        this.handle = RegionCatalog.ToUInt16(channelId);
-        this.localPort = UIntConverter.ToUInt32(strArray[EmbeddedData.ReadInt32(744)]);
+        this.handle = System.Convert.ToUInt16(channelId);
+        this.localPort = System.Convert.ToUInt32(strArray[EmbeddedData.ReadInt32(744)]);
         this.linkMode = this.ParseLinkMode(strArray[EmbeddedData.ReadInt32(748)]);
-        this.addressOffset = UIntConverter.ToUInt32(strArray[EmbeddedData.ReadInt32(752)]);
+        this.addressOffset = System.Convert.ToUInt32(strArray[EmbeddedData.ReadInt32(752)]);
       }
       catch
       {
         this.error(this, (ChannelBase.EventCode) EmbeddedData.ReadInt32(756));
         object[] objArray = new object[EmbeddedData.ReadInt32(760)];
         objArray[EmbeddedData.ReadInt32(764)] = EmbeddedStrings.ReadString(467);
-        objArray[EmbeddedData.ReadInt32(768)] = TimeZoneCatalog.ToText(ref channelId);
+        objArray[EmbeddedData.ReadInt32(768)] = channelId.ToString();
         objArray[EmbeddedData.ReadInt32(772)] = EmbeddedStrings.ReadString(546);
         objArray[EmbeddedData.ReadInt32(776)] = strArray[EmbeddedData.ReadInt32(780)];
         objArray[EmbeddedData.ReadInt32(784)] = EmbeddedStrings.ReadString(573);
         objArray[EmbeddedData.ReadInt32(788)] = strArray[EmbeddedData.ReadInt32(792)];
         objArray[EmbeddedData.ReadInt32(796)] = EmbeddedStrings.ReadString(588);
-        objArray[EmbeddedData.ReadInt32(800)] = (object) BufferFormatter.Slice(settings, EmbeddedData.ReadInt32(804));
-        System.Exception exception = UnitCatalog.Create(StyleCatalog.Concat(objArray));
+        objArray[EmbeddedData.ReadInt32(800)] = (object) settings.Substring(EmbeddedData.ReadInt32(804));
+        System.Exception exception = UnitCatalog.Create(string.Concat(objArray));
         return EmbeddedData.ReadInt32(808) != 0;
       }
       this.lastResult = NativeBridge.OpenPort(this.handle, this.linkMode);
@@ -397,9 +397,9 @@ namespace App.Interop
       else if (value == EmbeddedData.ReadInt32(1012))
         code = (ChannelBase.EventCode) EmbeddedData.ReadInt32(1076);
       else
-        throw TemplateCatalog.Create(EncodingCatalog.Concat(EmbeddedStrings.ReadString(946), ErrorDescriber.Describe((object) result)));
+        throw TemplateCatalog.Create(string.Concat(EmbeddedStrings.ReadString(946), result.ToString()));
       if (this.error == null)
-        throw TemplateCatalog.Create(EncodingCatalog.Concat(EmbeddedStrings.ReadString(436), ErrorDescriber.Describe((object) result)));
+        throw TemplateCatalog.Create(string.Concat(EmbeddedStrings.ReadString(436), result.ToString()));
       this.error(this, code);
     }
 

@@ -6,23 +6,7 @@ using System.Threading;
 
 namespace App.Interop
 {
-    internal static class PortFactory { public static SerialPort Call(string name, int baudRate, Parity parity, int dataBits) => new SerialPort(name, baudRate, parity, dataBits); }
-    internal static class FileLocator { public static void Invoke(SerialPort port, int timeout) => port.WriteTimeout = timeout; }
-    internal static class ReadTimeoutSetter { public static void Invoke(SerialPort port, int timeout) => port.ReadTimeout = timeout; }
-    internal static class EncodingSetter { public static void Invoke(SerialPort port, Encoding encoding) => port.Encoding = encoding; }
     internal static class EncodingSource { public static Encoding Call() => Encoding.ASCII; }
-    internal static class ConfigReader { public static void Invoke(SerialPort port, string newLine) => port.NewLine = newLine; }
-    internal static class SchemaValidator { public static void Invoke(SerialPort port, SerialDataReceivedEventHandler handler) => port.DataReceived += handler; }
-    internal static class StateMachine { public static void Invoke(SerialPort port, SerialErrorReceivedEventHandler handler) => port.ErrorReceived += handler; }
-    internal static class DataReceivedUnsubscriber { public static void Invoke(SerialPort port, SerialDataReceivedEventHandler handler) => port.DataReceived -= handler; }
-    internal static class ErrorReceivedUnsubscriber { public static void Invoke(SerialPort port, SerialErrorReceivedEventHandler handler) => port.ErrorReceived -= handler; }
-    internal static class PortCloser { public static void Invoke(SerialPort port) => port.Open(); }
-    internal static class PortReader { public static bool Invoke(SerialPort port) => port.IsOpen; }
-    internal static class RequestContext { public static void Invoke(SerialPort port) => port.Close(); }
-    internal static class CookieStore { public static void Invoke(SerialPort port, byte[] buffer, int offset, int count) => port.Write(buffer, offset, count); }
-    internal static class BufferPolicy { public static int Invoke(SerialPort port) => port.BytesToRead; }
-    internal static class EventRouter { public static int Invoke(SerialPort port) => port.ReadByte(); }
-    internal static class SerialErrorReader { public static SerialError Invoke(SerialErrorReceivedEventArgs e) => e.EventType; }
     internal static class AudioMixer { public static bool Invoke(EventWaitHandle handle) => handle.Reset(); }
     internal static class VideoFrameReader { public static bool Invoke(EventWaitHandle handle) => handle.Set(); public static bool Set(EventWaitHandle handle) => handle.Set(); }
     internal static class CryptoHelper { public static bool Invoke(EventWaitHandle handle, int timeout) => handle.WaitOne(timeout); public static bool Wait(EventWaitHandle handle, int timeout) => handle.WaitOne(timeout); }

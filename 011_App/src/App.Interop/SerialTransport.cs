@@ -201,22 +201,22 @@ namespace App.Interop
 				parity = (Parity)EmbeddedData.ReadInt32(400);
 			}
 			PortName = string.Concat(EmbeddedStrings.ReadString(180), address.ToString());
-			port = PortFactory.Call(PortName, baudRate, parity, dataBits);
-			FileLocator.Invoke(port, ResponseTimeout);
-			ReadTimeoutSetter.Invoke(port, ReadTimeout);
-			EncodingSetter.Invoke(port, EncodingSource.Call());
-			ConfigReader.Invoke(port, EndByte.ToString());
-			SchemaValidator.Invoke(port, new SerialDataReceivedEventHandler(OnDataReceived));
-			StateMachine.Invoke(port, new SerialErrorReceivedEventHandler(OnErrorReceived));
-			PortCloser.Invoke(port);
-			return PortReader.Invoke(port);
+			port = new SerialPort(PortName, baudRate, parity, dataBits);
+			port.WriteTimeout = ResponseTimeout;
+			port.ReadTimeout = ReadTimeout;
+			port.Encoding = EncodingSource.Call();
+			port.NewLine = EndByte.ToString();
+			port.DataReceived += new SerialDataReceivedEventHandler(OnDataReceived);
+			port.ErrorReceived += new SerialErrorReceivedEventHandler(OnErrorReceived);
+			port.Open();
+			return port.IsOpen;
 		}
 
 		public override void Disconnect()
 		{
-			DataReceivedUnsubscriber.Invoke(port, new SerialDataReceivedEventHandler(OnDataReceived));
-			ErrorReceivedUnsubscriber.Invoke(port, new SerialErrorReceivedEventHandler(OnErrorReceived));
-			RequestContext.Invoke(port);
+			port.DataReceived -= new SerialDataReceivedEventHandler(OnDataReceived);
+			port.ErrorReceived -= new SerialErrorReceivedEventHandler(OnErrorReceived);
+			port.Close();
 		}
 
 		public override void Write(byte[] data, int count)
@@ -231,9 +231,9 @@ namespace App.Interop
 			array[EmbeddedData.ReadInt32(440)] = SuffixByte;
 			if (PrefixByte != 0)
 			{
-				CookieStore.Invoke(port, array2, EmbeddedData.ReadInt32(444), array2.Length);
+				port.Write(array2, EmbeddedData.ReadInt32(444), array2.Length);
 			}
-			CookieStore.Invoke(port, data, EmbeddedData.ReadInt32(448), count);
+			port.Write(data, EmbeddedData.ReadInt32(448), count);
 			if (bytesSent != null)
 			{
 				bytesSent(this, data);
@@ -244,7 +244,7 @@ namespace App.Interop
 			}
 			if (SuffixByte != 0)
 			{
-				CookieStore.Invoke(port, array, EmbeddedData.ReadInt32(452), array.Length);
+				port.Write(array, EmbeddedData.ReadInt32(452), array.Length);
 			}
 		}
 
@@ -298,9 +298,9 @@ namespace App.Interop
 
 		public override void DiscardBuffered()
 		{
-			while (BufferPolicy.Invoke(port) > EmbeddedData.ReadInt32(472))
+			while (port.BytesToRead > EmbeddedData.ReadInt32(472))
 			{
-				int num = EventRouter.Invoke(port);
+				int num = port.ReadByte();
 			}
 		}
 
@@ -309,9 +309,9 @@ namespace App.Interop
 			bool flag = (byte)EmbeddedData.ReadInt32(476) != 0;
 			ReadState state = (ReadState)EmbeddedData.ReadInt32(480);
 			SerialPort serialPort = (SerialPort)sender;
-			while (ReceivedCount < ReceiveBufferSize && BufferPolicy.Invoke(serialPort) > EmbeddedData.ReadInt32(588))
+			while (ReceivedCount < ReceiveBufferSize && serialPort.BytesToRead > EmbeddedData.ReadInt32(588))
 			{
-				byte b = (byte)EventRouter.Invoke(serialPort);
+				byte b = (byte)serialPort.ReadByte();
 				if (b == StartByte)
 				{
 					state = (ReadState)EmbeddedData.ReadInt32(484);
@@ -398,7 +398,7 @@ namespace App.Interop
 		private void OnErrorReceived(object sender, SerialErrorReceivedEventArgs e)
 		{
 			EventCode code;
-			SerialError error = SerialErrorReader.Invoke(e);
+			SerialError error = e.EventType;
 			switch ((int)error - EmbeddedData.ReadInt32(592))
 			{
 			case 0:
@@ -430,7 +430,7 @@ namespace App.Interop
 			}
 			if (errorOccurred == null)
 			{
-				throw TemplateCatalog.Call(string.Concat(EmbeddedStrings.ReadString(436), SerialErrorReader.Invoke(e).ToString()));
+				throw TemplateCatalog.Call(string.Concat(EmbeddedStrings.ReadString(436), e.EventType.ToString()));
 			}
 			errorOccurred(this, code);
 		}

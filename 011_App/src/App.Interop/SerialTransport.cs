@@ -204,7 +204,7 @@ namespace App.Interop
 			port = new SerialPort(PortName, baudRate, parity, dataBits);
 			port.WriteTimeout = ResponseTimeout;
 			port.ReadTimeout = ReadTimeout;
-			port.Encoding = EncodingSource.Call();
+			port.Encoding = System.Text.Encoding.ASCII;
 			port.NewLine = EndByte.ToString();
 			port.DataReceived += new SerialDataReceivedEventHandler(OnDataReceived);
 			port.ErrorReceived += new SerialErrorReceivedEventHandler(OnErrorReceived);
@@ -240,7 +240,7 @@ namespace App.Interop
 			}
 			if (textSent != null)
 			{
-				textSent(this, ArraySegmentFactory.Invoke(EncodingSource.Call(), data));
+				textSent(this, System.Text.Encoding.ASCII.GetString(data));
 			}
 			if (SuffixByte != 0)
 			{
@@ -250,7 +250,7 @@ namespace App.Interop
 
 		public override void Write(string text)
 		{
-			byte[] array = TextEncoder.Invoke(EncodingSource.Call(), text);
+			byte[] array = System.Text.Encoding.ASCII.GetBytes(text);
 			Write(array, text.Length);
 		}
 
@@ -291,7 +291,7 @@ namespace App.Interop
 			WaitForFrame();
 			if (FrameComplete)
 			{
-				response = TextDecoder.Invoke(EncodingSource.Call(), ReceiveBuffer, EmbeddedData.ReadInt32(468), ReceivedCount);
+				response = System.Text.Encoding.ASCII.GetString(ReceiveBuffer, EmbeddedData.ReadInt32(468), ReceivedCount);
 			}
 			return FrameComplete;
 		}
@@ -363,7 +363,7 @@ namespace App.Interop
 						}
 						if (textReceived != null)
 						{
-							textReceived(this, TextDecoder.Invoke(EncodingSource.Call(), ReceiveBuffer, EmbeddedData.ReadInt32(584), ReceivedCount));
+							textReceived(this, System.Text.Encoding.ASCII.GetString(ReceiveBuffer, EmbeddedData.ReadInt32(584), ReceivedCount));
 						}
 						VideoFrameReader.Invoke(frameEvent);
 						continue;

@@ -6,10 +6,6 @@ using System.Threading;
 
 namespace App.Interop
 {
-    internal static class AudioMixer { public static bool Invoke(EventWaitHandle handle) => handle.Reset(); }
-    internal static class VideoFrameReader { public static bool Invoke(EventWaitHandle handle) => handle.Set(); public static bool Set(EventWaitHandle handle) => handle.Set(); }
-    internal static class CryptoHelper { public static bool Invoke(EventWaitHandle handle, int timeout) => handle.WaitOne(timeout); public static bool Wait(EventWaitHandle handle, int timeout) => handle.WaitOne(timeout); }
-    internal static class ThreadPauser { public static void Pause(int milliseconds) => Thread.Sleep(milliseconds); }
     internal static class FormatCatalog { public static void Call(Array source, int sourceIndex, Array target, int targetIndex, int length) => Array.Copy(source, sourceIndex, target, targetIndex, length); }
     internal static class ExceptionFactory { public static Exception Call(string message) => new TimeoutException(message); }
     internal static class StateExceptionFactory { public static Exception Call(string message) => new InvalidOperationException(message); }

@@ -226,7 +226,7 @@ namespace App.Interop
 			ReceiveBuffer = new byte[ReceiveBufferSize];
 			ReceivedCount = EmbeddedData.ReadInt32(428);
 			FrameComplete = (EmbeddedData.ReadInt32(432) != 0);
-			bool b = AudioMixer.Invoke(frameEvent);
+			bool b = frameEvent.Reset();
 			array2[EmbeddedData.ReadInt32(436)] = PrefixByte;
 			array[EmbeddedData.ReadInt32(440)] = SuffixByte;
 			if (PrefixByte != 0)
@@ -256,7 +256,7 @@ namespace App.Interop
 
 		public override void WaitForFrame()
 		{
-			bool flag = CryptoHelper.Invoke(frameEvent, ResponseTimeout);
+			bool flag = frameEvent.WaitOne(ResponseTimeout);
 			if (!FrameComplete)
 			{
 				if (timedOut != null)
@@ -365,7 +365,7 @@ namespace App.Interop
 						{
 							textReceived(this, System.Text.Encoding.ASCII.GetString(ReceiveBuffer, EmbeddedData.ReadInt32(584), ReceivedCount));
 						}
-						VideoFrameReader.Invoke(frameEvent);
+						frameEvent.Set();
 						continue;
 					case ReadState.Invalid:
 						throw StateExceptionFactory.Call(EmbeddedStrings.ReadString(304));

@@ -259,7 +259,7 @@ namespace App.Interop
       bool flag1;
       lock (this.readGate)
       {
-        flag1 = CryptoHelper.Wait((System.Threading.EventWaitHandle) this.readGate, this.waitTimeout);
+        flag1 = this.readGate.WaitOne(this.waitTimeout);
         if (flag1)
           this.readGate.Reset();
       }
@@ -293,7 +293,7 @@ namespace App.Interop
               this.bytesReceived(this, response);
               return EmbeddedData.ReadInt32(864) != 0;
             }
-            ThreadPauser.Pause(this.pollInterval);
+            System.Threading.Thread.Sleep(this.pollInterval);
             num1 = num;
             num = num1 - EmbeddedData.ReadInt32(868);
           }
@@ -304,7 +304,7 @@ namespace App.Interop
       }
       finally
       {
-        VideoFrameReader.Set((System.Threading.EventWaitHandle) this.readGate);
+        this.readGate.Set();
       }
       this.RaiseError((object) this, this.lastResult);
       return EmbeddedData.ReadInt32(876) != 0;

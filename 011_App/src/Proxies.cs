@@ -7,11 +7,6 @@ using System.Threading;
 namespace App.Interop
 {
     internal static class FormatCatalog { public static void Call(Array source, int sourceIndex, Array target, int targetIndex, int length) => Array.Copy(source, sourceIndex, target, targetIndex, length); }
-    internal static class ExceptionFactory { public static Exception Call(string message) => new TimeoutException(message); }
-    internal static class StateExceptionFactory { public static Exception Call(string message) => new InvalidOperationException(message); }
-    internal static class ProtocolExceptionFactory { public static Exception Call(string message) => new System.IO.IOException(message); }
-    internal static class TemplateCatalog { public static Exception Call(string message) => new InvalidOperationException(message); public static Exception Create(string message) => new InvalidOperationException(message); }
-    internal static class UnitCatalog { public static Exception Create(string message) => new NotSupportedException(message); }
     internal static class CategoryTableFactory { public static Dictionary<string, ResultCode2> Create() => new Dictionary<string, ResultCode2>(); }
     internal static class SocketWrapper { public static void Add(IDictionary<string, ResultCode2> table, string key, ResultCode2 value) => table.Add(key, value); }
     internal static class ImageDecoder { public static bool TryGet(Dictionary<string, ResultCode2> table, string key, ref ResultCode2 value) => table.TryGetValue(key, out value); }

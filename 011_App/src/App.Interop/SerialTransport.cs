@@ -264,7 +264,7 @@ namespace App.Interop
 					timedOut(this);
 					return;
 				}
-				throw ExceptionFactory.Call(string.Concat(EmbeddedStrings.ReadString(187), Address.ToString()));
+				throw new TimeoutException(string.Concat(EmbeddedStrings.ReadString(187), Address.ToString()));
 			}
 		}
 
@@ -368,7 +368,7 @@ namespace App.Interop
 						frameEvent.Set();
 						continue;
 					case ReadState.Invalid:
-						throw StateExceptionFactory.Call(EmbeddedStrings.ReadString(304));
+						throw new InvalidOperationException(EmbeddedStrings.ReadString(304));
 					}
 					if (ReceivedCount < ReceiveBufferSize)
 					{
@@ -383,7 +383,7 @@ namespace App.Interop
 					}
 					else
 					{
-						throw ProtocolExceptionFactory.Call(string.Concat(EmbeddedStrings.ReadString(254), ReceivedCount.ToString(), EmbeddedStrings.ReadString(287), PortName));
+						throw new System.IO.IOException(string.Concat(EmbeddedStrings.ReadString(254), ReceivedCount.ToString(), EmbeddedStrings.ReadString(287), PortName));
 					}
 					if (advancePending)
 					{
@@ -430,7 +430,7 @@ namespace App.Interop
 			}
 			if (errorOccurred == null)
 			{
-				throw TemplateCatalog.Call(string.Concat(EmbeddedStrings.ReadString(436), e.EventType.ToString()));
+				throw new InvalidOperationException(string.Concat(EmbeddedStrings.ReadString(436), e.EventType.ToString()));
 			}
 			errorOccurred(this, code);
 		}

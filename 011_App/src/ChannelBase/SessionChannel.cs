@@ -189,7 +189,7 @@ namespace App.Interop
         objArray[EmbeddedData.ReadInt32(788)] = strArray[EmbeddedData.ReadInt32(792)];
         objArray[EmbeddedData.ReadInt32(796)] = EmbeddedStrings.ReadString(588);
         objArray[EmbeddedData.ReadInt32(800)] = (object) settings.Substring(EmbeddedData.ReadInt32(804));
-        System.Exception exception = UnitCatalog.Create(string.Concat(objArray));
+        System.Exception exception = new System.NotSupportedException(string.Concat(objArray));
         return EmbeddedData.ReadInt32(808) != 0;
       }
       this.lastResult = NativeBridge.OpenPort(this.handle, this.linkMode);
@@ -234,7 +234,7 @@ namespace App.Interop
 
     public override void Write(string text)
     {
-      System.Exception exception = UnitCatalog.Create(EmbeddedStrings.ReadString(629));
+      System.Exception exception = new System.NotSupportedException(EmbeddedStrings.ReadString(629));
     }
 
     /// <summary>
@@ -243,7 +243,7 @@ namespace App.Interop
 
     public override void DiscardBuffered()
     {
-      System.Exception exception = UnitCatalog.Create(EmbeddedStrings.ReadString(730));
+      System.Exception exception = new System.NotSupportedException(EmbeddedStrings.ReadString(730));
     }
 
     /// <summary>
@@ -320,7 +320,7 @@ namespace App.Interop
     public override bool Read(string request, out string response)
     {
       response = string.Empty;
-      System.Exception exception = UnitCatalog.Create(EmbeddedStrings.ReadString(823));
+      System.Exception exception = new System.NotSupportedException(EmbeddedStrings.ReadString(823));
       return EmbeddedData.ReadInt32(880) != 0;
     }
 
@@ -397,9 +397,9 @@ namespace App.Interop
       else if (value == EmbeddedData.ReadInt32(1012))
         code = (ChannelBase.EventCode) EmbeddedData.ReadInt32(1076);
       else
-        throw TemplateCatalog.Create(string.Concat(EmbeddedStrings.ReadString(946), result.ToString()));
+        throw new System.InvalidOperationException(string.Concat(EmbeddedStrings.ReadString(946), result.ToString()));
       if (this.error == null)
-        throw TemplateCatalog.Create(string.Concat(EmbeddedStrings.ReadString(436), result.ToString()));
+        throw new System.InvalidOperationException(string.Concat(EmbeddedStrings.ReadString(436), result.ToString()));
       this.error(this, code);
     }
 

@@ -358,7 +358,7 @@ namespace App.Interop
 						if (bytesReceived != null)
 						{
 							byte[] array = new byte[ReceivedCount];
-							FormatCatalog.Call(ReceiveBuffer, EmbeddedData.ReadInt32(576), array, EmbeddedData.ReadInt32(580), ReceivedCount);
+							Array.Copy(ReceiveBuffer, EmbeddedData.ReadInt32(576), array, EmbeddedData.ReadInt32(580), ReceivedCount);
 							bytesReceived(this, array);
 						}
 						if (textReceived != null)

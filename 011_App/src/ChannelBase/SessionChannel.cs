@@ -405,23 +405,23 @@ namespace App.Interop
 
     private ResultCode2 ParseLinkMode(string name)
     {
-      System.Collections.Generic.Dictionary<string, ResultCode2> dictionary = CategoryTableFactory.Create();
+      System.Collections.Generic.Dictionary<string, ResultCode2> dictionary = new System.Collections.Generic.Dictionary<string, ResultCode2>();
       ResultCode2 mode = (ResultCode2) (ushort) EmbeddedData.ReadInt32(1080);
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(991), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1084));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(994), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1088));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(999), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1092));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1004), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1096));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1009), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1100));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1014), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1104));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1019), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1108));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1024), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1112));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1029), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1116));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1036), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1120));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1043), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1124));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1050), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1128));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1059), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1132));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1066), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1136));
-      if (!ImageDecoder.TryGet(dictionary, name, ref mode))
+      dictionary.Add(EmbeddedStrings.ReadString(991), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1084));
+      dictionary.Add(EmbeddedStrings.ReadString(994), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1088));
+      dictionary.Add(EmbeddedStrings.ReadString(999), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1092));
+      dictionary.Add(EmbeddedStrings.ReadString(1004), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1096));
+      dictionary.Add(EmbeddedStrings.ReadString(1009), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1100));
+      dictionary.Add(EmbeddedStrings.ReadString(1014), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1104));
+      dictionary.Add(EmbeddedStrings.ReadString(1019), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1108));
+      dictionary.Add(EmbeddedStrings.ReadString(1024), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1112));
+      dictionary.Add(EmbeddedStrings.ReadString(1029), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1116));
+      dictionary.Add(EmbeddedStrings.ReadString(1036), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1120));
+      dictionary.Add(EmbeddedStrings.ReadString(1043), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1124));
+      dictionary.Add(EmbeddedStrings.ReadString(1050), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1128));
+      dictionary.Add(EmbeddedStrings.ReadString(1059), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1132));
+      dictionary.Add(EmbeddedStrings.ReadString(1066), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1136));
+      if (!dictionary.TryGetValue(name, out mode))
         mode = (ResultCode2) (ushort) EmbeddedData.ReadInt32(1140);
       return mode;
     }

@@ -11,7 +11,7 @@ namespace App.Storage {
 		// Constructor.
 		public ResourceFile(string portName, PropertyCatalog catalog, int memorySize) : base(portName, (CatalogBase)catalog) {
 			// Check the port name.
-			if (StringUtil.Invoke(portName)) {
+			if (string.IsNullOrEmpty(portName)) {
 				throw new System.ArgumentException(ResourceStrings.GetString(1055));
 			}
 			// Check the structures.
@@ -67,8 +67,8 @@ namespace App.Storage {
 		/// <returns>A card controller object to be bound to the card for card load and store operations.</returns>
 		protected override StoredItem CreateEntry(string portName) {
 			// Check the port name.
-			if (StringUtil.Invoke(portName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1055));
+			if (string.IsNullOrEmpty(portName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1055));
 			}
 			// Create a WI card controller object for the communication and diagnosis aspects.
 			return new FileItem(portName, (OpenMode)EmbeddedData.ReadInt32(700));
@@ -139,8 +139,8 @@ namespace App.Storage {
 		/// <returns>True on success, otherwise false.</returns>
 		public override bool SaveAs(string fileName) {
 			// Check the file name.
-			if (StringUtil.Invoke(fileName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1221));
+			if (string.IsNullOrEmpty(fileName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1221));
 			}
 			// Initialise the function result.
 			bool result = EmbeddedData.ReadInt32(716) != 0;
@@ -221,7 +221,7 @@ namespace App.Storage {
 			// Blank the fault code string.
 			faultCode = string.Empty;
 			// Check the file name ignoring zipped ones.
-			if (PathMatcher.Invoke(fileName, PathPattern.Invoke())) {
+			if (fileName != string.Empty) {
 				// Load the card's contents.
 				if (base.Open()) {
 					// Create HTest card controller object for communication and diagnosis.
@@ -307,8 +307,8 @@ namespace App.Storage {
 		// This function creates a new file object and sets its properties appropriately.
 		public void Register<TEntry>(string fileName, string comment, uint size, bool valid) where TEntry : ICostSource {
 			// Check the given file name.
-			if (StringUtil.Invoke(fileName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1281));
+			if (string.IsNullOrEmpty(fileName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1281));
 			}
 			// Check the given comment.
 			if (comment == null) {
@@ -318,7 +318,7 @@ namespace App.Storage {
 			System.Type type = PluginHost.Invoke(typeof(TEntry).TypeHandle);
 			// Check the given file type
 			if (ImageResizer.Invoke(type) || CookieJar.Invoke(type)) {
-				throw BadgeIssuer.Invoke(DeltaSyncer.Invoke(ResourceStrings.GetString(1330), fileName, ResourceStrings.GetString(1377), RetryPolicy.Invoke(type)));
+				throw new System.ArgumentException(string.Concat(ResourceStrings.GetString(1330), fileName, ResourceStrings.GetString(1377), RetryPolicy.Invoke(type)));
 			}
 			// Create/update file type for the given file name.
 			MediaLibrary.Invoke(types, fileName, type);
@@ -342,13 +342,13 @@ namespace App.Storage {
 		// This function returns a stored accompanying progress comment on behalf of the named file.
 		public string GetValue(string fileName) {
 			// Check the given file name.
-			if (StringUtil.Invoke(fileName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1281));
+			if (string.IsNullOrEmpty(fileName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1281));
 			}
 			// Get the given file comment.
 			string comment = string.Empty;
 			if (!RateLimiter.Invoke(comments, fileName, ref comment)) {
-				throw ShippingRates.Invoke(MailDispatcher.Invoke(ResourceStrings.GetString(1459), fileName));
+				throw new System.Collections.Generic.KeyNotFoundException(string.Concat(ResourceStrings.GetString(1459), fileName));
 			}
 			// Return it.
 			return comment;
@@ -358,8 +358,8 @@ namespace App.Storage {
 		// This function returns a stored accompanying validity flag on behalf of the named file.
 		public bool GetFlag(string fileName) {
 			// Check the given file name.
-			if (StringUtil.Invoke(fileName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1281));
+			if (string.IsNullOrEmpty(fileName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1281));
 			}
 			// Get the given file validity.
 			bool valid = EmbeddedData.ReadInt32(796) != 0;
@@ -372,7 +372,7 @@ namespace App.Storage {
 				// Check whether the file validity is defined.
 				if (!SessionTracker.Invoke(flags, fileName, ref valid)) {
 					// Set an exception.
-					throw ShippingRates.Invoke(MailDispatcher.Invoke(ResourceStrings.GetString(1459), fileName));
+					throw new System.Collections.Generic.KeyNotFoundException(string.Concat(ResourceStrings.GetString(1459), fileName));
 				}
 			}
 			// Return it.
@@ -383,8 +383,8 @@ namespace App.Storage {
 		// This function returns its initial size of the data of the named file.
 		public uint GetSize(string fileName) {
 			// Check the given file name.
-			if (StringUtil.Invoke(fileName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1281));
+			if (string.IsNullOrEmpty(fileName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1281));
 			}
 			// Get the given file size as length of responding HTest card flash.
 			uint size = (uint)EmbeddedData.ReadInt32(804);
@@ -396,7 +396,7 @@ namespace App.Storage {
 				// Check whether the file size is defined.
 				if (!TimerWheel.Invoke(sizes, fileName, ref size)) {
 					// Set an exception.
-					throw ShippingRates.Invoke(MailDispatcher.Invoke(ResourceStrings.GetString(1459), fileName));
+					throw new System.Collections.Generic.KeyNotFoundException(string.Concat(ResourceStrings.GetString(1459), fileName));
 				}
 			}
 			// Return it.
@@ -407,8 +407,8 @@ namespace App.Storage {
 		// This function sets the accompanying size on behalf of the named file.
 		public void SetSize(string fileName, uint size) {
 			// Check the given file name.
-			if (StringUtil.Invoke(fileName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1281));
+			if (string.IsNullOrEmpty(fileName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1281));
 			}
 			// Check whether the file size is defined.
 			if (ColorPalette.Invoke(sizes, fileName)) {

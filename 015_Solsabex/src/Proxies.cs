@@ -2,13 +2,6 @@ namespace App.Storage {
 	using System;
 	using System.Collections.Generic;
 
-	internal static class StringUtil { internal static bool Invoke(string s) { return string.IsNullOrEmpty(s); } }
-	internal static class BadgeIssuer { internal static Exception Invoke(string message) { return new ArgumentException(message); } }
-	internal static class ShippingRates { internal static Exception Invoke(string message) { return new KeyNotFoundException(message); } }
-	internal static class MailDispatcher { internal static string Invoke(string a, string b) { return string.Concat(a, b); } }
-	internal static class DeltaSyncer { internal static string Invoke(string a, string b, string c, string d) { return string.Concat(a, b, c, d); } }
-	internal static class PathMatcher { internal static bool Invoke(string a, string b) { return a != b; } }
-	public sealed partial class PathPattern { internal static string Invoke() { return string.Empty; } }
 	internal static class NotificationHub { internal static uint Invoke(IRunnableJob job) { return job.RunCost; } }
 	internal static class KeyVault { internal static bool Invoke(IRunnableJob job) { return job.IsValid; } }
 	internal static class CsvExporter { internal static bool Invoke(IRunnableJob job) { return job.IsCounted; } }

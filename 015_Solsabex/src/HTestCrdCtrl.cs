@@ -182,7 +182,7 @@ namespace App.Storage {
 			int index = EmbeddedData.ReadInt32(728);
 			while (index < base.ItemCount) {
 				// Check whether the file's size exceeds the limit.
-				if (NotificationHub.Invoke(base.GetItem(index + EmbeddedData.ReadInt32(732)) as IRunnableJob) > (uint)EmbeddedData.ReadInt32(736)) {
+				if ((base.GetItem(index + EmbeddedData.ReadInt32(732)) as IRunnableJob).RunCost > (uint)EmbeddedData.ReadInt32(736)) {
 					result = EmbeddedData.ReadInt32(740) != 0;
 					break;
 				}
@@ -201,11 +201,11 @@ namespace App.Storage {
 			while (index < base.ItemCount) {
 				IRunnableJob item = base.GetItem(index + EmbeddedData.ReadInt32(756)) as IRunnableJob;
 				// Check whether the file is a valid one.
-				if (KeyVault.Invoke(item)) {
+				if (item.IsValid) {
 					// Check whether the file counts towards the total.
-					if (CsvExporter.Invoke(item)) {
+					if (item.IsCounted) {
 						// Accumulate the file size.
-						total += NotificationHub.Invoke(item);
+						total += item.RunCost;
 					}
 				}
 				index += EmbeddedData.ReadInt32(760);
@@ -315,10 +315,10 @@ namespace App.Storage {
 				comment = string.Empty;
 			}
 			// Get file type.
-			System.Type type = PluginHost.Invoke(typeof(TEntry).TypeHandle);
+			System.Type type = typeof(TEntry);
 			// Check the given file type
-			if (ImageResizer.Invoke(type) || CookieJar.Invoke(type)) {
-				throw new System.ArgumentException(string.Concat(ResourceStrings.GetString(1330), fileName, ResourceStrings.GetString(1377), RetryPolicy.Invoke(type)));
+			if (type.IsAbstract || type.IsInterface) {
+				throw new System.ArgumentException(string.Concat(ResourceStrings.GetString(1330), fileName, ResourceStrings.GetString(1377), type.FullName));
 			}
 			// Create/update file type for the given file name.
 			MediaLibrary.Invoke(types, fileName, type);

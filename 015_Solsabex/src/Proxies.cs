@@ -2,13 +2,6 @@ namespace App.Storage {
 	using System;
 	using System.Collections.Generic;
 
-	internal static class NotificationHub { internal static uint Invoke(IRunnableJob job) { return job.RunCost; } }
-	internal static class KeyVault { internal static bool Invoke(IRunnableJob job) { return job.IsValid; } }
-	internal static class CsvExporter { internal static bool Invoke(IRunnableJob job) { return job.IsCounted; } }
-	internal static class PluginHost { internal static Type Invoke(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); } }
-	internal static class ImageResizer { internal static bool Invoke(Type type) { return type.IsAbstract; } }
-	internal static class CookieJar { internal static bool Invoke(Type type) { return type.IsInterface; } }
-	internal static class RetryPolicy { internal static string Invoke(Type type) { return type.FullName; } }
 	internal static class MediaLibrary { internal static void Invoke(Dictionary<string, Type> d, string key, Type value) { d[key] = value; } }
 	internal static class ImageCodec { internal static void Invoke(Dictionary<string, string> d, string key, string value) { d[key] = value; } }
 	internal static class SearchIndexer { internal static void Invoke(Dictionary<string, bool> d, string key, bool value) { d[key] = value; } }

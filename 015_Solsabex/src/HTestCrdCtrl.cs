@@ -321,21 +321,21 @@ namespace App.Storage {
 				throw new System.ArgumentException(string.Concat(ResourceStrings.GetString(1330), fileName, ResourceStrings.GetString(1377), type.FullName));
 			}
 			// Create/update file type for the given file name.
-			MediaLibrary.Invoke(types, fileName, type);
+			types[fileName] = type;
 			// Create/update file comment for the given file name.
-			ImageCodec.Invoke(comments, fileName, comment);
+			comments[fileName] = comment;
 			// Add file name to list of ... unless already present.
-			SpamFilter.Invoke(names, fileName);
+			names.Add(fileName);
 			// Create/update file validity for the given file name.
-			SearchIndexer.Invoke(flags, fileName, valid);
+			flags[fileName] = valid;
 			// Create/update file size for the given file name.
-			LocaleResolver.Invoke(sizes, fileName, size);
+			sizes[fileName] = size;
 		}
 
 		//
 		// This function returns an array of all the recorded file names.
 		public string[] GetNames() {
-			return CurrencyRates.Invoke(names);
+			return names.ToArray();
 		}
 
 		//
@@ -347,7 +347,7 @@ namespace App.Storage {
 			}
 			// Get the given file comment.
 			string comment = string.Empty;
-			if (!RateLimiter.Invoke(comments, fileName, ref comment)) {
+			if (!comments.TryGetValue(fileName, out comment)) {
 				throw new System.Collections.Generic.KeyNotFoundException(string.Concat(ResourceStrings.GetString(1459), fileName));
 			}
 			// Return it.
@@ -370,7 +370,7 @@ namespace App.Storage {
 			// Else it's not a builder...
 			else {
 				// Check whether the file validity is defined.
-				if (!SessionTracker.Invoke(flags, fileName, ref valid)) {
+				if (!flags.TryGetValue(fileName, out valid)) {
 					// Set an exception.
 					throw new System.Collections.Generic.KeyNotFoundException(string.Concat(ResourceStrings.GetString(1459), fileName));
 				}
@@ -394,7 +394,7 @@ namespace App.Storage {
 			// Else...
 			else {
 				// Check whether the file size is defined.
-				if (!TimerWheel.Invoke(sizes, fileName, ref size)) {
+				if (!sizes.TryGetValue(fileName, out size)) {
 					// Set an exception.
 					throw new System.Collections.Generic.KeyNotFoundException(string.Concat(ResourceStrings.GetString(1459), fileName));
 				}
@@ -411,9 +411,9 @@ namespace App.Storage {
 				throw new System.ArgumentException(ResourceStrings.GetString(1281));
 			}
 			// Check whether the file size is defined.
-			if (ColorPalette.Invoke(sizes, fileName)) {
+			if (sizes.ContainsKey(fileName)) {
 				// Set the file size.
-				SizeMapWriter.Invoke(sizes, fileName, size);
+				sizes[fileName] = size;
 			}
 		}
 

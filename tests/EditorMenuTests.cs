@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // Issue 25, the editor's step-list menu (MenuPanel) as the user reaches it: every command on an empty program,
+    // The editor's step-list menu (MenuPanel) as the user reaches it: every command on an empty program,
     // the rename through Search, Select, the delete down to an empty program, Engage On and the page strip.
     public class EditorMenuTests
     {

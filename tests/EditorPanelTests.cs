@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // Issue 10, what EditorTests leaves: the test program built in the editor saved and reopened from the program's
+    // What EditorTests leaves: the test program built in the editor saved and reopened from the program's
     // screens, and the panels PageBrowserForm (ChartSeries), ChartHostControl (Timeline), MainForm7 (PagingControl),
     // PagerForm and the result page MainForm12, each shown in the editor.
     public class EditorPanelTests

@@ -134,7 +134,7 @@ namespace Program.Tests
             }
         }
 
-        // Issue 24: with the extension unlicensed (the licence refused) its tab "CU" is disabled; a click on its row leaves
+        // With the extension unlicensed (the licence refused) its tab "CU" is disabled; a click on its row leaves
         // the tab chosen and the page shown as they were, and raises nothing.
         [Fact]
         public void ADisabledTabIsNotChosenByAClick()
@@ -155,7 +155,7 @@ namespace Program.Tests
             });
         }
 
-        // Issue 33: once the connection wizard (PluginHost's tick) has connected the unit, which logs its session in, the page
+        // Once the connection wizard (PluginHost's tick) has connected the unit, which logs its session in, the page
         // lets Flash, Status, Usage counters, Sensors and Summary (the counters are there) be chosen; CU stays disabled.
         [Fact]
         public void TheTabsOfTheProgramsOwnStateCanBeChosen()

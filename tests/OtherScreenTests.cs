@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // The screens of issue 13 (second half), each in the main window, opened by its key and driven through its own
+    // The PDF viewers, the file browser, the transfer screen and the signal check, each in the main window, opened by its key and driven through its own
     // toolbar buttons and handlers.
     public class OtherScreenTests
     {

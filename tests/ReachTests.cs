@@ -7,12 +7,12 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // Issue 27, screens that a user reaches by clicks: the main window's status line opens the reports and settings
+    // Screens that a user reaches by clicks: the main window's status line opens the reports and settings
     // screens, whose audit can be tried again after an empty field; the plan check opened from the maintenance page takes the plan file chosen through its browse dialog and
     // goes on to Config, which leads to the signal checks. The reports screen exports the program twice, each time
     // showing its PDF; its audit of a program chosen in its list leads to the step picker, where a step is picked, or,
     // when the program can't be written, to the file clean-up, which cleans; the settings page takes an entry and saves it
-    // in the test program (issue 34).
+    // in the test program.
     public class ReachTests
     {
         private static void ClickStatus(string text)

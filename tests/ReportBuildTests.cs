@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // Issue 13, the report job: a saved test program made into its report (ReportService: the report XML, the two
+    // The report job: a saved test program made into its report (ReportService: the report XML, the two
     // shipped stylesheets, then the converter program of the setting) from the reports screen, and shown in the viewer.
     public class ReportBuildTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // Issue 13, the reports screen MainForm20 and the step picker ItemPickerForm: each in the main window, opened by its
+    // The reports screen MainForm20 and the step picker ItemPickerForm: each in the main window, opened by its
     // key and driven through its own toolbar buttons and handlers.
     public class ReportScreenTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // The settings pages, the limits and the file clean-up of issue 13, each opened by its key in the main window (behind
+    // The settings pages, the limits and the file clean-up, each opened by its key in the main window (behind
     // the refused licence) and driven through its own toolbar handlers.
     public class SettingsScreenTests
     {

@@ -325,7 +325,7 @@ namespace Program.Tests
             Assert.True(AppSettings2.Modified);
         }
 
-        // Issue 24: two steps of one type; the editor's boxes show the step opened (not the one shown before), and an edit
+        // Two steps of one type; the editor's boxes show the step opened (not the one shown before), and an edit
         // of one box writes only that step's values.
         [Fact]
         public void EachBoxShowsItsOwnStepAndAnEditChangesOnlyThatStep()
@@ -350,7 +350,7 @@ namespace Program.Tests
             Assert.Equal(12, first.Setting1.Value);
         }
 
-        // Issue 24: the home screen's bar shows the selected step's values; a click on one takes a new value on the
+        // The home screen's bar shows the selected step's values; a click on one takes a new value on the
         // program's keypad, which the step keeps; a value outside the button's limits is refused.
         [Fact]
         public void ABarButtonTakesAValueOnTheKeypadThatTheStepKeeps()

@@ -2126,25 +2126,25 @@ namespace App
 
     // ---- end of proxies 3 ----
 
-    // ---- screen framework (issue 3) ----
+    // ---- screen framework ----
 
-    // ---- end of screen framework (issue 3) ----
+    // ---- end of screen framework ----
 
-    // ---- application state (issue 6) ----
+    // ---- application state ----
 
-    // ---- end of application state (issue 6) ----
+    // ---- end of application state ----
 
-    // ---- test program (issue 7) ----
+    // ---- test program ----
 
-    // ---- end of test program (issue 7) ----
+    // ---- end of test program ----
 
-    // ---- devices (issue 8) ----
+    // ---- devices ----
 
-    // ---- end of devices (issue 8) ----
+    // ---- end of devices ----
 
-    // ---- state machines (issue 9) ----
+    // ---- state machines ----
 
-    // ---- end of state machines (issue 9) ----
+    // ---- end of state machines ----
 
     // ---- leftovers 2 (w4b2) ----
     internal static class SingletonHolder1332

@@ -2,7 +2,7 @@ namespace App
 {
     using System.Drawing;
 
-    // The picture resources of the screens of issues 10, 11 and 12 that the framework's holders lack: blank
+    // The picture resources of the screens that the framework's holders lack: blank
     // placeholders (CONVENTIONS §6) of the same sizes as theirs (toolbar buttons 48 x 48, icons 32 x 32).
 
     internal static class RejectResources

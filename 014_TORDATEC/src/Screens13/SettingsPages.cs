@@ -2,7 +2,7 @@ namespace App
 {
     using System.Drawing;
 
-    // The steps of the settings pages of issue 13 that their toolbars and handlers call and no file holds.
+    // The steps of the settings pages that their toolbars and handlers call and no file holds.
     public sealed partial class ChartForm2 : BaseForm
     {
         /// <summary>Takes the shown values into the settings (the step's own or the global ones) and returns.</summary>

@@ -27,7 +27,7 @@ internal uint Count {
 get {
 if(!_isValid) {
 return(uint)EmbeddedData.ReadInt32(68);}
-return(uint)ListCountProxy.Call(_entries);}}
+return(uint)_entries.Count;}}
 internal string[] Keys {
 get {
 return GetKeys();}}
@@ -42,9 +42,9 @@ found=EmbeddedData.ReadInt32(80) != 0;break;
 }index+= EmbeddedData.ReadInt32(84);
 }}return found;}
 internal bool Set(string key) {
-SingletonHolder16.Call(_entries,key,TimestampProxy.Invoke());return Save();}
+_entries[key]=TimestampProxy.Invoke();return Save();}
 internal bool Clear() {
-SingletonHolder33.Call(_entries);return Save();}
+_entries.Clear();return Save();}
 internal bool SetExpectedValue(int value) {
 _expectedValue = value;return Save();}
 internal bool Matches(int value) {
@@ -59,10 +59,10 @@ string cultureName = 	FileHeader.GetCultureName(_header.Culture);
 CurrentCultureProxy.Call(SingletonHolder38.Invoke(),SingletonHolder02.Invoke(cultureName));
 if(_header.IsFor(_programId,StringTable.ReadString(1))) {if(StringEqualsProxy.Invoke(_header.Version,StringTable.ReadString(28))) {
 _expectedValue=_dataFile.GetValue<int>(GetValuePath(StringTable.ReadString(37)));
-uint count=_dataFile.GetValue<uint>(GetValuePath(StringTable.ReadString(62)));_entries = SingletonHolder01.Invoke((int)count);for(uint index =(uint)EmbeddedData.ReadInt32(96);index<=count;index+=(uint)EmbeddedData.ReadInt32(100)) {var key=_dataFile.GetValue<string>(GetEntryPath(StringTable.ReadString(81),index));
+uint count=_dataFile.GetValue<uint>(GetValuePath(StringTable.ReadString(62)));_entries = new SortedList((int)count);for(uint index =(uint)EmbeddedData.ReadInt32(96);index<=count;index+=(uint)EmbeddedData.ReadInt32(100)) {var key=_dataFile.GetValue<string>(GetEntryPath(StringTable.ReadString(81),index));
 var dateText= _dataFile.GetValue<string>(GetEntryPath(StringTable.ReadString(102),index));
 DateTime date = ParseDate(dateText);
-SingletonHolder16.Call(_entries,key,date);}
+_entries[key]=date;}
 loaded=EmbeddedData.ReadInt32(104) != 0; }}
 } finally {
 CurrentCultureProxy.Call(SingletonHolder38.Invoke(),previousCulture);}
@@ -80,17 +80,17 @@ _header.Version = StringTable.ReadString(28);
 bool removed=((IXmlDataWriter)_dataFile).RemoveNodes(StringTable.ReadString(123));
 if(_header.Write((IXmlDataWriter)_dataFile)) {
 ((IXmlDataWriter)_dataFile).SetValue(GetValuePath(StringTable.ReadString(37)), 	SingletonHolder24.Invoke(ref _expectedValue));
-uint count=(uint)ListCountProxy.Call(_entries);((IXmlDataWriter)_dataFile).SetValue(GetValuePath(StringTable.ReadString(62)), UIntTextProxy.Invoke(ref count));for(uint index =(uint)EmbeddedData.ReadInt32(112);index<count;index+=(uint)EmbeddedData.ReadInt32(120)) {
-var number=(uint)( index+ EmbeddedData.ReadInt32(116));((IXmlDataWriter)_dataFile).SetValue(GetEntryPath(StringTable.ReadString(81), number), (string)KeyAtProxy.Call(_entries, (int)index));
-((IXmlDataWriter)_dataFile).SetValue(GetEntryPath(StringTable.ReadString(102),	  number),((DateTime)SingletonHolder50.Call(_entries,(int)index)).ToString());
+uint count=(uint)_entries.Count;((IXmlDataWriter)_dataFile).SetValue(GetValuePath(StringTable.ReadString(62)), UIntTextProxy.Invoke(ref count));for(uint index =(uint)EmbeddedData.ReadInt32(112);index<count;index+=(uint)EmbeddedData.ReadInt32(120)) {
+var number=(uint)( index+ EmbeddedData.ReadInt32(116));((IXmlDataWriter)_dataFile).SetValue(GetEntryPath(StringTable.ReadString(81), number), (string)_entries.GetKey((int)index));
+((IXmlDataWriter)_dataFile).SetValue(GetEntryPath(StringTable.ReadString(102),	  number),((DateTime)_entries.GetByIndex((int)index)).ToString());
 } saved=EmbeddedData.ReadInt32(124) != 0;
 } ((IXmlDataWriter)_dataFile).Save();
 return saved;}
 string[] GetKeys() {
 var keys=new string[EmbeddedData.ReadInt32(128)];
 if(_isValid) {
-var count=(uint)ListCountProxy.Call(_entries);keys=new string[(long)count];for(int index =EmbeddedData.ReadInt32(132);index<(long)count;index+= (int)EmbeddedData.ReadInt32(136)) {
-keys[index]=(string)KeyAtProxy.Call(_entries,index);}} return keys;}
+var count=(uint)_entries.Count;keys=new string[(long)count];for(int index =EmbeddedData.ReadInt32(132);index<(long)count;index+= (int)EmbeddedData.ReadInt32(136)) {
+keys[index]=(string)_entries.GetKey(index);}} return keys;}
 string GetValuePath(string name) {return XPathBuilder.Combine(XPathBuilder.Node(StringTable.ReadString(136)),name);}
 string GetEntryPath(string name,uint number) {return XPathBuilder.Combine(XPathBuilder.IndexedNode(StringTable.ReadString(123),(int)number),name);}
 DateTime ParseDate(string text) {

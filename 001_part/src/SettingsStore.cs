@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Globalization;
 using System.IO;
+using System.Threading;
 namespace App.Singletons {
 internal sealed class SettingsStore {
 IXmlDataReader _dataFile;
@@ -42,7 +43,7 @@ found=EmbeddedData.ReadInt32(80) != 0;break;
 }index+= EmbeddedData.ReadInt32(84);
 }}return found;}
 internal bool Set(string key) {
-_entries[key]=TimestampProxy.Invoke();return Save();}
+_entries[key]=DateTime.Now;return Save();}
 internal bool Clear() {
 _entries.Clear();return Save();}
 internal bool SetExpectedValue(int value) {
@@ -53,10 +54,10 @@ _isValid=((_loaded) ?( value ==_expectedValue ? 1 : 0) : EmbeddedData.ReadInt32(
 bool Load() {
 var loaded=EmbeddedData.ReadInt32(92) != 0;if(((IXmlDataWriter)_dataFile).Exists) {
 if(_header.Read(_dataFile)) {
-CultureInfo previousCulture = SingletonHolder13.Call(SingletonHolder38.Invoke());
+CultureInfo previousCulture = Thread.CurrentThread.CurrentCulture;
 try {
 string cultureName = 	FileHeader.GetCultureName(_header.Culture);
-CurrentCultureProxy.Call(SingletonHolder38.Invoke(),SingletonHolder02.Invoke(cultureName));
+Thread.CurrentThread.CurrentCulture=new CultureInfo(cultureName);
 if(_header.IsFor(_programId,StringTable.ReadString(1))) {if(StringEqualsProxy.Invoke(_header.Version,StringTable.ReadString(28))) {
 _expectedValue=_dataFile.GetValue<int>(GetValuePath(StringTable.ReadString(37)));
 uint count=_dataFile.GetValue<uint>(GetValuePath(StringTable.ReadString(62)));_entries = new SortedList((int)count);for(uint index =(uint)EmbeddedData.ReadInt32(96);index<=count;index+=(uint)EmbeddedData.ReadInt32(100)) {var key=_dataFile.GetValue<string>(GetEntryPath(StringTable.ReadString(81),index));
@@ -65,7 +66,7 @@ DateTime date = ParseDate(dateText);
 _entries[key]=date;}
 loaded=EmbeddedData.ReadInt32(104) != 0; }}
 } finally {
-CurrentCultureProxy.Call(SingletonHolder38.Invoke(),previousCulture);}
+Thread.CurrentThread.CurrentCulture=previousCulture;}
 }}
 else {
 ((IXmlDataWriter)_dataFile).Create(StringTable.ReadString(1));loaded =  Save();
@@ -95,8 +96,8 @@ string GetValuePath(string name) {return XPathBuilder.Combine(XPathBuilder.Node(
 string GetEntryPath(string name,uint number) {return XPathBuilder.Combine(XPathBuilder.IndexedNode(StringTable.ReadString(123),(int)number),name);}
 DateTime ParseDate(string text) {
 DateTime date;
-date=default(DateTime);string cultureName = 	FileHeader.GetCultureName(_header.Culture);CultureInfo culture = SingletonHolder02.Invoke(cultureName);
-bool parsed = SingletonHolder10.Invoke(text,culture,(DateTimeStyles)EmbeddedData.ReadInt32(140),out date);
+date=default(DateTime);string cultureName = 	FileHeader.GetCultureName(_header.Culture);CultureInfo culture = new CultureInfo(cultureName);
+bool parsed = DateTime.TryParse(text,culture,(DateTimeStyles)EmbeddedData.ReadInt32(140),out date);
 return date;}
 }
 }

@@ -15,10 +15,10 @@ SortedList _entries;
 bool _isValid;
 internal SettingsStore(string folder,string programId) {
 _loaded = EmbeddedData.ReadInt32(144) != 0;
-_filePath = SingletonHolder03.Invoke(folder,StringTable.ReadString(157));_programId=programId;
+_filePath = Path.Combine(folder,StringTable.ReadString(157));_programId=programId;
 try {
 _dataFile = new CryptXmlDataFile(_filePath,(CryptXmlFileMode)EmbeddedData.ReadInt32(148));} catch(CryptXml.DecryptionException) {
-SingletonHolder04.Invoke(_filePath);_dataFile = _dataFile = new CryptXmlDataFile(_filePath,(CryptXmlFileMode)EmbeddedData.ReadInt32(152));}
+File.Delete(_filePath);_dataFile = _dataFile = new CryptXmlDataFile(_filePath,(CryptXmlFileMode)EmbeddedData.ReadInt32(152));}
 _header = new FileHeader();
 _entries = new SortedList(EmbeddedData.ReadInt32(156));_loaded = Load();}
 internal bool IsValid {
@@ -38,7 +38,7 @@ var keys = GetKeys();
 string current;
 var list=keys;var index = EmbeddedData.ReadInt32(76);
 while(index<list.Length) {
-current=list[index];if(StringEqualsProxy.Invoke(current,key)) {
+current=list[index];if(string.Equals(current,key)) {
 found=EmbeddedData.ReadInt32(80) != 0;break;
 }index+= EmbeddedData.ReadInt32(84);
 }}return found;}
@@ -58,7 +58,7 @@ CultureInfo previousCulture = Thread.CurrentThread.CurrentCulture;
 try {
 string cultureName = 	FileHeader.GetCultureName(_header.Culture);
 Thread.CurrentThread.CurrentCulture=new CultureInfo(cultureName);
-if(_header.IsFor(_programId,StringTable.ReadString(1))) {if(StringEqualsProxy.Invoke(_header.Version,StringTable.ReadString(28))) {
+if(_header.IsFor(_programId,StringTable.ReadString(1))) {if(string.Equals(_header.Version,StringTable.ReadString(28))) {
 _expectedValue=_dataFile.GetValue<int>(GetValuePath(StringTable.ReadString(37)));
 uint count=_dataFile.GetValue<uint>(GetValuePath(StringTable.ReadString(62)));_entries = new SortedList((int)count);for(uint index =(uint)EmbeddedData.ReadInt32(96);index<=count;index+=(uint)EmbeddedData.ReadInt32(100)) {var key=_dataFile.GetValue<string>(GetEntryPath(StringTable.ReadString(81),index));
 var dateText= _dataFile.GetValue<string>(GetEntryPath(StringTable.ReadString(102),index));
@@ -80,8 +80,8 @@ _header.ProgramId = _programId;
 _header.Version = StringTable.ReadString(28);
 bool removed=((IXmlDataWriter)_dataFile).RemoveNodes(StringTable.ReadString(123));
 if(_header.Write((IXmlDataWriter)_dataFile)) {
-((IXmlDataWriter)_dataFile).SetValue(GetValuePath(StringTable.ReadString(37)), 	SingletonHolder24.Invoke(ref _expectedValue));
-uint count=(uint)_entries.Count;((IXmlDataWriter)_dataFile).SetValue(GetValuePath(StringTable.ReadString(62)), UIntTextProxy.Invoke(ref count));for(uint index =(uint)EmbeddedData.ReadInt32(112);index<count;index+=(uint)EmbeddedData.ReadInt32(120)) {
+((IXmlDataWriter)_dataFile).SetValue(GetValuePath(StringTable.ReadString(37)), 	_expectedValue.ToString());
+uint count=(uint)_entries.Count;((IXmlDataWriter)_dataFile).SetValue(GetValuePath(StringTable.ReadString(62)), count.ToString());for(uint index =(uint)EmbeddedData.ReadInt32(112);index<count;index+=(uint)EmbeddedData.ReadInt32(120)) {
 var number=(uint)( index+ EmbeddedData.ReadInt32(116));((IXmlDataWriter)_dataFile).SetValue(GetEntryPath(StringTable.ReadString(81), number), (string)_entries.GetKey((int)index));
 ((IXmlDataWriter)_dataFile).SetValue(GetEntryPath(StringTable.ReadString(102),	  number),((DateTime)_entries.GetByIndex((int)index)).ToString());
 } saved=EmbeddedData.ReadInt32(124) != 0;

@@ -5,11 +5,6 @@ namespace App.Testing
 		internal static System.Exception Create(string message) { return new System.NotSupportedException(message); }
 	}
 
-	internal static class StringConcatenator
-	{
-		internal static string Concat(string a, string b) { return string.Concat(a, b); }
-	}
-
 	internal static class ObjectFactory
 	{
 		internal static T Create<T>() { return System.Activator.CreateInstance<T>(); }

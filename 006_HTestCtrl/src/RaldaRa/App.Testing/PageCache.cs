@@ -72,10 +72,10 @@ namespace App.Testing {
         public bool Matches(IEntryReader reader, string root) {
             string key = PathHelper.Combine(root, Name, path);
             if (useDefault) {
-                current = reader.ReadOrDefault<T>(StringConcatenator.Concat(key, StringTable.ReadString(703)), current);
+                current = reader.ReadOrDefault<T>(string.Concat(key, StringTable.ReadString(703)), current);
                 binding = new EnumValueBinding(StringTable.ReadString(714), EmbeddedData.ReadInt32(356) != 0);
             } else {
-                current = reader.Read<T>(StringConcatenator.Concat(key, StringTable.ReadString(703)));
+                current = reader.Read<T>(string.Concat(key, StringTable.ReadString(703)));
             }
             bool loaded = binding.Matches(reader, key);
             return EmbeddedData.ReadInt32(360) != 0;
@@ -84,10 +84,10 @@ namespace App.Testing {
             page = page <= EmbeddedData.ReadInt32(364) ? EmbeddedData.ReadInt32(368) : page;
             string key = PathHelper.Combine(root, Name, PathHelper.WithPage(path, page));
             if (useDefault) {
-                current = reader.ReadOrDefault<T>(StringConcatenator.Concat(key, StringTable.ReadString(703)), current);
+                current = reader.ReadOrDefault<T>(string.Concat(key, StringTable.ReadString(703)), current);
                 binding = new EnumValueBinding(StringTable.ReadString(714), EmbeddedData.ReadInt32(372) != 0);
             } else {
-                current = reader.Read<T>(StringConcatenator.Concat(key, StringTable.ReadString(703)));
+                current = reader.Read<T>(string.Concat(key, StringTable.ReadString(703)));
             }
             bool loaded = binding.Matches(reader, key);
             return EmbeddedData.ReadInt32(376) != 0;
@@ -95,9 +95,9 @@ namespace App.Testing {
         public bool Contains(IEntryReader store, string root) {
             string key = PathHelper.Combine(root, Name, path);
             if (hasDigits) {
-                ((IEntryWriter)store).Write(StringConcatenator.Concat(key, StringTable.ReadString(703)), ValueBox.Box<T>(current, digits));
+                ((IEntryWriter)store).Write(string.Concat(key, StringTable.ReadString(703)), ValueBox.Box<T>(current, digits));
             } else {
-                ((IEntryWriter)store).Write(StringConcatenator.Concat(key, StringTable.ReadString(703)), ValueBox.Box<T>(current));
+                ((IEntryWriter)store).Write(string.Concat(key, StringTable.ReadString(703)), ValueBox.Box<T>(current));
             }
             bool saved = binding.Contains(store, key);
             return EmbeddedData.ReadInt32(380) != 0;
@@ -106,9 +106,9 @@ namespace App.Testing {
             page = page <= EmbeddedData.ReadInt32(384) ? EmbeddedData.ReadInt32(388) : page;
             string key = PathHelper.Combine(root, Name, PathHelper.WithPage(path, page));
             if (hasDigits) {
-                ((IEntryWriter)store).Write(StringConcatenator.Concat(key, StringTable.ReadString(703)), ValueBox.Box<T>(current, digits));
+                ((IEntryWriter)store).Write(string.Concat(key, StringTable.ReadString(703)), ValueBox.Box<T>(current, digits));
             } else {
-                ((IEntryWriter)store).Write(StringConcatenator.Concat(key, StringTable.ReadString(703)), ValueBox.Box<T>(current));
+                ((IEntryWriter)store).Write(string.Concat(key, StringTable.ReadString(703)), ValueBox.Box<T>(current));
             }
             bool saved = binding.Contains(store, key);
             return EmbeddedData.ReadInt32(392) != 0;

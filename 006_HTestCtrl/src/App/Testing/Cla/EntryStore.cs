@@ -58,7 +58,7 @@ namespace App.Testing {
     }
 
     public bool Matches(IEntryReader a, string b) {
-      string c = StringConcatenator.Concat(PathHelper.Combine(b, name), StoragePaths.IndexFile);
+      string c = string.Concat(PathHelper.Combine(b, name), StoragePaths.IndexFile);
       int d = ((IEntryWriter)a).Count(c);
       values = new T[d];
       c = PathHelper.Combine(b, name);

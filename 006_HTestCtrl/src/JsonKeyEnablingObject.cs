@@ -37,7 +37,7 @@ namespace App.Testing
       {
          if (UseDefault)
          {
-            string DefName = TypeReflector.GetName((PageEntry)EmbeddedData.ReadInt32(1116));
+            string DefName = Enum.GetName(typeof(PageEntry), (PageEntry)EmbeddedData.ReadInt32(1116));
             Val = ParseInjector(InxDoc.GetPropertyValue<string>(ItemPrefix + ItemKey, DefName));
          }
          else
@@ -63,7 +63,7 @@ namespace App.Testing
          Admon[EmbeddedData.ReadInt32(1132)] = (char)EmbeddedData.ReadInt32(1136);
          string[] Fields = Value.Split(Admon, (StringSplitOptions)EmbeddedData.ReadInt32(1140));
          string SearchKey = Fields[EmbeddedData.ReadInt32(1144)];
-         string[] Names = TypeReflector.Names;
+         string[] Names = Enum.GetNames(typeof(PageEntry));
 
          for (int i = EmbeddedData.ReadInt32(1148); i < Names.Length; i += EmbeddedData.ReadInt32(1156))
          {

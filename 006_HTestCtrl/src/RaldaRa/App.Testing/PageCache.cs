@@ -10,7 +10,7 @@ namespace App.Testing {
         private EnumValueBinding binding = new EnumValueBinding(StringTable.ReadString(714));
         public PageCache(string path) {
             this.path = path;
-            current = ObjectFactory.Create<T>();
+            current = Activator.CreateInstance<T>();
         }
         public PageCache(string path, T initial, bool useDefault) {
             this.path = path;
@@ -20,7 +20,7 @@ namespace App.Testing {
         public PageCache(string path, int digits) {
             binding = new EnumValueBinding(StringTable.ReadString(714));
             this.path = path;
-            current = ObjectFactory.Create<T>();
+            current = Activator.CreateInstance<T>();
             hasDigits = EmbeddedData.ReadInt32(396) != 0;
             this.digits = digits;
         }

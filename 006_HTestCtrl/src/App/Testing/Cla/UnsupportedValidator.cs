@@ -7,7 +7,7 @@ namespace App.Testing {
 
     [EditorBrowsable(EditorBrowsableState.Never)]
     public override bool StartPlan() {
-      throw ErrorHelper.Create(StringTable.ReadString(977));
+      throw new System.NotSupportedException(StringTable.ReadString(977));
     }
   }
 }

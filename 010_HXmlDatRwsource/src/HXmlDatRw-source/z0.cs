@@ -26,7 +26,7 @@ namespace App
       catch (FileNotFoundException)
       {
         this.IsSaved = ResourceReader.ReadInt32(736) != 0;
-        this.NamespaceUri = InstanceHolder055.Invoke(path);
+        this.NamespaceUri = Path.GetFileNameWithoutExtension(path);
       }
       catch (Exception)
       {

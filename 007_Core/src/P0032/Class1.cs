@@ -11,10 +11,10 @@ namespace App
 		static AssemblyLoader()
 		{
 			AppDomain domain = InstanceHolder39.InvokeStatic();
-			InstanceHolder50.Invoke(domain, new ResolveEventHandler(AssemblyLoader.OnResourceResolve));
-			InstanceHolder55.Invoke(domain, new ResolveEventHandler(AssemblyLoader.OnAssemblyResolve));
+			domain.ResourceResolve += new ResolveEventHandler(AssemblyLoader.OnResourceResolve);
+			domain.AssemblyResolve += new ResolveEventHandler(AssemblyLoader.OnAssemblyResolve);
 			
-			Assembly assembly = InstanceHolder04.InvokeStatic();
+			Assembly assembly = Assembly.GetExecutingAssembly();
 			string embeddedName = AssemblyLoader.GetEmbeddedName(assembly);
 			AssemblyLoader.s_embeddedAssembly = InstanceHolder45.InvokeStatic(embeddedName);
 		}
@@ -29,14 +29,14 @@ namespace App
 
 		private static Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
 		{
-			Assembly assembly = InstanceHolder04.InvokeStatic();
+			Assembly assembly = Assembly.GetExecutingAssembly();
 			string embeddedName = AssemblyLoader.GetEmbeddedName(assembly);
 
-			if (InstanceHolder59.Invoke(InstanceHolder44.Invoke(args), embeddedName))
+			if (args.Name == embeddedName)
 			{
-				Stream stream = InstanceHolder47.Invoke(assembly, embeddedName);
+				Stream stream = assembly.GetManifestResourceStream(embeddedName);
 				byte[] rawAssembly = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);
-				return InstanceHolder68.InvokeStatic(rawAssembly);
+				return Assembly.Load(rawAssembly);
 			}
 			
 			return null;
@@ -45,22 +45,22 @@ namespace App
 		private static string GetEmbeddedName(Assembly assembly)
 		{
 			string fullName = InstanceHolder36.Invoke(assembly);
-			int num = CharIndexHolder.Invoke(fullName, ',');
+			int num = fullName.IndexOf(',');
 
 			if (num >= 0)
 			{
-				fullName = InstanceHolder25.Invoke(fullName, 0, num);
+				fullName = fullName.Substring(0, num);
 			}
-			return InstanceHolder05.InvokeStatic(fullName, (object)'&');
+			return string.Concat(fullName, '&');
 		}
 
 		private static Assembly OnResourceResolve(object sender, ResolveEventArgs args)
 		{
 			if (AssemblyLoader.s_embeddedAssembly != null)
 			{
-				foreach (string resourceName in InstanceHolder32.Invoke(AssemblyLoader.s_embeddedAssembly))
+				foreach (string resourceName in AssemblyLoader.s_embeddedAssembly.GetManifestResourceNames())
 				{
-					if (InstanceHolder14.InvokeStatic(resourceName, InstanceHolder44.Invoke(args)))
+					if (InstanceHolder14.InvokeStatic(resourceName, args.Name))
 					{
 						return AssemblyLoader.s_embeddedAssembly;
 					}

@@ -20,11 +20,6 @@ namespace App
 	internal static class InstanceHolder50 {
 		public static T FrameAt<T>(System.Collections.Generic.List<T> list, int index) { return list[index]; }
 	}
-	internal static class InstanceHolder44 {
-		public static System.ComponentModel.ComponentResourceManager Invoke(Type type) { return new System.ComponentModel.ComponentResourceManager(type); }
-		public static System.ComponentModel.ComponentResourceManager Call(Type type) { return new System.ComponentModel.ComponentResourceManager(type); }
-		public static System.ComponentModel.ComponentResourceManager Execute(Type type) { return new System.ComponentModel.ComponentResourceManager(type); }
-	}
 	internal static class InstanceHolder47 {
 		public static int Invoke(SignalChannel channel) { return channel.ErrorNumber; }
 	}

@@ -82,7 +82,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 
 
 		private void InitializeComponent() {
-			System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(SpecialFunctionEditor).TypeHandle));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(SpecialFunctionEditor).TypeHandle));
 			valueGauge = new GaugeControl();
 			firstButton = new ImageBox();
 			secondButton = new ImageBox();

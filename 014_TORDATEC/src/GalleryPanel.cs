@@ -146,7 +146,7 @@ namespace App {
 
       private void InitializeComponent()
       {
-         ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(GalleryPanel).TypeHandle));
+         ComponentResourceManager resources = new ComponentResourceManager(ServiceHolder131.Invoke(typeof(GalleryPanel).TypeHandle));
          referenceBox = new GaugeControl();
          point1Box = new GaugeControl();
          point2Box = new GaugeControl();

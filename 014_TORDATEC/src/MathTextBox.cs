@@ -169,7 +169,7 @@ public sealed class DashboardForm : BaseForm2
 	
 	private void InitializeComponent()
 	{
-		System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(DashboardForm).TypeHandle));
+		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(DashboardForm).TypeHandle));
 		this.gbmMeasurement = new ImageBox();
 		this.gbmPr = new ImageBox();
 		this.tGaugeType = new GaugeControl();

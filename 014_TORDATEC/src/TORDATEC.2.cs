@@ -228,7 +228,7 @@ namespace App
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Call(ServiceHolder131.Call(typeof(ImageViewerForm).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Call(typeof(ImageViewerForm).TypeHandle));
             primaryModeGauge = new GaugeControl();
             primarySpecGauge = new GaugeControl();
             countGauge = new GaugeControl();

@@ -140,7 +140,7 @@ namespace App
             SingletonHolder128 . Invoke ( this , disposing ) ;
         }
         private void InitializeComponent() {
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(MainForm8).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(MainForm8).TypeHandle));
             this.valueGauge = new GaugeControl();
             this.optionButton1 = new ImageBox();
             this.valueButton = new ImageBox();

@@ -184,7 +184,7 @@ namespace App {
         }
 
         private void InitializeComponent() {
-            System.ComponentModel.ComponentResourceManager resources=InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(App.MainForm9).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources=new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(App.MainForm9).TypeHandle));
             this.valueBox1=new App.GaugeControl();
             this.valueBox2=new App.GaugeControl();
             this.valueBox3=new App.GaugeControl();

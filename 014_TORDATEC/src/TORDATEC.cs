@@ -300,7 +300,7 @@ namespace App {
 		/// Required method for Windows Forms Designer support - do not modify the contents of this method within the editor.
 		/// </summary>
 		private void InitializeComponent() {
-			System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Execute(ServiceHolder131.Execute(typeof(PageSetupForm).TypeHandle));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Execute(typeof(PageSetupForm).TypeHandle));
 
 			//--------------------------------
 			itemControlButton = new ImageBox();

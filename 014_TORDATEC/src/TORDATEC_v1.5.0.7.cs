@@ -10,7 +10,7 @@ namespace App
         private void InitializeComponent()
         {
             components = InstanceHolder128.Call();
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Call(ServiceHolder131.Call(typeof(MainForm20).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Call(typeof(MainForm20).TypeHandle));
             statusLabel = HollowCursor.Call();
             backButton = new PageStripControl(components);
             fileList = new PageStripControl(components);

@@ -234,7 +234,7 @@ namespace App
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = InstanceHolder44.Call(ServiceHolder131.Call(typeof(ThumbnailGalleryControl).TypeHandle));
+            ComponentResourceManager resources = new ComponentResourceManager(ServiceHolder131.Call(typeof(ThumbnailGalleryControl).TypeHandle));
             tertiaryGauge = new GaugeControl();
             secondaryGauge = new GaugeControl();
             delayGauge = new GaugeControl();

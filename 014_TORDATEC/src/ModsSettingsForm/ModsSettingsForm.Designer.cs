@@ -420,7 +420,7 @@ namespace App
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(ChartForm).TypeHandle));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(ChartForm).TypeHandle));
 			schemeItem1 = new SeriesItem();
 			axisItem1 = new SeriesItem();
 			primaryToggle = new ExpandablePanel();

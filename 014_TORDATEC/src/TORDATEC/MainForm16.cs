@@ -114,7 +114,7 @@ namespace App {
         }
 
         private void InitializeComponent() {
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(global::App.MainForm16).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(global::App.MainForm16).TypeHandle));
             button1 = new ImageBox();
             gauge3 = new GaugeControl();
             gauge2 = new GaugeControl();

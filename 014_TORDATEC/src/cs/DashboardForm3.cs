@@ -486,7 +486,7 @@ namespace App
 
 		private void InitializeComponent(  )
 		{
-			ComponentResourceManager resources = InstanceHolder44.Invoke( ServiceHolder131.Invoke( typeof( DashboardForm3 ).TypeHandle ) );
+			ComponentResourceManager resources = new ComponentResourceManager( ServiceHolder131.Invoke( typeof( DashboardForm3 ).TypeHandle ) );
 			gauge1 = new GaugeControl(  );
 			gauge7 = new GaugeControl(  );
 			gauge8 = new GaugeControl(  );

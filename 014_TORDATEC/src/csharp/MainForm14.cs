@@ -126,7 +126,7 @@ namespace App
         private void InitializeComponent()
         {
             var
-                resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(MainForm14).TypeHandle));
+                resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(MainForm14).TypeHandle));
             modeGauge1 = new GaugeControl();
             frameGauge1 = new GaugeControl();
             extraGauge = new GaugeControl();

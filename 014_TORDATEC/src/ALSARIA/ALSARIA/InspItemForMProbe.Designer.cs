@@ -408,7 +408,7 @@ namespace App
         private void InitializeComponent()
         {
             this.components = InstanceHolder128.Invoke();
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(MainForm5).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(MainForm5).TypeHandle));
             this.pageStrip = new PageStripControl(this.components);
             this.judgeItem = new SeriesItem();
             this.contentSlot = new LabelSlot();

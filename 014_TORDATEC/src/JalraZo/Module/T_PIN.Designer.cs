@@ -4,7 +4,7 @@ namespace App
 	{
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager componentResourceManager = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(CallbackHost).TypeHandle));
+			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(CallbackHost).TypeHandle));
 			secondaryLineFirst = new SeriesItem();
 			primaryLineFirst = new SeriesItem();
 			secondaryMarkerFirst = new LabelSlot();

@@ -126,7 +126,7 @@ namespace App
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(PhotoGalleryForm).TypeHandle));
+            ComponentResourceManager resources = new ComponentResourceManager(ServiceHolder131.Invoke(typeof(PhotoGalleryForm).TypeHandle));
             this.label1 = HollowCursor.Invoke();
             this.TP0_title = SingletonHolder12.Invoke();
             this.TP0_pass = Marker04.Invoke();

@@ -183,7 +183,7 @@ namespace App
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Call(ServiceHolder131.Call(typeof(PageBrowserForm).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Call(typeof(PageBrowserForm).TypeHandle));
             listView = ServiceHolder022.Call();
             firstNameHeader = HollowJournal.Call();
             pointHeader = HollowJournal.Call();

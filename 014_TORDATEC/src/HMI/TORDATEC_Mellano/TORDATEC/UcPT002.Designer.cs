@@ -185,7 +185,7 @@ namespace App
 		/// </summary>
 		private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(DashboardForm2).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(DashboardForm2).TypeHandle));
             this.firstModeGauge = new GaugeControl();
             this.frameSpecGauge = new GaugeControl();
             this.auxiliaryGauge = new GaugeControl();

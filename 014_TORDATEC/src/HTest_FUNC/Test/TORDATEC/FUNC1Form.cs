@@ -281,7 +281,7 @@ namespace App
         private void InitializeComponent()
         {
             components = InstanceHolder128.Call();
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Call(ServiceHolder131.Call(typeof(AlbumForm).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Call(typeof(AlbumForm).TypeHandle));
             lblCurSw = HollowCursor.Call();
             lblCurSwJP = HollowCursor.Call();
             lblAlarmCode = HollowCursor.Call();

@@ -195,7 +195,7 @@ namespace App
         }
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(MediaPlayerForm).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(MediaPlayerForm).TypeHandle));
             this.mediaPlayer = Marker56.Invoke();
             this.seriesItem = new SeriesItem();
             this.expandablePanel = new ExpandablePanel();

@@ -115,7 +115,7 @@ namespace App
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(MonitorForm).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(MonitorForm).TypeHandle));
             firstQuantityGauge = new GaugeControl();
             secondQuantityGauge = new GaugeControl();
             firstValueGauge = new GaugeControl();

@@ -86,7 +86,7 @@ namespace App
 		private GaugeControl gauge5;
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(App.PreviewForm).TypeHandle));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(App.PreviewForm).TypeHandle));
 			this.gauge1 = new App.GaugeControl();
 			this.gauge2 = new App.GaugeControl();
 			this.gauge3 = new App.GaugeControl();

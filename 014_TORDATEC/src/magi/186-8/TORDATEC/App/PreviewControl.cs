@@ -80,7 +80,7 @@ SingletonHolder128.Invoke(this,disposing);
 
 private void InitializeComponent()
 {
-System.ComponentModel.ComponentResourceManager resources=InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(PreviewControl).TypeHandle));
+System.ComponentModel.ComponentResourceManager resources=new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(PreviewControl).TypeHandle));
 secondaryGauge=new GaugeControl();
 primaryGauge=new GaugeControl();
 limitGauge=new GaugeControl();

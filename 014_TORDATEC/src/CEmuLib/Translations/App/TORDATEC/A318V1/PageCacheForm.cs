@@ -437,7 +437,7 @@ namespace App
 
 		private void InitializeComponent()
 		{
-			ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(PageCacheForm).TypeHandle));
+			ComponentResourceManager resources = new ComponentResourceManager(ServiceHolder131.Invoke(typeof(PageCacheForm).TypeHandle));
 			statusPicture = Marker04.Invoke();
 			quantityItem = new SeriesItem();
 			axisItem = new SeriesItem();

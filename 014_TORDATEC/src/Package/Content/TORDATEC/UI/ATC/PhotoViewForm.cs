@@ -92,7 +92,7 @@ namespace App
         }
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager c = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(PhotoViewForm).TypeHandle));
+            System.ComponentModel.ComponentResourceManager c = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(PhotoViewForm).TypeHandle));
             limitBox1 = new GaugeControl();
             frameBox = new GaugeControl();
             scaleBox = new GaugeControl();

@@ -17,9 +17,6 @@ namespace App
 	internal static class InstanceHolder119 { public static void Run(LicenceChecker checker, string text) { checker.KeyLabel = text; } }
 	internal static class SingletonHolder78 { public static void Run(LicenceChecker checker, string text) { checker.ProductLabel = text; } }
 
-	internal static class InstanceHolder50 {
-		public static T FrameAt<T>(System.Collections.Generic.List<T> list, int index) { return list[index]; }
-	}
 	internal static class InstanceHolder47 {
 		public static int Invoke(SignalChannel channel) { return channel.ErrorNumber; }
 	}

@@ -82,7 +82,7 @@ namespace App
 
             if (FjordVault.Invoke(timeline.Frames) >= index)
             {
-                currentFrame = InstanceHolder50.FrameAt(timeline.Frames, index);
+                currentFrame = timeline.Frames[index];
                 delayGauge.DisplayText = currentFrame.QuantityOption.Value.ToText(ConstantTable.ValueLookup(15360));
                 bindingGauge.DisplayText = currentFrame.BindingChoice.Value.ToText(ConstantTable.ValueLookup(15364));
                 lowerLimitGauge.DisplayText = currentFrame.QuantityBinding.Bounds.Lower.ToText(ConstantTable.ValueLookup(15368));
@@ -131,7 +131,7 @@ namespace App
             {
                 for (int i = FjordVault.Invoke(timeline.Frames) - 1; i > selectedIndex; i -= ConstantTable.ValueLookup(15472))
                 {
-                    BirchRelay.Invoke(timeline.Frames, i, InstanceHolder50.FrameAt(timeline.Frames, i - ConstantTable.ValueLookup(15468)));
+                    BirchRelay.Invoke(timeline.Frames, i, timeline.Frames[i - ConstantTable.ValueLookup(15468)]);
                 }
                 BirchRelay.Invoke(timeline.Frames, selectedIndex, added);
             }
@@ -178,7 +178,7 @@ namespace App
             if (selectedIndex > ConstantTable.ValueLookup(15492))
             {
                 Timeline.Frame previous = new Timeline.Frame((uint)ConstantTable.ValueLookup(15496));
-                previous = InstanceHolder50.FrameAt(timeline.Frames, selectedIndex - ConstantTable.ValueLookup(15500));
+                previous = timeline.Frames[selectedIndex - ConstantTable.ValueLookup(15500)];
                 BirchRelay.Invoke(timeline.Frames, selectedIndex - ConstantTable.ValueLookup(15504), currentFrame);
                 BirchRelay.Invoke(timeline.Frames, selectedIndex, previous);
                 selectedIndex -= ConstantTable.ValueLookup(15508);
@@ -193,7 +193,7 @@ namespace App
             if (FjordVault.Invoke(timeline.Frames) > selectedIndex + ConstantTable.ValueLookup(15516))
             {
                 Timeline.Frame next = new Timeline.Frame((uint)ConstantTable.ValueLookup(15520));
-                next = InstanceHolder50.FrameAt(timeline.Frames, selectedIndex + ConstantTable.ValueLookup(15524));
+                next = timeline.Frames[selectedIndex + ConstantTable.ValueLookup(15524)];
                 BirchRelay.Invoke(timeline.Frames, selectedIndex + ConstantTable.ValueLookup(15528), currentFrame);
                 BirchRelay.Invoke(timeline.Frames, selectedIndex, next);
                 selectedIndex += ConstantTable.ValueLookup(15532);

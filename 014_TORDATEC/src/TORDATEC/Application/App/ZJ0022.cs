@@ -14,7 +14,7 @@ namespace App
 			ParserState5.WriteTrace(Machine, StateName);
 			currentCell.anchor = Machine.snapshotItems[ConstantTable.ValueLookup(97744)];
 			FeedbackController2.Instance.Reset((int)Machine.snapshotSeed);
-			currentFrame = InstanceHolder50.FrameAt(Machine.snapshotFrames, Machine.snapshotCount);
+			currentFrame = Machine.snapshotFrames[Machine.snapshotCount];
 		}
 		public override ParserState5 Check()
 		{
@@ -76,22 +76,22 @@ namespace App
 						int i = ConstantTable.ValueLookup(97424);
 						while (i < FjordVault.Count(snapshot.snapshotFrames))
 						{
-							InstanceHolder50.FrameAt(snapshot.snapshotFrames, i).Results[(int)index].Value = new Quantity(ConstantTable.LabelLookup(97428), (Quantity.ConditionKind)ConstantTable.ValueLookup(97436));
-							InstanceHolder50.FrameAt(snapshot.snapshotFrames, i).Assignments[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97440);
+							snapshot.snapshotFrames[i].Results[(int)index].Value = new Quantity(ConstantTable.LabelLookup(97428), (Quantity.ConditionKind)ConstantTable.ValueLookup(97436));
+							snapshot.snapshotFrames[i].Assignments[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97440);
 							i += ConstantTable.ValueLookup(97444);
 						}
 						return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97448));
 					}
 				}
 			}
-			Cell<int> counter = InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index];
+			Cell<int> counter = snapshot.snapshotFrames[snapshot.snapshotCount].Attempts[(int)index];
 			int count = counter.Value;
 			counter.Value = count + ConstantTable.ValueLookup(97452);
 			if (ColorScheme.IsGreater(ColorScheme.Subtract(cell.spanAlt, cell.spanExtra), frame.Tolerance.Value))
 			{
 				return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97456));
 			}
-			if (InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index].Value == ConstantTable.ValueLookup(97460))
+			if (snapshot.snapshotFrames[snapshot.snapshotCount].Attempts[(int)index].Value == ConstantTable.ValueLookup(97460))
 			{
 				snapshot.snapshotItems[ConstantTable.ValueLookup(97464)] = Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97468)], frame.Adjust.Values.Max);
 				return new ReadState3(snapshot);
@@ -99,10 +99,10 @@ namespace App
 			if (ColorScheme.IsAtLeast(cell.span, frame.Target.Value))
 			{
 				Extrapolate(snapshot, frame);
-				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Assignments[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97472);
-				if (InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index].Value < frame.MaxAttempts.Value.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(97476)))
+				snapshot.snapshotFrames[snapshot.snapshotCount].Assignments[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97472);
+				if (snapshot.snapshotFrames[snapshot.snapshotCount].Attempts[(int)index].Value < frame.MaxAttempts.Value.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(97476)))
 				{
-					InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Assignments[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97480);
+					snapshot.snapshotFrames[snapshot.snapshotCount].Assignments[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97480);
 					return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97484));
 				}
 				snapshot.snapshotCount = snapshot.snapshotCount - ConstantTable.ValueLookup(97488);
@@ -110,15 +110,15 @@ namespace App
 				{
 					return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97496));
 				}
-				frame = InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount);
-				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Attempts[(int)index].Value = ConstantTable.ValueLookup(97500);
+				frame = snapshot.snapshotFrames[snapshot.snapshotCount];
+				snapshot.snapshotFrames[snapshot.snapshotCount].Attempts[(int)index].Value = ConstantTable.ValueLookup(97500);
 				snapshot.snapshotItems[ConstantTable.ValueLookup(97504)] = Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97508)], frame.Adjust.Values.Max);
 				return new ReadState3(snapshot);
 			}
 			snapshot.snapshotItems[ConstantTable.ValueLookup(97512)] = Correct(snapshot, frame);
 			if (Quantity.IsLess(snapshot.snapshotItems[ConstantTable.ValueLookup(97516)], frame.LowerLimit.Value))
 			{
-				InstanceHolder50.FrameAt(snapshot.snapshotFrames, snapshot.snapshotCount).Assignments[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97520);
+				snapshot.snapshotFrames[snapshot.snapshotCount].Assignments[(int)index].Value = (Alignment)ConstantTable.ValueLookup(97520);
 				return ParserState5.Transition(snapshot, (ContentPage.MessageKind)ConstantTable.ValueLookup(97524));
 			}
 			return new ReadState3(snapshot);

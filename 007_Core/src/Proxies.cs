@@ -24,10 +24,6 @@ namespace App
 		public static int Invoke(string s) { return s.Length; }
 		public static int Call(string s) { return s.Length; }
 	}
-	internal static class InstanceHolder25 {
-		public static void Call(System.Windows.Forms.ComboBox.ObjectCollection items, object[] values) { items.AddRange(values); }
-		public static void Invoke(System.Windows.Forms.ComboBox.ObjectCollection items, object[] values) { items.AddRange(values); }
-	}
 	internal static class InstanceHolder32 {
 		public static string Call(ref double value) { return value.ToString(); }
 		public static string Format(ref double value) { return value.ToString(); }

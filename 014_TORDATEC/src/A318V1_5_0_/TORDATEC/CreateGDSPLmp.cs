@@ -526,7 +526,7 @@ namespace App
             object[] initialItems = new object[ConstantTable.ValueLookup(57884)];
             initialItems[ConstantTable.ValueLookup(57888)] = Strings.GetString(18746);
             initialItems[ConstantTable.ValueLookup(57892)] = Strings.GetString(18709);
-            InstanceHolder25.Call(modeItems, initialItems);
+            modeItems.AddRange(initialItems);
             QuartzCompass.Call(comboMode, new Point(ConstantTable.ValueLookup(57896), ConstantTable.ValueLookup(57900)));
             EmberEmitter.Call(comboMode, Strings.GetString(18804));
             UmberRelay.Call(comboMode, new Size(ConstantTable.ValueLookup(57904), ConstantTable.ValueLookup(57908)));

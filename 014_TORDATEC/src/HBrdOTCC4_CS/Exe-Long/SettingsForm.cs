@@ -387,7 +387,7 @@ namespace App
             object[] levelEntries = new object[ConstantTable.ValueLookup(58956)];
             levelEntries[ConstantTable.ValueLookup(58960)] = Strings.GetString(18746);
             levelEntries[ConstantTable.ValueLookup(58964)] = Strings.GetString(51556);
-            InstanceHolder25.Invoke(levelItems, levelEntries);
+            levelItems.AddRange(levelEntries);
             QuartzCompass.Invoke(this.levelComboBox, new System.Drawing.Point(ConstantTable.ValueLookup(58968), ConstantTable.ValueLookup(58972)));
             SingletonHolder061.Invoke(this.levelComboBox, ConstantTable.ValueLookup(58976));
             EmberEmitter.Invoke(this.levelComboBox, Strings.GetString(18804));

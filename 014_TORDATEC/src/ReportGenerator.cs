@@ -30,7 +30,7 @@ namespace App
 			{
 				Holder105.Call(secondWriter);
 			}
-			if (InstanceHolder31.Invoke(page.Job.LeftText(index).Value, string.Empty))
+			if (page.Job.LeftText(index).Value != string.Empty)
 			{
 				result = this.ExportFile(page, Strings.GetString(90335), index) & result;
 			}
@@ -112,7 +112,7 @@ namespace App
 				report.Title = ((ChartHost)page).Title;
 				if (!RavenAnchor.Invoke())
 				{
-					report.Title = BasaltFixture.Call(report.Title, (InstanceHolder68.Call(report.Title) - ConstantTable.ValueLookup(102976)), Strings.GetString(20615));
+					report.Title = BasaltFixture.Call(report.Title, (report.Title.Length - ConstantTable.ValueLookup(102976)), Strings.GetString(20615));
 				}
 				report.Remarks = ((ChartHost)page).Remarks;
 				report.Footer = ((ChartHost)page).Footer;

@@ -52,7 +52,7 @@ namespace App
                         Cursor.Settings.Clear.UpperLimit 
                          = new BorderBinding(d, (BorderBinding.FieldType)ConstantTable.ValueLookup(93824));
 
-                        SableHolder.Dispatch(Cursor.WriteMessage, ServiceHolder027.Format("クリアー上限値：" , InstanceHolder32.Format(ref d), Cursor.Settings.Clear.UpperLimit.ToString()));
+                        SableHolder.Dispatch(Cursor.WriteMessage, ServiceHolder027.Format("クリアー上限値：" , d.ToString(), Cursor.Settings.Clear.UpperLimit.ToString()));
                     }
 
                     break;

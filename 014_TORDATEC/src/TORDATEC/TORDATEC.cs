@@ -232,11 +232,11 @@ namespace App
 		/// <returns>全て取得できている場合はTrue</returns>
 		private bool HasAllVersions()
 		{
-			if (InstanceHolder68.Invoke(this._exNetWriterATMLVersion) > ConstantTable.ValueLookup(30540))
+			if (this._exNetWriterATMLVersion.Length > ConstantTable.ValueLookup(30540))
 			{
-				if (InstanceHolder68.Invoke(this._exLABOPETATMLVersion) > ConstantTable.ValueLookup(30544))
+				if (this._exLABOPETATMLVersion.Length > ConstantTable.ValueLookup(30544))
 				{
-					return InstanceHolder68.Invoke(this._exDarwinATMLVersion) > ConstantTable.ValueLookup(30548);
+					return this._exDarwinATMLVersion.Length > ConstantTable.ValueLookup(30548);
 				}
 			}
 			return ConstantTable.ValueLookup(30552) != 0;

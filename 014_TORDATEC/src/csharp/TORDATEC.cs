@@ -278,8 +278,8 @@ namespace App
 					if (grid != null && grid.IsCompleted)
 					{
 						string text = Marker57.Invoke(grid.Columns.TextCells[(int)index].Value);
-						offsetCode = InstanceHolder68.Invoke(text);
-						if (InstanceHolder68.Invoke(text) == ConstantTable.ValueLookup(86928))
+						offsetCode = text.Length;
+						if (text.Length == ConstantTable.ValueLookup(86928))
 						{
 							CobaltEmitter.Invoke(settings, SingletonHolder09.Invoke(ServiceHolder012.Invoke(text), ConstantTable.ValueLookup(86932)));
 							hasOffset = (byte)ConstantTable.ValueLookup(86936) != 0;
@@ -429,7 +429,7 @@ namespace App
 					}
 					ServiceHolder041.Invoke(writer, Strings.GetString(80227));
 					double deliveryOffset = ServiceHolder105.Invoke(settings);
-					SingletonHolder28.Invoke(writer, InstanceHolder32.Call(ref deliveryOffset));
+					SingletonHolder28.Invoke(writer, deliveryOffset.ToString());
 					ServiceHolder041.Invoke(writer, Strings.GetString(80280));
 					bool useOffset = LumenSession.Invoke(settings);
 					SingletonHolder28.Invoke(writer, SingletonHolder046.Call(ref useOffset));
@@ -597,7 +597,7 @@ namespace App
 				cells[(int)index].primaryLabel.Status = (Alignment)ConstantTable.ValueLookup(87268);
 				cells[(int)index].primaryLabel.Value = SingletonHolder29.Invoke(record);
 				cells[(int)index].secondaryLabel.Value = InstanceHolder120.Invoke(record);
-				if (InstanceHolder31.Call(InstanceHolder120.Invoke(record), string.Empty))
+				if (InstanceHolder120.Invoke(record) != string.Empty)
 				{
 					cells[(int)index].secondaryLabel.Status = (Alignment)ConstantTable.ValueLookup(87272);
 				}

@@ -93,7 +93,7 @@ namespace App
 			}
 			else
 			{
-				ActionEventArgs actionEventArgs = new ActionEventArgs(InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(59052)), Strings.GetString(22183), InstanceHolder56.Invoke(((ChartHost)AppSettings2.CurrentReport).Name)), Localizer.Translate(Strings.GetString(58819)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65104), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65108));
+				ActionEventArgs actionEventArgs = new ActionEventArgs(InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(59052)), Strings.GetString(22183), System.IO.Path.GetFileNameWithoutExtension(((ChartHost)AppSettings2.CurrentReport).Name)), Localizer.Translate(Strings.GetString(58819)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65104), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65108));
 				ServiceHolder110.Call(actionEventArgs);
 				ServiceHolder004.Call(actionEventArgs);
 				this.ClearReport();
@@ -168,7 +168,7 @@ namespace App
 		private void OpenSelectedFile()
 		{
 			string text = ServiceHolder103.Invoke(AppSettings.RecentFiles)[ConstantTable.ValueLookup(65164)];
-			bool flag = InstanceHolder68.Call(text) > ConstantTable.ValueLookup(65168);
+			bool flag = text.Length > ConstantTable.ValueLookup(65168);
 			if (flag)
 			{
 				Process process = SingletonHolder1112.Invoke(text);

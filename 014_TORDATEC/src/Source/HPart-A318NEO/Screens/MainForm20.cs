@@ -10,7 +10,7 @@ namespace App {
             if(SingletonHolder095.Invoke(this.currentTitle)) {
                 AppSettings2.CurrentFile = this.currentTitle;
                 string displayName;
-                displayName=InstanceHolder56.Invoke(this.currentTitle);
+                displayName=System.IO.Path.GetFileNameWithoutExtension(this.currentTitle);
                 try {
                     AppSettings2.CurrentPage = new PageView(this.currentTitle, FileCleaner.DefaultPath);
                     SettingsStore nameStore;
@@ -74,7 +74,7 @@ namespace App {
             }
             else {
                 string missingName;
-                missingName=InstanceHolder56.Invoke(this.currentTitle);
+                missingName=System.IO.Path.GetFileNameWithoutExtension(this.currentTitle);
                 ActionEventArgs missingFile;
                 missingFile=new ActionEventArgs(Marker05.Invoke(Localizer.Translate(Strings.GetString(47795)), Strings.GetString(22183), missingName, Strings.GetString(22183)), Localizer.Translate(Strings.GetString(58819)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65280), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65284));
                 ServiceHolder110.Call(missingFile);

@@ -139,15 +139,15 @@ namespace App
         }
         private void SetMedia(string c, string d)
         {
-            if ( InstanceHolder31.Invoke(Holder135.Apply(this.mediaPlayer), c))
+            if ( Holder135.Apply(this.mediaPlayer) != c)
             {
                 InstanceHolder52.Apply(this.mediaPlayer, c);
             }
-            if((InstanceHolder31.Invoke(SingletonHolder126.Apply(this.pictureBox), d)))
+            if((SingletonHolder126.Apply(this.pictureBox) != d))
             {
                 SingletonHolder04.Apply(this.pictureBox, d);
             }
-            if((InstanceHolder31.Invoke(Holder135.Apply(this.mediaPlayer), string.Empty)))
+            if((Holder135.Apply(this.mediaPlayer) != string.Empty))
             {
                 Marker58.Apply(this.pictureBox);
                 WillowMarker.Apply(this.mediaPlayer, ConstantTable.ValueLookup(41852) != 0);
@@ -162,7 +162,7 @@ namespace App
         {
             this.seriesItem.ValueRange = new Range<double>(this.page.Settings.Bounds.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41860)), this.page.Settings.Bounds.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41864)));
             double value = this.page.Settings.Value.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(41868));
-            this.seriesItem.Tolerance = InstanceHolder32.Call(ref value);
+            this.seriesItem.Tolerance = value.ToString();
             this.CompleteStep(ConstantTable.ValueLookup(41872) != 0);
         }
         private void MediaPlayerForm_Load(object c, System.EventArgs d)

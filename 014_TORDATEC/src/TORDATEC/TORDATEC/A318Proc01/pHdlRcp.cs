@@ -108,7 +108,7 @@ namespace App
                     string[] strArray2 = new string[ConstantTable.ValueLookup(67980)];
                     strArray2[ConstantTable.ValueLookup(67984)] = Localizer.Translate(Strings.GetString(62415));
                     strArray2[ConstantTable.ValueLookup(67988)] = Strings.GetString(22183);
-                    strArray2[ConstantTable.ValueLookup(67992)] = InstanceHolder56.Invoke(this._rcpOrgFnStr);
+                    strArray2[ConstantTable.ValueLookup(67992)] = System.IO.Path.GetFileNameWithoutExtension(this._rcpOrgFnStr);
                     strArray2[ConstantTable.ValueLookup(67996)] = Strings.GetString(22183);
                     strArray2[ConstantTable.ValueLookup(68000)] = this._rcpChgFnStr;
                     strArray2[ConstantTable.ValueLookup(68004)] = Strings.GetString(22183);

@@ -292,7 +292,7 @@ namespace App
             for (int j = ConstantTable.ValueLookup(62632); j < Files.Length; j += ConstantTable.ValueLookup(62660))
             {
                 string FileName = Files[j];
-                string[] Parts = InstanceHolder56.Invoke(FileName).Split(FileSep, (StringSplitOptions)ConstantTable.ValueLookup(62636));
+                string[] Parts = System.IO.Path.GetFileNameWithoutExtension(FileName).Split(FileSep, (StringSplitOptions)ConstantTable.ValueLookup(62636));
 
                 if (Parts.Length >= ConstantTable.ValueLookup(62640))
                 {
@@ -422,7 +422,7 @@ namespace App
 
             for (int j = ConstantTable.ValueLookup(62716); j < Files.Length; j += ConstantTable.ValueLookup(62732))
             {
-                string[] Parts = InstanceHolder56.Invoke(Files[j]).Split(FileSep, (StringSplitOptions)ConstantTable.ValueLookup(62720));
+                string[] Parts = System.IO.Path.GetFileNameWithoutExtension(Files[j]).Split(FileSep, (StringSplitOptions)ConstantTable.ValueLookup(62720));
 
                 if (Parts.Length >= ConstantTable.ValueLookup(62724))
                 {
@@ -459,7 +459,7 @@ namespace App
 
             for (int j = ConstantTable.ValueLookup(62740); j < Files.Length; j += ConstantTable.ValueLookup(62764))
             {
-                string[] Parts = InstanceHolder56.Invoke(Files[j]).Split(FileSep, (StringSplitOptions)ConstantTable.ValueLookup(62744));
+                string[] Parts = System.IO.Path.GetFileNameWithoutExtension(Files[j]).Split(FileSep, (StringSplitOptions)ConstantTable.ValueLookup(62744));
 
                 if (Parts.Length >= ConstantTable.ValueLookup(62748))
                 {

@@ -69,7 +69,7 @@ namespace App
                 {
                     this.baseFolder = Holder080.Invoke(Strings.GetString(63279), Marker59.Apply(this.contentPage));
                     this.filePath = Holder080.Invoke(this.baseFolder, Strings.GetString(21497));
-                    if (InstanceHolder31.Invoke(this.auditLog.Context, Marker59.Apply(this.contentPage)))
+                    if (this.auditLog.Context != Marker59.Apply(this.contentPage))
                     {
                         this.auditLog.ShowPage(this.baseFolder, ((ChartHost)AppSettings2.ActiveHost).FindPage(((IGalleryEvents)AppSettings2.ActiveGallery).SelectedItem));
                     }
@@ -95,7 +95,7 @@ namespace App
         {
             if (this.auditLog.Contains(this.filePath))
             {
-                if (InstanceHolder31.Invoke(this.auditLog.Context, this.filePath))
+                if (this.auditLog.Context != this.filePath)
                 {
                     this.auditLog.ShowPage(this.filePath, ((ChartHost)AppSettings2.ActiveHost).FindPage(((IGalleryEvents)AppSettings2.ActiveGallery).SelectedItem));
                     return;

@@ -362,7 +362,7 @@ namespace App
 			SeriesItem obj2 = axisItem;
 			BindingOption value2 = currentPage.AxisSetting.Option;
 			double x = value2.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7128));
-			obj2.Tolerance = InstanceHolder32.Invoke(ref x);
+			obj2.Tolerance = x.ToString();
 			SeriesItem obj3 = quantityItem;
 			Quantity value3 = currentPage.QuantitySetting.Bounds.Min;
 			double lower = value3.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(7132));
@@ -371,7 +371,7 @@ namespace App
 			SeriesItem obj4 = quantityItem;
 			value2 = currentPage.QuantitySetting.Option;
 			x = value2.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7140));
-			obj4.Tolerance = InstanceHolder32.Invoke(ref x);
+			obj4.Tolerance = x.ToString();
 			LabelSlot obj5 = schemeSlot;
 			ColorScheme value4 = currentPage.SchemeSetting.Bounds.Min;
 			double lower2 = value4.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(7144), ConstantTable.LabelLookup(7148));
@@ -380,7 +380,7 @@ namespace App
 			LabelSlot obj6 = schemeSlot;
 			value2 = currentPage.SchemeSetting.Option;
 			x = value2.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7168));
-			obj6.Tolerance = InstanceHolder32.Invoke(ref x);
+			obj6.Tolerance = x.ToString();
 			LabelSlot obj7 = pointSlot;
 			DataPoint value5 = currentPage.PointSetting.Bounds.Min;
 			double lower3 = value5.GetValue((DataPoint.StringFormat)ConstantTable.ValueLookup(7172), ConstantTable.LabelLookup(7176));
@@ -389,17 +389,17 @@ namespace App
 			LabelSlot obj8 = pointSlot;
 			value2 = currentPage.PointSetting.Option;
 			x = value2.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7196));
-			obj8.Tolerance = InstanceHolder32.Invoke(ref x);
+			obj8.Tolerance = x.ToString();
 			firstBorderItem.ValueRange = new Range<double>(currentPage.FirstBorderSetting.Bounds.Min.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(7200)), currentPage.FirstBorderSetting.Bounds.Max.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(7204)));
 			SeriesItem obj9 = firstBorderItem;
 			value2 = currentPage.FirstBorderSetting.Option;
 			x = value2.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7208));
-			obj9.Tolerance = InstanceHolder32.Invoke(ref x);
+			obj9.Tolerance = x.ToString();
 			secondBorderItem.ValueRange = new Range<double>(currentPage.SecondBorderSetting.Bounds.Min.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(7212)), currentPage.SecondBorderSetting.Bounds.Max.GetValue((BorderBinding.FieldType)ConstantTable.ValueLookup(7216)));
 			SeriesItem obj10 = secondBorderItem;
 			value2 = currentPage.SecondBorderSetting.Option;
 			x = value2.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(7220));
-			obj10.Tolerance = InstanceHolder32.Invoke(ref x);
+			obj10.Tolerance = x.ToString();
 			SetStepComplete(ConstantTable.ValueLookup(7224) != 0);
 		}
 

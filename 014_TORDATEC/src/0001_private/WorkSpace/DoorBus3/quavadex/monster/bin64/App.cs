@@ -8,7 +8,7 @@ namespace App
     {
         public static string NormalizeSeparators(string text)
         {
-            if ((text != null) && (InstanceHolder68.Invoke(text) != 0))
+            if ((text != null) && (text.Length != 0))
             {
                 return SingletonHolder006.Invoke(text, (char) ConstantTable.ValueLookup(0x13000), (char) ConstantTable.ValueLookup(0x13004));
             }

@@ -121,7 +121,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             store.Setting11 = AppSettings2.ModelName + separator + SingletonHolder1292.Invoke() + separator + date;
             ((ChartHost)AppSettings2.ActiveHost).Export(fileName);
             ReportService.ProcessSignal.WaitOne(ConstantTable.ValueLookup(50148));
-            ReportService.GetInstance().ProcessFile(InstanceHolder56.Invoke(fileName), ConstantTable.ValueLookup(50152) != 0);
+            ReportService.GetInstance().ProcessFile(System.IO.Path.GetFileNameWithoutExtension(fileName), ConstantTable.ValueLookup(50152) != 0);
             ServiceHolder091.Invoke(ReportService.ProcessSignal);
             AppSettings2.Completed = ConstantTable.ValueLookup(50156) != 0;
             pcGrp_UISizeM.PendingSave = ConstantTable.ValueLookup(50160) != 0;

@@ -197,7 +197,7 @@ namespace Program.Tests
             port.Disconnect();
             DateTime now = DateTime.Now;
             string today = string.Concat(now.Year, now.Month, now.Day);
-            string daily = Directory.GetFiles(dir, today + "*comms.log").Single();
+            string daily = Directory.GetFiles(dir, today + "comms.log").Single();
             Assert.Contains(File.ReadAllLines(daily), l => l.Contains(" RX: "));
 
             for (int day = 1; day <= 3; day++)
@@ -209,29 +209,6 @@ namespace Program.Tests
             Assert.Equal(2, MainForm.ResolveRetryCount(log, settings));
             Assert.Equal(new[] { "2019013comms.log", Path.GetFileName(daily) },
                 Directory.GetFiles(dir, "20*comms.log").Select(Path.GetFileName).OrderBy(n => n).ToArray());
-        }
-
-        // With the daily file on, the logger's file name carries the date once, also over a second start.
-        [Fact]
-        public void LoggerPrefixesTheDailyFileWithTheDateOnce()
-        {
-            string dir = NewFolder();
-            string log = Path.Combine(dir, "comms.log");
-            string settings = Settings(dir, "LogFilePath", log, "Recording", "True", "DailyFile", "True");
-            var port = new SerialTransport();
-            port.Connect(7, "9600,N,8");
-            for (int run = 0; run < 2; run++)
-            {
-                var form = new MainForm(port, log, settings);
-                form.Show();
-                Application.DoEvents();
-                Assert.True(port.Read("R2", out string reply));
-                form.Close();
-            }
-            port.Disconnect();
-            DateTime now = DateTime.Now;
-            Assert.Equal(new[] { string.Concat(now.Year, now.Month, now.Day) + "comms.log" },
-                Directory.GetFiles(dir, "*comms.log").Select(Path.GetFileName).ToArray());
         }
     }
 }

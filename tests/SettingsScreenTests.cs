@@ -98,8 +98,8 @@ namespace Program.Tests
         }
 
         // Step limits (ChartForm2, key "StepLimits") of a selected step: its boxes take no value while the step uses the
-        // global settings; "copy global" gives the step settings of its own, whose values the boxes take and save keeps;
-        // the meter panel (key "MeterPanel") edits the same settings and goes back.
+        // global settings; "copy global" gives the step settings of its own, whose values the boxes take and save keeps
+        // (pressed again, it shows and saves the global values); the meter panel (key "MeterPanel") edits the same settings and goes back.
         [Fact]
         public void StepLimitsPageSavesTheStepsOwnSettingsAndTheMeterPanelEditsThem()
         {
@@ -122,6 +122,10 @@ namespace Program.Tests
                     Assert.True(step.IsConfigured);
                     Assert.Equal(3.25, step.Configuration.Column1.Value);
                     Assert.NotSame(AppSettings2.Charts.Configuration, step.Configuration);
+                    OtherScreenTests.Click(4);
+                    Assert.Equal(AppSettings2.Charts.Configuration.Column1.Value, Field<GaugeControl>(page, "gauge1").Value);
+                    OtherScreenTests.Click(2);
+                    Assert.Equal(AppSettings2.Charts.Configuration.Column1.Value, step.Configuration.Column1.Value);
 
                     OtherScreenTests.Click(6);
                     MeterPanel meter = Assert.IsType<MeterPanel>(AppFlags.CurrentForm);
@@ -309,36 +313,6 @@ namespace Program.Tests
         private static T Field<T>(object screen, string name)
         {
             return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Static).GetValue(screen);
-        }
-
-        // Step limits' copy-global shows the document's values and saves them, not the values shown before the copy.
-        [Fact]
-        public void CopyGlobalShowsAndSavesTheGlobalValuesForAStepWithItsOwn()
-        {
-            ContentPage step = new ContentPage();
-            step.Configuration = AppSettings2.Charts.Configuration.Clone();
-            double global = AppSettings2.Charts.Configuration.Column1.Value;
-            step.Configuration.Column1 = new ColumnInfo(global + 7, ColumnInfo.Mode.SquareMillimeter);
-            AppSettings2.Charts.AddItem(step);
-            FieldInfo selected = typeof(IGalleryEvents).GetField("selectedIndex", BindingFlags.Instance | BindingFlags.NonPublic);
-            selected.SetValue(AppSettings2.Gallery, AppSettings2.Charts.ItemCount);
-            try
-            {
-                WithWindow(() =>
-                {
-                    ChartForm2 page = Open<ChartForm2>("StepLimits");
-                    Assert.Equal(global + 7, Field<GaugeControl>(page, "gauge1").Value);
-                    OtherScreenTests.Click(4);
-                    Assert.Equal(global, Field<GaugeControl>(page, "gauge1").Value);
-                    OtherScreenTests.Click(2);
-                    Assert.Equal(global, step.Configuration.Column1.Value);
-                });
-            }
-            finally
-            {
-                AppSettings2.Charts.RemoveItem(AppSettings2.Charts.ItemCount);
-                selected.SetValue(AppSettings2.Gallery, 0);
-            }
         }
 
         // The preferences page saves a copy to the step and works on a copy of the global preferences, so a revert after a

@@ -224,7 +224,8 @@ namespace Program.Tests
         }
 
         // The Timeline step's second page (the toolbar's fourth button): its frames, an edit reaches the step's frame and
-        // keeps the frame's other values (its correction range -0.5 .. 0.5 ms); the first button goes back to the first page.
+        // keeps the frame's other values (its correction range -0.5 .. 0.5 ms); insert puts a new frame at the selected one and
+        // deleting the last frame selects the one before; the first button goes back to the first page.
         [Fact]
         public void ThumbnailGalleryControlEditsTheFramesOfTheTestBoardStep()
         {
@@ -240,6 +241,16 @@ namespace Program.Tests
             Assert.Equal(delay.Value, step.Frames[0].QuantityOption.Value.Value);
             Assert.Equal(0.5, step.Frames[0].Adjust.Values.Max.GetValue(Quantity.ConditionKind.Millisecond), 6);
             Assert.True(AppSettings2.Modified);
+            ComboBox list = Field<ComboBox>(frames, "frameComboBox");
+            int count = step.Frames.Count;
+            Timeline.Frame selected = step.Frames[0];
+            Call(frames, "OnInsertClick", frames, EventArgs.Empty);
+            Assert.Equal(count + 1, step.Frames.Count);
+            Assert.Same(selected, step.Frames[1]);
+            list.SelectedIndex = count;
+            Call(frames, "OnDeleteClick", frames, EventArgs.Empty);
+            Assert.Equal(count, step.Frames.Count);
+            Assert.Equal(count - 1, list.SelectedIndex);
             ChartLayout.Strip.Items[0].PerformClick();
             Assert.True(first.Visible);
         }
@@ -393,28 +404,6 @@ namespace Program.Tests
                 Assert.Equal(inside, step.PrimaryLayout.GetValue(Quantity.ConditionKind.Second));
                 Assert.Equal(inside, primary.Value);
             }
-        }
-
-        // The frames page inserts a new frame at the selected one and, deleting the last frame, selects the one before.
-        [Fact]
-        public void ThumbnailGalleryControlInsertsAtTheSelectionAndDeletesTheLastFrame()
-        {
-            BaseForm2 first = OpenEditor("OnCommand08");
-            Timeline step = (Timeline)first.Model;
-            ChartLayout.Strip.Items[ChartLayout.Strip.Items.Count - 1].PerformClick();
-            MainForm22 editor = (MainForm22)AppFlags.CurrentForm;
-            ThumbnailGalleryControl frames = Assert.IsType<ThumbnailGalleryControl>(Field<Panel>(editor, "contentPanel").Controls.OfType<BaseForm2>().Single(p => p.Visible));
-            ComboBox list = Field<ComboBox>(frames, "frameComboBox");
-            int count = step.Frames.Count;
-            Timeline.Frame selected = step.Frames[0];
-            Call(frames, "OnInsertClick", frames, EventArgs.Empty);
-            Assert.Equal(count + 1, step.Frames.Count);
-            Assert.Same(selected, step.Frames[1]);
-            list.SelectedIndex = count;
-            Call(frames, "OnDeleteClick", frames, EventArgs.Empty);
-            Assert.Equal(count, step.Frames.Count);
-            Assert.Equal(count - 1, list.SelectedIndex);
-            ChartLayout.Strip.Items[0].PerformClick();
         }
 
         // The calculation step's mode list writes the chosen mode to the step (a mode all calculation steps share).

@@ -67,7 +67,7 @@ namespace App
                     int num = this.ToRowIndex(a);
                     string empty = string.Empty;
                     string text = Linden.ToText(ref a);
-                    string text2 = Zephyr.Concat(StringTable.GetString(3975), Linden.ToText(ref a));
+                    string text2 = string.Concat(StringTable.GetString(3975), Linden.ToText(ref a));
                     if (this.owner.TryReadCell(num, text2, text, ref empty))
                     {
                         b = this.ParseRow(a, empty);
@@ -213,7 +213,7 @@ namespace App
                         array[EmbeddedData.ReadInt32(9124)] = this.channelName;
                         array[EmbeddedData.ReadInt32(9128)] = stamp;
                         string text =
-                            Aspen
+                            string
                                 .Concat(array);
                         string empty =
                             string.Empty;
@@ -377,7 +377,7 @@ namespace App
                     int num = this.ToWideRowIndex(a);
                     string empty = string.Empty;
                     string text = Linden.ToText(ref a);
-                    string text2 = Zephyr.Concat(StringTable.GetString(4147), Linden.ToText(ref a));
+                    string text2 = string.Concat(StringTable.GetString(4147), Linden.ToText(ref a));
                     if (this.owner.TryReadCell(num, text2, text, ref empty))
                     {
                         result = this.ParseWideRow(a, empty);

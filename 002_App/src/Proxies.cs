@@ -9,27 +9,6 @@ namespace App {
         internal static string Invoke(ref double value, string format, IFormatProvider provider) { return value.ToString(format, provider); }
     }
 
-    internal static class Lumen {
-        internal static string Format(string a, string b, string c) { return string.Concat(a, b, c); }
-        internal static string Concat(string a, string b, string c) { return string.Concat(a, b, c); }
-        internal static string Invoke(string a, string b, string c) { return string.Concat(a, b, c); }
-    }
-
-    internal static class Vista {
-        internal static string Format(object a, object b, object c) { return string.Concat(a, b, c); }
-    }
-
-    internal static class Zephyr {
-        internal static string Format(string a, string b) { return string.Concat(a, b); }
-        internal static string Concat(string a, string b) { return string.Concat(a, b); }
-        internal static string Invoke(string a, string b) { return string.Concat(a, b); }
-    }
-
-    internal static class Aspen {
-        internal static string Invoke(string[] values) { return string.Concat(values); }
-        internal static string Concat(string[] values) { return string.Concat(values); }
-    }
-
     internal static class Linden {
         internal static string Format(ref uint value) { return value.ToString(); }
         internal static string Invoke(ref uint value) { return value.ToString(); }

@@ -17,7 +17,7 @@ namespace App
 					string prefix = Wisp.Format(ref commandId);
 					string name = this.sheetName;
 					double number = value.GetValue((LabeledOffset.LabeledOffsetKind)EmbeddedData.ReadInt32(12160));
-					string command = Lumen.Format(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12164)), this.owner.InvariantCulture));
+					string command = string.Concat(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12164)), this.owner.InvariantCulture));
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12168);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6602), command, ref response))
@@ -52,7 +52,7 @@ namespace App
 					string prefix = Wisp.Format(ref commandId);
 					string name = this.sheetName;
 					double number = value.GetValue((NamedOffset.NamedOffsetKind)EmbeddedData.ReadInt32(12196));
-					string command = Lumen.Format(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12200)), this.owner.InvariantCulture));
+					string command = string.Concat(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12200)), this.owner.InvariantCulture));
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12204);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6637), command, ref response))
@@ -87,7 +87,7 @@ namespace App
 					string prefix = Wisp.Format(ref commandId);
 					string name = this.sheetName;
 					double number = value.GetValue((NamedOffset.NamedOffsetKind)EmbeddedData.ReadInt32(12232));
-					string command = Lumen.Format(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12236)), this.owner.InvariantCulture));
+					string command = string.Concat(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12236)), this.owner.InvariantCulture));
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12240);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6674), command, ref response))
@@ -122,7 +122,7 @@ namespace App
 					string prefix = Wisp.Format(ref commandId);
 					string name = this.sheetName;
 					double number = value.GetValue((CodedOffset.CodedOffsetKind)EmbeddedData.ReadInt32(12268));
-					string command = Lumen.Format(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12272)), this.owner.InvariantCulture));
+					string command = string.Concat(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12272)), this.owner.InvariantCulture));
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12276);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6713), command, ref response))
@@ -157,7 +157,7 @@ namespace App
 					string prefix = Wisp.Format(ref commandId);
 					string name = this.sheetName;
 					double number = value.GetValue((LabeledOffset.LabeledOffsetKind)EmbeddedData.ReadInt32(12304));
-					string command = Lumen.Format(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12308)), this.owner.InvariantCulture));
+					string command = string.Concat(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12308)), this.owner.InvariantCulture));
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12312);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6736), command, ref response)       && ConfigBase.TrySplit(response, ref parts) && parts.Length == EmbeddedData.ReadInt32(12316))
@@ -189,7 +189,7 @@ namespace App
 					string prefix = Wisp.Format(ref commandId);
 					string name = this.sheetName;
 					int rawValue = (int)(uint)value;
-					string command = Lumen.Format(prefix, name, Wisp.Format(ref rawValue));
+					string command = string.Concat(prefix, name, Wisp.Format(ref rawValue));
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12344);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6771), command, ref response))
@@ -224,7 +224,7 @@ namespace App
 					string prefix = Wisp.Format(ref commandId);
 					string name = this.sheetName;
 					int rawValue = (int)(uint)value;
-					string command = Lumen.Format(prefix, name, Wisp.Format(ref rawValue));
+					string command = string.Concat(prefix, name, Wisp.Format(ref rawValue));
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12376);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6812), command, ref response))

@@ -150,7 +150,7 @@ namespace App
 						string arg1 = Wisp.Format(ref idx);
 						string arg2 = label;
 						double _arg3 = index2.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(4988));
-						string arg3 = Lumen.Format(arg1, arg2, Ledger.Format(ref _arg3, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(4992)), NumberParser.InvariantCulture));
+						string arg3 = string.Concat(arg1, arg2, Ledger.Format(ref _arg3, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(4992)), NumberParser.InvariantCulture));
 						arg = string.Empty;
 						commands = StringTable.GetString(291);
 						length = EmbeddedData.ReadInt32(4996);
@@ -197,7 +197,7 @@ namespace App
 						string arg1 = Wisp.Format(ref idx);
 						string arg2 = label;
 						double _arg3 = index2.GetValue((IndexedOffset.IndexedOffsetKind)EmbeddedData.ReadInt32(5048));
-						string arg3 = Lumen.Format(arg1, arg2, Ledger.Format(ref _arg3, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5052)), NumberParser.InvariantCulture));
+						string arg3 = string.Concat(arg1, arg2, Ledger.Format(ref _arg3, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5052)), NumberParser.InvariantCulture));
 						arg = string.Empty;
 						commands = StringTable.GetString(291);
 						length = EmbeddedData.ReadInt32(5056);
@@ -292,7 +292,7 @@ namespace App
 						string arg1 = Wisp.Format(ref idx);
 						string arg2 = label;
 						double _arg3 = index2.GetValue((Cell.KindedOffsetKind)EmbeddedData.ReadInt32(5140));
-						string arg3 = Lumen.Format(arg1, arg2, Ledger.Format(ref _arg3, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5144)), NumberParser.InvariantCulture));
+						string arg3 = string.Concat(arg1, arg2, Ledger.Format(ref _arg3, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5144)), NumberParser.InvariantCulture));
 						arg = string.Empty;
 						commands = StringTable.GetString(424);
 						length = EmbeddedData.ReadInt32(5148);

@@ -25,7 +25,7 @@ namespace App
                         string arg = Ledger.Invoke(ref num, StringTable.GetString(4493), Frame.InvariantCulture);
                         string arg2 = StringTable.GetString(4502);
                         double num2 = (double)b.GetValue((Gauge2.ShortOffsetKind)EmbeddedData.ReadInt32(10000));
-                        value = Lumen.Invoke(arg, arg2, Ledger.Invoke(ref num2, StringTable.GetString(4493), Frame.InvariantCulture));
+                        value = string.Concat(arg, arg2, Ledger.Invoke(ref num2, StringTable.GetString(4493), Frame.InvariantCulture));
                         text = string.Empty;
                         id = EmbeddedData.ReadInt32(10004);
                         if (Frame.TryQuery(id, StringTable.GetString(4507), value, out text))
@@ -186,7 +186,7 @@ namespace App
                         num = EmbeddedData.ReadInt32(10072);
                     }
                     string value2 = value ? StringTable.GetString(608) : StringTable.GetString(605);
-                    value2 = Lumen.Invoke(value2, Label, Wisp.Invoke(ref num));
+                    value2 = string.Concat(value2, Label, Wisp.Invoke(ref num));
                     string text = string.Empty;
                     string arg = StringTable.GetString(4764);
                     int id = EmbeddedData.ReadInt32(10076);
@@ -292,7 +292,7 @@ namespace App
                 bool result = EmbeddedData.ReadInt32(10144) != 0;
                 if (!state.commandId.Accepts(a))
                 {
-                    throw Hazel.Invoke(StringTable.GetString(4858), Lumen.Invoke(StringTable.GetString(4873), Linden.Invoke(ref a), StringTable.GetString(4888)));
+                    throw Hazel.Invoke(StringTable.GetString(4858), string.Concat(StringTable.GetString(4873), Linden.Invoke(ref a), StringTable.GetString(4888)));
                 }
                 if (Meadow.Invoke(b))
                 {
@@ -303,9 +303,9 @@ namespace App
                 {
                     if (i != 0)
                     {
-                        text = Zephyr.Invoke(text, StringTable.GetString(2641));
+                        text = string.Concat(text, StringTable.GetString(2641));
                     }
-                    text = Zephyr.Invoke(text, ObjectFormatter.Invoke(c[i], StringTable.GetString(4946)));
+                    text = string.Concat(text, ObjectFormatter.Invoke(c[i], StringTable.GetString(4946)));
                 }
                 uint id = (uint)EmbeddedData.ReadInt32(10156) + a - (uint)EmbeddedData.ReadInt32(10160);
                 string[] array = new string[EmbeddedData.ReadInt32(10164)];
@@ -319,7 +319,7 @@ namespace App
                 reference4 = b;
                 ref string reference5 = ref array[EmbeddedData.ReadInt32(10184)];
                 reference5 = StringTable.GetString(4954);
-                string arg = Aspen.Invoke(array);
+                string arg = string.Concat(array);
                 string text2 = string.Empty;
                 string[] values = default;
                 result = owner.TryQuery((int)id, arg, text, out text2);

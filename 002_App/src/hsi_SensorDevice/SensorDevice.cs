@@ -232,7 +232,7 @@ namespace App
                         int modeValue = (int)value;
                         string cmd = IntegerFormatter.Format(ref modeValue, StringTable.GetString(3717));
                         string rValue = string.Empty;
-                        string cmdName = Zephyr.Format(StringTable.GetString(3722), Kestrel.ToText((object)value));
+                        string cmdName = string.Concat(StringTable.GetString(3722), Kestrel.ToText((object)value));
                         int addr = EmbeddedData.ReadInt32(8564);
                         string val = null;
                         if( device.TryReadCell(addr, cmdName, cmd, ref rValue) && ConfigurationBase.TryExtractValue(rValue, ref val) )

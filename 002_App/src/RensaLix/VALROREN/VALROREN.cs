@@ -29,7 +29,7 @@ namespace App
                     {
                         stateText = StringTable.GetString(608);
                     }
-                    command = Lumen.Format(channelText, name, stateText);
+                    command = string.Concat(channelText, name, stateText);
                     reply = string.Empty;
                     mode = EmbeddedData.ReadInt32(11488);
                     if (owner.TryReadCell(mode, StringTable.GetString(6092), command, ref reply))
@@ -264,9 +264,9 @@ namespace App
                         string modeText = Wisp.Format(ref modeValue);
                         string name = prefix;
                         int slotValue = (int)slot;
-                        command = Lumen.Format(modeText, name, Wisp.Format(ref slotValue));
+                        command = string.Concat(modeText, name, Wisp.Format(ref slotValue));
                         reply = string.Empty;
-                        query = Lumen.Format(StringTable.GetString(6186), labels[(int)slot], StringTable.GetString(4954));
+                        query = string.Concat(StringTable.GetString(6186), labels[(int)slot], StringTable.GetString(4954));
                         if (mode == SelectorMode.All)
                         {
                             query = StringTable.GetString(6215);

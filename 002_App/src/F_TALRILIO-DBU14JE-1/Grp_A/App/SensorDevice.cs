@@ -29,7 +29,7 @@ namespace App
             return;
           int num = EmbeddedData.ReadInt32(10524);
           string text = string.Empty;
-          if (!this.owner.TryQuery(num, StringTable.GetString(5335), Zephyr.Format(StringTable.GetString(5388), value), out text) || !ConfigBase.TryExtractValue(text, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5335), string.Concat(StringTable.GetString(5388), value), out text) || !ConfigBase.TryExtractValue(text, out string reply))
             return;
           this.currency = reply;
         }
@@ -43,7 +43,7 @@ namespace App
             return;
           int num = EmbeddedData.ReadInt32(10528);
           string text = string.Empty;
-          if (!this.owner.TryQuery(num, StringTable.GetString(5393), Zephyr.Format(StringTable.GetString(5466), value), out text) || !ConfigBase.TryExtractValue(text, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5393), string.Concat(StringTable.GetString(5466), value), out text) || !ConfigBase.TryExtractValue(text, out string reply))
             return;
           this.reference = reply;
         }
@@ -57,7 +57,7 @@ namespace App
             return;
           int num = EmbeddedData.ReadInt32(10532);
           string text = string.Empty;
-          if (!this.owner.TryQuery(num, StringTable.GetString(5471), Zephyr.Format(StringTable.GetString(5520), value), out text) || !ConfigBase.TryExtractValue(text, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5471), string.Concat(StringTable.GetString(5520), value), out text) || !ConfigBase.TryExtractValue(text, out string reply))
             return;
           this.note = reply;
         }
@@ -156,12 +156,12 @@ namespace App
               if (index < b.Length)
               {
                 double value = b[index].GetValue((Column.TypedOffsetKind) EmbeddedData.ReadInt32(10616), EmbeddedData.ReadInt32(10620));
-                empty2 = Lumen.Concat(empty2, StringTable.GetString(2641), Ledger.FormatDouble(ref value, StringTable.GetString(5695), this.owner.InvariantCulture));
+                empty2 = string.Concat(empty2, StringTable.GetString(2641), Ledger.FormatDouble(ref value, StringTable.GetString(5695), this.owner.InvariantCulture));
               }
               else
-                empty2 = Lumen.Concat(empty2, StringTable.GetString(2641), Ledger.FormatDouble(ref result, StringTable.GetString(5695), this.owner.InvariantCulture));
+                empty2 = string.Concat(empty2, StringTable.GetString(2641), Ledger.FormatDouble(ref result, StringTable.GetString(5695), this.owner.InvariantCulture));
             }
-            string str = Lumen.Concat(empty2, StringTable.GetString(2641), Topaz.Format(ref a, this.dateFormat));
+            string str = string.Concat(empty2, StringTable.GetString(2641), Topaz.Format(ref a, this.dateFormat));
             if (this.owner.TryQuery(num1, StringTable.GetString(5704), str, out empty1) && ConfigBase.TryExtractValue(empty1, out string reply))
               flag = this.TryParseSeries(reply);
           }

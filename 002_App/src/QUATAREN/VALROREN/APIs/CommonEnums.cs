@@ -298,10 +298,10 @@ namespace App
 					string indexText = Linden.Format(ref rawIndex);
 					string prefixText = this.prefix;
 					uint rawFlag = (uint)flag;
-					request = Lumen.Concat(indexText, prefixText, Linden.Format(ref rawFlag));
+					request = string.Concat(indexText, prefixText, Linden.Format(ref rawFlag));
 					response = string.Empty;
 					num = EmbeddedData.ReadInt32(11404);
-					if (this.owner.TryReadCell(num, Lumen.Concat(StringTable.GetString(5946), Kestrel.AsText(index), StringTable.GetString(5999)), request, ref response))
+					if (this.owner.TryReadCell(num, string.Concat(StringTable.GetString(5946), Kestrel.AsText(index), StringTable.GetString(5999)), request, ref response))
 					{
 						if (ConfigBase.TrySplit(response, ref array) && array.Length == EmbeddedData.ReadInt32(11408))
 						{
@@ -323,7 +323,7 @@ namespace App
 				bool result = EmbeddedData.ReadInt32(11428) != 0;
 				string arg = StringTable.GetString(605);
 				uint rawFlag = (uint)flag;
-				string text = Lumen.Concat(arg, this.prefix, Linden.Format(ref rawFlag));
+				string text = string.Concat(arg, this.prefix, Linden.Format(ref rawFlag));
 				string response = string.Empty;
 				int num = EmbeddedData.ReadInt32(11432);
 				string[] array = default(string[]);
@@ -367,7 +367,7 @@ namespace App
 					string slotText = Linden.Format(ref slot);
 					string prefixText = this.prefix;
 					uint rawCode = (uint)code;
-					string request = Lumen.Concat(slotText, prefixText, Linden.Format(ref rawCode));
+					string request = string.Concat(slotText, prefixText, Linden.Format(ref rawCode));
 					response = string.Empty;
 					num = EmbeddedData.ReadInt32(11464);
 					if (this.owner.TryReadCell(num, StringTable.GetString(6051), request, ref response) && ConfigBase.TrySplit(response, ref array) && array.Length == EmbeddedData.ReadInt32(11468))

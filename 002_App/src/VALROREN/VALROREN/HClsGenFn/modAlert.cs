@@ -16,7 +16,7 @@ namespace App
                         var manage_id = Wisp.Format(ref index);
                         var file_key = this.label;
                         double log_id = alerts.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5540));
-                        var file_path = Lumen.Format(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5544)), this.owner.InvariantCulture));
+                        var file_path = string.Concat(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5544)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(995);
@@ -74,7 +74,7 @@ namespace App
                         var manage_id = Wisp.Format(ref index);
                         var file_key = this.label;
                         double log_id = alerts.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5600));
-                        var file_path = Lumen.Format(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5604)), this.owner.InvariantCulture));
+                        var file_path = string.Concat(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5604)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1052);
@@ -134,7 +134,7 @@ namespace App
                         var manage_id = Wisp.Format(ref index);
                         var file_key = this.label;
                         double log_id = alerts.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5672));
-                        var file_path = Lumen.Format(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5676)), this.owner.InvariantCulture));
+                        var file_path = string.Concat(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5676)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1105);
@@ -193,7 +193,7 @@ namespace App
                         var manage_id = Wisp.Format(ref index);
                         var file_key = this.label;
                         double log_id = alerts.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5732));
-                        var file_path = Lumen.Format(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5736)), this.owner.InvariantCulture));
+                        var file_path = string.Concat(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5736)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1146);
@@ -252,7 +252,7 @@ namespace App
                         var manage_id = Wisp.Format(ref index);
                         var file_key = this.label;
                         double log_id = alerts.GetValue((Counter.SizedOffsetKind)EmbeddedData.ReadInt32(5792));
-                        var file_path = Lumen.Format(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5796)), this.owner.InvariantCulture));
+                        var file_path = string.Concat(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5796)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1179);
@@ -311,7 +311,7 @@ namespace App
                         var manage_id = Wisp.Format(ref index);
                         var file_key = this.label;
                         double log_id = alerts.GetValue((LongOffset.LongOffsetKind)EmbeddedData.ReadInt32(5852));
-                        var file_path = Lumen.Format(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5856)), this.owner.InvariantCulture));
+                        var file_path = string.Concat(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5856)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1218);

@@ -151,7 +151,7 @@ namespace App
                         string addressText = Wisp.Format(ref addressCode);
                         string channelLabel = label;
                         double value = channel.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5200));
-                        string formatted = Lumen.Format(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5204)), NumberParser.InvariantCulture));
+                        string formatted = string.Concat(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5204)), NumberParser.InvariantCulture));
                         string response = "";
                         string query = StringTable.GetString(491);
                         int readMode = EmbeddedData.ReadInt32(5208);
@@ -195,7 +195,7 @@ namespace App
                         string addressText = Wisp.Format(ref addressCode);
                         string channelLabel = label;
                         double value = column.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5260));
-                        string formatted = Lumen.Format(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5264)), NumberParser.InvariantCulture));
+                        string formatted = string.Concat(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5264)), NumberParser.InvariantCulture));
                         string response = "";
                         string query = StringTable.GetString(552);
                         int readMode = EmbeddedData.ReadInt32(5268);
@@ -239,7 +239,7 @@ namespace App
                         string addressText = Wisp.Format(ref addressCode);
                         string channelLabel = label;
                         double value = channel.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5420));
-                        string formatted = Lumen.Format(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5424)), NumberParser.InvariantCulture));
+                        string formatted = string.Concat(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5424)), NumberParser.InvariantCulture));
                         string response = "";
                         string query = StringTable.GetString(889);
                         int readMode = EmbeddedData.ReadInt32(5428);
@@ -283,7 +283,7 @@ namespace App
                         string addressText = Wisp.Format(ref addressCode);
                         string channelLabel = label;
                         double value = channel.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5480));
-                        string formatted = Lumen.Format(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5484)), NumberParser.InvariantCulture));
+                        string formatted = string.Concat(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5484)), NumberParser.InvariantCulture));
                         string response = "";
                         string query = StringTable.GetString(942);
                         int readMode = EmbeddedData.ReadInt32(5488);

@@ -71,10 +71,10 @@ namespace App
                     for (int index = EmbeddedData.ReadInt32(5916); index < (uint)((int)this.blockCount 
                                     - EmbeddedData.ReadInt32(5924)); index = (index + EmbeddedData.ReadInt32(5920)))
                     {
-                        joined = Lumen.Invoke(joined, (days[index] 
+                        joined = string.Concat(joined, (days[index] 
                                             ? StringTable.GetString(608) : StringTable.GetString(605)), this.label);
                     }
-                    joined = Zephyr.Invoke(joined, (days[(uint)((int)this.blockCount 
+                    joined = string.Concat(joined, (days[(uint)((int)this.blockCount 
                                         - EmbeddedData.ReadInt32(5928))] 
                                     ? StringTable.GetString(608) : StringTable.GetString(605)));
                     string response = string.Empty;
@@ -119,10 +119,10 @@ namespace App
                     for (int index = EmbeddedData.ReadInt32(5956); index < (uint)((int)this.blockCount 
                                     - EmbeddedData.ReadInt32(5964)); index = (index + EmbeddedData.ReadInt32(5960)))
                     {
-                        joined = Lumen.Invoke(joined, (days[index] 
+                        joined = string.Concat(joined, (days[index] 
                                             ? StringTable.GetString(608) : StringTable.GetString(605)), this.label);
                     }
-                    joined = Zephyr.Invoke(joined, (days[(uint)((int)this.blockCount 
+                    joined = string.Concat(joined, (days[(uint)((int)this.blockCount 
                                         - EmbeddedData.ReadInt32(5968))] 
                                     ? StringTable.GetString(608) : StringTable.GetString(605)));
                     string response = string.Empty;
@@ -167,10 +167,10 @@ namespace App
                     for (int index = EmbeddedData.ReadInt32(5996); index < (uint)((int)this.blockCount 
                                     - EmbeddedData.ReadInt32(6004)); index = (index + EmbeddedData.ReadInt32(6000)))
                     {
-                        joined = Lumen.Invoke(joined, (days[index] 
+                        joined = string.Concat(joined, (days[index] 
                                             ? StringTable.GetString(608) : StringTable.GetString(605)), this.label);
                     }
-                    joined = Zephyr.Invoke(joined, (days[(uint)((int)this.blockCount 
+                    joined = string.Concat(joined, (days[(uint)((int)this.blockCount 
                                         - EmbeddedData.ReadInt32(6008))] 
                                     ? StringTable.GetString(608) : StringTable.GetString(605)));
                     string response = string.Empty;
@@ -298,7 +298,7 @@ namespace App
                 {
                     string format = StringTable.GetString(1706);
                     uint code = ((uint)(target));
-                    argument = Lumen.Invoke(format, Linden.Invoke(ref code), StringTable.GetString(1717));
+                    argument = string.Concat(format, Linden.Invoke(ref code), StringTable.GetString(1717));
                 }
                 string command = StringTable.GetString(1722);
                 int channelId = EmbeddedData.ReadInt32(6060);
@@ -327,7 +327,7 @@ namespace App
                 {
                     string format = StringTable.GetString(1706);
                     double code = cell.GetValue((Cell.KindedOffsetKind)EmbeddedData.ReadInt32(6092));
-                    argument = Lumen.Invoke(format, DoubleFormatter.Invoke(ref code, StringTable.GetString(1783)), StringTable.GetString(1717));
+                    argument = string.Concat(format, DoubleFormatter.Invoke(ref code, StringTable.GetString(1783)), StringTable.GetString(1717));
                 }
                 string command = StringTable.GetString(1722);
                 int channelId = EmbeddedData.ReadInt32(6096);

@@ -10,7 +10,7 @@ namespace App
             {
                 this.owner = a;
                 this.entries = new SensorDevice.ChannelBuffer2.Sample[EmbeddedData.ReadInt32(9160)];
-                this.channelName = TextConverter.ToText(ref this.owner.Separators[EmbeddedData.ReadInt32(9164)]);
+                this.channelName = this.owner.Separators[EmbeddedData.ReadInt32(9164)].ToString();
             }
             private ChannelBuffer2()
             {
@@ -66,8 +66,8 @@ namespace App
                 {
                     int num = this.ToRowIndex(a);
                     string empty = string.Empty;
-                    string text = Linden.ToText(ref a);
-                    string text2 = string.Concat(StringTable.GetString(3975), Linden.ToText(ref a));
+                    string text = a.ToString();
+                    string text2 = string.Concat(StringTable.GetString(3975), a.ToString());
                     if (this.owner.TryReadCell(num, text2, text, ref empty))
                     {
                         b = this.ParseRow(a, empty);
@@ -198,16 +198,15 @@ namespace App
                         System.DateTime minValue = Fennel
                             .Now();
                         string
-                            stamp = Topaz
-                                .Format(ref
-                                    minValue,
+                            stamp = minValue
+                                .ToString(
                                     StringTable
                                         .GetString(4020));
                         string[] array = new
                             string[EmbeddedData.ReadInt32(9104)];
-                        array[EmbeddedData.ReadInt32(9108)] = Linden.ToText(ref a);
+                        array[EmbeddedData.ReadInt32(9108)] = a.ToString();
                         array[EmbeddedData.ReadInt32(9112)] = this.channelName;
-                        array[EmbeddedData.ReadInt32(9116)] = Ledger.Format(ref b,
+                        array[EmbeddedData.ReadInt32(9116)] = b.ToString(
                             CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(9120)),
                             this.owner.InvariantCulture);
                         array[EmbeddedData.ReadInt32(9124)] = this.channelName;
@@ -376,8 +375,8 @@ namespace App
                 {
                     int num = this.ToWideRowIndex(a);
                     string empty = string.Empty;
-                    string text = Linden.ToText(ref a);
-                    string text2 = string.Concat(StringTable.GetString(4147), Linden.ToText(ref a));
+                    string text = a.ToString();
+                    string text2 = string.Concat(StringTable.GetString(4147), a.ToString());
                     if (this.owner.TryReadCell(num, text2, text, ref empty))
                     {
                         result = this.ParseWideRow(a, empty);

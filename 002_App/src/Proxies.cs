@@ -3,55 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 
 namespace App {
-    internal static class Ledger {
-        internal static string Format(ref double value, string format, IFormatProvider provider) { return value.ToString(format, provider); }
-        internal static string FormatDouble(ref double value, string format, IFormatProvider provider) { return value.ToString(format, provider); }
-        internal static string Invoke(ref double value, string format, IFormatProvider provider) { return value.ToString(format, provider); }
-    }
-
-    internal static class Linden {
-        internal static string Format(ref uint value) { return value.ToString(); }
-        internal static string Invoke(ref uint value) { return value.ToString(); }
-        internal static string ToText(ref uint value) { return value.ToString(); }
-    }
-
-    internal static class Wisp {
-        internal static string Format(ref int value) { return value.ToString(); }
-        internal static string Invoke(ref int value) { return value.ToString(); }
-    }
-
-    internal static class Nook {
-        internal static string Invoke(ref uint value, string format) { return value.ToString(format); }
-    }
-
-    internal static class IntegerFormatter {
-        internal static string Format(ref uint value, string format) { return value.ToString(format); }
-        internal static string Format(ref int value, string format) { return value.ToString(format); }
-    }
-
-    internal static class DoubleFormatter {
-        internal static string Invoke(ref double value, string format) { return value.ToString(format); }
-    }
-
-    internal static class Topaz {
-        internal static string Format(ref DateTime value, string format) { return value.ToString(format); }
-    }
-
-    internal static class ObjectFormatter {
-        internal static string Invoke(Enum value, string format) { return value.ToString(format); }
-    }
-
-    internal static class Kestrel {
-        internal static string ToText(object value) { return value.ToString(); }
-        internal static string AsText(object value) { return value.ToString(); }
-    }
-
-    internal static class TextConverter {
-        internal static string ToText<T>(ref T value) { return value.ToString(); }
-        internal static string Format<T>(ref T value) { return value.ToString(); }
-        internal static string Decode<T>(ref T value) { return value.ToString(); }
-    }
-
     internal static class CultureInfoHolder {
         /// <summary>The fixed-point format with the given number of decimals.</summary>
         internal static string GetFormat(int digits) { return "F" + digits.ToString(CultureInfo.InvariantCulture); }

@@ -14,10 +14,10 @@ namespace App
 				if (this.lookups.Widths.Update(value))
 				{
 					int commandId = EmbeddedData.ReadInt32(12156);
-					string prefix = Wisp.Format(ref commandId);
+					string prefix = commandId.ToString();
 					string name = this.sheetName;
 					double number = value.GetValue((LabeledOffset.LabeledOffsetKind)EmbeddedData.ReadInt32(12160));
-					string command = string.Concat(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12164)), this.owner.InvariantCulture));
+					string command = string.Concat(prefix, name, number.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12164)), this.owner.InvariantCulture));
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12168);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6602), command, ref response))
@@ -49,10 +49,10 @@ namespace App
 				if (this.lookups.Weights.Update(value))
 				{
 					int commandId = EmbeddedData.ReadInt32(12192);
-					string prefix = Wisp.Format(ref commandId);
+					string prefix = commandId.ToString();
 					string name = this.sheetName;
 					double number = value.GetValue((NamedOffset.NamedOffsetKind)EmbeddedData.ReadInt32(12196));
-					string command = string.Concat(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12200)), this.owner.InvariantCulture));
+					string command = string.Concat(prefix, name, number.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12200)), this.owner.InvariantCulture));
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12204);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6637), command, ref response))
@@ -84,10 +84,10 @@ namespace App
 				if (this.lookups.Quantities.Update(value))
 				{
 					int commandId = EmbeddedData.ReadInt32(12228);
-					string prefix = Wisp.Format(ref commandId);
+					string prefix = commandId.ToString();
 					string name = this.sheetName;
 					double number = value.GetValue((NamedOffset.NamedOffsetKind)EmbeddedData.ReadInt32(12232));
-					string command = string.Concat(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12236)), this.owner.InvariantCulture));
+					string command = string.Concat(prefix, name, number.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12236)), this.owner.InvariantCulture));
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12240);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6674), command, ref response))
@@ -119,10 +119,10 @@ namespace App
 				if (this.lookups.Ratios.Update(value))
 				{
 					int commandId = EmbeddedData.ReadInt32(12264);
-					string prefix = Wisp.Format(ref commandId);
+					string prefix = commandId.ToString();
 					string name = this.sheetName;
 					double number = value.GetValue((CodedOffset.CodedOffsetKind)EmbeddedData.ReadInt32(12268));
-					string command = string.Concat(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12272)), this.owner.InvariantCulture));
+					string command = string.Concat(prefix, name, number.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12272)), this.owner.InvariantCulture));
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12276);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6713), command, ref response))
@@ -154,10 +154,10 @@ namespace App
 				if (this.lookups.Depths.Update(value))
 				{
 					int commandId = EmbeddedData.ReadInt32(12300);
-					string prefix = Wisp.Format(ref commandId);
+					string prefix = commandId.ToString();
 					string name = this.sheetName;
 					double number = value.GetValue((LabeledOffset.LabeledOffsetKind)EmbeddedData.ReadInt32(12304));
-					string command = string.Concat(prefix, name, Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12308)), this.owner.InvariantCulture));
+					string command = string.Concat(prefix, name, number.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12308)), this.owner.InvariantCulture));
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12312);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6736), command, ref response)       && ConfigBase.TrySplit(response, ref parts) && parts.Length == EmbeddedData.ReadInt32(12316))
@@ -186,10 +186,10 @@ namespace App
 				if ((uint)value == 0u || EmbeddedData.ReadInt32(12336) == (int)(uint)value)
 				{
 					int commandId = EmbeddedData.ReadInt32(12340);
-					string prefix = Wisp.Format(ref commandId);
+					string prefix = commandId.ToString();
 					string name = this.sheetName;
 					int rawValue = (int)(uint)value;
-					string command = string.Concat(prefix, name, Wisp.Format(ref rawValue));
+					string command = string.Concat(prefix, name, rawValue.ToString());
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12344);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6771), command, ref response))
@@ -221,10 +221,10 @@ namespace App
 				if (EmbeddedData.ReadInt32(12364) == (int)(uint)value || EmbeddedData.ReadInt32(12368) == (int)(uint)value)
 				{
 					int commandId = EmbeddedData.ReadInt32(12372);
-					string prefix = Wisp.Format(ref commandId);
+					string prefix = commandId.ToString();
 					string name = this.sheetName;
 					int rawValue = (int)(uint)value;
-					string command = string.Concat(prefix, name, Wisp.Format(ref rawValue));
+					string command = string.Concat(prefix, name, rawValue.ToString());
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12376);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6812), command, ref response))
@@ -256,7 +256,7 @@ namespace App
 				if ((uint)value == 0u || EmbeddedData.ReadInt32(12396) == (int)(uint)value || EmbeddedData.ReadInt32(12400) == (int)(uint)value)
 				{
 					int rawValue = (int)(uint)value;
-					string command = Wisp.Format(ref rawValue);
+					string command = rawValue.ToString();
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12404);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6841), command, ref response))
@@ -283,7 +283,7 @@ namespace App
 				if (this.lookups.Rates.Update(value))
 				{
 					double number = value.GetValue((Accumulator.SlotMode)EmbeddedData.ReadInt32(12416));
-					string command = Ledger.Format(ref number, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12420)), this.owner.InvariantCulture);
+					string command = number.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(12420)), this.owner.InvariantCulture);
 					string response = string.Empty;
 					int channel = EmbeddedData.ReadInt32(12424);
 					if (this.owner.TryReadCell(channel, StringTable.GetString(6888), command, ref response))

@@ -117,7 +117,7 @@ namespace App
 					if ((uint)value == 0u || (int)(uint)value == EmbeddedData.ReadInt32(4968))
 					{
 						uint command = (uint)value;
-						string strCommand = Linden.Format(ref command);
+						string strCommand = command.ToString();
 						string ret = string.Empty;
 						string commands = StringTable.GetString(244);
 						int stn = EmbeddedData.ReadInt32(4972);
@@ -147,10 +147,10 @@ namespace App
 					if (this.block.Tolerance.Validate(index2))
 					{
 						int idx = (int)index;
-						string arg1 = Wisp.Format(ref idx);
+						string arg1 = idx.ToString();
 						string arg2 = label;
 						double _arg3 = index2.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(4988));
-						string arg3 = string.Concat(arg1, arg2, Ledger.Format(ref _arg3, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(4992)), NumberParser.InvariantCulture));
+						string arg3 = string.Concat(arg1, arg2, _arg3.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(4992)), NumberParser.InvariantCulture));
 						arg = string.Empty;
 						commands = StringTable.GetString(291);
 						length = EmbeddedData.ReadInt32(4996);
@@ -194,10 +194,10 @@ namespace App
 					if (this.block.Offset.Validate(index2))
 					{
 						int idx = (int)index;
-						string arg1 = Wisp.Format(ref idx);
+						string arg1 = idx.ToString();
 						string arg2 = label;
 						double _arg3 = index2.GetValue((IndexedOffset.IndexedOffsetKind)EmbeddedData.ReadInt32(5048));
-						string arg3 = string.Concat(arg1, arg2, Ledger.Format(ref _arg3, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5052)), NumberParser.InvariantCulture));
+						string arg3 = string.Concat(arg1, arg2, _arg3.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5052)), NumberParser.InvariantCulture));
 						arg = string.Empty;
 						commands = StringTable.GetString(291);
 						length = EmbeddedData.ReadInt32(5056);
@@ -234,7 +234,7 @@ namespace App
 					if (this.block.MinValue.Validate(value))
 					{
 						double _val1 = value.GetValue((LabeledOffset.LabeledOffsetKind)EmbeddedData.ReadInt32(5096));
-						string strVal1 = Ledger.Format(ref _val1, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5100)), NumberParser.InvariantCulture);
+						string strVal1 = _val1.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5100)), NumberParser.InvariantCulture);
 						string ret = string.Empty;
 						string commands = StringTable.GetString(336);
 						int stn = EmbeddedData.ReadInt32(5104);
@@ -258,7 +258,7 @@ namespace App
 					if (this.block.MaxValue.Validate(value))
 					{
 						double _val1 = value.GetValue((LabeledOffset.LabeledOffsetKind)EmbeddedData.ReadInt32(5112));
-						string strVal1 = Ledger.Format(ref _val1, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5116)), NumberParser.InvariantCulture);
+						string strVal1 = _val1.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5116)), NumberParser.InvariantCulture);
 						string ret = string.Empty;
 						string commands = StringTable.GetString(375);
 						int stn = EmbeddedData.ReadInt32(5120);
@@ -289,10 +289,10 @@ namespace App
 					if (this.block.Calibration.Validate(index2))
 					{
 						int idx = (int)index;
-						string arg1 = Wisp.Format(ref idx);
+						string arg1 = idx.ToString();
 						string arg2 = label;
 						double _arg3 = index2.GetValue((Cell.KindedOffsetKind)EmbeddedData.ReadInt32(5140));
-						string arg3 = string.Concat(arg1, arg2, Ledger.Format(ref _arg3, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5144)), NumberParser.InvariantCulture));
+						string arg3 = string.Concat(arg1, arg2, _arg3.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5144)), NumberParser.InvariantCulture));
 						arg = string.Empty;
 						commands = StringTable.GetString(424);
 						length = EmbeddedData.ReadInt32(5148);

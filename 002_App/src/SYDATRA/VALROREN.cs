@@ -22,10 +22,10 @@ namespace App
                     if (WindowState.Bounds.Accepts(b))
                     {
                         double num = (double)a.GetValue((Gauge2.ShortOffsetKind)EmbeddedData.ReadInt32(9996));
-                        string arg = Ledger.Invoke(ref num, StringTable.GetString(4493), Frame.InvariantCulture);
+                        string arg = num.ToString(StringTable.GetString(4493), Frame.InvariantCulture);
                         string arg2 = StringTable.GetString(4502);
                         double num2 = (double)b.GetValue((Gauge2.ShortOffsetKind)EmbeddedData.ReadInt32(10000));
-                        value = string.Concat(arg, arg2, Ledger.Invoke(ref num2, StringTable.GetString(4493), Frame.InvariantCulture));
+                        value = string.Concat(arg, arg2, num2.ToString(StringTable.GetString(4493), Frame.InvariantCulture));
                         text = string.Empty;
                         id = EmbeddedData.ReadInt32(10004);
                         if (Frame.TryQuery(id, StringTable.GetString(4507), value, out text))
@@ -72,7 +72,7 @@ namespace App
                     if (WindowState.Maximum.Accepts(value))
                     {
                         double num = (double)value.GetValue((Gauge2.ShortOffsetKind)EmbeddedData.ReadInt32(10028));
-                        string arg = Ledger.Invoke(ref num, StringTable.GetString(4493), Frame.InvariantCulture);
+                        string arg = num.ToString(StringTable.GetString(4493), Frame.InvariantCulture);
                         text = string.Empty;
                         id = EmbeddedData.ReadInt32(10032);
                         if (Frame.TryQuery(id, StringTable.GetString(4564), arg, out text))
@@ -101,7 +101,7 @@ namespace App
                     if (WindowState.Minimum.Accepts(value))
                     {
                         double num = (double)value.GetValue((Gauge2.ShortOffsetKind)EmbeddedData.ReadInt32(10040));
-                        string arg = Ledger.Invoke(ref num, StringTable.GetString(4605), Frame.InvariantCulture);
+                        string arg = num.ToString(StringTable.GetString(4605), Frame.InvariantCulture);
                         text = string.Empty;
                         id = EmbeddedData.ReadInt32(10044);
                         if (Frame.TryQuery(id, StringTable.GetString(4620), arg, out text))
@@ -130,7 +130,7 @@ namespace App
                     if (WindowState.Step.Accepts(value))
                     {
                         double num = (double)value.GetValue((Gauge2.ShortOffsetKind)EmbeddedData.ReadInt32(10052));
-                        string arg = Ledger.Invoke(ref num, StringTable.GetString(4667), Frame.InvariantCulture);
+                        string arg = num.ToString(StringTable.GetString(4667), Frame.InvariantCulture);
                         text = string.Empty;
                         id = EmbeddedData.ReadInt32(10056);
                         if (Frame.TryQuery(id, StringTable.GetString(4680), arg, out text))
@@ -186,7 +186,7 @@ namespace App
                         num = EmbeddedData.ReadInt32(10072);
                     }
                     string value2 = value ? StringTable.GetString(608) : StringTable.GetString(605);
-                    value2 = string.Concat(value2, Label, Wisp.Invoke(ref num));
+                    value2 = string.Concat(value2, Label, num.ToString());
                     string text = string.Empty;
                     string arg = StringTable.GetString(4764);
                     int id = EmbeddedData.ReadInt32(10076);
@@ -292,11 +292,11 @@ namespace App
                 bool result = EmbeddedData.ReadInt32(10144) != 0;
                 if (!state.commandId.Accepts(a))
                 {
-                    throw Hazel.Invoke(StringTable.GetString(4858), string.Concat(StringTable.GetString(4873), Linden.Invoke(ref a), StringTable.GetString(4888)));
+                    throw Hazel.Invoke(StringTable.GetString(4858), string.Concat(StringTable.GetString(4873), a.ToString(), StringTable.GetString(4888)));
                 }
                 if (Meadow.Invoke(b))
                 {
-                    b = Linden.Invoke(ref a);
+                    b = a.ToString();
                 }
                 string text = string.Empty;
                 for (int i = EmbeddedData.ReadInt32(10148); i < c.Length; i += EmbeddedData.ReadInt32(10152))
@@ -305,14 +305,14 @@ namespace App
                     {
                         text = string.Concat(text, StringTable.GetString(2641));
                     }
-                    text = string.Concat(text, ObjectFormatter.Invoke(c[i], StringTable.GetString(4946)));
+                    text = string.Concat(text, c[i].ToString(StringTable.GetString(4946)));
                 }
                 uint id = (uint)EmbeddedData.ReadInt32(10156) + a - (uint)EmbeddedData.ReadInt32(10160);
                 string[] array = new string[EmbeddedData.ReadInt32(10164)];
                 ref string reference = ref array[EmbeddedData.ReadInt32(10168)];
                 reference = StringTable.GetString(5050);
                 ref string reference2 = ref array[EmbeddedData.ReadInt32(10172)];
-                reference2 = Nook.Invoke(ref id, StringTable.GetString(4946));
+                reference2 = id.ToString(StringTable.GetString(4946));
                 ref string reference3 = ref array[EmbeddedData.ReadInt32(10176)];
                 reference3 = StringTable.GetString(4949);
                 ref string reference4 = ref array[EmbeddedData.ReadInt32(10180)];

@@ -12,7 +12,7 @@ namespace App
                     if( channelSet.InputSlot.CanAccept(value) ) {
                         double val1;
                         double val = value.GetValue((IndexedOffset.IndexedOffsetKind)EmbeddedData.ReadInt32(8344), EmbeddedData.ReadInt32(8348));
-                        string cmd = Ledger.Format(ref val, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(8352)), device.InvariantCulture);
+                        string cmd = val.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(8352)), device.InvariantCulture);
                         string rValue = string.Empty;
                         string paramName = StringTable.GetString(3279);
                         int addr = EmbeddedData.ReadInt32(8356);
@@ -36,7 +36,7 @@ namespace App
                         string rValue = string.Empty;
                         string outV = null;
                         double val = value.GetValue((Cell.KindedOffsetKind)EmbeddedData.ReadInt32(8368));
-                        if( device.TryReadCell(addr, StringTable.GetString(3334), Ledger.Format(ref val, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(8372)), device.InvariantCulture), ref rValue) )
+                        if( device.TryReadCell(addr, StringTable.GetString(3334), val.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(8372)), device.InvariantCulture), ref rValue) )
                         {
                             if(ConfigurationBase.TryExtractValue(rValue, ref outV))
                             {
@@ -54,7 +54,7 @@ namespace App
                     if( channelSet.ReferenceSlot.CanAccept(value) ) {
                         double val1;
                         double val = value.GetValue((CountedOffset.CountedOffsetKind)EmbeddedData.ReadInt32(8380));
-                        string cmd = Ledger.Format(ref val, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(8384)), device.InvariantCulture);
+                        string cmd = val.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(8384)), device.InvariantCulture);
                         string paramName = StringTable.GetString(3379);
                         int addr = EmbeddedData.ReadInt32(8388);
                         string rValue = string.Empty;
@@ -212,7 +212,7 @@ namespace App
                     if( modeHolder.ModeSelectorSlot.CanAccept(value) ) {
                         double val1;
                         double val = value.GetValue((LabeledOffset.LabeledOffsetKind)EmbeddedData.ReadInt32(8544));
-                        string cmd = Ledger.Format(ref val, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(8548)), device.InvariantCulture);
+                        string cmd = val.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(8548)), device.InvariantCulture);
                         string rValue = string.Empty;
                         string paramName = StringTable.GetString(3676);
                         int addr = EmbeddedData.ReadInt32(8552);
@@ -230,9 +230,9 @@ namespace App
                 set {
                     if( value == OperatingMode.Pwm || (int)value == EmbeddedData.ReadInt32(8560) ) {
                         int modeValue = (int)value;
-                        string cmd = IntegerFormatter.Format(ref modeValue, StringTable.GetString(3717));
+                        string cmd = modeValue.ToString(StringTable.GetString(3717));
                         string rValue = string.Empty;
-                        string cmdName = string.Concat(StringTable.GetString(3722), Kestrel.ToText((object)value));
+                        string cmdName = string.Concat(StringTable.GetString(3722), value.ToString());
                         int addr = EmbeddedData.ReadInt32(8564);
                         string val = null;
                         if( device.TryReadCell(addr, cmdName, cmd, ref rValue) && ConfigurationBase.TryExtractValue(rValue, ref val) )

@@ -145,7 +145,7 @@ namespace App
 			public Channel2(SensorDevice owner)
 			{
 				this.owner = owner;
-				this.label = TextConverter.Decode(ref this.owner.channelLabels[EmbeddedData.ReadInt32(6476)]);
+				this.label = this.owner.channelLabels[EmbeddedData.ReadInt32(6476)].ToString();
 			}
 
 			public uint BlockCount

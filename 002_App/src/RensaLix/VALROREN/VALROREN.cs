@@ -18,7 +18,7 @@ namespace App
 
                 if (hooks.Fourth.Contains(channel))
                 {
-                    string channelText = Linden.Format(ref channel);
+                    string channelText = channel.ToString();
                     string name = prefix;
                     string stateText;
                     if (!enable)
@@ -206,7 +206,7 @@ namespace App
                 names[EmbeddedData.ReadInt32(11616)] = StringTable.GetString(6351);
                 labels = names;
                 owner = a;
-                prefix = TextConverter.Format(ref owner.identifiers[EmbeddedData.ReadInt32(11620)]);
+                prefix = owner.identifiers[EmbeddedData.ReadInt32(11620)].ToString();
             }
             private CalibrateCommand()
             {
@@ -261,10 +261,10 @@ namespace App
                     {
                         uint index, value, slotIndex;
                         int modeValue = (int)mode;
-                        string modeText = Wisp.Format(ref modeValue);
+                        string modeText = modeValue.ToString();
                         string name = prefix;
                         int slotValue = (int)slot;
-                        command = string.Concat(modeText, name, Wisp.Format(ref slotValue));
+                        command = string.Concat(modeText, name, slotValue.ToString());
                         reply = string.Empty;
                         query = string.Concat(StringTable.GetString(6186), labels[(int)slot], StringTable.GetString(4954));
                         if (mode == SelectorMode.All)

@@ -40,7 +40,7 @@ namespace App
                 {
                     if(limits.ValueCheck.Accepts(value))
                     {
-                        string request=string.Concat(Linden.Format(ref address),sectionName,Ledger.Format(ref value,CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(7460)),owner.InvariantCulture));
+                        string request=string.Concat(address.ToString(),sectionName,value.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(7460)),owner.InvariantCulture));
                         string reply=string.Empty;
                         int slot=EmbeddedData.ReadInt32(7464);
                         if(owner.TryReadCell(slot,StringTable.GetString(2865),request,ref reply))
@@ -83,7 +83,7 @@ namespace App
                 bool result = EmbeddedData.ReadInt32(7500)!=0;
                 if(limits.AddressCheck.Accepts(address)&&limits.ValueCheck.Accepts(value))
                 {
-                    string request=string.Concat(Linden.Format(ref address),sectionName,Ledger.Format(ref value,CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(7504)),owner.InvariantCulture));
+                    string request=string.Concat(address.ToString(),sectionName,value.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(7504)),owner.InvariantCulture));
                     string reply=string.Empty;
                     int slot=EmbeddedData.ReadInt32(7508);
                     if(owner.TryReadCell(slot,StringTable.GetString(2908),request,ref reply))
@@ -127,7 +127,7 @@ namespace App
                 {
                     if(limits.ValueCheck.Accepts(value))
                     {
-                        string request=string.Concat(Linden.Format(ref address),sectionName,Ledger.Format(ref value,CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(7548)),owner.InvariantCulture));
+                        string request=string.Concat(address.ToString(),sectionName,value.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(7548)),owner.InvariantCulture));
                         string reply=string.Empty;
                         int slot=EmbeddedData.ReadInt32(7552);
                         if(owner.TryReadCell(slot,StringTable.GetString(2943),request,ref reply))
@@ -174,7 +174,7 @@ namespace App
                 {
                     if(limits.EntryCheck.Accepts(entry))
                     {
-                        string request=string.Concat(Linden.Format(ref address),sectionName,(object)entry.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(7596),EmbeddedData.ReadInt32(7600)));
+                        string request=string.Concat(address.ToString(),sectionName,(object)entry.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(7596),EmbeddedData.ReadInt32(7600)));
                         string reply=string.Empty;
                         int slot=EmbeddedData.ReadInt32(7604);
                         if(owner.TryReadCell(slot,StringTable.GetString(2982),request,ref reply))

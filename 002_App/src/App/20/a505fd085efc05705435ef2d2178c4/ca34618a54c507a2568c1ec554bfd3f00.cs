@@ -38,7 +38,7 @@ namespace App
 						int address = EmbeddedData.ReadInt32(6448);
 						string cellText = string.Empty;
 						double current = value.GetValue((Cell.KindedOffsetKind)EmbeddedData.ReadInt32(6452));
-						bool read = this.owner.TryReadCell(address, StringTable.GetString(2407), Ledger.Format(ref current, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(6456)), this.owner.InvariantCulture), ref cellText);
+						bool read = this.owner.TryReadCell(address, StringTable.GetString(2407), current.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(6456)), this.owner.InvariantCulture), ref cellText);
 						if (read)
 						{
 							string parsed;
@@ -216,7 +216,7 @@ namespace App
 			public RegisterBank(SensorDevice device)
 			{
 				this.owner = device;
-				this.sectionName = TextConverter.Format<string>(ref this.owner.sectionNames[EmbeddedData.ReadInt32(7632)]);
+				this.sectionName = this.owner.sectionNames[EmbeddedData.ReadInt32(7632)].ToString();
 			}
 
 			private RegisterBank()

@@ -15,7 +15,7 @@ namespace App
           {
             int num = EmbeddedData.ReadInt32(10520);
             string text = string.Empty;
-            if (this.owner.TryQuery(num, StringTable.GetString(5296), Linden.ToText(ref value), out text) && ConfigBase.TryExtractValue(text, out string reply))
+            if (this.owner.TryQuery(num, StringTable.GetString(5296), value.ToString(), out text) && ConfigBase.TryExtractValue(text, out string reply))
               this.limitStore = this.owner.ParseUInt(reply, num);
           }
         }
@@ -72,7 +72,7 @@ namespace App
             return;
           int num = EmbeddedData.ReadInt32(10536);
           string empty = string.Empty;
-          if (!this.owner.TryQuery(num, StringTable.GetString(5525), Linden.ToText(ref value), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5525), value.ToString(), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
             return;
           this.cursor = this.owner.ParseUInt(reply, num);
         }
@@ -93,7 +93,7 @@ namespace App
           int num = EmbeddedData.ReadInt32(10544);
           string empty = string.Empty;
           double d = value.GetValue((Column.TypedOffsetKind) EmbeddedData.ReadInt32(10548));
-          if (!this.owner.TryQuery(num, StringTable.GetString(5550), Ledger.FormatDouble(ref d, StringTable.GetString(5597), this.owner.InvariantCulture), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5550), d.ToString(StringTable.GetString(5597), this.owner.InvariantCulture), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
             return;
           this.primaryItem.SetValue(this.owner.ParseDouble(reply, num), (Column.TypedOffsetKind) EmbeddedData.ReadInt32(10552));
         }
@@ -112,7 +112,7 @@ namespace App
           int num = EmbeddedData.ReadInt32(10556);
           string empty = string.Empty;
           double d = value.GetValue((Column.TypedOffsetKind) EmbeddedData.ReadInt32(10560), EmbeddedData.ReadInt32(10564));
-          if (!this.owner.TryQuery(num, StringTable.GetString(5604), Ledger.FormatDouble(ref d, StringTable.GetString(4493), this.owner.InvariantCulture), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5604), d.ToString(StringTable.GetString(4493), this.owner.InvariantCulture), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
             return;
           this.heightStore.SetValue(this.owner.ParseDouble(reply, num), (Column.TypedOffsetKind) EmbeddedData.ReadInt32(10568));
         }
@@ -131,7 +131,7 @@ namespace App
           int num = EmbeddedData.ReadInt32(10572);
           string empty = string.Empty;
           double d = value.GetValue((Cell.KindedOffsetKind) EmbeddedData.ReadInt32(10576));
-          if (!this.owner.TryQuery(num, StringTable.GetString(5649), Ledger.FormatDouble(ref d, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(10580)), this.owner.InvariantCulture), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5649), d.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(10580)), this.owner.InvariantCulture), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
             return;
           this.cell.SetValue(this.owner.ParseDouble(reply, num), (Cell.KindedOffsetKind) EmbeddedData.ReadInt32(10584));
         }
@@ -150,18 +150,18 @@ namespace App
         {
           if (b.Length <= EmbeddedData.ReadInt32(10608))
           {
-            empty2 = IntegerFormatter.Format(ref this.columnCount, StringTable.GetString(5690));
+            empty2 = this.columnCount.ToString(StringTable.GetString(5690));
             for (int index = this.columnCount - EmbeddedData.ReadInt32(10612); index >= EmbeddedData.ReadInt32(10628); index -= EmbeddedData.ReadInt32(10624))
             {
               if (index < b.Length)
               {
                 double value = b[index].GetValue((Column.TypedOffsetKind) EmbeddedData.ReadInt32(10616), EmbeddedData.ReadInt32(10620));
-                empty2 = string.Concat(empty2, StringTable.GetString(2641), Ledger.FormatDouble(ref value, StringTable.GetString(5695), this.owner.InvariantCulture));
+                empty2 = string.Concat(empty2, StringTable.GetString(2641), value.ToString(StringTable.GetString(5695), this.owner.InvariantCulture));
               }
               else
-                empty2 = string.Concat(empty2, StringTable.GetString(2641), Ledger.FormatDouble(ref result, StringTable.GetString(5695), this.owner.InvariantCulture));
+                empty2 = string.Concat(empty2, StringTable.GetString(2641), result.ToString(StringTable.GetString(5695), this.owner.InvariantCulture));
             }
-            string str = string.Concat(empty2, StringTable.GetString(2641), Topaz.Format(ref a, this.dateFormat));
+            string str = string.Concat(empty2, StringTable.GetString(2641), a.ToString(this.dateFormat));
             if (this.owner.TryQuery(num1, StringTable.GetString(5704), str, out empty1) && ConfigBase.TryExtractValue(empty1, out string reply))
               flag = this.TryParseSeries(reply);
           }
@@ -256,7 +256,7 @@ namespace App
       public Channel(SensorDevice a)
       {
         this.owner = a;
-        this.prefix = TextConverter.ToText(ref this.owner.Separators[EmbeddedData.ReadInt32(11524)]);
+        this.prefix = this.owner.Separators[EmbeddedData.ReadInt32(11524)].ToString();
       }
 
       private Channel() => throw new NotSupportedException(StringTable.GetString(6131));

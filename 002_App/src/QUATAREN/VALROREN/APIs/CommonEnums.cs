@@ -295,13 +295,13 @@ namespace App
 					uint bitNumber;
 					uint flagValue;
 					uint rawIndex = (uint)index;
-					string indexText = Linden.Format(ref rawIndex);
+					string indexText = rawIndex.ToString();
 					string prefixText = this.prefix;
 					uint rawFlag = (uint)flag;
-					request = string.Concat(indexText, prefixText, Linden.Format(ref rawFlag));
+					request = string.Concat(indexText, prefixText, rawFlag.ToString());
 					response = string.Empty;
 					num = EmbeddedData.ReadInt32(11404);
-					if (this.owner.TryReadCell(num, string.Concat(StringTable.GetString(5946), Kestrel.AsText(index), StringTable.GetString(5999)), request, ref response))
+					if (this.owner.TryReadCell(num, string.Concat(StringTable.GetString(5946), index.ToString(), StringTable.GetString(5999)), request, ref response))
 					{
 						if (ConfigBase.TrySplit(response, ref array) && array.Length == EmbeddedData.ReadInt32(11408))
 						{
@@ -323,7 +323,7 @@ namespace App
 				bool result = EmbeddedData.ReadInt32(11428) != 0;
 				string arg = StringTable.GetString(605);
 				uint rawFlag = (uint)flag;
-				string text = string.Concat(arg, this.prefix, Linden.Format(ref rawFlag));
+				string text = string.Concat(arg, this.prefix, rawFlag.ToString());
 				string response = string.Empty;
 				int num = EmbeddedData.ReadInt32(11432);
 				string[] array = default(string[]);
@@ -364,10 +364,10 @@ namespace App
 				string[] array = default(string[]);
 				if (this.hooks.First.Contains(slot) || slot == 0u)
 				{
-					string slotText = Linden.Format(ref slot);
+					string slotText = slot.ToString();
 					string prefixText = this.prefix;
 					uint rawCode = (uint)code;
-					string request = string.Concat(slotText, prefixText, Linden.Format(ref rawCode));
+					string request = string.Concat(slotText, prefixText, rawCode.ToString());
 					response = string.Empty;
 					num = EmbeddedData.ReadInt32(11464);
 					if (this.owner.TryReadCell(num, StringTable.GetString(6051), request, ref response) && ConfigBase.TrySplit(response, ref array) && array.Length == EmbeddedData.ReadInt32(11468))

@@ -13,10 +13,10 @@ namespace App
                     if (this.block.Limit.Accepts(alerts))
                     {
                         int index = (int)cValue;
-                        var manage_id = Wisp.Format(ref index);
+                        var manage_id = index.ToString();
                         var file_key = this.label;
                         double log_id = alerts.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5540));
-                        var file_path = string.Concat(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5544)), this.owner.InvariantCulture));
+                        var file_path = string.Concat(manage_id, file_key, log_id.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5544)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(995);
@@ -71,10 +71,10 @@ namespace App
                     if (this.block.Bias.Accepts(alerts))
                     {
                         int index = (int)cValue;
-                        var manage_id = Wisp.Format(ref index);
+                        var manage_id = index.ToString();
                         var file_key = this.label;
                         double log_id = alerts.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5600));
-                        var file_path = string.Concat(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5604)), this.owner.InvariantCulture));
+                        var file_path = string.Concat(manage_id, file_key, log_id.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5604)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1052);
@@ -131,10 +131,10 @@ namespace App
                     if (this.block.Tolerance.Accepts(alerts) || alerts == new Column(EmbeddedData.ReadDouble(5660), (Column.TypedOffsetKind)EmbeddedData.ReadInt32(5668)))
                     {
                         int index = (int)cValue;
-                        var manage_id = Wisp.Format(ref index);
+                        var manage_id = index.ToString();
                         var file_key = this.label;
                         double log_id = alerts.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5672));
-                        var file_path = string.Concat(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5676)), this.owner.InvariantCulture));
+                        var file_path = string.Concat(manage_id, file_key, log_id.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5676)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1105);
@@ -190,10 +190,10 @@ namespace App
                     if (this.block.Weight.Accepts(alerts))
                     {
                         int index = (int)cValue;
-                        var manage_id = Wisp.Format(ref index);
+                        var manage_id = index.ToString();
                         var file_key = this.label;
                         double log_id = alerts.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5732));
-                        var file_path = string.Concat(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5736)), this.owner.InvariantCulture));
+                        var file_path = string.Concat(manage_id, file_key, log_id.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5736)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1146);
@@ -249,10 +249,10 @@ namespace App
                     if (this.block.Filter.Accepts(alerts))
                     {
                         int index = (int)cValue;
-                        var manage_id = Wisp.Format(ref index);
+                        var manage_id = index.ToString();
                         var file_key = this.label;
                         double log_id = alerts.GetValue((Counter.SizedOffsetKind)EmbeddedData.ReadInt32(5792));
-                        var file_path = string.Concat(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5796)), this.owner.InvariantCulture));
+                        var file_path = string.Concat(manage_id, file_key, log_id.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5796)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1179);
@@ -308,10 +308,10 @@ namespace App
                     if (this.block.Smoothing.Accepts(alerts))
                     {
                         int index = (int)cValue;
-                        var manage_id = Wisp.Format(ref index);
+                        var manage_id = index.ToString();
                         var file_key = this.label;
                         double log_id = alerts.GetValue((LongOffset.LongOffsetKind)EmbeddedData.ReadInt32(5852));
-                        var file_path = string.Concat(manage_id, file_key, Ledger.Format(ref log_id, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5856)), this.owner.InvariantCulture));
+                        var file_path = string.Concat(manage_id, file_key, log_id.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5856)), this.owner.InvariantCulture));
 
                         var contentErr = string.Empty;
                         var sectionKey = StringTable.GetString(1218);

@@ -17,7 +17,7 @@ namespace App
                 if (block.Ratio.IsValid(channel))
                 {
                     double value = channel.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5316));
-                    string formatted = Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5320)), NumberParser.InvariantCulture);
+                    string formatted = value.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5320)), NumberParser.InvariantCulture);
                     string response = "";
                     string query = StringTable.GetString(674);
                     int readMode = EmbeddedData.ReadInt32(5324);
@@ -46,7 +46,7 @@ namespace App
                 if (block.Calibration.IsValid(cell))
                 {
                     double value = cell.GetValue((Cell.KindedOffsetKind)EmbeddedData.ReadInt32(5348));
-                    string formatted = Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5352)), NumberParser.InvariantCulture);
+                    string formatted = value.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5352)), NumberParser.InvariantCulture);
                     string response = "";
                     string query = StringTable.GetString(771);
                     int readMode = EmbeddedData.ReadInt32(5356);
@@ -75,7 +75,7 @@ namespace App
                 if (block.Scale.IsValid(column))
                 {
                     double value = column.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5380));
-                    string formatted = Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5384)), NumberParser.InvariantCulture);
+                    string formatted = value.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5384)), NumberParser.InvariantCulture);
                     string response = "";
                     string query = StringTable.GetString(826);
                     int readMode = EmbeddedData.ReadInt32(5388);
@@ -148,10 +148,10 @@ namespace App
                     if (block.Ratio.IsValid(channel))
                     {
                         int addressCode = (int)address;
-                        string addressText = Wisp.Format(ref addressCode);
+                        string addressText = addressCode.ToString();
                         string channelLabel = label;
                         double value = channel.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5200));
-                        string formatted = string.Concat(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5204)), NumberParser.InvariantCulture));
+                        string formatted = string.Concat(addressText, channelLabel, value.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5204)), NumberParser.InvariantCulture));
                         string response = "";
                         string query = StringTable.GetString(491);
                         int readMode = EmbeddedData.ReadInt32(5208);
@@ -192,10 +192,10 @@ namespace App
                     if (block.Scale.IsValid(column))
                     {
                         int addressCode = (int)address;
-                        string addressText = Wisp.Format(ref addressCode);
+                        string addressText = addressCode.ToString();
                         string channelLabel = label;
                         double value = column.GetValue((Column.TypedOffsetKind)EmbeddedData.ReadInt32(5260));
-                        string formatted = string.Concat(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5264)), NumberParser.InvariantCulture));
+                        string formatted = string.Concat(addressText, channelLabel, value.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5264)), NumberParser.InvariantCulture));
                         string response = "";
                         string query = StringTable.GetString(552);
                         int readMode = EmbeddedData.ReadInt32(5268);
@@ -236,10 +236,10 @@ namespace App
                     if (block.Threshold.IsValid(channel))
                     {
                         int addressCode = (int)address;
-                        string addressText = Wisp.Format(ref addressCode);
+                        string addressText = addressCode.ToString();
                         string channelLabel = label;
                         double value = channel.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5420));
-                        string formatted = string.Concat(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5424)), NumberParser.InvariantCulture));
+                        string formatted = string.Concat(addressText, channelLabel, value.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5424)), NumberParser.InvariantCulture));
                         string response = "";
                         string query = StringTable.GetString(889);
                         int readMode = EmbeddedData.ReadInt32(5428);
@@ -280,10 +280,10 @@ namespace App
                     if (block.Limit.IsValid(channel))
                     {
                         int addressCode = (int)address;
-                        string addressText = Wisp.Format(ref addressCode);
+                        string addressText = addressCode.ToString();
                         string channelLabel = label;
                         double value = channel.GetValue((App.Channel.FlaggedOffsetKind)EmbeddedData.ReadInt32(5480));
-                        string formatted = string.Concat(addressText, channelLabel, Ledger.Format(ref value, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5484)), NumberParser.InvariantCulture));
+                        string formatted = string.Concat(addressText, channelLabel, value.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(5484)), NumberParser.InvariantCulture));
                         string response = "";
                         string query = StringTable.GetString(942);
                         int readMode = EmbeddedData.ReadInt32(5488);

@@ -13,7 +13,7 @@ namespace App
                 {
                     if (this.block.Flags.IsDefined(value))
                     {
-                        string argument = Linden.Invoke(ref value);
+                        string argument = value.ToString();
                         string response = string.Empty;
                         string command = StringTable.GetString(1249);
                         int channelId = EmbeddedData.ReadInt32(5900);
@@ -41,7 +41,7 @@ namespace App
                                 || ((int)(uint)value == EmbeddedData.ReadInt32(5904))))
                     {
                         uint code = ((uint)(value));
-                        string argument = Linden.Invoke(ref code);
+                        string argument = code.ToString();
                         string response = string.Empty;
                         string command = StringTable.GetString(1314);
                         int channelId = EmbeddedData.ReadInt32(5908);
@@ -238,7 +238,7 @@ namespace App
                     else
                     {
                         uint code = ((uint)(value));
-                        argument = Linden.Invoke(ref code);
+                        argument = code.ToString();
                     }
                     string response = string.Empty;
                     string command = StringTable.GetString(1628);
@@ -298,7 +298,7 @@ namespace App
                 {
                     string format = StringTable.GetString(1706);
                     uint code = ((uint)(target));
-                    argument = string.Concat(format, Linden.Invoke(ref code), StringTable.GetString(1717));
+                    argument = string.Concat(format, code.ToString(), StringTable.GetString(1717));
                 }
                 string command = StringTable.GetString(1722);
                 int channelId = EmbeddedData.ReadInt32(6060);
@@ -327,7 +327,7 @@ namespace App
                 {
                     string format = StringTable.GetString(1706);
                     double code = cell.GetValue((Cell.KindedOffsetKind)EmbeddedData.ReadInt32(6092));
-                    argument = string.Concat(format, DoubleFormatter.Invoke(ref code, StringTable.GetString(1783)), StringTable.GetString(1717));
+                    argument = string.Concat(format, code.ToString(StringTable.GetString(1783)), StringTable.GetString(1717));
                 }
                 string command = StringTable.GetString(1722);
                 int channelId = EmbeddedData.ReadInt32(6096);
@@ -360,7 +360,7 @@ namespace App
                             || ((int)(uint)mode == EmbeddedData.ReadInt32(6128))))
                 {
                     uint code = ((uint)(mode));
-                    string argument = Linden.Invoke(ref code);
+                    string argument = code.ToString();
                     string response = string.Empty;
                     string command = StringTable.GetString(1790);
                     int channelId = EmbeddedData.ReadInt32(6132);

@@ -81,7 +81,7 @@ namespace App
             {
                 bool flag = EmbeddedData.ReadInt32(8988) != 0;
                 int num = this.ToRowIndex(a);
-                string[] array = Pebble.Split(b,
+                string[] array = b.Split(
                     this.owner.Separators,
                     (System.StringSplitOptions)EmbeddedData.ReadInt32(8992));
                 if (array.Length == EmbeddedData.ReadInt32(8996))
@@ -388,7 +388,7 @@ namespace App
             {
                 bool flag = EmbeddedData.ReadInt32(9196) != 0;
                 int num = this.ToWideRowIndex(a);
-                string[] array = Pebble.Split(b, this.owner.Separators,
+                string[] array = b.Split(this.owner.Separators,
                     (System.StringSplitOptions)EmbeddedData.ReadInt32(9200));
                 if (array.Length == EmbeddedData.ReadInt32(9204))
                 {

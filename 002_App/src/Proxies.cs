@@ -8,41 +8,8 @@ namespace App {
         internal static string GetFormat(int digits) { return "F" + digits.ToString(CultureInfo.InvariantCulture); }
     }
 
-    internal static class Meadow {
-        internal static bool IsNullOrEmpty(string value) { return string.IsNullOrEmpty(value); }
-        internal static bool Invoke(string value) { return string.IsNullOrEmpty(value); }
-    }
-
-    internal static class Verdant {
-        internal static int GetLength(string value) { return value.Length; }
-    }
-
-    internal static class Summit {
-        internal static bool Invoke(string a, string b) { return string.Equals(a, b); }
-    }
-
     internal static class Krypton {
         internal static double Invoke(double value) { return Math.Round(value); }
-    }
-
-    internal static class Xenon {
-        internal static string TrimChars(string value, char[] chars) { return value.Trim(chars); }
-    }
-
-    internal static class Juniper {
-        internal static string Trim(string value) { return value.Trim(); }
-    }
-
-    internal static class Pebble {
-        internal static string[] Split(string value, char[] separators, StringSplitOptions options) { return value.Split(separators, options); }
-    }
-
-    internal static class Flint {
-        internal static string[] Split(string value, char[] separators) { return value.Split(separators); }
-    }
-
-    internal static class TextUtil {
-        internal static string[] Split(string value, char[] separators) { return value.Split(separators); }
     }
 
     internal static class DateParser {

@@ -32,7 +32,7 @@ namespace App
 			internal bool ApplyRecord(string text)
 			{
 				bool result = EmbeddedData.ReadInt32(4856) != 0;
-				string[] fields = Flint.Split(text, NumberParser.Separator);
+				string[] fields = text.Split(NumberParser.Separator);
 				if (fields.Length == EmbeddedData.ReadInt32(4860))
 				{
 					bool first, second, third;
@@ -75,7 +75,7 @@ namespace App
 			{
 				int index = EmbeddedData.ReadInt32(4916);
 				bool result = EmbeddedData.ReadInt32(4920) != 0;
-				string[] values = Flint.Split(text, NumberParser.Separator);
+				string[] values = text.Split(NumberParser.Separator);
 				if (values.Length == EmbeddedData.ReadInt32(4924))
 				{
 					for (int idx = EmbeddedData.ReadInt32(4928); idx < payloads.Length; idx += EmbeddedData.ReadInt32(4936))

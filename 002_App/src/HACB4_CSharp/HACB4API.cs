@@ -9,7 +9,7 @@ public sealed partial class SensorDevice : ConfigBase
         internal bool LoadFirstGroup(string text)
         {
             bool result = EmbeddedData.ReadInt32(4380) != 0;
-            string[] parts = TextUtil.Split(text, owner.FieldSeparator);
+            string[] parts = text.Split(owner.FieldSeparator);
             if (parts.Length == EmbeddedData.ReadInt32(4384))
             {
                 ReadFirstValue(parts[EmbeddedData.ReadInt32(4388)]);
@@ -54,7 +54,7 @@ public sealed partial class SensorDevice : ConfigBase
         internal bool LoadSecondGroup(string text)
         {
             bool result = EmbeddedData.ReadInt32(4464) != 0;
-            string[] parts = TextUtil.Split(text, owner.FieldSeparator);
+            string[] parts = text.Split(owner.FieldSeparator);
             if (parts.Length == EmbeddedData.ReadInt32(4468))
             {
                 ReadFifthValue(parts[EmbeddedData.ReadInt32(4472)]);
@@ -106,7 +106,7 @@ public sealed partial class SensorDevice : ConfigBase
         internal bool LoadThirdGroup(string text)
         {
             bool result = EmbeddedData.ReadInt32(4552) != 0;
-            string[] parts = TextUtil.Split(text, owner.FieldSeparator);
+            string[] parts = text.Split(owner.FieldSeparator);
             if (parts.Length == EmbeddedData.ReadInt32(4556))
             {
                 ReadNinthValue(parts[EmbeddedData.ReadInt32(4560)]);
@@ -151,7 +151,7 @@ public sealed partial class SensorDevice : ConfigBase
         internal bool LoadFourthGroup(string text)
         {
             bool result = EmbeddedData.ReadInt32(4628) != 0;
-            string[] parts = TextUtil.Split(text, owner.FieldSeparator);
+            string[] parts = text.Split(owner.FieldSeparator);
             if (parts.Length == EmbeddedData.ReadInt32(4632))
             {
                 ReadThirteenthValue(parts[EmbeddedData.ReadInt32(4636)]);
@@ -194,7 +194,7 @@ public sealed partial class SensorDevice : ConfigBase
         internal bool LoadFifthGroup(string text)
         {
             bool result = EmbeddedData.ReadInt32(4704) != 0;
-            string[] parts = TextUtil.Split(text, owner.FieldSeparator);
+            string[] parts = text.Split(owner.FieldSeparator);
             if (parts.Length == EmbeddedData.ReadInt32(4708))
             {
                 ReadSeventeenthValue(parts[EmbeddedData.ReadInt32(4712)]);
@@ -237,7 +237,7 @@ public sealed partial class SensorDevice : ConfigBase
         internal bool LoadSixthGroup(string text)
         {
             bool result = EmbeddedData.ReadInt32(4780) != 0;
-            string[] parts = TextUtil.Split(text, owner.FieldSeparator);
+            string[] parts = text.Split(owner.FieldSeparator);
             if (parts.Length == EmbeddedData.ReadInt32(4784))
             {
                 ReadTwentyFirstValue(parts[EmbeddedData.ReadInt32(4788)]);

@@ -294,7 +294,7 @@ namespace App
                 {
                     throw Hazel.Invoke(StringTable.GetString(4858), string.Concat(StringTable.GetString(4873), a.ToString(), StringTable.GetString(4888)));
                 }
-                if (Meadow.Invoke(b))
+                if (string.IsNullOrEmpty(b))
                 {
                     b = a.ToString();
                 }

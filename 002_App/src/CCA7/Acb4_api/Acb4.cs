@@ -68,7 +68,7 @@ namespace App
             internal bool LoadAlarms(string value)
             {
                 bool result = EmbeddedData.ReadInt32(3992) != 0;
-                string[] parts = TextUtil.Split(value, NumberParser.Separator);
+                string[] parts = value.Split(NumberParser.Separator);
 
                 if (parts.Length == EmbeddedData.ReadInt32(3996))
                 {
@@ -153,7 +153,7 @@ namespace App
             internal bool LoadBuffers(string value)
             {
                 bool result = EmbeddedData.ReadInt32(4068) != 0;
-                string[] parts = TextUtil.Split(value, NumberParser.Separator);
+                string[] parts = value.Split(NumberParser.Separator);
 
 
                 if (parts.Length == EmbeddedData.ReadInt32(4072))
@@ -238,7 +238,7 @@ namespace App
             internal bool LoadChannels(string value)
             {
                 bool result = EmbeddedData.ReadInt32(4144) != 0;
-                string[] parts = TextUtil.Split(value, NumberParser.Separator);
+                string[] parts = value.Split(NumberParser.Separator);
 
 
                 if (parts.Length == EmbeddedData.ReadInt32(4148))
@@ -320,7 +320,7 @@ namespace App
             internal bool LoadLevels(string value)
             {
                 bool result = EmbeddedData.ReadInt32(4220) != 0;
-                string[] parts = TextUtil.Split(value, NumberParser.Separator);
+                string[] parts = value.Split(NumberParser.Separator);
 
 
                 if (parts.Length == EmbeddedData.ReadInt32(4224))
@@ -405,7 +405,7 @@ namespace App
             internal bool LoadOutputs(string value)
             {
                 bool result = EmbeddedData.ReadInt32(4296) != 0;
-                string[] parts = TextUtil.Split(value, NumberParser.Separator);
+                string[] parts = value.Split(NumberParser.Separator);
 
                 if (parts.Length == EmbeddedData.ReadInt32(4300))
                 {

@@ -25,7 +25,7 @@ namespace App
       {
         set
         {
-          if (Meadow.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) Verdant.GetLength(value)))
+          if (string.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) value.Length))
             return;
           int num = EmbeddedData.ReadInt32(10524);
           string text = string.Empty;
@@ -39,7 +39,7 @@ namespace App
       {
         set
         {
-          if (Meadow.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) Verdant.GetLength(value)))
+          if (string.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) value.Length))
             return;
           int num = EmbeddedData.ReadInt32(10528);
           string text = string.Empty;
@@ -53,7 +53,7 @@ namespace App
       {
         set
         {
-          if (Meadow.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) Verdant.GetLength(value)))
+          if (string.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) value.Length))
             return;
           int num = EmbeddedData.ReadInt32(10532);
           string text = string.Empty;
@@ -172,19 +172,19 @@ namespace App
       internal bool TryParseSeries(string a)
       {
         bool flag = EmbeddedData.ReadInt32(10632) != 0;
-        string str1 = Xenon.TrimChars(a, new char[EmbeddedData.ReadInt32(10636)]);
+        string str1 = a.Trim(new char[EmbeddedData.ReadInt32(10636)]);
         string Value = str1;
         DateTime result1;
         char[] chArray = new char[EmbeddedData.ReadInt32(10640)];
         chArray[EmbeddedData.ReadInt32(10644)] = (char) EmbeddedData.ReadInt32(10648);
-        string str2 = Xenon.TrimChars(Value, chArray);
-        string[] strArray = Pebble.Split(str2, this.owner.Separators, (StringSplitOptions) EmbeddedData.ReadInt32(10652));
+        string str2 = Value.Trim(chArray);
+        string[] strArray = str2.Split(this.owner.Separators, (StringSplitOptions) EmbeddedData.ReadInt32(10652));
         double result2 = EmbeddedData.ReadDouble(10656);
         if (strArray.Length > EmbeddedData.ReadInt32(10664))
         {
           try
           {
-            flag = DateParser.TryParseExact(Juniper.Trim(strArray[strArray.Length - EmbeddedData.ReadInt32(10668)]), this.dateFormat, (IFormatProvider) null, (DateTimeStyles) EmbeddedData.ReadInt32(10672), out result1);
+            flag = DateParser.TryParseExact(strArray[strArray.Length - EmbeddedData.ReadInt32(10668)].Trim(), this.dateFormat, (IFormatProvider) null, (DateTimeStyles) EmbeddedData.ReadInt32(10672), out result1);
             if (flag && strArray.Length > EmbeddedData.ReadInt32(10676))
             {
               this.seriesDate = result1;
@@ -193,7 +193,7 @@ namespace App
               for (; num >= EmbeddedData.ReadInt32(10720); num -= EmbeddedData.ReadInt32(10716))
               {
                 this.items[this.items.Length - (num + EmbeddedData.ReadInt32(10688))] = new Column(EmbeddedData.ReadDouble(10692), (Column.TypedOffsetKind) EmbeddedData.ReadInt32(10700));
-                if (Saddle.TryParse(Juniper.Trim(strArray[num]), (NumberStyles) EmbeddedData.ReadInt32(10704), this.owner.InvariantCulture, out result2))
+                if (Saddle.TryParse(strArray[num].Trim(), (NumberStyles) EmbeddedData.ReadInt32(10704), this.owner.InvariantCulture, out result2))
                 {
                   this.items[this.items.Length - (num + EmbeddedData.ReadInt32(10708))] = new Column(result2, (Column.TypedOffsetKind) EmbeddedData.ReadInt32(10712));
                 }

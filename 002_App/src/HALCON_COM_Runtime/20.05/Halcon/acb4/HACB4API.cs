@@ -89,10 +89,10 @@ namespace App
                             success = EmbeddedData.ReadInt32(5936) != 0;
                             for (int index = EmbeddedData.ReadInt32(5940); index < this.blockCount; index = (index + EmbeddedData.ReadInt32(5948)))
                             {
-                                if ((Summit.Invoke(values[index], StringTable.GetString(608)) 
-                                                || Summit.Invoke(values[index], StringTable.GetString(605))))
+                                if ((string.Equals(values[index], StringTable.GetString(608)) 
+                                                || string.Equals(values[index], StringTable.GetString(605))))
                                 {
-                                    this.isLoaded[index] = Summit.Invoke(values[index], StringTable.GetString(608));
+                                    this.isLoaded[index] = string.Equals(values[index], StringTable.GetString(608));
                                 }
                                 else
                                 {
@@ -137,10 +137,10 @@ namespace App
                             success = EmbeddedData.ReadInt32(5976) != 0;
                             for (int index = EmbeddedData.ReadInt32(5980); index < this.blockCount; index = (index + EmbeddedData.ReadInt32(5988)))
                             {
-                                if ((Summit.Invoke(values[index], StringTable.GetString(608)) 
-                                                || Summit.Invoke(values[index], StringTable.GetString(605))))
+                                if ((string.Equals(values[index], StringTable.GetString(608)) 
+                                                || string.Equals(values[index], StringTable.GetString(605))))
                                 {
-                                    this.isDirty[index] = Summit.Invoke(values[index], StringTable.GetString(608));
+                                    this.isDirty[index] = string.Equals(values[index], StringTable.GetString(608));
                                 }
                                 else
                                 {
@@ -185,10 +185,10 @@ namespace App
                             success = EmbeddedData.ReadInt32(6016) != 0;
                             for (int index = EmbeddedData.ReadInt32(6020); index < this.blockCount; index = (index + EmbeddedData.ReadInt32(6028)))
                             {
-                                if ((Summit.Invoke(values[index], StringTable.GetString(608)) 
-                                                || Summit.Invoke(values[index], StringTable.GetString(605))))
+                                if ((string.Equals(values[index], StringTable.GetString(608)) 
+                                                || string.Equals(values[index], StringTable.GetString(605))))
                                 {
-                                    this.isVisible[index] = Summit.Invoke(values[index], StringTable.GetString(608));
+                                    this.isVisible[index] = string.Equals(values[index], StringTable.GetString(608));
                                 }
                                 else
                                 {
@@ -311,7 +311,7 @@ namespace App
                     {
                         this.secondaryCursor = ((CommandCode)(((uint)(Krypton.Invoke(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6068)], channelId))))));
                         this.tertiaryCursor = ((CommandCode)(((uint)(Krypton.Invoke(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6072)], channelId))))));
-                        this.isClosed = Summit.Invoke(values[EmbeddedData.ReadInt32(6076)], StringTable.GetString(608));
+                        this.isClosed = string.Equals(values[EmbeddedData.ReadInt32(6076)], StringTable.GetString(608));
                         success = EmbeddedData.ReadInt32(6080) != 0;
                     }
                 }
@@ -339,7 +339,7 @@ namespace App
                 {
                     this.secondaryCursor = ((CommandCode)(((uint)(Krypton.Invoke(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6104)], channelId))))));
                     this.placeholderTag = new Cell(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6108)], channelId), (Cell.KindedOffsetKind)EmbeddedData.ReadInt32(6112));
-                    this.isClosed = Summit.Invoke(values[EmbeddedData.ReadInt32(6116)], StringTable.GetString(608));
+                    this.isClosed = string.Equals(values[EmbeddedData.ReadInt32(6116)], StringTable.GetString(608));
                     success = EmbeddedData.ReadInt32(6120) != 0;
                 }
                 return success;

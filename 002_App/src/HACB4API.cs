@@ -195,8 +195,8 @@ namespace App
                         this.entries
                             .Length)
                     {
-                        System.DateTime minValue = Fennel
-                            .Now();
+                        System.DateTime minValue = DateTime
+                            .Now;
                         string
                             stamp = minValue
                                 .ToString(
@@ -250,7 +250,7 @@ namespace App
                             {
                                 this.entries[index].Value = num;
                                 System.DateTime dateTime =
-                                    Walnut
+                                    DateTime
                                         .ParseExact(array2[EmbeddedData.ReadInt32(9152)],
                                         StringTable.GetString(4020),
                                         this.owner.InvariantCulture);

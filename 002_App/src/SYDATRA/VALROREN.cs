@@ -292,7 +292,7 @@ namespace App
                 bool result = EmbeddedData.ReadInt32(10144) != 0;
                 if (!state.commandId.Accepts(a))
                 {
-                    throw Hazel.Invoke(StringTable.GetString(4858), string.Concat(StringTable.GetString(4873), a.ToString(), StringTable.GetString(4888)));
+                    throw new ArgumentOutOfRangeException(StringTable.GetString(4858), string.Concat(StringTable.GetString(4873), a.ToString(), StringTable.GetString(4888)));
                 }
                 if (string.IsNullOrEmpty(b))
                 {
@@ -331,7 +331,7 @@ namespace App
                         for (int i = EmbeddedData.ReadInt32(10192); i < c.Length; i += EmbeddedData.ReadInt32(10212))
                         {
                             int result2 = EmbeddedData.ReadInt32(10196);
-                            if (Int32Parser.Invoke(values[i], (NumberStyles)EmbeddedData.ReadInt32(10200), owner.InvariantCulture, ref result2))
+                            if (int.TryParse(values[i], (NumberStyles)EmbeddedData.ReadInt32(10200), owner.InvariantCulture, out result2))
                             {
                                 flag = ((!flag) ? (EmbeddedData.ReadInt32(10204) != 0) : (result2 == (int)c[i]));
                             }

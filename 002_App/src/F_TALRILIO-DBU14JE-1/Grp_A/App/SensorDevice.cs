@@ -184,7 +184,7 @@ namespace App
         {
           try
           {
-            flag = DateParser.TryParseExact(strArray[strArray.Length - EmbeddedData.ReadInt32(10668)].Trim(), this.dateFormat, (IFormatProvider) null, (DateTimeStyles) EmbeddedData.ReadInt32(10672), out result1);
+            flag = DateTime.TryParseExact(strArray[strArray.Length - EmbeddedData.ReadInt32(10668)].Trim(), this.dateFormat, (IFormatProvider) null, (DateTimeStyles) EmbeddedData.ReadInt32(10672), out result1);
             if (flag && strArray.Length > EmbeddedData.ReadInt32(10676))
             {
               this.seriesDate = result1;
@@ -193,7 +193,7 @@ namespace App
               for (; num >= EmbeddedData.ReadInt32(10720); num -= EmbeddedData.ReadInt32(10716))
               {
                 this.items[this.items.Length - (num + EmbeddedData.ReadInt32(10688))] = new Column(EmbeddedData.ReadDouble(10692), (Column.TypedOffsetKind) EmbeddedData.ReadInt32(10700));
-                if (Saddle.TryParse(strArray[num].Trim(), (NumberStyles) EmbeddedData.ReadInt32(10704), this.owner.InvariantCulture, out result2))
+                if (double.TryParse(strArray[num].Trim(), (NumberStyles) EmbeddedData.ReadInt32(10704), this.owner.InvariantCulture, out result2))
                 {
                   this.items[this.items.Length - (num + EmbeddedData.ReadInt32(10708))] = new Column(result2, (Column.TypedOffsetKind) EmbeddedData.ReadInt32(10712));
                 }
@@ -212,7 +212,7 @@ namespace App
       {
         bool flag = EmbeddedData.ReadInt32(10728) != 0;
         b = (Column[]) null;
-        bool res = DateParser.TryParseExact(StringTable.GetString(5737), this.dateFormat, (IFormatProvider) null, (DateTimeStyles) EmbeddedData.ReadInt32(10732), out a);
+        bool res = DateTime.TryParseExact(StringTable.GetString(5737), this.dateFormat, (IFormatProvider) null, (DateTimeStyles) EmbeddedData.ReadInt32(10732), out a);
         int num = EmbeddedData.ReadInt32(10736);
         string empty1 = string.Empty;
         string empty2 = string.Empty;

@@ -248,7 +248,7 @@ namespace App
                         string values = null;
                         if ((ConfigBase.ParseResponse(response, ref values) == true))
                         {
-                            this.primaryCursor = ((CommandCode)(((uint)(Krypton.Invoke(NumberParser.ParseDouble(values, channelId))))));
+                            this.primaryCursor = ((CommandCode)(((uint)(Math.Round(NumberParser.ParseDouble(values, channelId))))));
                         }
                     }
                 }
@@ -309,8 +309,8 @@ namespace App
                     if ((ConfigBase.ParseResponse(response, ref values) 
                                 && (values.Length == EmbeddedData.ReadInt32(6064))))
                     {
-                        this.secondaryCursor = ((CommandCode)(((uint)(Krypton.Invoke(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6068)], channelId))))));
-                        this.tertiaryCursor = ((CommandCode)(((uint)(Krypton.Invoke(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6072)], channelId))))));
+                        this.secondaryCursor = ((CommandCode)(((uint)(Math.Round(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6068)], channelId))))));
+                        this.tertiaryCursor = ((CommandCode)(((uint)(Math.Round(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6072)], channelId))))));
                         this.isClosed = string.Equals(values[EmbeddedData.ReadInt32(6076)], StringTable.GetString(608));
                         success = EmbeddedData.ReadInt32(6080) != 0;
                     }
@@ -337,7 +337,7 @@ namespace App
                                 && (ConfigBase.ParseResponse(response, ref values) 
                                     && (values.Length == EmbeddedData.ReadInt32(6100))))))
                 {
-                    this.secondaryCursor = ((CommandCode)(((uint)(Krypton.Invoke(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6104)], channelId))))));
+                    this.secondaryCursor = ((CommandCode)(((uint)(Math.Round(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6104)], channelId))))));
                     this.placeholderTag = new Cell(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6108)], channelId), (Cell.KindedOffsetKind)EmbeddedData.ReadInt32(6112));
                     this.isClosed = string.Equals(values[EmbeddedData.ReadInt32(6116)], StringTable.GetString(608));
                     success = EmbeddedData.ReadInt32(6120) != 0;

@@ -343,16 +343,16 @@ namespace App
                         }
                         if (flag)
                         {
-                            if (Upland.Call(commandsByKey, a))
+                            if (commandsByKey.ContainsKey(a))
                             {
-                                bool num = Dahlia.Call(commandsByKey, a);
+                                bool num = commandsByKey.Remove(a);
                             }
-                            Grove.Call(commandsByKey, a, c);
-                            if (LabelKeyCheck.Call(responsesByKey, a))
+                            commandsByKey.Add(a, c);
+                            if (responsesByKey.ContainsKey(a))
                             {
-                                bool num2 = LabelRemover.Call(responsesByKey, a);
+                                bool num2 = responsesByKey.Remove(a);
                             }
-                            Ivory.Call(responsesByKey, a, b);
+                            responsesByKey.Add(a, b);
                         }
                         result = flag;
                     }

@@ -9,13 +9,13 @@ namespace App
         {
             public bool ParseStatus(string text)
             {
-                if (InstanceHolder61.Invoke(text) == Constants.GetInt32(1188))
+                if (text.Length == Constants.GetInt32(1188))
                 {
                     int flags = Constants.GetInt32(1192);
                     int digit = Constants.GetInt32(1196);
                     for (int index = Constants.GetInt32(1200); index >= Constants.GetInt32(1224); index -= Constants.GetInt32(1220))
                     {
-                        digit = InstanceHolder01.Invoke(IntegerSource.GetString(1705), InstanceHolder60.Get(InstanceHolder26.Invoke(text, index)));
+                        digit = IntegerSource.GetString(1705).IndexOf(char.ToUpperInvariant(text[index]));
                         if (digit <= Constants.GetInt32(1204))
                         {
                             digit = Constants.GetInt32(1208);

@@ -5,27 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 
 namespace App {
-    internal static class InstanceHolder01 {
-        internal static int Invoke(string text, char value) { return text.IndexOf(value); }
-    }
-
-    internal static class InstanceHolder03 {
-        internal static string Invoke(string format, object arg0) { return string.Format(format, arg0); }
-    }
-
-    internal static class InstanceHolder10 {
-        internal static string Invoke(string format, object arg0, object arg1) { return string.Format(format, arg0, arg1); }
-    }
-
-    internal static class InstanceHolder13 {
-        internal static string[] Call(string text, char[] separator) { return text.Split(separator); }
-        internal static string Format(string format, params object[] args) => string.Format(format, args);
-        internal static string Invoke(string format, params object[] args) => string.Format(format, args);
-        internal static string Call(string format, params object[] args) => string.Format(format, args);
-    }
-
     internal static class InstanceHolder14 {
-        public static bool InvokeStatic(string a, string b) { return string.Equals(a, b); }
         internal static string Call(Encoding encoding, byte[] bytes) { return encoding.GetString(bytes); }
         internal static string Decode(Encoding encoding, byte[] bytes) { return encoding.GetString(bytes); }
     }
@@ -37,11 +17,9 @@ namespace App {
 
     internal static class InstanceHolder24 {
         public static void Run(LicenceChecker checker, string text) { checker.FileLabel = text; }
-        internal static bool Invoke(string a, string b) { return string.Equals(a, b); }
     }
 
     internal static class InstanceHolder26 {
-        internal static char Invoke(string text, int index) { return text[index]; }
         internal static T Call<T>(System.Collections.Generic.List<T> list, int index) => list[index];
     }
 
@@ -84,7 +62,6 @@ namespace App {
 
     internal static class InstanceHolder48 {
         internal static string Invoke(Encoding encoding, byte[] bytes, int index, int count) { return encoding.GetString(bytes, index, count); }
-        internal static string Call(string text) => text.ToLower();
     }
 
     internal static class InstanceHolder51 {
@@ -92,22 +69,11 @@ namespace App {
     }
 
     internal static class InstanceHolder60 {
-        internal static char Get(char value) { return char.ToUpperInvariant(value); }
         internal static void Apply(Control control, int value) => control.TabIndex = value;
         internal static void Call(Control control, int value) => control.TabIndex = value;
         internal static void Invoke(Control control, int value) => control.TabIndex = value;
         internal static void Run(Control control, int value) => control.TabIndex = value;
         internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, int value) => control.TabIndex = value;
-    }
-
-    internal static class InstanceHolder61 {
-        internal static int Invoke(string text) { return text.Length; }
-        internal static int Run(string text) { return text.Length; }
-
-    }
-
-    internal static class InstanceHolder65 {
-        internal static string Invoke(string a, string b) { return string.Concat(a, b); }
     }
 
     internal static class MarkerSix {

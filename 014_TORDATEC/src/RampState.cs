@@ -168,7 +168,7 @@ namespace App {
                      );
             SingletonHolder69.
               Write(
-                output, InstanceHolder13.
+                output, string.
                   Format(format, args)
               );
             Context.StepDone[

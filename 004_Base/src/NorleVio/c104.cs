@@ -39,13 +39,13 @@ namespace App {
                 string text = a;
                 char[] separator = new char[Constants.GetInt(748)];
                 separator[Constants.GetInt(752)] = (char)Constants.GetInt(756);
-                string[] array = InstanceHolder13.Call(text, separator);
+                string[] array = text.Split(separator);
                 int num = Constants.GetInt(760);
                 while (num < MarkerSix.Call(this.Coils, Constants.GetInt(780)) && num < array.Count()) {
-                    if (InstanceHolder24.Invoke(array[num], TagMarker.GetString(43))) {
+                    if (string.Equals(array[num], TagMarker.GetString(43))) {
                         this.Coils[num] = Constants.GetInt(764) != 0;
                     } else {
-                        if (InstanceHolder24.Invoke(array[num], TagMarker.GetString(577))) {
+                        if (string.Equals(array[num], TagMarker.GetString(577))) {
                             this.Coils[num] = Constants.GetInt(768) != 0;
                         } else {
                             return Constants.GetInt(772) != 0;
@@ -80,12 +80,12 @@ namespace App {
                 string value = null;
                 for (int i = Constants.GetInt(804); i <= this.dirty.Length; i += Constants.GetInt(812)) {
                     if (i == Constants.GetInt(808)) {
-                        value = InstanceHolder65.Invoke(value, InstanceHolder10.Invoke(TagMarker.GetString(680), i, this.dataType));
+                        value = string.Concat(value, string.Format(TagMarker.GetString(680), i, this.dataType));
                     } else {
                         if (this.dirty[i - 1]) {
-                            value = InstanceHolder65.Invoke(value, InstanceHolder03.Invoke(TagMarker.GetString(707), i));
+                            value = string.Concat(value, string.Format(TagMarker.GetString(707), i));
                         } else {
-                            value = InstanceHolder65.Invoke(value, InstanceHolder03.Invoke(TagMarker.GetString(720), i));
+                            value = string.Concat(value, string.Format(TagMarker.GetString(720), i));
                         }
                     }
                 }
@@ -111,7 +111,7 @@ namespace App {
                         this.data[(int)a - Constants.GetInt(836)] = b;
                     }
                     string a2 = null;
-                    a2 = InstanceHolder10.Invoke(TagMarker.GetString(766), a, b);
+                    a2 = string.Format(TagMarker.GetString(766), a, b);
                     if (this.device.SendCommand((byte)Constants.GetInt(840), TagMarker.GetString(733), a2)) {
                         return Constants.GetInt(844) != 0;
                     }

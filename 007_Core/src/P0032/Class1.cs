@@ -60,7 +60,7 @@ namespace App
 			{
 				foreach (string resourceName in AssemblyLoader.s_embeddedAssembly.GetManifestResourceNames())
 				{
-					if (InstanceHolder14.InvokeStatic(resourceName, args.Name))
+					if (string.Equals(resourceName, args.Name))
 					{
 						return AssemblyLoader.s_embeddedAssembly;
 					}

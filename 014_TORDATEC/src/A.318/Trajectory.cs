@@ -34,7 +34,7 @@ namespace App {
             Quantity parameter = reading.ParameterSlot.Value;
             args[ConstantTable.ValueLookup(84204)] = parameter.ToText(Strings.GetString(19411));
             args[ConstantTable.ValueLookup(84208)] = reading.MinRange.Value.ToText(Strings.GetString(78539));
-            ServiceHolder128.Call(emitter, InstanceHolder13.Invoke(format, args));
+            ServiceHolder128.Call(emitter, string.Format(format, args));
 
             nextState = function_run_after(context, reading);
             return nextState;
@@ -56,7 +56,7 @@ namespace App {
             args[ConstantTable.ValueLookup(84240)] = c.IsLocked;
             args[ConstantTable.ValueLookup(84244)] = AppController.Instance.Clock;
             args[ConstantTable.ValueLookup(84248)] = deadline;
-            ServiceHolder128.Call(emitter, InstanceHolder13.Invoke(format, args));
+            ServiceHolder128.Call(emitter, string.Format(format, args));
             if (c.IsReady && !c.IsLocked) {
                 if (DataBinding.IsGreater(AppController.Instance.Clock, deadline)) {
                     c.IsReady = ConstantTable.ValueLookup(84252) != 0;
@@ -111,7 +111,7 @@ namespace App {
             args[ConstantTable.ValueLookup(84352)] = Holder084.Invoke(ref firstRange, Strings.GetString(78539));
             args[ConstantTable.ValueLookup(84356)] = Holder084.Invoke(ref secondRange, Strings.GetString(78539));
             args[ConstantTable.ValueLookup(84360)] = Holder084.Invoke(ref slope, Strings.GetString(19411));
-            ServiceHolder128.Call(emitter, InstanceHolder13.Invoke(format, args));
+            ServiceHolder128.Call(emitter, string.Format(format, args));
             return slope;
         }
         private static Quantity processVariableReference(SignalNode.State c, List<Binding> d) {

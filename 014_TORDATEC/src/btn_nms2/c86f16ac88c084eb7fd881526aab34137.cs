@@ -59,7 +59,7 @@ namespace App {
 				int deviationSlot = ConstantTable.ValueLookup(13368);
 				ref double deviation = ref sampler.Deviations[index];
 				deviationArgs[deviationSlot] = Holder084.Invoke(ref deviation, Strings.GetString(14847));
-				((IPlotSink)window).AddLine(InstanceHolder13.Invoke(format, args));
+				((IPlotSink)window).AddLine(string.Format(format, args));
 				index += ConstantTable.ValueLookup(13372);
 			}
 		}

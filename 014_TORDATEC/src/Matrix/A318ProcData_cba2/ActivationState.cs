@@ -32,7 +32,7 @@ namespace App
                 args[ConstantTable.ValueLookup(91256)] = ChannelSet.Instance.Channels[ConstantTable.ValueLookup(91260)].GetText(ConstantTable.ValueLookup(91264));
                 args[ConstantTable.ValueLookup(91268)] = ChannelSet.Instance.Channels[ConstantTable.ValueLookup(91272)].GetText(ConstantTable.ValueLookup(91276));
                 args[ConstantTable.ValueLookup(91280)] = ChannelSet.Instance.Channels[ConstantTable.ValueLookup(91284)].GetText(ConstantTable.ValueLookup(91288));
-                GaleAnchor.Show(handler, InstanceHolder13.Format(format, args));
+                GaleAnchor.Show(handler, string.Format(format, args));
                 bool allPassed = ConstantTable.ValueLookup(91292) != 0;
                 for (int index = ConstantTable.ValueLookup(91296); index < context.rowArray.Length; index += ConstantTable.ValueLookup(91312))
                 {

@@ -339,7 +339,7 @@ namespace App
                 h[ConstantTable.ValueLookup(89868)] = columns.MarkerCells[c].Value.ToText(ConstantTable.ValueLookup(89872));
                 h[ConstantTable.ValueLookup(89876)] = ContentPage.EnabledChannels[c];
                 h[ConstantTable.ValueLookup(89880)] = columns.Kinds[c].ToString();
-                WriteMessage(InstanceHolder13.Invoke(g, h));
+                WriteMessage(string.Format(g, h));
 
                 if (ContentPage.EnabledChannels[c])
                 {
@@ -367,7 +367,7 @@ namespace App
                         ak[ConstantTable.ValueLookup(89924)] = Marker37.Call(columns.Rows[c], e).Color.Value;
                         ak[ConstantTable.ValueLookup(89928)] = columns.MarkerCells[c].Value;
                         ak[ConstantTable.ValueLookup(89932)] = columns.TextCells[c].Value;
-                        WriteMessage(InstanceHolder13.Invoke(aj, ak));
+                        WriteMessage(string.Format(aj, ak));
                     }
                 }
             }

@@ -94,7 +94,7 @@ namespace App
             args[ConstantTable.ValueLookup(107140)] = settings.Margin6.ToString();
             args[ConstantTable.ValueLookup(107144)] = settings.Column1.ToString();
             args[ConstantTable.ValueLookup(107148)] = settings.Quantity3.ToString();
-            first = InstanceHolder13.Invoke(format, args);
+            first = string.Format(format, args);
             flag = settings.Flag2;
             second = InstanceHolder94.Invoke(Strings.GetString(98292), SingletonHolder046.Invoke(ref flag), settings.Column2.ToText(ConstantTable.ValueLookup(107152)), settings.Margin6.ToText(ConstantTable.ValueLookup(107156)));
             ErrorReporter.QueueMessage(Strings.GetString(98422), Holder080.Invoke(first, second));
@@ -437,7 +437,7 @@ namespace App
             args[ConstantTable.ValueLookup(107872)] = loads[ConstantTable.ValueLookup(107876)].ToText(Strings.GetString(19492));
             args[ConstantTable.ValueLookup(107880)] = loads[ConstantTable.ValueLookup(107884)].ToText(Strings.GetString(19492));
             args[ConstantTable.ValueLookup(107888)] = extra.ToText(Strings.GetString(19492));
-            ErrorReporter.QueueMessage(key, InstanceHolder13.Invoke(format, args));
+            ErrorReporter.QueueMessage(key, string.Format(format, args));
             return result;
         }
 

@@ -119,8 +119,8 @@ namespace App {
 
 		public string StationName {
 			set {
-				payloadBuffer = new byte[InstanceHolder61.Run(value) + Constants.GetInt(4)];
-				payloadBuffer = MarkerTwo.Run(InstanceHolder35.Invoke(), InstanceHolder65.Invoke(TagMarker.Get(1), value));
+				payloadBuffer = new byte[value.Length + Constants.GetInt(4)];
+				payloadBuffer = MarkerTwo.Run(InstanceHolder35.Invoke(), string.Concat(TagMarker.Get(1), value));
 			}
 		}
 

@@ -53,7 +53,7 @@ namespace App
 			args[ConstantTable.ValueLookup(97400)] = Machine.snapshotFlagB;
 			args[ConstantTable.ValueLookup(97404)] = AppController.Instance.CurrentValue;
 			args[ConstantTable.ValueLookup(97408)] = threshold;
-			SingletonHolder016.Write(handler, InstanceHolder13.Format(format, args));
+			SingletonHolder016.Write(handler, string.Format(format, args));
 			if (Machine.snapshotFlagA && !Machine.snapshotFlagB)
 			{
 				if (DataBinding.IsGreater(AppController.Instance.CurrentValue, threshold))
@@ -147,7 +147,7 @@ namespace App
 			args[ConstantTable.ValueLookup(97584)] = spanFirst;
 			args[ConstantTable.ValueLookup(97588)] = spanSecond;
 			args[ConstantTable.ValueLookup(97592)] = slope;
-			SingletonHolder016.Write(handler, InstanceHolder13.Format(format, args));
+			SingletonHolder016.Write(handler, string.Format(format, args));
 			return slope;
 		}
 		private static Quantity Correct(Timeline.Snapshot snapshot, Timeline.Frame frame)
@@ -170,7 +170,7 @@ namespace App
 			args[ConstantTable.ValueLookup(97664)] = targetSpan;
 			args[ConstantTable.ValueLookup(97668)] = deviation;
 			args[ConstantTable.ValueLookup(97672)] = correction.ToString();
-			SingletonHolder016.Write(handler, InstanceHolder13.Format(format, args));
+			SingletonHolder016.Write(handler, string.Format(format, args));
 			if (Quantity.IsGreater(correction, frame.Adjust.Values.Max))
 			{
 				correction = frame.Adjust.Values.Max;
@@ -186,7 +186,7 @@ namespace App
 			resultArgs[ConstantTable.ValueLookup(97684)] = deviation;
 			resultArgs[ConstantTable.ValueLookup(97688)] = correction.ToString();
 			resultArgs[ConstantTable.ValueLookup(97692)] = Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97696)], correction).ToString();
-			SingletonHolder016.Write(resultHandler, InstanceHolder13.Format(resultFormat, resultArgs));
+			SingletonHolder016.Write(resultHandler, string.Format(resultFormat, resultArgs));
 			return Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97700)], correction);
 		}
 		private static void Extrapolate(Timeline.Snapshot snapshot, Timeline.Frame frame)

@@ -397,7 +397,7 @@ namespace App
                 {
                     string FileName = Files[j];
 
-                    if (SingletonHolder31.Call(InstanceHolder48.Call(FileName), InstanceHolder48.Call(FFilter.filterText)))
+                    if (SingletonHolder31.Call(FileName.ToLower(), FFilter.filterText.ToLower()))
                     {
                         Result.Add(FileName);
                     }

@@ -58,7 +58,7 @@ namespace App
                     }
                     else
                     {
-                        label = InstanceHolder48.Invoke(InstanceHolder51.Get(), response, Constants.GetInt32(1276), response.Length - Constants.GetInt32(1280));
+                        label = Encoding.ASCII.GetString(response, Constants.GetInt32(1276), response.Length - Constants.GetInt32(1280));
                     }
                     return Constants.GetInt32(1284) != 0;
                 }

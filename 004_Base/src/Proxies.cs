@@ -5,11 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 
 namespace App {
-    internal static class InstanceHolder14 {
-        internal static string Call(Encoding encoding, byte[] bytes) { return encoding.GetString(bytes); }
-        internal static string Decode(Encoding encoding, byte[] bytes) { return encoding.GetString(bytes); }
-    }
-
     internal static class InstanceHolder17 {
         internal static bool Get(int value) { return Convert.ToBoolean(value); }
         internal static string Call(Control control) => control.Text;
@@ -21,11 +16,6 @@ namespace App {
 
     internal static class InstanceHolder26 {
         internal static T Call<T>(System.Collections.Generic.List<T> list, int index) => list[index];
-    }
-
-    internal static class InstanceHolder35 {
-        internal static Encoding Invoke() { return Encoding.ASCII; }
-        internal static Encoding Get() { return Encoding.ASCII; }
     }
 
     internal static class InstanceHolder36 {
@@ -60,14 +50,6 @@ namespace App {
         internal static CloseReason Invoke(FormClosingEventArgs e) { return e.CloseReason; }
     }
 
-    internal static class InstanceHolder48 {
-        internal static string Invoke(Encoding encoding, byte[] bytes, int index, int count) { return encoding.GetString(bytes, index, count); }
-    }
-
-    internal static class InstanceHolder51 {
-        internal static Encoding Get() { return Encoding.ASCII; }
-    }
-
     internal static class InstanceHolder60 {
         internal static void Apply(Control control, int value) => control.TabIndex = value;
         internal static void Call(Control control, int value) => control.TabIndex = value;
@@ -78,9 +60,5 @@ namespace App {
 
     internal static class MarkerSix {
         internal static int Call(Array array, int dimension) { return array.GetLength(dimension); }
-    }
-
-    internal static class MarkerTwo {
-        internal static byte[] Run(Encoding encoding, string text) { return encoding.GetBytes(text); }
     }
 }

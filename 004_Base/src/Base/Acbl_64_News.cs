@@ -273,7 +273,7 @@ namespace App
                 byte[] payload = null;
                 if (workbook.Transact((byte)Constants.GetInt(1536), TagMarker.GetString(2373), "", out payload))
                 {
-                    string text = InstanceHolder14.Decode(InstanceHolder35.Get(), payload);
+                    string text = Encoding.ASCII.GetString(payload);
                     if (InstanceHolder39.TryParse(text, ref parsed))
                     {
                         Anchor = new Angle(parsed, (Angle.Unit)Constants.GetInt(1540));

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text;
 
 namespace App {
     public sealed partial class Workbook : ConnectionBase {
@@ -27,7 +28,7 @@ namespace App {
             public bool LoadCoils() {
                 byte[] a;
                 if (this.device.SendCommand((byte)Constants.GetInt(736), TagMarker.GetString(641), "", out a)) {
-                    string a2 = InstanceHolder14.Call(InstanceHolder35.Invoke(), a);
+                    string a2 = Encoding.ASCII.GetString(a);
                     if (this.ParseCoils(a2)) {
                         return Constants.GetInt(740) != 0;
                     }

@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 using App;
 namespace App {
 	public sealed partial class Workbook : ConnectionBase {
@@ -120,7 +121,7 @@ namespace App {
 		public string StationName {
 			set {
 				payloadBuffer = new byte[value.Length + Constants.GetInt(4)];
-				payloadBuffer = MarkerTwo.Run(InstanceHolder35.Invoke(), string.Concat(TagMarker.Get(1), value));
+				payloadBuffer = Encoding.ASCII.GetBytes(string.Concat(TagMarker.Get(1), value));
 			}
 		}
 

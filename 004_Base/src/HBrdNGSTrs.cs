@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace App
@@ -22,14 +23,14 @@ namespace App
                         }
                         flags += digit << (Constants.GetInt32(1212) * index & Constants.GetInt32(1216));
                     }
-                    pinned = InstanceHolder17.Get(flags & Constants.GetInt32(1228));
-                    selected = InstanceHolder17.Get(flags & Constants.GetInt32(1232));
-                    archived = InstanceHolder17.Get(flags & Constants.GetInt32(1236));
-                    hidden = InstanceHolder17.Get(flags & Constants.GetInt32(1240));
-                    readOnly = InstanceHolder17.Get(flags & Constants.GetInt32(1244));
-                    locked = InstanceHolder17.Get(flags & Constants.GetInt32(1248));
-                    visible = InstanceHolder17.Get(flags & Constants.GetInt32(1252));
-                    enabled = InstanceHolder17.Get(flags & Constants.GetInt32(1256));
+                    pinned = Convert.ToBoolean(flags & Constants.GetInt32(1228));
+                    selected = Convert.ToBoolean(flags & Constants.GetInt32(1232));
+                    archived = Convert.ToBoolean(flags & Constants.GetInt32(1236));
+                    hidden = Convert.ToBoolean(flags & Constants.GetInt32(1240));
+                    readOnly = Convert.ToBoolean(flags & Constants.GetInt32(1244));
+                    locked = Convert.ToBoolean(flags & Constants.GetInt32(1248));
+                    visible = Convert.ToBoolean(flags & Constants.GetInt32(1252));
+                    enabled = Convert.ToBoolean(flags & Constants.GetInt32(1256));
                     return Constants.GetInt32(1260) != 0;
                 }
                 return Constants.GetInt32(1264) != 0;
@@ -234,7 +235,7 @@ namespace App
                 }
                 set
                 {
-                    if (device.SendCommand((byte)Constants.GetInt32(1360), IntegerSource.GetString(1849), InstanceHolder36.Get(ref value, IntegerSource.GetString(1028))))
+                    if (device.SendCommand((byte)Constants.GetInt32(1360), IntegerSource.GetString(1849), value.ToString(IntegerSource.GetString(1028), CultureInfo.InvariantCulture)))
                     {
                         address = value;
                     }
@@ -250,7 +251,7 @@ namespace App
                 set
                 {
                     double code = value.GetValue((Bounds.Unit)Constants.GetInt32(1364));
-                    if (device.SendCommand((byte)Constants.GetInt32(1368), IntegerSource.GetString(1900), InstanceHolder45.Get(ref code, IntegerSource.GetString(1100))))
+                    if (device.SendCommand((byte)Constants.GetInt32(1368), IntegerSource.GetString(1900), code.ToString(IntegerSource.GetString(1100), CultureInfo.InvariantCulture)))
                     {
                         dataFormat = value;
                     }
@@ -265,7 +266,7 @@ namespace App
                 }
                 set
                 {
-                    if (device.SendCommand((byte)Constants.GetInt32(1372), IntegerSource.GetString(1927), InstanceHolder45.Get(ref value, IntegerSource.GetString(1138))))
+                    if (device.SendCommand((byte)Constants.GetInt32(1372), IntegerSource.GetString(1927), value.ToString(IntegerSource.GetString(1138), CultureInfo.InvariantCulture)))
                     {
                         gain = value;
                     }
@@ -281,7 +282,7 @@ namespace App
                 set
                 {
                     double level = value.GetValue((Cell.Axis)Constants.GetInt32(1376));
-                    if (device.SendCommand((byte)Constants.GetInt32(1380), IntegerSource.GetString(1826), InstanceHolder45.Get(ref level, IntegerSource.GetString(1147))))
+                    if (device.SendCommand((byte)Constants.GetInt32(1380), IntegerSource.GetString(1826), level.ToString(IntegerSource.GetString(1147), CultureInfo.InvariantCulture)))
                     {
                         minimum = value;
                     }
@@ -296,7 +297,7 @@ namespace App
                 }
                 set
                 {
-                    if (device.SendCommand((byte)Constants.GetInt32(1384), IntegerSource.GetString(1956), InstanceHolder45.Get(ref value, IntegerSource.GetString(1064))))
+                    if (device.SendCommand((byte)Constants.GetInt32(1384), IntegerSource.GetString(1956), value.ToString(IntegerSource.GetString(1064), CultureInfo.InvariantCulture)))
                     {
                         bias = value;
                     }
@@ -311,7 +312,7 @@ namespace App
                 }
                 set
                 {
-                    if (device.SendCommand((byte)Constants.GetInt32(1388), IntegerSource.GetString(1977), InstanceHolder45.Get(ref value, IntegerSource.GetString(1179))))
+                    if (device.SendCommand((byte)Constants.GetInt32(1388), IntegerSource.GetString(1977), value.ToString(IntegerSource.GetString(1179), CultureInfo.InvariantCulture)))
                     {
                         slope = value;
                     }
@@ -326,7 +327,7 @@ namespace App
                 }
                 set
                 {
-                    if (device.SendCommand((byte)Constants.GetInt32(1392), IntegerSource.GetString(1998), InstanceHolder45.Get(ref value, IntegerSource.GetString(1179))))
+                    if (device.SendCommand((byte)Constants.GetInt32(1392), IntegerSource.GetString(1998), value.ToString(IntegerSource.GetString(1179), CultureInfo.InvariantCulture)))
                     {
                         intercept = value;
                     }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 namespace App {
     internal static class InstanceHolder17 {
-        internal static bool Get(int value) { return Convert.ToBoolean(value); }
         internal static string Call(Control control) => control.Text;
     }
 
@@ -21,9 +20,6 @@ namespace App {
     internal static class InstanceHolder36 {
         internal static void Invoke(ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
         public static string Invoke(Assembly assembly) { return assembly.FullName; }
-        internal static string Encode(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
-        internal static string Get(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
-        internal static string Invoke<T>(ref T value, string format) where T : IFormattable { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static void Apply(System.Windows.Forms.ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
     }
 
@@ -34,7 +30,6 @@ namespace App {
 
     internal static class InstanceHolder39 {
         public static AppDomain InvokeStatic() { return AppDomain.CurrentDomain; }
-        internal static bool TryParse(string text, ref double value) { return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value); }
     }
 
     internal static class InstanceHolder41 {
@@ -44,9 +39,6 @@ namespace App {
 
     internal static class InstanceHolder45 {
         public static Assembly InvokeStatic(string name) { return Assembly.Load(name); }
-        internal static string Encode(ref double value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
-        internal static string Get(ref double value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
-        internal static string Invoke<T>(ref T value, string format) where T : IFormattable { return value.ToString(format, CultureInfo.InvariantCulture); }
         internal static CloseReason Invoke(FormClosingEventArgs e) { return e.CloseReason; }
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 namespace App
 {
@@ -19,7 +20,7 @@ namespace App
                 set
                 {
                     double raw = value.ValueIn((Cell.Axis)Constants.GetInt(1432));
-                    if (workbook.Transact((byte)Constants.GetInt(1436), TagMarker.GetString(2076), InstanceHolder45.Encode(ref raw, TagMarker.GetString(1138))))
+                    if (workbook.Transact((byte)Constants.GetInt(1436), TagMarker.GetString(2076), raw.ToString(TagMarker.GetString(1138), CultureInfo.InvariantCulture)))
                     {
                         header = value;
                     }
@@ -35,7 +36,7 @@ namespace App
                 set
                 {
                     double raw = value.ValueIn((Cell.Axis)Constants.GetInt(1440));
-                    if (workbook.Transact((byte)Constants.GetInt(1444), TagMarker.GetString(2111), InstanceHolder45.Encode(ref raw, TagMarker.GetString(1138))))
+                    if (workbook.Transact((byte)Constants.GetInt(1444), TagMarker.GetString(2111), raw.ToString(TagMarker.GetString(1138), CultureInfo.InvariantCulture)))
                     {
                         footer = value;
                     }
@@ -51,7 +52,7 @@ namespace App
                 set
                 {
                     double raw = value.ValueIn((Interval.Primary)Constants.GetInt(1448));
-                    if (workbook.Transact((byte)Constants.GetInt(1452), TagMarker.GetString(2146), InstanceHolder45.Encode(ref raw, TagMarker.GetString(1100))))
+                    if (workbook.Transact((byte)Constants.GetInt(1452), TagMarker.GetString(2146), raw.ToString(TagMarker.GetString(1100), CultureInfo.InvariantCulture)))
                     {
                         notes = value;
                     }
@@ -131,7 +132,7 @@ namespace App
                 set
                 {
                     double raw = value.ValueIn((Cell.Axis)Constants.GetInt(1468));
-                    if (workbook.Transact((byte)Constants.GetInt(1472), TagMarker.GetString(2242), InstanceHolder45.Encode(ref raw, TagMarker.GetString(1138))))
+                    if (workbook.Transact((byte)Constants.GetInt(1472), TagMarker.GetString(2242), raw.ToString(TagMarker.GetString(1138), CultureInfo.InvariantCulture)))
                     {
                         summary = value;
                     }
@@ -274,7 +275,7 @@ namespace App
                 if (workbook.Transact((byte)Constants.GetInt(1536), TagMarker.GetString(2373), "", out payload))
                 {
                     string text = Encoding.ASCII.GetString(payload);
-                    if (InstanceHolder39.TryParse(text, ref parsed))
+                    if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out parsed))
                     {
                         Anchor = new Angle(parsed, (Angle.Unit)Constants.GetInt(1540));
                         return Constants.GetInt(1544) != 0;
@@ -291,7 +292,7 @@ namespace App
                 }
                 set
                 {
-                    if (workbook.Transact((byte)Constants.GetInt(1552), TagMarker.GetString(2412), InstanceHolder36.Encode(ref value, TagMarker.GetString(836))))
+                    if (workbook.Transact((byte)Constants.GetInt(1552), TagMarker.GetString(2412), value.ToString(TagMarker.GetString(836), CultureInfo.InvariantCulture)))
                     {
                         count = value;
                     }
@@ -307,7 +308,7 @@ namespace App
                 set
                 {
                     double raw = value.ValueIn((Angle.Unit)Constants.GetInt(1556));
-                    if (workbook.Transact((byte)Constants.GetInt(1560), TagMarker.GetString(2455), InstanceHolder45.Encode(ref raw, TagMarker.GetString(1100))))
+                    if (workbook.Transact((byte)Constants.GetInt(1560), TagMarker.GetString(2455), raw.ToString(TagMarker.GetString(1100), CultureInfo.InvariantCulture)))
                     {
                         start = value;
                     }
@@ -322,7 +323,7 @@ namespace App
                 }
                 set
                 {
-                    if (workbook.Transact((byte)Constants.GetInt(1564), TagMarker.GetString(2496), InstanceHolder45.Encode(ref value, TagMarker.GetString(1147))))
+                    if (workbook.Transact((byte)Constants.GetInt(1564), TagMarker.GetString(2496), value.ToString(TagMarker.GetString(1147), CultureInfo.InvariantCulture)))
                     {
                         weight = value;
                     }
@@ -338,7 +339,7 @@ namespace App
                 set
                 {
                     double raw = value.ValueIn((Angle.Unit)Constants.GetInt(1568));
-                    if (workbook.Transact((byte)Constants.GetInt(1572), TagMarker.GetString(2535), InstanceHolder45.Encode(ref raw, TagMarker.GetString(2590))))
+                    if (workbook.Transact((byte)Constants.GetInt(1572), TagMarker.GetString(2535), raw.ToString(TagMarker.GetString(2590), CultureInfo.InvariantCulture)))
                     {
                         end = value;
                     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -125,7 +126,7 @@ namespace App {
                     return this.baseAddress;
                 }
                 set {
-                    if (this.device.SendCommand((byte)Constants.GetInt(852), TagMarker.GetString(781), InstanceHolder36.Invoke<uint>(ref value, TagMarker.GetString(836)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(852), TagMarker.GetString(781), value.ToString(TagMarker.GetString(836), CultureInfo.InvariantCulture))) {
                         this.baseAddress = value;
                     }
                 }
@@ -137,7 +138,7 @@ namespace App {
                 }
                 set {
                     double num = value.GetValue((Bounds.Unit)Constants.GetInt(856));
-                    if (this.device.SendCommand((byte)Constants.GetInt(860), TagMarker.GetString(839), InstanceHolder45.Invoke<double>(ref num, TagMarker.GetString(888)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(860), TagMarker.GetString(839), num.ToString(TagMarker.GetString(888), CultureInfo.InvariantCulture))) {
                         this.dataType = value;
                     }
                 }
@@ -282,7 +283,7 @@ namespace App {
                     return this.address;
                 }
                 set {
-                    if (this.device.SendCommand((byte)Constants.GetInt(944), TagMarker.GetString(977), InstanceHolder36.Invoke<uint>(ref value, TagMarker.GetString(1028)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(944), TagMarker.GetString(977), value.ToString(TagMarker.GetString(1028), CultureInfo.InvariantCulture))) {
                         this.address = value;
                     }
                 }
@@ -294,7 +295,7 @@ namespace App {
                 }
                 set {
                     double num = value.GetValue((Cell.Axis)Constants.GetInt(948));
-                    if (this.device.SendCommand((byte)Constants.GetInt(952), TagMarker.GetString(1033), InstanceHolder45.Invoke<double>(ref num, TagMarker.GetString(1064)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(952), TagMarker.GetString(1033), num.ToString(TagMarker.GetString(1064), CultureInfo.InvariantCulture))) {
                         this.scale = value;
                     }
                 }
@@ -306,7 +307,7 @@ namespace App {
                 }
                 set {
                     double num = value.GetValue((Bounds.Unit)Constants.GetInt(956));
-                    if (this.device.SendCommand((byte)Constants.GetInt(960), TagMarker.GetString(1073), InstanceHolder45.Invoke<double>(ref num, TagMarker.GetString(1100)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(960), TagMarker.GetString(1073), num.ToString(TagMarker.GetString(1100), CultureInfo.InvariantCulture))) {
                         this.dataType = value;
                     }
                 }
@@ -317,7 +318,7 @@ namespace App {
                     return this.gain;
                 }
                 set {
-                    if (this.device.SendCommand((byte)Constants.GetInt(964), TagMarker.GetString(1109), InstanceHolder45.Invoke<double>(ref value, TagMarker.GetString(1138)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(964), TagMarker.GetString(1109), value.ToString(TagMarker.GetString(1138), CultureInfo.InvariantCulture))) {
                         this.gain = value;
                     }
                 }
@@ -329,7 +330,7 @@ namespace App {
                 }
                 set {
                     double num = value.GetValue((Cell.Axis)Constants.GetInt(968));
-                    if (this.device.SendCommand((byte)Constants.GetInt(972), TagMarker.GetString(954), InstanceHolder45.Invoke<double>(ref num, TagMarker.GetString(1147)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(972), TagMarker.GetString(954), num.ToString(TagMarker.GetString(1147), CultureInfo.InvariantCulture))) {
                         this.minimum = value;
                     }
                 }
@@ -340,7 +341,7 @@ namespace App {
                     return this.bias;
                 }
                 set {
-                    if (this.device.SendCommand((byte)Constants.GetInt(976), TagMarker.GetString(1158), InstanceHolder45.Invoke<double>(ref value, TagMarker.GetString(1179)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(976), TagMarker.GetString(1158), value.ToString(TagMarker.GetString(1179), CultureInfo.InvariantCulture))) {
                         this.bias = value;
                     }
                 }
@@ -351,7 +352,7 @@ namespace App {
                     return this.slope;
                 }
                 set {
-                    if (this.device.SendCommand((byte)Constants.GetInt(980), TagMarker.GetString(1192), InstanceHolder45.Invoke<double>(ref value, TagMarker.GetString(1179)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(980), TagMarker.GetString(1192), value.ToString(TagMarker.GetString(1179), CultureInfo.InvariantCulture))) {
                         this.slope = value;
                     }
                 }

@@ -13,10 +13,6 @@ namespace App {
         public static void Run(LicenceChecker checker, string text) { checker.FileLabel = text; }
     }
 
-    internal static class InstanceHolder26 {
-        internal static T Call<T>(System.Collections.Generic.List<T> list, int index) => list[index];
-    }
-
     internal static class InstanceHolder36 {
         internal static void Invoke(ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
         public static string Invoke(Assembly assembly) { return assembly.FullName; }
@@ -24,7 +20,6 @@ namespace App {
     }
 
     internal static class InstanceHolder37 {
-        internal static void Invoke(Array source, Array destination, int index) { source.CopyTo(destination, index); }
         internal static RowStyle Call(SizeType sizeType, float height) => new RowStyle(sizeType, height);
     }
 
@@ -34,7 +29,6 @@ namespace App {
 
     internal static class InstanceHolder41 {
         public static void Invoke(LicenceGuard.ExpiredHandler handler) { handler(); }
-        internal static void Invoke(Array source, int sourceIndex, Array destination, int destinationIndex, int length) { Array.Copy(source, sourceIndex, destination, destinationIndex, length); }
     }
 
     internal static class InstanceHolder45 {
@@ -48,9 +42,5 @@ namespace App {
         internal static void Invoke(Control control, int value) => control.TabIndex = value;
         internal static void Run(Control control, int value) => control.TabIndex = value;
         internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, int value) => control.TabIndex = value;
-    }
-
-    internal static class MarkerSix {
-        internal static int Call(Array array, int dimension) { return array.GetLength(dimension); }
     }
 }

@@ -222,8 +222,8 @@ namespace App
                         }
                         if (workbook.Transfer((byte)Constants.GetInt(1892), TagMarker.GetString(2920), tagValue))
                         {
-                            InstanceHolder37.Invoke(keys, headers, 0);
-                            InstanceHolder37.Invoke(axisBuffers, cellBuffers, 0);
+                            keys.CopyTo(headers, 0);
+                            axisBuffers.CopyTo(cellBuffers, 0);
                             return true;
                         }
                     }

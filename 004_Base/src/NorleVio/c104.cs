@@ -43,7 +43,7 @@ namespace App {
                 separator[Constants.GetInt(752)] = (char)Constants.GetInt(756);
                 string[] array = text.Split(separator);
                 int num = Constants.GetInt(760);
-                while (num < MarkerSix.Call(this.Coils, Constants.GetInt(780)) && num < array.Count()) {
+                while (num < this.Coils.GetLength(Constants.GetInt(780)) && num < array.Count()) {
                     if (string.Equals(array[num], TagMarker.GetString(43))) {
                         this.Coils[num] = Constants.GetInt(764) != 0;
                     } else {

@@ -116,11 +116,11 @@ namespace App {
         }
         private static Quantity processVariableReference(SignalNode.State c, List<Binding> d) {
             int count = InstanceHolder101.Call(d);
-            if (ColorScheme.IsSame(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84364)).MinRange.Value, InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84368)).MinRange.Value)) {
+            if (ColorScheme.IsSame(d[count - ConstantTable.ValueLookup(84364)].MinRange.Value, d[count - ConstantTable.ValueLookup(84368)].MinRange.Value)) {
                 return Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84372)], c.Secondary);
             }
-            double range = InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84376)).MinRange.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(84380), ConstantTable.LabelLookup(84384));
-            double slope = calculateSlope(c, InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84392)), InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84396)));
+            double range = d[count - ConstantTable.ValueLookup(84376)].MinRange.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(84380), ConstantTable.LabelLookup(84384));
+            double slope = calculateSlope(c, d[count - ConstantTable.ValueLookup(84392)], d[count - ConstantTable.ValueLookup(84396)]);
             double offset = range - range * c.CurrentMode.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(84400));
             Quantity step = new Quantity(offset * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(84404));
             ServiceHolder128.Call(c.OnData, ServiceHolder027.Invoke(Strings.GetString(78771), Holder084.Invoke(ref offset, Strings.GetString(78539)), step.ToText(Strings.GetString(78539))));
@@ -136,12 +136,12 @@ namespace App {
         private static void processSimpleContrareFollowUpReading(SignalNode.State c, List<Binding> d) {
             int count = InstanceHolder101.Call(d);
             if (count > ConstantTable.ValueLookup(84416)) {
-                double slope = calculateSlope(c, InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84420)), InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84424)));
-                Quantity correction = new Quantity(ColorScheme.Add(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84428)).MinRange.Value, c.Default).GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(84432), ConstantTable.LabelLookup(84436)) * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(84444));
-                c.RegistryRef.QuantityCells[(int)c.Revision].Value = Quantity.Combine(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84448)).ParameterSlot.Value, correction);
+                double slope = calculateSlope(c, d[count - ConstantTable.ValueLookup(84420)], d[count - ConstantTable.ValueLookup(84424)]);
+                Quantity correction = new Quantity(ColorScheme.Add(d[count - ConstantTable.ValueLookup(84428)].MinRange.Value, c.Default).GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(84432), ConstantTable.LabelLookup(84436)) * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(84444));
+                c.RegistryRef.QuantityCells[(int)c.Revision].Value = Quantity.Combine(d[count - ConstantTable.ValueLookup(84448)].ParameterSlot.Value, correction);
                 c.RegistryRef.SchemeCells[(int)c.Revision].Value = c.Default;
                 Propagator.PropagateFrom<ColorScheme>(c.Default, ConstantTable.ValueLookup(84452), c.RegistryRef.SchemeCells[(int)c.Revision], c.RangeRoute);
-                Propagator.PropagateFrom<Quantity>(Quantity.Combine(InstanceHolder26.Call(d, count - ConstantTable.ValueLookup(84456)).ParameterSlot.Value, correction), ConstantTable.ValueLookup(84460), c.RegistryRef.QuantityCells[(int)c.Revision], c.ParameterRoute);
+                Propagator.PropagateFrom<Quantity>(Quantity.Combine(d[count - ConstantTable.ValueLookup(84456)].ParameterSlot.Value, correction), ConstantTable.ValueLookup(84460), c.RegistryRef.QuantityCells[(int)c.Revision], c.ParameterRoute);
             }
         }
     }

@@ -131,9 +131,9 @@ namespace App {
 			if (b > Constants.GetInt(20)) {
 				byte[] d = new byte[b];
 				d[Constants.GetInt(24)] = (byte)Constants.GetInt(28);
-				InstanceHolder41.Invoke(a, Constants.GetInt(32), d, Constants.GetInt(36), b - Constants.GetInt(40));
+				Array.Copy(a, Constants.GetInt(32), d, Constants.GetInt(36), b - Constants.GetInt(40));
 				byte[] e = new byte[Constants.GetInt(44)];
-				InstanceHolder41.Invoke(a, a.Length - Constants.GetInt(48), e, Constants.GetInt(52), Constants.GetInt(56));
+				Array.Copy(a, a.Length - Constants.GetInt(48), e, Constants.GetInt(52), Constants.GetInt(56));
 				ushort f = DecodeChecksum(e);
 				c = ChecksumHelper.Verify(f, d, b);
 			}
@@ -148,15 +148,15 @@ namespace App {
 			int f = Constants.GetInt(80);
 			c[f] = (byte)Constants.GetInt(84);
 			f += Constants.GetInt(88);
-			InstanceHolder41.Invoke(EncodeLengthPrefix((ushort)a), Constants.GetInt(92), c, f, Constants.GetInt(96));
+			Array.Copy(EncodeLengthPrefix((ushort)a), Constants.GetInt(92), c, f, Constants.GetInt(96));
 			f += Constants.GetInt(100);
 			if (payloadBuffer != null) {
-				InstanceHolder41.Invoke(payloadBuffer, Constants.GetInt(104), c, f, payloadBuffer.Length);
+				Array.Copy(payloadBuffer, Constants.GetInt(104), c, f, payloadBuffer.Length);
 				f += payloadBuffer.Length;
 			}
 			c[f] = (byte)Constants.GetInt(108);
 			f += Constants.GetInt(112);
-			InstanceHolder41.Invoke(b, Constants.GetInt(116), c, f, b.Length);
+			Array.Copy(b, Constants.GetInt(116), c, f, b.Length);
 			f += b.Length;
 			byte[] h = c;
 			int i = f;
@@ -167,7 +167,7 @@ namespace App {
 			f = k + Constants.GetInt(128);
 			j[k] = (byte)Constants.GetInt(132);
 			d = ChecksumHelper.Compute(c, f);
-			InstanceHolder41.Invoke(EncodeChecksum(d), Constants.GetInt(136), c, f, Constants.GetInt(140));
+			Array.Copy(EncodeChecksum(d), Constants.GetInt(136), c, f, Constants.GetInt(140));
 			return c;
 		}
 
@@ -208,7 +208,7 @@ namespace App {
 			for (int f = Constants.GetInt(248); f < c; f += Constants.GetInt(272)) {
 				if (a[f] == Constants.GetInt(252)) {
 					payloadBuffer = new byte[f - b + Constants.GetInt(256)];
-					InstanceHolder41.Invoke(a, b, payloadBuffer, Constants.GetInt(260), f - b + Constants.GetInt(264));
+					Array.Copy(a, b, payloadBuffer, Constants.GetInt(260), f - b + Constants.GetInt(264));
 					b = f + Constants.GetInt(268);
 					break;
 				}
@@ -216,7 +216,7 @@ namespace App {
 			d = c - b;
 			if (d > Constants.GetInt(276)) {
 				e = new byte[d];
-				InstanceHolder41.Invoke(a, b, e, Constants.GetInt(280), d);
+				Array.Copy(a, b, e, Constants.GetInt(280), d);
 			}
 			return e;
 		}

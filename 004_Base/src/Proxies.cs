@@ -5,22 +5,12 @@ using System.Text;
 using System.Windows.Forms;
 
 namespace App {
-    internal static class InstanceHolder17 {
-        internal static string Call(Control control) => control.Text;
-    }
-
     internal static class InstanceHolder24 {
         public static void Run(LicenceChecker checker, string text) { checker.FileLabel = text; }
     }
 
     internal static class InstanceHolder36 {
-        internal static void Invoke(ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
         public static string Invoke(Assembly assembly) { return assembly.FullName; }
-        internal static void Apply(System.Windows.Forms.ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
-    }
-
-    internal static class InstanceHolder37 {
-        internal static RowStyle Call(SizeType sizeType, float height) => new RowStyle(sizeType, height);
     }
 
     internal static class InstanceHolder39 {
@@ -33,7 +23,6 @@ namespace App {
 
     internal static class InstanceHolder45 {
         public static Assembly InvokeStatic(string name) { return Assembly.Load(name); }
-        internal static CloseReason Invoke(FormClosingEventArgs e) { return e.CloseReason; }
     }
 
     internal static class InstanceHolder60 {

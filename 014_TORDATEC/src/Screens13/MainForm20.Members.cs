@@ -90,7 +90,7 @@ namespace App {
 
         /// <summary>The folder of the chosen category (the folder list) under the data folder.</summary>
         private string SelectedFolder() {
-            return Path.Combine(AppSettings.DataFolder, InstanceHolder17.Call(this.backButton));
+            return Path.Combine(AppSettings.DataFolder, this.backButton.Text);
         }
 
         private void OnFolderChanged(object sender, EventArgs e) {

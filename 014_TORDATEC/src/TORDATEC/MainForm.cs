@@ -420,7 +420,7 @@ namespace App
 			Holder053.Invoke(this.listView, ConstantTable.ValueLookup(9436) != 0);
 			UmberRelay.Invoke(this.listView, new Size(ConstantTable.ValueLookup(9440), ConstantTable.ValueLookup(9444)));
 			InstanceHolder60.Invoke(this.listView, ConstantTable.ValueLookup(9448));
-			InstanceHolder36.Invoke(this.listView, ConstantTable.ValueLookup(9452) != 0);
+			this.listView.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(9452) != 0;
 			QuartzAnchor.Invoke(this.listView, (View)ConstantTable.ValueLookup(9456));
 			ServiceHolder063.Invoke(this.firstNameHeader, "");
 			InstanceHolder145.Invoke(this.firstNameHeader, ConstantTable.ValueLookup(9460));
@@ -497,7 +497,7 @@ namespace App
 			int num6 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
 			int num7 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
 			int num8 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
-			int num9 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), InstanceHolder37.Call((SizeType)ConstantTable.ValueLookup(9816), ConstantTable.FloatLookup(9820)));
+			int num9 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), new RowStyle((SizeType)ConstantTable.ValueLookup(9816), ConstantTable.FloatLookup(9820)));
 			UmberRelay.Invoke(this.summaryTable, new Size(ConstantTable.ValueLookup(9824), ConstantTable.ValueLookup(9828)));
 			InstanceHolder60.Invoke(this.summaryTable, ConstantTable.ValueLookup(9832));
 			InstanceHolder22.Invoke(this.totalLabel, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(9836), (FontStyle)ConstantTable.ValueLookup(9840), (GraphicsUnit)ConstantTable.ValueLookup(9844), (byte)ConstantTable.ValueLookup(9848)));

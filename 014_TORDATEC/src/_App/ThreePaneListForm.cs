@@ -132,7 +132,7 @@ namespace App
          Holder053.Apply(firstListView, ConstantTable.ValueLookup(12856) != 0);
          UmberRelay.Apply(firstListView, new Size(ConstantTable.ValueLookup(12860), ConstantTable.ValueLookup(12864)));
          InstanceHolder60.Apply(firstListView, ConstantTable.ValueLookup(12868));
-         InstanceHolder36.Apply(firstListView, ConstantTable.ValueLookup(12872) != 0);
+         firstListView.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(12872) != 0;
          QuartzAnchor.Apply(firstListView, (View)ConstantTable.ValueLookup(12876));
          ServiceHolder063.Apply(firstNameHeader, "");
          InstanceHolder145.Apply(firstNameHeader, ConstantTable.ValueLookup(12880));
@@ -158,7 +158,7 @@ namespace App
          Holder053.Apply(secondListView, ConstantTable.ValueLookup(12952) != 0);
          UmberRelay.Apply(secondListView, new Size(ConstantTable.ValueLookup(12956), ConstantTable.ValueLookup(12960)));
          InstanceHolder60.Apply(secondListView, ConstantTable.ValueLookup(12964));
-         InstanceHolder36.Apply(secondListView, ConstantTable.ValueLookup(12968) != 0);
+         secondListView.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(12968) != 0;
          QuartzAnchor.Apply(secondListView, (View)ConstantTable.ValueLookup(12972));
          ServiceHolder063.Apply(secondNameHeader, "");
          InstanceHolder145.Apply(secondNameHeader, ConstantTable.ValueLookup(12976));
@@ -184,7 +184,7 @@ namespace App
          Holder053.Apply(thirdListView, ConstantTable.ValueLookup(13048) != 0);
          UmberRelay.Apply(thirdListView, new Size(ConstantTable.ValueLookup(13052), ConstantTable.ValueLookup(13056)));
          InstanceHolder60.Apply(thirdListView, ConstantTable.ValueLookup(13060));
-         InstanceHolder36.Apply(thirdListView, ConstantTable.ValueLookup(13064) != 0);
+         thirdListView.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(13064) != 0;
          QuartzAnchor.Apply(thirdListView, (View)ConstantTable.ValueLookup(13068));
          ServiceHolder063.Apply(thirdNameHeader, "");
          InstanceHolder145.Apply(thirdNameHeader, ConstantTable.ValueLookup(13072));

@@ -81,7 +81,7 @@ namespace App
             window = null;
             if (reopenOnClose)
             {
-                if ((int)InstanceHolder45.Invoke(d) == ConstantTable.ValueLookup(105896))
+                if ((int)d.CloseReason == ConstantTable.ValueLookup(105896))
                     ShowCore();
             }
         }

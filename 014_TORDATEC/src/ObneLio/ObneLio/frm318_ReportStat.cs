@@ -31,8 +31,8 @@ namespace App
 				int num = ((IGalleryEvents)AppSettings2.CurrentSource).ResultCount();
 				this.BuildReport();
 				this.UpdateChart();
-				string text = InstanceHolder17.Call(this.backButton);
-				string text2 = InstanceHolder17.Call(this.fileList);
+				string text = this.backButton.Text;
+				string text2 = this.fileList.Text;
 				BrowserHost.GetInstance(null).RunScript(Strings.GetString(58840), text2);
 				int audit_ActionID = ConstantTable.ValueLookup(65032);
 				string[] pstrValues = new string[ConstantTable.ValueLookup(65036)];
@@ -67,14 +67,14 @@ namespace App
 			{
 				ExportRequest exportRequest = new ExportRequest();
 				SableBeacon.Call(exportRequest, Localizer.Translate(Strings.GetString(59015)));
-				exportRequest.InitialDirectory = SingletonHolder096.Invoke(SingletonHolder096.Invoke(AppSettings.DataFolder, InstanceHolder17.Call(this.backButton)), Strings.GetString(42791));
+				exportRequest.InitialDirectory = SingletonHolder096.Invoke(SingletonHolder096.Invoke(AppSettings.DataFolder, this.backButton.Text), Strings.GetString(42791));
 				exportRequest.DefaultExtension = Strings.GetString(42950);
 				exportRequest.AddExtension = ConstantTable.ValueLookup(65084) != 0;
 				exportRequest.CheckPathExists = ConstantTable.ValueLookup(65088) != 0;
 				exportRequest.FileType = Strings.GetString(43637);
-				exportRequest.Category = InstanceHolder17.Call(this.backButton);
+				exportRequest.Category = this.backButton.Text;
 				exportRequest.Filter = InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(42968)), Strings.GetString(21761), Localizer.Translate(Strings.GetString(43013)));
-				exportRequest.ReportName = InstanceHolder17.Call(this.fileList);
+				exportRequest.ReportName = this.fileList.Text;
 				if (!NovaMark.Invoke(exportRequest.InitialDirectory))
 				{
 					DirectoryInfo directoryInfo = Holder014.Invoke(exportRequest.InitialDirectory);
@@ -111,13 +111,13 @@ namespace App
 
 		private void CopyFileSafely()
 		{
-			string text = MapleJournal.Invoke(SingletonHolder096.Invoke(SingletonHolder096.Invoke(SingletonHolder096.Invoke(AppSettings.DataFolder, InstanceHolder17.Call(this.backButton)), Strings.GetString(42791)), InstanceHolder17.Call(this.fileList)), Strings.GetString(42950));
+			string text = MapleJournal.Invoke(SingletonHolder096.Invoke(SingletonHolder096.Invoke(SingletonHolder096.Invoke(AppSettings.DataFolder, this.backButton.Text), Strings.GetString(42791)), this.fileList.Text), Strings.GetString(42950));
 			try
 			{
 				bool flag = SingletonHolder095.Invoke(text);
 				if (flag)
 				{
-					ActionEventArgs actionEventArgs = new ActionEventArgs(Marker05.Invoke(Localizer.Translate(Strings.GetString(59099)), Strings.GetString(22183), InstanceHolder17.Call(this.fileList), Strings.GetString(22183)), Localizer.Translate(Strings.GetString(59122)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65116), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65120));
+					ActionEventArgs actionEventArgs = new ActionEventArgs(Marker05.Invoke(Localizer.Translate(Strings.GetString(59099)), Strings.GetString(22183), this.fileList.Text, Strings.GetString(22183)), Localizer.Translate(Strings.GetString(59122)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65116), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65120));
 					ServiceHolder110.Call(actionEventArgs);
 					DialogResult dialogResult = ServiceHolder004.Call(actionEventArgs);
 					bool flag2 = (int)ServiceHolder055.Call(actionEventArgs) == ConstantTable.ValueLookup(65124);

@@ -217,7 +217,7 @@ namespace App
             Holder053.Invoke(listView, ConstantTable.ValueLookup(6460) != 0);
             UmberRelay.Invoke(listView, new System.Drawing.Size(ConstantTable.ValueLookup(6464), ConstantTable.ValueLookup(6468)));
             InstanceHolder60.Invoke(listView, ConstantTable.ValueLookup(6472));
-            InstanceHolder36.Invoke(listView, ConstantTable.ValueLookup(6476) != 0);
+            listView.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(6476) != 0;
             QuartzAnchor.Invoke(listView, (System.Windows.Forms.View)ConstantTable.ValueLookup(6480));
             ServiceHolder063.Invoke(firstNameHeader, "");
             InstanceHolder145.Invoke(firstNameHeader, ConstantTable.ValueLookup(6484));

@@ -155,8 +155,8 @@ namespace App {
 
         private void StoreSelection() {
             AppSettings2.CurrentFile = this.currentTitle;
-            AppSettings2.FileListState = InstanceHolder17.Call(this.fileList);
-            AppSettings2.BackListState = InstanceHolder17.Call(this.backButton);
+            AppSettings2.FileListState = this.fileList.Text;
+            AppSettings2.BackListState = this.backButton.Text;
             AppSettings2.ActiveItem = this.auditSource.GetItem(ServiceHolder127.Invoke());
             ZephyrVault.Invoke(SingletonHolder085.Call(AppSettings2.ActiveItem));
             AppSettings2.StatusText = string.Empty;

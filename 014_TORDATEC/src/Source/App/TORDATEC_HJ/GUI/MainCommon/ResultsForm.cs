@@ -185,7 +185,7 @@ namespace App {
             Holder053.Apply(this.listView, (ConstantTable.ValueLookup(52740) != 0));
             UmberRelay.Apply(this.listView, new System.Drawing.Size(ConstantTable.ValueLookup(52744), ConstantTable.ValueLookup(52748)));
             InstanceHolder60.Apply(this.listView, (ConstantTable.ValueLookup(52752)));
-            InstanceHolder36.Apply(this.listView, (ConstantTable.ValueLookup(52756) != 0));
+            this.listView.UseCompatibleStateImageBehavior = (ConstantTable.ValueLookup(52756) != 0);
             QuartzAnchor.Apply(this.listView, ((System.Windows.Forms.View)(ConstantTable.ValueLookup(52760))));
             ServiceHolder063.Apply(this.firstNameHeader, "");
             InstanceHolder145.Apply(this.firstNameHeader, (ConstantTable.ValueLookup(52764)));

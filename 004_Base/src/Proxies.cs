@@ -1,7 +1,3 @@
-using System;
-using System.Globalization;
-using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 
 namespace App {
@@ -9,20 +5,8 @@ namespace App {
         public static void Run(LicenceChecker checker, string text) { checker.FileLabel = text; }
     }
 
-    internal static class InstanceHolder36 {
-        public static string Invoke(Assembly assembly) { return assembly.FullName; }
-    }
-
-    internal static class InstanceHolder39 {
-        public static AppDomain InvokeStatic() { return AppDomain.CurrentDomain; }
-    }
-
     internal static class InstanceHolder41 {
         public static void Invoke(LicenceGuard.ExpiredHandler handler) { handler(); }
-    }
-
-    internal static class InstanceHolder45 {
-        public static Assembly InvokeStatic(string name) { return Assembly.Load(name); }
     }
 
     internal static class InstanceHolder60 {

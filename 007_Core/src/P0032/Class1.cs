@@ -10,13 +10,13 @@ namespace App
 
 		static AssemblyLoader()
 		{
-			AppDomain domain = InstanceHolder39.InvokeStatic();
+			AppDomain domain = AppDomain.CurrentDomain;
 			domain.ResourceResolve += new ResolveEventHandler(AssemblyLoader.OnResourceResolve);
 			domain.AssemblyResolve += new ResolveEventHandler(AssemblyLoader.OnAssemblyResolve);
 			
 			Assembly assembly = Assembly.GetExecutingAssembly();
 			string embeddedName = AssemblyLoader.GetEmbeddedName(assembly);
-			AssemblyLoader.s_embeddedAssembly = InstanceHolder45.InvokeStatic(embeddedName);
+			AssemblyLoader.s_embeddedAssembly = Assembly.Load(embeddedName);
 		}
 		
 		public AssemblyLoader()
@@ -44,7 +44,7 @@ namespace App
 
 		private static string GetEmbeddedName(Assembly assembly)
 		{
-			string fullName = InstanceHolder36.Invoke(assembly);
+			string fullName = assembly.FullName;
 			int num = fullName.IndexOf(',');
 
 			if (num >= 0)

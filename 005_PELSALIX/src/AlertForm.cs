@@ -74,12 +74,12 @@ namespace App.Controls {
         private void AlertForm_Load(object sender, EventArgs e) {
             InstanceHolder068.cc597f04714932fd2a1eaca27aad7fc0f(this, (FormWindowState)EmbeddedData.ReadInt32(7300));
             InstanceHolder065.cc597f04714932fd2a1eaca27aad7fc0f(this);
-            initialSize = c9adb1c854f0ffa2591fc7c90b21a0e05.cc597f04714932fd2a1eaca27aad7fc0f(this);
-            initialMessageBounds = DefaultHolder072.c20a4ea397dbca3700b6aaa0e46d7d341(LabelMessage);
-            initialCancelBounds = DefaultHolder072.c20a4ea397dbca3700b6aaa0e46d7d341(ButtonCancel);
-            initialOkBounds = DefaultHolder072.c20a4ea397dbca3700b6aaa0e46d7d341(ButtonOk);
-            initialNoBounds = DefaultHolder072.c20a4ea397dbca3700b6aaa0e46d7d341(ButtonNo);
-            initialPanelBounds = DefaultHolder072.c20a4ea397dbca3700b6aaa0e46d7d341(PanelMessages);
+            initialSize = this.Size;
+            initialMessageBounds = LabelMessage.Bounds;
+            initialCancelBounds = ButtonCancel.Bounds;
+            initialOkBounds = ButtonOk.Bounds;
+            initialNoBounds = ButtonNo.Bounds;
+            initialPanelBounds = PanelMessages.Bounds;
             StringTransform.cec7ddfbda7183b9d7e3ee5627d09b2bf(this);
             UpdateLayout();
         }
@@ -96,43 +96,43 @@ namespace App.Controls {
             SizeF textSize = DefaultHolder127.c20a4ea397dbca3700b6aaa0e46d7d341(graphics, text, FontGetter.c20a4ea397dbca3700b6aaa0e46d7d341(LabelMessage), EmbeddedData.ReadInt32(7328));
             messageBounds = initialMessageBounds;
             Size formSize = initialSize;
-            SizeF extra = c0007d882660d168e0f88a33e6d763d99.cc597f04714932fd2a1eaca27aad7fc0f(textSize, cbf3c785042962ded6731c13ef25fb1d9.cc597f04714932fd2a1eaca27aad7fc0f(cd713dbac8a0531b682ade4e7cdcf088f.cc597f04714932fd2a1eaca27aad7fc0f(ref messageBounds)));
-            InstanceHolder083.cc597f04714932fd2a1eaca27aad7fc0f(ref extra, (float)c14842b27356a4e63ac9b1f5046f92c70.cc597f04714932fd2a1eaca27aad7fc0f(cdf9d43601da34cc95dfceaf9cb8a09eb.cc597f04714932fd2a1eaca27aad7fc0f(ref extra)));
-            InstanceHolder044.cc597f04714932fd2a1eaca27aad7fc0f(ref extra, (float)c14842b27356a4e63ac9b1f5046f92c70.cc597f04714932fd2a1eaca27aad7fc0f(cd3c7e39024dfccd9ef06739cf621e454.cc597f04714932fd2a1eaca27aad7fc0f(ref extra)));
+            SizeF extra = textSize - messageBounds.Size;
+            extra.Width = (float)Math.Ceiling(extra.Width);
+            extra.Height = (float)Math.Ceiling(extra.Height);
             Rectangle cancelBounds = initialCancelBounds;
             Rectangle okBounds = initialOkBounds;
             Rectangle noBounds = initialNoBounds;
             Rectangle panelBounds = initialPanelBounds;
-            if (cdf9d43601da34cc95dfceaf9cb8a09eb.cc597f04714932fd2a1eaca27aad7fc0f(ref extra) > EmbeddedData.ReadSingle(7332)) {
-                cc7c19124ba551ca9c8a028a38225ce8c.cc597f04714932fd2a1eaca27aad7fc0f(ref formSize, cdffd28e8708783b6af68195ac4556064.cc597f04714932fd2a1eaca27aad7fc0f(ref formSize) + (int)cdf9d43601da34cc95dfceaf9cb8a09eb.cc597f04714932fd2a1eaca27aad7fc0f(ref extra));
+            if (extra.Width > EmbeddedData.ReadSingle(7332)) {
+                formSize.Width = formSize.Width + (int)extra.Width;
                 ref Rectangle bounds = ref messageBounds;
-                InstanceHolder062.cc597f04714932fd2a1eaca27aad7fc0f(ref bounds, c1005552d154e71fa679a2b16e508a869.cc597f04714932fd2a1eaca27aad7fc0f(ref bounds) + (int)cdf9d43601da34cc95dfceaf9cb8a09eb.cc597f04714932fd2a1eaca27aad7fc0f(ref extra));
-                InstanceHolder062.cc597f04714932fd2a1eaca27aad7fc0f(ref panelBounds, c1005552d154e71fa679a2b16e508a869.cc597f04714932fd2a1eaca27aad7fc0f(ref panelBounds) + (int)cdf9d43601da34cc95dfceaf9cb8a09eb.cc597f04714932fd2a1eaca27aad7fc0f(ref extra));
-                cf6cb3f46038a94c78737c9f54954da62.cc597f04714932fd2a1eaca27aad7fc0f(ref cancelBounds, cbf3a6862fb5a454c48d0fa133e24983f.cc597f04714932fd2a1eaca27aad7fc0f(ref cancelBounds) + (int)cdf9d43601da34cc95dfceaf9cb8a09eb.cc597f04714932fd2a1eaca27aad7fc0f(ref extra) / EmbeddedData.ReadInt32(7336));
-                cf6cb3f46038a94c78737c9f54954da62.cc597f04714932fd2a1eaca27aad7fc0f(ref okBounds, cbf3a6862fb5a454c48d0fa133e24983f.cc597f04714932fd2a1eaca27aad7fc0f(ref okBounds) + (int)cdf9d43601da34cc95dfceaf9cb8a09eb.cc597f04714932fd2a1eaca27aad7fc0f(ref extra) / EmbeddedData.ReadInt32(7340));
-                cf6cb3f46038a94c78737c9f54954da62.cc597f04714932fd2a1eaca27aad7fc0f(ref noBounds, cbf3a6862fb5a454c48d0fa133e24983f.cc597f04714932fd2a1eaca27aad7fc0f(ref noBounds) + (int)cdf9d43601da34cc95dfceaf9cb8a09eb.cc597f04714932fd2a1eaca27aad7fc0f(ref extra) / EmbeddedData.ReadInt32(7344));
+                bounds.Width = bounds.Width + (int)extra.Width;
+                panelBounds.Width = panelBounds.Width + (int)extra.Width;
+                cancelBounds.X = cancelBounds.X + (int)extra.Width / EmbeddedData.ReadInt32(7336);
+                okBounds.X = okBounds.X + (int)extra.Width / EmbeddedData.ReadInt32(7340);
+                noBounds.X = noBounds.X + (int)extra.Width / EmbeddedData.ReadInt32(7344);
             }
-            if (cd3c7e39024dfccd9ef06739cf621e454.cc597f04714932fd2a1eaca27aad7fc0f(ref extra) > EmbeddedData.ReadSingle(7348)) {
-                InstanceHolder143.cc597f04714932fd2a1eaca27aad7fc0f(ref formSize, c23f0fd78ad5bba7f602a7eaad4367509.cc597f04714932fd2a1eaca27aad7fc0f(ref formSize) + (int)cd3c7e39024dfccd9ef06739cf621e454.cc597f04714932fd2a1eaca27aad7fc0f(ref extra));
+            if (extra.Height > EmbeddedData.ReadSingle(7348)) {
+                formSize.Height = formSize.Height + (int)extra.Height;
                 ref Rectangle bounds = ref messageBounds;
-                cb53733b5e550d9bb16e7f15e079abd5d.cc597f04714932fd2a1eaca27aad7fc0f(ref bounds, InstanceHolder057.cc597f04714932fd2a1eaca27aad7fc0f(ref bounds) + (int)cd3c7e39024dfccd9ef06739cf621e454.cc597f04714932fd2a1eaca27aad7fc0f(ref extra));
-                c0db9a2f28d0b3df7620d5a762df62b9b.cc597f04714932fd2a1eaca27aad7fc0f(ref cancelBounds, cae021d263495a3ea5a3ccfdf48f5908c.cc597f04714932fd2a1eaca27aad7fc0f(ref cancelBounds) + (int)cd3c7e39024dfccd9ef06739cf621e454.cc597f04714932fd2a1eaca27aad7fc0f(ref extra));
-                c0db9a2f28d0b3df7620d5a762df62b9b.cc597f04714932fd2a1eaca27aad7fc0f(ref okBounds, cae021d263495a3ea5a3ccfdf48f5908c.cc597f04714932fd2a1eaca27aad7fc0f(ref okBounds) + (int)cd3c7e39024dfccd9ef06739cf621e454.cc597f04714932fd2a1eaca27aad7fc0f(ref extra));
-                c0db9a2f28d0b3df7620d5a762df62b9b.cc597f04714932fd2a1eaca27aad7fc0f(ref noBounds, cae021d263495a3ea5a3ccfdf48f5908c.cc597f04714932fd2a1eaca27aad7fc0f(ref noBounds) + (int)cd3c7e39024dfccd9ef06739cf621e454.cc597f04714932fd2a1eaca27aad7fc0f(ref extra));
-                cb53733b5e550d9bb16e7f15e079abd5d.cc597f04714932fd2a1eaca27aad7fc0f(ref panelBounds, InstanceHolder057.cc597f04714932fd2a1eaca27aad7fc0f(ref panelBounds) + (int)cd3c7e39024dfccd9ef06739cf621e454.cc597f04714932fd2a1eaca27aad7fc0f(ref extra));
+                bounds.Height = bounds.Height + (int)extra.Height;
+                cancelBounds.Y = cancelBounds.Y + (int)extra.Height;
+                okBounds.Y = okBounds.Y + (int)extra.Height;
+                noBounds.Y = noBounds.Y + (int)extra.Height;
+                panelBounds.Height = panelBounds.Height + (int)extra.Height;
             }
-            DefaultHolder111.c20a4ea397dbca3700b6aaa0e46d7d341(ButtonCancel, cancelBounds);
-            DefaultHolder111.c20a4ea397dbca3700b6aaa0e46d7d341(ButtonOk, okBounds);
-            DefaultHolder111.c20a4ea397dbca3700b6aaa0e46d7d341(ButtonNo, noBounds);
-            DefaultHolder111.c20a4ea397dbca3700b6aaa0e46d7d341(PanelMessages, panelBounds);
-            DefaultHolder111.c20a4ea397dbca3700b6aaa0e46d7d341(LabelMessage, messageBounds);
-            InstanceHolder010.cc597f04714932fd2a1eaca27aad7fc0f(this, cdffd28e8708783b6af68195ac4556064.cc597f04714932fd2a1eaca27aad7fc0f(ref formSize));
-            cf76c5816e990cdfe306c96767ef018c5.cc597f04714932fd2a1eaca27aad7fc0f(this, c23f0fd78ad5bba7f602a7eaad4367509.cc597f04714932fd2a1eaca27aad7fc0f(ref formSize));
+            ButtonCancel.Bounds = cancelBounds;
+            ButtonOk.Bounds = okBounds;
+            ButtonNo.Bounds = noBounds;
+            PanelMessages.Bounds = panelBounds;
+            LabelMessage.Bounds = messageBounds;
+            this.Width = formSize.Width;
+            this.Height = formSize.Height;
             InstanceHolder025.cc597f04714932fd2a1eaca27aad7fc0f(this, EmbeddedData.ReadInt32(7352) != 0);
         }
         private void PanelMessages_Paint(object sender, PaintEventArgs e) {
             string text = StringConcatenator.cc597f04714932fd2a1eaca27aad7fc0f(message, messageSuffix);
-            cf26b2fcd4a0bd47f81efbb882bac9206.c20a4ea397dbca3700b6aaa0e46d7d341(DefaultHolder086.c20a4ea397dbca3700b6aaa0e46d7d341(e), text, FontGetter.c20a4ea397dbca3700b6aaa0e46d7d341(LabelMessage), InstanceHolder097.cc597f04714932fd2a1eaca27aad7fc0f(InstanceHolder139.cc597f04714932fd2a1eaca27aad7fc0f()), cb8ca4455b8325715182ba2b9ce20663c.cc597f04714932fd2a1eaca27aad7fc0f(messageBounds));
+            cf26b2fcd4a0bd47f81efbb882bac9206.c20a4ea397dbca3700b6aaa0e46d7d341(DefaultHolder086.c20a4ea397dbca3700b6aaa0e46d7d341(e), text, FontGetter.c20a4ea397dbca3700b6aaa0e46d7d341(LabelMessage), InstanceHolder097.cc597f04714932fd2a1eaca27aad7fc0f(InstanceHolder139.cc597f04714932fd2a1eaca27aad7fc0f()), messageBounds);
         }
         private void ButtonCancel_Click(object sender, EventArgs e) {
             cca33eae27fe5fbb4cb2f50f28c435fae.cc597f04714932fd2a1eaca27aad7fc0f(this, (DialogResult)EmbeddedData.ReadInt32(7356));

@@ -201,8 +201,6 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Color value) => control.BackColor = value;
   }
 
-  internal static class DefaultHolder072 { internal static Rectangle c20a4ea397dbca3700b6aaa0e46d7d341(Control control) => control.Bounds; }
-
   internal static class DefaultHolder073
   {
     internal static bool Invoke(Control control) => control.Focused;
@@ -241,8 +239,6 @@ namespace App.Controls
   internal static class DefaultHolder108 { internal static void Invoke(Label label, ContentAlignment value) => label.TextAlign = value; }
 
   internal static class DefaultHolder110 { internal static void Invoke(Control control, MouseEventHandler handler) => control.MouseUp += handler; }
-
-  internal static class DefaultHolder111 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Rectangle value) => control.Bounds = value; }
 
   internal static class DefaultHolder115
   {
@@ -353,8 +349,6 @@ namespace App.Controls
     internal static Color cc597f04714932fd2a1eaca27aad7fc0f(int red, int green, int blue) => Color.FromArgb(red, green, blue);
   }
 
-  internal static class InstanceHolder010 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, int value) => control.Width = value; }
-
   internal static class InstanceHolder013 { internal static ColumnStyle Call() => new ColumnStyle(); }
 
   internal static class InstanceHolder020 { internal static string Invoke(ref long value) => value.ToString(); }
@@ -377,23 +371,13 @@ namespace App.Controls
 
   internal static class InstanceHolder041 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form) => form.Close(); }
 
-  internal static class InstanceHolder044
-  {
-    internal static void Call(ref SizeF size, float value) => size.Height = value;
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref SizeF size, float value) => size.Height = value;
-  }
-
   internal static class InstanceHolder051 { internal static Color Call() => Color.Gray; }
 
   internal static class InstanceHolder052 { internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnEnter", typeof(EventArgs))(control, e); }
 
   internal static class InstanceHolder056 { internal static double Invoke(string text) => double.Parse(text); }
 
-  internal static class InstanceHolder057 { internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.Height; }
-
   internal static class InstanceHolder061 { internal static RowStyle Call(SizeType type, float height) => new RowStyle(type, height); }
-
-  internal static class InstanceHolder062 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle, int value) => rectangle.Width = value; }
 
   internal static class InstanceHolder065 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form) => form.Activate(); }
 
@@ -409,12 +393,6 @@ namespace App.Controls
   {
     internal static void Call(TextBox control, bool disposing) => BaseCall.Of<Action<object, bool>>(typeof(TextBox), "Dispose", typeof(bool))(control, disposing);
     internal static void Invoke(TextBox control, bool disposing) => BaseCall.Of<Action<object, bool>>(typeof(TextBox), "Dispose", typeof(bool))(control, disposing);
-  }
-
-  internal static class InstanceHolder083
-  {
-    internal static void Call(ref SizeF size, float value) => size.Width = value;
-    internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref SizeF size, float value) => size.Width = value;
   }
 
   internal static class InstanceHolder087 { internal static Color cc597f04714932fd2a1eaca27aad7fc0f() => Color.LightSkyBlue; }
@@ -468,8 +446,6 @@ namespace App.Controls
     internal static void Call(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnTextChanged", typeof(EventArgs))(control, e);
     internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnTextChanged", typeof(EventArgs))(control, e);
   }
-
-  internal static class InstanceHolder143 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Size size, int value) => size.Height = value; }
 
   internal static class KeyCodeReader { internal static Keys Run(KeyEventArgs e) => e.KeyCode; }
 
@@ -609,29 +585,17 @@ namespace c0c8729959ede5a79c634f9e3c6cf3f52
   using System.Drawing;
   using System.Windows.Forms;
 
-  internal static class c0007d882660d168e0f88a33e6d763d99 { internal static SizeF cc597f04714932fd2a1eaca27aad7fc0f(SizeF a, SizeF b) => a - b; }
-
   internal static class c0423f6189f39e6158158ce979d6cad4f { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, bool value) => form.TopMost = value; }
 
   internal static class c04c9b9dd9c234cf7a4d919d8146e7909 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, AutoSizeMode value) => form.AutoSizeMode = value; }
 
-  internal static class c0db9a2f28d0b3df7620d5a762df62b9b { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle, int value) => rectangle.Y = value; }
-
   internal static class c0f804c2670bfe9ce9b3f018f392bc61e { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, FormStartPosition value) => form.StartPosition = value; }
-
-  internal static class c1005552d154e71fa679a2b16e508a869 { internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.Width; }
-
-  internal static class c14842b27356a4e63ac9b1f5046f92c70 { internal static double cc597f04714932fd2a1eaca27aad7fc0f(double value) => Math.Ceiling(value); }
 
   internal static class c19e3a39d3a8f8e03cd7cd8d3d81f68ec { internal static Panel cc597f04714932fd2a1eaca27aad7fc0f() => new Panel(); }
 
   internal static class c208cffa52a0329639c218979c0ea0c15 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(ISupportInitialize control) => control.EndInit(); }
 
-  internal static class c23f0fd78ad5bba7f602a7eaad4367509 { internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Size size) => size.Height; }
-
   internal static class c98e507229f92dd592684532fa1db9968 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, bool disposing) => App.Controls.BaseCall.Of<Action<object, bool>>(typeof(Form), "Dispose", typeof(bool))(form, disposing); }
-
-  internal static class c9adb1c854f0ffa2591fc7c90b21a0e05 { internal static Size cc597f04714932fd2a1eaca27aad7fc0f(Control control) => control.Size; }
 
   internal static class c9e3e19f0ed0791faa408566a85899d11 { internal static Graphics cc597f04714932fd2a1eaca27aad7fc0f(Control control) => control.CreateGraphics(); }
 
@@ -639,23 +603,13 @@ namespace c0c8729959ede5a79c634f9e3c6cf3f52
 
   internal static class c9e9d1bdac58892bc95170005171e47e0 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(ISupportInitialize control) => control.BeginInit(); }
 
-  internal static class cae021d263495a3ea5a3ccfdf48f5908c { internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.Y; }
-
   internal static class cb4fdd9804b8f8703a2c574b26198f9bf { internal static PictureBox cc597f04714932fd2a1eaca27aad7fc0f() => new PictureBox(); }
-
-  internal static class cb53733b5e550d9bb16e7f15e079abd5d { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle, int value) => rectangle.Height = value; }
 
   internal static class cb684c478841717e1678c9e8de88318bb { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, EventHandler handler) => form.Load += handler; }
 
   internal static class cb8a353b9c24d310f171ac31f77dac6d1 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, Icon value) => form.Icon = value; }
 
-  internal static class cb8ca4455b8325715182ba2b9ce20663c { internal static RectangleF cc597f04714932fd2a1eaca27aad7fc0f(Rectangle rectangle) => rectangle; }
-
   internal static class cbc3eac5789a577f34c23f1b86b38e3cc { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, Size value) => form.ClientSize = value; }
-
-  internal static class cbf3a6862fb5a454c48d0fa133e24983f { internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.X; }
-
-  internal static class cbf3c785042962ded6731c13ef25fb1d9 { internal static SizeF cc597f04714932fd2a1eaca27aad7fc0f(Size size) => size; }
 
   internal static class cc38302065b192adacd3c6df6fd976f76 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, int value) => control.TabIndex = value; }
 
@@ -663,27 +617,13 @@ namespace c0c8729959ede5a79c634f9e3c6cf3f52
 
   internal static class cc46b29eea843dd8608d4e4398a35da6c { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, EventHandler handler) => control.Click += handler; }
 
-  internal static class cc7c19124ba551ca9c8a028a38225ce8c { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Size size, int value) => size.Width = value; }
-
   internal static class cc93cfb71d046101e078495259f880c71 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ContainerControl control, SizeF value) => control.AutoScaleDimensions = value; }
 
   internal static class cca33eae27fe5fbb4cb2f50f28c435fae { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, DialogResult value) => form.DialogResult = value; }
 
-  internal static class cd3c7e39024dfccd9ef06739cf621e454 { internal static float cc597f04714932fd2a1eaca27aad7fc0f(ref SizeF size) => size.Height; }
-
-  internal static class cd713dbac8a0531b682ade4e7cdcf088f { internal static Size cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle) => rectangle.Size; }
-
-  internal static class cdf9d43601da34cc95dfceaf9cb8a09eb { internal static float cc597f04714932fd2a1eaca27aad7fc0f(ref SizeF size) => size.Width; }
-
-  internal static class cdffd28e8708783b6af68195ac4556064 { internal static int cc597f04714932fd2a1eaca27aad7fc0f(ref Size size) => size.Width; }
-
   internal static class cebf0c1b06d55fc0322b5b910496fb0a4 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Panel panel, BorderStyle value) => panel.BorderStyle = value; }
 
   internal static class cf26b2fcd4a0bd47f81efbb882bac9206 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Graphics graphics, string text, Font font, Brush brush, RectangleF layout) => graphics.DrawString(text, font, brush, layout); }
-
-  internal static class cf6cb3f46038a94c78737c9f54954da62 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(ref Rectangle rectangle, int value) => rectangle.X = value; }
-
-  internal static class cf76c5816e990cdfe306c96767ef018c5 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, int value) => control.Height = value; }
 
   internal static class cf76db3fc49ebdf9acf01f84d445ead37 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, bool value) => form.MinimizeBox = value; }
 }

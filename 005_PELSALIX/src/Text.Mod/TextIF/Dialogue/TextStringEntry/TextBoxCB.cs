@@ -240,8 +240,8 @@ namespace App.Controls
         scaleFactor=value;
         SizeF scale;
         scale= new SizeF();
-        InstanceHolder044.Call(ref scale,scaleFactor);
-        InstanceHolder083.Call(ref scale,scaleFactor);
+        scale.Height = scaleFactor;
+        scale.Width = scaleFactor;
         InstanceHolder106.Call(this,scale);
       }
     }

@@ -54,7 +54,7 @@ namespace App.Controls {
                 return message;
             }
             set {
-                if (StringEqualityChecker.cc597f04714932fd2a1eaca27aad7fc0f(message, value)) {
+                if (message != value) {
                     message = value;
                     UpdateLayout();
                 }
@@ -66,7 +66,7 @@ namespace App.Controls {
                 return messageSuffix;
             }
             set {
-                if (StringEqualityChecker.cc597f04714932fd2a1eaca27aad7fc0f(messageSuffix, value)) {
+                if (messageSuffix != value) {
                     messageSuffix = value;
                 }
             }
@@ -84,7 +84,7 @@ namespace App.Controls {
             UpdateLayout();
         }
         private void UpdateLayout() {
-            string text = StringConcatenator.cc597f04714932fd2a1eaca27aad7fc0f(message, messageSuffix);
+            string text = string.Concat(message, messageSuffix);
             ButtonEnabledSetter.c20a4ea397dbca3700b6aaa0e46d7d341(ButtonOk, (int)kind == EmbeddedData.ReadInt32(7304));
             ButtonEnabledSetter.c20a4ea397dbca3700b6aaa0e46d7d341(ButtonNo, (int)kind == EmbeddedData.ReadInt32(7308));
             ButtonEnabledSetter.c20a4ea397dbca3700b6aaa0e46d7d341(ButtonCancel, (int)kind == EmbeddedData.ReadInt32(7312));
@@ -131,7 +131,7 @@ namespace App.Controls {
             InstanceHolder025.cc597f04714932fd2a1eaca27aad7fc0f(this, EmbeddedData.ReadInt32(7352) != 0);
         }
         private void PanelMessages_Paint(object sender, PaintEventArgs e) {
-            string text = StringConcatenator.cc597f04714932fd2a1eaca27aad7fc0f(message, messageSuffix);
+            string text = string.Concat(message, messageSuffix);
             cf26b2fcd4a0bd47f81efbb882bac9206.c20a4ea397dbca3700b6aaa0e46d7d341(DefaultHolder086.c20a4ea397dbca3700b6aaa0e46d7d341(e), text, FontGetter.c20a4ea397dbca3700b6aaa0e46d7d341(LabelMessage), InstanceHolder097.cc597f04714932fd2a1eaca27aad7fc0f(InstanceHolder139.cc597f04714932fd2a1eaca27aad7fc0f()), messageBounds);
         }
         private void ButtonCancel_Click(object sender, EventArgs e) {

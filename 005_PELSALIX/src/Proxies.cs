@@ -79,10 +79,6 @@ namespace App.Controls
 
   internal static class CellSizeMeasurer { internal static int Invoke(TableLayoutRowStyleCollection styles, RowStyle style) => styles.Add(style); }
 
-  internal static class CharIndexFinder { internal static int Invoke(string text, char value) => text.IndexOf(value); }
-
-  internal static class CharToText { internal static string cc597f04714932fd2a1eaca27aad7fc0f(ref char value) => value.ToString(); }
-
   internal static class ClientSizeSetter { internal static void Call(Form form, Size value) => form.ClientSize = value; }
 
   internal static class ColourReader { internal static Color Apply(TextBox control) => control.BackColor; }
@@ -160,8 +156,6 @@ namespace App.Controls
 
   internal static class DefaultHolder006 { internal static void Invoke(Control control, bool value) => control.TabStop = value; }
 
-  internal static class DefaultHolder011 { internal static bool c20a4ea397dbca3700b6aaa0e46d7d341(string text, string value) => text.Contains(value); }
-
   internal static class DefaultHolder016 { internal static string Invoke(ResolveEventArgs args) => args.Name; }
 
   internal static class DefaultHolder018 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, PaintEventHandler handler) => control.Paint += handler; }
@@ -184,12 +178,6 @@ namespace App.Controls
 
   internal static class DefaultHolder038 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, bool value) => control.TabStop = value; }
 
-  internal static class DefaultHolder042
-  {
-    internal static char[] Invoke(string text) => text.ToCharArray();
-    internal static char[] Run(string text) => text.ToCharArray();
-  }
-
   internal static class DefaultHolder050 { internal static void Invoke(TextBoxBase control, BorderStyle value) => control.BorderStyle = value; }
 
   internal static class DefaultHolder058 { internal static void Invoke(TableLayoutPanel panel, AutoSizeMode value) => panel.AutoSizeMode = value; }
@@ -208,8 +196,6 @@ namespace App.Controls
   }
 
   internal static class DefaultHolder074 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(AlertForm.AlertResultHandler handler, AlertForm box, DialogResult result) => handler(box, result); }
-
-  internal static class DefaultHolder079 { internal static bool Invoke(string text, string value) => text.StartsWith(value); }
 
   internal static class DefaultHolder081 { internal static TableLayoutRowStyleCollection Invoke(TableLayoutPanel panel) => panel.RowStyles; }
 
@@ -275,15 +261,7 @@ namespace App.Controls
 
   internal static class DictionaryEntryAdder { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Dictionary<string, int> table, string key, int value) => table.Add(key, value); }
 
-  internal static class DictionaryFactory { internal static Dictionary<string, int> cc597f04714932fd2a1eaca27aad7fc0f(int capacity) => new Dictionary<string, int>(capacity); }
-
-  internal static class DigitCheck { internal static bool Invoke(char value) => char.IsDigit(value); }
-
   internal static class DockSetter { internal static void Invoke(Control control, DockStyle value) => control.Dock = value; }
-
-  internal static class DoubleFormatter { internal static string Invoke(ref double value) => value.ToString(); }
-
-  internal static class DoubleParser { internal static bool Invoke(string text, ref double value) => double.TryParse(text, out value); }
 
   internal static class EnabledSetter
   {
@@ -351,11 +329,7 @@ namespace App.Controls
 
   internal static class InstanceHolder013 { internal static ColumnStyle Call() => new ColumnStyle(); }
 
-  internal static class InstanceHolder020 { internal static string Invoke(ref long value) => value.ToString(); }
-
   internal static class InstanceHolder021 { internal static ComponentResourceManager cc597f04714932fd2a1eaca27aad7fc0f(Type type) => new ComponentResourceManager(type); }
-
-  internal static class InstanceHolder023 { internal static string Call(string a, string b, string c) => string.Concat(a, b, c); }
 
   internal static class InstanceHolder025 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, bool invalidateChildren) => control.Invalidate(invalidateChildren); }
 
@@ -365,8 +339,6 @@ namespace App.Controls
     internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form, FormBorderStyle value) => form.FormBorderStyle = value;
   }
 
-  internal static class InstanceHolder031 { internal static double Invoke(double value, int decimals) => Math.Round(value, decimals); }
-
   internal static class InstanceHolder034 { internal static Image cc597f04714932fd2a1eaca27aad7fc0f() => SystemIcons.Warning.ToBitmap(); }
 
   internal static class InstanceHolder041 { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Form form) => form.Close(); }
@@ -374,8 +346,6 @@ namespace App.Controls
   internal static class InstanceHolder051 { internal static Color Call() => Color.Gray; }
 
   internal static class InstanceHolder052 { internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnEnter", typeof(EventArgs))(control, e); }
-
-  internal static class InstanceHolder056 { internal static double Invoke(string text) => double.Parse(text); }
 
   internal static class InstanceHolder061 { internal static RowStyle Call(SizeType type, float height) => new RowStyle(type, height); }
 
@@ -407,8 +377,6 @@ namespace App.Controls
 
   internal static class InstanceHolder097 { internal static Brush cc597f04714932fd2a1eaca27aad7fc0f(Color color) => new SolidBrush(color); }
 
-  internal static class InstanceHolder102 { internal static long Invoke(string text) => long.Parse(text); }
-
   internal static class InstanceHolder106 { internal static void Call(Control control, SizeF factor) => control.Scale(factor); }
 
   internal static class InstanceHolder116 { internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnLeave", typeof(EventArgs))(control, e); }
@@ -433,12 +401,6 @@ namespace App.Controls
     internal static Label cc597f04714932fd2a1eaca27aad7fc0f() => new Label();
   }
 
-  internal static class InstanceHolder136
-  {
-    internal static bool Call(string a, string b) => a == b;
-    internal static bool Invoke(string a, string b) => a == b;
-  }
-
   internal static class InstanceHolder139 { internal static Color cc597f04714932fd2a1eaca27aad7fc0f() => SystemColors.ControlText; }
 
   internal static class InstanceHolder141
@@ -453,15 +415,7 @@ namespace App.Controls
 
   internal static class KeyPressHandlerSetter { internal static void Call(Control control, KeyPressEventHandler handler) => control.KeyPress += handler; }
 
-  internal static class LetterCheck
-  {
-    internal static bool Call(char value) => char.IsControl(value);
-    internal static bool Invoke(char value) => char.IsControl(value);
-  }
-
   internal static class LoadEventBinder { internal static void Call(UserControl control, EventHandler handler) => control.Load += handler; }
-
-  internal static class LongTryParser { internal static bool Invoke(string text, ref long value) => long.TryParse(text, out value); }
 
   internal static class NameSetter
   {
@@ -529,25 +483,6 @@ namespace App.Controls
 
   internal static class StartPositionSetter { internal static void Call(Form form, FormStartPosition value) => form.StartPosition = value; }
 
-  internal static class StringConcatenator
-  {
-    internal static string Call(string a, string b) => string.Concat(a, b);
-    internal static string cc597f04714932fd2a1eaca27aad7fc0f(string a, string b) => string.Concat(a, b);
-    internal static string Call(object a, object b) => string.Concat(a, b);
-    internal static string cc597f04714932fd2a1eaca27aad7fc0f(object a, object b) => string.Concat(a, b);
-  }
-
-  internal static class StringEqualityChecker { internal static bool cc597f04714932fd2a1eaca27aad7fc0f(string a, string b) => a != b; }
-
-  internal static class StringLengthReader
-  {
-    internal static int Invoke(string text) => text.Length;
-    internal static int Run(string text) => text.Length;
-    internal static int c20a4ea397dbca3700b6aaa0e46d7d341(string text) => text.Length;
-  }
-
-  internal static class StringSplitter { internal static string[] Invoke(string text, char[] separators) => text.Split(separators); }
-
   internal static class StringTransform
   {
     internal static string Translate(string text) => App.Localizer.Translate(text);
@@ -560,8 +495,6 @@ namespace App.Controls
 
   internal static class TextBoxFactory { internal static TextBox Call() => new TextBox(); }
 
-  internal static class TextIndexFinder { internal static int Run(string text, char value, int start) => text.IndexOf(value, start); }
-
   internal static class TextSelectionSetter { internal static void Invoke(TextBoxBase control, int start, int length) => control.Select(start, length); }
 
   internal static class TextSetter
@@ -571,11 +504,6 @@ namespace App.Controls
     internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, string value) => control.Text = value;
   }
 
-  internal static class TextSubstring
-  {
-    internal static string Invoke(string text, int start, int length) => text.Substring(start, length);
-    internal static string c20a4ea397dbca3700b6aaa0e46d7d341(string text, int start, int length) => text.Substring(start, length);
-  }
 }
 
 namespace c0c8729959ede5a79c634f9e3c6cf3f52

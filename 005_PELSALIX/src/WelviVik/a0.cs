@@ -27,7 +27,7 @@ namespace App.Controls
     {
       get
       {
-        return InstanceHolder023.Call(ControlTextGetter.Invoke(this.valueTextBox), StringResources.ReadString(1403), ControlTextGetter.Invoke(this.unitsLabel));
+        return string.Concat(ControlTextGetter.Invoke(this.valueTextBox), StringResources.ReadString(1403), ControlTextGetter.Invoke(this.unitsLabel));
       }
       set
       {
@@ -35,7 +35,7 @@ namespace App.Controls
         string text = value;
         char[] separators = new char[EmbeddedData.ReadInt32(2184)];
         separators[EmbeddedData.ReadInt32(2188)] = separator;
-        string[] array = StringSplitter.Invoke(text, separators);
+        string[] array = text.Split(separators);
         TextSetter.Invoke(this.valueTextBox, array[EmbeddedData.ReadInt32(2192)]);
         if (array.Length > EmbeddedData.ReadInt32(2196))
         {

@@ -20,8 +20,7 @@ namespace App.Controls{
     private static Assembly ResolveEmbeddedType(object sender, ResolveEventArgs args) {
       Assembly assembly = Assembly.GetExecutingAssembly();
       string resourceName = GetResourceName(assembly);
-      if (DefaultHolder079.Invoke
-      (DefaultHolder016.Invoke(args), resourceName)) {
+      if (DefaultHolder016.Invoke(args).StartsWith(resourceName)) {
         Stream stream = ResourceStreamGetter.Invoke(assembly, resourceName);
         byte[] data = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);
         return AssemblyFromBytesLoader.Call(data);
@@ -30,17 +29,16 @@ namespace App.Controls{
     }
     private static string GetResourceName(Assembly assembly) {
       string name = AssemblyFullNameGetter.Invoke(assembly);
-      int commaIndex = CharIndexFinder.Invoke(name, ',');
+      int commaIndex = name.IndexOf(',');
       if (commaIndex >= 0) {
-        name = TextSubstring.Invoke(name, 0, commaIndex);
+        name = name.Substring(0, commaIndex);
       }
-      return StringConcatenator.Call(name, (object)'&');
+      return string.Concat(name, '&');
     }
     private static Assembly ResolveAssembly(object sender, ResolveEventArgs args) {
       if (embeddedAssembly != null) {
         foreach (string resourceName in ResourceNamesGetter.Invoke(embeddedAssembly)) {
-          if (InstanceHolder136.Call
-          (resourceName, DefaultHolder016.Invoke(args))) {
+          if (resourceName == DefaultHolder016.Invoke(args)) {
             return
             embeddedAssembly;
           }

@@ -14,7 +14,7 @@ namespace App.Controls
             lastValidText = StringResources.ReadString(1355);
             ControlInitializer.Invoke(this, StringResources.ReadString(1355));
             System.Globalization.NumberFormatInfo numberFormat = NumberFormatExtractor.Run(NumberFormatAccessor.Run(CurrentCultureAccessor.Invoke()));
-            decimalSeparator = DefaultHolder042.Run(DecimalSeparatorSource.Run(numberFormat))[EmbeddedData.ReadInt32(3964)];
+            decimalSeparator = DecimalSeparatorSource.Run(numberFormat).ToCharArray()[EmbeddedData.ReadInt32(3964)];
             isUpdating = EmbeddedData.ReadInt32(3968) != 0;
         }
         protected override void OnEnter(System.EventArgs e)
@@ -49,15 +49,15 @@ namespace App.Controls
         protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
         {
             char keyChar = DefaultHolder144.Run(e);
-            if (LetterCheck.Invoke(keyChar) ||
-               (DigitCheck.Invoke(keyChar) ||
+            if (char.IsControl(keyChar) ||
+               (char.IsDigit(keyChar) ||
                 keyChar == decimalSeparator ||
                 keyChar == EmbeddedData.ReadInt32(3920)))
             {
                 if (keyChar == decimalSeparator)
                 {
-                    int separatorIndex = TextIndexFinder.Run(ControlTextGetter.Run(this), decimalSeparator, EmbeddedData.ReadInt32(3924));
-                    if (separatorIndex == EmbeddedData.ReadInt32(3928) || DefaultHolder135.Run(this) == StringLengthReader.Run(ControlTextGetter.Run(this)))
+                    int separatorIndex = ControlTextGetter.Run(this).IndexOf(decimalSeparator, EmbeddedData.ReadInt32(3924));
+                    if (separatorIndex == EmbeddedData.ReadInt32(3928) || DefaultHolder135.Run(this) == ControlTextGetter.Run(this).Length)
                     {
                         SharedHolder123.Invoke(this, e);
                         return;
@@ -84,12 +84,12 @@ namespace App.Controls
         }
         protected override void OnValidated(System.EventArgs e)
         {
-            if (StringLengthReader.Run(ControlTextGetter.Run(this)) == 0)
+            if (ControlTextGetter.Run(this).Length == 0)
             {
                 TextSetter.Run(this, StringResources.ReadString(1355));
             }
-            double value = InstanceHolder056.Invoke(ControlTextGetter.Run(this));
-            TextSetter.Run(this, DoubleFormatter.Invoke(ref value));
+            double value = double.Parse(ControlTextGetter.Run(this));
+            TextSetter.Run(this, value.ToString());
             lastValidText = ControlTextGetter.Run(this);
             SharedHolder140.Invoke(this, e);
         }
@@ -100,15 +100,15 @@ namespace App.Controls
             if (!isUpdating)
             {
                 isUpdating = EmbeddedData.ReadInt32(3948) != 0;
-                if (StringLengthReader.Run(text) > EmbeddedData.ReadInt32(3952))
+                if (text.Length > EmbeddedData.ReadInt32(3952))
                 {
-                    if (InstanceHolder136.Invoke(ControlTextGetter.Run(this), StringResources.ReadString(1570)))
+                    if (ControlTextGetter.Run(this) == StringResources.ReadString(1570))
                     {
                         TextSetter.Run(this, StringResources.ReadString(1724));
-                        TextSelectionSetter.Invoke(this, StringLengthReader.Run(ControlTextGetter.Run(this)), EmbeddedData.ReadInt32(3956));
+                        TextSelectionSetter.Invoke(this, ControlTextGetter.Run(this).Length, EmbeddedData.ReadInt32(3956));
                         text = ControlTextGetter.Run(this);
                     }
-                    if (!DoubleParser.Invoke(text, ref parsed))
+                    if (!double.TryParse(text, out parsed))
                     {
                         TextSetter.Run(this, lastValidText);
                     }

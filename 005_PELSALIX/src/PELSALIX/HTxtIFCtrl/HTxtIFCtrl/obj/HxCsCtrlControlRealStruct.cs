@@ -29,7 +29,7 @@ namespace App.Controls
         private bool isUpdating;
         protected override void OnGotFocus(System.EventArgs e)
         {
-            if (StringLengthReader.Run(lastValidText) == 0)
+            if (lastValidText.Length == 0)
             {
                 lastValidText = ControlTextGetter.Run(this);
             }
@@ -42,8 +42,8 @@ namespace App.Controls
         protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
         {
             char keyChar = DefaultHolder144.Run(e);
-            if (LetterCheck.Invoke(keyChar) ||
-               (DigitCheck.Invoke(keyChar) ||
+            if (char.IsControl(keyChar) ||
+               (char.IsDigit(keyChar) ||
                 keyChar == EmbeddedData.ReadInt32(3972)))
             {
                 SharedHolder123.Invoke(this, e);
@@ -65,12 +65,12 @@ namespace App.Controls
         }
         protected override void OnValidated(System.EventArgs e)
         {
-            if (StringLengthReader.Run(ControlTextGetter.Run(this)) == 0)
+            if (ControlTextGetter.Run(this).Length == 0)
             {
                 TextSetter.Run(this, StringResources.ReadString(1355));
             }
-            long value = InstanceHolder102.Invoke(ControlTextGetter.Run(this));
-            TextSetter.Run(this, InstanceHolder020.Invoke(ref value));
+            long value = long.Parse(ControlTextGetter.Run(this));
+            TextSetter.Run(this, value.ToString());
             lastValidText = ControlTextGetter.Run(this);
             SharedHolder140.Invoke(this, e);
         }
@@ -81,9 +81,9 @@ namespace App.Controls
             if (!isUpdating)
             {
                 isUpdating = EmbeddedData.ReadInt32(3988) != 0;
-                if (StringLengthReader.Run(text) > EmbeddedData.ReadInt32(3992))
+                if (text.Length > EmbeddedData.ReadInt32(3992))
                 {
-                    if (LongTryParser.Invoke(text, ref parsed))
+                    if (long.TryParse(text, out parsed))
                     {
                         InstanceHolder141.Invoke(this, e);
                     }

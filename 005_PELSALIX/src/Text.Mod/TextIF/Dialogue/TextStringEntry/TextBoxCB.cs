@@ -42,7 +42,7 @@ namespace App.Controls
      char    keyChar=
 
      DefaultHolder144.Invoke(e);
-      if (LetterCheck.Call(keyChar) ||
+      if (char.IsControl(keyChar) ||
       !
 
      Enumerable.Contains(StringResources.ReadString(1062),keyChar)) {
@@ -70,9 +70,9 @@ namespace App.Controls
         char[] forbidden;
         string text = ControlTextGetter.Invoke(this);
         if (allowPathDelimiters) {
-          forbidden=DefaultHolder042.Invoke(StringResources.ReadString(1062));
+          forbidden=StringResources.ReadString(1062).ToCharArray();
         }else{
-          forbidden=DefaultHolder042.Invoke(StringResources.ReadString(1082));
+          forbidden=StringResources.ReadString(1082).ToCharArray();
         }
         updatingText = EmbeddedData.ReadInt32(1748) != 0;
         bool accepted=(byte)EmbeddedData.ReadInt32(1752)!=0;

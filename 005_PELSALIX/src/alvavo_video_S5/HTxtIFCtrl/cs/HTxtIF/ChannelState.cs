@@ -86,7 +86,7 @@ public delegate void ChangedHandler (); [method: MethodImpl(MethodImplOptions.Sy
 	public bool ShouldSkip (string c) { if (!IsMarked(c)) { if (!suppressed && (!inverted)) { return forceTrigger == (EmbeddedData.ReadInt32(8152) != 0); } } return EmbeddedData.ReadInt32(8156) != 0; } 
 	
 	public double ReadValue (string c) { double d;d=EmbeddedData.ReadDouble(8180) ;valueAdjusted=EmbeddedData.ReadInt32(8188) !=0;
-	if(StringLengthReader.Invoke  (c)!=0) {   DoubleParser.Invoke  (c,ref d );d=InstanceHolder031.Invoke  (d ,decimals);if(checkRange ) {if(d<EmbeddedData.ReadDouble(8192)&&suppressed ) {d=EmbeddedData.ReadDouble(8200) ;valueAdjusted =EmbeddedData.ReadInt32(8208) !=0;} }} return d ;}
+	if(c.Length!=0) {   double.TryParse(c, out d);d=System.Math.Round(d, decimals);if(checkRange ) {if(d<EmbeddedData.ReadDouble(8192)&&suppressed ) {d=EmbeddedData.ReadDouble(8200) ;valueAdjusted =EmbeddedData.ReadInt32(8208) !=0;} }} return d ;}
  
  }
 }

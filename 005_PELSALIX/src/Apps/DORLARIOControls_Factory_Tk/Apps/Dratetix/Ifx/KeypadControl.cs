@@ -31,14 +31,14 @@ namespace App.Controls {
             else
             {
                 char typedChar = DefaultHolder144.c20a4ea397dbca3700b6aaa0e46d7d341(args);
-                keyText = CharToText.cc597f04714932fd2a1eaca27aad7fc0f(ref typedChar);
-                if (DefaultHolder011.c20a4ea397dbca3700b6aaa0e46d7d341(StringResources.ReadString(1101), keyText) || DefaultHolder011.c20a4ea397dbca3700b6aaa0e46d7d341(StringResources.ReadString(1154), keyText) || DefaultHolder011.c20a4ea397dbca3700b6aaa0e46d7d341(StringResources.ReadString(1220), keyText))
+                keyText = typedChar.ToString();
+                if (StringResources.ReadString(1101).Contains(keyText) || StringResources.ReadString(1154).Contains(keyText) || StringResources.ReadString(1220).Contains(keyText))
                 {
                     keyName = keyText;
                 }
             }
 
-            if (StringEqualityChecker.cc597f04714932fd2a1eaca27aad7fc0f(keyName, ""))
+            if (keyName != "")
             {
                 ProcessInput(keyName);
             }
@@ -63,7 +63,7 @@ namespace App.Controls {
             {
                 if (KeyTableCache.cf211e701152f331bc3f1168ed00966e6 == null)
                 {
-                    Dictionary<string, int> keyTable = DictionaryFactory.cc597f04714932fd2a1eaca27aad7fc0f(EmbeddedData.ReadInt32(4368));
+                    Dictionary<string, int> keyTable = new Dictionary<string, int>(EmbeddedData.ReadInt32(4368));
                     DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2403), EmbeddedData.ReadInt32(4372));
                     DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2396), EmbeddedData.ReadInt32(4376));
                     DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2389), EmbeddedData.ReadInt32(4380));
@@ -88,9 +88,9 @@ namespace App.Controls {
 
                     case 1:
                     {
-                        if (StringLengthReader.c20a4ea397dbca3700b6aaa0e46d7d341(currentText) > EmbeddedData.ReadInt32(4404))
+                        if (currentText.Length > EmbeddedData.ReadInt32(4404))
                         {
-                            currentText = TextSubstring.c20a4ea397dbca3700b6aaa0e46d7d341(currentText, EmbeddedData.ReadInt32(4408), StringLengthReader.c20a4ea397dbca3700b6aaa0e46d7d341(currentText) - EmbeddedData.ReadInt32(4412));
+                            currentText = currentText.Substring(EmbeddedData.ReadInt32(4408), currentText.Length - EmbeddedData.ReadInt32(4412));
                         }
 
                         break;
@@ -170,9 +170,9 @@ namespace App.Controls {
 
         private void AppendText(string text)
         {
-            if ((MaxLengthValue == 0u || (StringLengthReader.c20a4ea397dbca3700b6aaa0e46d7d341(currentText) < MaxLengthValue && MaxLengthValue > EmbeddedData.ReadInt32(4444))))
+            if ((MaxLengthValue == 0u || (currentText.Length < MaxLengthValue && MaxLengthValue > EmbeddedData.ReadInt32(4444))))
             {
-                currentText = StringConcatenator.cc597f04714932fd2a1eaca27aad7fc0f(currentText, text);
+                currentText = string.Concat(currentText, text);
             }
         }
 

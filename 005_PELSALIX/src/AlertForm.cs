@@ -132,27 +132,27 @@ namespace App.Controls {
         }
         private void PanelMessages_Paint(object sender, PaintEventArgs e) {
             string text = string.Concat(message, messageSuffix);
-            cf26b2fcd4a0bd47f81efbb882bac9206.c20a4ea397dbca3700b6aaa0e46d7d341(DefaultHolder086.c20a4ea397dbca3700b6aaa0e46d7d341(e), text, FontGetter.c20a4ea397dbca3700b6aaa0e46d7d341(LabelMessage), InstanceHolder097.cc597f04714932fd2a1eaca27aad7fc0f(InstanceHolder139.cc597f04714932fd2a1eaca27aad7fc0f()), messageBounds);
+            cf26b2fcd4a0bd47f81efbb882bac9206.c20a4ea397dbca3700b6aaa0e46d7d341(e.Graphics, text, FontGetter.c20a4ea397dbca3700b6aaa0e46d7d341(LabelMessage), InstanceHolder097.cc597f04714932fd2a1eaca27aad7fc0f(InstanceHolder139.cc597f04714932fd2a1eaca27aad7fc0f()), messageBounds);
         }
         private void ButtonCancel_Click(object sender, EventArgs e) {
             cca33eae27fe5fbb4cb2f50f28c435fae.cc597f04714932fd2a1eaca27aad7fc0f(this, (DialogResult)EmbeddedData.ReadInt32(7356));
             InstanceHolder041.cc597f04714932fd2a1eaca27aad7fc0f(this);
             if (resultHandler != null) {
-                DefaultHolder074.c20a4ea397dbca3700b6aaa0e46d7d341(resultHandler, this, (DialogResult)EmbeddedData.ReadInt32(7360));
+                resultHandler(this, (DialogResult)EmbeddedData.ReadInt32(7360));
             }
         }
         private void ButtonOk_Click(object sender, EventArgs e) {
             cca33eae27fe5fbb4cb2f50f28c435fae.cc597f04714932fd2a1eaca27aad7fc0f(this, (DialogResult)EmbeddedData.ReadInt32(7364));
             InstanceHolder041.cc597f04714932fd2a1eaca27aad7fc0f(this);
             if (resultHandler != null) {
-                DefaultHolder074.c20a4ea397dbca3700b6aaa0e46d7d341(resultHandler, this, (DialogResult)EmbeddedData.ReadInt32(7368));
+                resultHandler(this, (DialogResult)EmbeddedData.ReadInt32(7368));
             }
         }
         private void ButtonNo_Click(object sender, EventArgs e) {
             cca33eae27fe5fbb4cb2f50f28c435fae.cc597f04714932fd2a1eaca27aad7fc0f(this, (DialogResult)EmbeddedData.ReadInt32(7372));
             InstanceHolder041.cc597f04714932fd2a1eaca27aad7fc0f(this);
             if (resultHandler != null) {
-                DefaultHolder074.c20a4ea397dbca3700b6aaa0e46d7d341(resultHandler, this, (DialogResult)EmbeddedData.ReadInt32(7376));
+                resultHandler(this, (DialogResult)EmbeddedData.ReadInt32(7376));
             }
         }
         protected override void Dispose(bool disposing) {

@@ -49,12 +49,6 @@ namespace App.Controls
     internal static Dictionary<string, int> cf211e701152f331bc3f1168ed00966e6;
   }
 
-  internal static class AssemblyByNameLoader { internal static Assembly Call(string name) => Assembly.Load(name); }
-
-  internal static class AssemblyFromBytesLoader { internal static Assembly Call(byte[] data) => Assembly.Load(data); }
-
-  internal static class AssemblyFullNameGetter { internal static string Invoke(Assembly assembly) => assembly.FullName; }
-
   internal static class AutoScaleDimensionsSetter { internal static void Call(ContainerControl control, SizeF value) => control.AutoScaleDimensions = value; }
 
   internal static class AutoScaleModeSetter
@@ -134,39 +128,13 @@ namespace App.Controls
     internal static string Run(Control control) => control.Text;
   }
 
-  internal static class CurrentCultureAccessor { internal static Thread Invoke() => Thread.CurrentThread; }
-
-  internal static class DecimalSeparatorSource { internal static string Run(NumberFormatInfo format) => format.NumberDecimalSeparator; }
-
   internal static class DefaultColorGetter { internal static Color Call() => SystemColors.Control; }
 
-  internal static class DefaultHolder002
-  {
-    internal static void Apply(KeyEventArgs e, bool value) => e.Handled = value;
-    internal static void Run(KeyEventArgs e, bool value) => e.Handled = value;
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(KeyEventArgs e, bool value) => e.Handled = value;
-  }
-
-  internal static class DefaultHolder005
-  {
-    internal static void Invoke(KeyPressEventArgs e, bool value) => e.Handled = value;
-    internal static void Run(KeyPressEventArgs e, bool value) => e.Handled = value;
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(KeyPressEventArgs e, bool value) => e.Handled = value;
-  }
-
   internal static class DefaultHolder006 { internal static void Invoke(Control control, bool value) => control.TabStop = value; }
-
-  internal static class DefaultHolder016 { internal static string Invoke(ResolveEventArgs args) => args.Name; }
 
   internal static class DefaultHolder018 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, PaintEventHandler handler) => control.Paint += handler; }
 
   internal static class DefaultHolder022 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(ButtonBase button, bool value) => button.UseVisualStyleBackColor = value; }
-
-  internal static class DefaultHolder032
-  {
-    internal static Keys Invoke(KeyEventArgs e) => e.KeyCode;
-    internal static Keys c20a4ea397dbca3700b6aaa0e46d7d341(KeyEventArgs e) => e.KeyCode;
-  }
 
   internal static class DefaultHolder036
   {
@@ -195,17 +163,7 @@ namespace App.Controls
     internal static bool c20a4ea397dbca3700b6aaa0e46d7d341(Control control) => control.Focused;
   }
 
-  internal static class DefaultHolder074 { internal static void c20a4ea397dbca3700b6aaa0e46d7d341(AlertForm.AlertResultHandler handler, AlertForm box, DialogResult result) => handler(box, result); }
-
   internal static class DefaultHolder081 { internal static TableLayoutRowStyleCollection Invoke(TableLayoutPanel panel) => panel.RowStyles; }
-
-  internal static class DefaultHolder082
-  {
-    internal static void Invoke(TextBoxBase control, int value) => control.SelectionStart = value;
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(TextBoxBase control, int value) => control.SelectionStart = value;
-  }
-
-  internal static class DefaultHolder086 { internal static Graphics c20a4ea397dbca3700b6aaa0e46d7d341(PaintEventArgs e) => e.Graphics; }
 
   internal static class DefaultHolder090 { internal static TableLayoutControlCollection Invoke(TableLayoutPanel panel) => panel.Controls; }
 
@@ -241,25 +199,6 @@ namespace App.Controls
   }
 
   internal static class DefaultHolder127 { internal static SizeF c20a4ea397dbca3700b6aaa0e46d7d341(Graphics graphics, string text, Font font, int width) => graphics.MeasureString(text, font, width); }
-
-  internal static class DefaultHolder135 { internal static int Run(TextBoxBase control) => control.SelectionLength; }
-
-  internal static class DefaultHolder144
-  {
-    internal static char Invoke(KeyPressEventArgs e) => e.KeyChar;
-    internal static char Run(KeyPressEventArgs e) => e.KeyChar;
-    internal static char c20a4ea397dbca3700b6aaa0e46d7d341(KeyPressEventArgs e) => e.KeyChar;
-  }
-
-  internal static class DialogResultSetter
-  {
-    internal static void Call(Form form, DialogResult result) => form.DialogResult = result;
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Form form, DialogResult result) => form.DialogResult = result;
-    internal static void Call(KeypadControl.HostForm handler, DialogResult result) => handler(result);
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(KeypadControl.HostForm handler, DialogResult result) => handler(result);
-  }
-
-  internal static class DictionaryEntryAdder { internal static void cc597f04714932fd2a1eaca27aad7fc0f(Dictionary<string, int> table, string key, int value) => table.Add(key, value); }
 
   internal static class DockSetter { internal static void Invoke(Control control, DockStyle value) => control.Dock = value; }
 
@@ -308,8 +247,6 @@ namespace App.Controls
   internal static class InRangeColours { internal static Color Call() => Color.Black; }
 
   internal static class InitialFlagSetter { internal static void Call(TextBoxBase control, bool value) => control.AutoSize = value; }
-
-  internal static class InitialStyleSetter { internal static void Apply(TextBoxBase control, bool value) => control.HideSelection = value; }
 
   internal static class InstanceHolder001 { internal static Button cc597f04714932fd2a1eaca27aad7fc0f() => new Button(); }
 
@@ -389,12 +326,6 @@ namespace App.Controls
 
   internal static class InstanceHolder124 { internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnGotFocus", typeof(EventArgs))(control, e); }
 
-  internal static class InstanceHolder130
-  {
-    internal static CancelEventArgs Call() => new CancelEventArgs();
-    internal static CancelEventArgs Invoke() => new CancelEventArgs();
-  }
-
   internal static class InstanceHolder133
   {
     internal static Label Call() => new Label();
@@ -409,10 +340,6 @@ namespace App.Controls
     internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnTextChanged", typeof(EventArgs))(control, e);
   }
 
-  internal static class KeyCodeReader { internal static Keys Run(KeyEventArgs e) => e.KeyCode; }
-
-  internal static class KeyLookup { internal static bool cc597f04714932fd2a1eaca27aad7fc0f(Dictionary<string, int> table, string key, ref int value) => table.TryGetValue(key, out value); }
-
   internal static class KeyPressHandlerSetter { internal static void Call(Control control, KeyPressEventHandler handler) => control.KeyPress += handler; }
 
   internal static class LoadEventBinder { internal static void Call(UserControl control, EventHandler handler) => control.Load += handler; }
@@ -425,25 +352,9 @@ namespace App.Controls
     internal static void cc597f04714932fd2a1eaca27aad7fc0f(Control control, string value) => control.Name = value;
   }
 
-  internal static class NumberFormatAccessor { internal static CultureInfo Run(Thread thread) => thread.CurrentCulture; }
-
-  internal static class NumberFormatExtractor { internal static NumberFormatInfo Run(CultureInfo culture) => culture.NumberFormat; }
-
   internal static class OutOfRangeColours { internal static Color Call() => Color.Red; }
 
   internal static class PaddingSetter { internal static void Invoke(Control control, Padding value) => control.Margin = value; }
-
-  internal static class ResourceNamesGetter { internal static string[] Invoke(Assembly assembly) => assembly.GetManifestResourceNames(); }
-
-  internal static class ResourceStreamGetter { internal static Stream Invoke(Assembly assembly, string name) => assembly.GetManifestResourceStream(name); }
-
-  internal static class SelectionLengthSetter
-  {
-    internal static void Invoke(TextBoxBase control, int value) => control.SelectionLength = value;
-    internal static void c20a4ea397dbca3700b6aaa0e46d7d341(TextBoxBase control, int value) => control.SelectionLength = value;
-  }
-
-  internal static class SharedHolder030 { internal static void Invoke(TextBoxBase control) => control.SelectAll(); }
 
   internal static class SharedHolder039
   {
@@ -472,8 +383,6 @@ namespace App.Controls
     internal static void Invoke(TextBox control, EventArgs e) => BaseCall.Of<Action<object, EventArgs>>(typeof(TextBox), "OnValidated", typeof(EventArgs))(control, e);
   }
 
-  internal static class SharedValueSource { internal static EventArgs Call() => EventArgs.Empty; }
-
   internal static class SizeSetter
   {
     internal static void Call(Control control, Size value) => control.Size = value;
@@ -494,8 +403,6 @@ namespace App.Controls
   internal static class TableLayoutPanelFactory { internal static TableLayoutPanel Call() => new TableLayoutPanel(); }
 
   internal static class TextBoxFactory { internal static TextBox Call() => new TextBox(); }
-
-  internal static class TextSelectionSetter { internal static void Invoke(TextBoxBase control, int start, int length) => control.Select(start, length); }
 
   internal static class TextSetter
   {

@@ -150,8 +150,8 @@ namespace App.Controls
 
     private void OnValueTextBoxMouse(object c, MouseEventArgs d)
     {
-      DefaultHolder082.Invoke(this.valueTextBox, EmbeddedData.ReadInt32(2204));
-      SelectionLengthSetter.Invoke(this.valueTextBox, EmbeddedData.ReadInt32(2208));
+      this.valueTextBox.SelectionStart = EmbeddedData.ReadInt32(2204);
+      this.valueTextBox.SelectionLength = EmbeddedData.ReadInt32(2208);
       if (DefaultHolder073.Invoke(this.valueTextBox))
       {
         MeasurementDisplay.HideCaret(HandleGetter.Invoke(this.valueTextBox));

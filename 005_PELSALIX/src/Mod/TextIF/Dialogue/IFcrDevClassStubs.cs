@@ -13,22 +13,22 @@ namespace App.Controls{
       Assembly executingAssembly = Assembly.GetExecutingAssembly();
       string resourceName = GetResourceName(executingAssembly);
       embeddedAssembly =
-      AssemblyByNameLoader.Call(resourceName);
+      Assembly.Load(resourceName);
     }
     internal static void Initialize() {
     }
     private static Assembly ResolveEmbeddedType(object sender, ResolveEventArgs args) {
       Assembly assembly = Assembly.GetExecutingAssembly();
       string resourceName = GetResourceName(assembly);
-      if (DefaultHolder016.Invoke(args).StartsWith(resourceName)) {
-        Stream stream = ResourceStreamGetter.Invoke(assembly, resourceName);
+      if (args.Name.StartsWith(resourceName)) {
+        Stream stream = assembly.GetManifestResourceStream(resourceName);
         byte[] data = App.Testing.ResourceDecoder.ReadEncodedResourceSafe(97L, stream);
-        return AssemblyFromBytesLoader.Call(data);
+        return Assembly.Load(data);
       }
       return null;
     }
     private static string GetResourceName(Assembly assembly) {
-      string name = AssemblyFullNameGetter.Invoke(assembly);
+      string name = assembly.FullName;
       int commaIndex = name.IndexOf(',');
       if (commaIndex >= 0) {
         name = name.Substring(0, commaIndex);
@@ -37,8 +37,8 @@ namespace App.Controls{
     }
     private static Assembly ResolveAssembly(object sender, ResolveEventArgs args) {
       if (embeddedAssembly != null) {
-        foreach (string resourceName in ResourceNamesGetter.Invoke(embeddedAssembly)) {
-          if (resourceName == DefaultHolder016.Invoke(args)) {
+        foreach (string resourceName in embeddedAssembly.GetManifestResourceNames()) {
+          if (resourceName == args.Name) {
             return
             embeddedAssembly;
           }

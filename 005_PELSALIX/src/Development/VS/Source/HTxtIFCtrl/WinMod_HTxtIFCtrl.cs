@@ -31,7 +31,7 @@ namespace App.Controls
 			InitializeComponent();
 			CtlIFProperties.Changed += new ChannelState.ChangedHandler(Color_Show);
 			InitialFlagSetter.Call(this, EmbeddedData.ReadInt32(7288) != 0);
-			InitialStyleSetter.Apply(this, EmbeddedData.ReadInt32(7292) != 0);
+			this.HideSelection = EmbeddedData.ReadInt32(7292) != 0;
 			selectOnClick = EmbeddedData.ReadInt32(7296) != 0;
 		}
 
@@ -177,7 +177,7 @@ namespace App.Controls
 		{
 			if (!CtlIFProperties.Enabled || CtlIFProperties.OptionA)
 			{
-				DefaultHolder002.Apply(e,(EmbeddedData.ReadInt32(7256)!=0));
+				e.Handled = (EmbeddedData.ReadInt32(7256)!=0);
 				return;
 			}
 			if ((int)e.KeyCode == EmbeddedData.ReadInt32(7260))
@@ -187,11 +187,11 @@ namespace App.Controls
 			}
 			if ((int)e.KeyCode == EmbeddedData.ReadInt32(7264) || (int)e.KeyCode == EmbeddedData.ReadInt32(7268))
 			{
-				DefaultHolder002.Apply(e,(EmbeddedData.ReadInt32(7272)!=0));
+				e.Handled = (EmbeddedData.ReadInt32(7272)!=0);
 				if (CtlIFProperties.ShouldTrigger(Text))
 				{
-					SharedHolder070.Apply(this,InstanceHolder130.Call());
-					SharedHolder140.Apply(this,SharedValueSource.Call());
+					SharedHolder070.Apply(this,new CancelEventArgs());
+					SharedHolder140.Apply(this,EventArgs.Empty);
 				}
 			}
 		}

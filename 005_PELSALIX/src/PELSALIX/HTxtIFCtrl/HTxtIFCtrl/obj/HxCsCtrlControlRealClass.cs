@@ -13,8 +13,8 @@ namespace App.Controls
             InitializeComponent();
             lastValidText = StringResources.ReadString(1355);
             ControlInitializer.Invoke(this, StringResources.ReadString(1355));
-            System.Globalization.NumberFormatInfo numberFormat = NumberFormatExtractor.Run(NumberFormatAccessor.Run(CurrentCultureAccessor.Invoke()));
-            decimalSeparator = DecimalSeparatorSource.Run(numberFormat).ToCharArray()[EmbeddedData.ReadInt32(3964)];
+            System.Globalization.NumberFormatInfo numberFormat = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat;
+            decimalSeparator = numberFormat.NumberDecimalSeparator.ToCharArray()[EmbeddedData.ReadInt32(3964)];
             isUpdating = EmbeddedData.ReadInt32(3968) != 0;
         }
         protected override void OnEnter(System.EventArgs e)
@@ -26,12 +26,12 @@ namespace App.Controls
         {
             if (selectOnClick && !selectionDone)
             {
-                if (DefaultHolder135.Run(this) == 0)
+                if (this.SelectionLength == 0)
                 {
                     if (!InstanceHolder069.Invoke(this))
                     {
                         selectionDone = EmbeddedData.ReadInt32(3912) != 0;
-                        SharedHolder030.Invoke(this);
+                        this.SelectAll();
                     }
                 }
             }
@@ -48,7 +48,7 @@ namespace App.Controls
         }
         protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
         {
-            char keyChar = DefaultHolder144.Run(e);
+            char keyChar = e.KeyChar;
             if (char.IsControl(keyChar) ||
                (char.IsDigit(keyChar) ||
                 keyChar == decimalSeparator ||
@@ -57,27 +57,27 @@ namespace App.Controls
                 if (keyChar == decimalSeparator)
                 {
                     int separatorIndex = ControlTextGetter.Run(this).IndexOf(decimalSeparator, EmbeddedData.ReadInt32(3924));
-                    if (separatorIndex == EmbeddedData.ReadInt32(3928) || DefaultHolder135.Run(this) == ControlTextGetter.Run(this).Length)
+                    if (separatorIndex == EmbeddedData.ReadInt32(3928) || this.SelectionLength == ControlTextGetter.Run(this).Length)
                     {
                         SharedHolder123.Invoke(this, e);
                         return;
                     }
-                    DefaultHolder005.Run(e, EmbeddedData.ReadInt32(3932) != 0);
+                    e.Handled = EmbeddedData.ReadInt32(3932) != 0;
                     return;
                 }
                 SharedHolder123.Invoke(this, e);
                 return;
             }
-            DefaultHolder005.Run(e, EmbeddedData.ReadInt32(3936) != 0);
+            e.Handled = EmbeddedData.ReadInt32(3936) != 0;
         }
         protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
         {
-            System.ComponentModel.CancelEventArgs cancelArgs = InstanceHolder130.Invoke();
-            if ((int)KeyCodeReader.Run(e) == EmbeddedData.ReadInt32(3940))
+            System.ComponentModel.CancelEventArgs cancelArgs = new System.ComponentModel.CancelEventArgs();
+            if ((int)e.KeyCode == EmbeddedData.ReadInt32(3940))
             {
                 TextSetter.Run(this, lastValidText);
                 SharedHolder070.Run(this, cancelArgs);
-                DefaultHolder002.Run(e, EmbeddedData.ReadInt32(3944) != 0);
+                e.Handled = EmbeddedData.ReadInt32(3944) != 0;
                 return;
             }
             InstanceHolder004.Invoke(this, e);
@@ -105,7 +105,7 @@ namespace App.Controls
                     if (ControlTextGetter.Run(this) == StringResources.ReadString(1570))
                     {
                         TextSetter.Run(this, StringResources.ReadString(1724));
-                        TextSelectionSetter.Invoke(this, ControlTextGetter.Run(this).Length, EmbeddedData.ReadInt32(3956));
+                        this.Select(ControlTextGetter.Run(this).Length, EmbeddedData.ReadInt32(3956));
                         text = ControlTextGetter.Run(this);
                     }
                     if (!double.TryParse(text, out parsed))

@@ -41,7 +41,7 @@ namespace App.Controls
         }
         protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
         {
-            char keyChar = DefaultHolder144.Run(e);
+            char keyChar = e.KeyChar;
             if (char.IsControl(keyChar) ||
                (char.IsDigit(keyChar) ||
                 keyChar == EmbeddedData.ReadInt32(3972)))
@@ -49,16 +49,16 @@ namespace App.Controls
                 SharedHolder123.Invoke(this, e);
                 return;
             }
-            DefaultHolder005.Run(e, EmbeddedData.ReadInt32(3976) != 0);
+            e.Handled = EmbeddedData.ReadInt32(3976) != 0;
         }
         protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
         {
-            System.ComponentModel.CancelEventArgs cancelArgs = InstanceHolder130.Invoke();
-            if ((int)KeyCodeReader.Run(e) == EmbeddedData.ReadInt32(3980))
+            System.ComponentModel.CancelEventArgs cancelArgs = new System.ComponentModel.CancelEventArgs();
+            if ((int)e.KeyCode == EmbeddedData.ReadInt32(3980))
             {
                 TextSetter.Run(this, lastValidText);
                 SharedHolder070.Run(this, cancelArgs);
-                DefaultHolder002.Run(e, EmbeddedData.ReadInt32(3984) != 0);
+                e.Handled = EmbeddedData.ReadInt32(3984) != 0;
                 return;
             }
             InstanceHolder004.Invoke(this, e);

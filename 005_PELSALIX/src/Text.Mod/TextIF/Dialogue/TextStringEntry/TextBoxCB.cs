@@ -41,7 +41,7 @@ namespace App.Controls
     protected override void OnKeyPress(KeyPressEventArgs e) {
      char    keyChar=
 
-     DefaultHolder144.Invoke(e);
+     e.KeyChar;
       if (char.IsControl(keyChar) ||
       !
 
@@ -51,10 +51,10 @@ namespace App.Controls
        Enumerable.Contains(StringResources.ReadString(1077),keyChar)) {
           SharedHolder123.Call(this,e);
         }else{
-          DefaultHolder005.Invoke(e, EmbeddedData.ReadInt32(1740) != 0);
+          e.Handled = EmbeddedData.ReadInt32(1740) != 0;
         }
       }else{
-        DefaultHolder005.Invoke(e, EmbeddedData.ReadInt32(1744) != 0);
+        e.Handled = EmbeddedData.ReadInt32(1744) != 0;
       }
     }
 
@@ -258,7 +258,7 @@ namespace App.Controls
       if ((int)result ==EmbeddedData.ReadInt32(1776)) {
         EntryText = keypad.EntryText;
       }
-      DialogResultSetter.Call(this, result);
+      this.DialogResult = result;
       FormDismisser.Call(this);
     }
 
@@ -267,7 +267,7 @@ namespace App.Controls
     }
 
     private void OnFormKeyDown(object sender, KeyEventArgs e) {
-      if ((int)DefaultHolder032.Invoke(e) ==EmbeddedData.ReadInt32(1780)) {
+      if ((int)e.KeyCode ==EmbeddedData.ReadInt32(1780)) {
         keypad.HandleKeyDown(e);
       }
     }

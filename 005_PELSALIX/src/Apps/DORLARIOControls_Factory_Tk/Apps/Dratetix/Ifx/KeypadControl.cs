@@ -7,7 +7,7 @@ namespace App.Controls {
         {
             string keyName = "";
             string keyText;
-            char keyChar = DefaultHolder144.c20a4ea397dbca3700b6aaa0e46d7d341(args);
+            char keyChar = args.KeyChar;
             if (keyChar == EmbeddedData.ReadInt32(4340))
             {
                 keyName = StringResources.ReadString(2396);
@@ -30,7 +30,7 @@ namespace App.Controls {
 
             else
             {
-                char typedChar = DefaultHolder144.c20a4ea397dbca3700b6aaa0e46d7d341(args);
+                char typedChar = args.KeyChar;
                 keyText = typedChar.ToString();
                 if (StringResources.ReadString(1101).Contains(keyText) || StringResources.ReadString(1154).Contains(keyText) || StringResources.ReadString(1220).Contains(keyText))
                 {
@@ -43,15 +43,15 @@ namespace App.Controls {
                 ProcessInput(keyName);
             }
 
-            DefaultHolder005.c20a4ea397dbca3700b6aaa0e46d7d341(args, EmbeddedData.ReadInt32(4356) != 0);
+            args.Handled = EmbeddedData.ReadInt32(4356) != 0;
         }
 
         public void HandleKeyDown(KeyEventArgs args)
         {
-            if ((int)DefaultHolder032.c20a4ea397dbca3700b6aaa0e46d7d341(args) == EmbeddedData.ReadInt32(4360))
+            if ((int)args.KeyCode == EmbeddedData.ReadInt32(4360))
             {
                 ProcessInput(StringResources.ReadString(2417));
-                DefaultHolder002.c20a4ea397dbca3700b6aaa0e46d7d341(args, EmbeddedData.ReadInt32(4364) != 0);
+                args.Handled = EmbeddedData.ReadInt32(4364) != 0;
             }
         }
 
@@ -64,25 +64,25 @@ namespace App.Controls {
                 if (KeyTableCache.cf211e701152f331bc3f1168ed00966e6 == null)
                 {
                     Dictionary<string, int> keyTable = new Dictionary<string, int>(EmbeddedData.ReadInt32(4368));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2403), EmbeddedData.ReadInt32(4372));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2396), EmbeddedData.ReadInt32(4376));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2389), EmbeddedData.ReadInt32(4380));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2417), EmbeddedData.ReadInt32(4384));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2424), EmbeddedData.ReadInt32(4388));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2431), EmbeddedData.ReadInt32(4392));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2410), EmbeddedData.ReadInt32(4396));
+                    keyTable.Add(StringResources.ReadString(2403), EmbeddedData.ReadInt32(4372));
+                    keyTable.Add(StringResources.ReadString(2396), EmbeddedData.ReadInt32(4376));
+                    keyTable.Add(StringResources.ReadString(2389), EmbeddedData.ReadInt32(4380));
+                    keyTable.Add(StringResources.ReadString(2417), EmbeddedData.ReadInt32(4384));
+                    keyTable.Add(StringResources.ReadString(2424), EmbeddedData.ReadInt32(4388));
+                    keyTable.Add(StringResources.ReadString(2431), EmbeddedData.ReadInt32(4392));
+                    keyTable.Add(StringResources.ReadString(2410), EmbeddedData.ReadInt32(4396));
                     KeyTableCache.cf211e701152f331bc3f1168ed00966e6 = keyTable;
                 }
             }
 
-            if (keyName != null && KeyLookup.cc597f04714932fd2a1eaca27aad7fc0f(KeyTableCache.cf211e701152f331bc3f1168ed00966e6, keyName, ref keyIndex))
+            if (keyName != null && KeyTableCache.cf211e701152f331bc3f1168ed00966e6.TryGetValue(keyName, out keyIndex))
             {
                 switch(keyIndex)
                 {
                     case 0:
                     {
                         currentText = "";
-                        DialogResultSetter.c20a4ea397dbca3700b6aaa0e46d7d341(EnterPressedHandler, (DialogResult)EmbeddedData.ReadInt32(4400));
+                        EnterPressedHandler((DialogResult)EmbeddedData.ReadInt32(4400));
                         break;
                     }
 
@@ -98,7 +98,7 @@ namespace App.Controls {
 
                     case 2:
                     {
-                        DialogResultSetter.c20a4ea397dbca3700b6aaa0e46d7d341(EnterPressedHandler, (DialogResult)EmbeddedData.ReadInt32(4416));
+                        EnterPressedHandler((DialogResult)EmbeddedData.ReadInt32(4416));
                         break;
                     }
 
@@ -178,8 +178,8 @@ namespace App.Controls {
 
         private void HandleMouseClick(object sender, MouseEventArgs args)
         {
-            DefaultHolder082.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox, EmbeddedData.ReadInt32(4448));
-            SelectionLengthSetter.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox, EmbeddedData.ReadInt32(4452));
+            entryBox.SelectionStart = EmbeddedData.ReadInt32(4448);
+            entryBox.SelectionLength = EmbeddedData.ReadInt32(4452);
             if (DefaultHolder073.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox))
             {
                 bool caretHidden = HideCaret(HandleGetter.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox));

@@ -20,14 +20,14 @@ namespace App.Controls
 
     private float unitsFontFraction = EmbeddedData.ReadSingle(2212);
 
-    private Color valueBackColor = InstanceHolder009.Call(EmbeddedData.ReadInt32(2216), EmbeddedData.ReadInt32(2220), EmbeddedData.ReadInt32(2224));
+    private Color valueBackColor = Color.FromArgb(EmbeddedData.ReadInt32(2216), EmbeddedData.ReadInt32(2220), EmbeddedData.ReadInt32(2224));
 
     [Description("Sets or gets the value to display.")]
     public string DisplayValue
     {
       get
       {
-        return string.Concat(ControlTextGetter.Invoke(this.valueTextBox), StringResources.ReadString(1403), ControlTextGetter.Invoke(this.unitsLabel));
+        return string.Concat(this.valueTextBox.Text, StringResources.ReadString(1403), this.unitsLabel.Text);
       }
       set
       {
@@ -36,13 +36,13 @@ namespace App.Controls
         char[] separators = new char[EmbeddedData.ReadInt32(2184)];
         separators[EmbeddedData.ReadInt32(2188)] = separator;
         string[] array = text.Split(separators);
-        TextSetter.Invoke(this.valueTextBox, array[EmbeddedData.ReadInt32(2192)]);
+        this.valueTextBox.Text = array[EmbeddedData.ReadInt32(2192)];
         if (array.Length > EmbeddedData.ReadInt32(2196))
         {
-          TextSetter.Invoke(this.unitsLabel, array[EmbeddedData.ReadInt32(2200)]);
+          this.unitsLabel.Text = array[EmbeddedData.ReadInt32(2200)];
           return;
         }
-        TextSetter.Invoke(this.unitsLabel, "");
+        this.unitsLabel.Text = "";
       }
     }
 
@@ -63,7 +63,7 @@ namespace App.Controls
     public MeasurementDisplay()
     {
       this.InitializeComponent();
-      DefaultHolder066.Invoke(this.valueTextBox, this.valueBackColor);
+      this.valueTextBox.BackColor = this.valueBackColor;
     }
 
     protected override void Dispose(bool disposing)
@@ -72,7 +72,7 @@ namespace App.Controls
       {
         if (this.components != null)
         {
-          DefaultHolder092.Invoke(this.components);
+          this.components.Dispose();
         }
       }
       ControlDisposer.Call(this, disposing);
@@ -80,81 +80,81 @@ namespace App.Controls
 
     private void InitializeComponent()
     {
-      this.layoutPanel = TableLayoutPanelFactory.Call();
-      this.valueTextBox = TextBoxFactory.Call();
-      this.unitsLabel = InstanceHolder133.Call();
-      ControlLayout.Invoke(this.layoutPanel);
-      ControlLayout.Call(this);
-      DefaultHolder036.Invoke(this.layoutPanel, EmbeddedData.ReadInt32(1900) != 0);
-      DefaultHolder058.Invoke(this.layoutPanel, (AutoSizeMode)EmbeddedData.ReadInt32(1904));
-      ColumnCountSetter.Invoke(this.layoutPanel, EmbeddedData.ReadInt32(1908));
-      ColumnCollectionSizer.Invoke(ColumnStyleAccess.Invoke(this.layoutPanel), ColumnStyleFactory.Call((SizeType)EmbeddedData.ReadInt32(1912), EmbeddedData.ReadSingle(1916)));
-      ColumnCollectionSizer.Invoke(ColumnStyleAccess.Invoke(this.layoutPanel), InstanceHolder013.Call());
-      ColumnCollectionSizer.Invoke(ColumnStyleAccess.Invoke(this.layoutPanel), ColumnStyleFactory.Call((SizeType)EmbeddedData.ReadInt32(1920), EmbeddedData.ReadSingle(1924)));
-      ControlCellPlacer.Invoke(DefaultHolder090.Invoke(this.layoutPanel), this.valueTextBox, EmbeddedData.ReadInt32(1928), EmbeddedData.ReadInt32(1932));
-      ControlCellPlacer.Invoke(DefaultHolder090.Invoke(this.layoutPanel), this.unitsLabel, EmbeddedData.ReadInt32(1936), EmbeddedData.ReadInt32(1940));
-      DockSetter.Invoke(this.layoutPanel, (DockStyle)EmbeddedData.ReadInt32(1944));
-      FontSetter.Invoke(this.layoutPanel, InstanceHolder119.Call(StringResources.ReadString(735), EmbeddedData.ReadSingle(1948), (FontStyle)EmbeddedData.ReadInt32(1952), (GraphicsUnit)EmbeddedData.ReadInt32(1956), (byte)EmbeddedData.ReadInt32(1960)));
-      DefaultHolder115.Invoke(this.layoutPanel, new Point(EmbeddedData.ReadInt32(1964), EmbeddedData.ReadInt32(1968)));
-      PaddingSetter.Invoke(this.layoutPanel, new Padding(EmbeddedData.ReadInt32(1972)));
-      NameSetter.Invoke(this.layoutPanel, StringResources.ReadString(1319));
-      TabIndexSetter.Invoke(this.layoutPanel, EmbeddedData.ReadInt32(1976));
-      CellSizeMeasurer.Invoke(DefaultHolder081.Invoke(this.layoutPanel), AutoSizeStyle.Call());
-      CellSizeMeasurer.Invoke(DefaultHolder081.Invoke(this.layoutPanel), InstanceHolder061.Call((SizeType)EmbeddedData.ReadInt32(1980), EmbeddedData.ReadSingle(1984)));
-      CellSizeMeasurer.Invoke(DefaultHolder081.Invoke(this.layoutPanel), InstanceHolder061.Call((SizeType)EmbeddedData.ReadInt32(1988), EmbeddedData.ReadSingle(1992)));
-      SizeSetter.Invoke(this.layoutPanel, new Size(EmbeddedData.ReadInt32(1996), EmbeddedData.ReadInt32(2000)));
-      DefaultHolder122.Invoke(this.layoutPanel, EmbeddedData.ReadInt32(2004));
-      DefaultHolder118.Invoke(this.valueTextBox, (AnchorStyles)EmbeddedData.ReadInt32(2008));
-      DefaultHolder050.Invoke(this.valueTextBox, (BorderStyle)EmbeddedData.ReadInt32(2012));
-      FontSetter.Invoke(this.valueTextBox, InstanceHolder119.Call(StringResources.ReadString(735), EmbeddedData.ReadSingle(2016), (FontStyle)EmbeddedData.ReadInt32(2020), (GraphicsUnit)EmbeddedData.ReadInt32(2024), (byte)EmbeddedData.ReadInt32(2028)));
-      DefaultHolder115.Invoke(this.valueTextBox, new Point(EmbeddedData.ReadInt32(2032), EmbeddedData.ReadInt32(2036)));
-      PaddingSetter.Invoke(this.valueTextBox, new Padding(EmbeddedData.ReadInt32(2040), EmbeddedData.ReadInt32(2044), EmbeddedData.ReadInt32(2048), EmbeddedData.ReadInt32(2052)));
-      NameSetter.Invoke(this.valueTextBox, StringResources.ReadString(1338));
-      SharedHolder089.Invoke(this.valueTextBox, EmbeddedData.ReadInt32(2056) != 0);
-      SizeSetter.Invoke(this.valueTextBox, new Size(EmbeddedData.ReadInt32(2060), EmbeddedData.ReadInt32(2064)));
-      DefaultHolder122.Invoke(this.valueTextBox, EmbeddedData.ReadInt32(2068));
-      DefaultHolder006.Invoke(this.valueTextBox, EmbeddedData.ReadInt32(2072) != 0);
-      TextSetter.Invoke(this.valueTextBox, StringResources.ReadString(1355));
-      DefaultHolder107.Invoke(this.valueTextBox, (HorizontalAlignment)EmbeddedData.ReadInt32(2076));
-      DefaultHolder110.Invoke(this.valueTextBox, new MouseEventHandler(this.OnValueTextBoxMouse));
-      DefaultHolder118.Invoke(this.unitsLabel, (AnchorStyles)EmbeddedData.ReadInt32(2080));
-      DefaultHolder036.Invoke(this.unitsLabel, EmbeddedData.ReadInt32(2084) != 0);
-      FontSetter.Invoke(this.unitsLabel, InstanceHolder119.Call(StringResources.ReadString(735), EmbeddedData.ReadSingle(2088), (FontStyle)EmbeddedData.ReadInt32(2092), (GraphicsUnit)EmbeddedData.ReadInt32(2096), (byte)EmbeddedData.ReadInt32(2100)));
-      DefaultHolder115.Invoke(this.unitsLabel, new Point(EmbeddedData.ReadInt32(2104), EmbeddedData.ReadInt32(2108)));
-      PaddingSetter.Invoke(this.unitsLabel, new Padding(EmbeddedData.ReadInt32(2112), EmbeddedData.ReadInt32(2116), EmbeddedData.ReadInt32(2120), EmbeddedData.ReadInt32(2124)));
-      NameSetter.Invoke(this.unitsLabel, StringResources.ReadString(1358));
-      SizeSetter.Invoke(this.unitsLabel, new Size(EmbeddedData.ReadInt32(2128), EmbeddedData.ReadInt32(2132)));
-      DefaultHolder122.Invoke(this.unitsLabel, EmbeddedData.ReadInt32(2136));
-      TextSetter.Invoke(this.unitsLabel, StringResources.ReadString(1375));
-      DefaultHolder108.Invoke(this.unitsLabel, (ContentAlignment)EmbeddedData.ReadInt32(2140));
-      AutoScaleModeSetter.Call(this, (AutoScaleMode)EmbeddedData.ReadInt32(2144));
-      ControlAdder.Invoke(ControlContainerGetter.Call(this), this.layoutPanel);
-      FontSetter.Invoke(this, InstanceHolder119.Call(StringResources.ReadString(735), EmbeddedData.ReadSingle(2148), (FontStyle)EmbeddedData.ReadInt32(2152), (GraphicsUnit)EmbeddedData.ReadInt32(2156), (byte)EmbeddedData.ReadInt32(2160)));
-      NameSetter.Call(this, StringResources.ReadString(1378));
-      SizeSetter.Call(this, new Size(EmbeddedData.ReadInt32(2164), EmbeddedData.ReadInt32(2168)));
-      LoadEventBinder.Call(this, new EventHandler(this.UpdateFonts));
-      EnabledSetter.Invoke(this.layoutPanel, EmbeddedData.ReadInt32(2172) != 0);
-      SharedHolder039.Invoke(this.layoutPanel);
-      EnabledSetter.Call(this, EmbeddedData.ReadInt32(2176) != 0);
-      SharedHolder039.Call(this);
+      this.layoutPanel = new TableLayoutPanel();
+      this.valueTextBox = new TextBox();
+      this.unitsLabel = new Label();
+      this.layoutPanel.SuspendLayout();
+      this.SuspendLayout();
+      this.layoutPanel.AutoSize = EmbeddedData.ReadInt32(1900) != 0;
+      this.layoutPanel.AutoSizeMode = (AutoSizeMode)EmbeddedData.ReadInt32(1904);
+      this.layoutPanel.ColumnCount = EmbeddedData.ReadInt32(1908);
+      this.layoutPanel.ColumnStyles.Add(new ColumnStyle((SizeType)EmbeddedData.ReadInt32(1912), EmbeddedData.ReadSingle(1916)));
+      this.layoutPanel.ColumnStyles.Add(new ColumnStyle());
+      this.layoutPanel.ColumnStyles.Add(new ColumnStyle((SizeType)EmbeddedData.ReadInt32(1920), EmbeddedData.ReadSingle(1924)));
+      this.layoutPanel.Controls.Add(this.valueTextBox, EmbeddedData.ReadInt32(1928), EmbeddedData.ReadInt32(1932));
+      this.layoutPanel.Controls.Add(this.unitsLabel, EmbeddedData.ReadInt32(1936), EmbeddedData.ReadInt32(1940));
+      this.layoutPanel.Dock = (DockStyle)EmbeddedData.ReadInt32(1944);
+      this.layoutPanel.Font = new Font(StringResources.ReadString(735), EmbeddedData.ReadSingle(1948), (FontStyle)EmbeddedData.ReadInt32(1952), (GraphicsUnit)EmbeddedData.ReadInt32(1956), (byte)EmbeddedData.ReadInt32(1960));
+      this.layoutPanel.Location = new Point(EmbeddedData.ReadInt32(1964), EmbeddedData.ReadInt32(1968));
+      this.layoutPanel.Margin = new Padding(EmbeddedData.ReadInt32(1972));
+      this.layoutPanel.Name = StringResources.ReadString(1319);
+      this.layoutPanel.RowCount = EmbeddedData.ReadInt32(1976);
+      this.layoutPanel.RowStyles.Add(new RowStyle());
+      this.layoutPanel.RowStyles.Add(new RowStyle((SizeType)EmbeddedData.ReadInt32(1980), EmbeddedData.ReadSingle(1984)));
+      this.layoutPanel.RowStyles.Add(new RowStyle((SizeType)EmbeddedData.ReadInt32(1988), EmbeddedData.ReadSingle(1992)));
+      this.layoutPanel.Size = new Size(EmbeddedData.ReadInt32(1996), EmbeddedData.ReadInt32(2000));
+      this.layoutPanel.TabIndex = EmbeddedData.ReadInt32(2004);
+      this.valueTextBox.Anchor = (AnchorStyles)EmbeddedData.ReadInt32(2008);
+      this.valueTextBox.BorderStyle = (BorderStyle)EmbeddedData.ReadInt32(2012);
+      this.valueTextBox.Font = new Font(StringResources.ReadString(735), EmbeddedData.ReadSingle(2016), (FontStyle)EmbeddedData.ReadInt32(2020), (GraphicsUnit)EmbeddedData.ReadInt32(2024), (byte)EmbeddedData.ReadInt32(2028));
+      this.valueTextBox.Location = new Point(EmbeddedData.ReadInt32(2032), EmbeddedData.ReadInt32(2036));
+      this.valueTextBox.Margin = new Padding(EmbeddedData.ReadInt32(2040), EmbeddedData.ReadInt32(2044), EmbeddedData.ReadInt32(2048), EmbeddedData.ReadInt32(2052));
+      this.valueTextBox.Name = StringResources.ReadString(1338);
+      this.valueTextBox.ReadOnly = EmbeddedData.ReadInt32(2056) != 0;
+      this.valueTextBox.Size = new Size(EmbeddedData.ReadInt32(2060), EmbeddedData.ReadInt32(2064));
+      this.valueTextBox.TabIndex = EmbeddedData.ReadInt32(2068);
+      this.valueTextBox.TabStop = EmbeddedData.ReadInt32(2072) != 0;
+      this.valueTextBox.Text = StringResources.ReadString(1355);
+      this.valueTextBox.TextAlign = (HorizontalAlignment)EmbeddedData.ReadInt32(2076);
+      this.valueTextBox.MouseUp += new MouseEventHandler(this.OnValueTextBoxMouse);
+      this.unitsLabel.Anchor = (AnchorStyles)EmbeddedData.ReadInt32(2080);
+      this.unitsLabel.AutoSize = EmbeddedData.ReadInt32(2084) != 0;
+      this.unitsLabel.Font = new Font(StringResources.ReadString(735), EmbeddedData.ReadSingle(2088), (FontStyle)EmbeddedData.ReadInt32(2092), (GraphicsUnit)EmbeddedData.ReadInt32(2096), (byte)EmbeddedData.ReadInt32(2100));
+      this.unitsLabel.Location = new Point(EmbeddedData.ReadInt32(2104), EmbeddedData.ReadInt32(2108));
+      this.unitsLabel.Margin = new Padding(EmbeddedData.ReadInt32(2112), EmbeddedData.ReadInt32(2116), EmbeddedData.ReadInt32(2120), EmbeddedData.ReadInt32(2124));
+      this.unitsLabel.Name = StringResources.ReadString(1358);
+      this.unitsLabel.Size = new Size(EmbeddedData.ReadInt32(2128), EmbeddedData.ReadInt32(2132));
+      this.unitsLabel.TabIndex = EmbeddedData.ReadInt32(2136);
+      this.unitsLabel.Text = StringResources.ReadString(1375);
+      this.unitsLabel.TextAlign = (ContentAlignment)EmbeddedData.ReadInt32(2140);
+      this.AutoScaleMode = (AutoScaleMode)EmbeddedData.ReadInt32(2144);
+      this.Controls.Add(this.layoutPanel);
+      this.Font = new Font(StringResources.ReadString(735), EmbeddedData.ReadSingle(2148), (FontStyle)EmbeddedData.ReadInt32(2152), (GraphicsUnit)EmbeddedData.ReadInt32(2156), (byte)EmbeddedData.ReadInt32(2160));
+      this.Name = StringResources.ReadString(1378);
+      this.Size = new Size(EmbeddedData.ReadInt32(2164), EmbeddedData.ReadInt32(2168));
+      this.Load += new EventHandler(this.UpdateFonts);
+      this.layoutPanel.ResumeLayout(EmbeddedData.ReadInt32(2172) != 0);
+      this.layoutPanel.PerformLayout();
+      this.ResumeLayout(EmbeddedData.ReadInt32(2176) != 0);
+      this.PerformLayout();
     }
 
     private void UpdateFonts(object c, EventArgs d)
     {
-      Font font = FontGetter.Invoke(this);
-      Font font2 = FontGetter.Invoke(this.valueTextBox);
-      FontSetter.Invoke(this.valueTextBox, FontCreator.Call(FontFamilyGetter.Invoke(font2), FontEmSizeGetter.Invoke(font), FontStyleGetter.Invoke(font2)));
-      font2 = FontGetter.Invoke(this.unitsLabel);
-      FontSetter.Invoke(this.unitsLabel, FontCreator.Call(FontFamilyGetter.Invoke(font2), FontEmSizeGetter.Invoke(font) * this.unitsFontFraction, FontStyleGetter.Invoke(font2)));
+      Font font = this.Font;
+      Font font2 = this.valueTextBox.Font;
+      this.valueTextBox.Font = new Font(font2.FontFamily, font.Size, font2.Style);
+      font2 = this.unitsLabel.Font;
+      this.unitsLabel.Font = new Font(font2.FontFamily, font.Size * this.unitsFontFraction, font2.Style);
     }
 
     private void OnValueTextBoxMouse(object c, MouseEventArgs d)
     {
       this.valueTextBox.SelectionStart = EmbeddedData.ReadInt32(2204);
       this.valueTextBox.SelectionLength = EmbeddedData.ReadInt32(2208);
-      if (DefaultHolder073.Invoke(this.valueTextBox))
+      if (this.valueTextBox.Focused)
       {
-        MeasurementDisplay.HideCaret(HandleGetter.Invoke(this.valueTextBox));
+        MeasurementDisplay.HideCaret(this.valueTextBox.Handle);
       }
     }
   }

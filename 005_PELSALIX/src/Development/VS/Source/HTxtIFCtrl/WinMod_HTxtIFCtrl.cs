@@ -21,16 +21,16 @@ namespace App.Controls
 		public ValidatedTextBox()
 		{
 			CtlIFProperties = new ChannelState();
-			ValidBackColor = InRangeColours.Call();
-			InvalidBackColor = OutOfRangeColours.Call();
-			ValidBorderColor = InstanceHolder095.Call();
-			InvalidBorderColor = OutOfRangeColours.Call();
-			ErrorColorValue = InstanceHolder051.Call();
+			ValidBackColor = Color.Black;
+			InvalidBackColor = Color.Red;
+			ValidBorderColor = Color.Green;
+			InvalidBorderColor = Color.Red;
+			ErrorColorValue = Color.Gray;
 
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
 			CtlIFProperties.Changed += new ChannelState.ChangedHandler(Color_Show);
-			InitialFlagSetter.Call(this, EmbeddedData.ReadInt32(7288) != 0);
+			this.AutoSize = EmbeddedData.ReadInt32(7288) != 0;
 			this.HideSelection = EmbeddedData.ReadInt32(7292) != 0;
 			selectOnClick = EmbeddedData.ReadInt32(7296) != 0;
 		}
@@ -225,18 +225,18 @@ namespace App.Controls
 		private void Color_Show()
 		{
 			bool ValidColours = CtlIFProperties.IsMarked(Text);
-			DefaultHolder066.Apply(this,ColourReader.Apply(this));
+			this.BackColor = this.BackColor;
 			if (CtlIFProperties.OptionA)
 			{
-				DefaultHolder100.Apply(this,ErrorColorValue);
+				this.ForeColor = ErrorColorValue;
 				return;
 			}
-			if (InstanceHolder069.Call(this))
+			if (this.ReadOnly)
 			{
-				DefaultHolder100.Apply(this,ValidColours ? ValidBackColor : InvalidBackColor);
+				this.ForeColor = ValidColours ? ValidBackColor : InvalidBackColor;
 				return;
 			}
-			DefaultHolder100.Apply(this,ValidColours ? ValidBorderColor : InvalidBorderColor);
+			this.ForeColor = ValidColours ? ValidBorderColor : InvalidBorderColor;
 		}
 	}
 }

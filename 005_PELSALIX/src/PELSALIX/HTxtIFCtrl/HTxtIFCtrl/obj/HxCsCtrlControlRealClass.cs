@@ -12,14 +12,14 @@ namespace App.Controls
         {
             InitializeComponent();
             lastValidText = StringResources.ReadString(1355);
-            ControlInitializer.Invoke(this, StringResources.ReadString(1355));
+            this.AccessibleName = StringResources.ReadString(1355);
             System.Globalization.NumberFormatInfo numberFormat = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat;
             decimalSeparator = numberFormat.NumberDecimalSeparator.ToCharArray()[EmbeddedData.ReadInt32(3964)];
             isUpdating = EmbeddedData.ReadInt32(3968) != 0;
         }
         protected override void OnEnter(System.EventArgs e)
         {
-            lastValidText = ControlTextGetter.Run(this);
+            lastValidText = this.Text;
             InstanceHolder052.Invoke(this, e);
         }
         protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
@@ -28,7 +28,7 @@ namespace App.Controls
             {
                 if (this.SelectionLength == 0)
                 {
-                    if (!InstanceHolder069.Invoke(this))
+                    if (!this.ReadOnly)
                     {
                         selectionDone = EmbeddedData.ReadInt32(3912) != 0;
                         this.SelectAll();
@@ -56,8 +56,8 @@ namespace App.Controls
             {
                 if (keyChar == decimalSeparator)
                 {
-                    int separatorIndex = ControlTextGetter.Run(this).IndexOf(decimalSeparator, EmbeddedData.ReadInt32(3924));
-                    if (separatorIndex == EmbeddedData.ReadInt32(3928) || this.SelectionLength == ControlTextGetter.Run(this).Length)
+                    int separatorIndex = this.Text.IndexOf(decimalSeparator, EmbeddedData.ReadInt32(3924));
+                    if (separatorIndex == EmbeddedData.ReadInt32(3928) || this.SelectionLength == this.Text.Length)
                     {
                         SharedHolder123.Invoke(this, e);
                         return;
@@ -75,7 +75,7 @@ namespace App.Controls
             System.ComponentModel.CancelEventArgs cancelArgs = new System.ComponentModel.CancelEventArgs();
             if ((int)e.KeyCode == EmbeddedData.ReadInt32(3940))
             {
-                TextSetter.Run(this, lastValidText);
+                this.Text = lastValidText;
                 SharedHolder070.Run(this, cancelArgs);
                 e.Handled = EmbeddedData.ReadInt32(3944) != 0;
                 return;
@@ -84,33 +84,33 @@ namespace App.Controls
         }
         protected override void OnValidated(System.EventArgs e)
         {
-            if (ControlTextGetter.Run(this).Length == 0)
+            if (this.Text.Length == 0)
             {
-                TextSetter.Run(this, StringResources.ReadString(1355));
+                this.Text = StringResources.ReadString(1355);
             }
-            double value = double.Parse(ControlTextGetter.Run(this));
-            TextSetter.Run(this, value.ToString());
-            lastValidText = ControlTextGetter.Run(this);
+            double value = double.Parse(this.Text);
+            this.Text = value.ToString();
+            lastValidText = this.Text;
             SharedHolder140.Invoke(this, e);
         }
         protected override void OnTextChanged(System.EventArgs e)
         {
             double parsed = default;
-            string text = ControlTextGetter.Run(this);
+            string text = this.Text;
             if (!isUpdating)
             {
                 isUpdating = EmbeddedData.ReadInt32(3948) != 0;
                 if (text.Length > EmbeddedData.ReadInt32(3952))
                 {
-                    if (ControlTextGetter.Run(this) == StringResources.ReadString(1570))
+                    if (this.Text == StringResources.ReadString(1570))
                     {
-                        TextSetter.Run(this, StringResources.ReadString(1724));
-                        this.Select(ControlTextGetter.Run(this).Length, EmbeddedData.ReadInt32(3956));
-                        text = ControlTextGetter.Run(this);
+                        this.Text = StringResources.ReadString(1724);
+                        this.Select(this.Text.Length, EmbeddedData.ReadInt32(3956));
+                        text = this.Text;
                     }
                     if (!double.TryParse(text, out parsed))
                     {
-                        TextSetter.Run(this, lastValidText);
+                        this.Text = lastValidText;
                     }
                     InstanceHolder141.Invoke(this, e);
                 }
@@ -123,14 +123,14 @@ namespace App.Controls
             {
                 if (components != null)
                 {
-                    DefaultHolder092.Run(components);
+                    components.Dispose();
                 }
             }
             InstanceHolder078.Invoke(this, disposing);
         }
         private void InitializeComponent()
         {
-            components = ContainerFactory.Invoke();
+            components = new System.ComponentModel.Container();
         }
     }
 }

@@ -7,7 +7,7 @@ namespace App.Controls
         {
             InitializeComponent();
             lastValidText = "";
-            ControlInitializer.Invoke(this, "");
+            this.AccessibleName = "";
             isUpdating = EmbeddedData.ReadInt32(4000) != 0;
         }
         protected override void Dispose(bool disposing)
@@ -16,14 +16,14 @@ namespace App.Controls
             {
                 if (components != null)
                 {
-                    DefaultHolder092.Run(components);
+                    components.Dispose();
                 }
             }
             InstanceHolder078.Invoke(this, disposing);
         }
         private void InitializeComponent()
         {
-            components = ContainerFactory.Invoke();
+            components = new System.ComponentModel.Container();
         }
         private string lastValidText;
         private bool isUpdating;
@@ -31,7 +31,7 @@ namespace App.Controls
         {
             if (lastValidText.Length == 0)
             {
-                lastValidText = ControlTextGetter.Run(this);
+                lastValidText = this.Text;
             }
             InstanceHolder124.Invoke(this, e);
         }
@@ -56,7 +56,7 @@ namespace App.Controls
             System.ComponentModel.CancelEventArgs cancelArgs = new System.ComponentModel.CancelEventArgs();
             if ((int)e.KeyCode == EmbeddedData.ReadInt32(3980))
             {
-                TextSetter.Run(this, lastValidText);
+                this.Text = lastValidText;
                 SharedHolder070.Run(this, cancelArgs);
                 e.Handled = EmbeddedData.ReadInt32(3984) != 0;
                 return;
@@ -65,19 +65,19 @@ namespace App.Controls
         }
         protected override void OnValidated(System.EventArgs e)
         {
-            if (ControlTextGetter.Run(this).Length == 0)
+            if (this.Text.Length == 0)
             {
-                TextSetter.Run(this, StringResources.ReadString(1355));
+                this.Text = StringResources.ReadString(1355);
             }
-            long value = long.Parse(ControlTextGetter.Run(this));
-            TextSetter.Run(this, value.ToString());
-            lastValidText = ControlTextGetter.Run(this);
+            long value = long.Parse(this.Text);
+            this.Text = value.ToString();
+            lastValidText = this.Text;
             SharedHolder140.Invoke(this, e);
         }
         protected override void OnTextChanged(System.EventArgs e)
         {
             long parsed = default;
-            string text = ControlTextGetter.Run(this);
+            string text = this.Text;
             if (!isUpdating)
             {
                 isUpdating = EmbeddedData.ReadInt32(3988) != 0;
@@ -89,7 +89,7 @@ namespace App.Controls
                     }
                     else
                     {
-                        TextSetter.Run(this, lastValidText);
+                        this.Text = lastValidText;
                     }
                 }
                 isUpdating = EmbeddedData.ReadInt32(3996) != 0;

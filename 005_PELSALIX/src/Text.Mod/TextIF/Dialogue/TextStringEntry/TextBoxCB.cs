@@ -61,14 +61,14 @@ namespace App.Controls
     protected override void OnKeyDown(KeyEventArgs e) {
       previousText=
 
-      ControlTextGetter.Invoke(this);
+      this.Text;
       InstanceHolder004.Call(this,e);
     }
 
     protected override void OnTextChanged(EventArgs e) {
       if (!updatingText) {
         char[] forbidden;
-        string text = ControlTextGetter.Invoke(this);
+        string text = this.Text;
         if (allowPathDelimiters) {
           forbidden=StringResources.ReadString(1062).ToCharArray();
         }else{
@@ -87,7 +87,7 @@ namespace App.Controls
         if (accepted) {
           InstanceHolder141.Call(this,e);
         }else{
-          TextSetter.Invoke(this,previousText);
+          this.Text = previousText;
         }
         updatingText = EmbeddedData.ReadInt32(1768) != 0;
       }
@@ -96,7 +96,7 @@ namespace App.Controls
     protected override void Dispose(bool disposing) {
       if (disposing) {
         if (components != null) {
-          DefaultHolder092.Invoke(components);
+          components.Dispose();
         }
       }
       InstanceHolder078.Call(this,disposing);
@@ -104,7 +104,7 @@ namespace App.Controls
 
     private void InitializeComponent()
     {
-      components = ContainerFactory.Call();
+      components = new Container();
     }
 
   }
@@ -127,7 +127,7 @@ namespace App.Controls
       keypad.EnterPressedHandler += new
 
      KeypadControl.HostForm(OnKeypadClosed);
-      FormFlagSetter.Call(this, EmbeddedData.ReadInt32(1896) != 0);
+      this.KeyPreview = EmbeddedData.ReadInt32(1896) != 0;
       RefreshKeypad();
     }
 
@@ -144,10 +144,10 @@ namespace App.Controls
     [Description("Get, set the title of the dialogue.")]
     public string DialogTitle {
       get {
-        return ControlTextGetter.Invoke(this);
+        return this.Text;
       }
       set {
-        TextSetter.Invoke(this,value);
+        this.Text = value;
       }
     }
 
@@ -242,7 +242,7 @@ namespace App.Controls
         scale= new SizeF();
         scale.Height = scaleFactor;
         scale.Width = scaleFactor;
-        InstanceHolder106.Call(this,scale);
+        this.Scale(scale);
       }
     }
 
@@ -259,7 +259,7 @@ namespace App.Controls
         EntryText = keypad.EntryText;
       }
       this.DialogResult = result;
-      FormDismisser.Call(this);
+      this.Close();
     }
 
     private void OnFormKeyPress(object sender, KeyPressEventArgs e) {
@@ -275,7 +275,7 @@ namespace App.Controls
     protected override void Dispose(bool disposing) {
       if (disposing) {
         if (components != null) {
-          DefaultHolder092.Invoke(components);
+          components.Dispose();
         }
       }
       FormBaseDisposer.Call(this,disposing);
@@ -284,41 +284,41 @@ namespace App.Controls
     private void InitializeComponent()
     {
       keypad = new KeypadControl();
-      ControlLayout.Call(this);
+      this.SuspendLayout();
       keypad.LowercaseKeys = StringResources.ReadString(1101);
       keypad.UppercaseKeys = StringResources.ReadString(1154);
-      DefaultHolder118.Invoke(keypad, (AnchorStyles) EmbeddedData.ReadInt32(1784));
-      FontSetter.Invoke(keypad, new Font(
+      keypad.Anchor = (AnchorStyles) EmbeddedData.ReadInt32(1784);
+      keypad.Font = new Font(
         StringResources.ReadString(735)
-        , EmbeddedData.ReadSingle(1788), (FontStyle) EmbeddedData.ReadInt32(1792), (GraphicsUnit) EmbeddedData.ReadInt32(1796), (byte) EmbeddedData.ReadInt32(1800)));
-      DefaultHolder115.Invoke(keypad, new Point(EmbeddedData.ReadInt32(1804), EmbeddedData.ReadInt32(1808)));
+        , EmbeddedData.ReadSingle(1788), (FontStyle) EmbeddedData.ReadInt32(1792), (GraphicsUnit) EmbeddedData.ReadInt32(1796), (byte) EmbeddedData.ReadInt32(1800));
+      keypad.Location = new Point(EmbeddedData.ReadInt32(1804), EmbeddedData.ReadInt32(1808));
       keypad.MaxLength =(uint) EmbeddedData.ReadInt32(1812);
-      NameSetter.Invoke(keypad, StringResources.ReadString(1207));
+      keypad.Name = StringResources.ReadString(1207);
       keypad.SymbolKeys = StringResources.ReadString(1220);
       keypad.PasswordMode = EmbeddedData.ReadInt32(1816) != 0;
       keypad.ShiftLowercaseLabel = StringResources.ReadString(1273);
       keypad.ShiftNumberLabel = StringResources.ReadString(1280);
       keypad.ShiftUppercaseLabel = StringResources.ReadString(1287);
-      SizeSetter.Invoke(keypad, new Size(EmbeddedData.ReadInt32(1820), EmbeddedData.ReadInt32(1824)));
-      DefaultHolder122.Invoke(keypad, EmbeddedData.ReadInt32(1828));
+      keypad.Size = new Size(EmbeddedData.ReadInt32(1820), EmbeddedData.ReadInt32(1824));
+      keypad.TabIndex = EmbeddedData.ReadInt32(1828);
       keypad.EntryText = "";
-      AutoScaleDimensionsSetter.Call(this, new SizeF(EmbeddedData.ReadSingle(1832), EmbeddedData.ReadSingle(1836)));
-      AutoScaleModeSetter.Call(this, (AutoScaleMode) EmbeddedData.ReadInt32(1840));
-      DefaultHolder066.Invoke(this, DefaultColorGetter.Call());
-      ClientSizeSetter.Call(this, new Size(EmbeddedData.ReadInt32(1844), EmbeddedData.ReadInt32(1848)));
-      ControlAdder.Invoke(ControlContainerGetter.Call(this), keypad);
-      FontSetter.Invoke(this, new Font(
+      this.AutoScaleDimensions = new SizeF(EmbeddedData.ReadSingle(1832), EmbeddedData.ReadSingle(1836));
+      this.AutoScaleMode = (AutoScaleMode) EmbeddedData.ReadInt32(1840);
+      this.BackColor = SystemColors.Control;
+      this.ClientSize = new Size(EmbeddedData.ReadInt32(1844), EmbeddedData.ReadInt32(1848));
+      this.Controls.Add(keypad);
+      this.Font = new Font(
         StringResources.ReadString(735)
-        , EmbeddedData.ReadSingle(1852), (FontStyle) EmbeddedData.ReadInt32(1856), (GraphicsUnit) EmbeddedData.ReadInt32(1860), (byte) EmbeddedData.ReadInt32(1864)));
-      InstanceHolder028.Call(this, (FormBorderStyle) EmbeddedData.ReadInt32(1868));
-      FormFlagSetter.Call(this, EmbeddedData.ReadInt32(1872) != 0);
-      InstanceHolder094.Call(this, EmbeddedData.ReadInt32(1876) != 0);
-      FormOptionSetter.Call(this, EmbeddedData.ReadInt32(1880) != 0);
-      NameSetter.Call(this, StringResources.ReadString(1294));
-      StartPositionSetter.Call(this, (FormStartPosition) EmbeddedData.ReadInt32(1884));
-      KeyPressHandlerSetter.Call(this, new KeyPressEventHandler(OnFormKeyPress));
-      InstanceHolder007.Call(this, new KeyEventHandler(OnFormKeyDown));
-      EnabledSetter.Call(this, EmbeddedData.ReadInt32(1888) != 0);
+        , EmbeddedData.ReadSingle(1852), (FontStyle) EmbeddedData.ReadInt32(1856), (GraphicsUnit) EmbeddedData.ReadInt32(1860), (byte) EmbeddedData.ReadInt32(1864));
+      this.FormBorderStyle = (FormBorderStyle) EmbeddedData.ReadInt32(1868);
+      this.KeyPreview = EmbeddedData.ReadInt32(1872) != 0;
+      this.MaximizeBox = EmbeddedData.ReadInt32(1876) != 0;
+      this.MinimizeBox = EmbeddedData.ReadInt32(1880) != 0;
+      this.Name = StringResources.ReadString(1294);
+      this.StartPosition = (FormStartPosition) EmbeddedData.ReadInt32(1884);
+      this.KeyPress += new KeyPressEventHandler(OnFormKeyPress);
+      this.KeyDown += new KeyEventHandler(OnFormKeyDown);
+      this.ResumeLayout(EmbeddedData.ReadInt32(1888) != 0);
     }
 
   }

@@ -114,15 +114,15 @@ namespace App.Controls {
                         if (ShiftEnabled)
                         {
                             SetKeyLabels(SymbolKeyLabels);
-                            ButtonEnabledSetter.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, EmbeddedData.ReadInt32(4424) != 0);
-                            ButtonVisibleSetter.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, EmbeddedData.ReadInt32(4428) != 0);
+                            KeyButton27.Visible = EmbeddedData.ReadInt32(4424) != 0;
+                            KeyButton27.Enabled = EmbeddedData.ReadInt32(4428) != 0;
                         }
 
                         else
                         {
                             SetKeyLabels(CapsLockEnabled ? UppercaseKeyLabels : LowercaseKeyLabels);
-                            ButtonEnabledSetter.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, EmbeddedData.ReadInt32(4432) != 0);
-                            ButtonVisibleSetter.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, EmbeddedData.ReadInt32(4436) != 0);
+                            KeyButton27.Visible = EmbeddedData.ReadInt32(4432) != 0;
+                            KeyButton27.Enabled = EmbeddedData.ReadInt32(4436) != 0;
                         }
                         UpdateShiftKey();
                         break;
@@ -134,13 +134,13 @@ namespace App.Controls {
                         if (CapsLockEnabled)
                         {
                             SetKeyLabels(UppercaseKeyLabels);
-                            DefaultHolder066.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, InstanceHolder087.cc597f04714932fd2a1eaca27aad7fc0f());
+                            KeyButton27.BackColor = System.Drawing.Color.LightSkyBlue;
                         }
 
                         else
                         {
                             SetKeyLabels(LowercaseKeyLabels);
-                            DefaultHolder066.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, KeyBackColor);
+                            KeyButton27.BackColor = KeyBackColor;
                         }
 
                         break;
@@ -165,7 +165,7 @@ namespace App.Controls {
                 AppendText(input);
             }
 
-            TextSetter.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox, currentText);
+            entryBox.Text = currentText;
         }
 
         private void AppendText(string text)
@@ -180,9 +180,9 @@ namespace App.Controls {
         {
             entryBox.SelectionStart = EmbeddedData.ReadInt32(4448);
             entryBox.SelectionLength = EmbeddedData.ReadInt32(4452);
-            if (DefaultHolder073.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox))
+            if (entryBox.Focused)
             {
-                bool caretHidden = HideCaret(HandleGetter.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox));
+                bool caretHidden = HideCaret(entryBox.Handle);
             }
         }
 
@@ -192,7 +192,7 @@ namespace App.Controls {
             {
                 if ((components != null))
                 {
-                    DefaultHolder092.c20a4ea397dbca3700b6aaa0e46d7d341(components);
+                    components.Dispose();
                 }
             }
             ControlDisposer.cc597f04714932fd2a1eaca27aad7fc0f(this, disposing);

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 namespace App.Controls {
-    using c0c8729959ede5a79c634f9e3c6cf3f52;
     public sealed class AlertForm : Form {
         public enum AlertLevel {
             Information = 0,
@@ -161,7 +160,7 @@ namespace App.Controls {
                     components.Dispose();
                 }
             }
-            c98e507229f92dd592684532fa1db9968.cc597f04714932fd2a1eaca27aad7fc0f(this, disposing);
+            base.Dispose(disposing);
         }
         private void InitializeComponent() {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(AlertForm));

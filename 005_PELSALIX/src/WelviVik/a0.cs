@@ -75,7 +75,7 @@ namespace App.Controls
           this.components.Dispose();
         }
       }
-      ControlDisposer.Call(this, disposing);
+      base.Dispose(disposing);
     }
 
     private void InitializeComponent()

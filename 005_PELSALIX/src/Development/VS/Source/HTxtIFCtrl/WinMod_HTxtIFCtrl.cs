@@ -190,7 +190,7 @@ namespace App.Controls
 				e.Handled = (EmbeddedData.ReadInt32(7272)!=0);
 				if (CtlIFProperties.ShouldTrigger(Text))
 				{
-					SharedHolder070.Apply(this,new CancelEventArgs());
+					base.OnValidating(new CancelEventArgs());
 					SharedHolder140.Apply(this,EventArgs.Empty);
 				}
 			}

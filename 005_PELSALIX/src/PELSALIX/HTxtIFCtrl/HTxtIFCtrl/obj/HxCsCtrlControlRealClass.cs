@@ -20,7 +20,7 @@ namespace App.Controls
         protected override void OnEnter(System.EventArgs e)
         {
             lastValidText = this.Text;
-            InstanceHolder052.Invoke(this, e);
+            base.OnEnter(e);
         }
         protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
         {
@@ -35,16 +35,16 @@ namespace App.Controls
                     }
                 }
             }
-            BaseMouseUpInvoker.Invoke(this, e);
+            base.OnMouseUp(e);
         }
         protected override void OnLeave(System.EventArgs e)
         {
             selectionDone = EmbeddedData.ReadInt32(3916) != 0;
-            InstanceHolder116.Invoke(this, e);
+            base.OnLeave(e);
         }
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs pe)
         {
-            BasePaintInvoker.Invoke(this, pe);
+            base.OnPaint(pe);
         }
         protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
         {
@@ -59,13 +59,13 @@ namespace App.Controls
                     int separatorIndex = this.Text.IndexOf(decimalSeparator, EmbeddedData.ReadInt32(3924));
                     if (separatorIndex == EmbeddedData.ReadInt32(3928) || this.SelectionLength == this.Text.Length)
                     {
-                        SharedHolder123.Invoke(this, e);
+                        base.OnKeyPress(e);
                         return;
                     }
                     e.Handled = EmbeddedData.ReadInt32(3932) != 0;
                     return;
                 }
-                SharedHolder123.Invoke(this, e);
+                base.OnKeyPress(e);
                 return;
             }
             e.Handled = EmbeddedData.ReadInt32(3936) != 0;
@@ -76,11 +76,11 @@ namespace App.Controls
             if ((int)e.KeyCode == EmbeddedData.ReadInt32(3940))
             {
                 this.Text = lastValidText;
-                SharedHolder070.Run(this, cancelArgs);
+                base.OnValidating(cancelArgs);
                 e.Handled = EmbeddedData.ReadInt32(3944) != 0;
                 return;
             }
-            InstanceHolder004.Invoke(this, e);
+            base.OnKeyDown(e);
         }
         protected override void OnValidated(System.EventArgs e)
         {
@@ -91,7 +91,7 @@ namespace App.Controls
             double value = double.Parse(this.Text);
             this.Text = value.ToString();
             lastValidText = this.Text;
-            SharedHolder140.Invoke(this, e);
+            base.OnValidated(e);
         }
         protected override void OnTextChanged(System.EventArgs e)
         {
@@ -112,7 +112,7 @@ namespace App.Controls
                     {
                         this.Text = lastValidText;
                     }
-                    InstanceHolder141.Invoke(this, e);
+                    base.OnTextChanged(e);
                 }
                 isUpdating = EmbeddedData.ReadInt32(3960) != 0;
             }
@@ -126,7 +126,7 @@ namespace App.Controls
                     components.Dispose();
                 }
             }
-            InstanceHolder078.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
         private void InitializeComponent()
         {

@@ -19,7 +19,7 @@ namespace App.Controls
                     components.Dispose();
                 }
             }
-            InstanceHolder078.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
         private void InitializeComponent()
         {
@@ -33,11 +33,11 @@ namespace App.Controls
             {
                 lastValidText = this.Text;
             }
-            InstanceHolder124.Invoke(this, e);
+            base.OnGotFocus(e);
         }
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs pe)
         {
-            BasePaintInvoker.Invoke(this, pe);
+            base.OnPaint(pe);
         }
         protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
         {
@@ -46,7 +46,7 @@ namespace App.Controls
                (char.IsDigit(keyChar) ||
                 keyChar == EmbeddedData.ReadInt32(3972)))
             {
-                SharedHolder123.Invoke(this, e);
+                base.OnKeyPress(e);
                 return;
             }
             e.Handled = EmbeddedData.ReadInt32(3976) != 0;
@@ -57,11 +57,11 @@ namespace App.Controls
             if ((int)e.KeyCode == EmbeddedData.ReadInt32(3980))
             {
                 this.Text = lastValidText;
-                SharedHolder070.Run(this, cancelArgs);
+                base.OnValidating(cancelArgs);
                 e.Handled = EmbeddedData.ReadInt32(3984) != 0;
                 return;
             }
-            InstanceHolder004.Invoke(this, e);
+            base.OnKeyDown(e);
         }
         protected override void OnValidated(System.EventArgs e)
         {
@@ -72,7 +72,7 @@ namespace App.Controls
             long value = long.Parse(this.Text);
             this.Text = value.ToString();
             lastValidText = this.Text;
-            SharedHolder140.Invoke(this, e);
+            base.OnValidated(e);
         }
         protected override void OnTextChanged(System.EventArgs e)
         {
@@ -85,7 +85,7 @@ namespace App.Controls
                 {
                     if (long.TryParse(text, out parsed))
                     {
-                        InstanceHolder141.Invoke(this, e);
+                        base.OnTextChanged(e);
                     }
                     else
                     {

@@ -35,7 +35,7 @@ namespace App.Controls
     }
 
     protected override void OnPaint(PaintEventArgs pe) {
-      BasePaintInvoker.Call(this,pe);
+      base.OnPaint(pe);
     }
 
     protected override void OnKeyPress(KeyPressEventArgs e) {
@@ -49,7 +49,7 @@ namespace App.Controls
         if (allowPathDelimiters || !
 
        Enumerable.Contains(StringResources.ReadString(1077),keyChar)) {
-          SharedHolder123.Call(this,e);
+          base.OnKeyPress(e);
         }else{
           e.Handled = EmbeddedData.ReadInt32(1740) != 0;
         }
@@ -62,7 +62,7 @@ namespace App.Controls
       previousText=
 
       this.Text;
-      InstanceHolder004.Call(this,e);
+      base.OnKeyDown(e);
     }
 
     protected override void OnTextChanged(EventArgs e) {
@@ -85,7 +85,7 @@ namespace App.Controls
           }
         }
         if (accepted) {
-          InstanceHolder141.Call(this,e);
+          base.OnTextChanged(e);
         }else{
           this.Text = previousText;
         }
@@ -99,7 +99,7 @@ namespace App.Controls
           components.Dispose();
         }
       }
-      InstanceHolder078.Call(this,disposing);
+      base.Dispose(disposing);
     }
 
     private void InitializeComponent()
@@ -278,7 +278,7 @@ namespace App.Controls
           components.Dispose();
         }
       }
-      FormBaseDisposer.Call(this,disposing);
+      base.Dispose(disposing);
     }
 
     private void InitializeComponent()

@@ -195,7 +195,7 @@ namespace App.Controls {
                     components.Dispose();
                 }
             }
-            ControlDisposer.cc597f04714932fd2a1eaca27aad7fc0f(this, disposing);
+            base.Dispose(disposing);
         }
     }
 }

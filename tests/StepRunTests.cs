@@ -89,7 +89,7 @@ namespace Program.Tests
             return gallery.Outcome;
         }
 
-        // OptionsPanel (B.cs) checks the unit, reads the capacitances of its channels and completes: it accepts its phase.
+        // OptionsPanel (OptionsPanelStates.cs) checks the unit, reads the capacitances of its channels and completes: it accepts its phase.
         [Fact]
         public void AnOptionsStepRunsToAPass()
         {

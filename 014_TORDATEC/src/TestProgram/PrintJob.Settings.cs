@@ -1,6 +1,6 @@
 namespace App
 {
-	/// <summary>The settings that the print step's form (18417.yaz) edits: a time value and two options.</summary>
+	/// <summary>The settings that the print step's form (SpecialFunctionEditor) edits: a time value and two options.</summary>
 	public sealed partial class PrintJob : IConfigSource
 	{
 		/// <summary>A copy to repeat the step: a new step of its registered type with its settings.</summary>

@@ -197,7 +197,7 @@ namespace Program.Tests
             port.Disconnect();
             DateTime now = DateTime.Now;
             string today = string.Concat(now.Year, now.Month, now.Day);
-            string daily = Directory.GetFiles(dir, today + "*comms.log").Single();
+            string daily = Directory.GetFiles(dir, today + "comms.log").Single();
             Assert.Contains(File.ReadAllLines(daily), l => l.Contains(" RX: "));
 
             for (int day = 1; day <= 3; day++)

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // The screens of issue 13 (second half), each in the main window, opened by its key and driven through its own
+    // The PDF viewers, the file browser, the transfer screen and the signal check, each in the main window, opened by its key and driven through its own
     // toolbar buttons and handlers.
     public class OtherScreenTests
     {
@@ -233,6 +233,22 @@ namespace Program.Tests
                     Call(screen, "jobPlayExpected_CellContentClick", grid, new DataGridViewCellEventArgs(1, 0));
                     Assert.Equal(tick ? AppConfig.SettingsStore.SettingValue.On : AppConfig.SettingsStore.SettingValue.Off, AppSettings3.Instance.GetSlot01());
                 }
+            }
+        }
+
+        // SignalCheck shows each signal's stored setting in its check cell.
+        [Fact]
+        public void SignalCheckShowsTheStoredSetting()
+        {
+            using (Host host = new Host(() => new MainForm18()))
+            {
+                AppSettings3.Instance.SetSlot01(AppConfig.SettingsStore.SettingValue.On);
+                AppSettings3.Instance.SetSlot02(AppConfig.SettingsStore.SettingValue.Off);
+                Assert.True(AppFlags.ShowForm("SignalCheck"));
+                DataGridView grid = Field<DataGridView>(AppFlags.CurrentForm, "ctqCamera");
+                Assert.Equal(true, grid.Rows[0].Cells[1].Value);
+                Assert.Equal(false, grid.Rows[1].Cells[1].Value);
+                AppSettings3.Instance.SetSlot01(AppConfig.SettingsStore.SettingValue.Off);
             }
         }
 

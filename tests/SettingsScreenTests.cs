@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // The settings pages, the limits and the file clean-up of issue 13, each opened by its key in the main window (behind
+    // The settings pages, the limits and the file clean-up, each opened by its key in the main window (behind
     // the refused licence) and driven through its own toolbar handlers.
     public class SettingsScreenTests
     {
@@ -98,8 +98,8 @@ namespace Program.Tests
         }
 
         // Step limits (ChartForm2, key "StepLimits") of a selected step: its boxes take no value while the step uses the
-        // global settings; "copy global" gives the step settings of its own, whose values the boxes take and save keeps;
-        // the meter panel (key "MeterPanel") edits the same settings and goes back.
+        // global settings; "copy global" gives the step settings of its own, whose values the boxes take and save keeps
+        // (pressed again, it shows and saves the global values); the meter panel (key "MeterPanel") edits the same settings and goes back.
         [Fact]
         public void StepLimitsPageSavesTheStepsOwnSettingsAndTheMeterPanelEditsThem()
         {
@@ -122,6 +122,10 @@ namespace Program.Tests
                     Assert.True(step.IsConfigured);
                     Assert.Equal(3.25, step.Configuration.Column1.Value);
                     Assert.NotSame(AppSettings2.Charts.Configuration, step.Configuration);
+                    OtherScreenTests.Click(4);
+                    Assert.Equal(AppSettings2.Charts.Configuration.Column1.Value, Field<GaugeControl>(page, "gauge1").Value);
+                    OtherScreenTests.Click(2);
+                    Assert.Equal(AppSettings2.Charts.Configuration.Column1.Value, step.Configuration.Column1.Value);
 
                     OtherScreenTests.Click(6);
                     MeterPanel meter = Assert.IsType<MeterPanel>(AppFlags.CurrentForm);
@@ -309,6 +313,27 @@ namespace Program.Tests
         private static T Field<T>(object screen, string name)
         {
             return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Static).GetValue(screen);
+        }
+
+        // The preferences page saves a copy to the step and works on a copy of the global preferences, so a revert after a
+        // save leaves the saved global preferences as they were.
+        [Fact]
+        public void PreferencesRevertAfterSaveLeavesTheSavedGlobalPreferences()
+        {
+            WithWindow(() =>
+            {
+                AppSettings2.CurrentZoomMode = AppSettings2.ZoomMode.FitPage;
+                DashboardForm3 page = Open<DashboardForm3>("Preferences");
+                GaugeControl gauge = Field<GaugeControl>(page, "gauge2");
+                gauge.Value = AppSettings2.Charts.GlobalPreferences.DeviceChoice.Value + 3;
+                Run(page, "SaveSettings");
+                double saved = AppSettings2.Charts.GlobalPreferences.DeviceChoice.Value;
+                Run(page, "UseGlobalDefaults");
+                gauge.Value = saved + 1;
+                Run(page, "RevertChanges");
+                Assert.Equal(saved, AppSettings2.Charts.GlobalPreferences.DeviceChoice.Value);
+                Assert.Equal(saved, Field<UserPreferences>(page, "currentPrefs").DeviceChoice.Value);
+            });
         }
     }
 }

@@ -224,7 +224,8 @@ namespace Program.Tests
         }
 
         // The Timeline step's second page (the toolbar's fourth button): its frames, an edit reaches the step's frame and
-        // keeps the frame's other values (its correction range -0.5 .. 0.5 ms); the first button goes back to the first page.
+        // keeps the frame's other values (its correction range -0.5 .. 0.5 ms); insert puts a new frame at the selected one and
+        // deleting the last frame selects the one before; the first button goes back to the first page.
         [Fact]
         public void ThumbnailGalleryControlEditsTheFramesOfTheTestBoardStep()
         {
@@ -240,6 +241,16 @@ namespace Program.Tests
             Assert.Equal(delay.Value, step.Frames[0].QuantityOption.Value.Value);
             Assert.Equal(0.5, step.Frames[0].Adjust.Values.Max.GetValue(Quantity.ConditionKind.Millisecond), 6);
             Assert.True(AppSettings2.Modified);
+            ComboBox list = Field<ComboBox>(frames, "frameComboBox");
+            int count = step.Frames.Count;
+            Timeline.Frame selected = step.Frames[0];
+            Call(frames, "OnInsertClick", frames, EventArgs.Empty);
+            Assert.Equal(count + 1, step.Frames.Count);
+            Assert.Same(selected, step.Frames[1]);
+            list.SelectedIndex = count;
+            Call(frames, "OnDeleteClick", frames, EventArgs.Empty);
+            Assert.Equal(count, step.Frames.Count);
+            Assert.Equal(count - 1, list.SelectedIndex);
             ChartLayout.Strip.Items[0].PerformClick();
             Assert.True(first.Visible);
         }
@@ -325,7 +336,7 @@ namespace Program.Tests
             Assert.True(AppSettings2.Modified);
         }
 
-        // Issue 24: two steps of one type; the editor's boxes show the step opened (not the one shown before), and an edit
+        // Two steps of one type; the editor's boxes show the step opened (not the one shown before), and an edit
         // of one box writes only that step's values.
         [Fact]
         public void EachBoxShowsItsOwnStepAndAnEditChangesOnlyThatStep()
@@ -350,7 +361,7 @@ namespace Program.Tests
             Assert.Equal(12, first.Setting1.Value);
         }
 
-        // Issue 24: the home screen's bar shows the selected step's values; a click on one takes a new value on the
+        // The home screen's bar shows the selected step's values; a click on one takes a new value on the
         // program's keypad, which the step keeps; a value outside the button's limits is refused.
         [Fact]
         public void ABarButtonTakesAValueOnTheKeypadThatTheStepKeeps()
@@ -393,6 +404,63 @@ namespace Program.Tests
                 Assert.Equal(inside, step.PrimaryLayout.GetValue(Quantity.ConditionKind.Second));
                 Assert.Equal(inside, primary.Value);
             }
+        }
+
+        // The calculation step's mode list writes the chosen mode to the step (a mode all calculation steps share).
+        [Fact]
+        public void MonitorFormModeChoiceReachesTheCalcStep()
+        {
+            BaseForm2 panel = OpenEditor("OnRemoveAndRunNext");
+            CalcEngine step = (CalcEngine)panel.Model;
+            ComboBox mode = Field<ComboBox>(panel, "modeComboBox");
+            int was = step.InputMode;
+            try
+            {
+                mode.SelectedIndex = was == 0 ? 1 : 0;
+                Assert.Equal(was == 0 ? 1 : 0, step.InputMode);
+                Assert.True(AppSettings2.Modified);
+            }
+            finally
+            {
+                step.InputMode = was;
+            }
+        }
+
+        // The approach step's panel shows each step's own enabled flag, so showing a second step leaves its flag as it was.
+        [Fact]
+        public void GalleryPanelShowsEachStepsOwnEnabledFlag()
+        {
+            BaseForm2 panel = OpenEditor("OnCommand13");
+            bool was = ((ContentPage)panel.Model).IsEnabled;
+            Click(Field<ImageBox>(panel, "enabledButton"));
+            panel = OpenEditor("OnCommand13");
+            Assert.Equal(was, ((ContentPage)panel.Model).IsEnabled);
+        }
+
+        // The Timeline step's panel shows the step's range setting, so showing it leaves the setting as stored.
+        [Fact]
+        public void ImageViewerFormShowsTheStepsRangeSetting()
+        {
+            BaseForm2 panel = OpenEditor("OnCommand08");
+            Timeline step = (Timeline)panel.Model;
+            step.UseRange = true;
+            AppFlags.GoHome();
+            Call(AppFlags.CurrentForm, "ShowNotice", AppFlags.CurrentForm, EventArgs.Empty);
+            panel = Field<Panel>(AppFlags.CurrentForm, "contentPanel").Controls.OfType<BaseForm2>().Single(p => p.Visible);
+            Assert.Same(step, panel.Model);
+            Assert.True(Field<ImageBox>(panel, "modeButton").Checked);
+        }
+
+        // The print command removes the marked steps: two of them next to each other leave one.
+        [Fact]
+        public void ThePrintCommandLeavesOnePrintOrCalcStep()
+        {
+            MainForm10 home = Home();
+            ChartHost chart = (ChartHost)AppSettings2.Chart;
+            chart.InsertAt(0, new PrintJob());
+            chart.InsertAt(0, new CalcEngine());
+            Call(home, "OnRemoveAndRun", home, EventArgs.Empty);
+            Assert.Single(chart.Items, s => s is PrintJob || s is CalcEngine);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace App
             {
                 this.owner = a;
                 this.entries = new SensorDevice.ChannelBuffer2.Sample[EmbeddedData.ReadInt32(9160)];
-                this.channelName = TextConverter.ToText(ref this.owner.Separators[EmbeddedData.ReadInt32(9164)]);
+                this.channelName = this.owner.Separators[EmbeddedData.ReadInt32(9164)].ToString();
             }
             private ChannelBuffer2()
             {
@@ -66,8 +66,8 @@ namespace App
                 {
                     int num = this.ToRowIndex(a);
                     string empty = string.Empty;
-                    string text = Linden.ToText(ref a);
-                    string text2 = Zephyr.Concat(StringTable.GetString(3975), Linden.ToText(ref a));
+                    string text = a.ToString();
+                    string text2 = string.Concat(StringTable.GetString(3975), a.ToString());
                     if (this.owner.TryReadCell(num, text2, text, ref empty))
                     {
                         b = this.ParseRow(a, empty);
@@ -81,7 +81,7 @@ namespace App
             {
                 bool flag = EmbeddedData.ReadInt32(8988) != 0;
                 int num = this.ToRowIndex(a);
-                string[] array = Pebble.Split(b,
+                string[] array = b.Split(
                     this.owner.Separators,
                     (System.StringSplitOptions)EmbeddedData.ReadInt32(8992));
                 if (array.Length == EmbeddedData.ReadInt32(8996))
@@ -195,25 +195,24 @@ namespace App
                         this.entries
                             .Length)
                     {
-                        System.DateTime minValue = Fennel
-                            .Now();
+                        System.DateTime minValue = DateTime
+                            .Now;
                         string
-                            stamp = Topaz
-                                .Format(ref
-                                    minValue,
+                            stamp = minValue
+                                .ToString(
                                     StringTable
                                         .GetString(4020));
                         string[] array = new
                             string[EmbeddedData.ReadInt32(9104)];
-                        array[EmbeddedData.ReadInt32(9108)] = Linden.ToText(ref a);
+                        array[EmbeddedData.ReadInt32(9108)] = a.ToString();
                         array[EmbeddedData.ReadInt32(9112)] = this.channelName;
-                        array[EmbeddedData.ReadInt32(9116)] = Ledger.Format(ref b,
+                        array[EmbeddedData.ReadInt32(9116)] = b.ToString(
                             CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(9120)),
                             this.owner.InvariantCulture);
                         array[EmbeddedData.ReadInt32(9124)] = this.channelName;
                         array[EmbeddedData.ReadInt32(9128)] = stamp;
                         string text =
-                            Aspen
+                            string
                                 .Concat(array);
                         string empty =
                             string.Empty;
@@ -251,7 +250,7 @@ namespace App
                             {
                                 this.entries[index].Value = num;
                                 System.DateTime dateTime =
-                                    Walnut
+                                    DateTime
                                         .ParseExact(array2[EmbeddedData.ReadInt32(9152)],
                                         StringTable.GetString(4020),
                                         this.owner.InvariantCulture);
@@ -376,8 +375,8 @@ namespace App
                 {
                     int num = this.ToWideRowIndex(a);
                     string empty = string.Empty;
-                    string text = Linden.ToText(ref a);
-                    string text2 = Zephyr.Concat(StringTable.GetString(4147), Linden.ToText(ref a));
+                    string text = a.ToString();
+                    string text2 = string.Concat(StringTable.GetString(4147), a.ToString());
                     if (this.owner.TryReadCell(num, text2, text, ref empty))
                     {
                         result = this.ParseWideRow(a, empty);
@@ -389,7 +388,7 @@ namespace App
             {
                 bool flag = EmbeddedData.ReadInt32(9196) != 0;
                 int num = this.ToWideRowIndex(a);
-                string[] array = Pebble.Split(b, this.owner.Separators,
+                string[] array = b.Split(this.owner.Separators,
                     (System.StringSplitOptions)EmbeddedData.ReadInt32(9200));
                 if (array.Length == EmbeddedData.ReadInt32(9204))
                 {

@@ -1,120 +1,19 @@
-using System;
-using System.Globalization;
-using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 
 namespace App {
-    internal static class InstanceHolder01 {
-        internal static int Invoke(string text, char value) { return text.IndexOf(value); }
-    }
-
-    internal static class InstanceHolder03 {
-        internal static string Invoke(string format, object arg0) { return string.Format(format, arg0); }
-    }
-
-    internal static class InstanceHolder10 {
-        internal static string Invoke(string format, object arg0, object arg1) { return string.Format(format, arg0, arg1); }
-    }
-
-    internal static class InstanceHolder13 {
-        internal static string[] Call(string text, char[] separator) { return text.Split(separator); }
-        internal static string Format(string format, params object[] args) => string.Format(format, args);
-        internal static string Invoke(string format, params object[] args) => string.Format(format, args);
-        internal static string Call(string format, params object[] args) => string.Format(format, args);
-    }
-
-    internal static class InstanceHolder14 {
-        public static bool InvokeStatic(string a, string b) { return string.Equals(a, b); }
-        internal static string Call(Encoding encoding, byte[] bytes) { return encoding.GetString(bytes); }
-        internal static string Decode(Encoding encoding, byte[] bytes) { return encoding.GetString(bytes); }
-    }
-
-    internal static class InstanceHolder17 {
-        internal static bool Get(int value) { return Convert.ToBoolean(value); }
-        internal static string Call(Control control) => control.Text;
-    }
-
     internal static class InstanceHolder24 {
         public static void Run(LicenceChecker checker, string text) { checker.FileLabel = text; }
-        internal static bool Invoke(string a, string b) { return string.Equals(a, b); }
-    }
-
-    internal static class InstanceHolder26 {
-        internal static char Invoke(string text, int index) { return text[index]; }
-        internal static T Call<T>(System.Collections.Generic.List<T> list, int index) => list[index];
-    }
-
-    internal static class InstanceHolder35 {
-        internal static Encoding Invoke() { return Encoding.ASCII; }
-        internal static Encoding Get() { return Encoding.ASCII; }
-    }
-
-    internal static class InstanceHolder36 {
-        internal static void Invoke(ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
-        public static string Invoke(Assembly assembly) { return assembly.FullName; }
-        internal static string Encode(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
-        internal static string Get(ref uint value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
-        internal static string Invoke<T>(ref T value, string format) where T : IFormattable { return value.ToString(format, CultureInfo.InvariantCulture); }
-        internal static void Apply(System.Windows.Forms.ListView listView, bool value) { listView.UseCompatibleStateImageBehavior = value; }
-    }
-
-    internal static class InstanceHolder37 {
-        internal static void Invoke(Array source, Array destination, int index) { source.CopyTo(destination, index); }
-        internal static RowStyle Call(SizeType sizeType, float height) => new RowStyle(sizeType, height);
-    }
-
-    internal static class InstanceHolder39 {
-        public static AppDomain InvokeStatic() { return AppDomain.CurrentDomain; }
-        internal static bool TryParse(string text, ref double value) { return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value); }
     }
 
     internal static class InstanceHolder41 {
         public static void Invoke(LicenceGuard.ExpiredHandler handler) { handler(); }
-        internal static void Invoke(Array source, int sourceIndex, Array destination, int destinationIndex, int length) { Array.Copy(source, sourceIndex, destination, destinationIndex, length); }
-    }
-
-    internal static class InstanceHolder45 {
-        public static Assembly InvokeStatic(string name) { return Assembly.Load(name); }
-        internal static string Encode(ref double value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
-        internal static string Get(ref double value, string format) { return value.ToString(format, CultureInfo.InvariantCulture); }
-        internal static string Invoke<T>(ref T value, string format) where T : IFormattable { return value.ToString(format, CultureInfo.InvariantCulture); }
-        internal static CloseReason Invoke(FormClosingEventArgs e) { return e.CloseReason; }
-    }
-
-    internal static class InstanceHolder48 {
-        internal static string Invoke(Encoding encoding, byte[] bytes, int index, int count) { return encoding.GetString(bytes, index, count); }
-        internal static string Call(string text) => text.ToLower();
-    }
-
-    internal static class InstanceHolder51 {
-        internal static Encoding Get() { return Encoding.ASCII; }
     }
 
     internal static class InstanceHolder60 {
-        internal static char Get(char value) { return char.ToUpperInvariant(value); }
         internal static void Apply(Control control, int value) => control.TabIndex = value;
         internal static void Call(Control control, int value) => control.TabIndex = value;
         internal static void Invoke(Control control, int value) => control.TabIndex = value;
         internal static void Run(Control control, int value) => control.TabIndex = value;
         internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, int value) => control.TabIndex = value;
-    }
-
-    internal static class InstanceHolder61 {
-        internal static int Invoke(string text) { return text.Length; }
-        internal static int Run(string text) { return text.Length; }
-
-    }
-
-    internal static class InstanceHolder65 {
-        internal static string Invoke(string a, string b) { return string.Concat(a, b); }
-    }
-
-    internal static class MarkerSix {
-        internal static int Call(Array array, int dimension) { return array.GetLength(dimension); }
-    }
-
-    internal static class MarkerTwo {
-        internal static byte[] Run(Encoding encoding, string text) { return encoding.GetBytes(text); }
     }
 }

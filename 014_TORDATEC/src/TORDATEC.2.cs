@@ -132,6 +132,7 @@ namespace App
             historyButton.Checked = model.Tracked;
             SingletonHolder063.Apply(historyButton, StoreRefresher.HistoryStore.Enabled);
             secondaryButton.Checked = model.SecondaryEnabled;
+            modeButton.Checked = model.UseRange;
         }
 
         private void OnValueChanged(object c, System.EventArgs d)
@@ -227,7 +228,7 @@ namespace App
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Call(ServiceHolder131.Call(typeof(ImageViewerForm).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Call(typeof(ImageViewerForm).TypeHandle));
             primaryModeGauge = new GaugeControl();
             primarySpecGauge = new GaugeControl();
             countGauge = new GaugeControl();

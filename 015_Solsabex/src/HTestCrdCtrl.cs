@@ -11,7 +11,7 @@ namespace App.Storage {
 		// Constructor.
 		public ResourceFile(string portName, PropertyCatalog catalog, int memorySize) : base(portName, (CatalogBase)catalog) {
 			// Check the port name.
-			if (StringUtil.Invoke(portName)) {
+			if (string.IsNullOrEmpty(portName)) {
 				throw new System.ArgumentException(ResourceStrings.GetString(1055));
 			}
 			// Check the structures.
@@ -67,8 +67,8 @@ namespace App.Storage {
 		/// <returns>A card controller object to be bound to the card for card load and store operations.</returns>
 		protected override StoredItem CreateEntry(string portName) {
 			// Check the port name.
-			if (StringUtil.Invoke(portName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1055));
+			if (string.IsNullOrEmpty(portName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1055));
 			}
 			// Create a WI card controller object for the communication and diagnosis aspects.
 			return new FileItem(portName, (OpenMode)EmbeddedData.ReadInt32(700));
@@ -139,8 +139,8 @@ namespace App.Storage {
 		/// <returns>True on success, otherwise false.</returns>
 		public override bool SaveAs(string fileName) {
 			// Check the file name.
-			if (StringUtil.Invoke(fileName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1221));
+			if (string.IsNullOrEmpty(fileName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1221));
 			}
 			// Initialise the function result.
 			bool result = EmbeddedData.ReadInt32(716) != 0;
@@ -182,7 +182,7 @@ namespace App.Storage {
 			int index = EmbeddedData.ReadInt32(728);
 			while (index < base.ItemCount) {
 				// Check whether the file's size exceeds the limit.
-				if (NotificationHub.Invoke(base.GetItem(index + EmbeddedData.ReadInt32(732)) as IRunnableJob) > (uint)EmbeddedData.ReadInt32(736)) {
+				if ((base.GetItem(index + EmbeddedData.ReadInt32(732)) as IRunnableJob).RunCost > (uint)EmbeddedData.ReadInt32(736)) {
 					result = EmbeddedData.ReadInt32(740) != 0;
 					break;
 				}
@@ -201,11 +201,11 @@ namespace App.Storage {
 			while (index < base.ItemCount) {
 				IRunnableJob item = base.GetItem(index + EmbeddedData.ReadInt32(756)) as IRunnableJob;
 				// Check whether the file is a valid one.
-				if (KeyVault.Invoke(item)) {
+				if (item.IsValid) {
 					// Check whether the file counts towards the total.
-					if (CsvExporter.Invoke(item)) {
+					if (item.IsCounted) {
 						// Accumulate the file size.
-						total += NotificationHub.Invoke(item);
+						total += item.RunCost;
 					}
 				}
 				index += EmbeddedData.ReadInt32(760);
@@ -221,7 +221,7 @@ namespace App.Storage {
 			// Blank the fault code string.
 			faultCode = string.Empty;
 			// Check the file name ignoring zipped ones.
-			if (PathMatcher.Invoke(fileName, PathPattern.Invoke())) {
+			if (fileName != string.Empty) {
 				// Load the card's contents.
 				if (base.Open()) {
 					// Create HTest card controller object for communication and diagnosis.
@@ -281,7 +281,7 @@ namespace App.Storage {
 			}
 			// Say what the card's contens must be once contents has been read or a null file name.
 			memory = EmbeddedData.ReadInt32(788);
-			controller = null;
+			controller = new DeviceSession(memory);
 			// Unbind card controller object from the terminal.
 			base.Unbind();
 			// Return result.
@@ -307,48 +307,48 @@ namespace App.Storage {
 		// This function creates a new file object and sets its properties appropriately.
 		public void Register<TEntry>(string fileName, string comment, uint size, bool valid) where TEntry : ICostSource {
 			// Check the given file name.
-			if (StringUtil.Invoke(fileName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1281));
+			if (string.IsNullOrEmpty(fileName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1281));
 			}
 			// Check the given comment.
 			if (comment == null) {
 				comment = string.Empty;
 			}
 			// Get file type.
-			System.Type type = PluginHost.Invoke(typeof(TEntry).TypeHandle);
+			System.Type type = typeof(TEntry);
 			// Check the given file type
-			if (ImageResizer.Invoke(type) || CookieJar.Invoke(type)) {
-				throw BadgeIssuer.Invoke(DeltaSyncer.Invoke(ResourceStrings.GetString(1330), fileName, ResourceStrings.GetString(1377), RetryPolicy.Invoke(type)));
+			if (type.IsAbstract || type.IsInterface) {
+				throw new System.ArgumentException(string.Concat(ResourceStrings.GetString(1330), fileName, ResourceStrings.GetString(1377), type.FullName));
 			}
 			// Create/update file type for the given file name.
-			MediaLibrary.Invoke(types, fileName, type);
+			types[fileName] = type;
 			// Create/update file comment for the given file name.
-			ImageCodec.Invoke(comments, fileName, comment);
+			comments[fileName] = comment;
 			// Add file name to list of ... unless already present.
-			SpamFilter.Invoke(names, fileName);
+			names.Add(fileName);
 			// Create/update file validity for the given file name.
-			SearchIndexer.Invoke(flags, fileName, valid);
+			flags[fileName] = valid;
 			// Create/update file size for the given file name.
-			LocaleResolver.Invoke(sizes, fileName, size);
+			sizes[fileName] = size;
 		}
 
 		//
 		// This function returns an array of all the recorded file names.
 		public string[] GetNames() {
-			return CurrencyRates.Invoke(names);
+			return names.ToArray();
 		}
 
 		//
 		// This function returns a stored accompanying progress comment on behalf of the named file.
 		public string GetValue(string fileName) {
 			// Check the given file name.
-			if (StringUtil.Invoke(fileName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1281));
+			if (string.IsNullOrEmpty(fileName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1281));
 			}
 			// Get the given file comment.
 			string comment = string.Empty;
-			if (!RateLimiter.Invoke(comments, fileName, ref comment)) {
-				throw ShippingRates.Invoke(MailDispatcher.Invoke(ResourceStrings.GetString(1459), fileName));
+			if (!comments.TryGetValue(fileName, out comment)) {
+				throw new System.Collections.Generic.KeyNotFoundException(string.Concat(ResourceStrings.GetString(1459), fileName));
 			}
 			// Return it.
 			return comment;
@@ -358,8 +358,8 @@ namespace App.Storage {
 		// This function returns a stored accompanying validity flag on behalf of the named file.
 		public bool GetFlag(string fileName) {
 			// Check the given file name.
-			if (StringUtil.Invoke(fileName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1281));
+			if (string.IsNullOrEmpty(fileName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1281));
 			}
 			// Get the given file validity.
 			bool valid = EmbeddedData.ReadInt32(796) != 0;
@@ -370,9 +370,9 @@ namespace App.Storage {
 			// Else it's not a builder...
 			else {
 				// Check whether the file validity is defined.
-				if (!SessionTracker.Invoke(flags, fileName, ref valid)) {
+				if (!flags.TryGetValue(fileName, out valid)) {
 					// Set an exception.
-					throw ShippingRates.Invoke(MailDispatcher.Invoke(ResourceStrings.GetString(1459), fileName));
+					throw new System.Collections.Generic.KeyNotFoundException(string.Concat(ResourceStrings.GetString(1459), fileName));
 				}
 			}
 			// Return it.
@@ -383,8 +383,8 @@ namespace App.Storage {
 		// This function returns its initial size of the data of the named file.
 		public uint GetSize(string fileName) {
 			// Check the given file name.
-			if (StringUtil.Invoke(fileName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1281));
+			if (string.IsNullOrEmpty(fileName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1281));
 			}
 			// Get the given file size as length of responding HTest card flash.
 			uint size = (uint)EmbeddedData.ReadInt32(804);
@@ -394,9 +394,9 @@ namespace App.Storage {
 			// Else...
 			else {
 				// Check whether the file size is defined.
-				if (!TimerWheel.Invoke(sizes, fileName, ref size)) {
+				if (!sizes.TryGetValue(fileName, out size)) {
 					// Set an exception.
-					throw ShippingRates.Invoke(MailDispatcher.Invoke(ResourceStrings.GetString(1459), fileName));
+					throw new System.Collections.Generic.KeyNotFoundException(string.Concat(ResourceStrings.GetString(1459), fileName));
 				}
 			}
 			// Return it.
@@ -407,13 +407,13 @@ namespace App.Storage {
 		// This function sets the accompanying size on behalf of the named file.
 		public void SetSize(string fileName, uint size) {
 			// Check the given file name.
-			if (StringUtil.Invoke(fileName)) {
-				throw BadgeIssuer.Invoke(ResourceStrings.GetString(1281));
+			if (string.IsNullOrEmpty(fileName)) {
+				throw new System.ArgumentException(ResourceStrings.GetString(1281));
 			}
 			// Check whether the file size is defined.
-			if (ColorPalette.Invoke(sizes, fileName)) {
+			if (sizes.ContainsKey(fileName)) {
 				// Set the file size.
-				SizeMapWriter.Invoke(sizes, fileName, size);
+				sizes[fileName] = size;
 			}
 		}
 

@@ -130,7 +130,7 @@ namespace App
                     String[] dataStringList = dataString.Split((char)124);
                     for (int i = 0; i < Constants.GetInt(1780); i += 1)
                     {
-                        if (dataStringList[i] != null)
+                        if (i < dataStringList.Length && dataStringList[i] != null)
                         {
                             if (double.TryParse(dataStringList[i], out val) == false)
                             {
@@ -222,8 +222,8 @@ namespace App
                         }
                         if (workbook.Transfer((byte)Constants.GetInt(1892), TagMarker.GetString(2920), tagValue))
                         {
-                            InstanceHolder37.Invoke(keys, headers, 0);
-                            InstanceHolder37.Invoke(axisBuffers, cellBuffers, 0);
+                            keys.CopyTo(headers, 0);
+                            axisBuffers.CopyTo(cellBuffers, 0);
                             return true;
                         }
                     }

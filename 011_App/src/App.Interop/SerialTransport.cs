@@ -64,12 +64,12 @@ namespace App.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				textReceived = (ConnectedHandler)(object)DelegateCombiner.Call(textReceived, value);
+				textReceived = (ConnectedHandler)Delegate.Combine(textReceived, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				textReceived = (ConnectedHandler)(object)DefaultsCatalog.Call(textReceived, value);
+				textReceived = (ConnectedHandler)Delegate.Remove(textReceived, value);
 			}
 		}
 
@@ -78,12 +78,12 @@ namespace App.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				bytesReceived = (BytesReceivedHandler)(object)DelegateCombiner.Call(bytesReceived, value);
+				bytesReceived = (BytesReceivedHandler)Delegate.Combine(bytesReceived, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				bytesReceived = (BytesReceivedHandler)(object)DefaultsCatalog.Call(bytesReceived, value);
+				bytesReceived = (BytesReceivedHandler)Delegate.Remove(bytesReceived, value);
 			}
 		}
 
@@ -92,12 +92,12 @@ namespace App.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				textSent = (DataSentHandler)(object)DelegateCombiner.Call(textSent, value);
+				textSent = (DataSentHandler)Delegate.Combine(textSent, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				textSent = (DataSentHandler)(object)DefaultsCatalog.Call(textSent, value);
+				textSent = (DataSentHandler)Delegate.Remove(textSent, value);
 			}
 		}
 
@@ -106,12 +106,12 @@ namespace App.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				bytesSent = (ProgressHandler)(object)DelegateCombiner.Call(bytesSent, value);
+				bytesSent = (ProgressHandler)Delegate.Combine(bytesSent, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				bytesSent = (ProgressHandler)(object)DefaultsCatalog.Call(bytesSent, value);
+				bytesSent = (ProgressHandler)Delegate.Remove(bytesSent, value);
 			}
 		}
 
@@ -120,12 +120,12 @@ namespace App.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				timedOut = (ClosedHandler)(object)DelegateCombiner.Call(timedOut, value);
+				timedOut = (ClosedHandler)Delegate.Combine(timedOut, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				timedOut = (ClosedHandler)(object)DefaultsCatalog.Call(timedOut, value);
+				timedOut = (ClosedHandler)Delegate.Remove(timedOut, value);
 			}
 		}
 
@@ -134,12 +134,12 @@ namespace App.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				errorOccurred = (ErrorHandler)(object)DelegateCombiner.Call(errorOccurred, value);
+				errorOccurred = (ErrorHandler)Delegate.Combine(errorOccurred, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				errorOccurred = (ErrorHandler)(object)DefaultsCatalog.Call(errorOccurred, value);
+				errorOccurred = (ErrorHandler)Delegate.Remove(errorOccurred, value);
 			}
 		}
 
@@ -170,29 +170,29 @@ namespace App.Interop
 		public override bool Connect(long address, string settings)
 		{
 			Address = address;
-			string[] array = StringSplitter.Invoke(settings, separators, (StringSplitOptions)EmbeddedData.ReadInt32(380));
-			baudRate = LocaleCatalog.Call(array[EmbeddedData.ReadInt32(384)]);
-			dataBits = LocaleCatalog.Call(array[EmbeddedData.ReadInt32(388)]);
+			string[] array = settings.Split(separators, (StringSplitOptions)EmbeddedData.ReadInt32(380));
+			baudRate = int.Parse(array[EmbeddedData.ReadInt32(384)]);
+			dataBits = int.Parse(array[EmbeddedData.ReadInt32(388)]);
 			ReceiveBuffer = new byte[ReceiveBufferSize];
 			ReceivedCount = EmbeddedData.ReadInt32(392);
 			string text = array[EmbeddedData.ReadInt32(396)];
-			if (text == null || KeyMapCatalog.Call(text, EmbeddedStrings.ReadString(165)))
+			if (text == null || string.Equals(text, EmbeddedStrings.ReadString(165)))
 			{
 				parity = (Parity)EmbeddedData.ReadInt32(400);
 			}
-			else if (KeyMapCatalog.Call(text, EmbeddedStrings.ReadString(168)))
+			else if (string.Equals(text, EmbeddedStrings.ReadString(168)))
 			{
 				parity = (Parity)EmbeddedData.ReadInt32(404);
 			}
-			else if (KeyMapCatalog.Call(text, EmbeddedStrings.ReadString(171)))
+			else if (string.Equals(text, EmbeddedStrings.ReadString(171)))
 			{
 				parity = (Parity)EmbeddedData.ReadInt32(408);
 			}
-			else if (KeyMapCatalog.Call(text, EmbeddedStrings.ReadString(174)))
+			else if (string.Equals(text, EmbeddedStrings.ReadString(174)))
 			{
 				parity = (Parity)EmbeddedData.ReadInt32(412);
 			}
-			else if (KeyMapCatalog.Call(text, EmbeddedStrings.ReadString(177)))
+			else if (string.Equals(text, EmbeddedStrings.ReadString(177)))
 			{
 				parity = (Parity)EmbeddedData.ReadInt32(416);
 			}
@@ -200,23 +200,23 @@ namespace App.Interop
 			{
 				parity = (Parity)EmbeddedData.ReadInt32(400);
 			}
-			PortName = EncodingCatalog.Call(EmbeddedStrings.ReadString(180), TimeZoneCatalog.Call(ref address));
-			port = PortFactory.Call(PortName, baudRate, parity, dataBits);
-			FileLocator.Invoke(port, ResponseTimeout);
-			ReadTimeoutSetter.Invoke(port, ReadTimeout);
-			EncodingSetter.Invoke(port, EncodingSource.Call());
-			ConfigReader.Invoke(port, ReferenceReader.Call(ref EndByte));
-			SchemaValidator.Invoke(port, new SerialDataReceivedEventHandler(OnDataReceived));
-			StateMachine.Invoke(port, new SerialErrorReceivedEventHandler(OnErrorReceived));
-			PortCloser.Invoke(port);
-			return PortReader.Invoke(port);
+			PortName = string.Concat(EmbeddedStrings.ReadString(180), address.ToString());
+			port = new SerialPort(PortName, baudRate, parity, dataBits);
+			port.WriteTimeout = ResponseTimeout;
+			port.ReadTimeout = ReadTimeout;
+			port.Encoding = System.Text.Encoding.ASCII;
+			port.NewLine = EndByte.ToString();
+			port.DataReceived += new SerialDataReceivedEventHandler(OnDataReceived);
+			port.ErrorReceived += new SerialErrorReceivedEventHandler(OnErrorReceived);
+			port.Open();
+			return port.IsOpen;
 		}
 
 		public override void Disconnect()
 		{
-			DataReceivedUnsubscriber.Invoke(port, new SerialDataReceivedEventHandler(OnDataReceived));
-			ErrorReceivedUnsubscriber.Invoke(port, new SerialErrorReceivedEventHandler(OnErrorReceived));
-			RequestContext.Invoke(port);
+			port.DataReceived -= new SerialDataReceivedEventHandler(OnDataReceived);
+			port.ErrorReceived -= new SerialErrorReceivedEventHandler(OnErrorReceived);
+			port.Close();
 		}
 
 		public override void Write(byte[] data, int count)
@@ -226,45 +226,45 @@ namespace App.Interop
 			ReceiveBuffer = new byte[ReceiveBufferSize];
 			ReceivedCount = EmbeddedData.ReadInt32(428);
 			FrameComplete = (EmbeddedData.ReadInt32(432) != 0);
-			bool b = AudioMixer.Invoke(frameEvent);
+			bool b = frameEvent.Reset();
 			array2[EmbeddedData.ReadInt32(436)] = PrefixByte;
 			array[EmbeddedData.ReadInt32(440)] = SuffixByte;
 			if (PrefixByte != 0)
 			{
-				CookieStore.Invoke(port, array2, EmbeddedData.ReadInt32(444), array2.Length);
+				port.Write(array2, EmbeddedData.ReadInt32(444), array2.Length);
 			}
-			CookieStore.Invoke(port, data, EmbeddedData.ReadInt32(448), count);
+			port.Write(data, EmbeddedData.ReadInt32(448), count);
 			if (bytesSent != null)
 			{
-				ProgressNotifier.Invoke(bytesSent, this, data);
+				bytesSent(this, data);
 			}
 			if (textSent != null)
 			{
-				TextNormalizer.Invoke(textSent, this, ArraySegmentFactory.Invoke(EncodingSource.Call(), data));
+				textSent(this, System.Text.Encoding.ASCII.GetString(data));
 			}
 			if (SuffixByte != 0)
 			{
-				CookieStore.Invoke(port, array, EmbeddedData.ReadInt32(452), array.Length);
+				port.Write(array, EmbeddedData.ReadInt32(452), array.Length);
 			}
 		}
 
 		public override void Write(string text)
 		{
-			byte[] array = TextEncoder.Invoke(EncodingSource.Call(), text);
-			Write(array, ThrottleGate.Invoke(text));
+			byte[] array = System.Text.Encoding.ASCII.GetBytes(text);
+			Write(array, text.Length);
 		}
 
 		public override void WaitForFrame()
 		{
-			bool flag = CryptoHelper.Invoke(frameEvent, ResponseTimeout);
+			bool flag = frameEvent.WaitOne(ResponseTimeout);
 			if (!FrameComplete)
 			{
 				if (timedOut != null)
 				{
-					ClosedNotifier.Invoke(timedOut, this);
+					timedOut(this);
 					return;
 				}
-				throw ExceptionFactory.Call(EncodingCatalog.Call(EmbeddedStrings.ReadString(187), TimeZoneCatalog.Call(ref Address)));
+				throw new TimeoutException(string.Concat(EmbeddedStrings.ReadString(187), Address.ToString()));
 			}
 		}
 
@@ -291,16 +291,16 @@ namespace App.Interop
 			WaitForFrame();
 			if (FrameComplete)
 			{
-				response = TextDecoder.Invoke(EncodingSource.Call(), ReceiveBuffer, EmbeddedData.ReadInt32(468), ReceivedCount);
+				response = System.Text.Encoding.ASCII.GetString(ReceiveBuffer, EmbeddedData.ReadInt32(468), ReceivedCount);
 			}
 			return FrameComplete;
 		}
 
 		public override void DiscardBuffered()
 		{
-			while (BufferPolicy.Invoke(port) > EmbeddedData.ReadInt32(472))
+			while (port.BytesToRead > EmbeddedData.ReadInt32(472))
 			{
-				int num = EventRouter.Invoke(port);
+				int num = port.ReadByte();
 			}
 		}
 
@@ -309,9 +309,9 @@ namespace App.Interop
 			bool flag = (byte)EmbeddedData.ReadInt32(476) != 0;
 			ReadState state = (ReadState)EmbeddedData.ReadInt32(480);
 			SerialPort serialPort = (SerialPort)sender;
-			while (ReceivedCount < ReceiveBufferSize && BufferPolicy.Invoke(serialPort) > EmbeddedData.ReadInt32(588))
+			while (ReceivedCount < ReceiveBufferSize && serialPort.BytesToRead > EmbeddedData.ReadInt32(588))
 			{
-				byte b = (byte)EventRouter.Invoke(serialPort);
+				byte b = (byte)serialPort.ReadByte();
 				if (b == StartByte)
 				{
 					state = (ReadState)EmbeddedData.ReadInt32(484);
@@ -358,17 +358,17 @@ namespace App.Interop
 						if (bytesReceived != null)
 						{
 							byte[] array = new byte[ReceivedCount];
-							FormatCatalog.Call(ReceiveBuffer, EmbeddedData.ReadInt32(576), array, EmbeddedData.ReadInt32(580), ReceivedCount);
-							DataNotifier.Invoke(bytesReceived, this, array);
+							Array.Copy(ReceiveBuffer, EmbeddedData.ReadInt32(576), array, EmbeddedData.ReadInt32(580), ReceivedCount);
+							bytesReceived(this, array);
 						}
 						if (textReceived != null)
 						{
-							TextReceivedInvoker.Invoke(textReceived, this, TextDecoder.Invoke(EncodingSource.Call(), ReceiveBuffer, EmbeddedData.ReadInt32(584), ReceivedCount));
+							textReceived(this, System.Text.Encoding.ASCII.GetString(ReceiveBuffer, EmbeddedData.ReadInt32(584), ReceivedCount));
 						}
-						VideoFrameReader.Invoke(frameEvent);
+						frameEvent.Set();
 						continue;
 					case ReadState.Invalid:
-						throw StateExceptionFactory.Call(EmbeddedStrings.ReadString(304));
+						throw new InvalidOperationException(EmbeddedStrings.ReadString(304));
 					}
 					if (ReceivedCount < ReceiveBufferSize)
 					{
@@ -379,11 +379,11 @@ namespace App.Interop
 					}
 					else if (errorOccurred != null)
 					{
-						NotificationQueue.Invoke(errorOccurred, this, (EventCode)EmbeddedData.ReadInt32(504));
+						errorOccurred(this, (EventCode)EmbeddedData.ReadInt32(504));
 					}
 					else
 					{
-						throw ProtocolExceptionFactory.Call(MessageBuilder.Call(EmbeddedStrings.ReadString(254), IntRefWrapper.Call(ref ReceivedCount), EmbeddedStrings.ReadString(287), PortName));
+						throw new System.IO.IOException(string.Concat(EmbeddedStrings.ReadString(254), ReceivedCount.ToString(), EmbeddedStrings.ReadString(287), PortName));
 					}
 					if (advancePending)
 					{
@@ -398,7 +398,7 @@ namespace App.Interop
 		private void OnErrorReceived(object sender, SerialErrorReceivedEventArgs e)
 		{
 			EventCode code;
-			SerialError error = SerialErrorReader.Invoke(e);
+			SerialError error = e.EventType;
 			switch ((int)error - EmbeddedData.ReadInt32(592))
 			{
 			case 0:
@@ -430,9 +430,9 @@ namespace App.Interop
 			}
 			if (errorOccurred == null)
 			{
-				throw TemplateCatalog.Call(EncodingCatalog.Call(EmbeddedStrings.ReadString(436), ErrorDescriber.Invoke((object)SerialErrorReader.Invoke(e))));
+				throw new InvalidOperationException(string.Concat(EmbeddedStrings.ReadString(436), e.EventType.ToString()));
 			}
-			NotificationQueue.Invoke(errorOccurred, this, code);
+			errorOccurred(this, code);
 		}
 	}
 }

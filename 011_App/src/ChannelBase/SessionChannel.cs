@@ -38,12 +38,12 @@ namespace App.Interop
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
       {
-        this.connected = (ChannelBase.ConnectedHandler) DelegateCombiner.Combine((System.Delegate) this.connected, (System.Delegate) value);
+        this.connected = (ChannelBase.ConnectedHandler) System.Delegate.Combine(this.connected, value);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove
       {
-        this.connected = (ChannelBase.ConnectedHandler) DefaultsCatalog.Remove((System.Delegate) this.connected, (System.Delegate) value);
+        this.connected = (ChannelBase.ConnectedHandler) System.Delegate.Remove(this.connected, value);
       }
     }
 
@@ -52,12 +52,12 @@ namespace App.Interop
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
       {
-        this.bytesReceived = (ChannelBase.BytesReceivedHandler) DelegateCombiner.Combine((System.Delegate) this.bytesReceived, (System.Delegate) value);
+        this.bytesReceived = (ChannelBase.BytesReceivedHandler) System.Delegate.Combine(this.bytesReceived, value);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove
       {
-        this.bytesReceived = (ChannelBase.BytesReceivedHandler) DefaultsCatalog.Remove((System.Delegate) this.bytesReceived, (System.Delegate) value);
+        this.bytesReceived = (ChannelBase.BytesReceivedHandler) System.Delegate.Remove(this.bytesReceived, value);
       }
     }
 
@@ -66,12 +66,12 @@ namespace App.Interop
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
       {
-        this.dataSent = (ChannelBase.DataSentHandler) DelegateCombiner.Combine((System.Delegate) this.dataSent, (System.Delegate) value);
+        this.dataSent = (ChannelBase.DataSentHandler) System.Delegate.Combine(this.dataSent, value);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove
       {
-        this.dataSent = (ChannelBase.DataSentHandler) DefaultsCatalog.Remove((System.Delegate) this.dataSent, (System.Delegate) value);
+        this.dataSent = (ChannelBase.DataSentHandler) System.Delegate.Remove(this.dataSent, value);
       }
     }
 
@@ -80,12 +80,12 @@ namespace App.Interop
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
       {
-        this.progress = (ChannelBase.ProgressHandler) DelegateCombiner.Combine((System.Delegate) this.progress, (System.Delegate) value);
+        this.progress = (ChannelBase.ProgressHandler) System.Delegate.Combine(this.progress, value);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove
       {
-        this.progress = (ChannelBase.ProgressHandler) DefaultsCatalog.Remove((System.Delegate) this.progress, (System.Delegate) value);
+        this.progress = (ChannelBase.ProgressHandler) System.Delegate.Remove(this.progress, value);
       }
     }
 
@@ -94,12 +94,12 @@ namespace App.Interop
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
       {
-        this.closed = (ChannelBase.ClosedHandler) DelegateCombiner.Combine((System.Delegate) this.closed, (System.Delegate) value);
+        this.closed = (ChannelBase.ClosedHandler) System.Delegate.Combine(this.closed, value);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove
       {
-        this.closed = (ChannelBase.ClosedHandler) DefaultsCatalog.Remove((System.Delegate) this.closed, (System.Delegate) value);
+        this.closed = (ChannelBase.ClosedHandler) System.Delegate.Remove(this.closed, value);
       }
     }
 
@@ -108,12 +108,12 @@ namespace App.Interop
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add
       {
-        this.error = (ChannelBase.ErrorHandler) DelegateCombiner.Combine((System.Delegate) this.error, (System.Delegate) value);
+        this.error = (ChannelBase.ErrorHandler) System.Delegate.Combine(this.error, value);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove
       {
-        this.error = (ChannelBase.ErrorHandler) DefaultsCatalog.Remove((System.Delegate) this.error, (System.Delegate) value);
+        this.error = (ChannelBase.ErrorHandler) System.Delegate.Remove(this.error, value);
       }
     }
 
@@ -164,32 +164,32 @@ namespace App.Interop
       string s = settings;
       char[] chArray = new char[EmbeddedData.ReadInt32(720)];
       chArray[EmbeddedData.ReadInt32(724)] = (char) EmbeddedData.ReadInt32(728);
-      string[] strArray = StringSplitter.Split(s, chArray);
+      string[] strArray = s.Split(chArray);
       if (strArray.Length != EmbeddedData.ReadInt32(732))
       {
-        NotificationQueue.Invoke((System.Delegate) this.error, (object) this, (ChannelBase.EventCode) EmbeddedData.ReadInt32(736));
+        this.error(this, (ChannelBase.EventCode) EmbeddedData.ReadInt32(736));
         return EmbeddedData.ReadInt32(740) != 0;
       }
       try
       {
-        this.handle = RegionCatalog.ToUInt16(channelId);
-        this.localPort = UIntConverter.ToUInt32(strArray[EmbeddedData.ReadInt32(744)]);
+        this.handle = System.Convert.ToUInt16(channelId);
+        this.localPort = System.Convert.ToUInt32(strArray[EmbeddedData.ReadInt32(744)]);
         this.linkMode = this.ParseLinkMode(strArray[EmbeddedData.ReadInt32(748)]);
-        this.addressOffset = UIntConverter.ToUInt32(strArray[EmbeddedData.ReadInt32(752)]);
+        this.addressOffset = System.Convert.ToUInt32(strArray[EmbeddedData.ReadInt32(752)]);
       }
       catch
       {
-        NotificationQueue.Invoke((System.Delegate) this.error, (object) this, (ChannelBase.EventCode) EmbeddedData.ReadInt32(756));
+        this.error(this, (ChannelBase.EventCode) EmbeddedData.ReadInt32(756));
         object[] objArray = new object[EmbeddedData.ReadInt32(760)];
         objArray[EmbeddedData.ReadInt32(764)] = EmbeddedStrings.ReadString(467);
-        objArray[EmbeddedData.ReadInt32(768)] = TimeZoneCatalog.ToText(ref channelId);
+        objArray[EmbeddedData.ReadInt32(768)] = channelId.ToString();
         objArray[EmbeddedData.ReadInt32(772)] = EmbeddedStrings.ReadString(546);
         objArray[EmbeddedData.ReadInt32(776)] = strArray[EmbeddedData.ReadInt32(780)];
         objArray[EmbeddedData.ReadInt32(784)] = EmbeddedStrings.ReadString(573);
         objArray[EmbeddedData.ReadInt32(788)] = strArray[EmbeddedData.ReadInt32(792)];
         objArray[EmbeddedData.ReadInt32(796)] = EmbeddedStrings.ReadString(588);
-        objArray[EmbeddedData.ReadInt32(800)] = (object) BufferFormatter.Slice(settings, EmbeddedData.ReadInt32(804));
-        System.Exception exception = UnitCatalog.Create(StyleCatalog.Concat(objArray));
+        objArray[EmbeddedData.ReadInt32(800)] = (object) settings.Substring(EmbeddedData.ReadInt32(804));
+        System.Exception exception = new System.NotSupportedException(string.Concat(objArray));
         return EmbeddedData.ReadInt32(808) != 0;
       }
       this.lastResult = NativeBridge.OpenPort(this.handle, this.linkMode);
@@ -234,7 +234,7 @@ namespace App.Interop
 
     public override void Write(string text)
     {
-      System.Exception exception = UnitCatalog.Create(EmbeddedStrings.ReadString(629));
+      System.Exception exception = new System.NotSupportedException(EmbeddedStrings.ReadString(629));
     }
 
     /// <summary>
@@ -243,7 +243,7 @@ namespace App.Interop
 
     public override void DiscardBuffered()
     {
-      System.Exception exception = UnitCatalog.Create(EmbeddedStrings.ReadString(730));
+      System.Exception exception = new System.NotSupportedException(EmbeddedStrings.ReadString(730));
     }
 
     /// <summary>
@@ -256,41 +256,57 @@ namespace App.Interop
     public override bool Read(byte[] request, int timeout, out byte[] response)
     {
       this.waitTimeout = EmbeddedData.ReadInt32(836);
-      bool flag1 = CryptoHelper.Wait((System.Threading.EventWaitHandle) this.readGate, this.waitTimeout);
-      int num = this.retryCount;
-      PacketHeader packet1 = this.BuildHeader(request);
-      PacketHeader packet2 = this.BuildHeader(request);
-      response = new byte[packet1.Payload.Length];
-      if (!this.isOpen)
-        return EmbeddedData.ReadInt32(840) != 0;
-      for (int index = EmbeddedData.ReadInt32(844); index < response.Length; index += EmbeddedData.ReadInt32(852))
-        response[index] = (byte) EmbeddedData.ReadInt32(848);
-      this.lastResult = NativeBridge.Send(this.handle, ref packet1);
-      ProgressNotifier.Invoke((System.Delegate) this.progress, (object) this, request);
-      if ((uint) this.lastResult == 0U)
+      bool flag1;
+      lock (this.readGate)
       {
-        int num1;
-        do
+        flag1 = this.readGate.WaitOne(this.waitTimeout);
+        if (flag1)
+          this.readGate.Reset();
+      }
+      if (!flag1)
+      {
+        response = new byte[0];
+        return false;
+      }
+      try
+      {
+        int num = this.retryCount;
+        PacketHeader packet1 = this.BuildHeader(request);
+        PacketHeader packet2 = this.BuildHeader(request);
+        response = new byte[packet1.Payload.Length];
+        if (!this.isOpen)
+          return EmbeddedData.ReadInt32(840) != 0;
+        for (int index = EmbeddedData.ReadInt32(844); index < response.Length; index += EmbeddedData.ReadInt32(852))
+          response[index] = (byte) EmbeddedData.ReadInt32(848);
+        this.lastResult = NativeBridge.Send(this.handle, ref packet1);
+        this.progress(this, request);
+        if ((uint) this.lastResult == 0U)
         {
-          this.lastResult = NativeBridge.Receive(this.handle, out packet2);
-          if ((uint) this.lastResult == 0U && this.Matches(packet1, packet2))
+          int num1;
+          do
           {
-            for (int index = EmbeddedData.ReadInt32(856); index < response.Length; index += EmbeddedData.ReadInt32(860))
-              response[index] = packet2.Payload[index];
-            DataNotifier.Invoke((System.Delegate) this.bytesReceived, (object) this, response);
-            VideoFrameReader.Set((System.Threading.EventWaitHandle) this.readGate);
-            return EmbeddedData.ReadInt32(864) != 0;
+            this.lastResult = NativeBridge.Receive(this.handle, out packet2);
+            if ((uint) this.lastResult == 0U && this.Matches(packet1, packet2))
+            {
+              for (int index = EmbeddedData.ReadInt32(856); index < response.Length; index += EmbeddedData.ReadInt32(860))
+                response[index] = packet2.Payload[index];
+              this.bytesReceived(this, response);
+              return EmbeddedData.ReadInt32(864) != 0;
+            }
+            System.Threading.Thread.Sleep(this.pollInterval);
+            num1 = num;
+            num = num1 - EmbeddedData.ReadInt32(868);
           }
-          ThreadPauser.Pause(this.pollInterval);
-          num1 = num;
-          num = num1 - EmbeddedData.ReadInt32(868);
+          while (num1 > EmbeddedData.ReadInt32(872));
+          this.closed(this);
+          this.Cancel();
         }
-        while (num1 > EmbeddedData.ReadInt32(872));
-        ClosedNotifier.Invoke((System.Delegate) this.closed, (object) this);
-        this.Cancel();
+      }
+      finally
+      {
+        this.readGate.Set();
       }
       this.RaiseError((object) this, this.lastResult);
-      bool flag2 = VideoFrameReader.Set((System.Threading.EventWaitHandle) this.readGate);
       return EmbeddedData.ReadInt32(876) != 0;
     }
 
@@ -304,7 +320,7 @@ namespace App.Interop
     public override bool Read(string request, out string response)
     {
       response = string.Empty;
-      System.Exception exception = UnitCatalog.Create(EmbeddedStrings.ReadString(823));
+      System.Exception exception = new System.NotSupportedException(EmbeddedStrings.ReadString(823));
       return EmbeddedData.ReadInt32(880) != 0;
     }
 
@@ -381,31 +397,31 @@ namespace App.Interop
       else if (value == EmbeddedData.ReadInt32(1012))
         code = (ChannelBase.EventCode) EmbeddedData.ReadInt32(1076);
       else
-        throw TemplateCatalog.Create(EncodingCatalog.Concat(EmbeddedStrings.ReadString(946), ErrorDescriber.Describe((object) result)));
+        throw new System.InvalidOperationException(string.Concat(EmbeddedStrings.ReadString(946), result.ToString()));
       if (this.error == null)
-        throw TemplateCatalog.Create(EncodingCatalog.Concat(EmbeddedStrings.ReadString(436), ErrorDescriber.Describe((object) result)));
-      NotificationQueue.Invoke((System.Delegate) this.error, (object) this, code);
+        throw new System.InvalidOperationException(string.Concat(EmbeddedStrings.ReadString(436), result.ToString()));
+      this.error(this, code);
     }
 
     private ResultCode2 ParseLinkMode(string name)
     {
-      System.Collections.Generic.Dictionary<string, ResultCode2> dictionary = CategoryTableFactory.Create();
+      System.Collections.Generic.Dictionary<string, ResultCode2> dictionary = new System.Collections.Generic.Dictionary<string, ResultCode2>();
       ResultCode2 mode = (ResultCode2) (ushort) EmbeddedData.ReadInt32(1080);
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(991), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1084));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(994), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1088));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(999), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1092));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1004), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1096));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1009), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1100));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1014), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1104));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1019), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1108));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1024), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1112));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1029), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1116));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1036), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1120));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1043), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1124));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1050), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1128));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1059), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1132));
-      SocketWrapper.Add((System.Collections.Generic.IDictionary<string, ResultCode2>) dictionary, EmbeddedStrings.ReadString(1066), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1136));
-      if (!ImageDecoder.TryGet(dictionary, name, ref mode))
+      dictionary.Add(EmbeddedStrings.ReadString(991), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1084));
+      dictionary.Add(EmbeddedStrings.ReadString(994), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1088));
+      dictionary.Add(EmbeddedStrings.ReadString(999), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1092));
+      dictionary.Add(EmbeddedStrings.ReadString(1004), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1096));
+      dictionary.Add(EmbeddedStrings.ReadString(1009), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1100));
+      dictionary.Add(EmbeddedStrings.ReadString(1014), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1104));
+      dictionary.Add(EmbeddedStrings.ReadString(1019), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1108));
+      dictionary.Add(EmbeddedStrings.ReadString(1024), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1112));
+      dictionary.Add(EmbeddedStrings.ReadString(1029), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1116));
+      dictionary.Add(EmbeddedStrings.ReadString(1036), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1120));
+      dictionary.Add(EmbeddedStrings.ReadString(1043), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1124));
+      dictionary.Add(EmbeddedStrings.ReadString(1050), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1128));
+      dictionary.Add(EmbeddedStrings.ReadString(1059), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1132));
+      dictionary.Add(EmbeddedStrings.ReadString(1066), (ResultCode2) (ushort) EmbeddedData.ReadInt32(1136));
+      if (!dictionary.TryGetValue(name, out mode))
         mode = (ResultCode2) (ushort) EmbeddedData.ReadInt32(1140);
       return mode;
     }

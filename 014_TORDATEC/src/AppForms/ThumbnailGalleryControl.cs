@@ -82,7 +82,7 @@ namespace App
 
             if (FjordVault.Invoke(timeline.Frames) >= index)
             {
-                currentFrame = InstanceHolder50.FrameAt(timeline.Frames, index);
+                currentFrame = timeline.Frames[index];
                 delayGauge.DisplayText = currentFrame.QuantityOption.Value.ToText(ConstantTable.ValueLookup(15360));
                 bindingGauge.DisplayText = currentFrame.BindingChoice.Value.ToText(ConstantTable.ValueLookup(15364));
                 lowerLimitGauge.DisplayText = currentFrame.QuantityBinding.Bounds.Lower.ToText(ConstantTable.ValueLookup(15368));
@@ -121,13 +121,19 @@ namespace App
         /// 插入帧
         private void OnInsertClick(object sender, EventArgs e)
         {
-            ServiceHolder003.Invoke(timeline.Frames, new Timeline.Frame((uint)ConstantTable.ValueLookup(15460)));
+            Timeline.Frame added = new Timeline.Frame((uint)ConstantTable.ValueLookup(15460));
+            ServiceHolder003.Invoke(timeline.Frames, added);
+            if (selectedIndex < 0)
+            {
+                selectedIndex = 0;
+            }
             if (FjordVault.Invoke(timeline.Frames) > ConstantTable.ValueLookup(15464))
             {
-                for (int i = FjordVault.Invoke(timeline.Frames); i < selectedIndex; i -= ConstantTable.ValueLookup(15472))
+                for (int i = FjordVault.Invoke(timeline.Frames) - 1; i > selectedIndex; i -= ConstantTable.ValueLookup(15472))
                 {
-                    BirchRelay.Invoke(timeline.Frames, i, InstanceHolder50.FrameAt(timeline.Frames, i - ConstantTable.ValueLookup(15468)));
+                    BirchRelay.Invoke(timeline.Frames, i, timeline.Frames[i - ConstantTable.ValueLookup(15468)]);
                 }
+                BirchRelay.Invoke(timeline.Frames, selectedIndex, added);
             }
             insertButton.Pressed = ConstantTable.ValueLookup(15476) != 0;
             RefreshFrameList();
@@ -137,6 +143,10 @@ namespace App
         private void OnDeleteClick(object sender, EventArgs e)
         {
             TextStyle.Invoke(timeline.Frames, selectedIndex);
+            if (selectedIndex >= FjordVault.Invoke(timeline.Frames))
+            {
+                selectedIndex = FjordVault.Invoke(timeline.Frames) - 1;
+            }
             deleteButton.Pressed = ConstantTable.ValueLookup(15480) != 0;
             RefreshFrameList();
         }
@@ -168,7 +178,7 @@ namespace App
             if (selectedIndex > ConstantTable.ValueLookup(15492))
             {
                 Timeline.Frame previous = new Timeline.Frame((uint)ConstantTable.ValueLookup(15496));
-                previous = InstanceHolder50.FrameAt(timeline.Frames, selectedIndex - ConstantTable.ValueLookup(15500));
+                previous = timeline.Frames[selectedIndex - ConstantTable.ValueLookup(15500)];
                 BirchRelay.Invoke(timeline.Frames, selectedIndex - ConstantTable.ValueLookup(15504), currentFrame);
                 BirchRelay.Invoke(timeline.Frames, selectedIndex, previous);
                 selectedIndex -= ConstantTable.ValueLookup(15508);
@@ -183,7 +193,7 @@ namespace App
             if (FjordVault.Invoke(timeline.Frames) > selectedIndex + ConstantTable.ValueLookup(15516))
             {
                 Timeline.Frame next = new Timeline.Frame((uint)ConstantTable.ValueLookup(15520));
-                next = InstanceHolder50.FrameAt(timeline.Frames, selectedIndex + ConstantTable.ValueLookup(15524));
+                next = timeline.Frames[selectedIndex + ConstantTable.ValueLookup(15524)];
                 BirchRelay.Invoke(timeline.Frames, selectedIndex + ConstantTable.ValueLookup(15528), currentFrame);
                 BirchRelay.Invoke(timeline.Frames, selectedIndex, next);
                 selectedIndex += ConstantTable.ValueLookup(15532);
@@ -224,7 +234,7 @@ namespace App
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = InstanceHolder44.Call(ServiceHolder131.Call(typeof(ThumbnailGalleryControl).TypeHandle));
+            ComponentResourceManager resources = new ComponentResourceManager(ServiceHolder131.Call(typeof(ThumbnailGalleryControl).TypeHandle));
             tertiaryGauge = new GaugeControl();
             secondaryGauge = new GaugeControl();
             delayGauge = new GaugeControl();

@@ -406,6 +406,10 @@ namespace App
 		{
 			if (disposing)
 			{
+				((IGalleryEvents)AppSettings2.Gallery).PageChanged -= OnPageChanged;
+				((IGalleryEvents)AppSettings2.Gallery).Cleared -= OnGalleryCleared;
+				((IGalleryEvents)AppSettings2.Gallery).ItemHovered -= OnItemHovered;
+				((IGalleryEvents)AppSettings2.Gallery).ItemClicked -= OnItemClicked;
 				if (components != null)
 				{
 					InstanceHolder106.Apply(components);
@@ -416,7 +420,7 @@ namespace App
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(ChartForm).TypeHandle));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(ChartForm).TypeHandle));
 			schemeItem1 = new SeriesItem();
 			axisItem1 = new SeriesItem();
 			primaryToggle = new ExpandablePanel();

@@ -252,8 +252,10 @@ namespace App
 			}
 			else
 			{
-				SelectionContext.Preferences = currentPrefs;
+				SelectionContext.Preferences = currentPrefs.Duplicate(  );
 			}
+
+			savedPrefs = currentPrefs.Duplicate(  );
 
 			AppSettings2.PreferencesChanged =
 				ConstantTable.ValueLookup( 55344  )
@@ -315,7 +317,7 @@ namespace App
 		{
 			currentPrefs =
 				AppSettings2.Charts
-				            .GlobalPreferences;
+				            .GlobalPreferences.Duplicate(  );
 
 			isCustom =
 				ConstantTable.ValueLookup( 55372  )
@@ -484,7 +486,7 @@ namespace App
 
 		private void InitializeComponent(  )
 		{
-			ComponentResourceManager resources = InstanceHolder44.Invoke( ServiceHolder131.Invoke( typeof( DashboardForm3 ).TypeHandle ) );
+			ComponentResourceManager resources = new ComponentResourceManager( ServiceHolder131.Invoke( typeof( DashboardForm3 ).TypeHandle ) );
 			gauge1 = new GaugeControl(  );
 			gauge7 = new GaugeControl(  );
 			gauge8 = new GaugeControl(  );

@@ -278,8 +278,8 @@ namespace App
 					if (grid != null && grid.IsCompleted)
 					{
 						string text = Marker57.Invoke(grid.Columns.TextCells[(int)index].Value);
-						offsetCode = InstanceHolder68.Invoke(text);
-						if (InstanceHolder68.Invoke(text) == ConstantTable.ValueLookup(86928))
+						offsetCode = text.Length;
+						if (text.Length == ConstantTable.ValueLookup(86928))
 						{
 							CobaltEmitter.Invoke(settings, SingletonHolder09.Invoke(ServiceHolder012.Invoke(text), ConstantTable.ValueLookup(86932)));
 							hasOffset = (byte)ConstantTable.ValueLookup(86936) != 0;
@@ -369,7 +369,8 @@ namespace App
 				string logDirectory = AppSettings.LogDirectory;
 				string prefix = Strings.GetString(79854);
 				uint cellNumber = index + (uint)ConstantTable.ValueLookup(87088);
-				ServiceHolder044.Invoke(exportSettings, Marker05.Call(logDirectory, prefix, SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176)), Strings.GetString(79875)));
+				string exportLogPath = Marker05.Call(logDirectory, prefix, SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176)), Strings.GetString(79875));
+				ServiceHolder044.Invoke(exportSettings, exportLogPath);
 				DateTime now = Marker13.Call();
 				startDate = SingletonHolder44.Call(ref now, Strings.GetString(56523));
 				now = Marker13.Call();
@@ -428,7 +429,7 @@ namespace App
 					}
 					ServiceHolder041.Invoke(writer, Strings.GetString(80227));
 					double deliveryOffset = ServiceHolder105.Invoke(settings);
-					SingletonHolder28.Invoke(writer, InstanceHolder32.Call(ref deliveryOffset));
+					SingletonHolder28.Invoke(writer, deliveryOffset.ToString());
 					ServiceHolder041.Invoke(writer, Strings.GetString(80280));
 					bool useOffset = LumenSession.Invoke(settings);
 					SingletonHolder28.Invoke(writer, SingletonHolder046.Call(ref useOffset));
@@ -519,6 +520,7 @@ namespace App
 				{
 					ResultSet resultSet;
 					CloneToExport(settings, out exportSettings);
+					ServiceHolder044.Invoke(exportSettings, exportLogPath);
 					message = AppSettings2.CorrectionEncoder.Correct(exportSettings, out resultSet);
 					CopyResult(resultSet, out record);
 				}
@@ -595,7 +597,7 @@ namespace App
 				cells[(int)index].primaryLabel.Status = (Alignment)ConstantTable.ValueLookup(87268);
 				cells[(int)index].primaryLabel.Value = SingletonHolder29.Invoke(record);
 				cells[(int)index].secondaryLabel.Value = InstanceHolder120.Invoke(record);
-				if (InstanceHolder31.Call(InstanceHolder120.Invoke(record), string.Empty))
+				if (InstanceHolder120.Invoke(record) != string.Empty)
 				{
 					cells[(int)index].secondaryLabel.Status = (Alignment)ConstantTable.ValueLookup(87272);
 				}

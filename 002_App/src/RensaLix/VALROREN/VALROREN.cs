@@ -18,7 +18,7 @@ namespace App
 
                 if (hooks.Fourth.Contains(channel))
                 {
-                    string channelText = Linden.Format(ref channel);
+                    string channelText = channel.ToString();
                     string name = prefix;
                     string stateText;
                     if (!enable)
@@ -29,7 +29,7 @@ namespace App
                     {
                         stateText = StringTable.GetString(608);
                     }
-                    command = Lumen.Format(channelText, name, stateText);
+                    command = string.Concat(channelText, name, stateText);
                     reply = string.Empty;
                     mode = EmbeddedData.ReadInt32(11488);
                     if (owner.TryReadCell(mode, StringTable.GetString(6092), command, ref reply))
@@ -206,7 +206,7 @@ namespace App
                 names[EmbeddedData.ReadInt32(11616)] = StringTable.GetString(6351);
                 labels = names;
                 owner = a;
-                prefix = TextConverter.Format(ref owner.identifiers[EmbeddedData.ReadInt32(11620)]);
+                prefix = owner.identifiers[EmbeddedData.ReadInt32(11620)].ToString();
             }
             private CalibrateCommand()
             {
@@ -261,12 +261,12 @@ namespace App
                     {
                         uint index, value, slotIndex;
                         int modeValue = (int)mode;
-                        string modeText = Wisp.Format(ref modeValue);
+                        string modeText = modeValue.ToString();
                         string name = prefix;
                         int slotValue = (int)slot;
-                        command = Lumen.Format(modeText, name, Wisp.Format(ref slotValue));
+                        command = string.Concat(modeText, name, slotValue.ToString());
                         reply = string.Empty;
-                        query = Lumen.Format(StringTable.GetString(6186), labels[(int)slot], StringTable.GetString(4954));
+                        query = string.Concat(StringTable.GetString(6186), labels[(int)slot], StringTable.GetString(4954));
                         if (mode == SelectorMode.All)
                         {
                             query = StringTable.GetString(6215);
@@ -282,6 +282,13 @@ namespace App
                                 {
                                     slotIndex = index - (uint)EmbeddedData.ReadInt32(11580);
                                     slots[slotIndex] = (Slot)(int)value;
+                                }
+                                else
+                                {
+                                    for (int i = 0; i < slots.Length; i++)
+                                    {
+                                        slots[i] = (Slot)(int)value;
+                                    }
                                 }
                                 result = EmbeddedData.ReadInt32(11584) != 0;
                             }

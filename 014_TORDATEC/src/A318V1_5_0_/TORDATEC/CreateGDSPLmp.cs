@@ -138,6 +138,7 @@ namespace App
         private void OnCopyGlobal()
         {
             currentState = ((ChartHost)AppSettings2.Charts).Configuration.Clone();
+            ShowSettings(currentState);
             useCustomSettings = ConstantTable.ValueLookup(56964) != 0;
             isDirty = ConstantTable.ValueLookup(56968) != 0;
             UpdateControls();
@@ -525,7 +526,7 @@ namespace App
             object[] initialItems = new object[ConstantTable.ValueLookup(57884)];
             initialItems[ConstantTable.ValueLookup(57888)] = Strings.GetString(18746);
             initialItems[ConstantTable.ValueLookup(57892)] = Strings.GetString(18709);
-            InstanceHolder25.Call(modeItems, initialItems);
+            modeItems.AddRange(initialItems);
             QuartzCompass.Call(comboMode, new Point(ConstantTable.ValueLookup(57896), ConstantTable.ValueLookup(57900)));
             EmberEmitter.Call(comboMode, Strings.GetString(18804));
             UmberRelay.Call(comboMode, new Size(ConstantTable.ValueLookup(57904), ConstantTable.ValueLookup(57908)));

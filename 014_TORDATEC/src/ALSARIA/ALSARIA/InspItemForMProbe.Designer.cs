@@ -140,6 +140,7 @@ namespace App
                 }
             if (this.sequence != null)
             {
+                this.currentIndex = this.sequence.Priority;
                 if (Holder054.Apply(this.judgeItem))
 				{
                     PopulateCallback populate = new PopulateCallback(this.PopulateGrid);
@@ -387,6 +388,10 @@ namespace App
         {
             if (disposing)
             {
+                ((IGalleryEvents)AppSettings2.Gallery).Cleared -= new IGalleryEvents.ClearedHandler(this.OnCleared);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(this.OnItemHovered);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemClicked -= new IGalleryEvents.ItemClickedHandler(this.OnItemClicked);
+                ((IGalleryEvents)AppSettings2.Gallery).PageChanged -= new IGalleryEvents.ItemChangedHandler(this.OnPageChanged);
                 if (this.components != null)
                 {
                     InstanceHolder106.Apply(this.components);
@@ -403,7 +408,7 @@ namespace App
         private void InitializeComponent()
         {
             this.components = InstanceHolder128.Invoke();
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(MainForm5).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(MainForm5).TypeHandle));
             this.pageStrip = new PageStripControl(this.components);
             this.judgeItem = new SeriesItem();
             this.contentSlot = new LabelSlot();

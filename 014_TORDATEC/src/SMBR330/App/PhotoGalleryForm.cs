@@ -113,6 +113,10 @@ namespace App
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ((IGalleryEvents) AppSettings2.GalleryEvents).PageChanged -= new IGalleryEvents.ItemChangedHandler(this.OnItemChanged);
+            }
             if (disposing && (this.components != null))
             {
                 InstanceHolder106.Apply(this.components);
@@ -122,7 +126,7 @@ namespace App
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(PhotoGalleryForm).TypeHandle));
+            ComponentResourceManager resources = new ComponentResourceManager(ServiceHolder131.Invoke(typeof(PhotoGalleryForm).TypeHandle));
             this.label1 = HollowCursor.Invoke();
             this.TP0_title = SingletonHolder12.Invoke();
             this.TP0_pass = Marker04.Invoke();

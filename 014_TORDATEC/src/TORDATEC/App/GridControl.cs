@@ -206,18 +206,18 @@ namespace App
             // Zuweisung der Variablen und Zürckgabe
             GridControl d = EntryRegistry.Instance.Create(Strings.GetString(72486)) as GridControl;
             ChildControl h = base.Clone(d);
-            d.primaryColumnOption = primaryColumnOption;
-            d.primaryMarginSetting = primaryMarginSetting;
-            d.secondaryColumnOption = secondaryColumnOption;
-            d.secondaryMarginSetting = secondaryMarginSetting;
-            d.measureOption = measureOption;
-            d.firstChoiceOption = firstChoiceOption;
-            d.secondChoiceOption = secondChoiceOption;
+            d.PrimaryColumn = PrimaryColumn;
+            d.PrimaryMargin = PrimaryMargin;
+            d.SecondaryColumn = SecondaryColumn;
+            d.SecondaryMargin = SecondaryMargin;
+            d.Measure = Measure;
+            d.FirstChoice = FirstChoice;
+            d.SecondChoice = SecondChoice;
             d.colorBinding = new Binding<ColorScheme>(Strings.GetString(78937), ColorRange.Clone(), ColorOption);
             d.axisBinding = new Binding<AxisKind>(Strings.GetString(79453), AxisRange.Clone(), AxisOption);
             d.markerBinding = new Binding<ColorScheme>(Strings.GetString(82847), MarkerRange.Clone(), MarkerOption);
-            d.HeaderVisible = HeaderVisible;
-            d.FooterVisible = FooterVisible;
+            d.HeaderVisible.Value = HeaderVisible.Value;
+            d.FooterVisible.Value = FooterVisible.Value;
 
             return d;
         }
@@ -339,7 +339,7 @@ namespace App
                 h[ConstantTable.ValueLookup(89868)] = columns.MarkerCells[c].Value.ToText(ConstantTable.ValueLookup(89872));
                 h[ConstantTable.ValueLookup(89876)] = ContentPage.EnabledChannels[c];
                 h[ConstantTable.ValueLookup(89880)] = columns.Kinds[c].ToString();
-                WriteMessage(InstanceHolder13.Invoke(g, h));
+                WriteMessage(string.Format(g, h));
 
                 if (ContentPage.EnabledChannels[c])
                 {
@@ -367,7 +367,7 @@ namespace App
                         ak[ConstantTable.ValueLookup(89924)] = Marker37.Call(columns.Rows[c], e).Color.Value;
                         ak[ConstantTable.ValueLookup(89928)] = columns.MarkerCells[c].Value;
                         ak[ConstantTable.ValueLookup(89932)] = columns.TextCells[c].Value;
-                        WriteMessage(InstanceHolder13.Invoke(aj, ak));
+                        WriteMessage(string.Format(aj, ak));
                     }
                 }
             }

@@ -15,7 +15,7 @@ namespace App
           {
             int num = EmbeddedData.ReadInt32(10520);
             string text = string.Empty;
-            if (this.owner.TryQuery(num, StringTable.GetString(5296), Linden.ToText(ref value), out text) && ConfigBase.TryExtractValue(text, out string reply))
+            if (this.owner.TryQuery(num, StringTable.GetString(5296), value.ToString(), out text) && ConfigBase.TryExtractValue(text, out string reply))
               this.limitStore = this.owner.ParseUInt(reply, num);
           }
         }
@@ -25,11 +25,11 @@ namespace App
       {
         set
         {
-          if (Meadow.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) Verdant.GetLength(this.currency)))
+          if (string.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) value.Length))
             return;
           int num = EmbeddedData.ReadInt32(10524);
           string text = string.Empty;
-          if (!this.owner.TryQuery(num, StringTable.GetString(5335), Zephyr.Format(StringTable.GetString(5388), this.currency), out text) || !ConfigBase.TryExtractValue(text, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5335), string.Concat(StringTable.GetString(5388), value), out text) || !ConfigBase.TryExtractValue(text, out string reply))
             return;
           this.currency = reply;
         }
@@ -39,11 +39,11 @@ namespace App
       {
         set
         {
-          if (Meadow.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) Verdant.GetLength(this.currency)))
+          if (string.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) value.Length))
             return;
           int num = EmbeddedData.ReadInt32(10528);
           string text = string.Empty;
-          if (!this.owner.TryQuery(num, StringTable.GetString(5393), Zephyr.Format(StringTable.GetString(5466), this.reference), out text) || !ConfigBase.TryExtractValue(text, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5393), string.Concat(StringTable.GetString(5466), value), out text) || !ConfigBase.TryExtractValue(text, out string reply))
             return;
           this.reference = reply;
         }
@@ -53,11 +53,11 @@ namespace App
       {
         set
         {
-          if (Meadow.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) Verdant.GetLength(value)))
+          if (string.IsNullOrEmpty(value) || !this.observers.LabelObserver.TryUpdate((uint) value.Length))
             return;
           int num = EmbeddedData.ReadInt32(10532);
           string text = string.Empty;
-          if (!this.owner.TryQuery(num, StringTable.GetString(5471), Zephyr.Format(StringTable.GetString(5520), this.note), out text) || !ConfigBase.TryExtractValue(text, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5471), string.Concat(StringTable.GetString(5520), value), out text) || !ConfigBase.TryExtractValue(text, out string reply))
             return;
           this.note = reply;
         }
@@ -72,7 +72,7 @@ namespace App
             return;
           int num = EmbeddedData.ReadInt32(10536);
           string empty = string.Empty;
-          if (!this.owner.TryQuery(num, StringTable.GetString(5525), Linden.ToText(ref value), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5525), value.ToString(), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
             return;
           this.cursor = this.owner.ParseUInt(reply, num);
         }
@@ -88,12 +88,12 @@ namespace App
         }
         set
         {
-          if (!this.observers.HeightObserver.TryUpdate(value))
+          if (!this.observers.RangeObserver.TryUpdate(value))
             return;
           int num = EmbeddedData.ReadInt32(10544);
           string empty = string.Empty;
           double d = value.GetValue((Column.TypedOffsetKind) EmbeddedData.ReadInt32(10548));
-          if (!this.owner.TryQuery(num, StringTable.GetString(5550), Ledger.FormatDouble(ref d, StringTable.GetString(5597), this.owner.InvariantCulture), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5550), d.ToString(StringTable.GetString(5597), this.owner.InvariantCulture), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
             return;
           this.primaryItem.SetValue(this.owner.ParseDouble(reply, num), (Column.TypedOffsetKind) EmbeddedData.ReadInt32(10552));
         }
@@ -112,7 +112,7 @@ namespace App
           int num = EmbeddedData.ReadInt32(10556);
           string empty = string.Empty;
           double d = value.GetValue((Column.TypedOffsetKind) EmbeddedData.ReadInt32(10560), EmbeddedData.ReadInt32(10564));
-          if (!this.owner.TryQuery(num, StringTable.GetString(5604), Ledger.FormatDouble(ref d, StringTable.GetString(4493), this.owner.InvariantCulture), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5604), d.ToString(StringTable.GetString(4493), this.owner.InvariantCulture), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
             return;
           this.heightStore.SetValue(this.owner.ParseDouble(reply, num), (Column.TypedOffsetKind) EmbeddedData.ReadInt32(10568));
         }
@@ -131,7 +131,7 @@ namespace App
           int num = EmbeddedData.ReadInt32(10572);
           string empty = string.Empty;
           double d = value.GetValue((Cell.KindedOffsetKind) EmbeddedData.ReadInt32(10576));
-          if (!this.owner.TryQuery(num, StringTable.GetString(5649), Ledger.FormatDouble(ref d, CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(10580)), this.owner.InvariantCulture), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
+          if (!this.owner.TryQuery(num, StringTable.GetString(5649), d.ToString(CultureInfoHolder.GetFormat(EmbeddedData.ReadInt32(10580)), this.owner.InvariantCulture), out empty) || !ConfigBase.TryExtractValue(empty, out string reply))
             return;
           this.cell.SetValue(this.owner.ParseDouble(reply, num), (Cell.KindedOffsetKind) EmbeddedData.ReadInt32(10584));
         }
@@ -150,18 +150,18 @@ namespace App
         {
           if (b.Length <= EmbeddedData.ReadInt32(10608))
           {
-            empty2 = IntegerFormatter.Format(ref this.columnCount, StringTable.GetString(5690));
+            empty2 = this.columnCount.ToString(StringTable.GetString(5690));
             for (int index = this.columnCount - EmbeddedData.ReadInt32(10612); index >= EmbeddedData.ReadInt32(10628); index -= EmbeddedData.ReadInt32(10624))
             {
               if (index < b.Length)
               {
                 double value = b[index].GetValue((Column.TypedOffsetKind) EmbeddedData.ReadInt32(10616), EmbeddedData.ReadInt32(10620));
-                empty2 = Lumen.Concat(empty2, StringTable.GetString(2641), Ledger.FormatDouble(ref value, StringTable.GetString(5695), this.owner.InvariantCulture));
+                empty2 = string.Concat(empty2, StringTable.GetString(2641), value.ToString(StringTable.GetString(5695), this.owner.InvariantCulture));
               }
               else
-                empty2 = Lumen.Concat(empty2, StringTable.GetString(2641), Ledger.FormatDouble(ref result, StringTable.GetString(5695), this.owner.InvariantCulture));
+                empty2 = string.Concat(empty2, StringTable.GetString(2641), result.ToString(StringTable.GetString(5695), this.owner.InvariantCulture));
             }
-            string str = Lumen.Concat(empty2, StringTable.GetString(2641), Topaz.Format(ref a, this.dateFormat));
+            string str = string.Concat(empty2, StringTable.GetString(2641), a.ToString(this.dateFormat));
             if (this.owner.TryQuery(num1, StringTable.GetString(5704), str, out empty1) && ConfigBase.TryExtractValue(empty1, out string reply))
               flag = this.TryParseSeries(reply);
           }
@@ -172,19 +172,19 @@ namespace App
       internal bool TryParseSeries(string a)
       {
         bool flag = EmbeddedData.ReadInt32(10632) != 0;
-        string str1 = Xenon.TrimChars(a, new char[EmbeddedData.ReadInt32(10636)]);
+        string str1 = a.Trim(new char[EmbeddedData.ReadInt32(10636)]);
         string Value = str1;
         DateTime result1;
         char[] chArray = new char[EmbeddedData.ReadInt32(10640)];
         chArray[EmbeddedData.ReadInt32(10644)] = (char) EmbeddedData.ReadInt32(10648);
-        string str2 = Xenon.TrimChars(Value, chArray);
-        string[] strArray = Pebble.Split(str2, this.owner.Separators, (StringSplitOptions) EmbeddedData.ReadInt32(10652));
+        string str2 = Value.Trim(chArray);
+        string[] strArray = str2.Split(this.owner.Separators, (StringSplitOptions) EmbeddedData.ReadInt32(10652));
         double result2 = EmbeddedData.ReadDouble(10656);
         if (strArray.Length > EmbeddedData.ReadInt32(10664))
         {
           try
           {
-            flag = DateParser.TryParseExact(Juniper.Trim(strArray[strArray.Length - EmbeddedData.ReadInt32(10668)]), this.dateFormat, (IFormatProvider) null, (DateTimeStyles) EmbeddedData.ReadInt32(10672), out result1);
+            flag = DateTime.TryParseExact(strArray[strArray.Length - EmbeddedData.ReadInt32(10668)].Trim(), this.dateFormat, (IFormatProvider) null, (DateTimeStyles) EmbeddedData.ReadInt32(10672), out result1);
             if (flag && strArray.Length > EmbeddedData.ReadInt32(10676))
             {
               this.seriesDate = result1;
@@ -193,7 +193,7 @@ namespace App
               for (; num >= EmbeddedData.ReadInt32(10720); num -= EmbeddedData.ReadInt32(10716))
               {
                 this.items[this.items.Length - (num + EmbeddedData.ReadInt32(10688))] = new Column(EmbeddedData.ReadDouble(10692), (Column.TypedOffsetKind) EmbeddedData.ReadInt32(10700));
-                if (Saddle.TryParse(Juniper.Trim(strArray[num]), (NumberStyles) EmbeddedData.ReadInt32(10704), this.owner.InvariantCulture, out result2))
+                if (double.TryParse(strArray[num].Trim(), (NumberStyles) EmbeddedData.ReadInt32(10704), this.owner.InvariantCulture, out result2))
                 {
                   this.items[this.items.Length - (num + EmbeddedData.ReadInt32(10708))] = new Column(result2, (Column.TypedOffsetKind) EmbeddedData.ReadInt32(10712));
                 }
@@ -212,7 +212,7 @@ namespace App
       {
         bool flag = EmbeddedData.ReadInt32(10728) != 0;
         b = (Column[]) null;
-        bool res = DateParser.TryParseExact(StringTable.GetString(5737), this.dateFormat, (IFormatProvider) null, (DateTimeStyles) EmbeddedData.ReadInt32(10732), out a);
+        bool res = DateTime.TryParseExact(StringTable.GetString(5737), this.dateFormat, (IFormatProvider) null, (DateTimeStyles) EmbeddedData.ReadInt32(10732), out a);
         int num = EmbeddedData.ReadInt32(10736);
         string empty1 = string.Empty;
         string empty2 = string.Empty;
@@ -256,7 +256,7 @@ namespace App
       public Channel(SensorDevice a)
       {
         this.owner = a;
-        this.prefix = TextConverter.ToText(ref this.owner.Separators[EmbeddedData.ReadInt32(11524)]);
+        this.prefix = this.owner.Separators[EmbeddedData.ReadInt32(11524)].ToString();
       }
 
       private Channel() => throw new NotSupportedException(StringTable.GetString(6131));

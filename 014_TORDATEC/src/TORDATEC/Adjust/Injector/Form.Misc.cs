@@ -139,15 +139,15 @@ namespace App
         }
         private void SetMedia(string c, string d)
         {
-            if ( InstanceHolder31.Invoke(Holder135.Apply(this.mediaPlayer), c))
+            if ( Holder135.Apply(this.mediaPlayer) != c)
             {
                 InstanceHolder52.Apply(this.mediaPlayer, c);
             }
-            if((InstanceHolder31.Invoke(SingletonHolder126.Apply(this.pictureBox), d)))
+            if((SingletonHolder126.Apply(this.pictureBox) != d))
             {
                 SingletonHolder04.Apply(this.pictureBox, d);
             }
-            if((InstanceHolder31.Invoke(Holder135.Apply(this.mediaPlayer), string.Empty)))
+            if((Holder135.Apply(this.mediaPlayer) != string.Empty))
             {
                 Marker58.Apply(this.pictureBox);
                 WillowMarker.Apply(this.mediaPlayer, ConstantTable.ValueLookup(41852) != 0);
@@ -162,7 +162,7 @@ namespace App
         {
             this.seriesItem.ValueRange = new Range<double>(this.page.Settings.Bounds.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41860)), this.page.Settings.Bounds.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(41864)));
             double value = this.page.Settings.Value.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(41868));
-            this.seriesItem.Tolerance = InstanceHolder32.Call(ref value);
+            this.seriesItem.Tolerance = value.ToString();
             this.CompleteStep(ConstantTable.ValueLookup(41872) != 0);
         }
         private void MediaPlayerForm_Load(object c, System.EventArgs d)
@@ -182,6 +182,10 @@ namespace App
         {
             if (disposing)
             {
+                ((IGalleryEvents)AppSettings2.Gallery).Cleared -= new IGalleryEvents.ClearedHandler(this.OnCleared);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(this.OnItemHovered);
+                ((IGalleryEvents)AppSettings2.Gallery).PageChanged -= new IGalleryEvents.ItemChangedHandler(this.OnPageChanged);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemClicked -= new IGalleryEvents.ItemClickedHandler(this.OnItemClicked);
                 if (this.components != null)
                 {
                     InstanceHolder106.Apply(this.components);
@@ -191,7 +195,7 @@ namespace App
         }
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Invoke(ServiceHolder131.Invoke(typeof(MediaPlayerForm).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(MediaPlayerForm).TypeHandle));
             this.mediaPlayer = Marker56.Invoke();
             this.seriesItem = new SeriesItem();
             this.expandablePanel = new ExpandablePanel();

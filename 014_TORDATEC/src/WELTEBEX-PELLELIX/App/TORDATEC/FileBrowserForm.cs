@@ -122,7 +122,7 @@ namespace App
         private void _OnYearChanged(object Sender, EventArgs Args)
         {
             FFilter.isRecursive = ConstantTable.ValueLookup(62488) != 0;
-            FFilter.year = JuniperMark.Invoke(InstanceHolder17.Call(lstYears));
+            FFilter.year = JuniperMark.Invoke(lstYears.Text);
             FFilter.currentDate = new DateTime(FFilter.year, FFilter.month, ConstantTable.ValueLookup(62492));
             lstYears.UpdateView();
             UpdateMonths();
@@ -292,7 +292,7 @@ namespace App
             for (int j = ConstantTable.ValueLookup(62632); j < Files.Length; j += ConstantTable.ValueLookup(62660))
             {
                 string FileName = Files[j];
-                string[] Parts = InstanceHolder56.Invoke(FileName).Split(FileSep, (StringSplitOptions)ConstantTable.ValueLookup(62636));
+                string[] Parts = System.IO.Path.GetFileNameWithoutExtension(FileName).Split(FileSep, (StringSplitOptions)ConstantTable.ValueLookup(62636));
 
                 if (Parts.Length >= ConstantTable.ValueLookup(62640))
                 {
@@ -397,7 +397,7 @@ namespace App
                 {
                     string FileName = Files[j];
 
-                    if (SingletonHolder31.Call(InstanceHolder48.Call(FileName), InstanceHolder48.Call(FFilter.filterText)))
+                    if (SingletonHolder31.Call(FileName.ToLower(), FFilter.filterText.ToLower()))
                     {
                         Result.Add(FileName);
                     }
@@ -422,7 +422,7 @@ namespace App
 
             for (int j = ConstantTable.ValueLookup(62716); j < Files.Length; j += ConstantTable.ValueLookup(62732))
             {
-                string[] Parts = InstanceHolder56.Invoke(Files[j]).Split(FileSep, (StringSplitOptions)ConstantTable.ValueLookup(62720));
+                string[] Parts = System.IO.Path.GetFileNameWithoutExtension(Files[j]).Split(FileSep, (StringSplitOptions)ConstantTable.ValueLookup(62720));
 
                 if (Parts.Length >= ConstantTable.ValueLookup(62724))
                 {
@@ -459,7 +459,7 @@ namespace App
 
             for (int j = ConstantTable.ValueLookup(62740); j < Files.Length; j += ConstantTable.ValueLookup(62764))
             {
-                string[] Parts = InstanceHolder56.Invoke(Files[j]).Split(FileSep, (StringSplitOptions)ConstantTable.ValueLookup(62744));
+                string[] Parts = System.IO.Path.GetFileNameWithoutExtension(Files[j]).Split(FileSep, (StringSplitOptions)ConstantTable.ValueLookup(62744));
 
                 if (Parts.Length >= ConstantTable.ValueLookup(62748))
                 {

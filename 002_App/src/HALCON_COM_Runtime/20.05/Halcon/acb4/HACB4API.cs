@@ -13,7 +13,7 @@ namespace App
                 {
                     if (this.block.Flags.IsDefined(value))
                     {
-                        string argument = Linden.Invoke(ref value);
+                        string argument = value.ToString();
                         string response = string.Empty;
                         string command = StringTable.GetString(1249);
                         int channelId = EmbeddedData.ReadInt32(5900);
@@ -41,7 +41,7 @@ namespace App
                                 || ((int)(uint)value == EmbeddedData.ReadInt32(5904))))
                     {
                         uint code = ((uint)(value));
-                        string argument = Linden.Invoke(ref code);
+                        string argument = code.ToString();
                         string response = string.Empty;
                         string command = StringTable.GetString(1314);
                         int channelId = EmbeddedData.ReadInt32(5908);
@@ -71,10 +71,10 @@ namespace App
                     for (int index = EmbeddedData.ReadInt32(5916); index < (uint)((int)this.blockCount 
                                     - EmbeddedData.ReadInt32(5924)); index = (index + EmbeddedData.ReadInt32(5920)))
                     {
-                        joined = Lumen.Invoke(joined, (days[index] 
+                        joined = string.Concat(joined, (days[index] 
                                             ? StringTable.GetString(608) : StringTable.GetString(605)), this.label);
                     }
-                    joined = Zephyr.Invoke(joined, (days[(uint)((int)this.blockCount 
+                    joined = string.Concat(joined, (days[(uint)((int)this.blockCount 
                                         - EmbeddedData.ReadInt32(5928))] 
                                     ? StringTable.GetString(608) : StringTable.GetString(605)));
                     string response = string.Empty;
@@ -89,10 +89,10 @@ namespace App
                             success = EmbeddedData.ReadInt32(5936) != 0;
                             for (int index = EmbeddedData.ReadInt32(5940); index < this.blockCount; index = (index + EmbeddedData.ReadInt32(5948)))
                             {
-                                if ((Summit.Invoke(values[index], StringTable.GetString(608)) 
-                                                || Summit.Invoke(values[index], StringTable.GetString(605))))
+                                if ((string.Equals(values[index], StringTable.GetString(608)) 
+                                                || string.Equals(values[index], StringTable.GetString(605))))
                                 {
-                                    this.isLoaded[index] = Summit.Invoke(values[index], StringTable.GetString(608));
+                                    this.isLoaded[index] = string.Equals(values[index], StringTable.GetString(608));
                                 }
                                 else
                                 {
@@ -119,10 +119,10 @@ namespace App
                     for (int index = EmbeddedData.ReadInt32(5956); index < (uint)((int)this.blockCount 
                                     - EmbeddedData.ReadInt32(5964)); index = (index + EmbeddedData.ReadInt32(5960)))
                     {
-                        joined = Lumen.Invoke(joined, (days[index] 
+                        joined = string.Concat(joined, (days[index] 
                                             ? StringTable.GetString(608) : StringTable.GetString(605)), this.label);
                     }
-                    joined = Zephyr.Invoke(joined, (days[(uint)((int)this.blockCount 
+                    joined = string.Concat(joined, (days[(uint)((int)this.blockCount 
                                         - EmbeddedData.ReadInt32(5968))] 
                                     ? StringTable.GetString(608) : StringTable.GetString(605)));
                     string response = string.Empty;
@@ -137,10 +137,10 @@ namespace App
                             success = EmbeddedData.ReadInt32(5976) != 0;
                             for (int index = EmbeddedData.ReadInt32(5980); index < this.blockCount; index = (index + EmbeddedData.ReadInt32(5988)))
                             {
-                                if ((Summit.Invoke(values[index], StringTable.GetString(608)) 
-                                                || Summit.Invoke(values[index], StringTable.GetString(605))))
+                                if ((string.Equals(values[index], StringTable.GetString(608)) 
+                                                || string.Equals(values[index], StringTable.GetString(605))))
                                 {
-                                    this.isDirty[index] = Summit.Invoke(values[index], StringTable.GetString(608));
+                                    this.isDirty[index] = string.Equals(values[index], StringTable.GetString(608));
                                 }
                                 else
                                 {
@@ -167,10 +167,10 @@ namespace App
                     for (int index = EmbeddedData.ReadInt32(5996); index < (uint)((int)this.blockCount 
                                     - EmbeddedData.ReadInt32(6004)); index = (index + EmbeddedData.ReadInt32(6000)))
                     {
-                        joined = Lumen.Invoke(joined, (days[index] 
+                        joined = string.Concat(joined, (days[index] 
                                             ? StringTable.GetString(608) : StringTable.GetString(605)), this.label);
                     }
-                    joined = Zephyr.Invoke(joined, (days[(uint)((int)this.blockCount 
+                    joined = string.Concat(joined, (days[(uint)((int)this.blockCount 
                                         - EmbeddedData.ReadInt32(6008))] 
                                     ? StringTable.GetString(608) : StringTable.GetString(605)));
                     string response = string.Empty;
@@ -185,10 +185,10 @@ namespace App
                             success = EmbeddedData.ReadInt32(6016) != 0;
                             for (int index = EmbeddedData.ReadInt32(6020); index < this.blockCount; index = (index + EmbeddedData.ReadInt32(6028)))
                             {
-                                if ((Summit.Invoke(values[index], StringTable.GetString(608)) 
-                                                || Summit.Invoke(values[index], StringTable.GetString(605))))
+                                if ((string.Equals(values[index], StringTable.GetString(608)) 
+                                                || string.Equals(values[index], StringTable.GetString(605))))
                                 {
-                                    this.isVisible[index] = Summit.Invoke(values[index], StringTable.GetString(608));
+                                    this.isVisible[index] = string.Equals(values[index], StringTable.GetString(608));
                                 }
                                 else
                                 {
@@ -238,7 +238,7 @@ namespace App
                     else
                     {
                         uint code = ((uint)(value));
-                        argument = Linden.Invoke(ref code);
+                        argument = code.ToString();
                     }
                     string response = string.Empty;
                     string command = StringTable.GetString(1628);
@@ -248,7 +248,7 @@ namespace App
                         string values = null;
                         if ((ConfigBase.ParseResponse(response, ref values) == true))
                         {
-                            this.primaryCursor = ((CommandCode)(((uint)(Krypton.Invoke(NumberParser.ParseDouble(values, channelId))))));
+                            this.primaryCursor = ((CommandCode)(((uint)(Math.Round(NumberParser.ParseDouble(values, channelId))))));
                         }
                     }
                 }
@@ -298,7 +298,7 @@ namespace App
                 {
                     string format = StringTable.GetString(1706);
                     uint code = ((uint)(target));
-                    argument = Lumen.Invoke(format, Linden.Invoke(ref code), StringTable.GetString(1717));
+                    argument = string.Concat(format, code.ToString(), StringTable.GetString(1717));
                 }
                 string command = StringTable.GetString(1722);
                 int channelId = EmbeddedData.ReadInt32(6060);
@@ -309,9 +309,9 @@ namespace App
                     if ((ConfigBase.ParseResponse(response, ref values) 
                                 && (values.Length == EmbeddedData.ReadInt32(6064))))
                     {
-                        this.secondaryCursor = ((CommandCode)(((uint)(Krypton.Invoke(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6068)], channelId))))));
-                        this.tertiaryCursor = ((CommandCode)(((uint)(Krypton.Invoke(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6072)], channelId))))));
-                        this.isClosed = Summit.Invoke(values[EmbeddedData.ReadInt32(6076)], StringTable.GetString(608));
+                        this.secondaryCursor = ((CommandCode)(((uint)(Math.Round(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6068)], channelId))))));
+                        this.tertiaryCursor = ((CommandCode)(((uint)(Math.Round(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6072)], channelId))))));
+                        this.isClosed = string.Equals(values[EmbeddedData.ReadInt32(6076)], StringTable.GetString(608));
                         success = EmbeddedData.ReadInt32(6080) != 0;
                     }
                 }
@@ -327,7 +327,7 @@ namespace App
                 {
                     string format = StringTable.GetString(1706);
                     double code = cell.GetValue((Cell.KindedOffsetKind)EmbeddedData.ReadInt32(6092));
-                    argument = Lumen.Invoke(format, DoubleFormatter.Invoke(ref code, StringTable.GetString(1783)), StringTable.GetString(1717));
+                    argument = string.Concat(format, code.ToString(StringTable.GetString(1783)), StringTable.GetString(1717));
                 }
                 string command = StringTable.GetString(1722);
                 int channelId = EmbeddedData.ReadInt32(6096);
@@ -337,9 +337,9 @@ namespace App
                                 && (ConfigBase.ParseResponse(response, ref values) 
                                     && (values.Length == EmbeddedData.ReadInt32(6100))))))
                 {
-                    this.secondaryCursor = ((CommandCode)(((uint)(Krypton.Invoke(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6104)], channelId))))));
+                    this.secondaryCursor = ((CommandCode)(((uint)(Math.Round(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6104)], channelId))))));
                     this.placeholderTag = new Cell(NumberParser.ParseDouble(values[EmbeddedData.ReadInt32(6108)], channelId), (Cell.KindedOffsetKind)EmbeddedData.ReadInt32(6112));
-                    this.isClosed = Summit.Invoke(values[EmbeddedData.ReadInt32(6116)], StringTable.GetString(608));
+                    this.isClosed = string.Equals(values[EmbeddedData.ReadInt32(6116)], StringTable.GetString(608));
                     success = EmbeddedData.ReadInt32(6120) != 0;
                 }
                 return success;
@@ -360,7 +360,7 @@ namespace App
                             || ((int)(uint)mode == EmbeddedData.ReadInt32(6128))))
                 {
                     uint code = ((uint)(mode));
-                    string argument = Linden.Invoke(ref code);
+                    string argument = code.ToString();
                     string response = string.Empty;
                     string command = StringTable.GetString(1790);
                     int channelId = EmbeddedData.ReadInt32(6132);

@@ -21,17 +21,17 @@ namespace App.Controls
 		public ValidatedTextBox()
 		{
 			CtlIFProperties = new ChannelState();
-			ValidBackColor = InRangeColours.Call();
-			InvalidBackColor = OutOfRangeColours.Call();
-			ValidBorderColor = InstanceHolder095.Call();
-			InvalidBorderColor = OutOfRangeColours.Call();
-			ErrorColorValue = InstanceHolder051.Call();
+			ValidBackColor = Color.Black;
+			InvalidBackColor = Color.Red;
+			ValidBorderColor = Color.Green;
+			InvalidBorderColor = Color.Red;
+			ErrorColorValue = Color.Gray;
 
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
 			CtlIFProperties.Changed += new ChannelState.ChangedHandler(Color_Show);
-			InitialFlagSetter.Call(this, EmbeddedData.ReadInt32(7288) != 0);
-			InitialStyleSetter.Apply(this, EmbeddedData.ReadInt32(7292) != 0);
+			this.AutoSize = EmbeddedData.ReadInt32(7288) != 0;
+			this.HideSelection = EmbeddedData.ReadInt32(7292) != 0;
 			selectOnClick = EmbeddedData.ReadInt32(7296) != 0;
 		}
 
@@ -177,7 +177,7 @@ namespace App.Controls
 		{
 			if (!CtlIFProperties.Enabled || CtlIFProperties.OptionA)
 			{
-				DefaultHolder002.Apply(e,(EmbeddedData.ReadInt32(7256)!=0));
+				e.Handled = (EmbeddedData.ReadInt32(7256)!=0);
 				return;
 			}
 			if ((int)e.KeyCode == EmbeddedData.ReadInt32(7260))
@@ -187,11 +187,11 @@ namespace App.Controls
 			}
 			if ((int)e.KeyCode == EmbeddedData.ReadInt32(7264) || (int)e.KeyCode == EmbeddedData.ReadInt32(7268))
 			{
-				DefaultHolder002.Apply(e,(EmbeddedData.ReadInt32(7272)!=0));
+				e.Handled = (EmbeddedData.ReadInt32(7272)!=0);
 				if (CtlIFProperties.ShouldTrigger(Text))
 				{
-					SharedHolder070.Apply(this,InstanceHolder130.Call());
-					SharedHolder140.Apply(this,SharedValueSource.Call());
+					base.OnValidating(new CancelEventArgs());
+					SharedHolder140.Apply(this,EventArgs.Empty);
 				}
 			}
 		}
@@ -225,18 +225,18 @@ namespace App.Controls
 		private void Color_Show()
 		{
 			bool ValidColours = CtlIFProperties.IsMarked(Text);
-			DefaultHolder066.Apply(this,ColourReader.Apply(this));
+			this.BackColor = this.BackColor;
 			if (CtlIFProperties.OptionA)
 			{
-				DefaultHolder100.Apply(this,ErrorColorValue);
+				this.ForeColor = ErrorColorValue;
 				return;
 			}
-			if (InstanceHolder069.Call(this))
+			if (this.ReadOnly)
 			{
-				DefaultHolder100.Apply(this,ValidColours ? ValidBackColor : InvalidBackColor);
+				this.ForeColor = ValidColours ? ValidBackColor : InvalidBackColor;
 				return;
 			}
-			DefaultHolder100.Apply(this,ValidColours ? ValidBorderColor : InvalidBorderColor);
+			this.ForeColor = ValidColours ? ValidBorderColor : InvalidBorderColor;
 		}
 	}
 }

@@ -12,107 +12,107 @@ namespace App.Controls
         {
             InitializeComponent();
             lastValidText = StringResources.ReadString(1355);
-            ControlInitializer.Invoke(this, StringResources.ReadString(1355));
-            System.Globalization.NumberFormatInfo numberFormat = NumberFormatExtractor.Run(NumberFormatAccessor.Run(CurrentCultureAccessor.Invoke()));
-            decimalSeparator = DefaultHolder042.Run(DecimalSeparatorSource.Run(numberFormat))[EmbeddedData.ReadInt32(3964)];
+            this.AccessibleName = StringResources.ReadString(1355);
+            System.Globalization.NumberFormatInfo numberFormat = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat;
+            decimalSeparator = numberFormat.NumberDecimalSeparator.ToCharArray()[EmbeddedData.ReadInt32(3964)];
             isUpdating = EmbeddedData.ReadInt32(3968) != 0;
         }
         protected override void OnEnter(System.EventArgs e)
         {
-            lastValidText = ControlTextGetter.Run(this);
-            InstanceHolder052.Invoke(this, e);
+            lastValidText = this.Text;
+            base.OnEnter(e);
         }
         protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
         {
             if (selectOnClick && !selectionDone)
             {
-                if (DefaultHolder135.Run(this) == 0)
+                if (this.SelectionLength == 0)
                 {
-                    if (!InstanceHolder069.Invoke(this))
+                    if (!this.ReadOnly)
                     {
                         selectionDone = EmbeddedData.ReadInt32(3912) != 0;
-                        SharedHolder030.Invoke(this);
+                        this.SelectAll();
                     }
                 }
             }
-            BaseMouseUpInvoker.Invoke(this, e);
+            base.OnMouseUp(e);
         }
         protected override void OnLeave(System.EventArgs e)
         {
             selectionDone = EmbeddedData.ReadInt32(3916) != 0;
-            InstanceHolder116.Invoke(this, e);
+            base.OnLeave(e);
         }
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs pe)
         {
-            BasePaintInvoker.Invoke(this, pe);
+            base.OnPaint(pe);
         }
         protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
         {
-            char keyChar = DefaultHolder144.Run(e);
-            if (LetterCheck.Invoke(keyChar) ||
-               (DigitCheck.Invoke(keyChar) ||
+            char keyChar = e.KeyChar;
+            if (char.IsControl(keyChar) ||
+               (char.IsDigit(keyChar) ||
                 keyChar == decimalSeparator ||
                 keyChar == EmbeddedData.ReadInt32(3920)))
             {
                 if (keyChar == decimalSeparator)
                 {
-                    int separatorIndex = TextIndexFinder.Run(ControlTextGetter.Run(this), decimalSeparator, EmbeddedData.ReadInt32(3924));
-                    if (separatorIndex == EmbeddedData.ReadInt32(3928) || DefaultHolder135.Run(this) == StringLengthReader.Run(ControlTextGetter.Run(this)))
+                    int separatorIndex = this.Text.IndexOf(decimalSeparator, EmbeddedData.ReadInt32(3924));
+                    if (separatorIndex == EmbeddedData.ReadInt32(3928) || this.SelectionLength == this.Text.Length)
                     {
-                        SharedHolder123.Invoke(this, e);
+                        base.OnKeyPress(e);
                         return;
                     }
-                    DefaultHolder005.Run(e, EmbeddedData.ReadInt32(3932) != 0);
+                    e.Handled = EmbeddedData.ReadInt32(3932) != 0;
                     return;
                 }
-                SharedHolder123.Invoke(this, e);
+                base.OnKeyPress(e);
                 return;
             }
-            DefaultHolder005.Run(e, EmbeddedData.ReadInt32(3936) != 0);
+            e.Handled = EmbeddedData.ReadInt32(3936) != 0;
         }
         protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
         {
-            System.ComponentModel.CancelEventArgs cancelArgs = InstanceHolder130.Invoke();
-            if ((int)KeyCodeReader.Run(e) == EmbeddedData.ReadInt32(3940))
+            System.ComponentModel.CancelEventArgs cancelArgs = new System.ComponentModel.CancelEventArgs();
+            if ((int)e.KeyCode == EmbeddedData.ReadInt32(3940))
             {
-                TextSetter.Run(this, lastValidText);
-                SharedHolder070.Run(this, cancelArgs);
-                DefaultHolder002.Run(e, EmbeddedData.ReadInt32(3944) != 0);
+                this.Text = lastValidText;
+                base.OnValidating(cancelArgs);
+                e.Handled = EmbeddedData.ReadInt32(3944) != 0;
                 return;
             }
-            InstanceHolder004.Invoke(this, e);
+            base.OnKeyDown(e);
         }
         protected override void OnValidated(System.EventArgs e)
         {
-            if (StringLengthReader.Run(ControlTextGetter.Run(this)) == 0)
+            if (this.Text.Length == 0)
             {
-                TextSetter.Run(this, StringResources.ReadString(1355));
+                this.Text = StringResources.ReadString(1355);
             }
-            double value = InstanceHolder056.Invoke(ControlTextGetter.Run(this));
-            TextSetter.Run(this, DoubleFormatter.Invoke(ref value));
-            lastValidText = ControlTextGetter.Run(this);
-            SharedHolder140.Invoke(this, e);
+            double value = double.Parse(this.Text);
+            this.Text = value.ToString();
+            lastValidText = this.Text;
+            base.OnValidated(e);
         }
         protected override void OnTextChanged(System.EventArgs e)
         {
             double parsed = default;
-            string text = ControlTextGetter.Run(this);
+            string text = this.Text;
             if (!isUpdating)
             {
                 isUpdating = EmbeddedData.ReadInt32(3948) != 0;
-                if (StringLengthReader.Run(text) > EmbeddedData.ReadInt32(3952))
+                if (text.Length > EmbeddedData.ReadInt32(3952))
                 {
-                    if (InstanceHolder136.Invoke(ControlTextGetter.Run(this), StringResources.ReadString(1570)))
+                    if (this.Text == StringResources.ReadString(1570))
                     {
-                        TextSetter.Run(this, StringResources.ReadString(1724));
-                        TextSelectionSetter.Invoke(this, StringLengthReader.Run(ControlTextGetter.Run(this)), EmbeddedData.ReadInt32(3956));
-                        text = ControlTextGetter.Run(this);
+                        this.Text = StringResources.ReadString(1724);
+                        this.Select(this.Text.Length, EmbeddedData.ReadInt32(3956));
+                        text = this.Text;
                     }
-                    if (!DoubleParser.Invoke(text, ref parsed))
+                    if (!double.TryParse(text, out parsed))
                     {
-                        TextSetter.Run(this, lastValidText);
+                        this.Text = lastValidText;
                     }
-                    InstanceHolder141.Invoke(this, e);
+                    base.OnTextChanged(e);
                 }
                 isUpdating = EmbeddedData.ReadInt32(3960) != 0;
             }
@@ -123,14 +123,14 @@ namespace App.Controls
             {
                 if (components != null)
                 {
-                    DefaultHolder092.Run(components);
+                    components.Dispose();
                 }
             }
-            InstanceHolder078.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
         private void InitializeComponent()
         {
-            components = ContainerFactory.Invoke();
+            components = new System.ComponentModel.Container();
         }
     }
 }

@@ -7,7 +7,7 @@ namespace App.Controls
         {
             InitializeComponent();
             lastValidText = "";
-            ControlInitializer.Invoke(this, "");
+            this.AccessibleName = "";
             isUpdating = EmbeddedData.ReadInt32(4000) != 0;
         }
         protected override void Dispose(bool disposing)
@@ -16,80 +16,80 @@ namespace App.Controls
             {
                 if (components != null)
                 {
-                    DefaultHolder092.Run(components);
+                    components.Dispose();
                 }
             }
-            InstanceHolder078.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
         private void InitializeComponent()
         {
-            components = ContainerFactory.Invoke();
+            components = new System.ComponentModel.Container();
         }
         private string lastValidText;
         private bool isUpdating;
         protected override void OnGotFocus(System.EventArgs e)
         {
-            if (StringLengthReader.Run(lastValidText) == 0)
+            if (lastValidText.Length == 0)
             {
-                lastValidText = ControlTextGetter.Run(this);
+                lastValidText = this.Text;
             }
-            InstanceHolder124.Invoke(this, e);
+            base.OnGotFocus(e);
         }
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs pe)
         {
-            BasePaintInvoker.Invoke(this, pe);
+            base.OnPaint(pe);
         }
         protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
         {
-            char keyChar = DefaultHolder144.Run(e);
-            if (LetterCheck.Invoke(keyChar) ||
-               (DigitCheck.Invoke(keyChar) ||
+            char keyChar = e.KeyChar;
+            if (char.IsControl(keyChar) ||
+               (char.IsDigit(keyChar) ||
                 keyChar == EmbeddedData.ReadInt32(3972)))
             {
-                SharedHolder123.Invoke(this, e);
+                base.OnKeyPress(e);
                 return;
             }
-            DefaultHolder005.Run(e, EmbeddedData.ReadInt32(3976) != 0);
+            e.Handled = EmbeddedData.ReadInt32(3976) != 0;
         }
         protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
         {
-            System.ComponentModel.CancelEventArgs cancelArgs = InstanceHolder130.Invoke();
-            if ((int)KeyCodeReader.Run(e) == EmbeddedData.ReadInt32(3980))
+            System.ComponentModel.CancelEventArgs cancelArgs = new System.ComponentModel.CancelEventArgs();
+            if ((int)e.KeyCode == EmbeddedData.ReadInt32(3980))
             {
-                TextSetter.Run(this, lastValidText);
-                SharedHolder070.Run(this, cancelArgs);
-                DefaultHolder002.Run(e, EmbeddedData.ReadInt32(3984) != 0);
+                this.Text = lastValidText;
+                base.OnValidating(cancelArgs);
+                e.Handled = EmbeddedData.ReadInt32(3984) != 0;
                 return;
             }
-            InstanceHolder004.Invoke(this, e);
+            base.OnKeyDown(e);
         }
         protected override void OnValidated(System.EventArgs e)
         {
-            if (StringLengthReader.Run(ControlTextGetter.Run(this)) == 0)
+            if (this.Text.Length == 0)
             {
-                TextSetter.Run(this, StringResources.ReadString(1355));
+                this.Text = StringResources.ReadString(1355);
             }
-            long value = InstanceHolder102.Invoke(ControlTextGetter.Run(this));
-            TextSetter.Run(this, InstanceHolder020.Invoke(ref value));
-            lastValidText = ControlTextGetter.Run(this);
-            SharedHolder140.Invoke(this, e);
+            long value = long.Parse(this.Text);
+            this.Text = value.ToString();
+            lastValidText = this.Text;
+            base.OnValidated(e);
         }
         protected override void OnTextChanged(System.EventArgs e)
         {
             long parsed = default;
-            string text = ControlTextGetter.Run(this);
+            string text = this.Text;
             if (!isUpdating)
             {
                 isUpdating = EmbeddedData.ReadInt32(3988) != 0;
-                if (StringLengthReader.Run(text) > EmbeddedData.ReadInt32(3992))
+                if (text.Length > EmbeddedData.ReadInt32(3992))
                 {
-                    if (LongTryParser.Invoke(text, ref parsed))
+                    if (long.TryParse(text, out parsed))
                     {
-                        InstanceHolder141.Invoke(this, e);
+                        base.OnTextChanged(e);
                     }
                     else
                     {
-                        TextSetter.Run(this, lastValidText);
+                        this.Text = lastValidText;
                     }
                 }
                 isUpdating = EmbeddedData.ReadInt32(3996) != 0;

@@ -7,7 +7,7 @@ namespace App.Controls {
         {
             string keyName = "";
             string keyText;
-            char keyChar = DefaultHolder144.c20a4ea397dbca3700b6aaa0e46d7d341(args);
+            char keyChar = args.KeyChar;
             if (keyChar == EmbeddedData.ReadInt32(4340))
             {
                 keyName = StringResources.ReadString(2396);
@@ -30,28 +30,28 @@ namespace App.Controls {
 
             else
             {
-                char typedChar = DefaultHolder144.c20a4ea397dbca3700b6aaa0e46d7d341(args);
-                keyText = CharToText.cc597f04714932fd2a1eaca27aad7fc0f(ref typedChar);
-                if (DefaultHolder011.c20a4ea397dbca3700b6aaa0e46d7d341(StringResources.ReadString(1101), keyText) || DefaultHolder011.c20a4ea397dbca3700b6aaa0e46d7d341(StringResources.ReadString(1154), keyText) || DefaultHolder011.c20a4ea397dbca3700b6aaa0e46d7d341(StringResources.ReadString(1220), keyText))
+                char typedChar = args.KeyChar;
+                keyText = typedChar.ToString();
+                if (StringResources.ReadString(1101).Contains(keyText) || StringResources.ReadString(1154).Contains(keyText) || StringResources.ReadString(1220).Contains(keyText))
                 {
                     keyName = keyText;
                 }
             }
 
-            if (StringEqualityChecker.cc597f04714932fd2a1eaca27aad7fc0f(keyName, ""))
+            if (keyName != "")
             {
                 ProcessInput(keyName);
             }
 
-            DefaultHolder005.c20a4ea397dbca3700b6aaa0e46d7d341(args, EmbeddedData.ReadInt32(4356) != 0);
+            args.Handled = EmbeddedData.ReadInt32(4356) != 0;
         }
 
         public void HandleKeyDown(KeyEventArgs args)
         {
-            if ((int)DefaultHolder032.c20a4ea397dbca3700b6aaa0e46d7d341(args) == EmbeddedData.ReadInt32(4360))
+            if ((int)args.KeyCode == EmbeddedData.ReadInt32(4360))
             {
                 ProcessInput(StringResources.ReadString(2417));
-                DefaultHolder002.c20a4ea397dbca3700b6aaa0e46d7d341(args, EmbeddedData.ReadInt32(4364) != 0);
+                args.Handled = EmbeddedData.ReadInt32(4364) != 0;
             }
         }
 
@@ -63,34 +63,34 @@ namespace App.Controls {
             {
                 if (KeyTableCache.cf211e701152f331bc3f1168ed00966e6 == null)
                 {
-                    Dictionary<string, int> keyTable = DictionaryFactory.cc597f04714932fd2a1eaca27aad7fc0f(EmbeddedData.ReadInt32(4368));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2403), EmbeddedData.ReadInt32(4372));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2396), EmbeddedData.ReadInt32(4376));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2389), EmbeddedData.ReadInt32(4380));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2417), EmbeddedData.ReadInt32(4384));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2424), EmbeddedData.ReadInt32(4388));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2431), EmbeddedData.ReadInt32(4392));
-                    DictionaryEntryAdder.cc597f04714932fd2a1eaca27aad7fc0f(keyTable, StringResources.ReadString(2410), EmbeddedData.ReadInt32(4396));
+                    Dictionary<string, int> keyTable = new Dictionary<string, int>(EmbeddedData.ReadInt32(4368));
+                    keyTable.Add(StringResources.ReadString(2403), EmbeddedData.ReadInt32(4372));
+                    keyTable.Add(StringResources.ReadString(2396), EmbeddedData.ReadInt32(4376));
+                    keyTable.Add(StringResources.ReadString(2389), EmbeddedData.ReadInt32(4380));
+                    keyTable.Add(StringResources.ReadString(2417), EmbeddedData.ReadInt32(4384));
+                    keyTable.Add(StringResources.ReadString(2424), EmbeddedData.ReadInt32(4388));
+                    keyTable.Add(StringResources.ReadString(2431), EmbeddedData.ReadInt32(4392));
+                    keyTable.Add(StringResources.ReadString(2410), EmbeddedData.ReadInt32(4396));
                     KeyTableCache.cf211e701152f331bc3f1168ed00966e6 = keyTable;
                 }
             }
 
-            if (keyName != null && KeyLookup.cc597f04714932fd2a1eaca27aad7fc0f(KeyTableCache.cf211e701152f331bc3f1168ed00966e6, keyName, ref keyIndex))
+            if (keyName != null && KeyTableCache.cf211e701152f331bc3f1168ed00966e6.TryGetValue(keyName, out keyIndex))
             {
                 switch(keyIndex)
                 {
                     case 0:
                     {
                         currentText = "";
-                        DialogResultSetter.c20a4ea397dbca3700b6aaa0e46d7d341(EnterPressedHandler, (DialogResult)EmbeddedData.ReadInt32(4400));
+                        EnterPressedHandler((DialogResult)EmbeddedData.ReadInt32(4400));
                         break;
                     }
 
                     case 1:
                     {
-                        if (StringLengthReader.c20a4ea397dbca3700b6aaa0e46d7d341(currentText) > EmbeddedData.ReadInt32(4404))
+                        if (currentText.Length > EmbeddedData.ReadInt32(4404))
                         {
-                            currentText = TextSubstring.c20a4ea397dbca3700b6aaa0e46d7d341(currentText, EmbeddedData.ReadInt32(4408), StringLengthReader.c20a4ea397dbca3700b6aaa0e46d7d341(currentText) - EmbeddedData.ReadInt32(4412));
+                            currentText = currentText.Substring(EmbeddedData.ReadInt32(4408), currentText.Length - EmbeddedData.ReadInt32(4412));
                         }
 
                         break;
@@ -98,7 +98,7 @@ namespace App.Controls {
 
                     case 2:
                     {
-                        DialogResultSetter.c20a4ea397dbca3700b6aaa0e46d7d341(EnterPressedHandler, (DialogResult)EmbeddedData.ReadInt32(4416));
+                        EnterPressedHandler((DialogResult)EmbeddedData.ReadInt32(4416));
                         break;
                     }
 
@@ -114,15 +114,15 @@ namespace App.Controls {
                         if (ShiftEnabled)
                         {
                             SetKeyLabels(SymbolKeyLabels);
-                            ButtonEnabledSetter.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, EmbeddedData.ReadInt32(4424) != 0);
-                            ButtonVisibleSetter.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, EmbeddedData.ReadInt32(4428) != 0);
+                            KeyButton27.Visible = EmbeddedData.ReadInt32(4424) != 0;
+                            KeyButton27.Enabled = EmbeddedData.ReadInt32(4428) != 0;
                         }
 
                         else
                         {
                             SetKeyLabels(CapsLockEnabled ? UppercaseKeyLabels : LowercaseKeyLabels);
-                            ButtonEnabledSetter.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, EmbeddedData.ReadInt32(4432) != 0);
-                            ButtonVisibleSetter.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, EmbeddedData.ReadInt32(4436) != 0);
+                            KeyButton27.Visible = EmbeddedData.ReadInt32(4432) != 0;
+                            KeyButton27.Enabled = EmbeddedData.ReadInt32(4436) != 0;
                         }
                         UpdateShiftKey();
                         break;
@@ -134,13 +134,13 @@ namespace App.Controls {
                         if (CapsLockEnabled)
                         {
                             SetKeyLabels(UppercaseKeyLabels);
-                            DefaultHolder066.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, InstanceHolder087.cc597f04714932fd2a1eaca27aad7fc0f());
+                            KeyButton27.BackColor = System.Drawing.Color.LightSkyBlue;
                         }
 
                         else
                         {
                             SetKeyLabels(LowercaseKeyLabels);
-                            DefaultHolder066.c20a4ea397dbca3700b6aaa0e46d7d341(KeyButton27, KeyBackColor);
+                            KeyButton27.BackColor = KeyBackColor;
                         }
 
                         break;
@@ -165,24 +165,24 @@ namespace App.Controls {
                 AppendText(input);
             }
 
-            TextSetter.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox, currentText);
+            entryBox.Text = currentText;
         }
 
         private void AppendText(string text)
         {
-            if ((MaxLengthValue == 0u || (StringLengthReader.c20a4ea397dbca3700b6aaa0e46d7d341(currentText) < MaxLengthValue && MaxLengthValue > EmbeddedData.ReadInt32(4444))))
+            if ((MaxLengthValue == 0u || (currentText.Length < MaxLengthValue && MaxLengthValue > EmbeddedData.ReadInt32(4444))))
             {
-                currentText = StringConcatenator.cc597f04714932fd2a1eaca27aad7fc0f(currentText, text);
+                currentText = string.Concat(currentText, text);
             }
         }
 
         private void HandleMouseClick(object sender, MouseEventArgs args)
         {
-            DefaultHolder082.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox, EmbeddedData.ReadInt32(4448));
-            SelectionLengthSetter.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox, EmbeddedData.ReadInt32(4452));
-            if (DefaultHolder073.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox))
+            entryBox.SelectionStart = EmbeddedData.ReadInt32(4448);
+            entryBox.SelectionLength = EmbeddedData.ReadInt32(4452);
+            if (entryBox.Focused)
             {
-                bool caretHidden = HideCaret(HandleGetter.c20a4ea397dbca3700b6aaa0e46d7d341(entryBox));
+                bool caretHidden = HideCaret(entryBox.Handle);
             }
         }
 
@@ -192,10 +192,10 @@ namespace App.Controls {
             {
                 if ((components != null))
                 {
-                    DefaultHolder092.c20a4ea397dbca3700b6aaa0e46d7d341(components);
+                    components.Dispose();
                 }
             }
-            ControlDisposer.cc597f04714932fd2a1eaca27aad7fc0f(this, disposing);
+            base.Dispose(disposing);
         }
     }
 }

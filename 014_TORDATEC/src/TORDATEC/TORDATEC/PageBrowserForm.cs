@@ -169,6 +169,10 @@ namespace App
         {
             if (disposing)
             {
+                ((IGalleryEvents)AppSettings2.Gallery).Cleared -= new IGalleryEvents.ClearedHandler(OnCleared);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemHovered -= new IGalleryEvents.ItemHoveredHandler(OnItemHovered);
+                ((IGalleryEvents)AppSettings2.Gallery).PageChanged -= new IGalleryEvents.ItemChangedHandler(OnPageChanged);
+                ((IGalleryEvents)AppSettings2.Gallery).ItemClicked -= new IGalleryEvents.ItemClickedHandler(OnItemClicked);
                 if (components != null)
                 {
                     InstanceHolder106.Invoke(components);
@@ -179,7 +183,7 @@ namespace App
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = InstanceHolder44.Call(ServiceHolder131.Call(typeof(PageBrowserForm).TypeHandle));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Call(typeof(PageBrowserForm).TypeHandle));
             listView = ServiceHolder022.Call();
             firstNameHeader = HollowJournal.Call();
             pointHeader = HollowJournal.Call();
@@ -213,7 +217,7 @@ namespace App
             Holder053.Invoke(listView, ConstantTable.ValueLookup(6460) != 0);
             UmberRelay.Invoke(listView, new System.Drawing.Size(ConstantTable.ValueLookup(6464), ConstantTable.ValueLookup(6468)));
             InstanceHolder60.Invoke(listView, ConstantTable.ValueLookup(6472));
-            InstanceHolder36.Invoke(listView, ConstantTable.ValueLookup(6476) != 0);
+            listView.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(6476) != 0;
             QuartzAnchor.Invoke(listView, (System.Windows.Forms.View)ConstantTable.ValueLookup(6480));
             ServiceHolder063.Invoke(firstNameHeader, "");
             InstanceHolder145.Invoke(firstNameHeader, ConstantTable.ValueLookup(6484));

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Text;
 
 namespace App {
     public sealed partial class Workbook : ConnectionBase {
@@ -27,7 +29,7 @@ namespace App {
             public bool LoadCoils() {
                 byte[] a;
                 if (this.device.SendCommand((byte)Constants.GetInt(736), TagMarker.GetString(641), "", out a)) {
-                    string a2 = InstanceHolder14.Call(InstanceHolder35.Invoke(), a);
+                    string a2 = Encoding.ASCII.GetString(a);
                     if (this.ParseCoils(a2)) {
                         return Constants.GetInt(740) != 0;
                     }
@@ -39,13 +41,13 @@ namespace App {
                 string text = a;
                 char[] separator = new char[Constants.GetInt(748)];
                 separator[Constants.GetInt(752)] = (char)Constants.GetInt(756);
-                string[] array = InstanceHolder13.Call(text, separator);
+                string[] array = text.Split(separator);
                 int num = Constants.GetInt(760);
-                while (num < MarkerSix.Call(this.Coils, Constants.GetInt(780)) && num < array.Count()) {
-                    if (InstanceHolder24.Invoke(array[num], TagMarker.GetString(43))) {
+                while (num < this.Coils.GetLength(Constants.GetInt(780)) && num < array.Count()) {
+                    if (string.Equals(array[num], TagMarker.GetString(43))) {
                         this.Coils[num] = Constants.GetInt(764) != 0;
                     } else {
-                        if (InstanceHolder24.Invoke(array[num], TagMarker.GetString(577))) {
+                        if (string.Equals(array[num], TagMarker.GetString(577))) {
                             this.Coils[num] = Constants.GetInt(768) != 0;
                         } else {
                             return Constants.GetInt(772) != 0;
@@ -80,12 +82,12 @@ namespace App {
                 string value = null;
                 for (int i = Constants.GetInt(804); i <= this.dirty.Length; i += Constants.GetInt(812)) {
                     if (i == Constants.GetInt(808)) {
-                        value = InstanceHolder65.Invoke(value, InstanceHolder10.Invoke(TagMarker.GetString(680), i, this.dataType));
+                        value = string.Concat(value, string.Format(TagMarker.GetString(680), i, this.dataType));
                     } else {
                         if (this.dirty[i - 1]) {
-                            value = InstanceHolder65.Invoke(value, InstanceHolder03.Invoke(TagMarker.GetString(707), i));
+                            value = string.Concat(value, string.Format(TagMarker.GetString(707), i));
                         } else {
-                            value = InstanceHolder65.Invoke(value, InstanceHolder03.Invoke(TagMarker.GetString(720), i));
+                            value = string.Concat(value, string.Format(TagMarker.GetString(720), i));
                         }
                     }
                 }
@@ -104,14 +106,14 @@ namespace App {
             public bool SetRegisterByte(uint a, byte b) {
                 if (a <= this.data.Length) {
                     if (a == 0u) {
-                        for (a = (uint)Constants.GetInt(828); a < this.data.Length; a += (uint)Constants.GetInt(832)) {
-                            this.data[a] = b;
+                        for (uint i = (uint)Constants.GetInt(828); i < this.data.Length; i += (uint)Constants.GetInt(832)) {
+                            this.data[i] = b;
                         }
                     } else {
                         this.data[(int)a - Constants.GetInt(836)] = b;
                     }
                     string a2 = null;
-                    a2 = InstanceHolder10.Invoke(TagMarker.GetString(766), a, b);
+                    a2 = string.Format(TagMarker.GetString(766), a, b);
                     if (this.device.SendCommand((byte)Constants.GetInt(840), TagMarker.GetString(733), a2)) {
                         return Constants.GetInt(844) != 0;
                     }
@@ -124,7 +126,7 @@ namespace App {
                     return this.baseAddress;
                 }
                 set {
-                    if (this.device.SendCommand((byte)Constants.GetInt(852), TagMarker.GetString(781), InstanceHolder36.Invoke<uint>(ref value, TagMarker.GetString(836)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(852), TagMarker.GetString(781), value.ToString(TagMarker.GetString(836), CultureInfo.InvariantCulture))) {
                         this.baseAddress = value;
                     }
                 }
@@ -136,7 +138,7 @@ namespace App {
                 }
                 set {
                     double num = value.GetValue((Bounds.Unit)Constants.GetInt(856));
-                    if (this.device.SendCommand((byte)Constants.GetInt(860), TagMarker.GetString(839), InstanceHolder45.Invoke<double>(ref num, TagMarker.GetString(888)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(860), TagMarker.GetString(839), num.ToString(TagMarker.GetString(888), CultureInfo.InvariantCulture))) {
                         this.dataType = value;
                     }
                 }
@@ -281,7 +283,7 @@ namespace App {
                     return this.address;
                 }
                 set {
-                    if (this.device.SendCommand((byte)Constants.GetInt(944), TagMarker.GetString(977), InstanceHolder36.Invoke<uint>(ref value, TagMarker.GetString(1028)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(944), TagMarker.GetString(977), value.ToString(TagMarker.GetString(1028), CultureInfo.InvariantCulture))) {
                         this.address = value;
                     }
                 }
@@ -293,7 +295,7 @@ namespace App {
                 }
                 set {
                     double num = value.GetValue((Cell.Axis)Constants.GetInt(948));
-                    if (this.device.SendCommand((byte)Constants.GetInt(952), TagMarker.GetString(1033), InstanceHolder45.Invoke<double>(ref num, TagMarker.GetString(1064)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(952), TagMarker.GetString(1033), num.ToString(TagMarker.GetString(1064), CultureInfo.InvariantCulture))) {
                         this.scale = value;
                     }
                 }
@@ -305,7 +307,7 @@ namespace App {
                 }
                 set {
                     double num = value.GetValue((Bounds.Unit)Constants.GetInt(956));
-                    if (this.device.SendCommand((byte)Constants.GetInt(960), TagMarker.GetString(1073), InstanceHolder45.Invoke<double>(ref num, TagMarker.GetString(1100)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(960), TagMarker.GetString(1073), num.ToString(TagMarker.GetString(1100), CultureInfo.InvariantCulture))) {
                         this.dataType = value;
                     }
                 }
@@ -316,7 +318,7 @@ namespace App {
                     return this.gain;
                 }
                 set {
-                    if (this.device.SendCommand((byte)Constants.GetInt(964), TagMarker.GetString(1109), InstanceHolder45.Invoke<double>(ref value, TagMarker.GetString(1138)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(964), TagMarker.GetString(1109), value.ToString(TagMarker.GetString(1138), CultureInfo.InvariantCulture))) {
                         this.gain = value;
                     }
                 }
@@ -328,7 +330,7 @@ namespace App {
                 }
                 set {
                     double num = value.GetValue((Cell.Axis)Constants.GetInt(968));
-                    if (this.device.SendCommand((byte)Constants.GetInt(972), TagMarker.GetString(954), InstanceHolder45.Invoke<double>(ref num, TagMarker.GetString(1147)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(972), TagMarker.GetString(954), num.ToString(TagMarker.GetString(1147), CultureInfo.InvariantCulture))) {
                         this.minimum = value;
                     }
                 }
@@ -339,7 +341,7 @@ namespace App {
                     return this.bias;
                 }
                 set {
-                    if (this.device.SendCommand((byte)Constants.GetInt(976), TagMarker.GetString(1158), InstanceHolder45.Invoke<double>(ref value, TagMarker.GetString(1179)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(976), TagMarker.GetString(1158), value.ToString(TagMarker.GetString(1179), CultureInfo.InvariantCulture))) {
                         this.bias = value;
                     }
                 }
@@ -350,7 +352,7 @@ namespace App {
                     return this.slope;
                 }
                 set {
-                    if (this.device.SendCommand((byte)Constants.GetInt(980), TagMarker.GetString(1192), InstanceHolder45.Invoke<double>(ref value, TagMarker.GetString(1179)))) {
+                    if (this.device.SendCommand((byte)Constants.GetInt(980), TagMarker.GetString(1192), value.ToString(TagMarker.GetString(1179), CultureInfo.InvariantCulture))) {
                         this.slope = value;
                     }
                 }

@@ -297,8 +297,7 @@ namespace App {
             args[ConstantTable.ValueLookup(92696)] = corrected.ToText(ConstantTable.ValueLookup(92700));
             args[ConstantTable.ValueLookup(92704)] = target.ToText(ConstantTable.ValueLookup(92708));
             args[ConstantTable.ValueLookup(92712)] = limited ? Strings.GetString(84312) : "";
-            Holder112.Invoke(
-                handler, string.Format(format, args));
+            handler(string.Format(format, args));
             return target.Round(ConstantTable.ValueLookup(92716));
         }
     }

@@ -22,7 +22,7 @@ namespace App
 
         protected static void LogEvent(OptionsPanel.ViewState viewState, string message)
         {
-            Holder079.Raise(viewState.DataReceived, Holder080.Concat(Strings.GetString(78132), message));
+            viewState.DataReceived(Holder080.Concat(Strings.GetString(78132), message));
         }
 
         public abstract MachineState Next();

@@ -554,7 +554,7 @@ namespace App
             // 
             // bindingGaugeC
             // 
-            GaleVault.Apply(this.bindingGaugeC, ConstantTable.ValueLookup(19684) != 0);
+            this.bindingGaugeC.Enabled = ConstantTable.ValueLookup(19684) != 0;
             this.bindingGaugeC.Editable = ConstantTable.ValueLookup(19688) != 0;
             this.bindingGaugeC.BackColor = Holder091.Invoke();
             this.bindingGaugeC.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19692);

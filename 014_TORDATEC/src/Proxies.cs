@@ -106,11 +106,6 @@ namespace App
         internal static string Call(string path1, string path2) => System.IO.Path.Combine(path1, path2);
     }
 
-    internal static class AmberHolder
-    {
-        internal static string Combine(string path1, string path2, string path3) => System.IO.Path.Combine(path1, path2, path3);
-    }
-
     internal static class MapleJournal
     {
         internal static string AddSuffix(string name, string suffix) => string.Concat(name, suffix);
@@ -118,11 +113,6 @@ namespace App
     }
 
     // ---- proxies 1 ----
-
-    internal static class BasaltFixture
-    {
-        internal static string Call(string text, int startIndex, string value) => text.Insert(startIndex, value);
-    }
 
     internal static class BirchRef
     {
@@ -142,11 +132,6 @@ namespace App
         internal static void Invoke(IDisposable item) => item.Dispose();
     }
 
-    internal static class CedarHolder
-    {
-        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, string value) => startInfo.WorkingDirectory = value;
-    }
-
     internal static class CobaltCursor
     {
         internal static void Invoke(Control.ControlCollection controls, Control value) => controls.Remove(value);
@@ -157,31 +142,11 @@ namespace App
         internal static void Call(Microsoft.Win32.RegistryKey key, string name, object value) => key.SetValue(name, value);
     }
 
-    internal static class DeltaRelay
-    {
-        internal static System.Drawing.Color Call() => System.Drawing.Color.Transparent;
-    }
-
     internal static class FooterStyle
     {
         internal static void Apply(ComboBox comboBox, int value) => comboBox.SelectedIndex = value;
         internal static void Call(ComboBox comboBox, int value) => comboBox.SelectedIndex = value;
         internal static void Invoke(ComboBox comboBox, int value) => comboBox.SelectedIndex = value;
-    }
-
-    internal static class FrostTicket
-    {
-        internal static uint Invoke(Enum value) => Convert.ToUInt32(value);
-    }
-
-    internal static class Holder014
-    {
-        internal static System.IO.DirectoryInfo Invoke(string path) => System.IO.Directory.CreateDirectory(path);
-    }
-
-    internal static class Holder029
-    {
-        internal static string Invoke(Control control) => control.Name;
     }
 
     internal static class Holder037
@@ -201,30 +166,10 @@ namespace App
         internal static void Invoke(ListView listView, bool value) => listView.ShowGroups = value;
     }
 
-    internal static class Holder074
-    {
-        internal static System.Drawing.Color Call() => System.Drawing.Color.LightGray;
-    }
-
-    internal static class Holder075
-    {
-        internal static int Call(ref System.Drawing.Rectangle rectangle) => rectangle.Width;
-    }
-
     internal static class Holder084
     {
         internal static string Format(ref double value, string format) => value.ToString(format);
         internal static string Invoke(ref double value, string format) => value.ToString(format);
-    }
-
-    internal static class Holder099
-    {
-        internal static System.Text.RegularExpressions.Match Call(string input, string pattern) => System.Text.RegularExpressions.Regex.Match(input, pattern);
-    }
-
-    internal static class Holder104
-    {
-        internal static void Call(ComboBox comboBox, int value) => comboBox.SelectedIndex = value;
     }
 
     internal static class Holder105
@@ -779,16 +724,6 @@ namespace App
         internal static void Post(Delegate handler, string text) => handler.DynamicInvoke(text);
     }
 
-    internal static class HollowEmitter
-    {
-        internal static void Raise(Delegate handler) => handler.DynamicInvoke();
-    }
-
-    internal static class HollowWorker
-    {
-        internal static void Raise(Delegate handler) => handler.DynamicInvoke();
-    }
-
     internal static class InstanceHolder88
     {
         internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Delegate handler, string text) => handler.DynamicInvoke(text);
@@ -1201,16 +1136,6 @@ namespace App
         internal static void Apply(ListView listView, EventHandler handler) => listView.SelectedIndexChanged += handler;
     }
 
-    internal static class Holder024
-    {
-        internal static void Run(System.Diagnostics.Process process) => process.Close();
-    }
-
-    internal static class Holder019
-    {
-        internal static System.Diagnostics.Process Invoke() => new System.Diagnostics.Process();
-    }
-
     internal static class OpalMark
     {
         internal static void Call(System.Diagnostics.Process process, System.Diagnostics.ProcessStartInfo startInfo) => process.StartInfo = startInfo;
@@ -1231,11 +1156,6 @@ namespace App
         internal static DateTime Invoke(string path) => System.IO.File.GetLastWriteTime(path);
     }
 
-    internal static class Holder095
-    {
-        internal static System.Text.RegularExpressions.Regex Call(string pattern, System.Text.RegularExpressions.RegexOptions options) => new System.Text.RegularExpressions.Regex(pattern, options);
-    }
-
     internal static class SingletonHolder013
     {
         internal static System.Text.RegularExpressions.MatchCollection Invoke(System.Text.RegularExpressions.Regex regex, string input) => regex.Matches(input);
@@ -1246,29 +1166,14 @@ namespace App
         internal static int Invoke(System.Text.RegularExpressions.MatchCollection matches) => matches.Count;
     }
 
-    internal static class EmberSession
-    {
-        internal static TableLayoutPanel Call() => new TableLayoutPanel();
-    }
-
     internal static class ServiceHolder126
     {
         internal static int Invoke(TableLayoutColumnStyleCollection styles, ColumnStyle style) => styles.Add(style);
     }
 
-    internal static class AmberCursor
-    {
-        internal static void Apply(ComboBox comboBox, FlatStyle style) => comboBox.FlatStyle = style;
-    }
-
     internal static class SingletonHolder09
     {
         internal static char Invoke(string text, int index) => text[index];
-    }
-
-    internal static class DeltaRef
-    {
-        internal static string Invoke(System.Collections.Generic.List<string> list, int index) => list[index];
     }
 
     internal static class XenonAnchor
@@ -1284,11 +1189,6 @@ namespace App
     internal static class SingletonHolder031
     {
         internal static string Invoke(ref DateTime value) => value.ToString();
-    }
-
-    internal static class Holder063
-    {
-        internal static DateTime Invoke(string text) => DateTime.Parse(text);
     }
 
     internal static class ServiceHolder140
@@ -1320,11 +1220,6 @@ namespace App
     internal static class ServiceHolder133
     {
         internal static ListViewItem Call(ListView listView) => listView.FocusedItem;
-    }
-
-    internal static class Holder057
-    {
-        internal static void Apply(Control control, System.Drawing.Point location) => control.Location = location;
     }
 
     internal static class ServiceHolder054
@@ -1426,11 +1321,6 @@ namespace App
     internal static class IvoryFixture
     {
         internal static System.Drawing.Color Invoke() => System.Drawing.Color.Red;
-    }
-
-    internal static class Holder031
-    {
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Lime;
     }
 
     internal static class TimberAnchor
@@ -1797,11 +1687,6 @@ namespace App
         internal static System.Text.RegularExpressions.Group Invoke(System.Text.RegularExpressions.GroupCollection groups, int index) => groups[index];
     }
 
-    internal static class HavenHolder
-    {
-        internal static System.Text.RegularExpressions.GroupCollection Invoke(System.Text.RegularExpressions.Match match) => match.Groups;
-    }
-
     internal static class PineHolder
     {
         internal static string Invoke(string text, int startIndex, int length) => text.Substring(startIndex, length);
@@ -1874,16 +1759,6 @@ namespace App
         internal static int Invoke(Control control) => control.Width;
     }
 
-    internal static class AmberJournal
-    {
-        internal static void Call(Control control, bool visible) => control.Visible = visible;
-    }
-
-    internal static class Holder051
-    {
-        internal static void Invoke(ref System.Drawing.Point point, int x, int y) => point = new System.Drawing.Point(x, y);
-    }
-
     internal static class SingletonHolder020
     {
         internal static Control Invoke(Control.ControlCollection controls, int index) => controls[index];
@@ -1897,11 +1772,6 @@ namespace App
     internal static class ServiceHolder036
     {
         internal static void Apply(Control control, AnchorStyles anchor) => control.Anchor = anchor;
-    }
-
-    internal static class AmberRelay
-    {
-        internal static void Apply(Control control, bool enabled) => control.Enabled = enabled;
     }
 
     internal static class SingletonHolder04
@@ -1924,16 +1794,6 @@ namespace App
         internal static Microsoft.Win32.RegistryKey Call(Microsoft.Win32.RegistryKey key, string name, bool writable) => key.OpenSubKey(name, writable);
     }
 
-
-    internal static class CobaltLedger
-    {
-        internal static DataGridViewCellStyle Invoke(DataGridView grid) => grid.DefaultCellStyle;
-    }
-
-    internal static class CobaltCompass
-    {
-        internal static DialogResult Invoke(Form dialog, IWin32Window owner) => dialog.ShowDialog(owner);
-    }
 
     internal static class Holder115
     {
@@ -2012,11 +1872,6 @@ namespace App
     {
         internal static void Invoke(Control control) => control.Show();
         internal static void Apply(Control control) => control.Show();
-    }
-
-    internal static class Holder070
-    {
-        internal static void Invoke(Control control) => control.BringToFront();
     }
 
     internal static class ServiceHolder020
@@ -2107,11 +1962,6 @@ namespace App
     internal static class ServiceHolder081
     {
         internal static void Invoke() => Application.DoEvents();
-    }
-
-    internal static class ExceptionFormatter
-    {
-        internal static string Describe(Exception exception) => exception.Message;
     }
 
     internal static class ServiceHolder111
@@ -2224,24 +2074,9 @@ namespace App
         internal static string Invoke(ISettings settings) => settings.logPath;
     }
 
-    internal static class Holder077
-    {
-        internal static void Invoke(IExportSettings settings, double offset) => settings.machineDeliveryOffset = offset;
-    }
-
-    internal static class BasaltAnchor
-    {
-        internal static void Invoke(ISettings settings, System.Collections.Generic.List<string> list) => settings.injRefList = list;
-    }
-
     internal static class VelvetWorker
     {
         internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
-    }
-
-    internal static class CedarRelay
-    {
-        internal static void Invoke(PageCache3.DataHandler handler, string data) => handler(data);
     }
 
     internal static class ServiceHolder039
@@ -2278,29 +2113,14 @@ namespace App
         internal static void Raise(OptionsPanel.ActionHandler handler) => handler();
     }
 
-    internal static class InstanceHolder134
-    {
-        internal static void Call(AppController.ResumeHandler handler) => handler();
-    }
-
     internal static class SingletonHolder59
     {
         internal static void Call(AppController.StopHandler handler) => handler();
     }
 
-    internal static class Holder112
-    {
-        internal static void Invoke(SessionModel.MessageHandler handler, string text) => handler(text);
-    }
-
     internal static class InstanceHolder52
     {
         internal static void Apply(AxWMPLib.AxWindowsMediaPlayer player, string url) => player.URL = url;
-    }
-
-    internal static class Holder011
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.gotoNextPage();
     }
 
     internal static class ZephyrHolder
@@ -2338,29 +2158,14 @@ namespace App
         internal static void Raise(PagingControl.CompletedHandler handler) => handler();
     }
 
-    internal static class Holder079
-    {
-        internal static void Raise(OptionsPanel.DataHandler handler, string data) => handler(data);
-    }
-
     internal static class ServiceHolder117
     {
         internal static void Raise(Sequence.DataHandler handler, string data) => handler(data);
     }
 
-    internal static class HavenAnchor
-    {
-        internal static void Call(AppController.StartHandler handler) => handler();
-    }
-
     internal static class InstanceHolder8
     {
         internal static void Call(AppController.PauseHandler handler) => handler();
-    }
-
-    internal static class InstanceHolder102
-    {
-        internal static void Start(Timeline.RunHandler handler) => handler();
     }
 
     internal static class NobleBeacon
@@ -2388,11 +2193,6 @@ namespace App
         internal static void Invoke(string value) => GlobalSettings.LastTestPlan = value;
     }
 
-    internal static class Holder083
-    {
-        internal static void Invoke(string value) => GlobalSettings.OwnersFaxNum = value;
-    }
-
     internal static class YarrowMark
     {
         internal static void Invoke(string value) => GlobalSettings.OwnersTown = value;
@@ -2401,11 +2201,6 @@ namespace App
     internal static class SingletonHolder16
     {
         internal static void Invoke(string value) => GlobalSettings.OwnersPostCode = value;
-    }
-
-    internal static class Holder022
-    {
-        internal static void Invoke(string value) => GlobalSettings.Language = value;
     }
 
     internal static class SingletonHolder135
@@ -2464,11 +2259,6 @@ namespace App
     internal static class ServiceHolder105
     {
         internal static double Invoke(ISettings settings) => settings.machineDeliveryOffset;
-    }
-
-    internal static class Holder023
-    {
-        internal static void Invoke(ISettings settings, Torvomex.Library.CodeGen.specialFuncEnums function) => settings.specialFunction = function;
     }
 
     internal static class ServiceHolder124
@@ -2695,11 +2485,6 @@ namespace App
     internal static class ServiceHolder114 { internal static double Invoke() => AppSettings4.ElectricalDuration.Value; }
 
     // A gauge that the designer sets enabled or not (the binding panel reads bindingGaugeC.Enabled back).
-    internal static class GaleVault
-    {
-        internal static void Apply(Control control, bool value) => control.Enabled = value;
-    }
-
     // A switch of the program that the callers only read (whether the extra header item and image are shown); nothing
     // names the setting it stands for, so it holds what is set.
     internal static class WillowHolder
@@ -2750,11 +2535,6 @@ namespace App
         internal static void Invoke(string path) => AppSettings2.DocumentPath = path;
     }
 
-    internal static class DuskRelay
-    {
-        internal static int Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.zoomWidth;
-    }
-
     internal static class SingletonHolder029
     {
         internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer, int zoom) => viewer.zoom = zoom;
@@ -2773,11 +2553,6 @@ namespace App
     internal static class ZephyrMark
     {
         internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.gotoPrevPage();
-    }
-
-    internal static class Holder062
-    {
-        internal static int Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.currentPage;
     }
 
     internal static class Marker77

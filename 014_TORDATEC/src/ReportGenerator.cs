@@ -72,14 +72,14 @@ namespace App
 			}
 			try
 			{
-				Process process = Holder019.Invoke();
+				Process process = new System.Diagnostics.Process();
 				ProcessStartInfo startInfo = SingletonHolder075.Invoke(Strings.GetString(90469));
 				string arguments = Marker05.Invoke(Strings.GetString(90484), dataFile, Strings.GetString(90501), outputFile);
 				SingletonHolder1072.Call(startInfo, ConstantTable.ValueLookup(102952) != 0);
 				Marker50.Call(startInfo, ConstantTable.ValueLookup(102956) != 0);
 				InstanceHolder116.Call(startInfo, ConstantTable.ValueLookup(102960) != 0);
 				ServiceHolder062.Call(startInfo, arguments);
-				CedarHolder.Call(startInfo, AppSettings.WorkFolder);
+				startInfo.WorkingDirectory = AppSettings.WorkFolder;
 				OpalMark.Call(process, startInfo);
 				SingletonHolder087.Call(process);
 				InstanceHolder115.Call(process);
@@ -112,7 +112,7 @@ namespace App
 				report.Title = ((ChartHost)page).Title;
 				if (!RavenAnchor.Invoke())
 				{
-					report.Title = BasaltFixture.Call(report.Title, (report.Title.Length - ConstantTable.ValueLookup(102976)), Strings.GetString(20615));
+					report.Title = report.Title.Insert((report.Title.Length - ConstantTable.ValueLookup(102976)), Strings.GetString(20615));
 				}
 				report.Remarks = ((ChartHost)page).Remarks;
 				report.Footer = ((ChartHost)page).Footer;

@@ -137,7 +137,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			SableBeacon.Apply(secondButton, Strings.GetString(16286));
 			secondButton.Refreshed += new ImageBox.ClickHandler(optionButton_Clicked);
 			InstanceHolder114.Apply(functionComboBox, SingletonHolder1282.Invoke());
-			AmberCursor.Apply(functionComboBox, (System.Windows.Forms.FlatStyle) ConstantTable.ValueLookup(18308));
+			functionComboBox.FlatStyle = (System.Windows.Forms.FlatStyle) ConstantTable.ValueLookup(18308);
 			InstanceHolder22.Apply(functionComboBox, HollowTicket.Invoke(Strings.GetString(8872), ConstantTable.FloatLookup(18312), (System.Drawing.FontStyle) ConstantTable.ValueLookup(18316), (System.Drawing.GraphicsUnit) ConstantTable.ValueLookup(18320), (byte) ConstantTable.ValueLookup(18324)));
 			SingletonHolder134.Apply(functionComboBox, ServiceHolder100.Invoke());
 			BirchRef.Apply(functionComboBox, ConstantTable.ValueLookup(18328)!=0);

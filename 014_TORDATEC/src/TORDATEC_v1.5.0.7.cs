@@ -151,7 +151,7 @@ namespace App
             helpButton.ShowFocus = ConstantTable.ValueLookup(66116) != 0;
             UmberRelay.Invoke(helpButton, new System.Drawing.Size(ConstantTable.ValueLookup(66120), ConstantTable.ValueLookup(66124)));
             InstanceHolder60.Invoke(helpButton, ConstantTable.ValueLookup(66128));
-            InstanceHolder114.Invoke(logoPicture, DeltaRelay.Call());
+            InstanceHolder114.Invoke(logoPicture, System.Drawing.Color.Transparent);
             RavenJournal.Invoke(logoPicture, (System.Drawing.Image)SingletonHolder123.Invoke(resources, Strings.GetString(23215)));
             QuartzRelay.Invoke(logoPicture, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(66132));
             QuartzCompass.Invoke(logoPicture, new System.Drawing.Point(ConstantTable.ValueLookup(66136), ConstantTable.ValueLookup(66140)));

@@ -238,10 +238,10 @@ namespace App
 			case DeviceController.AlarmKind.AlignSample:
 			{
 				item = Holder080.Call(item, Localizer.Translate(Strings.GetString(22366)));
-				Match match = Holder099.Call(e.Description, Strings.GetString(22409));
+				Match match = System.Text.RegularExpressions.Regex.Match(e.Description, Strings.GetString(22409));
 				if (SingletonHolder102.Invoke(match))
 				{
-					string text = XenonAnchor.Invoke(TidalMark.Invoke(HavenHolder.Invoke(match), ConstantTable.ValueLookup(105828)));
+					string text = XenonAnchor.Invoke(TidalMark.Invoke(match.Groups, ConstantTable.ValueLookup(105828)));
 					text = ServiceHolder137.Invoke(text, new char[1] { (char)ConstantTable.ValueLookup(105840) });
 					text = Marker45.Invoke(text, new char[1] { (char)ConstantTable.ValueLookup(105852) });
 					item = InstanceHolder42.Call(item, Strings.GetString(22183), text);

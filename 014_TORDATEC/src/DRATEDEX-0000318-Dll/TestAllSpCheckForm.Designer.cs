@@ -58,7 +58,7 @@ namespace App {
                 dialog.ShowAll = (ConstantTable.ValueLookup(54328) != 0);
                 SableBeacon.Invoke(dialog, string.Empty);
                 dialog.Ratio = ConstantTable.FloatLookup(54332);
-                System.Windows.Forms.DialogResult dialogResult = CobaltCompass.Invoke(dialog, this.pathBox);
+                System.Windows.Forms.DialogResult dialogResult = dialog.ShowDialog(this.pathBox);
                 if ((((int)(ServiceHolder055.Invoke(dialog))) == ConstantTable.ValueLookup(54336))) {
                     selected = dialog.SelectedPath;
                 }

@@ -443,7 +443,7 @@ namespace App
                         this.secondaryValue = ((IConfigReader)fileReader).GetValue<Measure>(Strings.GetString(64155), new Measure(ConstantTable.LabelLookup(69380), (Measure.AxisKind)ConstantTable.ValueLookup(69388)));
                         string timeKey = Strings.GetString(64176);
                         DateTime now = DateTime.Now;
-                        this.writeTime = Holder063.Invoke(((IConfigReader)fileReader).GetValue<string>(timeKey, SingletonHolder031.Invoke(ref now)));
+                        this.writeTime = DateTime.Parse(((IConfigReader)fileReader).GetValue<string>(timeKey, SingletonHolder031.Invoke(ref now)));
                         int num = ((IConfigWriter)fileReader).GetCount(Strings.GetString(64197));
                         pageValues = new Measure[num];
                         for (int i = ConstantTable.ValueLookup(69392); i < num; i += ConstantTable.ValueLookup(69424))

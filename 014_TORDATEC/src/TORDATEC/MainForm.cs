@@ -244,7 +244,7 @@ namespace App
 			this.captionLabel1 = HollowCursor.Call();
 			this.headerLabel = HollowCursor.Call();
 			this.captionLabel2 = HollowCursor.Call();
-			this.summaryTable = EmberSession.Call();
+			this.summaryTable = new TableLayoutPanel();
 			this.totalLabel = HollowCursor.Call();
 			this.captionLabel3 = HollowCursor.Call();
 			this.secondResultLabel = HollowCursor.Call();
@@ -376,7 +376,7 @@ namespace App
 			this.barGraph.ShowValues = (ConstantTable.ValueLookup(9248) != 0);
 			this.barGraph.Divisions = (uint)ConstantTable.ValueLookup(9252);
 			this.barGraph.SelectedBar = null;
-			this.barGraph.GridColor = Holder074.Call();
+			this.barGraph.GridColor = System.Drawing.Color.LightGray;
 			this.barGraph.Precision = (uint)ConstantTable.ValueLookup(9256);
 			this.barGraph.Threshold = ConstantTable.LabelLookup(9260);
 			this.barGraph.ShowThreshold = (ConstantTable.ValueLookup(9268) != 0);

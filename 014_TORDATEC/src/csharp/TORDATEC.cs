@@ -42,7 +42,7 @@ namespace App
 			IsSecure = ConstantTable.ValueLookup(87372) != 0;
 			codeReader = new IOwnerWindow();
 			Rectangle bounds = SingletonHolder073.Invoke(ServiceHolder144.Call());
-			IvoryDispatch.Call(ref layoutOrigin, Holder075.Call(ref bounds) / ConstantTable.ValueLookup(87376));
+			IvoryDispatch.Call(ref layoutOrigin, bounds.Width / ConstantTable.ValueLookup(87376));
 			XenonHolder.Call(ref layoutOrigin, SingletonHolder98.Call(ref bounds) / ConstantTable.ValueLookup(87380));
 		}
 
@@ -214,7 +214,7 @@ namespace App
 			Marker39.Invoke(target, Marker29.Invoke(source));
 			SingletonHolder089.Invoke(target, Holder073.Invoke(source));
 			ServiceHolder044.Invoke(target, SingletonHolder1242.Invoke(source));
-			Holder077.Invoke(target, ServiceHolder105.Invoke(source));
+			target.machineDeliveryOffset = ServiceHolder105.Invoke(source);
 			ServiceHolder122.Invoke(target, LumenSession.Invoke(source));
 		}
 
@@ -238,7 +238,7 @@ namespace App
 			cells[(int)index].primaryLabel.Status = (Alignment)ConstantTable.ValueLookup(86824);
 			settings = new PrintSettings();
 			settings.Values = new double[slotCount];
-			BasaltAnchor.Invoke(settings, SingletonHolder1302.Call());
+			settings.injRefList = SingletonHolder1302.Call();
 			CobaltEmitter.Invoke(settings, (char)ConstantTable.ValueLookup(86828));
 			for (int valueIndex = ConstantTable.ValueLookup(86832); valueIndex < slotCount; valueIndex += ConstantTable.ValueLookup(86844))
 			{
@@ -246,7 +246,7 @@ namespace App
 			}
 			JadeOutbox.Invoke(settings, ConstantTable.LabelLookup(86848));
 			SingletonHolder019.Invoke(settings, ConstantTable.ValueLookup(86856) != 0);
-			Holder023.Invoke(settings, specialFunction);
+			settings.specialFunction = specialFunction;
 			ResetCellText(index);
 			cells[(int)index].startValue.Value = ConstantTable.LabelLookup(86860);
 			cells[(int)index].endValue.Value = ConstantTable.LabelLookup(86868);
@@ -451,7 +451,7 @@ namespace App
 					((IPlotSink)log).AddLine(InstanceHolder146.Call(Strings.GetString(80531), SingletonHolder085.Invoke(Marker29.Invoke(settings))));
 					for (int line = ConstantTable.ValueLookup(87152); line < SingletonHolder085.Invoke(Marker29.Invoke(settings)); line += ConstantTable.ValueLookup(87156))
 					{
-						((IPlotSink)log).AddLine(ServiceHolder027.Call(Strings.GetString(80566), line, DeltaRef.Invoke(Marker29.Invoke(settings), line)));
+						((IPlotSink)log).AddLine(ServiceHolder027.Call(Strings.GetString(80566), line, Marker29.Invoke(settings)[line]));
 					}
 					((IPlotSink)log).Flush();
 				}

@@ -21,7 +21,7 @@ namespace App {
                         DeltaHolder.Invoke(syncRoot, ref lockTaken);
                         if (instance == null) {
                             instance = new ViewState2();
-                            commandCode = FrostTicket.Invoke((FeedbackCommands.FeedbackCmdID)ConstantTable.ValueLookup(106864));
+                            commandCode = Convert.ToUInt32((FeedbackCommands.FeedbackCmdID)ConstantTable.ValueLookup(106864));
                             snapshot.Date = new DateTime(ConstantTable.ValueLookup(106868), ConstantTable.ValueLookup(106872), ConstantTable.ValueLookup(106876));
                         }
                     } finally {

@@ -20,7 +20,7 @@ namespace App
 
 		private void ApplyViewerSetting()
 		{
-			SingletonHolder029.Apply( axXpdfViewer1, DuskRelay.Apply( axXpdfViewer1 ) );
+			SingletonHolder029.Apply( axXpdfViewer1, axXpdfViewer1.zoomWidth );
 		}
 
 		private void PdfViewerForm_Load( object sender, EventArgs e )
@@ -61,7 +61,7 @@ namespace App
 		private void OnNextButton()
 		{
 			SetState( 67692, 67696 );
-			Holder011.Apply( axXpdfViewer1 );
+			axXpdfViewer1.gotoNextPage();
 			RefreshButtons();
 		}
 
@@ -102,7 +102,7 @@ namespace App
 			try
 			{
 				int pageCount = ZephyrHolder.Apply( axXpdfViewer1 );
-				int currentPage = Holder062.Apply( axXpdfViewer1 );
+				int currentPage = axXpdfViewer1.currentPage;
 				if( currentPage == ConstantTable.ValueLookup( 67740 ) && pageCount == ConstantTable.ValueLookup( 67744 ) )
 				{
 					SetState( 67748, 67752 );

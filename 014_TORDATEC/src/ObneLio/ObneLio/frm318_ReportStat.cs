@@ -77,7 +77,7 @@ namespace App
 				exportRequest.ReportName = this.fileList.Text;
 				if (!NovaMark.Invoke(exportRequest.InitialDirectory))
 				{
-					DirectoryInfo directoryInfo = Holder014.Invoke(exportRequest.InitialDirectory);
+					DirectoryInfo directoryInfo = System.IO.Directory.CreateDirectory(exportRequest.InitialDirectory);
 				}
 				ServiceHolder110.Call(exportRequest);
 				DialogResult dialogResult = ServiceHolder004.Call(exportRequest);

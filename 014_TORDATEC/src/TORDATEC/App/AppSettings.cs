@@ -550,7 +550,7 @@ namespace App
             dataFileDirectory = SettingsReader.Read<string>(Strings.GetString(70948), Strings.GetString(70981));
             driveDataFileDirectory = SettingsReader.Read<string>(Strings.GetString(71032), Strings.GetString(71059));
             dataRootDirectory = SettingsReader.Read<string>(Strings.GetString(71112), Strings.GetString(71127));
-            doneFilesPath = SettingsReader.Read<string>(Strings.GetString(71194), AmberHolder.Combine(rootDirectory, Strings.GetString(71217), Strings.GetString(71238)));
+            doneFilesPath = SettingsReader.Read<string>(Strings.GetString(71194), System.IO.Path.Combine(rootDirectory, Strings.GetString(71217), Strings.GetString(71238)));
             dataFileRoot = SettingsReader.Read<string>(Strings.GetString(71267), Strings.GetString(71290));
             settingFileName = SettingsReader.Read<string>(Strings.GetString(71381), Strings.GetString(71381));
             productSettingPath = SettingsReader.Read<string>(Strings.GetString(71410), SingletonHolder096.Combine(productDirectory, settingFileName));

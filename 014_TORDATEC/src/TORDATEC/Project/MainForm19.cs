@@ -62,7 +62,7 @@ namespace App
             this.LoadSettings();
             this.ShowValues();
             this.UpdateVisibility();
-            Holder070.Invoke(this.cleanIcon);
+            this.cleanIcon.BringToFront();
         }
 
         private void OnInfoClicked()

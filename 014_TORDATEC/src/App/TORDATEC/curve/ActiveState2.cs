@@ -11,7 +11,7 @@ namespace App {
 
             Machine.hasInput = ConstantTable.ValueLookup(97748) != 0;
 
-            InstanceHolder102.Start(Machine.runHandler);
+            Machine.runHandler();
 
         }
 

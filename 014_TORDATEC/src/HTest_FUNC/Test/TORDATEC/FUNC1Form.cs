@@ -62,7 +62,7 @@ namespace App
             int index = ConstantTable.ValueLookup(63872);
             while (index < ServiceHolder140.Invoke(NobleMarker.Invoke(Panel2)))
             {
-                pageNames[index] = Holder029.Invoke(SingletonHolder020.Invoke(NobleMarker.Invoke(Panel2), index));
+                pageNames[index] = SingletonHolder020.Invoke(NobleMarker.Invoke(Panel2), index).Name;
                 index += ConstantTable.ValueLookup(63876);
             }
             pageSwitcher = new AuditLog(Panel2);

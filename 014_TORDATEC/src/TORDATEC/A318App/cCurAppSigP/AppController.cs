@@ -136,12 +136,12 @@ namespace App
                 ((ICache<AxisKind>)this.axisCache).Add(AppHost.Instance.Commands.Axes.Current);
                 if ((FeatureState.Instance.IsAqua || (FeatureGate.Instance.IsOpen || (FeatureState.Instance.IsSapphire == false))))
                 {
-                    InstanceHolder134.Call(this.Resumed);
+                    this.Resumed();
                 }
                 if (FeatureState.Instance.IsBeige)
                 {
                     FeedbackController2.Instance.QueryCommand();
-                    HavenAnchor.Call(this.Started);
+                    this.Started();
                 }
                 if (FeatureState.Instance.IsRuby)
                 {

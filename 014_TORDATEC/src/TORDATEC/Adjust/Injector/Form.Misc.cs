@@ -203,7 +203,7 @@ namespace App
             SingletonHolder1452.Apply(this.mediaPlayer);
             SingletonHolder1452.Apply(this.pictureBox);
             SingletonHolder1202.Invoke(this);
-            AmberRelay.Apply(this.mediaPlayer, ConstantTable.ValueLookup(41944) != 0);
+            this.mediaPlayer.Enabled = ConstantTable.ValueLookup(41944) != 0;
             QuartzCompass.Apply(this.mediaPlayer, new System.Drawing.Point(ConstantTable.ValueLookup(41948), ConstantTable.ValueLookup(41952)));
             EmberEmitter.Apply(this.mediaPlayer, Strings.GetString(33255));
             SingletonHolder139.Apply(this.mediaPlayer, (System.Windows.Forms.AxHost.State)SingletonHolder123.Apply(resources, Strings.GetString(33278)));

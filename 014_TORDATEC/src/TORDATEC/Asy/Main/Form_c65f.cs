@@ -28,8 +28,8 @@ namespace App
             this.contextMenu.IsEngaged = StoreRefresher.CookieStore.Enabled;
             this.contextMenu.QueryText = this.document == null ? string.Empty : Localizer.Translate(this.document.Title);
             Point ca = new Point();
-            Holder051.Invoke(ref ca, ConstantTable.ValueLookup(79864), ConstantTable.ValueLookup(79868));
-            Holder057.Apply(this.pager, ca);
+            ca = new System.Drawing.Point(ConstantTable.ValueLookup(79864), ConstantTable.ValueLookup(79868));
+            this.pager.Location = ca;
             XenonHolder.Invoke(ref ca, ServiceHolder054.Invoke(ref ca) - ConstantTable.ValueLookup(79872));
             this.contextMenu.ShowContextMenuAt(this, c, new Point(ConstantTable.ValueLookup(79876), ConstantTable.ValueLookup(79880)));
         }

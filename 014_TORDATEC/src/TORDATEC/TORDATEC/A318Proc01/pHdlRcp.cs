@@ -100,7 +100,7 @@ namespace App
                         {
                             SingletonHolder1312.Run(this._oPrcHdl);
                         }
-                        Holder024.Run(this._oPrcHdl);
+                        this._oPrcHdl.Close();
                     }
                 }
                 catch (Exception exception)
@@ -112,7 +112,7 @@ namespace App
                     strArray2[ConstantTable.ValueLookup(67996)] = Strings.GetString(22183);
                     strArray2[ConstantTable.ValueLookup(68000)] = this._rcpChgFnStr;
                     strArray2[ConstantTable.ValueLookup(68004)] = Strings.GetString(22183);
-                    strArray2[ConstantTable.ValueLookup(68008)] = ExceptionFormatter.Describe(exception);
+                    strArray2[ConstantTable.ValueLookup(68008)] = exception.Message;
                     strArray2[ConstantTable.ValueLookup(68012)] = Strings.GetString(62458);
                     strArray2[ConstantTable.ValueLookup(68016)] = SingletonHolder046.Invoke(ref flag2);
                     ActionEventArgs m = new ActionEventArgs(DuskMarker.Invoke(strArray2), Localizer.Translate(Strings.GetString(62287)), (ActionEventArgs.ActionRequest) null, (ActionEventArgs.ActionKind) ConstantTable.ValueLookup(68020), (ActionEventArgs.ActionStatus) ConstantTable.ValueLookup(68024));

@@ -256,7 +256,7 @@ namespace App
             this.Label = Strings.GetString(78186);
             this.Context = state;
             this.Context.isReady = (ConstantTable.ValueLookup(86060) != 0);
-            HollowWorker.Raise(this.Context.changedHandler);
+            this.Context.changedHandler.DynamicInvoke();
         }
 
         public override ScanState Begin()

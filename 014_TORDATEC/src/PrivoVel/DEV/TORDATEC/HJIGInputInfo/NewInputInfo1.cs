@@ -54,7 +54,7 @@ namespace App
                 LumenCompass.Call(PewterVault.Call(modeComboBox), calcEngine.Messages[i]);
                 if (Holder088.Invoke(calcEngine.InputMode) == i)
                 {
-                    Holder104.Call(modeComboBox, i);
+                    modeComboBox.SelectedIndex = i;
                 }
             }
         }

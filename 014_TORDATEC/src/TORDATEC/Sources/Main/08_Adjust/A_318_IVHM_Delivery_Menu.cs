@@ -39,7 +39,7 @@ namespace App {
 
                 BCPsList.Rows.Clear();
                 ServiceHolder094.Invoke(BCPsList);
-                CobaltLedger.Invoke(BCPsList).WrapMode = (DataGridViewTriState)ConstantTable.ValueLookup(69992);
+                BCPsList.DefaultCellStyle.WrapMode = (DataGridViewTriState)ConstantTable.ValueLookup(69992);
                 PewterDispatch.Invoke(BCPsList).BackColor = SingletonHolder1282.Invoke();
                 PewterDispatch.Invoke(BCPsList).ForeColor = SingletonHolder81.Invoke();
                 PewterDispatch.Invoke(BCPsList).Font = new Font(Strings.GetString(27317), ConstantTable.FloatLookup(69996));
@@ -202,7 +202,7 @@ namespace App {
                 }
                 ServiceHolder025.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70204)].Cells[ConstantTable.ValueLookup(70208)].Value.ToString());
                 SingletonHolder063.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70212)].Cells[ConstantTable.ValueLookup(70216)].Value.ToString());
-                Holder083.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70220)].Cells[ConstantTable.ValueLookup(70224)].Value.ToString());
+                GlobalSettings.OwnersFaxNum = BCPsList.Rows[ConstantTable.ValueLookup(70220)].Cells[ConstantTable.ValueLookup(70224)].Value.ToString();
                 SingletonHolder05.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70228)].Cells[ConstantTable.ValueLookup(70232)].Value.ToString());
                 SingletonHolder95.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70236)].Cells[ConstantTable.ValueLookup(70240)].Value.ToString());
                 InstanceHolder69.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70244)].Cells[ConstantTable.ValueLookup(70248)].Value.ToString());
@@ -237,7 +237,7 @@ namespace App {
 
         private void ApplyLanguage()
         {
-            Holder022.Invoke(Localizer.GetLanguageCode(ZenithCompass.Invoke(languageBox)));
+            GlobalSettings.Language = Localizer.GetLanguageCode(ZenithCompass.Invoke(languageBox));
         }
 
         private void FillLanguages()

@@ -242,7 +242,7 @@ namespace App
             UmberMark.Call(axAcroPDF1, ConstantTable.ValueLookup(71664));
             ServiceHolder102.Call(axAcroPDF1, ConstantTable.ValueLookup(71668));
             axAcroPDF1.Size = new Size(Width - ConstantTable.ValueLookup(71672), Height - ConstantTable.ValueLookup(71676));
-            AmberJournal.Call(axAcroPDF1, ConstantTable.ValueLookup(71680) != 0);
+            axAcroPDF1.Visible = ConstantTable.ValueLookup(71680) != 0;
         }
 
         protected override void Dispose(bool disposing)

@@ -9,7 +9,7 @@ namespace App
             ParserState.LogTransition(Context, Caption);
             Context.isLoaded = ConstantTable.ValueLookup(101848) != 0;
             Context.caption = "";
-            HollowEmitter.Raise(Context.refreshHandler);
+            Context.refreshHandler.DynamicInvoke();
         }
 
         public override ParserState Open()

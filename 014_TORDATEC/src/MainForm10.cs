@@ -83,10 +83,10 @@ namespace App {
             resetButton.Limits = new Range<double>(InstanceHolder142.Get(AmberAnchor2.Get().Lower.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78816))), InstanceHolder142.Get(AmberAnchor2.Get().Upper.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78820))));
             activeIcon.Images = IconStyle.Default;
             activeIcon.Toggled += new System.EventHandler(OnLoad);
-            ServiceHolder102.Invoke(activeIcon, InstanceHolder77.Invoke(resetButton));
-            UmberMark.Invoke(activeIcon, KestrelFixture.Invoke(resetButton));
-            SingletonHolder004.Invoke(activeIcon, ServiceHolder006.Invoke(resetButton));
-            LumenRef.Invoke(activeIcon, ServiceHolder026.Invoke(resetButton));
+            ServiceHolder102.Invoke(activeIcon, resetButton.Top);
+            UmberMark.Invoke(activeIcon, resetButton.Top);
+            SingletonHolder004.Invoke(activeIcon, resetButton.Width);
+            activeIcon.Height = ServiceHolder026.Invoke(resetButton);
             activeIcon.IconName = App.Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78824));
             string activeName = activeIcon.IconName;
             MenuPanel activePanel = activeIcon;

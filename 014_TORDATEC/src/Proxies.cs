@@ -8,24 +8,9 @@ namespace App
     using System.Windows.Forms;
     using System.Drawing;
 
-    internal static class Marker15
-    {
-        internal static void Invoke() => Application.EnableVisualStyles();
-    }
-
     internal static class SingletonHolder1382
     {
         internal static void Invoke(bool useCompatibleTextRendering) => Application.SetCompatibleTextRenderingDefault(useCompatibleTextRendering);
-    }
-
-    internal static class ServiceHolder069
-    {
-        internal static Mutex Invoke(bool initiallyOwned, string name, out bool createdNew) => new Mutex(initiallyOwned, name, out createdNew);
-    }
-
-    internal static class InstanceHolder91
-    {
-        internal static void Invoke(Form mainForm) => Application.Run(mainForm);
     }
 
     internal static class XenonRelay
@@ -232,16 +217,6 @@ namespace App
         internal static T Invoke<T>(System.Collections.Generic.List<T> list, int index) => list[index];
     }
 
-    internal static class InstanceHolder16
-    {
-        internal static void Invoke(ComboBox comboBox, bool value) => comboBox.IntegralHeight = value;
-    }
-
-
-    internal static class InstanceHolder53
-    {
-        internal static bool Invoke(string text, string value) => text.StartsWith(value);
-    }
 
 
     internal static class InstanceHolder94
@@ -249,11 +224,6 @@ namespace App
         internal static string Compose(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
         internal static string Format(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
         internal static string Invoke(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
-    }
-
-    internal static class LumenMark
-    {
-        internal static void Invoke(Form form, FormClosingEventHandler handler) => form.FormClosing += handler;
     }
 
     internal static class MapleRelay
@@ -279,20 +249,10 @@ namespace App
         internal static string Pack(string str0, string str1, string str2, string str3) => string.Concat(str0, str1, str2, str3);
     }
 
-    internal static class Marker09
-    {
-        internal static int Invoke(ref DateTime value) => value.Year;
-    }
-
     internal static class Marker13
     {
         internal static DateTime Call() => DateTime.Now;
         internal static DateTime Invoke() => DateTime.Now;
-    }
-
-    internal static class Marker16
-    {
-        internal static void Invoke(TableLayoutPanel panel, int value) => panel.RowCount = value;
     }
 
     internal static class Marker24
@@ -309,11 +269,6 @@ namespace App
         internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Padding value) => control.Margin = value;
     }
 
-    internal static class Marker36
-    {
-        internal static string Invoke(ref DateTime value) => value.ToString();
-    }
-
     internal static class Marker50
     {
         internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, bool value) => startInfo.CreateNoWindow = value;
@@ -323,11 +278,6 @@ namespace App
     internal static class Marker57
     {
         internal static string Invoke(string text) => text.Trim();
-    }
-
-    internal static class Marker58
-    {
-        internal static void Apply(Control control) => control.Show();
     }
 
     internal static class Marker71
@@ -344,11 +294,6 @@ namespace App
     internal static class NovaAnchor
     {
         internal static string Invoke(decimal value) => value.ToString();
-    }
-
-    internal static class NovaMark
-    {
-        internal static bool Invoke(string path) => System.IO.Directory.Exists(path);
     }
 
     internal static class PewterFixture
@@ -410,11 +355,6 @@ namespace App
         internal static void Run(Control control, string value) => control.Text = value;
     }
 
-    internal static class ServiceHolder018
-    {
-        internal static string Invoke() => System.IO.Path.GetRandomFileName();
-    }
-
     internal static class ServiceHolder033
     {
         internal static int Count<T>(System.Collections.Generic.List<T> list) => list.Count;
@@ -472,11 +412,6 @@ namespace App
     internal static class ServiceHolder094
     {
         internal static void Invoke(Control control) => control.Refresh();
-    }
-
-    internal static class ServiceHolder097
-    {
-        internal static int Call(string text, char[] anyOf) => text.IndexOfAny(anyOf);
     }
 
     internal static class ServiceHolder100
@@ -1136,24 +1071,9 @@ namespace App
         internal static void Apply(ListView listView, EventHandler handler) => listView.SelectedIndexChanged += handler;
     }
 
-    internal static class OpalMark
-    {
-        internal static void Call(System.Diagnostics.Process process, System.Diagnostics.ProcessStartInfo startInfo) => process.StartInfo = startInfo;
-    }
-
     internal static class SingletonHolder17
     {
         internal static string Invoke(string path) => System.IO.Path.GetDirectoryName(path);
-    }
-
-    internal static class MapleTicket
-    {
-        internal static bool Invoke(WaitCallback callback, object state) => ThreadPool.QueueUserWorkItem(callback, state);
-    }
-
-    internal static class LumenKernel
-    {
-        internal static DateTime Invoke(string path) => System.IO.File.GetLastWriteTime(path);
     }
 
     internal static class SingletonHolder013
@@ -1196,11 +1116,6 @@ namespace App
         internal static int Invoke(Control.ControlCollection controls) => controls.Count;
     }
 
-    internal static class KestrelFixture
-    {
-        internal static int Invoke(Control control) => control.Top;
-    }
-
     internal static class SingletonHolder004
     {
         internal static void Invoke(Control control, int width) => control.Width = width;
@@ -1212,21 +1127,6 @@ namespace App
         internal static int Call(Control control) => control.Height;
     }
 
-    internal static class ServiceHolder120
-    {
-        internal static void Invoke(Control control, bool tabStop) => control.TabStop = tabStop;
-    }
-
-    internal static class ServiceHolder133
-    {
-        internal static ListViewItem Call(ListView listView) => listView.FocusedItem;
-    }
-
-    internal static class ServiceHolder054
-    {
-        internal static int Invoke(ref System.Drawing.Point point) => point.Y;
-    }
-
     internal static class InstanceHolder131
     {
         internal static decimal Invoke(int value) => new decimal(value);
@@ -1235,11 +1135,6 @@ namespace App
     internal static class SingletonHolder052
     {
         internal static bool Invoke(DateTime a, DateTime b) => a > b;
-    }
-
-    internal static class ServiceHolder091
-    {
-        internal static bool Invoke(EventWaitHandle handle) => handle.Set();
     }
 
     internal static class SingletonHolder1322
@@ -1302,25 +1197,10 @@ namespace App
         internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.ControlText;
     }
 
-    internal static class ServiceHolder016
-    {
-        internal static System.Drawing.Color Call() => System.Drawing.Color.Gray;
-    }
-
-    internal static class Marker48
-    {
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Blue;
-    }
-
     internal static class InstanceHolder74
     {
         internal static System.Drawing.Color GetValue() => System.Drawing.SystemColors.Window;
         internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.Window;
-    }
-
-    internal static class IvoryFixture
-    {
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Red;
     }
 
     internal static class TimberAnchor
@@ -1655,11 +1535,6 @@ namespace App
         internal static void Call(ref System.Drawing.Point point, int y) => point.Y = y;
     }
 
-    internal static class IvoryDispatch
-    {
-        internal static void Call(ref System.Drawing.Point point, int x) => point.X = x;
-    }
-
     internal static class Holder125
     {
         internal static double Abs(double value) => Math.Abs(value);
@@ -1685,21 +1560,6 @@ namespace App
     internal static class TidalMark
     {
         internal static System.Text.RegularExpressions.Group Invoke(System.Text.RegularExpressions.GroupCollection groups, int index) => groups[index];
-    }
-
-    internal static class PineHolder
-    {
-        internal static string Invoke(string text, int startIndex, int length) => text.Substring(startIndex, length);
-    }
-
-    internal static class ServiceHolder137
-    {
-        internal static string Invoke(string text, char[] trimChars) => text.TrimStart(trimChars);
-    }
-
-    internal static class Marker45
-    {
-        internal static string Invoke(string text, char[] trimChars) => text.TrimEnd(trimChars);
     }
 
     internal static class SingletonHolder1222
@@ -1749,16 +1609,6 @@ namespace App
         internal static void Call(Control control, int top) => control.Top = top;
     }
 
-    internal static class InstanceHolder77
-    {
-        internal static int Invoke(Control control) => control.Top;
-    }
-
-    internal static class ServiceHolder006
-    {
-        internal static int Invoke(Control control) => control.Width;
-    }
-
     internal static class SingletonHolder020
     {
         internal static Control Invoke(Control.ControlCollection controls, int index) => controls[index];
@@ -1769,40 +1619,15 @@ namespace App
         internal static Screen Call() => Screen.PrimaryScreen;
     }
 
-    internal static class ServiceHolder036
-    {
-        internal static void Apply(Control control, AnchorStyles anchor) => control.Anchor = anchor;
-    }
-
     internal static class SingletonHolder04
     {
         internal static void Apply(PictureBox pictureBox, string imageLocation) => pictureBox.ImageLocation = imageLocation;
-    }
-
-    internal static class Marker46
-    {
-        internal static bool Call(CheckBox checkBox) => checkBox.Checked;
-    }
-
-    internal static class MapleRelay2
-    {
-        internal static bool Invoke(Type enumType, object value) => Enum.IsDefined(enumType, value);
-    }
-
-    internal static class MapleLedger
-    {
-        internal static Microsoft.Win32.RegistryKey Call(Microsoft.Win32.RegistryKey key, string name, bool writable) => key.OpenSubKey(name, writable);
     }
 
 
     internal static class Holder115
     {
         internal static void Invoke(Form form, bool topMost) => form.TopMost = topMost;
-    }
-
-    internal static class ServiceHolder086
-    {
-        internal static void Run(System.Diagnostics.ProcessStartInfo startInfo, string fileName) => startInfo.FileName = fileName;
     }
 
     internal static class SingletonHolder022
@@ -1959,11 +1784,6 @@ namespace App
         internal static void Invoke() => GC.Collect();
     }
 
-    internal static class ServiceHolder081
-    {
-        internal static void Invoke() => Application.DoEvents();
-    }
-
     internal static class ServiceHolder111
     {
         internal static void Invoke<T>(System.Collections.Generic.ICollection<T> collection, T item) => collection.Add(item);
@@ -2004,10 +1824,6 @@ namespace App
     // ---- end of leftovers 2 (w4b2) ----
 
     // ---- w5b ----
-    internal static class LumenRef
-    {
-        internal static void Invoke(Control control, int height) => control.Height = height;
-    }
     // ---- end of w5b ----
 
     // ---- the proxies that call the program's own members (their signatures name 014 types) ----
@@ -2022,29 +1838,14 @@ namespace App
         internal static char Invoke(ISettings settings) => settings.ISACode;
     }
 
-    internal static class JadeOutbox
-    {
-        internal static void Invoke(ISettings settings, double value) => settings.machineDeliveryOffset = value;
-    }
-
     internal static class Marker29
     {
         internal static System.Collections.Generic.List<string> Invoke(ISettings settings) => settings.injRefList;
     }
 
-    internal static class Marker39
-    {
-        internal static void Invoke(IExportSettings settings, System.Collections.Generic.List<string> value) => settings.injRefList = value;
-    }
-
     internal static class SingletonHolder019
     {
         internal static void Invoke(ISettings settings, bool value) => settings.useOffsetDelivery = value;
-    }
-
-    internal static class Marker56
-    {
-        internal static AxWMPLib.AxWindowsMediaPlayer Invoke() => new AxWMPLib.AxWindowsMediaPlayer();
     }
 
     internal static class SingletonHolder045
@@ -2079,11 +1880,6 @@ namespace App
         internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
     }
 
-    internal static class ServiceHolder039
-    {
-        internal static void Relay(SignalChannel.StateChangedHandler handler) => handler();
-    }
-
     internal static class SingletonHolder037
     {
         internal static void Invoke(DeviceChannel.DataHandler handler, string text) => handler(text);
@@ -2097,17 +1893,6 @@ namespace App
         internal static void Log(SessionState3.MessageHandler handler, string text) => handler(text);
     }
 
-    internal static class ServiceHolder104
-    {
-        internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
-        internal static void Invoke(ChartSeries.RefreshCallback handler) => handler();
-    }
-
-    internal static class Marker32
-    {
-        internal static void Raise(SessionModel.ResetHandler handler) => handler();
-    }
-
     internal static class SingletonHolder50
     {
         internal static void Raise(OptionsPanel.ActionHandler handler) => handler();
@@ -2116,11 +1901,6 @@ namespace App
     internal static class SingletonHolder59
     {
         internal static void Call(AppController.StopHandler handler) => handler();
-    }
-
-    internal static class InstanceHolder52
-    {
-        internal static void Apply(AxWMPLib.AxWindowsMediaPlayer player, string url) => player.URL = url;
     }
 
     internal static class ZephyrHolder
@@ -2156,26 +1936,6 @@ namespace App
     internal static class SingletonHolder042
     {
         internal static void Raise(PagingControl.CompletedHandler handler) => handler();
-    }
-
-    internal static class ServiceHolder117
-    {
-        internal static void Raise(Sequence.DataHandler handler, string data) => handler(data);
-    }
-
-    internal static class InstanceHolder8
-    {
-        internal static void Call(AppController.PauseHandler handler) => handler();
-    }
-
-    internal static class NobleBeacon
-    {
-        internal static void Notify(PageCache4.RefreshHandler handler) => handler();
-    }
-
-    internal static class ServiceHolder003
-    {
-        internal static void Invoke(System.Collections.Generic.List<Timeline.Frame> frames, Timeline.Frame frame) => frames.Add(frame);
     }
 
     internal static class TextStyle
@@ -2553,16 +2313,6 @@ namespace App
     internal static class ZephyrMark
     {
         internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.gotoPrevPage();
-    }
-
-    internal static class Marker77
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.zoomOut();
-    }
-
-    internal static class InstanceHolder34
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.zoomIn();
     }
 
     internal static class SingletonHolder1142

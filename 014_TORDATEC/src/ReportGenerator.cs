@@ -80,7 +80,7 @@ namespace App
 				InstanceHolder116.Call(startInfo, ConstantTable.ValueLookup(102960) != 0);
 				ServiceHolder062.Call(startInfo, arguments);
 				startInfo.WorkingDirectory = AppSettings.WorkFolder;
-				OpalMark.Call(process, startInfo);
+				process.StartInfo = startInfo;
 				SingletonHolder087.Call(process);
 				InstanceHolder115.Call(process);
 			}
@@ -105,7 +105,7 @@ namespace App
 			PageView page = new PageView(path, pageIndex);
 			if (((ChartHost)page).Load())
 			{
-				reportFile = MapleJournal.Invoke(SingletonHolder096.Invoke(SingletonHolder17.Invoke(path), ServiceHolder018.Invoke()), Strings.GetString(90599));
+				reportFile = MapleJournal.Invoke(SingletonHolder096.Invoke(SingletonHolder17.Invoke(path), System.IO.Path.GetRandomFileName()), Strings.GetString(90599));
 				ChartHost report = new ChartHost(reportFile, (ReportOptions)EntryRegistry.Initialize());
 				report.IsDerived = ConstantTable.ValueLookup(102972) != 0;
 				report.CreatedAt = ((ChartHost)page).CreatedAt;
@@ -170,7 +170,7 @@ namespace App
 			if (UmberBeacon.Invoke(this.stamp))
 			{
 				DateTime now = Marker13.Invoke();
-				this.stamp = Marker09.Invoke(ref now).ToString();
+				this.stamp = now.Year.ToString();
 				this.stamp = Holder080.Invoke(this.stamp, Strings.GetString(90606));
 				this.stamp = Holder080.Invoke(this.stamp, Strings.GetString(90619));
 				string prefix = this.stamp;

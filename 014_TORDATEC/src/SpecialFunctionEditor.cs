@@ -62,7 +62,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 
 		private void functionComboBox_SelectedIndexChanged(object sender, System.EventArgs e) {
 			if(EmberCompass.Invoke(this)) {
-				if(MapleRelay2.Invoke(ServiceHolder131.Invoke(typeof(Torvomex.Library.CodeGen.specialFuncEnums).TypeHandle), (object)Holder109.Apply(functionComboBox))) {
+				if(Enum.IsDefined(ServiceHolder131.Invoke(typeof(Torvomex.Library.CodeGen.specialFuncEnums).TypeHandle), (object)Holder109.Apply(functionComboBox))) {
 					item.CurrentSpecialFunction=(Torvomex.Library.CodeGen.specialFuncEnums) Holder109.Apply(functionComboBox);
 					AppSettings2.Modified=ConstantTable.ValueLookup(18144)!=0;
 				}

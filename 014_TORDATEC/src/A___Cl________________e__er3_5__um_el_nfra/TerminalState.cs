@@ -31,7 +31,7 @@ namespace App
 			
 			#region タクト信号出力:OFF
 
-			ServiceHolder104.Invoke(Context.Refresher);
+			Context.Refresher();
 
             #endregion
 

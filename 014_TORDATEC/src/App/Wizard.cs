@@ -242,8 +242,8 @@ namespace App
 				if (SingletonHolder102.Invoke(match))
 				{
 					string text = XenonAnchor.Invoke(TidalMark.Invoke(match.Groups, ConstantTable.ValueLookup(105828)));
-					text = ServiceHolder137.Invoke(text, new char[1] { (char)ConstantTable.ValueLookup(105840) });
-					text = Marker45.Invoke(text, new char[1] { (char)ConstantTable.ValueLookup(105852) });
+					text = text.TrimStart(new char[1] { (char)ConstantTable.ValueLookup(105840) });
+					text = text.TrimEnd(new char[1] { (char)ConstantTable.ValueLookup(105852) });
 					item = InstanceHolder42.Call(item, Strings.GetString(22183), text);
 				}
 				break;

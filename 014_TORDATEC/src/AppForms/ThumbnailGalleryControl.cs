@@ -122,7 +122,7 @@ namespace App
         private void OnInsertClick(object sender, EventArgs e)
         {
             Timeline.Frame added = new Timeline.Frame((uint)ConstantTable.ValueLookup(15460));
-            ServiceHolder003.Invoke(timeline.Frames, added);
+            timeline.Frames.Add(added);
             if (selectedIndex < 0)
             {
                 selectedIndex = 0;

@@ -8,7 +8,7 @@ namespace App
 			this.Context = c;
 			StateBase.WriteFault(this.Context, this.Label);
 			this.Context.IsDirty = (ConstantTable.ValueLookup(88356) != 0);
-			NobleBeacon.Notify(this.Context.RefreshCallback);
+			this.Context.RefreshCallback();
 		}
 
 		public override StateBase GetCurrent()

@@ -44,7 +44,7 @@ namespace App {
             zoomMode = (AppSettings2.ZoomMode)ConstantTable.ValueLookup(77788);
             System.Drawing.Color[] d = new System.Drawing.Color[ConstantTable.ValueLookup(77792)];
             d[ConstantTable.ValueLookup(77796)] = HavenRef.Invoke(ConstantTable.ValueLookup(77800), ConstantTable.ValueLookup(77804), ConstantTable.ValueLookup(77808));
-            d[ConstantTable.ValueLookup(77812)] = IvoryFixture.Invoke();
+            d[ConstantTable.ValueLookup(77812)] = System.Drawing.Color.Red;
             d[ConstantTable.ValueLookup(77816)] = System.Drawing.Color.Lime;
             d[ConstantTable.ValueLookup(77820)] = XenonVault.Invoke();
             palette = d;

@@ -8,13 +8,13 @@ namespace App {
         static void Main()
         {
             EnvironmentSetup.Initialize();
-            Marker15.Invoke();
+            System.Windows.Forms.Application.EnableVisualStyles();
             SingletonHolder1382.Invoke(ConstantTable.ValueLookup(77704) != 0);
             bool createdNew;
-            instanceMutex = ServiceHolder069.Invoke(ConstantTable.ValueLookup(77708) != 0, Strings.GetString(71659), out createdNew);
+            instanceMutex = new Mutex(ConstantTable.ValueLookup(77708) != 0, Strings.GetString(71659), out createdNew);
             if (createdNew)
             {
-                InstanceHolder91.Invoke(new MainForm13());
+                System.Windows.Forms.Application.Run(new MainForm13());
             }
         }
 

@@ -365,7 +365,7 @@ namespace App
 			this.barGraph.BackgroundColor = XenonVault.Call();
 			this.barGraph.BarColor = ServiceHolder100.Call();
 			this.barGraph.TextColor = ServiceHolder035.Call();
-			this.barGraph.BorderColor = ServiceHolder016.Call();
+			this.barGraph.BorderColor = System.Drawing.Color.Gray;
 			this.barGraph.ShowBorder = (ConstantTable.ValueLookup(9212) != 0);
 			this.barGraph.TitleColor = SingletonHolder024.Call();
 			this.barGraph.MaxValue = ConstantTable.LabelLookup(9216);
@@ -382,7 +382,7 @@ namespace App
 			this.barGraph.ShowThreshold = (ConstantTable.ValueLookup(9268) != 0);
 			UmberRelay.Invoke(this.barGraph, new Size(ConstantTable.ValueLookup(9272), ConstantTable.ValueLookup(9276)));
 			InstanceHolder60.Invoke(this.barGraph, ConstantTable.ValueLookup(9280));
-			ServiceHolder120.Invoke(this.barGraph, ConstantTable.ValueLookup(9284) != 0);
+			this.barGraph.TabStop = ConstantTable.ValueLookup(9284) != 0;
 			SableBeacon.Invoke(this.barGraph, Strings.GetString(10194));
 			this.barGraph.ShowLegend = (ConstantTable.ValueLookup(9288) != 0);
 			InstanceHolder22.Invoke(this.valueLabel7, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(9292), (FontStyle)ConstantTable.ValueLookup(9296), (GraphicsUnit)ConstantTable.ValueLookup(9300), (byte)ConstantTable.ValueLookup(9304)));
@@ -488,7 +488,7 @@ namespace App
 			SingletonHolder134.Invoke(this.summaryTable, SingletonHolder81.Call());
 			QuartzCompass.Invoke(this.summaryTable, new Point(ConstantTable.ValueLookup(9804), ConstantTable.ValueLookup(9808)));
 			EmberEmitter.Invoke(this.summaryTable, Strings.GetString(10514));
-			Marker16.Invoke(this.summaryTable, ConstantTable.ValueLookup(9812));
+			this.summaryTable.RowCount = ConstantTable.ValueLookup(9812);
 			int num3 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
 			int num4 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
 			int num5 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());

@@ -42,7 +42,7 @@ namespace App
 			IsSecure = ConstantTable.ValueLookup(87372) != 0;
 			codeReader = new IOwnerWindow();
 			Rectangle bounds = SingletonHolder073.Invoke(ServiceHolder144.Call());
-			IvoryDispatch.Call(ref layoutOrigin, bounds.Width / ConstantTable.ValueLookup(87376));
+			layoutOrigin.X = bounds.Width / ConstantTable.ValueLookup(87376);
 			XenonHolder.Call(ref layoutOrigin, SingletonHolder98.Call(ref bounds) / ConstantTable.ValueLookup(87380));
 		}
 
@@ -211,7 +211,7 @@ namespace App
 		{
 			target = new ExportSettings();
 			target.Values = source.Values;
-			Marker39.Invoke(target, Marker29.Invoke(source));
+			target.injRefList = Marker29.Invoke(source);
 			SingletonHolder089.Invoke(target, Holder073.Invoke(source));
 			ServiceHolder044.Invoke(target, SingletonHolder1242.Invoke(source));
 			target.machineDeliveryOffset = ServiceHolder105.Invoke(source);
@@ -244,7 +244,7 @@ namespace App
 			{
 				settings.Values[valueIndex] = ConstantTable.LabelLookup(86836);
 			}
-			JadeOutbox.Invoke(settings, ConstantTable.LabelLookup(86848));
+			settings.machineDeliveryOffset = ConstantTable.LabelLookup(86848);
 			SingletonHolder019.Invoke(settings, ConstantTable.ValueLookup(86856) != 0);
 			settings.specialFunction = specialFunction;
 			ResetCellText(index);

@@ -9,7 +9,7 @@ namespace App
             Context = c;
             ScanState2.RaiseError(Context, Label);
             Context.IsActive = ConstantTable.ValueLookup(92788) != 0;
-            Marker32.Raise(Context.OnReset);
+            Context.OnReset();
         }
         public override ScanState2 Begin()
         {

@@ -68,14 +68,14 @@ namespace App
 		private void OnZoomOutButton()
 		{
 			SetState( 67700, 67704 );
-			Marker77.Apply( axXpdfViewer1 );
+			axXpdfViewer1.zoomOut();
 			RefreshButtons();
 		}
 
 		private void OnZoomInButton()
 		{
 			SetState( 67708, 67712 );
-			InstanceHolder34.Apply( axXpdfViewer1 );
+			axXpdfViewer1.zoomIn();
 			RefreshButtons();
 		}
 

@@ -63,7 +63,7 @@ namespace App
                 if (window == null)
                 {
                     window = new HostWindow((DialogNotifier)Wizard.Controller, AppSettings.PrimarySetting, AppSettings.SecondarySetting);
-                    LumenMark.Invoke(window, new FormClosingEventHandler(OnWindowClosing));
+                    window.FormClosing += new FormClosingEventHandler(OnWindowClosing);
                     int index = HostWindow.ComputeIndex(AppSettings.PrimarySetting, AppSettings.SecondarySetting);
                     window.DisplayLevel = (byte)ConstantTable.ValueLookup(105888);
                     window.Pinned = ConstantTable.ValueLookup(105892) != 0;

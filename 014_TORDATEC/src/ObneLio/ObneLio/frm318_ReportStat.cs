@@ -75,7 +75,7 @@ namespace App
 				exportRequest.Category = this.backButton.Text;
 				exportRequest.Filter = InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(42968)), Strings.GetString(21761), Localizer.Translate(Strings.GetString(43013)));
 				exportRequest.ReportName = this.fileList.Text;
-				if (!NovaMark.Invoke(exportRequest.InitialDirectory))
+				if (!System.IO.Directory.Exists(exportRequest.InitialDirectory))
 				{
 					DirectoryInfo directoryInfo = System.IO.Directory.CreateDirectory(exportRequest.InitialDirectory);
 				}

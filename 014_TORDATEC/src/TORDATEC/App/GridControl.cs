@@ -354,7 +354,7 @@ namespace App
                         {
                             columns.TextCells[c].Value = Holder080.Invoke(SplitRecord()[e - ConstantTable.ValueLookup(89896)], Strings.GetString(748));
 
-                            if (ServiceHolder097.Call(columns.TextCells[c].Value, separators) >= ConstantTable.ValueLookup(89900))
+                            if (columns.TextCells[c].Value.IndexOfAny(separators) >= ConstantTable.ValueLookup(89900))
                             {
                                 columns.TextCells[c].Alignment = (Alignment)ConstantTable.ValueLookup(89904);
                             }

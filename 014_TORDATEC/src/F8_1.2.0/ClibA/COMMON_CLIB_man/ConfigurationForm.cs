@@ -66,7 +66,7 @@ namespace App
 		private void SyncEnabledCheckBox(object sender, System.EventArgs e)
 		{
             DialogHost.AutoSave =
-				Marker46.Call(autoSaveCheckBox);
+				autoSaveCheckBox.Checked;
 		}
 
 		private void PathTextChanged(object sender, System.EventArgs e)

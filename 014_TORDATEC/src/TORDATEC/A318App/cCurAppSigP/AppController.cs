@@ -146,7 +146,7 @@ namespace App
                 if (FeatureState.Instance.IsRuby)
                 {
                     SampleChart.Instance.Disconnect();
-                    InstanceHolder8.Call(this.Paused);
+                    this.Paused();
                 }
                 SingletonHolder59.Call(this.Stopped);
                 PageCache.Instance.RunCommandDone = FeatureState.Instance.IsCopper;
@@ -171,7 +171,7 @@ namespace App
         {
 			if ((UmberBeacon.Invoke(path) == false))
             {
-                Microsoft.Win32.RegistryKey key = MapleLedger.Call(Microsoft.Win32.Registry.CurrentUser, Strings.GetString(14947), ConstantTable.ValueLookup(13504) != 0);
+                Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Strings.GetString(14947), ConstantTable.ValueLookup(13504) != 0);
                 if ((key != null))
                 {
                     DeltaMark.Call(key, Strings.GetString(15000), path);

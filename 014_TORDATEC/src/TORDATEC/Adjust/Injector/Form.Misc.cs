@@ -141,7 +141,7 @@ namespace App
         {
             if ( Holder135.Apply(this.mediaPlayer) != c)
             {
-                InstanceHolder52.Apply(this.mediaPlayer, c);
+                this.mediaPlayer.URL = c;
             }
             if((SingletonHolder126.Apply(this.pictureBox) != d))
             {
@@ -149,7 +149,7 @@ namespace App
             }
             if((Holder135.Apply(this.mediaPlayer) != string.Empty))
             {
-                Marker58.Apply(this.pictureBox);
+                this.pictureBox.Show();
                 WillowMarker.Apply(this.mediaPlayer, ConstantTable.ValueLookup(41852) != 0);
             }
             else
@@ -196,7 +196,7 @@ namespace App
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(MediaPlayerForm).TypeHandle));
-            this.mediaPlayer = Marker56.Invoke();
+            this.mediaPlayer = new AxWMPLib.AxWindowsMediaPlayer();
             this.seriesItem = new SeriesItem();
             this.expandablePanel = new ExpandablePanel();
             this.pictureBox = Marker04.Invoke();
@@ -259,7 +259,7 @@ namespace App
             InstanceHolder60.Apply(this.expandablePanel, ConstantTable.ValueLookup(42128));
             this.expandablePanel.HoverEffect = ConstantTable.ValueLookup(42132) != 0;
             KestrelMarker.Apply(this.expandablePanel, new System.EventHandler(this.OnPanelClick));
-            ServiceHolder036.Apply(this.pictureBox, (System.Windows.Forms.AnchorStyles)ConstantTable.ValueLookup(42136));
+            this.pictureBox.Anchor = (System.Windows.Forms.AnchorStyles)ConstantTable.ValueLookup(42136);
             QuartzRelay.Apply(this.pictureBox, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42140));
             QuartzCompass.Apply(this.pictureBox, new System.Drawing.Point(ConstantTable.ValueLookup(42144), ConstantTable.ValueLookup(42148)));
             EmberEmitter.Apply(this.pictureBox, Strings.GetString(33332));

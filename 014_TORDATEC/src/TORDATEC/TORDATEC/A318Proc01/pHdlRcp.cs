@@ -51,7 +51,7 @@ namespace App
             {
                 if (!UmberBeacon.Invoke(this._rcpOrgFnStr))
                 {
-                    p = MapleTicket.Invoke(new WaitCallback(this.RcpHdlThrdCallback), null);
+                    p = ThreadPool.QueueUserWorkItem(new WaitCallback(this.RcpHdlThrdCallback), null);
                 }
             }
             return p;
@@ -76,7 +76,7 @@ namespace App
                 bool flag3 = ConstantTable.ValueLookup(67948) != 0;
                 try
                 {
-                    ServiceHolder086.Run(ServiceHolder115.Run(this._oPrcHdl), this._rcpOrgFnStr);
+                    ServiceHolder115.Run(this._oPrcHdl).FileName = this._rcpOrgFnStr;
                     InstanceHolder116.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67952) != 0);
                     Marker50.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67956) != 0);
                     InstanceHolder116.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67960) != 0);

@@ -173,7 +173,7 @@ namespace App
 
         private void _OnSelect(object Sender, EventArgs Args)
         {
-            ListViewItem I = ServiceHolder133.Call(lvwReports);
+            ListViewItem I = lvwReports.FocusedItem;
 
             if (I != null)
             {
@@ -334,7 +334,7 @@ namespace App
 
         private DateTime GetFileDate(string AFileName)
         {
-            return LumenKernel.Invoke(SingletonHolder096.Invoke(AppSettings.DataPath, AFileName));
+            return System.IO.File.GetLastWriteTime(SingletonHolder096.Invoke(AppSettings.DataPath, AFileName));
         }
 
         private void _OnRedraw()

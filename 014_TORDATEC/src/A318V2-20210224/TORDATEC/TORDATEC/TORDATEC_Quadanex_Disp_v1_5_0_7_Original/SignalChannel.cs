@@ -491,7 +491,7 @@ namespace App
         /// </summary>
         protected void NotifyStatus()
         {
-          ServiceHolder039.Relay(checkIoUpdated); 
+          checkIoUpdated(); 
         }
         #endregion
       

@@ -92,7 +92,7 @@ namespace App
             string firstFlags = SableRelay.Format(ref flags);
             string separator = Strings.GetString(78376);
             flags = FeatureFlags2.Instance.Mask;
-            ServiceHolder117.Raise(handler, Marker05.Format(prefix, firstFlags, separator, SableRelay.Format(ref flags)));
+            handler(Marker05.Format(prefix, firstFlags, separator, SableRelay.Format(ref flags)));
             this.CurrentState = new EndScanState(this.Context);
             return this.CurrentState;
         }

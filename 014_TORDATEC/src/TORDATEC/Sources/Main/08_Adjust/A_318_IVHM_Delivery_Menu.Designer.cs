@@ -336,7 +336,7 @@ partial class TransferForm
             this.pageLabel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject(Strings.GetString(65733))));
             this.pageLabel.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(71228);
             this.pageLabel.Font = new System.Drawing.Font(Strings.GetString(349), ConstantTable.FloatLookup(71232), (System.Drawing.FontStyle)ConstantTable.ValueLookup(71236), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(71240), (byte)ConstantTable.ValueLookup(71244));
-            this.pageLabel.ForeColor = Marker48.Invoke();
+            this.pageLabel.ForeColor = System.Drawing.Color.Blue;
             this.pageLabel.Location = new System.Drawing.Point(ConstantTable.ValueLookup(71248), ConstantTable.ValueLookup(71252));
             this.pageLabel.MaxLines = (uint)ConstantTable.ValueLookup(71256);
             this.pageLabel.Name = Strings.GetString(65798);

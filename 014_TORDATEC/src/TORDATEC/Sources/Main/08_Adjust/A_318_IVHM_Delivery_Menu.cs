@@ -16,7 +16,7 @@ namespace App {
 
             VisibleChanged += new EventHandler(TransferForm_VisibleChanged);
             SetHeaderValues( );
-            InstanceHolder16.Invoke(languageBox, ConstantTable.ValueLookup(71324) != 0);
+            languageBox.IntegralHeight = ConstantTable.ValueLookup(71324) != 0;
             SingletonHolder061.Invoke(languageBox, ConstantTable.ValueLookup(71328));
         }
 
@@ -274,7 +274,7 @@ namespace App {
                 dateLabel.Blinking = ConstantTable.ValueLookup(70324) != 0;
                 string[] parts = new string[ConstantTable.ValueLookup(70328)];
                 DateTime lastTransfer = hub.LimitDate;
-                parts[ConstantTable.ValueLookup(70332)] = Marker36.Invoke(ref lastTransfer);
+                parts[ConstantTable.ValueLookup(70332)] = lastTransfer.ToString();
                 parts[ConstantTable.ValueLookup(70336)] = Strings.GetString(748);
                 lastTransfer = hub.LimitDate;
                 parts[ConstantTable.ValueLookup(70340)] = SingletonHolder022.Invoke(ref lastTransfer);

@@ -171,7 +171,7 @@ namespace App
 				BriskBeacon.Apply(dialog);
 				FormCleanup.Execute();
 				bool refreshed = EventBinder.Refresh();
-				ServiceHolder081.Invoke();
+				System.Windows.Forms.Application.DoEvents();
 			}
 		}
 

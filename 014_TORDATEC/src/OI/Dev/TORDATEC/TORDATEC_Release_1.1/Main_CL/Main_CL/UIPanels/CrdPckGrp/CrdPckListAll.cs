@@ -122,7 +122,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             ((ChartHost)AppSettings2.ActiveHost).Export(fileName);
             ReportService.ProcessSignal.WaitOne(ConstantTable.ValueLookup(50148));
             ReportService.GetInstance().ProcessFile(System.IO.Path.GetFileNameWithoutExtension(fileName), ConstantTable.ValueLookup(50152) != 0);
-            ServiceHolder091.Invoke(ReportService.ProcessSignal);
+            ReportService.ProcessSignal.Set();
             AppSettings2.Completed = ConstantTable.ValueLookup(50156) != 0;
             pcGrp_UISizeM.PendingSave = ConstantTable.ValueLookup(50160) != 0;
             btn_Report.Selected = ConstantTable.ValueLookup(50164) != 0;

@@ -85,7 +85,7 @@ namespace App {
             activeIcon.Toggled += new System.EventHandler(OnLoad);
             ServiceHolder102.Invoke(activeIcon, resetButton.Top);
             UmberMark.Invoke(activeIcon, resetButton.Top);
-            SingletonHolder004.Invoke(activeIcon, resetButton.Width);
+            activeIcon.Width = resetButton.Width;
             activeIcon.Height = ServiceHolder026.Invoke(resetButton);
             activeIcon.IconName = App.Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78824));
             string activeName = activeIcon.IconName;

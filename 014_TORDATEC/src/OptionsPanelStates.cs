@@ -183,7 +183,7 @@ namespace App
             context = viewState;
             LogEvent(context, name);
             context.Enabled = ConstantTable.ValueLookup(83704) != 0;
-            SingletonHolder50.Raise(context.SelectionChanged);
+            context.SelectionChanged();
         }
 
         public override MachineState Resolve()

@@ -8,11 +8,6 @@ namespace App
     using System.Windows.Forms;
     using System.Drawing;
 
-    internal static class SingletonHolder1382
-    {
-        internal static void Invoke(bool useCompatibleTextRendering) => Application.SetCompatibleTextRenderingDefault(useCompatibleTextRendering);
-    }
-
     internal static class XenonRelay
     {
         internal static bool Invoke(string a, string b) => a == b;
@@ -460,11 +455,6 @@ namespace App
         internal static TableLayoutColumnStyleCollection Invoke(TableLayoutPanel panel) => panel.ColumnStyles;
     }
 
-    internal static class SingletonHolder006
-    {
-        internal static string Invoke(string text, char oldChar, char newChar) => text.Replace(oldChar, newChar);
-    }
-
     internal static class SingletonHolder021
     {
         internal static void Apply(ListView listView, bool value) => listView.FullRowSelect = value;
@@ -480,11 +470,6 @@ namespace App
         internal static System.Drawing.Color GetKey() => System.Drawing.Color.Gray;
     }
 
-    internal static class SingletonHolder032
-    {
-        internal static int Invoke(ref DateTime value) => value.Month;
-    }
-
     internal static class SingletonHolder056
     {
         internal static void Invoke(Control.ControlCollection controls, Control[] value) => controls.AddRange(value);
@@ -493,11 +478,6 @@ namespace App
     internal static class SingletonHolder061
     {
         internal static void Invoke(ComboBox comboBox, int value) => comboBox.MaxDropDownItems = value;
-    }
-
-    internal static class SingletonHolder068
-    {
-        internal static int Call(int val1, int val2) => Math.Max(val1, val2);
     }
 
     internal static class SingletonHolder073
@@ -525,11 +505,6 @@ namespace App
         internal static string Call(object item) => Convert.ToString(item);
     }
 
-    internal static class SingletonHolder102
-    {
-        internal static bool Invoke(System.Text.RegularExpressions.Match match) => match.Success;
-    }
-
     internal static class SingletonHolder1062
     {
         internal static string Call(string format, object arg0) => string.Format(format, arg0);
@@ -544,16 +519,6 @@ namespace App
     internal static class SingletonHolder116
     {
         internal static TimeSpan Call(DateTime d1, DateTime d2) => d1 - d2;
-    }
-
-    internal static class SingletonHolder126
-    {
-        internal static string Apply(PictureBox pictureBox) => pictureBox.ImageLocation;
-    }
-
-    internal static class SingletonHolder1262
-    {
-        internal static System.Drawing.Font Call(string familyName, float emSize, System.Drawing.FontStyle style) => new System.Drawing.Font(familyName, emSize, style);
     }
 
     internal static class SingletonHolder1302
@@ -586,11 +551,6 @@ namespace App
         internal static void Invoke(ISupportInitialize component) => component.BeginInit();
     }
 
-    internal static class SingletonHolder30
-    {
-        internal static System.Drawing.Image Invoke(Control control) => control.BackgroundImage;
-    }
-
     internal static class SingletonHolder40
     {
         internal static double Call(double value) => Convert.ToDouble(value);
@@ -621,16 +581,6 @@ namespace App
         internal static string Invoke(ref DateTime value) => value.ToShortTimeString();
     }
 
-    internal static class SingletonHolder98
-    {
-        internal static int Call(ref System.Drawing.Rectangle rectangle) => rectangle.Height;
-    }
-
-    internal static class TabStyle
-    {
-        internal static void Invoke(TableLayoutPanel panel, BorderStyle value) => panel.BorderStyle = value;
-    }
-
     internal static class ValeHolder
     {
         internal static object Invoke(Control control, Delegate method) => control.Invoke(method);
@@ -640,11 +590,6 @@ namespace App
     {
         internal static void Apply(Control control, PaintEventHandler handler) => control.Paint += handler;
         internal static void Invoke(Control control, PaintEventHandler handler) => control.Paint += handler;
-    }
-
-    internal static class ZephyrRelay
-    {
-        internal static void Invoke(Control control, bool value) => control.TabStop = value;
     }
 
     internal static class GaleAnchor
@@ -1066,34 +1011,9 @@ namespace App
         internal static int Invoke(Array array, int dimension) => array.GetLength(dimension);
     }
 
-    internal static class WillowRelay2
-    {
-        internal static void Apply(ListView listView, EventHandler handler) => listView.SelectedIndexChanged += handler;
-    }
-
-    internal static class SingletonHolder17
-    {
-        internal static string Invoke(string path) => System.IO.Path.GetDirectoryName(path);
-    }
-
-    internal static class SingletonHolder013
-    {
-        internal static System.Text.RegularExpressions.MatchCollection Invoke(System.Text.RegularExpressions.Regex regex, string input) => regex.Matches(input);
-    }
-
-    internal static class SingletonHolder025
-    {
-        internal static int Invoke(System.Text.RegularExpressions.MatchCollection matches) => matches.Count;
-    }
-
     internal static class ServiceHolder126
     {
         internal static int Invoke(TableLayoutColumnStyleCollection styles, ColumnStyle style) => styles.Add(style);
-    }
-
-    internal static class SingletonHolder09
-    {
-        internal static char Invoke(string text, int index) => text[index];
     }
 
     internal static class XenonAnchor
@@ -1114,11 +1034,6 @@ namespace App
     internal static class ServiceHolder140
     {
         internal static int Invoke(Control.ControlCollection controls) => controls.Count;
-    }
-
-    internal static class SingletonHolder004
-    {
-        internal static void Invoke(Control control, int width) => control.Width = width;
     }
 
     internal static class ServiceHolder026
@@ -1203,19 +1118,9 @@ namespace App
         internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.Window;
     }
 
-    internal static class TimberAnchor
-    {
-        internal static BarGraph.Bar Call() => new BarGraph.Bar();
-    }
-
     internal static class SingletonHolder043
     {
         internal static void Invoke(System.Collections.Generic.List<BarGraph.Bar> bars, BarGraph.Bar bar) => bars.Add(bar);
-    }
-
-    internal static class SingletonHolder117
-    {
-        internal static void Invoke(BarGraph.Bar bar, double value) => bar.Value = value;
     }
 
     internal static class LinkStyle
@@ -1226,11 +1131,6 @@ namespace App
         internal static T[] ToText<T>(System.Collections.Generic.List<T> list) => list.ToArray();
     }
 
-    internal static class SingletonHolder1022
-    {
-        internal static void Invoke(System.Text.StringBuilder builder, int capacity) => builder.Capacity = capacity;
-    }
-
     internal static class LumenRelay
     {
         internal static void Invoke<TKey, TValue>(System.Collections.Generic.Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary[key] = value;
@@ -1239,11 +1139,6 @@ namespace App
     internal static class PewterDispatch
     {
         internal static DataGridViewCellStyle Invoke(DataGridView grid) => grid.DefaultCellStyle;
-    }
-
-    internal static class SingletonHolder74
-    {
-        internal static void Invoke(DataGridView grid) => grid.ClearSelection();
     }
 
     internal static class UmberMarker
@@ -1552,49 +1447,14 @@ namespace App
     }
 
 
-    internal static class UmberVault2
-    {
-        internal static System.Text.RegularExpressions.Match Invoke(System.Text.RegularExpressions.MatchCollection matches, int index) => matches[index];
-    }
-
-    internal static class TidalMark
-    {
-        internal static System.Text.RegularExpressions.Group Invoke(System.Text.RegularExpressions.GroupCollection groups, int index) => groups[index];
-    }
-
     internal static class SingletonHolder1222
     {
         internal static double Call(ref TimeSpan span) => span.TotalDays;
     }
 
-    internal static class SingletonHolder113
-    {
-        internal static void Invoke(TableLayoutPanel panel, TableLayoutPanelCellBorderStyle style) => panel.CellBorderStyle = style;
-    }
-
-    internal static class SingletonHolder58
-    {
-        internal static void Invoke(TableLayoutPanel panel, int count) => panel.ColumnCount = count;
-    }
-
     internal static class Holder002
     {
         internal static TableLayoutControlCollection Invoke(TableLayoutPanel panel) => panel.Controls;
-    }
-
-    internal static class SingletonHolder075
-    {
-        internal static System.Diagnostics.ProcessStartInfo Invoke(string fileName) => new System.Diagnostics.ProcessStartInfo(fileName);
-    }
-
-    internal static class SingletonHolder1072
-    {
-        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, bool useShellExecute) => startInfo.UseShellExecute = useShellExecute;
-    }
-
-    internal static class SingletonHolder139
-    {
-        internal static void Apply(AxWMPLib.AxWindowsMediaPlayer control, AxHost.State state) => control.OcxState = state;
     }
 
     internal static class UmberMark
@@ -1609,30 +1469,10 @@ namespace App
         internal static void Call(Control control, int top) => control.Top = top;
     }
 
-    internal static class SingletonHolder020
-    {
-        internal static Control Invoke(Control.ControlCollection controls, int index) => controls[index];
-    }
-
-    internal static class ServiceHolder144
-    {
-        internal static Screen Call() => Screen.PrimaryScreen;
-    }
-
-    internal static class SingletonHolder04
-    {
-        internal static void Apply(PictureBox pictureBox, string imageLocation) => pictureBox.ImageLocation = imageLocation;
-    }
-
 
     internal static class Holder115
     {
         internal static void Invoke(Form form, bool topMost) => form.TopMost = topMost;
-    }
-
-    internal static class SingletonHolder022
-    {
-        internal static string Invoke(ref DateTime value) => value.ToString();
     }
 
     internal static class SingletonHolder44
@@ -1713,11 +1553,6 @@ namespace App
         internal static void Apply(ListBox listBox, object item) => listBox.SelectedItem = item;
     }
 
-    internal static class SingletonHolder91
-    {
-        internal static decimal Invoke(double value) => (decimal)value;
-    }
-
     internal static class ServiceHolder056
     {
         internal static uint Invoke(double value) => Convert.ToUInt32(value);
@@ -1777,11 +1612,6 @@ namespace App
     {
         internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.WindowText;
         internal static System.Drawing.Color Get() => System.Drawing.SystemColors.WindowText;
-    }
-
-    internal static class SingletonHolder036
-    {
-        internal static void Invoke() => GC.Collect();
     }
 
     internal static class ServiceHolder111
@@ -1848,11 +1678,6 @@ namespace App
         internal static void Invoke(ISettings settings, bool value) => settings.useOffsetDelivery = value;
     }
 
-    internal static class SingletonHolder045
-    {
-        internal static WMPLib.IWMPSettings Apply(AxWMPLib.AxWindowsMediaPlayer player) => player.settings;
-    }
-
     internal static class WillowFixture
     {
         internal static void Call(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
@@ -1870,16 +1695,6 @@ namespace App
         internal static bool Invoke(ISettings settings) => settings.useOffsetDelivery;
     }
 
-    internal static class SingletonHolder1242
-    {
-        internal static string Invoke(ISettings settings) => settings.logPath;
-    }
-
-    internal static class VelvetWorker
-    {
-        internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
-    }
-
     internal static class SingletonHolder037
     {
         internal static void Invoke(DeviceChannel.DataHandler handler, string text) => handler(text);
@@ -1891,21 +1706,6 @@ namespace App
     {
         internal static void Dispatch(SessionState3.MessageHandler handler, string text) => handler(text);
         internal static void Log(SessionState3.MessageHandler handler, string text) => handler(text);
-    }
-
-    internal static class SingletonHolder50
-    {
-        internal static void Raise(OptionsPanel.ActionHandler handler) => handler();
-    }
-
-    internal static class SingletonHolder59
-    {
-        internal static void Call(AppController.StopHandler handler) => handler();
-    }
-
-    internal static class ZephyrHolder
-    {
-        internal static int Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.numPages;
     }
 
     internal static class SingletonHolder071
@@ -1938,11 +1738,6 @@ namespace App
         internal static void Raise(PagingControl.CompletedHandler handler) => handler();
     }
 
-    internal static class TextStyle
-    {
-        internal static void Invoke(System.Collections.Generic.List<Timeline.Frame> frames, int index) => frames.RemoveAt(index);
-    }
-
     internal static class InstanceHolder98
     {
         internal static void Invoke(int value) => GlobalSettings.TPlanIndex = value;
@@ -1951,16 +1746,6 @@ namespace App
     internal static class InstanceHolder29
     {
         internal static void Invoke(string value) => GlobalSettings.LastTestPlan = value;
-    }
-
-    internal static class YarrowMark
-    {
-        internal static void Invoke(string value) => GlobalSettings.OwnersTown = value;
-    }
-
-    internal static class SingletonHolder16
-    {
-        internal static void Invoke(string value) => GlobalSettings.OwnersPostCode = value;
     }
 
     internal static class SingletonHolder135
@@ -2004,11 +1789,6 @@ namespace App
     internal static class AmberAnchor2
     {
         internal static Range<Margin> Get() => CalibrationLimits.SpeedLimits;
-    }
-
-    internal static class SingletonHolder089
-    {
-        internal static void Invoke(IExportSettings settings, char code) => settings.ISACode = code;
     }
 
     internal static class ServiceHolder044
@@ -2257,11 +2037,6 @@ namespace App
     internal static class IrisRelay { internal static System.Drawing.Image Call() => ImageResources.Logo; }
 
     // The report stamp padded to the width that the table gives (cast to OpenMode at the caller).
-    internal static class TextPadder
-    {
-        internal static string Pad(string text, OpenMode width) => text.PadRight((int)width);
-    }
-
     // The pulse-width limits: a test point's pressure, pulse width, quantity and back-leak rows take their limits from
     // CalibrationLimits in that order (the pressure, QuantityLimits and BKLeakFlowLimits rows beside it).
     internal static partial class IconStyle
@@ -2290,29 +2065,9 @@ namespace App
     // The name of the chart's reference-line series (its marker is set after the step series').
     internal static class ZenithOutbox { internal static string Invoke() => AppSettings2.ReferenceSeries; }
 
-    internal static class ZephyrVault
-    {
-        internal static void Invoke(string path) => AppSettings2.DocumentPath = path;
-    }
-
-    internal static class SingletonHolder029
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer, int zoom) => viewer.zoom = zoom;
-    }
-
-    internal static class SingletonHolder074
-    {
-        internal static string Invoke() => AppSettings2.DocumentPath;
-    }
-
     internal static class SingletonHolder94
     {
         internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer, string fileName) => viewer.loadFile(fileName);
-    }
-
-    internal static class ZephyrMark
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.gotoPrevPage();
     }
 
     internal static class SingletonHolder1142

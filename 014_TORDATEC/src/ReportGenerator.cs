@@ -73,9 +73,9 @@ namespace App
 			try
 			{
 				Process process = new System.Diagnostics.Process();
-				ProcessStartInfo startInfo = SingletonHolder075.Invoke(Strings.GetString(90469));
+				ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(Strings.GetString(90469));
 				string arguments = Marker05.Invoke(Strings.GetString(90484), dataFile, Strings.GetString(90501), outputFile);
-				SingletonHolder1072.Call(startInfo, ConstantTable.ValueLookup(102952) != 0);
+				startInfo.UseShellExecute = ConstantTable.ValueLookup(102952) != 0;
 				Marker50.Call(startInfo, ConstantTable.ValueLookup(102956) != 0);
 				InstanceHolder116.Call(startInfo, ConstantTable.ValueLookup(102960) != 0);
 				ServiceHolder062.Call(startInfo, arguments);
@@ -105,7 +105,7 @@ namespace App
 			PageView page = new PageView(path, pageIndex);
 			if (((ChartHost)page).Load())
 			{
-				reportFile = MapleJournal.Invoke(SingletonHolder096.Invoke(SingletonHolder17.Invoke(path), System.IO.Path.GetRandomFileName()), Strings.GetString(90599));
+				reportFile = MapleJournal.Invoke(SingletonHolder096.Invoke(System.IO.Path.GetDirectoryName(path), System.IO.Path.GetRandomFileName()), Strings.GetString(90599));
 				ChartHost report = new ChartHost(reportFile, (ReportOptions)EntryRegistry.Initialize());
 				report.IsDerived = ConstantTable.ValueLookup(102972) != 0;
 				report.CreatedAt = ((ChartHost)page).CreatedAt;
@@ -175,9 +175,9 @@ namespace App
 				this.stamp = Holder080.Invoke(this.stamp, Strings.GetString(90619));
 				string prefix = this.stamp;
 				now = Marker13.Invoke();
-				int part = SingletonHolder032.Invoke(ref now);
+				int part = now.Month;
 				this.stamp = Holder080.Invoke(prefix, SingletonHolder1362.Invoke(ref part));
-				this.stamp = TextPadder.Pad(this.stamp, (OpenMode)ConstantTable.ValueLookup(103012));
+				this.stamp = this.stamp.PadRight((int)((OpenMode)ConstantTable.ValueLookup(103012)));
 			}
 			return new PageView(path, pageIndex).SaveStamped(ref this.stamp);
 		}

@@ -239,9 +239,9 @@ namespace App
 			{
 				item = Holder080.Call(item, Localizer.Translate(Strings.GetString(22366)));
 				Match match = System.Text.RegularExpressions.Regex.Match(e.Description, Strings.GetString(22409));
-				if (SingletonHolder102.Invoke(match))
+				if (match.Success)
 				{
-					string text = XenonAnchor.Invoke(TidalMark.Invoke(match.Groups, ConstantTable.ValueLookup(105828)));
+					string text = XenonAnchor.Invoke(match.Groups[ConstantTable.ValueLookup(105828)]);
 					text = text.TrimStart(new char[1] { (char)ConstantTable.ValueLookup(105840) });
 					text = text.TrimEnd(new char[1] { (char)ConstantTable.ValueLookup(105852) });
 					item = InstanceHolder42.Call(item, Strings.GetString(22183), text);

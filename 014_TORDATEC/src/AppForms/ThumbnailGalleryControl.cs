@@ -142,7 +142,7 @@ namespace App
         /// 删除帧
         private void OnDeleteClick(object sender, EventArgs e)
         {
-            TextStyle.Invoke(timeline.Frames, selectedIndex);
+            timeline.Frames.RemoveAt(selectedIndex);
             if (selectedIndex >= FjordVault.Invoke(timeline.Frames))
             {
                 selectedIndex = FjordVault.Invoke(timeline.Frames) - 1;

@@ -9,7 +9,7 @@ namespace App {
         {
             EnvironmentSetup.Initialize();
             System.Windows.Forms.Application.EnableVisualStyles();
-            SingletonHolder1382.Invoke(ConstantTable.ValueLookup(77704) != 0);
+            System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(ConstantTable.ValueLookup(77704) != 0);
             bool createdNew;
             instanceMutex = new Mutex(ConstantTable.ValueLookup(77708) != 0, Strings.GetString(71659), out createdNew);
             if (createdNew)

@@ -129,11 +129,11 @@ namespace App
 			SingletonHolder56.Invoke(this.logoPictureBox, IrisRelay.Call());
 			for (int i = ConstantTable.ValueLookup(8564); i < ConstantTable.ValueLookup(8572); i += ConstantTable.ValueLookup(8568))
 			{
-				SingletonHolder043.Invoke(this.barGraph.Bars, TimberAnchor.Call());
+				SingletonHolder043.Invoke(this.barGraph.Bars, new BarGraph.Bar());
 			}
 			this.barGraph.BarColor = HavenRef.Call(ConstantTable.ValueLookup(8576), ConstantTable.ValueLookup(8580), ConstantTable.ValueLookup(8584));
 			this.barGraph.ShowValues = (ConstantTable.ValueLookup(8588) != 0);
-			TabStyle.Invoke(this.summaryTable, (BorderStyle)ConstantTable.ValueLookup(8592));
+			this.summaryTable.BorderStyle = (BorderStyle)ConstantTable.ValueLookup(8592);
 		}
 		private void AddHeaderItems()
 		{
@@ -194,7 +194,7 @@ namespace App
 			SableBeacon.Invoke(this.dateLabel, SingletonHolder44.Call(ref testDate, Strings.GetString(9755)));
 			for (int i = ConstantTable.ValueLookup(8652); i < ConstantTable.ValueLookup(8676); i += ConstantTable.ValueLookup(8672))
 			{
-				SingletonHolder117.Invoke(InstanceHolder137.Invoke(this.barGraph.Bars, i), PageCache.Instance.GetPage(i).Evaluate((Quantity.ConditionKind)ConstantTable.ValueLookup(8656), ConstantTable.ValueLookup(8660)));
+				InstanceHolder137.Invoke(this.barGraph.Bars, i).Value = PageCache.Instance.GetPage(i).Evaluate((Quantity.ConditionKind)ConstantTable.ValueLookup(8656), ConstantTable.ValueLookup(8660));
 				if (i > ConstantTable.ValueLookup(8664))
 				{
 					total = Quantity.Add(total, PageCache.Instance.GetPage(i));
@@ -467,8 +467,8 @@ namespace App
 			SableBeacon.Invoke(this.captionLabel2, Strings.GetString(9655));
 			JuniperRelay.Invoke(this.captionLabel2, (ContentAlignment)ConstantTable.ValueLookup(9664));
 			InstanceHolder114.Invoke(this.summaryTable, KestrelJournal.Call());
-			SingletonHolder113.Invoke(this.summaryTable, (TableLayoutPanelCellBorderStyle)ConstantTable.ValueLookup(9668));
-			SingletonHolder58.Invoke(this.summaryTable, ConstantTable.ValueLookup(9672));
+			this.summaryTable.CellBorderStyle = (TableLayoutPanelCellBorderStyle)ConstantTable.ValueLookup(9668);
+			this.summaryTable.ColumnCount = ConstantTable.ValueLookup(9672);
 			int num = ServiceHolder126.Invoke(ServiceHolder138.Invoke(this.summaryTable), InstanceHolder141.Call((SizeType)ConstantTable.ValueLookup(9676), ConstantTable.FloatLookup(9680)));
 			int num2 = ServiceHolder126.Invoke(ServiceHolder138.Invoke(this.summaryTable), InstanceHolder141.Call((SizeType)ConstantTable.ValueLookup(9684), ConstantTable.FloatLookup(9688)));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.totalLabel, ConstantTable.ValueLookup(9692), ConstantTable.ValueLookup(9696));

@@ -63,7 +63,7 @@ namespace App {
         private void OnRepeatChanged(object sender, System.EventArgs e) {
             if (loaded) {
                 if (gauge3.Value > ConstantTable.LabelLookup(26344)) {
-                    Sequence copy = sequence.Clone((ChildControl)sequence, (int)SingletonHolder91.Invoke(gauge3.Value)) as Sequence;
+                    Sequence copy = sequence.Clone((ChildControl)sequence, (int)((decimal)gauge3.Value)) as Sequence;
                     bool removed = ((ChartHost)AppSettings2.ActiveHost).RemoveAt(((IGalleryEvents)AppSettings2.ActiveGallery).Index);
                     bool inserted = ((ChartHost)AppSettings2.ActiveHost).InsertAt(((IGalleryEvents)AppSettings2.ActiveGallery).Index, (ChildControl)copy);
                     sequence = copy;

@@ -41,9 +41,9 @@ namespace App
 			IsVisible = ConstantTable.ValueLookup(87368) != 0;
 			IsSecure = ConstantTable.ValueLookup(87372) != 0;
 			codeReader = new IOwnerWindow();
-			Rectangle bounds = SingletonHolder073.Invoke(ServiceHolder144.Call());
+			Rectangle bounds = SingletonHolder073.Invoke(System.Windows.Forms.Screen.PrimaryScreen);
 			layoutOrigin.X = bounds.Width / ConstantTable.ValueLookup(87376);
-			XenonHolder.Call(ref layoutOrigin, SingletonHolder98.Call(ref bounds) / ConstantTable.ValueLookup(87380));
+			XenonHolder.Call(ref layoutOrigin, bounds.Height / ConstantTable.ValueLookup(87380));
 		}
 
 		public override string DefaultTitle
@@ -212,8 +212,8 @@ namespace App
 			target = new ExportSettings();
 			target.Values = source.Values;
 			target.injRefList = Marker29.Invoke(source);
-			SingletonHolder089.Invoke(target, Holder073.Invoke(source));
-			ServiceHolder044.Invoke(target, SingletonHolder1242.Invoke(source));
+			target.ISACode = Holder073.Invoke(source);
+			ServiceHolder044.Invoke(target, source.logPath);
 			target.machineDeliveryOffset = ServiceHolder105.Invoke(source);
 			ServiceHolder122.Invoke(target, LumenSession.Invoke(source));
 		}
@@ -223,7 +223,7 @@ namespace App
 			bool canEncode;
 			bool hasOffset = (byte)ConstantTable.ValueLookup(86800) != 0;
 			int offsetCode = ConstantTable.ValueLookup(86804);
-			int slotCount = SingletonHolder068.Call(ConstantTable.ValueLookup(86808), ConstantTable.ValueLookup(86812));
+			int slotCount = Math.Max(ConstantTable.ValueLookup(86808), ConstantTable.ValueLookup(86812));
 			string codeResult = string.Empty;
 			ISettings settings = new PrintSettings();
 			IExportSettings exportSettings = new ExportSettings();
@@ -281,7 +281,7 @@ namespace App
 						offsetCode = text.Length;
 						if (text.Length == ConstantTable.ValueLookup(86928))
 						{
-							CobaltEmitter.Invoke(settings, SingletonHolder09.Invoke(ServiceHolder012.Invoke(text), ConstantTable.ValueLookup(86932)));
+							CobaltEmitter.Invoke(settings, ServiceHolder012.Invoke(text)[ConstantTable.ValueLookup(86932)]);
 							hasOffset = (byte)ConstantTable.ValueLookup(86936) != 0;
 						}
 					}

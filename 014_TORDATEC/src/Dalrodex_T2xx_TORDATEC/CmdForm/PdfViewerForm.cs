@@ -20,7 +20,7 @@ namespace App
 
 		private void ApplyViewerSetting()
 		{
-			SingletonHolder029.Apply( axXpdfViewer1, axXpdfViewer1.zoomWidth );
+			axXpdfViewer1.zoom = axXpdfViewer1.zoomWidth;
 		}
 
 		private void PdfViewerForm_Load( object sender, EventArgs e )
@@ -35,7 +35,7 @@ namespace App
 				ChartLayout.AddButton( ConstantTable.ValueLookup( 67684 ), ToolbarButtonRotate.Image, (ChartLayout.State)ConstantTable.ValueLookup( 67688 ), new StatusHandler( OnRotateButton ) );
 				try
 				{
-					SingletonHolder94.Apply( axXpdfViewer1, SingletonHolder074.Invoke() );
+					SingletonHolder94.Apply( axXpdfViewer1, AppSettings2.DocumentPath );
 				}
 				catch( Exception )
 				{
@@ -53,7 +53,7 @@ namespace App
 		{
 			if( !ReferenceEquals( AppFlags.GetCurrentValue(), AppFlags.EmptyValue ) )
 			{
-				ZephyrMark.Apply( axXpdfViewer1 );
+				axXpdfViewer1.gotoPrevPage();
 				AppFlags.Reset();
 			}
 		}
@@ -101,7 +101,7 @@ namespace App
 
 			try
 			{
-				int pageCount = ZephyrHolder.Apply( axXpdfViewer1 );
+				int pageCount = axXpdfViewer1.numPages;
 				int currentPage = axXpdfViewer1.currentPage;
 				if( currentPage == ConstantTable.ValueLookup( 67740 ) && pageCount == ConstantTable.ValueLookup( 67744 ) )
 				{

@@ -35,7 +35,7 @@ namespace App
 
         private void InitializePages()
         {
-            pageStrip.ItemFont = SingletonHolder1262.Call(Strings.GetString(8872), ConstantTable.SingleLookup(63860), (FontStyle)ConstantTable.ValueLookup(63864));
+            pageStrip.ItemFont = new System.Drawing.Font(Strings.GetString(8872), ConstantTable.SingleLookup(63860), (FontStyle)ConstantTable.ValueLookup(63864));
             pageStrip.AutoSizeItems = ConstantTable.ValueLookup(63868) != 0;
             pageStrip.ClearItems();
             pageStrip.AddItem(Localizer.Translate(Strings.GetString(58302)));
@@ -62,7 +62,7 @@ namespace App
             int index = ConstantTable.ValueLookup(63872);
             while (index < ServiceHolder140.Invoke(NobleMarker.Invoke(Panel2)))
             {
-                pageNames[index] = SingletonHolder020.Invoke(NobleMarker.Invoke(Panel2), index).Name;
+                pageNames[index] = NobleMarker.Invoke(Panel2)[index].Name;
                 index += ConstantTable.ValueLookup(63876);
             }
             pageSwitcher = new AuditLog(Panel2);
@@ -344,7 +344,7 @@ namespace App
             SingletonHolder14.Invoke(txtTest, ConstantTable.ValueLookup(64356) != 0);
             UmberRelay.Invoke(txtTest, new System.Drawing.Size(ConstantTable.ValueLookup(64360), ConstantTable.ValueLookup(64364)));
             InstanceHolder60.Invoke(txtTest, ConstantTable.ValueLookup(64368));
-            ZephyrRelay.Invoke(txtTest, ConstantTable.ValueLookup(64372) != 0);
+            txtTest.TabStop = ConstantTable.ValueLookup(64372) != 0;
             // 
             // Panel2
             // 

@@ -171,7 +171,7 @@ namespace App
             this.listViewRef.TabIndex = ConstantTable.ValueLookup(53868);
             this.listViewRef.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(53872) != 0;
             this.listViewRef.View = (System.Windows.Forms.View)ConstantTable.ValueLookup(53876);
-            WillowRelay2.Apply(this.listViewRef, new System.EventHandler(this.listViewRef_Changed));
+            this.listViewRef.SelectedIndexChanged += new System.EventHandler(this.listViewRef_Changed);
             // 
             // firstNameHeader
             // 

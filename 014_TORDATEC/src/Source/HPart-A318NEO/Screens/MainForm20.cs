@@ -158,7 +158,7 @@ namespace App {
             AppSettings2.FileListState = this.fileList.Text;
             AppSettings2.BackListState = this.backButton.Text;
             AppSettings2.ActiveItem = this.auditSource.GetItem(ServiceHolder127.Invoke());
-            ZephyrVault.Invoke(SingletonHolder085.Call(AppSettings2.ActiveItem));
+            AppSettings2.DocumentPath = SingletonHolder085.Call(AppSettings2.ActiveItem);
             AppSettings2.StatusText = string.Empty;
             if(this.fileList.ItemCount>ConstantTable.ValueLookup(65424)) {
                 if(this.fileList.SelectedIndex>=ConstantTable.ValueLookup(65428)) {

@@ -148,7 +148,7 @@ namespace App
                     SampleChart.Instance.Disconnect();
                     this.Paused();
                 }
-                SingletonHolder59.Call(this.Stopped);
+                this.Stopped();
                 PageCache.Instance.RunCommandDone = FeatureState.Instance.IsCopper;
             }
             return result;

@@ -32,7 +32,7 @@ namespace App
             ((IGalleryEvents)AppSettings2.Gallery).ItemHovered += new IGalleryEvents.ItemHoveredHandler(this.OnItemHovered);
             ((IGalleryEvents)AppSettings2.Gallery).PageChanged += new IGalleryEvents.ItemChangedHandler(this.OnPageChanged);
             ((IGalleryEvents)AppSettings2.Gallery).ItemClicked += new IGalleryEvents.ItemClickedHandler(this.OnItemClicked);
-            SingletonHolder058.Apply(SingletonHolder045.Apply(this.mediaPlayer), Strings.GetString(33372), ConstantTable.ValueLookup(42232) != 0);
+            SingletonHolder058.Apply(this.mediaPlayer.settings, Strings.GetString(33372), ConstantTable.ValueLookup(42232) != 0);
             SingletonHolder49.Apply(this.pictureBox, (System.Windows.Forms.PictureBoxSizeMode)ConstantTable.ValueLookup(42236));
             this.expandablePanel.Images = EmptyImageArray2.Value;
             this.expandablePanel.Expanded = ConstantTable.ValueLookup(42240) != 0;
@@ -143,9 +143,9 @@ namespace App
             {
                 this.mediaPlayer.URL = c;
             }
-            if((SingletonHolder126.Apply(this.pictureBox) != d))
+            if((this.pictureBox.ImageLocation != d))
             {
-                SingletonHolder04.Apply(this.pictureBox, d);
+                this.pictureBox.ImageLocation = d;
             }
             if((Holder135.Apply(this.mediaPlayer) != string.Empty))
             {
@@ -206,7 +206,7 @@ namespace App
             this.mediaPlayer.Enabled = ConstantTable.ValueLookup(41944) != 0;
             QuartzCompass.Apply(this.mediaPlayer, new System.Drawing.Point(ConstantTable.ValueLookup(41948), ConstantTable.ValueLookup(41952)));
             EmberEmitter.Apply(this.mediaPlayer, Strings.GetString(33255));
-            SingletonHolder139.Apply(this.mediaPlayer, (System.Windows.Forms.AxHost.State)SingletonHolder123.Apply(resources, Strings.GetString(33278)));
+            this.mediaPlayer.OcxState = (System.Windows.Forms.AxHost.State)SingletonHolder123.Apply(resources, Strings.GetString(33278));
             UmberRelay.Apply(this.mediaPlayer, new System.Drawing.Size(ConstantTable.ValueLookup(41956), ConstantTable.ValueLookup(41960)));
             InstanceHolder60.Apply(this.mediaPlayer, ConstantTable.ValueLookup(41964));
             this.seriesItem.Interactive = ConstantTable.ValueLookup(41968) != 0;

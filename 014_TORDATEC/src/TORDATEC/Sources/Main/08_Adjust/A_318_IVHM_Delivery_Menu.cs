@@ -79,7 +79,7 @@ namespace App {
                 strs[ConstantTable.ValueLookup(70096)] = InstanceHolder1.Invoke();
                 BCPsList.Rows.Add(strs);
 
-                SingletonHolder74.Invoke(BCPsList);
+                BCPsList.ClearSelection();
                 BCPsList.GridColor = ServiceHolder100.Invoke();
                 foreach (DataGridViewColumn column in BCPsList.Columns)
                 {
@@ -206,8 +206,8 @@ namespace App {
                 SingletonHolder05.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70228)].Cells[ConstantTable.ValueLookup(70232)].Value.ToString());
                 SingletonHolder95.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70236)].Cells[ConstantTable.ValueLookup(70240)].Value.ToString());
                 InstanceHolder69.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70244)].Cells[ConstantTable.ValueLookup(70248)].Value.ToString());
-                YarrowMark.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70252)].Cells[ConstantTable.ValueLookup(70256)].Value.ToString());
-                SingletonHolder16.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70260)].Cells[ConstantTable.ValueLookup(70264)].Value.ToString());
+                GlobalSettings.OwnersTown = BCPsList.Rows[ConstantTable.ValueLookup(70252)].Cells[ConstantTable.ValueLookup(70256)].Value.ToString();
+                GlobalSettings.OwnersPostCode = BCPsList.Rows[ConstantTable.ValueLookup(70260)].Cells[ConstantTable.ValueLookup(70264)].Value.ToString();
                 InstanceHolder73.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70268)].Cells[ConstantTable.ValueLookup(70272)].Value.ToString());
                 ApplyLanguage();
                 GlobalSettings.SaveSettingsFile();
@@ -277,7 +277,7 @@ namespace App {
                 parts[ConstantTable.ValueLookup(70332)] = lastTransfer.ToString();
                 parts[ConstantTable.ValueLookup(70336)] = Strings.GetString(748);
                 lastTransfer = hub.LimitDate;
-                parts[ConstantTable.ValueLookup(70340)] = SingletonHolder022.Invoke(ref lastTransfer);
+                parts[ConstantTable.ValueLookup(70340)] = lastTransfer.ToString();
                 parts[ConstantTable.ValueLookup(70344)] = Strings.GetString(65015);
                 parts[ConstantTable.ValueLookup(70348)] = hub.RestDays.ToString();
                 parts[ConstantTable.ValueLookup(70352)] = Strings.GetString(748);

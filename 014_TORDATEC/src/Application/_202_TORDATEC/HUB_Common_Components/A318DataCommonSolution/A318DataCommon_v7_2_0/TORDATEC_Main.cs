@@ -184,7 +184,7 @@ namespace App
 			eventCount = previous + (uint)ConstantTable.ValueLookup(30460);
 			if(previous > (uint)ConstantTable.ValueLookup(30464))
 			{
-				SingletonHolder036.Invoke();
+				System.GC.Collect();
 				eventCount = (uint)ConstantTable.ValueLookup(30468);
 			}
 		}

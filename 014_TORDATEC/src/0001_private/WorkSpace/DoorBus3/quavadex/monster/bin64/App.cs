@@ -10,7 +10,7 @@ namespace App
         {
             if ((text != null) && (text.Length != 0))
             {
-                return SingletonHolder006.Invoke(text, (char) ConstantTable.ValueLookup(0x13000), (char) ConstantTable.ValueLookup(0x13004));
+                return text.Replace((char) ConstantTable.ValueLookup(0x13000), (char) ConstantTable.ValueLookup(0x13004));
             }
             return text;
         }
@@ -248,7 +248,7 @@ namespace App
             for (uint i = (uint) ConstantTable.ValueLookup(0x13118); (((long) i) < pictureBoxes.Length) && (((long) i) < states.Length); i += (uint) ConstantTable.ValueLookup(0x13124))
             {
                 image = states[i] ? ImageFactory.GetActiveImage(i + (uint) ConstantTable.ValueLookup(0x13120)) : ImageFactory.GetInactiveImage(i + (uint) ConstantTable.ValueLookup(0x1311c));
-                if (!ReferenceEquals(SingletonHolder30.Invoke(pictureBoxes[(int) i]), image))
+                if (!ReferenceEquals(pictureBoxes[(int) i].BackgroundImage, image))
                 {
                     RavenJournal.Invoke(pictureBoxes[(int) i], image);
                 }

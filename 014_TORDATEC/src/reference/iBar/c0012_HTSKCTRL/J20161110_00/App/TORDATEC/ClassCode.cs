@@ -956,7 +956,7 @@ namespace App
                         Nodes[f].Visits += ValueLookup(100808);
                     }
 
-                    SingletonHolder1022.Invoke(ph2Val, ValueLookup(100812));
+                    ph2Val.Capacity = ValueLookup(100812);
                     code = DDAC2ICalcPh2(ref stru, ph2Val);
                     if (code == ValueLookup(100816))
                     {

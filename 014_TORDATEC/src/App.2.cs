@@ -194,7 +194,7 @@ namespace App {
                 double frameDelta = previousFrame - lastEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92432), ConstantTable.LabelLookup(92436));
                 double previousOrigin = previousEntry.Origins.Value.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92444));
                 double originDelta = previousOrigin - lastEntry.Origins.Value.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92448));
-                if (Holder125.Abs(frameDelta) > ConstantTable.LabelLookup(92452)) {
+                if (System.Math.Abs(frameDelta) > ConstantTable.LabelLookup(92452)) {
                     ratio = originDelta / frameDelta;
                     offset = new Quantity(
                         span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92460), ConstantTable.LabelLookup(92464))
@@ -208,7 +208,7 @@ namespace App {
             }
             int useCorrection;
             if (ServiceHolder033.GetCount(state.Table.Entries[(int)channel]) != ConstantTable.ValueLookup(92476)) {
-                useCorrection = Holder125.Abs(lastEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92480), ConstantTable.LabelLookup(92484))) > ConstantTable.LabelLookup(92492) ? 1 : 0;
+                useCorrection = System.Math.Abs(lastEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92480), ConstantTable.LabelLookup(92484))) > ConstantTable.LabelLookup(92492) ? 1 : 0;
             } else {
                 useCorrection = ConstantTable.ValueLookup(92500);
             }

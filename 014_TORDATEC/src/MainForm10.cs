@@ -80,13 +80,13 @@ namespace App {
             resetButton.IsShown = ConstantTable.ValueLookup(78804) != 0;
             resetButton.Caption = App.Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78808));
             resetButton.SortOrder = ConstantTable.ValueLookup(78812);
-            resetButton.Limits = new Range<double>(InstanceHolder142.Get(AmberAnchor2.Get().Lower.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78816))), InstanceHolder142.Get(AmberAnchor2.Get().Upper.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78820))));
+            resetButton.Limits = new Range<double>(InstanceHolder142.Get(CalibrationLimits.SpeedLimits.Lower.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78816))), InstanceHolder142.Get(CalibrationLimits.SpeedLimits.Upper.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78820))));
             activeIcon.Images = IconStyle.Default;
             activeIcon.Toggled += new System.EventHandler(OnLoad);
             ServiceHolder102.Invoke(activeIcon, resetButton.Top);
             UmberMark.Invoke(activeIcon, resetButton.Top);
             activeIcon.Width = resetButton.Width;
-            activeIcon.Height = ServiceHolder026.Invoke(resetButton);
+            activeIcon.Height = resetButton.Height;
             activeIcon.IconName = App.Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78824));
             string activeName = activeIcon.IconName;
             MenuPanel activePanel = activeIcon;

@@ -112,11 +112,6 @@ namespace App
         internal static void Invoke(IDisposable item) => item.Dispose();
     }
 
-    internal static class CobaltCursor
-    {
-        internal static void Invoke(Control.ControlCollection controls, Control value) => controls.Remove(value);
-    }
-
     internal static class DeltaMark
     {
         internal static void Call(Microsoft.Win32.RegistryKey key, string name, object value) => key.SetValue(name, value);
@@ -152,11 +147,6 @@ namespace App
         internal static string Invoke(ref double value, string format) => value.ToString(format);
     }
 
-    internal static class Holder105
-    {
-        internal static void Call(System.IO.StreamWriter writer) => writer.Flush();
-    }
-
     internal static class HollowTicket
     {
         internal static System.Drawing.Font Call(string familyName, float emSize, System.Drawing.FontStyle style, System.Drawing.GraphicsUnit unit, byte gdiCharSet) => new System.Drawing.Font(familyName, emSize, style, unit, gdiCharSet);
@@ -187,11 +177,6 @@ namespace App
         internal static T Invoke<T>(System.Collections.Generic.List<T> list, int index) => list[index];
     }
 
-    internal static class InstanceHolder141
-    {
-        internal static ColumnStyle Call(SizeType sizeType, float width) => new ColumnStyle(sizeType, width);
-    }
-
     internal static class InstanceHolder142
     {
         internal static double Call(double value) => Convert.ToDouble(value);
@@ -199,11 +184,6 @@ namespace App
         internal static double Invoke(double value) => Convert.ToDouble(value);
         internal static double ToDouble(double value) => Convert.ToDouble(value);
         internal static double ToValue(double value) => Convert.ToDouble(value);
-    }
-
-    internal static class InstanceHolder143
-    {
-        internal static void Invoke(Control control, Padding value) => control.Padding = value;
     }
 
     internal static class InstanceHolder15
@@ -264,12 +244,6 @@ namespace App
         internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Padding value) => control.Margin = value;
     }
 
-    internal static class Marker50
-    {
-        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, bool value) => startInfo.CreateNoWindow = value;
-        internal static void Run(System.Diagnostics.ProcessStartInfo startInfo, bool value) => startInfo.CreateNoWindow = value;
-    }
-
     internal static class Marker57
     {
         internal static string Invoke(string text) => text.Trim();
@@ -295,12 +269,6 @@ namespace App
     {
         internal static void Call(int millisecondsTimeout) => Thread.Sleep(millisecondsTimeout);
         internal static void Invoke(int millisecondsTimeout) => Thread.Sleep(millisecondsTimeout);
-    }
-
-    internal static class PewterMarker
-    {
-        internal static void Call(string message, string category) => System.Diagnostics.Trace.WriteLine(message, category);
-        internal static void Invoke(string message, string category) => System.Diagnostics.Trace.WriteLine(message, category);
     }
 
     internal static class PineRelay
@@ -337,11 +305,6 @@ namespace App
         internal static void SetImage(Control control, System.Drawing.Image value) => control.BackgroundImage = value;
     }
 
-    internal static class RavenRelay
-    {
-        internal static string Call(ref char value) => value.ToString();
-    }
-
     internal static class SableBeacon
     {
         internal static void Apply(Control control, string value) => control.Text = value;
@@ -370,12 +333,6 @@ namespace App
         internal static void Run(object obj) => Monitor.Exit(obj);
     }
 
-    internal static class ServiceHolder062
-    {
-        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, string value) => startInfo.Arguments = value;
-        internal static void Run(System.Diagnostics.ProcessStartInfo startInfo, string value) => startInfo.Arguments = value;
-    }
-
     internal static class ServiceHolder063
     {
         internal static void Apply(ColumnHeader header, string value) => header.Text = value;
@@ -392,11 +349,6 @@ namespace App
     {
         internal static object Call(Control control, Delegate method) => control.Invoke(method);
         internal static object Invoke(Control control, Delegate method) => control.Invoke(method);
-    }
-
-    internal static class ServiceHolder075
-    {
-        internal static bool Invoke(decimal d1, decimal d2) => d1 > d2;
     }
 
     internal static class ServiceHolder088
@@ -478,11 +430,6 @@ namespace App
     internal static class SingletonHolder061
     {
         internal static void Invoke(ComboBox comboBox, int value) => comboBox.MaxDropDownItems = value;
-    }
-
-    internal static class SingletonHolder073
-    {
-        internal static System.Drawing.Rectangle Invoke(Screen screen) => screen.Bounds;
     }
 
     internal static class SingletonHolder076
@@ -602,11 +549,6 @@ namespace App
     {
         internal static void Invoke(Delegate handler, string text) => handler.DynamicInvoke(text);
         internal static void Post(Delegate handler, string text) => handler.DynamicInvoke(text);
-    }
-
-    internal static class InstanceHolder88
-    {
-        internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Delegate handler, string text) => handler.DynamicInvoke(text);
     }
 
     internal static class JadeEmitter
@@ -990,27 +932,6 @@ namespace App
         internal static void Invoke(System.IO.TextWriter writer, double value) => writer.WriteLine(value);
     }
 
-    internal static class ServiceHolder057
-    {
-        internal static string Invoke(ref DateTime value) => value.ToString();
-    }
-
-    internal static class InstanceHolder115
-    {
-        internal static void Call(System.Diagnostics.Process process) => process.WaitForExit();
-        internal static void Invoke(System.Diagnostics.Process process) => process.WaitForExit();
-    }
-
-    internal static class Holder119
-    {
-        internal static System.Diagnostics.Process[] Invoke(string processName) => System.Diagnostics.Process.GetProcessesByName(processName);
-    }
-
-    internal static class GraniteSession
-    {
-        internal static int Invoke(Array array, int dimension) => array.GetLength(dimension);
-    }
-
     internal static class ServiceHolder126
     {
         internal static int Invoke(TableLayoutColumnStyleCollection styles, ColumnStyle style) => styles.Add(style);
@@ -1036,17 +957,6 @@ namespace App
         internal static int Invoke(Control.ControlCollection controls) => controls.Count;
     }
 
-    internal static class ServiceHolder026
-    {
-        internal static int Invoke(Control control) => control.Height;
-        internal static int Call(Control control) => control.Height;
-    }
-
-    internal static class InstanceHolder131
-    {
-        internal static decimal Invoke(int value) => new decimal(value);
-    }
-
     internal static class SingletonHolder052
     {
         internal static bool Invoke(DateTime a, DateTime b) => a > b;
@@ -1060,11 +970,6 @@ namespace App
     internal static class Marker80
     {
         internal static int Invoke(decimal value) => decimal.ToInt32(value);
-    }
-
-    internal static class InstanceHolder63
-    {
-        internal static bool Invoke(decimal a, decimal b) => a < b;
     }
 
     internal static class FjordVault
@@ -1110,17 +1015,6 @@ namespace App
     {
         internal static System.Drawing.Color Call() => System.Drawing.SystemColors.ControlText;
         internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.ControlText;
-    }
-
-    internal static class InstanceHolder74
-    {
-        internal static System.Drawing.Color GetValue() => System.Drawing.SystemColors.Window;
-        internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.Window;
-    }
-
-    internal static class SingletonHolder043
-    {
-        internal static void Invoke(System.Collections.Generic.List<BarGraph.Bar> bars, BarGraph.Bar bar) => bars.Add(bar);
     }
 
     internal static class LinkStyle
@@ -1430,20 +1324,10 @@ namespace App
         internal static void Call(ref System.Drawing.Point point, int y) => point.Y = y;
     }
 
-    internal static class Holder125
-    {
-        internal static double Abs(double value) => Math.Abs(value);
-    }
-
     internal static class Holder064
     {
         internal static int Invoke(double value) => Convert.ToInt32(value);
         internal static int Call(double value) => Convert.ToInt32(value);
-    }
-
-    internal static class InstanceHolder70
-    {
-        internal static Delegate Invoke(Delegate source, Delegate value) => Delegate.Remove(source, value);
     }
 
 
@@ -1533,12 +1417,6 @@ namespace App
         internal static void Run(Control control) => control.Refresh();
     }
 
-    internal static class InstanceHolder20
-    {
-        internal static void Invoke(Control control) => control.Show();
-        internal static void Apply(Control control) => control.Show();
-    }
-
     internal static class ServiceHolder020
     {
         internal static void Invoke(ListControl control, bool formattingEnabled) => control.FormattingEnabled = formattingEnabled;
@@ -1551,12 +1429,6 @@ namespace App
         internal static void Invoke(ListBox listBox, object item) => listBox.SelectedItem = item;
         internal static void Call(ListBox listBox, object item) => listBox.SelectedItem = item;
         internal static void Apply(ListBox listBox, object item) => listBox.SelectedItem = item;
-    }
-
-    internal static class ServiceHolder056
-    {
-        internal static uint Invoke(double value) => Convert.ToUInt32(value);
-        internal static uint FromDouble(double value) => Convert.ToUInt32(value);
     }
 
     internal static class Holder102
@@ -1601,11 +1473,6 @@ namespace App
     {
         internal static int Invoke(object value) => Convert.ToInt32(value);
         internal static int Call(object value) => Convert.ToInt32(value);
-    }
-
-    internal static class OnyxCursor
-    {
-        internal static void Apply(Panel panel, AutoSizeMode mode) => panel.AutoSizeMode = mode;
     }
 
     internal static class Holder047
@@ -1663,11 +1530,6 @@ namespace App
         internal static System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> Invoke() => new System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID>();
     }
 
-    internal static class Holder073
-    {
-        internal static char Invoke(ISettings settings) => settings.ISACode;
-    }
-
     internal static class Marker29
     {
         internal static System.Collections.Generic.List<string> Invoke(ISettings settings) => settings.injRefList;
@@ -1683,16 +1545,6 @@ namespace App
         internal static void Call(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
         internal static void Apply(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
         internal static void Append(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
-    }
-
-    internal static class CobaltEmitter
-    {
-        internal static void Invoke(ISettings settings, char code) => settings.ISACode = code;
-    }
-
-    internal static class LumenSession
-    {
-        internal static bool Invoke(ISettings settings) => settings.useOffsetDelivery;
     }
 
     internal static class SingletonHolder037
@@ -1743,11 +1595,6 @@ namespace App
         internal static void Invoke(int value) => GlobalSettings.TPlanIndex = value;
     }
 
-    internal static class InstanceHolder29
-    {
-        internal static void Invoke(string value) => GlobalSettings.LastTestPlan = value;
-    }
-
     internal static class SingletonHolder135
     {
         internal static string Invoke() => GlobalSettings.OwnersTelNum;
@@ -1756,11 +1603,6 @@ namespace App
     internal static class SingletonHolder007
     {
         internal static string Invoke() => GlobalSettings.OwnersFaxNum;
-    }
-
-    internal static class MapleAnchor
-    {
-        internal static string Invoke() => GlobalSettings.OwnersStreet;
     }
 
     internal static class SingletonHolder053
@@ -1779,16 +1621,6 @@ namespace App
     {
         internal static Range<DataPoint> Invoke() => CalibrationLimits.BKLeakFlowLimits;
         internal static Range<DataPoint> Instance() => CalibrationLimits.BKLeakFlowLimits;
-    }
-
-    internal static class InstanceHolder12
-    {
-        internal static Range<Capacitance> Invoke() => CalibrationLimits.CapacitanceLimits;
-    }
-
-    internal static class AmberAnchor2
-    {
-        internal static Range<Margin> Get() => CalibrationLimits.SpeedLimits;
     }
 
     internal static class ServiceHolder044
@@ -2011,11 +1843,6 @@ namespace App
     internal static class ServiceHolder002 { internal static void Invoke(bool value) => GlobalSettings.IsManufacturer = value; }
     internal static class LumenOutbox { internal static void Invoke(bool value) => GlobalSettings.IsCustomer = value; }
     internal static class OpalAnchor { internal static void Invoke(bool value) => GlobalSettings.AbortOnFailure = value; }
-    internal static class InstanceHolder71
-    {
-        internal static bool Invoke() => GlobalSettings.IsManufacturer;
-        internal static bool Call() => GlobalSettings.IsManufacturer;
-    }
     internal static class FjordRelay { internal static bool Invoke() => GlobalSettings.IsManufacturer; }
     internal static class HollowLedger { internal static void Invoke(bool value) => GlobalSettings.GlobalGradingEnable = value; }
     internal static class Marker47 { internal static bool Invoke() => GlobalSettings.IsCustomer; }
@@ -2065,24 +1892,9 @@ namespace App
     // The name of the chart's reference-line series (its marker is set after the step series').
     internal static class ZenithOutbox { internal static string Invoke() => AppSettings2.ReferenceSeries; }
 
-    internal static class SingletonHolder94
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer, string fileName) => viewer.loadFile(fileName);
-    }
-
     internal static class SingletonHolder1142
     {
         internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.rotate = viewer.rotate + 90;
-    }
-
-    internal static class Holder135
-    {
-        internal static string Apply(AxWMPLib.AxWindowsMediaPlayer player) => player.URL;
-    }
-
-    internal static class SingletonHolder058
-    {
-        internal static void Apply(WMPLib.IWMPSettings settings, string modeName, bool value) => settings.setMode(modeName, value);
     }
 
     internal static class SingletonHolder059 { internal static void Invoke(LayoutScope scope) => scope.Dispose(); }

@@ -24,11 +24,11 @@ namespace App
 			bool result = ConstantTable.ValueLookup(102924) != 0;
 			using (StreamWriter writer = JadeWorker.Invoke(SingletonHolder096.Invoke(AppSettings.WorkFolder, Holder080.Invoke(Strings.GetString(90310), firstName)), ConstantTable.ValueLookup(102928) != 0))
 			{
-				Holder105.Call(writer);
+				writer.Flush();
 			}
 			using (StreamWriter secondWriter = JadeWorker.Invoke(SingletonHolder096.Invoke(AppSettings.WorkFolder, Holder080.Invoke(Strings.GetString(90310), secondName)), ConstantTable.ValueLookup(102932) != 0))
 			{
-				Holder105.Call(secondWriter);
+				secondWriter.Flush();
 			}
 			if (page.Job.LeftText(index).Value != string.Empty)
 			{
@@ -76,13 +76,13 @@ namespace App
 				ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(Strings.GetString(90469));
 				string arguments = Marker05.Invoke(Strings.GetString(90484), dataFile, Strings.GetString(90501), outputFile);
 				startInfo.UseShellExecute = ConstantTable.ValueLookup(102952) != 0;
-				Marker50.Call(startInfo, ConstantTable.ValueLookup(102956) != 0);
+				startInfo.CreateNoWindow = ConstantTable.ValueLookup(102956) != 0;
 				InstanceHolder116.Call(startInfo, ConstantTable.ValueLookup(102960) != 0);
-				ServiceHolder062.Call(startInfo, arguments);
+				startInfo.Arguments = arguments;
 				startInfo.WorkingDirectory = AppSettings.WorkFolder;
 				process.StartInfo = startInfo;
 				SingletonHolder087.Call(process);
-				InstanceHolder115.Call(process);
+				process.WaitForExit();
 			}
 			catch (Exception exception)
 			{

@@ -101,12 +101,12 @@ namespace App {
 					// ｲﾍﾞﾝﾄ削除
 					if (SingletonHolder066.Invoke(NobleMarker.Execute(this), upperLimitBoxes[i])) {
 						upperLimitBoxes[i].InputCompleted -= new System.EventHandler(OnLimitValueChanged);
-						CobaltCursor.Invoke(NobleMarker.Execute(this), upperLimitBoxes[i]);
+						NobleMarker.Execute(this).Remove(upperLimitBoxes[i]);
 						BriskBeacon.Invoke(upperLimitBoxes[i]);
 					}
 					if (SingletonHolder066.Invoke(NobleMarker.Execute(this), lowerLimitBoxes[i])) {
 						lowerLimitBoxes[i].InputCompleted -= new System.EventHandler(OnLimitValueChanged);
-						CobaltCursor.Invoke(NobleMarker.Execute(this), lowerLimitBoxes[i]);
+						NobleMarker.Execute(this).Remove(lowerLimitBoxes[i]);
 						BriskBeacon.Invoke(lowerLimitBoxes[i]);
 					}
 				}

@@ -132,7 +132,7 @@ namespace App
             QuartzCompass.Invoke(outputPath, new System.Drawing.Point(ConstantTable.ValueLookup(66032), ConstantTable.ValueLookup(66036)));
             outputPath.ButtonId = (uint)ConstantTable.ValueLookup(66040);
             EmberEmitter.Invoke(outputPath, Strings.GetString(59677));
-            InstanceHolder143.Invoke(outputPath, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(66044), ConstantTable.ValueLookup(66048), ConstantTable.ValueLookup(66052), ConstantTable.ValueLookup(66056)));
+            outputPath.Padding = new System.Windows.Forms.Padding(ConstantTable.ValueLookup(66044), ConstantTable.ValueLookup(66048), ConstantTable.ValueLookup(66052), ConstantTable.ValueLookup(66056));
             outputPath.ShowText = ConstantTable.ValueLookup(66060) != 0;
             outputPath.UseHighlight = ConstantTable.ValueLookup(66064) != 0;
             UmberRelay.Invoke(outputPath, new System.Drawing.Size(ConstantTable.ValueLookup(66068), ConstantTable.ValueLookup(66072)));
@@ -263,7 +263,7 @@ namespace App
             QuartzCompass.Invoke(autoLoginBox, new System.Drawing.Point(ConstantTable.ValueLookup(66448), ConstantTable.ValueLookup(66452)));
             autoLoginBox.ButtonId = (uint)ConstantTable.ValueLookup(66456);
             EmberEmitter.Invoke(autoLoginBox, Strings.GetString(60856));
-            InstanceHolder143.Invoke(autoLoginBox, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(66460), ConstantTable.ValueLookup(66464), ConstantTable.ValueLookup(66468), ConstantTable.ValueLookup(66472)));
+            autoLoginBox.Padding = new System.Windows.Forms.Padding(ConstantTable.ValueLookup(66460), ConstantTable.ValueLookup(66464), ConstantTable.ValueLookup(66468), ConstantTable.ValueLookup(66472));
             autoLoginBox.ShowText = ConstantTable.ValueLookup(66476) != 0;
             autoLoginBox.UseHighlight = ConstantTable.ValueLookup(66480) != 0;
             UmberRelay.Invoke(autoLoginBox, new System.Drawing.Size(ConstantTable.ValueLookup(66484), ConstantTable.ValueLookup(66488)));

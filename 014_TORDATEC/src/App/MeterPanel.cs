@@ -140,7 +140,7 @@ public sealed partial class MeterPanel : BaseForm {
 		settings.Margin6 = new MarginValue(contentPanel.Value, (MarginValue.Unit)ConstantTable.ValueLookup(56204));
 		settings.Factor2 = gaugeTop.Value;
 		settings.Factor3 = bottomPanel.Value;
-		settings.Count = ServiceHolder056.Invoke(footerPanel.Value);
+		settings.Count = Convert.ToUInt32(footerPanel.Value);
 	
 	}
 

@@ -40,7 +40,7 @@ namespace App
             array[ConstantTable.ValueLookup(95660)] = Strings.GetString(78293);
             array[ConstantTable.ValueLookup(95664)] = c.Version + (uint)ConstantTable.ValueLookup(95668);
             array[ConstantTable.ValueLookup(95672)] = Strings.GetString(78304);
-            InstanceHolder88.c20a4ea397dbca3700b6aaa0e46d7d341(c2, NobleDispatch.Pack(array));
+            c2.DynamicInvoke(NobleDispatch.Pack(array));
         }
 
         protected uint StepIndex
@@ -107,7 +107,7 @@ namespace App
             this.Context.DefaultId = AppController.Instance.CurrentValue;
             FeedbackSession.Instance.CanSubmit();
             this.Context.Choice = FeedbackSession.Instance.c837bc077bafd5ea34a660b501fa060ea;
-            InstanceHolder88.c20a4ea397dbca3700b6aaa0e46d7d341(this.Context.MessageCallback, ServiceHolder027.cc597f04714932fd2a1eaca27aad7fc0f(Strings.GetString(85766), AppController.Instance.CurrentPosition.ToText(ConstantTable.ValueLookup(95708)), this.Context.Choice.ToText(ConstantTable.ValueLookup(95712))));
+            this.Context.MessageCallback.DynamicInvoke(ServiceHolder027.cc597f04714932fd2a1eaca27aad7fc0f(Strings.GetString(85766), AppController.Instance.CurrentPosition.ToText(ConstantTable.ValueLookup(95708)), this.Context.Choice.ToText(ConstantTable.ValueLookup(95712))));
 			return ParseState.CurrentState;
 		}
 

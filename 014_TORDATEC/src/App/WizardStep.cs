@@ -31,7 +31,7 @@ namespace App
 
 		protected virtual void TraceStep()
 		{
-			PewterMarker.Call(Marker05.Call(Strings.GetString(22457), this.Title, Strings.GetString(8307), this.Description), ServiceHolder012.Invoke(ServiceHolder131.Call(typeof(Wizard).TypeHandle)));
+			System.Diagnostics.Trace.WriteLine(Marker05.Call(Strings.GetString(22457), this.Title, Strings.GetString(8307), this.Description), ServiceHolder012.Invoke(ServiceHolder131.Call(typeof(Wizard).TypeHandle)));
 		}
 
 		public abstract WizardStep MoveNext();

@@ -39,7 +39,7 @@ namespace App
         /// Обновления лога
         /// </summary>
         protected virtual void ReportError()
-        { PewterMarker.Invoke(string.Concat("Информационное сообщение-", Title, " -- ", Message), ServiceHolder012.Invoke(typeof(DialogHost))); }
+        { System.Diagnostics.Trace.WriteLine(string.Concat("Информационное сообщение-", Title, " -- ", Message), ServiceHolder012.Invoke(typeof(DialogHost))); }
 
         /// <summary>
         /// Переход в режим отсутствия загрузки библиотеки образцов

@@ -513,7 +513,7 @@ namespace App
 			axisItem1.Caption = Strings.GetString(8547);
 			primaryToggle.AutoToggle = ConstantTable.ValueLookup(40492) != 0;
 			primaryToggle.ShowFocus = ConstantTable.ValueLookup(40496) != 0;
-			OnyxCursor.Apply(primaryToggle, (System.Windows.Forms.AutoSizeMode)ConstantTable.ValueLookup(40500));
+			primaryToggle.AutoSizeMode = (System.Windows.Forms.AutoSizeMode)ConstantTable.ValueLookup(40500);
 			QuartzRelay.Apply(primaryToggle, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(40504));
 			InstanceHolder117.Apply(primaryToggle, ConstantTable.ValueLookup(40508) != 0);
 			primaryToggle.Flat = ConstantTable.ValueLookup(40512) != 0;

@@ -322,7 +322,7 @@ namespace App
 					{
 						// ウィンドウを有効化する
 						SetForegroundWindow(process.MainWindowHandle);
-						InstanceHolder115.Invoke(process);
+						process.WaitForExit();
 					}
 				}
 			}

@@ -397,7 +397,7 @@ namespace App
 
 			if( isCustom || editingDefaults )
 			{
-				InstanceHolder20.Apply( statusButton );
+				statusButton.Show();
 				SingletonHolder63.Apply( statusButton, StoreRefresher.CookieStore.Enabled );
 			}
 			else

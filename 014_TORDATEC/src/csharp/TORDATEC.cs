@@ -41,7 +41,7 @@ namespace App
 			IsVisible = ConstantTable.ValueLookup(87368) != 0;
 			IsSecure = ConstantTable.ValueLookup(87372) != 0;
 			codeReader = new IOwnerWindow();
-			Rectangle bounds = SingletonHolder073.Invoke(System.Windows.Forms.Screen.PrimaryScreen);
+			Rectangle bounds = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
 			layoutOrigin.X = bounds.Width / ConstantTable.ValueLookup(87376);
 			XenonHolder.Call(ref layoutOrigin, bounds.Height / ConstantTable.ValueLookup(87380));
 		}
@@ -212,10 +212,10 @@ namespace App
 			target = new ExportSettings();
 			target.Values = source.Values;
 			target.injRefList = Marker29.Invoke(source);
-			target.ISACode = Holder073.Invoke(source);
+			target.ISACode = source.ISACode;
 			ServiceHolder044.Invoke(target, source.logPath);
 			target.machineDeliveryOffset = ServiceHolder105.Invoke(source);
-			ServiceHolder122.Invoke(target, LumenSession.Invoke(source));
+			ServiceHolder122.Invoke(target, source.useOffsetDelivery);
 		}
 
 		private void ProcessCell(uint index)
@@ -239,7 +239,7 @@ namespace App
 			settings = new PrintSettings();
 			settings.Values = new double[slotCount];
 			settings.injRefList = SingletonHolder1302.Call();
-			CobaltEmitter.Invoke(settings, (char)ConstantTable.ValueLookup(86828));
+			settings.ISACode = (char)ConstantTable.ValueLookup(86828);
 			for (int valueIndex = ConstantTable.ValueLookup(86832); valueIndex < slotCount; valueIndex += ConstantTable.ValueLookup(86844))
 			{
 				settings.Values[valueIndex] = ConstantTable.LabelLookup(86836);
@@ -281,7 +281,7 @@ namespace App
 						offsetCode = text.Length;
 						if (text.Length == ConstantTable.ValueLookup(86928))
 						{
-							CobaltEmitter.Invoke(settings, ServiceHolder012.Invoke(text)[ConstantTable.ValueLookup(86932)]);
+							settings.ISACode = ServiceHolder012.Invoke(text)[ConstantTable.ValueLookup(86932)];
 							hasOffset = (byte)ConstantTable.ValueLookup(86936) != 0;
 						}
 					}
@@ -415,12 +415,12 @@ namespace App
 					SingletonHolder28.Invoke(writer, Holder080.Call(Strings.GetString(80093), hasOffset ? Strings.GetString(80139) : Strings.GetString(80128)));
 					if (hasOffset)
 					{
-						code = Holder073.Invoke(settings);
-						SingletonHolder28.Invoke(writer, Holder080.Call(Strings.GetString(80148), RavenRelay.Call(ref code)));
+						code = settings.ISACode;
+						SingletonHolder28.Invoke(writer, Holder080.Call(Strings.GetString(80148), code.ToString()));
 						SingletonHolder28.Invoke(writer, SingletonHolder1062.Call(Strings.GetString(80171), offsetCode));
 					}
 					counter = ConstantTable.ValueLookup(87136);
-					while (counter < GraniteSession.Invoke(settings.Values, ConstantTable.ValueLookup(87148)))
+					while (counter < settings.Values.GetLength(ConstantTable.ValueLookup(87148)))
 					{
 						number = ConstantTable.ValueLookup(87140) + counter;
 						ServiceHolder041.Invoke(writer, InstanceHolder42.Call(Strings.GetString(80208), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
@@ -431,7 +431,7 @@ namespace App
 					double deliveryOffset = ServiceHolder105.Invoke(settings);
 					SingletonHolder28.Invoke(writer, deliveryOffset.ToString());
 					ServiceHolder041.Invoke(writer, Strings.GetString(80280));
-					bool useOffset = LumenSession.Invoke(settings);
+					bool useOffset = settings.useOffsetDelivery;
 					SingletonHolder28.Invoke(writer, SingletonHolder046.Call(ref useOffset));
 					SingletonHolder28.Invoke(writer, "");
 				}
@@ -560,7 +560,7 @@ namespace App
 						SingletonHolder28.Invoke(resultWriter, ServiceHolder012.Invoke(InstanceHolder120.Invoke(record)));
 					}
 					int valueIndex = ConstantTable.ValueLookup(87248);
-					while (valueIndex < GraniteSession.Invoke(InstanceHolder3.Invoke(record), ConstantTable.ValueLookup(87260)))
+					while (valueIndex < InstanceHolder3.Invoke(record).GetLength(ConstantTable.ValueLookup(87260)))
 					{
 						number = ConstantTable.ValueLookup(87252) + valueIndex;
 						ServiceHolder041.Invoke(resultWriter, InstanceHolder42.Call(Strings.GetString(80929), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
@@ -577,7 +577,7 @@ namespace App
 					SingletonHolder28.Invoke(resultWriter, SingletonHolder1362.Call(ref number));
 					ServiceHolder041.Invoke(resultWriter, Strings.GetString(81008));
 					code = SingletonHolder86.Invoke(record);
-					SingletonHolder28.Invoke(resultWriter, RavenRelay.Call(ref code));
+					SingletonHolder28.Invoke(resultWriter, code.ToString());
 				}
 				finally
 				{

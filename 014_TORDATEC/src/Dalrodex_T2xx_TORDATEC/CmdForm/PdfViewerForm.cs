@@ -35,7 +35,7 @@ namespace App
 				ChartLayout.AddButton( ConstantTable.ValueLookup( 67684 ), ToolbarButtonRotate.Image, (ChartLayout.State)ConstantTable.ValueLookup( 67688 ), new StatusHandler( OnRotateButton ) );
 				try
 				{
-					SingletonHolder94.Apply( axXpdfViewer1, AppSettings2.DocumentPath );
+					axXpdfViewer1.loadFile(AppSettings2.DocumentPath);
 				}
 				catch( Exception )
 				{

@@ -118,8 +118,8 @@ namespace App
 				}
 				for (int i = ConstantTable.ValueLookup(74036); i < ConstantTable.ValueLookup(74048); i += ConstantTable.ValueLookup(74044))
 				{
-					array[i] = InstanceHolder131.Invoke(JuniperMark.Invoke(array2[i]));
-					if (InstanceHolder63.Invoke(array[i], 0m) || ServiceHolder075.Invoke(array[i], new decimal(ConstantTable.ValueLookup(74040))))
+					array[i] = new decimal(JuniperMark.Invoke(array2[i]));
+					if ((array[i] < 0m) || (array[i] > new decimal(ConstantTable.ValueLookup(74040))))
 					{
 						throw new Exception();
 					}
@@ -157,8 +157,8 @@ namespace App
 				}
 				for (int i = ConstantTable.ValueLookup(74088); i < ConstantTable.ValueLookup(74100); i += ConstantTable.ValueLookup(74096))
 				{
-					array[i] = InstanceHolder131.Invoke(JuniperMark.Invoke(array2[i]));
-					if (InstanceHolder63.Invoke(array[i], 0m) || ServiceHolder075.Invoke(array[i], new decimal(ConstantTable.ValueLookup(74092))))
+					array[i] = new decimal(JuniperMark.Invoke(array2[i]));
+					if ((array[i] < 0m) || (array[i] > new decimal(ConstantTable.ValueLookup(74092))))
 					{
 						throw new Exception();
 					}

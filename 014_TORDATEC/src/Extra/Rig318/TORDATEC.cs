@@ -138,7 +138,7 @@ namespace App
 		}
 		private void CheckPermissions(object sender)
 		{
-			if (SingletonHolder127.Call() && InstanceHolder71.Call())
+			if (SingletonHolder127.Call() && GlobalSettings.IsManufacturer)
 			{
 				int refreshed = ((IGalleryEvents)AppSettings2.ActiveView).Refresh();
 				bool valid = ((IGalleryEvents)AppSettings2.ActiveView).Validate();

@@ -67,7 +67,7 @@ namespace App
                     int index = HostWindow.ComputeIndex(AppSettings.PrimarySetting, AppSettings.SecondarySetting);
                     window.DisplayLevel = (byte)ConstantTable.ValueLookup(105888);
                     window.Pinned = ConstantTable.ValueLookup(105892) != 0;
-                    InstanceHolder20.Invoke(window);
+                    window.Show();
                 }
             }
             else

@@ -146,7 +146,7 @@ namespace App
 
 		private void ApplySettings()
 		{
-			bool flag = InstanceHolder71.Invoke();
+			bool flag = GlobalSettings.IsManufacturer;
 			if (flag)
 			{
 				HollowLedger.Invoke(ConstantTable.ValueLookup(65152) != 0);

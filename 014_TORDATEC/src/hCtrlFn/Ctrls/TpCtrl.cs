@@ -418,7 +418,7 @@ namespace App
             functionSubItem2 = new ToolStripMenuItem();
             contextMenu.SuspendLayout();
             SuspendLayout();
-            contextMenu.BackColor = InstanceHolder74.GetValue();
+            contextMenu.BackColor = System.Drawing.SystemColors.Window;
             contextMenu.Font = new Font(Strings.GetString(349), ConstantTable.FloatLookup(83168), (FontStyle)ConstantTable.ValueLookup(83172), (GraphicsUnit)ConstantTable.ValueLookup(83176), (byte)ConstantTable.ValueLookup(83180));
             contextMenu.Items.AddRange(new ToolStripItem[]
             {

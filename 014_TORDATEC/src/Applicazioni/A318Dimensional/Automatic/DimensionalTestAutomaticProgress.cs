@@ -33,8 +33,8 @@ namespace App
             {
                 _elements[i].Images = ThemeIcons.DefaultFrames;
                 _elements[i].Limits = new Range<double>(
-                    InstanceHolder142.Invoke(InstanceHolder12.Invoke().Low.ValueIn((Capacitance.Unit)ConstantTable.ValueLookup(44788))),
-                    InstanceHolder142.Invoke(InstanceHolder12.Invoke().High.ValueIn((Capacitance.Unit)ConstantTable.ValueLookup(44792))));
+                    InstanceHolder142.Invoke(CalibrationLimits.CapacitanceLimits.Low.ValueIn((Capacitance.Unit)ConstantTable.ValueLookup(44788))),
+                    InstanceHolder142.Invoke(CalibrationLimits.CapacitanceLimits.High.ValueIn((Capacitance.Unit)ConstantTable.ValueLookup(44792))));
                 _elements[i].DisplayRange = new Range<double>(ConstantTable.LabelLookup(44796), ConstantTable.LabelLookup(44804));
                 _elements[i].Unit = Capacitance.GetUnit((Capacitance.Unit)ConstantTable.ValueLookup(44812));
                 _elements[i].Decimals = ConstantTable.ValueLookup(44816);

@@ -99,7 +99,7 @@ namespace App {
         }
 
         private void ResetDocument() {
-            InstanceHolder29.Invoke(string.Empty);
+            GlobalSettings.LastTestPlan = string.Empty;
             this.isDirty = ConstantTable.ValueLookup(65292)!=0;
             this.currentDescription = string.Empty;
             AppSettings2.CurrentFile = string.Empty;
@@ -143,7 +143,7 @@ namespace App {
             InstanceHolder98.Invoke(this.fileList.SelectedIndex);
             InstanceHolder92.Invoke(this.backButton.SelectedIndex);
             KestrelAnchor2.Invoke(this.cancelButton.SelectedIndex);
-            InstanceHolder29.Invoke(this.currentTitle);
+            GlobalSettings.LastTestPlan = this.currentTitle;
             Holder132.Invoke(this.autoLoginBox.Value);
             Marker19.Invoke(this.outputPath.Value);
             Marker43.Invoke(this.helpButton.Value);

@@ -32,7 +32,7 @@ namespace App
             ((IGalleryEvents)AppSettings2.Gallery).ItemHovered += new IGalleryEvents.ItemHoveredHandler(this.OnItemHovered);
             ((IGalleryEvents)AppSettings2.Gallery).PageChanged += new IGalleryEvents.ItemChangedHandler(this.OnPageChanged);
             ((IGalleryEvents)AppSettings2.Gallery).ItemClicked += new IGalleryEvents.ItemClickedHandler(this.OnItemClicked);
-            SingletonHolder058.Apply(this.mediaPlayer.settings, Strings.GetString(33372), ConstantTable.ValueLookup(42232) != 0);
+            this.mediaPlayer.settings.setMode(Strings.GetString(33372), ConstantTable.ValueLookup(42232) != 0);
             SingletonHolder49.Apply(this.pictureBox, (System.Windows.Forms.PictureBoxSizeMode)ConstantTable.ValueLookup(42236));
             this.expandablePanel.Images = EmptyImageArray2.Value;
             this.expandablePanel.Expanded = ConstantTable.ValueLookup(42240) != 0;
@@ -139,7 +139,7 @@ namespace App
         }
         private void SetMedia(string c, string d)
         {
-            if ( Holder135.Apply(this.mediaPlayer) != c)
+            if ( this.mediaPlayer.URL != c)
             {
                 this.mediaPlayer.URL = c;
             }
@@ -147,7 +147,7 @@ namespace App
             {
                 this.pictureBox.ImageLocation = d;
             }
-            if((Holder135.Apply(this.mediaPlayer) != string.Empty))
+            if((this.mediaPlayer.URL != string.Empty))
             {
                 this.pictureBox.Show();
                 WillowMarker.Apply(this.mediaPlayer, ConstantTable.ValueLookup(41852) != 0);

@@ -78,9 +78,9 @@ namespace App
                 {
                     ServiceHolder115.Run(this._oPrcHdl).FileName = this._rcpOrgFnStr;
                     InstanceHolder116.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67952) != 0);
-                    Marker50.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67956) != 0);
+                    ServiceHolder115.Run(this._oPrcHdl).CreateNoWindow = ConstantTable.ValueLookup(67956) != 0;
                     InstanceHolder116.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67960) != 0);
-                    ServiceHolder062.Run(ServiceHolder115.Run(this._oPrcHdl), this._rcpChgFnStr);
+                    ServiceHolder115.Run(this._oPrcHdl).Arguments = this._rcpChgFnStr;
                     flag2 = SingletonHolder087.Run(this._oPrcHdl);
                     if (flag2)
                     {

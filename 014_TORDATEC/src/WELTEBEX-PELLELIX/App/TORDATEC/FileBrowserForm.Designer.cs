@@ -178,7 +178,7 @@ namespace App
             // FileBrowserForm
             // 
             this.AutoScaleMode = (System.Windows.Forms.AutoScaleMode)ConstantTable.ValueLookup(63124);
-            InstanceHolder114.Call(this, InstanceHolder74.Invoke());
+            InstanceHolder114.Call(this, System.Drawing.SystemColors.Window);
             this.Controls.Add(this.lstMonths);
             this.Controls.Add(this.lstYears);
             this.Controls.Add(this.lvwReports);

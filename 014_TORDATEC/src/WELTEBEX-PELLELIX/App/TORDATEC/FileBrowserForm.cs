@@ -211,7 +211,7 @@ namespace App
             lstMonths.ItemFont = new Font(Strings.GetString(349), ConstantTable.FloatLookup(62528), (FontStyle)ConstantTable.ValueLookup(62532));
             lstYears.Horizontal = ConstantTable.ValueLookup(62536) != 0;
             lstMonths.Horizontal = ConstantTable.ValueLookup(62540) != 0;
-            Marker67.Call(lstMonths, ServiceHolder026.Call(lstMonths) / ConstantTable.ValueLookup(62544));
+            Marker67.Call(lstMonths, lstMonths.Height / ConstantTable.ValueLookup(62544));
 
             InitYears();
             FillYears();
@@ -304,12 +304,12 @@ namespace App
                     try
                     {
                         Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62652)], Strings.GetString(56523), PineRelay.Invoke());
-                        DateText = ServiceHolder057.Invoke(ref Date);
+                        DateText = Date.ToString();
                     }
                     catch
                     {
                         FileDate = GetFileDate(FileName);
-                        DateText = ServiceHolder057.Invoke(ref FileDate);
+                        DateText = FileDate.ToString();
                     }
 
                     Item.SubItems.Add(DateText);

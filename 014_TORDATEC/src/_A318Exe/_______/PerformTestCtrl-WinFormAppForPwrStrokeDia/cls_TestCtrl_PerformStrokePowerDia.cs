@@ -413,7 +413,7 @@ namespace App
 
             this.TableLayoutPanelForDiaStat.AutoToggle = ConstantTable.ValueLookup(38724) != 0;
             this.TableLayoutPanelForDiaStat.DrawBorder = ConstantTable.ValueLookup(38728) != 0;
-            OnyxCursor.Apply(this.TableLayoutPanelForDiaStat, (AutoSizeMode)ConstantTable.ValueLookup(38732));
+            this.TableLayoutPanelForDiaStat.AutoSizeMode = (AutoSizeMode)ConstantTable.ValueLookup(38732);
             QuartzRelay.Apply(this.TableLayoutPanelForDiaStat, (ImageLayout)ConstantTable.ValueLookup(38736));
             InstanceHolder117.Apply(this.TableLayoutPanelForDiaStat, ConstantTable.ValueLookup(38740) != 0);
             this.TableLayoutPanelForDiaStat.ShowFocus = ConstantTable.ValueLookup(38744) != 0;

@@ -207,7 +207,7 @@ namespace App
                 do
                 {
                     original = current;
-                    StateChangedHandler combined = (StateChangedHandler)InstanceHolder70.Invoke(original, value);
+                    StateChangedHandler combined = (StateChangedHandler)Delegate.Remove(original, value);
                     current = System.Threading.Interlocked.CompareExchange(ref checkIoUpdated, combined, original);
                 }
                 while ((object)current != (object)original);
@@ -244,7 +244,7 @@ namespace App
                 do
                 {
                     original = current;
-                    ReadyHandler combined = (ReadyHandler)InstanceHolder70.Invoke(original, value);
+                    ReadyHandler combined = (ReadyHandler)Delegate.Remove(original, value);
                     current = System.Threading.Interlocked.CompareExchange(ref recipeUpdated, combined, original);
                 }
                 while ((object)current != (object)original);

@@ -53,7 +53,7 @@ namespace App {
 
                 strs = new string[ConstantTable.ValueLookup(70020)];
                 strs[ConstantTable.ValueLookup(70024)] = Localizer.Translate(Strings.GetString(64825));
-                strs[ConstantTable.ValueLookup(70028)] = MapleAnchor.Invoke();
+                strs[ConstantTable.ValueLookup(70028)] = GlobalSettings.OwnersStreet;
                 strs[ConstantTable.ValueLookup(70032)] = Localizer.Translate(Strings.GetString(64850));
                 strs[ConstantTable.ValueLookup(70036)] = SingletonHolder007.Invoke();
                 BCPsList.Rows.Add(strs);

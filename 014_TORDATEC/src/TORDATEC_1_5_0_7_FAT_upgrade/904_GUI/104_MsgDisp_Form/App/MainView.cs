@@ -104,7 +104,7 @@ namespace App
             settings.Margin6 = new MarginValue(this.contentPanel.Value, (MarginValue.Unit) ConstantTable.ValueLookup(54612));
             settings.Factor2 = this.gaugeTop.Value;
             settings.Factor3 = this.bottomPanel.Value;
-            settings.Count = ServiceHolder056.FromDouble(this.footerPanel.Value);
+            settings.Count = Convert.ToUInt32(this.footerPanel.Value);
         }
 
         private void LoadAndStore()

@@ -42,7 +42,7 @@ namespace App
 				if(logPromptLimit > ConstantTable.ValueLookup(30304))
 				{
 					// 检查HUB程序是否在运行
-					if(Holder119.Invoke(AppSettings.HubProcessName).Length == 0)
+					if(System.Diagnostics.Process.GetProcessesByName(AppSettings.HubProcessName).Length == 0)
 					{
 						try
 						{
@@ -70,7 +70,7 @@ namespace App
 			try
 			{
 				// 获取HUB当前运行的进程
-				processes = Holder119.Invoke(AppSettings.HubProcessName);
+				processes = System.Diagnostics.Process.GetProcessesByName(AppSettings.HubProcessName);
 				for(int i = ConstantTable.ValueLookup(30320); processes.Length > i; i += ConstantTable.ValueLookup(30324))
 				{
 					System.Diagnostics.Process p = processes[i];

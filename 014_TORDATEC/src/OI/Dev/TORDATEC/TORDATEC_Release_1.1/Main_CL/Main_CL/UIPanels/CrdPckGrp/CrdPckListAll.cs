@@ -45,7 +45,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             store.Option3 = SingletonHolder007.Invoke();
             store.Option4 = Marker64.Invoke();
             store.Option5 = InstanceHolder1.Invoke();
-            store.Option6 = MapleAnchor.Invoke();
+            store.Option6 = GlobalSettings.OwnersStreet;
             store.Option7 = SingletonHolder053.Invoke();
             store.Option8 = InstanceHolder5.Invoke();
             store.Option9 = InstanceHolder62.Invoke();

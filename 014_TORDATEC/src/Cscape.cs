@@ -252,7 +252,7 @@ namespace App
             this.titleLabel.Font = new Font(Strings.GetString(18779), ConstantTable.FloatLookup(18752), (FontStyle)ConstantTable.ValueLookup(18756), (GraphicsUnit)ConstantTable.ValueLookup(18760), (byte)ConstantTable.ValueLookup(18764));
             this.titleLabel.ForeColor = ServiceHolder100.Invoke();
             this.titleLabel.Location = new Point(ConstantTable.ValueLookup(18768), ConstantTable.ValueLookup(18772));
-            ServiceHolder141.Apply(this.titleLabel, new Size(ConstantTable.ValueLookup(18776), ConstantTable.ValueLookup(18780)));
+            this.titleLabel.MinimumSize = new Size(ConstantTable.ValueLookup(18776), ConstantTable.ValueLookup(18780));
             this.titleLabel.Name = Strings.GetString(18804);
             this.titleLabel.Size = new Size(ConstantTable.ValueLookup(18784), ConstantTable.ValueLookup(18788));
             this.titleLabel.TabIndex = ConstantTable.ValueLookup(18792);

@@ -83,8 +83,8 @@ namespace App {
             resetButton.Limits = new Range<double>(InstanceHolder142.Get(CalibrationLimits.SpeedLimits.Lower.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78816))), InstanceHolder142.Get(CalibrationLimits.SpeedLimits.Upper.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78820))));
             activeIcon.Images = IconStyle.Default;
             activeIcon.Toggled += new System.EventHandler(OnLoad);
-            ServiceHolder102.Invoke(activeIcon, resetButton.Top);
-            UmberMark.Invoke(activeIcon, resetButton.Top);
+            activeIcon.Top = resetButton.Top;
+            activeIcon.Left = resetButton.Top;
             activeIcon.Width = resetButton.Width;
             activeIcon.Height = resetButton.Height;
             activeIcon.IconName = App.Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78824));

@@ -402,11 +402,6 @@ namespace App
         internal static DateTime Invoke(DateTime value, TimeSpan span) => value.Add(span);
     }
 
-    internal static class ServiceHolder138
-    {
-        internal static TableLayoutColumnStyleCollection Invoke(TableLayoutPanel panel) => panel.ColumnStyles;
-    }
-
     internal static class SingletonHolder021
     {
         internal static void Apply(ListView listView, bool value) => listView.FullRowSelect = value;
@@ -420,16 +415,6 @@ namespace App
         internal static System.Drawing.Color Invoke() => System.Drawing.Color.Gray;
         internal static System.Drawing.Color cc597f04714932fd2a1eaca27aad7fc0f() => System.Drawing.Color.Gray;
         internal static System.Drawing.Color GetKey() => System.Drawing.Color.Gray;
-    }
-
-    internal static class SingletonHolder056
-    {
-        internal static void Invoke(Control.ControlCollection controls, Control[] value) => controls.AddRange(value);
-    }
-
-    internal static class SingletonHolder061
-    {
-        internal static void Invoke(ComboBox comboBox, int value) => comboBox.MaxDropDownItems = value;
     }
 
     internal static class SingletonHolder076
@@ -452,11 +437,6 @@ namespace App
         internal static string Call(object item) => Convert.ToString(item);
     }
 
-    internal static class SingletonHolder1062
-    {
-        internal static string Call(string format, object arg0) => string.Format(format, arg0);
-    }
-
     internal static class SingletonHolder1132
     {
         internal static void Apply(ListView listView, bool value) => listView.AutoArrange = value;
@@ -466,18 +446,6 @@ namespace App
     internal static class SingletonHolder116
     {
         internal static TimeSpan Call(DateTime d1, DateTime d2) => d1 - d2;
-    }
-
-    internal static class SingletonHolder1302
-    {
-        internal static System.Collections.Generic.List<string> Call() => new System.Collections.Generic.List<string>();
-        internal static System.Collections.Generic.List<string> Invoke() => new System.Collections.Generic.List<string>();
-    }
-
-    internal static class SingletonHolder1312
-    {
-        internal static void Apply(System.Diagnostics.Process process) => process.Kill();
-        internal static void Run(System.Diagnostics.Process process) => process.Kill();
     }
 
     internal static class SingletonHolder1412
@@ -521,22 +489,6 @@ namespace App
     {
         internal static bool Apply(System.Diagnostics.Process process) => process.HasExited;
         internal static bool Run(System.Diagnostics.Process process) => process.HasExited;
-    }
-
-    internal static class SingletonHolder80
-    {
-        internal static string Invoke(ref DateTime value) => value.ToShortTimeString();
-    }
-
-    internal static class ValeHolder
-    {
-        internal static object Invoke(Control control, Delegate method) => control.Invoke(method);
-    }
-
-    internal static class VelvetCursor
-    {
-        internal static void Apply(Control control, PaintEventHandler handler) => control.Paint += handler;
-        internal static void Invoke(Control control, PaintEventHandler handler) => control.Paint += handler;
     }
 
     internal static class GaleAnchor
@@ -909,62 +861,14 @@ namespace App
         internal static int Invoke(object value) => Convert.ToInt32(value);
     }
 
-    internal static class SingletonHolder31
-    {
-        internal static bool Invoke(string text, string value) => text.Contains(value);
-        internal static bool Call(string text, string value) => text.Contains(value);
-    }
-
-    internal static class SingletonHolder087
-    {
-        internal static bool Call(System.Diagnostics.Process process) => process.Start();
-        internal static bool Run(System.Diagnostics.Process process) => process.Start();
-    }
-
-    internal static class SingletonHolder009
-    {
-        internal static void Apply(Panel panel, BorderStyle style) => panel.BorderStyle = style;
-        internal static void Invoke(UserControl control, BorderStyle style) => control.BorderStyle = style;
-    }
-
-    internal static class ServiceHolder078
-    {
-        internal static void Invoke(System.IO.TextWriter writer, double value) => writer.WriteLine(value);
-    }
-
     internal static class ServiceHolder126
     {
         internal static int Invoke(TableLayoutColumnStyleCollection styles, ColumnStyle style) => styles.Add(style);
     }
 
-    internal static class XenonAnchor
-    {
-        internal static string Invoke(System.Text.RegularExpressions.Capture capture) => capture.Value;
-    }
-
-    internal static class SingletonHolder055
-    {
-        internal static Delegate Invoke(Delegate a, Delegate b) => Delegate.Combine(a, b);
-    }
-
-    internal static class SingletonHolder031
-    {
-        internal static string Invoke(ref DateTime value) => value.ToString();
-    }
-
-    internal static class ServiceHolder140
-    {
-        internal static int Invoke(Control.ControlCollection controls) => controls.Count;
-    }
-
     internal static class SingletonHolder052
     {
         internal static bool Invoke(DateTime a, DateTime b) => a > b;
-    }
-
-    internal static class SingletonHolder1322
-    {
-        internal static double Call(double value, int digits) => Math.Round(value, digits);
     }
 
     internal static class Marker80
@@ -1233,12 +1137,6 @@ namespace App
         internal static void Apply(TextBox textBox, bool readOnly) => textBox.ReadOnly = readOnly;
     }
 
-    internal static class ServiceHolder141
-    {
-        internal static void Invoke(Control control, System.Drawing.Size size) => control.MinimumSize = size;
-        internal static void Apply(Control control, System.Drawing.Size size) => control.MinimumSize = size;
-    }
-
     internal static class SingletonHolder66
     {
         internal static void Invoke(ListView listView, bool labelWrap) => listView.LabelWrap = labelWrap;
@@ -1257,21 +1155,10 @@ namespace App
         internal static void Apply(ColumnHeader header, HorizontalAlignment alignment) => header.TextAlign = alignment;
     }
 
-    internal static class SingletonHolder1212
-    {
-        internal static void Call(ComboBox comboBox, ComboBoxStyle style) => comboBox.DropDownStyle = style;
-        internal static void Apply(ComboBox comboBox, ComboBoxStyle style) => comboBox.DropDownStyle = style;
-    }
-
     internal static class KestrelMarker
     {
         internal static void Invoke(Control control, EventHandler handler) => control.Click += handler;
         internal static void Apply(Control control, EventHandler handler) => control.Click += handler;
-    }
-
-    internal static class SingletonHolder1252
-    {
-        internal static void Invoke(ListView.ListViewItemCollection items) => items.Clear();
     }
 
     internal static class SingletonHolder049
@@ -1296,12 +1183,6 @@ namespace App
     }
 
 
-    internal static class ZenithCompass
-    {
-        internal static string Invoke(Control control) => control.Text;
-        internal static string Call(Control control) => control.Text;
-    }
-
     internal static class Holder041
     {
         internal static void Invoke(string path) => System.IO.File.Delete(path);
@@ -1312,17 +1193,6 @@ namespace App
         internal static bool Invoke(string value) => string.IsNullOrEmpty(value);
     }
 
-
-    internal static class SingletonHolder066
-    {
-        internal static bool Invoke(Control.ControlCollection controls, Control control) => controls.Contains(control);
-    }
-
-    internal static class XenonHolder
-    {
-        internal static void Invoke(ref System.Drawing.Point point, int y) => point.Y = y;
-        internal static void Call(ref System.Drawing.Point point, int y) => point.Y = y;
-    }
 
     internal static class Holder064
     {
@@ -1339,18 +1209,6 @@ namespace App
     internal static class Holder002
     {
         internal static TableLayoutControlCollection Invoke(TableLayoutPanel panel) => panel.Controls;
-    }
-
-    internal static class UmberMark
-    {
-        internal static void Invoke(Control control, int left) => control.Left = left;
-        internal static void Call(Control control, int left) => control.Left = left;
-    }
-
-    internal static class ServiceHolder102
-    {
-        internal static void Invoke(Control control, int top) => control.Top = top;
-        internal static void Call(Control control, int top) => control.Top = top;
     }
 
 
@@ -1535,11 +1393,6 @@ namespace App
         internal static System.Collections.Generic.List<string> Invoke(ISettings settings) => settings.injRefList;
     }
 
-    internal static class SingletonHolder019
-    {
-        internal static void Invoke(ISettings settings, bool value) => settings.useOffsetDelivery = value;
-    }
-
     internal static class WillowFixture
     {
         internal static void Call(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
@@ -1585,29 +1438,9 @@ namespace App
         internal static void Raise(SignalNode.Emitter emitter, string message) => emitter(message);
     }
 
-    internal static class SingletonHolder042
-    {
-        internal static void Raise(PagingControl.CompletedHandler handler) => handler();
-    }
-
     internal static class InstanceHolder98
     {
         internal static void Invoke(int value) => GlobalSettings.TPlanIndex = value;
-    }
-
-    internal static class SingletonHolder135
-    {
-        internal static string Invoke() => GlobalSettings.OwnersTelNum;
-    }
-
-    internal static class SingletonHolder007
-    {
-        internal static string Invoke() => GlobalSettings.OwnersFaxNum;
-    }
-
-    internal static class SingletonHolder053
-    {
-        internal static string Invoke() => GlobalSettings.OwnersTown;
     }
 
     internal static class SingletonHolder1272
@@ -1626,11 +1459,6 @@ namespace App
     internal static class ServiceHolder044
     {
         internal static void Invoke(IExportSettings settings, string path) => settings.logPath = path;
-    }
-
-    internal static class ServiceHolder105
-    {
-        internal static double Invoke(ISettings settings) => settings.machineDeliveryOffset;
     }
 
     internal static class ServiceHolder124
@@ -1677,16 +1505,6 @@ namespace App
     // The device links' settings (AppSettings4): the ACB and drive network addresses and ports, the PCAN adapter's numbers.
     internal static class SingletonHolder68 { internal static string Invoke() => AppSettings4.ACBIPAddress; }
     internal static class BriskLantern { internal static long Invoke() => AppSettings4.ACBNetPort; }
-    internal static class SingletonHolder086
-    {
-        internal static string Invoke() => AppSettings4.DriveIPAddress;
-        internal static string Call() => AppSettings4.DriveIPAddress;
-    }
-    internal static class ZephyrAnchor
-    {
-        internal static long Invoke() => AppSettings4.DriveNetPort;
-        internal static long Call() => AppSettings4.DriveNetPort;
-    }
     internal static class NovaHolder { internal static ulong Call() => AppSettings4.PcanUsbDeviceID; }
     internal static class WillowAnchor { internal static uint Call() => AppSettings4.PcanPortAdd; }
     internal static class Marker18 { internal static uint Call() => AppSettings4.PcanBaudRate; }
@@ -1699,11 +1517,6 @@ namespace App
     internal static class InstanceHolder5 { internal static string Invoke() => GlobalSettings.OwnersPostCode; }
     internal static class InstanceHolder62 { internal static string Invoke() => GlobalSettings.OwnersCountry; }
     internal static class ServiceHolder025 { internal static void Invoke(string value) => GlobalSettings.OwnersName = value; }
-    internal static class SingletonHolder063
-    {
-        internal static void Invoke(string value) => GlobalSettings.OwnersTelNum = value;
-        internal static void Apply(Control control, bool enabled) => control.Enabled = enabled;
-    }
     internal static class SingletonHolder05 { internal static void Invoke(string value) => GlobalSettings.OwnersEMail = value; }
     internal static class SingletonHolder95 { internal static void Invoke(string value) => GlobalSettings.OwnersAddNum = value; }
     internal static class InstanceHolder69 { internal static void Invoke(string value) => GlobalSettings.OwnersStreet = value; }
@@ -1713,11 +1526,6 @@ namespace App
     internal static class KestrelAnchor2 { internal static void Invoke(int value) => GlobalSettings.PrefixIndex = value; }
 
     // ContentPage: whether the step may run (copied by Clone; a step that may not is reported before the report is made).
-    internal static class SingletonHolder136
-    {
-        internal static bool Invoke(ContentPage page) => page.IsPermitted;
-        internal static bool Call(ContentPage page) => page.IsPermitted;
-    }
     internal static class SingletonHolder098 { internal static void Invoke(ContentPage page, bool permitted) => page.IsPermitted = permitted; }
 
     // The state machines' and steps' handlers, raised with their arguments.

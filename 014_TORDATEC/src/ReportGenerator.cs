@@ -81,7 +81,7 @@ namespace App
 				startInfo.Arguments = arguments;
 				startInfo.WorkingDirectory = AppSettings.WorkFolder;
 				process.StartInfo = startInfo;
-				SingletonHolder087.Call(process);
+				process.Start();
 				process.WaitForExit();
 			}
 			catch (Exception exception)

@@ -27,7 +27,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			int i=LumenCompass.Apply(PewterVault.Apply(functionComboBox), Localizer.Translate(Strings.GetString(18586)));
 			int m=LumenCompass.Apply(PewterVault.Apply(functionComboBox), Localizer.Translate(Strings.GetString(18623)));
 			int p=LumenCompass.Apply(PewterVault.Apply(functionComboBox), Localizer.Translate(Strings.GetString(18666)));
-			SingletonHolder1212.Apply(functionComboBox, (System.Windows.Forms.ComboBoxStyle) ConstantTable.ValueLookup(18424));
+			functionComboBox.DropDownStyle = (System.Windows.Forms.ComboBoxStyle) ConstantTable.ValueLookup(18424);
 		}
 
 		private void SpecialFunctionEditor_Load(object sender, System.EventArgs e) {

@@ -130,7 +130,7 @@ namespace App
             countButton.Checked = model.CountEnabled;
             firstOptionButton.Checked = model.FirstOptionEnabled;
             historyButton.Checked = model.Tracked;
-            SingletonHolder063.Apply(historyButton, StoreRefresher.HistoryStore.Enabled);
+            historyButton.Enabled = StoreRefresher.HistoryStore.Enabled;
             secondaryButton.Checked = model.SecondaryEnabled;
             modeButton.Checked = model.UseRange;
         }

@@ -99,12 +99,12 @@ namespace App {
 				for (int i = ConstantTable.ValueLookup(19828); i < upperLimitBoxes.Length; i += ConstantTable.ValueLookup(19832)) {
 					//-----------------------------------------
 					// ｲﾍﾞﾝﾄ削除
-					if (SingletonHolder066.Invoke(NobleMarker.Execute(this), upperLimitBoxes[i])) {
+					if (NobleMarker.Execute(this).Contains(upperLimitBoxes[i])) {
 						upperLimitBoxes[i].InputCompleted -= new System.EventHandler(OnLimitValueChanged);
 						NobleMarker.Execute(this).Remove(upperLimitBoxes[i]);
 						BriskBeacon.Invoke(upperLimitBoxes[i]);
 					}
-					if (SingletonHolder066.Invoke(NobleMarker.Execute(this), lowerLimitBoxes[i])) {
+					if (NobleMarker.Execute(this).Contains(lowerLimitBoxes[i])) {
 						lowerLimitBoxes[i].InputCompleted -= new System.EventHandler(OnLimitValueChanged);
 						NobleMarker.Execute(this).Remove(lowerLimitBoxes[i]);
 						BriskBeacon.Invoke(lowerLimitBoxes[i]);
@@ -183,8 +183,8 @@ namespace App {
 			}
 
 			// 上下限ﾊﾟﾗﾒｰﾀ値設定ﾃｷｽﾄﾎﾞｯｸｽを登録する
-			SingletonHolder056.Invoke(NobleMarker.Execute(this), upperLimitBoxes);
-			SingletonHolder056.Invoke(NobleMarker.Execute(this), lowerLimitBoxes);
+			NobleMarker.Execute(this).AddRange(upperLimitBoxes);
+			NobleMarker.Execute(this).AddRange(lowerLimitBoxes);
 
 			// ﾃﾞｰﾀ受け入れ状態設定
 			acceptData = ConstantTable.ValueLookup(19924) != 0;

@@ -69,7 +69,7 @@ namespace App
             UmberRelay.Invoke(fileList, new System.Drawing.Size(ConstantTable.ValueLookup(65808), ConstantTable.ValueLookup(65812)));
             InstanceHolder60.Invoke(fileList, ConstantTable.ValueLookup(65816));
             fileList.SelectionChanged += new System.EventHandler(OnItemSelected);
-            VelvetCursor.Invoke(fileList, new System.Windows.Forms.PaintEventHandler(OnPreviewPaint));
+            fileList.Paint += new System.Windows.Forms.PaintEventHandler(OnPreviewPaint);
             QuartzRelay.Invoke(headerPicture, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(65820));
             SingletonHolder56.Invoke(headerPicture, (System.Drawing.Image)SingletonHolder123.Invoke(resources, Strings.GetString(59397)));
             QuartzCompass.Invoke(headerPicture, new System.Drawing.Point(ConstantTable.ValueLookup(65824), ConstantTable.ValueLookup(65828)));

@@ -108,8 +108,8 @@ namespace App
 				{
 					if (useAlternateBackend)
 					{
-						string text = SingletonHolder086.Call();
-						long serialTimeout = ZephyrAnchor.Call();
+						string text = AppSettings4.DriveIPAddress;
+						long serialTimeout = AppSettings4.DriveNetPort;
 						if (XenonRelay.Call(text, Strings.GetString(98696)))
 						{
 							text = Strings.GetString(98711);
@@ -241,7 +241,7 @@ namespace App
 				Match match = System.Text.RegularExpressions.Regex.Match(e.Description, Strings.GetString(22409));
 				if (match.Success)
 				{
-					string text = XenonAnchor.Invoke(match.Groups[ConstantTable.ValueLookup(105828)]);
+					string text = match.Groups[ConstantTable.ValueLookup(105828)].Value;
 					text = text.TrimStart(new char[1] { (char)ConstantTable.ValueLookup(105840) });
 					text = text.TrimEnd(new char[1] { (char)ConstantTable.ValueLookup(105852) });
 					item = InstanceHolder42.Call(item, Strings.GetString(22183), text);

@@ -165,7 +165,7 @@ namespace App
             int i = ConstantTable.ValueLookup(15484);
             while (i < FjordVault.Invoke(timeline.Frames))
             {
-                LumenCompass.Invoke(PewterVault.Invoke(frameComboBox), SingletonHolder1062.Call(Strings.GetString(16529), (object)i));
+                LumenCompass.Invoke(PewterVault.Invoke(frameComboBox), string.Format(Strings.GetString(16529), (object)i));
                 i += ConstantTable.ValueLookup(15488);
             }
             FooterStyle.Invoke(frameComboBox, selectedIndex);

@@ -34,7 +34,7 @@ namespace App {
         
         private void SetupPathBox() {
             this.pathBox.Caption = Strings.GetString(15046);
-            SingletonHolder009.Invoke(this.pathBox, ((System.Windows.Forms.BorderStyle)(ConstantTable.ValueLookup(54312))));
+            this.pathBox.BorderStyle = ((System.Windows.Forms.BorderStyle)(ConstantTable.ValueLookup(54312)));
             this.pathBox.PathSelected += new PathBox.PathSelectedHandler(this.OnPathSelected);
             this.pathBox.Attach(((FeatureFlags)(this.registry)), ((System.Windows.Forms.Button)(null)), ((System.Windows.Forms.Button)(null)));
             Localizer.Localize((System.Windows.Forms.Control)this.pathBox);

@@ -443,7 +443,7 @@ namespace App
                         this.secondaryValue = ((IConfigReader)fileReader).GetValue<Measure>(Strings.GetString(64155), new Measure(ConstantTable.LabelLookup(69380), (Measure.AxisKind)ConstantTable.ValueLookup(69388)));
                         string timeKey = Strings.GetString(64176);
                         DateTime now = DateTime.Now;
-                        this.writeTime = DateTime.Parse(((IConfigReader)fileReader).GetValue<string>(timeKey, SingletonHolder031.Invoke(ref now)));
+                        this.writeTime = DateTime.Parse(((IConfigReader)fileReader).GetValue<string>(timeKey, now.ToString()));
                         int num = ((IConfigWriter)fileReader).GetCount(Strings.GetString(64197));
                         pageValues = new Measure[num];
                         for (int i = ConstantTable.ValueLookup(69392); i < num; i += ConstantTable.ValueLookup(69424))
@@ -503,7 +503,7 @@ namespace App
                 ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64099), ServiceHolder012.Call(version));
                 ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64132), this.primaryValue.ToText(ConstantTable.ValueLookup(69464)));
                 ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64155), this.secondaryValue.ToText(ConstantTable.ValueLookup(69468)));
-                ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64176), SingletonHolder031.Invoke(ref this.writeTime));
+                ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64176), this.writeTime.ToString());
                 if (pageValues == null)
                 {
                     pageValues = new Measure[ConstantTable.ValueLookup(69472)];

@@ -39,7 +39,7 @@ namespace App {
             viewSettings = new ViewSettings();
             exportSettings = new PrintJob.ExportSettings();
             bookmarks = new BookmarkStore();
-            names = SingletonHolder1302.Invoke();
+            names = new System.Collections.Generic.List<string>();
             text7 = string.Empty;
             zoomMode = (AppSettings2.ZoomMode)ConstantTable.ValueLookup(77788);
             System.Drawing.Color[] d = new System.Drawing.Color[ConstantTable.ValueLookup(77792)];

@@ -469,8 +469,8 @@ namespace App
 			InstanceHolder114.Invoke(this.summaryTable, KestrelJournal.Call());
 			this.summaryTable.CellBorderStyle = (TableLayoutPanelCellBorderStyle)ConstantTable.ValueLookup(9668);
 			this.summaryTable.ColumnCount = ConstantTable.ValueLookup(9672);
-			int num = ServiceHolder126.Invoke(ServiceHolder138.Invoke(this.summaryTable), new ColumnStyle((SizeType)ConstantTable.ValueLookup(9676), ConstantTable.FloatLookup(9680)));
-			int num2 = ServiceHolder126.Invoke(ServiceHolder138.Invoke(this.summaryTable), new ColumnStyle((SizeType)ConstantTable.ValueLookup(9684), ConstantTable.FloatLookup(9688)));
+			int num = ServiceHolder126.Invoke(this.summaryTable.ColumnStyles, new ColumnStyle((SizeType)ConstantTable.ValueLookup(9676), ConstantTable.FloatLookup(9680)));
+			int num2 = ServiceHolder126.Invoke(this.summaryTable.ColumnStyles, new ColumnStyle((SizeType)ConstantTable.ValueLookup(9684), ConstantTable.FloatLookup(9688)));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.totalLabel, ConstantTable.ValueLookup(9692), ConstantTable.ValueLookup(9696));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.captionLabel3, ConstantTable.ValueLookup(9700), ConstantTable.ValueLookup(9704));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.secondResultLabel, ConstantTable.ValueLookup(9708), ConstantTable.ValueLookup(9712));

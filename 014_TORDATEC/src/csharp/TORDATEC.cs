@@ -43,7 +43,7 @@ namespace App
 			codeReader = new IOwnerWindow();
 			Rectangle bounds = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
 			layoutOrigin.X = bounds.Width / ConstantTable.ValueLookup(87376);
-			XenonHolder.Call(ref layoutOrigin, bounds.Height / ConstantTable.ValueLookup(87380));
+			layoutOrigin.Y = bounds.Height / ConstantTable.ValueLookup(87380);
 		}
 
 		public override string DefaultTitle
@@ -214,7 +214,7 @@ namespace App
 			target.injRefList = Marker29.Invoke(source);
 			target.ISACode = source.ISACode;
 			ServiceHolder044.Invoke(target, source.logPath);
-			target.machineDeliveryOffset = ServiceHolder105.Invoke(source);
+			target.machineDeliveryOffset = source.machineDeliveryOffset;
 			ServiceHolder122.Invoke(target, source.useOffsetDelivery);
 		}
 
@@ -238,14 +238,14 @@ namespace App
 			cells[(int)index].primaryLabel.Status = (Alignment)ConstantTable.ValueLookup(86824);
 			settings = new PrintSettings();
 			settings.Values = new double[slotCount];
-			settings.injRefList = SingletonHolder1302.Call();
+			settings.injRefList = new System.Collections.Generic.List<string>();
 			settings.ISACode = (char)ConstantTable.ValueLookup(86828);
 			for (int valueIndex = ConstantTable.ValueLookup(86832); valueIndex < slotCount; valueIndex += ConstantTable.ValueLookup(86844))
 			{
 				settings.Values[valueIndex] = ConstantTable.LabelLookup(86836);
 			}
 			settings.machineDeliveryOffset = ConstantTable.LabelLookup(86848);
-			SingletonHolder019.Invoke(settings, ConstantTable.ValueLookup(86856) != 0);
+			settings.useOffsetDelivery = ConstantTable.ValueLookup(86856) != 0;
 			settings.specialFunction = specialFunction;
 			ResetCellText(index);
 			cells[(int)index].startValue.Value = ConstantTable.LabelLookup(86860);
@@ -256,7 +256,7 @@ namespace App
 			cells[(int)index].offsetValue.Value = ConstantTable.LabelLookup(86900);
 			if (UseReferenceCorrection)
 			{
-				SingletonHolder019.Invoke(settings, ConstantTable.ValueLookup(86908) != 0);
+				settings.useOffsetDelivery = ConstantTable.ValueLookup(86908) != 0;
 			}
 			ChartHost pages = (ServiceHolder124.Call(this) as IGalleryEvents).Pages as ChartHost;
 			canEncode = (byte)ConstantTable.ValueLookup(86912) != 0;
@@ -417,18 +417,18 @@ namespace App
 					{
 						code = settings.ISACode;
 						SingletonHolder28.Invoke(writer, Holder080.Call(Strings.GetString(80148), code.ToString()));
-						SingletonHolder28.Invoke(writer, SingletonHolder1062.Call(Strings.GetString(80171), offsetCode));
+						SingletonHolder28.Invoke(writer, string.Format(Strings.GetString(80171), offsetCode));
 					}
 					counter = ConstantTable.ValueLookup(87136);
 					while (counter < settings.Values.GetLength(ConstantTable.ValueLookup(87148)))
 					{
 						number = ConstantTable.ValueLookup(87140) + counter;
 						ServiceHolder041.Invoke(writer, InstanceHolder42.Call(Strings.GetString(80208), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
-						ServiceHolder078.Invoke(writer, settings.Values[counter]);
+						writer.WriteLine(settings.Values[counter]);
 						counter += ConstantTable.ValueLookup(87144);
 					}
 					ServiceHolder041.Invoke(writer, Strings.GetString(80227));
-					double deliveryOffset = ServiceHolder105.Invoke(settings);
+					double deliveryOffset = settings.machineDeliveryOffset;
 					SingletonHolder28.Invoke(writer, deliveryOffset.ToString());
 					ServiceHolder041.Invoke(writer, Strings.GetString(80280));
 					bool useOffset = settings.useOffsetDelivery;
@@ -564,7 +564,7 @@ namespace App
 					{
 						number = ConstantTable.ValueLookup(87252) + valueIndex;
 						ServiceHolder041.Invoke(resultWriter, InstanceHolder42.Call(Strings.GetString(80929), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
-						ServiceHolder078.Invoke(resultWriter, InstanceHolder3.Invoke(record)[valueIndex]);
+						resultWriter.WriteLine(InstanceHolder3.Invoke(record)[valueIndex]);
 						valueIndex += ConstantTable.ValueLookup(87256);
 					}
 					if (SingletonHolder1182.Invoke(record) != null)

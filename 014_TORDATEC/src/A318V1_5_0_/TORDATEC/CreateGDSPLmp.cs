@@ -89,7 +89,7 @@ namespace App
             LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(18746)));
             LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(50226)));
             LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(50283)));
-            SingletonHolder1212.Call(comboMode, (ComboBoxStyle)ConstantTable.ValueLookup(56888));
+            comboMode.DropDownStyle = (ComboBoxStyle)ConstantTable.ValueLookup(56888);
         }
 
         private void OnFormLoad(object sender, EventArgs e)

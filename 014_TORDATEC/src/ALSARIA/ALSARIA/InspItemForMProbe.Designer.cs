@@ -111,7 +111,7 @@ namespace App
             ((IGalleryEvents)AppSettings2.Gallery).ItemHovered += new IGalleryEvents.ItemHoveredHandler(this.OnItemHovered);
             ((IGalleryEvents)AppSettings2.Gallery).ItemClicked += new IGalleryEvents.ItemClickedHandler(this.OnItemClicked);
             ((IGalleryEvents)AppSettings2.Gallery).PageChanged += new IGalleryEvents.ItemChangedHandler(this.OnPageChanged);
-            SingletonHolder009.Apply(this.scrollPanel, (BorderStyle)ConstantTable.ValueLookup(35980));
+            this.scrollPanel.BorderStyle = (BorderStyle)ConstantTable.ValueLookup(35980);
         }
 
         #endregion
@@ -441,7 +441,7 @@ namespace App
             UmberRelay.Apply(this.pageStrip, new System.Drawing.Size(ConstantTable.ValueLookup(35068), ConstantTable.ValueLookup(35072)));
             InstanceHolder60.Apply(this.pageStrip, ConstantTable.ValueLookup(35076));
             this.pageStrip.SelectedIndexChanged += new System.EventHandler(this.OnSelectionChanged);
-            VelvetCursor.Apply(this.pageStrip, new System.Windows.Forms.PaintEventHandler(this.OnGridPaint));
+            this.pageStrip.Paint += new System.Windows.Forms.PaintEventHandler(this.OnGridPaint);
             #endregion << 欄表頭 >>
             #region << 欄 : 判定 >>
             this.judgeItem.ShowBorder = ConstantTable.ValueLookup(35080) != 0;

@@ -80,7 +80,7 @@ namespace App
 		private void RefreshValueLabels()
 		{
 			this.noteLabel.Text = UmberMarker.Invoke(BriskLantern.Invoke());
-			this.valueLabel.Text = UmberMarker.Invoke(ZephyrAnchor.Invoke());
+			this.valueLabel.Text = UmberMarker.Invoke(AppSettings4.DriveNetPort);
 			this.ParseFirstValues();
 			this.ParseSecondValues();
 			Label label = this.descriptionLabel;
@@ -147,7 +147,7 @@ namespace App
 			try
 			{
 				decimal[] array = new decimal[ConstantTable.ValueLookup(74068)];
-				string text = SingletonHolder086.Invoke();
+				string text = AppSettings4.DriveIPAddress;
 				char[] separator = new char[ConstantTable.ValueLookup(74072)];
 				separator[ConstantTable.ValueLookup(74076)] = (char)ConstantTable.ValueLookup(74080);
 				string[] array2 = text.Split(separator);

@@ -211,8 +211,8 @@ namespace App
 			PageCache4 cache = this.document as PageCache4;
 			if (cache != null)
 			{
-				double xBound = SingletonHolder1322.Call(cache.AxisRange.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(79296)), ConstantTable.ValueLookup(79300));
-				double yBound = SingletonHolder1322.Call(cache.AxisRange.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(79304)), ConstantTable.ValueLookup(79308));
+				double xBound = Math.Round(cache.AxisRange.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(79296)), ConstantTable.ValueLookup(79300));
+				double yBound = Math.Round(cache.AxisRange.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(79304)), ConstantTable.ValueLookup(79308));
 				int result;
 				if (autoScale && xBound == ConstantTable.LabelLookup(79312))
 				{

@@ -389,7 +389,7 @@ namespace App
             levelEntries[ConstantTable.ValueLookup(58964)] = Strings.GetString(51556);
             levelItems.AddRange(levelEntries);
             QuartzCompass.Invoke(this.levelComboBox, new System.Drawing.Point(ConstantTable.ValueLookup(58968), ConstantTable.ValueLookup(58972)));
-            SingletonHolder061.Invoke(this.levelComboBox, ConstantTable.ValueLookup(58976));
+            this.levelComboBox.MaxDropDownItems = ConstantTable.ValueLookup(58976);
             EmberEmitter.Invoke(this.levelComboBox, Strings.GetString(18804));
             UmberRelay.Invoke(this.levelComboBox, new System.Drawing.Size(ConstantTable.ValueLookup(58980), ConstantTable.ValueLookup(58984)));
             InstanceHolder60.Invoke(this.levelComboBox, ConstantTable.ValueLookup(58988));

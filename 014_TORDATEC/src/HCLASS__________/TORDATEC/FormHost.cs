@@ -90,7 +90,7 @@ namespace App
         {
             if (Holder054.Invoke(owner))
             {
-                ValeHolder.Invoke(owner, new VisibilityUpdate(ShowCore));
+                owner.Invoke(new VisibilityUpdate(ShowCore));
                 return;
             }
             SetVisible(ConstantTable.ValueLookup(105900) != 0);
@@ -102,7 +102,7 @@ namespace App
             {
                 if (Holder054.Invoke(window))
                 {
-                    ValeHolder.Invoke(window, new VisibilityUpdate(HideCore));
+                    window.Invoke(new VisibilityUpdate(HideCore));
                     return;
                 }
                 SingletonHolder064.Invoke(window);

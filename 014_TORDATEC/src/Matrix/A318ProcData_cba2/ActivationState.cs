@@ -23,7 +23,7 @@ namespace App
             }
             if (RuleEngine.Instance.CheckAndLoad(context.headerInfo))
             {
-                SingletonHolder042.Raise(context.completedHandler);
+                context.completedHandler();
                 bool committed = ChannelSet.Instance.TryCommit();
                 PagingControl.DataHandler handler = context.dataHandler;
                 string format = Strings.GetString(83542);

@@ -8,7 +8,7 @@ namespace App
             context = state;
             PageState.AppendMessage(context, label);
             context.isReady = ConstantTable.ValueLookup(91376) != 0;
-            SingletonHolder042.Raise(context.completedHandler);
+            context.completedHandler();
         }
 
         public override PageState GetCurrent()

@@ -134,7 +134,7 @@ namespace App
         {
             if (SingletonHolder049.Invoke(ServiceHolder136.Invoke(listView)) != series.Count)
             {
-                SingletonHolder1252.Invoke(ServiceHolder136.Invoke(listView));
+                ServiceHolder136.Invoke(listView).Clear();
                 int i = ConstantTable.ValueLookup(6328);
                 while (i < series.Count)
                 {

@@ -72,7 +72,7 @@ namespace App
 		private void PathTextChanged(object sender, System.EventArgs e)
 		{
 			this.selectedPath =
-				ZenithCompass.Call(sender as Control);
+				(sender as Control).Text;
 			ResetLayout();
 		}
 

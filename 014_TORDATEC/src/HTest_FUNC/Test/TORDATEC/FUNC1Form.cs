@@ -58,9 +58,9 @@ namespace App
             InstanceHolder123.Invoke(NobleMarker.Invoke(Panel2), new MainForm());
             OnPageSelected(InstanceHolder105.Call(), InstanceHolder54.Call());
 
-            pageNames = new string[ServiceHolder140.Invoke(NobleMarker.Invoke(Panel2))];
+            pageNames = new string[NobleMarker.Invoke(Panel2).Count];
             int index = ConstantTable.ValueLookup(63872);
-            while (index < ServiceHolder140.Invoke(NobleMarker.Invoke(Panel2)))
+            while (index < NobleMarker.Invoke(Panel2).Count)
             {
                 pageNames[index] = NobleMarker.Invoke(Panel2)[index].Name;
                 index += ConstantTable.ValueLookup(63876);
@@ -339,7 +339,7 @@ namespace App
             InstanceHolder22.Invoke(txtTest, HollowTicket.Call(Strings.GetString(8872), ConstantTable.SingleLookup(64320), (System.Drawing.FontStyle)ConstantTable.ValueLookup(64324), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(64328), (byte)ConstantTable.ValueLookup(64332)));
             QuartzCompass.Invoke(txtTest, new System.Drawing.Point(ConstantTable.ValueLookup(64336), ConstantTable.ValueLookup(64340)));
             Marker25.Invoke(txtTest, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(64344)));
-            ServiceHolder141.Invoke(txtTest, new System.Drawing.Size(ConstantTable.ValueLookup(64348), ConstantTable.ValueLookup(64352)));
+            txtTest.MinimumSize = new System.Drawing.Size(ConstantTable.ValueLookup(64348), ConstantTable.ValueLookup(64352));
             EmberEmitter.Invoke(txtTest, Strings.GetString(11449));
             SingletonHolder14.Invoke(txtTest, ConstantTable.ValueLookup(64356) != 0);
             UmberRelay.Invoke(txtTest, new System.Drawing.Size(ConstantTable.ValueLookup(64360), ConstantTable.ValueLookup(64364)));

@@ -30,7 +30,7 @@ namespace App
             Point ca = new Point();
             ca = new System.Drawing.Point(ConstantTable.ValueLookup(79864), ConstantTable.ValueLookup(79868));
             this.pager.Location = ca;
-            XenonHolder.Invoke(ref ca, ca.Y - ConstantTable.ValueLookup(79872));
+            ca.Y = ca.Y - ConstantTable.ValueLookup(79872);
             this.contextMenu.ShowContextMenuAt(this, c, new Point(ConstantTable.ValueLookup(79876), ConstantTable.ValueLookup(79880)));
         }
 

@@ -81,7 +81,7 @@ namespace App
                     ServiceHolder115.Run(this._oPrcHdl).CreateNoWindow = ConstantTable.ValueLookup(67956) != 0;
                     InstanceHolder116.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67960) != 0);
                     ServiceHolder115.Run(this._oPrcHdl).Arguments = this._rcpChgFnStr;
-                    flag2 = SingletonHolder087.Run(this._oPrcHdl);
+                    flag2 = this._oPrcHdl.Start();
                     if (flag2)
                     {
                         int num2 = ConstantTable.ValueLookup(67964);
@@ -98,7 +98,7 @@ namespace App
                         }
                         if (!SingletonHolder61.Run(this._oPrcHdl))
                         {
-                            SingletonHolder1312.Run(this._oPrcHdl);
+                            this._oPrcHdl.Kill();
                         }
                         this._oPrcHdl.Close();
                     }

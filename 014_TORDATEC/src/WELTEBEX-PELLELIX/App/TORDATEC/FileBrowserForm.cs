@@ -317,12 +317,12 @@ namespace App
                     try
                     {
                         Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62656)], Strings.GetString(56540), PineRelay.Invoke());
-                        TimeText = SingletonHolder80.Invoke(ref Date);
+                        TimeText = Date.ToShortTimeString();
                     }
                     catch
                     {
                         FileDate = GetFileDate(FileName);
-                        TimeText = SingletonHolder80.Invoke(ref FileDate);
+                        TimeText = FileDate.ToShortTimeString();
                     }
 
                     Item.SubItems.Add(TimeText);
@@ -397,7 +397,7 @@ namespace App
                 {
                     string FileName = Files[j];
 
-                    if (SingletonHolder31.Call(FileName.ToLower(), FFilter.filterText.ToLower()))
+                    if (FileName.ToLower().Contains(FFilter.filterText.ToLower()))
                     {
                         Result.Add(FileName);
                     }

@@ -195,7 +195,7 @@ namespace App
                 do
                 {
                     original = current;
-                    StateChangedHandler combined = (StateChangedHandler)SingletonHolder055.Invoke(original, value);
+                    StateChangedHandler combined = (StateChangedHandler)Delegate.Combine(original, value);
                     current = System.Threading.Interlocked.CompareExchange(ref checkIoUpdated, combined, original);
                 }
                 while ((object)current != (object)original);
@@ -232,7 +232,7 @@ namespace App
                 do
                 {
                     original = current;
-                    ReadyHandler combined = (ReadyHandler)SingletonHolder055.Invoke(original, value);
+                    ReadyHandler combined = (ReadyHandler)Delegate.Combine(original, value);
                     current = System.Threading.Interlocked.CompareExchange(ref recipeUpdated, combined, original);
                 }
                 while ((object)current != (object)original);

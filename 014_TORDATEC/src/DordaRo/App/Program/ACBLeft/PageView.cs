@@ -74,7 +74,7 @@ namespace App {
 
 		public void RefreshPageState() {
 			if (XenonRelay.Invoke(ServiceHolder112.Invoke(AppSettings2.View.TaskCtrl.ProcessCode), Strings.GetString(90632))) {
-				if (SingletonHolder31.Invoke(ServiceHolder112.Invoke(AppSettings2.View.TaskCtrl.CheckState), Strings.GetString(71695))) {
+				if (ServiceHolder112.Invoke(AppSettings2.View.TaskCtrl.CheckState).Contains(Strings.GetString(71695))) {
 					if (AppSettings2.View.TaskCtrl.IsReady) {
 						// set partition mode
 						UserSettings.SharedCount = (uint) ConstantTable.ValueLookup(103036);

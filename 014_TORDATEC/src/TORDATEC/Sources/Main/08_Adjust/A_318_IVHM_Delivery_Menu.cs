@@ -17,7 +17,7 @@ namespace App {
             VisibleChanged += new EventHandler(TransferForm_VisibleChanged);
             SetHeaderValues( );
             languageBox.IntegralHeight = ConstantTable.ValueLookup(71324) != 0;
-            SingletonHolder061.Invoke(languageBox, ConstantTable.ValueLookup(71328));
+            languageBox.MaxDropDownItems = ConstantTable.ValueLookup(71328);
         }
 
         private void SetHeaderValues( )
@@ -48,19 +48,19 @@ namespace App {
                 strs[ConstantTable.ValueLookup(70004)] = Localizer.Translate(Strings.GetString(64777));
                 strs[ConstantTable.ValueLookup(70008)] = SingletonHolder129.Invoke();
                 strs[ConstantTable.ValueLookup(70012)] = Localizer.Translate(Strings.GetString(64798));
-                strs[ConstantTable.ValueLookup(70016)] = SingletonHolder135.Invoke();
+                strs[ConstantTable.ValueLookup(70016)] = GlobalSettings.OwnersTelNum;
                 BCPsList.Rows.Add(strs);
 
                 strs = new string[ConstantTable.ValueLookup(70020)];
                 strs[ConstantTable.ValueLookup(70024)] = Localizer.Translate(Strings.GetString(64825));
                 strs[ConstantTable.ValueLookup(70028)] = GlobalSettings.OwnersStreet;
                 strs[ConstantTable.ValueLookup(70032)] = Localizer.Translate(Strings.GetString(64850));
-                strs[ConstantTable.ValueLookup(70036)] = SingletonHolder007.Invoke();
+                strs[ConstantTable.ValueLookup(70036)] = GlobalSettings.OwnersFaxNum;
                 BCPsList.Rows.Add(strs);
 
                 strs = new string[ConstantTable.ValueLookup(70040)];
                 strs[ConstantTable.ValueLookup(70044)] = Localizer.Translate(Strings.GetString(64865));
-                strs[ConstantTable.ValueLookup(70048)] = SingletonHolder053.Invoke();
+                strs[ConstantTable.ValueLookup(70048)] = GlobalSettings.OwnersTown;
                 strs[ConstantTable.ValueLookup(70052)] = Localizer.Translate(Strings.GetString(64886));
                 strs[ConstantTable.ValueLookup(70056)] = Marker64.Invoke();
                 BCPsList.Rows.Add(strs);
@@ -201,7 +201,7 @@ namespace App {
                     }
                 }
                 ServiceHolder025.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70204)].Cells[ConstantTable.ValueLookup(70208)].Value.ToString());
-                SingletonHolder063.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70212)].Cells[ConstantTable.ValueLookup(70216)].Value.ToString());
+                GlobalSettings.OwnersTelNum = BCPsList.Rows[ConstantTable.ValueLookup(70212)].Cells[ConstantTable.ValueLookup(70216)].Value.ToString();
                 GlobalSettings.OwnersFaxNum = BCPsList.Rows[ConstantTable.ValueLookup(70220)].Cells[ConstantTable.ValueLookup(70224)].Value.ToString();
                 SingletonHolder05.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70228)].Cells[ConstantTable.ValueLookup(70232)].Value.ToString());
                 SingletonHolder95.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70236)].Cells[ConstantTable.ValueLookup(70240)].Value.ToString());
@@ -237,7 +237,7 @@ namespace App {
 
         private void ApplyLanguage()
         {
-            GlobalSettings.Language = Localizer.GetLanguageCode(ZenithCompass.Invoke(languageBox));
+            GlobalSettings.Language = Localizer.GetLanguageCode(languageBox.Text);
         }
 
         private void FillLanguages()

@@ -239,8 +239,8 @@ namespace App
 
         private void ResizeViewer()
         {
-            UmberMark.Call(axAcroPDF1, ConstantTable.ValueLookup(71664));
-            ServiceHolder102.Call(axAcroPDF1, ConstantTable.ValueLookup(71668));
+            axAcroPDF1.Left = ConstantTable.ValueLookup(71664);
+            axAcroPDF1.Top = ConstantTable.ValueLookup(71668);
             axAcroPDF1.Size = new Size(Width - ConstantTable.ValueLookup(71672), Height - ConstantTable.ValueLookup(71676));
             axAcroPDF1.Visible = ConstantTable.ValueLookup(71680) != 0;
         }

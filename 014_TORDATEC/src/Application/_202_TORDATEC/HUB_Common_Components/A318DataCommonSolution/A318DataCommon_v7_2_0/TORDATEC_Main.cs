@@ -77,7 +77,7 @@ namespace App
 					if(!SingletonHolder61.Apply(p))
 					{
 						// 结束HUB进程
-						SingletonHolder1312.Apply(p);
+						p.Kill();
 					}
 				}
 			}

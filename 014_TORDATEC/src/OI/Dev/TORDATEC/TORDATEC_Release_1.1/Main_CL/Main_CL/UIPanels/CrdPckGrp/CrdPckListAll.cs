@@ -41,12 +41,12 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             host.Caption = Strings.GetString(43436);
             store.FirstText = textBox_Remark.Text;
             store.Option1 = SingletonHolder129.Invoke();
-            store.Option2 = SingletonHolder135.Invoke();
-            store.Option3 = SingletonHolder007.Invoke();
+            store.Option2 = GlobalSettings.OwnersTelNum;
+            store.Option3 = GlobalSettings.OwnersFaxNum;
             store.Option4 = Marker64.Invoke();
             store.Option5 = InstanceHolder1.Invoke();
             store.Option6 = GlobalSettings.OwnersStreet;
-            store.Option7 = SingletonHolder053.Invoke();
+            store.Option7 = GlobalSettings.OwnersTown;
             store.Option8 = InstanceHolder5.Invoke();
             store.Option9 = InstanceHolder62.Invoke();
             Alignment mode;
@@ -149,7 +149,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             textBox_Warning.Text = string.Empty;
             ChartHost host = (ChartHost)AppSettings2.ActiveHost;
             for (int nPage = ConstantTable.ValueLookup(50192); nPage <= host.LastIndex; nPage += ConstantTable.ValueLookup(50196)) {
-                if (!SingletonHolder136.Invoke(host.GetPage(nPage) as ContentPage)) {
+                if (!(host.GetPage(nPage) as ContentPage).IsPermitted) {
                     pic_Warning.Image = SingletonHolder145.Invoke();
                     textBox_Warning.Text = Localizer.Translate(Strings.GetString(43772));
                     return;

@@ -111,7 +111,7 @@ namespace App {
             helpButton.SortOrder = ConstantTable.ValueLookup(78868);
             helpButton.Caption = Localizer.Translate(Strings.GetString(71704));
             helpButton.Limits = new Range<double>(InstanceHolder142.Get(SingletonHolder028.Get().Lower.Lookup((Choice.FormatKind)ConstantTable.ValueLookup(78872))), InstanceHolder142.Get(SingletonHolder028.Get().Upper.Lookup((Choice.FormatKind)ConstantTable.ValueLookup(78876))));
-            helpButton.TextColor = Holder047.Get();
+            helpButton.TextColor = System.Drawing.SystemColors.WindowText;
             helpButton.IsSticky = ConstantTable.ValueLookup(78880) != 0;
             ((ImageButton)hoverStyle).State = ImageButton.AxisState.Hover;
             ((ImageButton)normalStyle).State = ImageButton.AxisState.Normal;

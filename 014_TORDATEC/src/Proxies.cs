@@ -106,17 +106,6 @@ namespace App
         internal static void Invoke<T>(System.Collections.Generic.List<T> list, int index, T value) => list[index] = value;
     }
 
-    internal static class BriskBeacon
-    {
-        internal static void Apply(IDisposable item) => item.Dispose();
-        internal static void Invoke(IDisposable item) => item.Dispose();
-    }
-
-    internal static class DeltaMark
-    {
-        internal static void Call(Microsoft.Win32.RegistryKey key, string name, object value) => key.SetValue(name, value);
-    }
-
     internal static class FooterStyle
     {
         internal static void Apply(ComboBox comboBox, int value) => comboBox.SelectedIndex = value;
@@ -128,11 +117,6 @@ namespace App
     {
         internal static void Apply(ListView listView, bool value) => listView.Scrollable = value;
         internal static void Invoke(ListView listView, bool value) => listView.Scrollable = value;
-    }
-
-    internal static class Holder045
-    {
-        internal static System.Globalization.CultureInfo Invoke(string name) => new System.Globalization.CultureInfo(name);
     }
 
     internal static class Holder053
@@ -159,12 +143,6 @@ namespace App
         internal static void Call(ContainerControl control, System.Drawing.SizeF value) => control.AutoScaleDimensions = value;
         internal static void Execute(ContainerControl control, System.Drawing.SizeF value) => control.AutoScaleDimensions = value;
         internal static void Invoke(ContainerControl control, System.Drawing.SizeF value) => control.AutoScaleDimensions = value;
-    }
-
-    internal static class InstanceHolder116
-    {
-        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, bool value) => startInfo.UseShellExecute = value;
-        internal static void Run(System.Diagnostics.ProcessStartInfo startInfo, bool value) => startInfo.UseShellExecute = value;
     }
 
     internal static class InstanceHolder126
@@ -255,11 +233,6 @@ namespace App
         internal static System.Drawing.Color Invoke() => System.Drawing.Color.Transparent;
     }
 
-    internal static class Marker74
-    {
-        internal static void Apply(ColumnHeader header, int value) => header.Width = value;
-    }
-
     internal static class NovaAnchor
     {
         internal static string Invoke(decimal value) => value.ToString();
@@ -319,12 +292,6 @@ namespace App
         internal static int GetCount<T>(System.Collections.Generic.List<T> list) => list.Count;
     }
 
-    internal static class ServiceHolder035
-    {
-        internal static System.Drawing.Color Call() => System.Drawing.Color.Blue;
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Blue;
-    }
-
     internal static class ServiceHolder038
     {
         internal static void Call(object obj) => Monitor.Exit(obj);
@@ -349,11 +316,6 @@ namespace App
     {
         internal static object Call(Control control, Delegate method) => control.Invoke(method);
         internal static object Invoke(Control control, Delegate method) => control.Invoke(method);
-    }
-
-    internal static class ServiceHolder088
-    {
-        internal static decimal Call(NumericUpDown upDown) => upDown.Value;
     }
 
     internal static class ServiceHolder094
@@ -417,12 +379,6 @@ namespace App
         internal static System.Drawing.Color GetKey() => System.Drawing.Color.Gray;
     }
 
-    internal static class SingletonHolder076
-    {
-        internal static void Invoke(Delegate handler, string text) => handler.DynamicInvoke(text);
-        internal static void Send(Delegate handler, string text) => handler.DynamicInvoke(text);
-    }
-
     internal static class SingletonHolder082
     {
         internal static ComboBox Call() => new ComboBox();
@@ -477,24 +433,6 @@ namespace App
     {
         internal static void Apply(ListView listView, bool value) => listView.MultiSelect = value;
         internal static void Invoke(ListView listView, bool value) => listView.MultiSelect = value;
-    }
-
-    internal static class SingletonHolder49
-    {
-        internal static void Apply(PictureBox pictureBox, PictureBoxSizeMode value) => pictureBox.SizeMode = value;
-        internal static void Invoke(PictureBox pictureBox, PictureBoxSizeMode value) => pictureBox.SizeMode = value;
-    }
-
-    internal static class SingletonHolder61
-    {
-        internal static bool Apply(System.Diagnostics.Process process) => process.HasExited;
-        internal static bool Run(System.Diagnostics.Process process) => process.HasExited;
-    }
-
-    internal static class GaleAnchor
-    {
-        internal static void Send(Delegate handler, string text) => handler.DynamicInvoke(text);
-        internal static void Show(Delegate handler, string text) => handler.DynamicInvoke(text);
     }
 
     internal static class Holder018
@@ -839,31 +777,9 @@ namespace App
         internal static string Call(ref System.Collections.Generic.List<string>.Enumerator enumerator) => enumerator.Current;
     }
 
-    internal static class Holder046
-    {
-        internal static bool Call(string text, ref double value) => double.TryParse(text, out value);
-        internal static bool Invoke(string text, ref double value) => double.TryParse(text, out value);
-    }
-
-    internal static class SingletonHolder064
-    {
-        internal static void Invoke(IDisposable component) => component.Dispose();
-    }
-
-    internal static class InstanceHolder128
-    {
-        internal static Container Call() => new Container();
-        internal static Container Invoke() => new Container();
-    }
-
     internal static class Holder088
     {
         internal static int Invoke(object value) => Convert.ToInt32(value);
-    }
-
-    internal static class ServiceHolder126
-    {
-        internal static int Invoke(TableLayoutColumnStyleCollection styles, ColumnStyle style) => styles.Add(style);
     }
 
     internal static class SingletonHolder052
@@ -915,12 +831,6 @@ namespace App
         internal static System.Drawing.Color Invoke() => System.Drawing.Color.Yellow;
     }
 
-    internal static class SingletonHolder81
-    {
-        internal static System.Drawing.Color Call() => System.Drawing.SystemColors.ControlText;
-        internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.ControlText;
-    }
-
     internal static class LinkStyle
     {
         internal static T[] Pack<T>(System.Collections.Generic.List<T> list) => list.ToArray();
@@ -932,11 +842,6 @@ namespace App
     internal static class LumenRelay
     {
         internal static void Invoke<TKey, TValue>(System.Collections.Generic.Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary[key] = value;
-    }
-
-    internal static class PewterDispatch
-    {
-        internal static DataGridViewCellStyle Invoke(DataGridView grid) => grid.DefaultCellStyle;
     }
 
     internal static class UmberMarker
@@ -1166,27 +1071,6 @@ namespace App
         internal static int Invoke(ListView.ListViewItemCollection items) => items.Count;
     }
 
-    internal static class NovaVault
-    {
-        internal static void Invoke(Form form, EventHandler handler) => form.Load += handler;
-        internal static void Call(Form form, EventHandler handler) => form.Load += handler;
-    }
-
-    internal static class SingletonHolder011
-    {
-        internal static void Invoke(Control control, EventHandler handler) => control.DoubleClick += handler;
-    }
-
-    internal static class JuniperMark
-    {
-        internal static int Invoke(string s) => int.Parse(s);
-    }
-
-
-    internal static class Holder041
-    {
-        internal static void Invoke(string path) => System.IO.File.Delete(path);
-    }
 
     internal static class UmberBeacon
     {
@@ -1333,12 +1217,6 @@ namespace App
         internal static int Call(object value) => Convert.ToInt32(value);
     }
 
-    internal static class Holder047
-    {
-        internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.WindowText;
-        internal static System.Drawing.Color Get() => System.Drawing.SystemColors.WindowText;
-    }
-
     internal static class ServiceHolder111
     {
         internal static void Invoke<T>(System.Collections.Generic.ICollection<T> collection, T item) => collection.Add(item);
@@ -1383,11 +1261,6 @@ namespace App
 
     // ---- the proxies that call the program's own members (their signatures name 014 types) ----
 
-    internal static class SingletonHolder093
-    {
-        internal static System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> Invoke() => new System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID>();
-    }
-
     internal static class Marker29
     {
         internal static System.Collections.Generic.List<string> Invoke(ISettings settings) => settings.injRefList;
@@ -1427,20 +1300,10 @@ namespace App
         internal static void Write(Timeline.MessageHandler handler, string message) => handler(message);
     }
 
-    internal static class SingletonHolder84
-    {
-        internal static void Write(GridControl.MessageHandler handler, string message) => handler(message);
-    }
-
     internal static class ServiceHolder128
     {
         internal static void Call(SignalNode.Emitter emitter, string message) => emitter(message);
         internal static void Raise(SignalNode.Emitter emitter, string message) => emitter(message);
-    }
-
-    internal static class InstanceHolder98
-    {
-        internal static void Invoke(int value) => GlobalSettings.TPlanIndex = value;
     }
 
     internal static class SingletonHolder1272
@@ -1454,11 +1317,6 @@ namespace App
     {
         internal static Range<DataPoint> Invoke() => CalibrationLimits.BKLeakFlowLimits;
         internal static Range<DataPoint> Instance() => CalibrationLimits.BKLeakFlowLimits;
-    }
-
-    internal static class ServiceHolder044
-    {
-        internal static void Invoke(IExportSettings settings, string path) => settings.logPath = path;
     }
 
     internal static class ServiceHolder124
@@ -1567,22 +1425,12 @@ namespace App
         internal static Range<AxisKind> Get() => CalibrationLimits.PressureDmndLimits;
         internal static Range<AxisKind> GetInstance() => CalibrationLimits.PressureDmndLimits;
     }
-    internal static class BasaltJournal
-    {
-        internal static Range<AxisKind> Invoke() => CalibrationLimits.PressureDmndRange;
-        internal static Range<AxisKind> Execute() => CalibrationLimits.PressureDmndRange;
-    }
     internal static class InstanceHolder103 { internal static Range<Quantity> Get() => CalibrationLimits.PulseWidthLimits; }
     internal static class AmberRef { internal static Range<Quantity> Get() => CalibrationLimits.DurationLimits; }
     internal static class ServiceHolder037
     {
         internal static Range<Quantity> Invoke() => CalibrationLimits.ResponseLimits;
         internal static Range<Quantity> GetInstance() => CalibrationLimits.ResponseLimits;
-    }
-    internal static class InstanceHolder133
-    {
-        internal static Range<double> Invoke() => CalibrationLimits.ResponseSDLimits;
-        internal static Range<double> GetInstance() => CalibrationLimits.ResponseSDLimits;
     }
     internal static class SingletonHolder028 { internal static Range<Choice> Get() => CalibrationLimits.DAQCountLimits; }
     internal static class PewterLantern { internal static Range<Coordinate> Invoke() => CalibrationLimits.ResistanceLimits; }
@@ -1682,12 +1530,6 @@ namespace App
     }
 
     // Whether the test stops at a failure (gated by GlobalGradingEnable at each caller: the view is finished).
-    internal static class Marker34
-    {
-        internal static bool Invoke() => GlobalSettings.AbortOnFailure;
-        internal static bool Call() => GlobalSettings.AbortOnFailure;
-    }
-
     // The injector reference: the report's file name and title are the model, this reference and the date.
     internal static class SingletonHolder1292 { internal static string Invoke() => GlobalSettings.InjRef; }
 

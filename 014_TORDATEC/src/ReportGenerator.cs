@@ -77,7 +77,7 @@ namespace App
 				string arguments = Marker05.Invoke(Strings.GetString(90484), dataFile, Strings.GetString(90501), outputFile);
 				startInfo.UseShellExecute = ConstantTable.ValueLookup(102952) != 0;
 				startInfo.CreateNoWindow = ConstantTable.ValueLookup(102956) != 0;
-				InstanceHolder116.Call(startInfo, ConstantTable.ValueLookup(102960) != 0);
+				startInfo.UseShellExecute = ConstantTable.ValueLookup(102960) != 0;
 				startInfo.Arguments = arguments;
 				startInfo.WorkingDirectory = AppSettings.WorkFolder;
 				process.StartInfo = startInfo;
@@ -97,7 +97,7 @@ namespace App
 			string reportFile = string.Empty;
 			try
 			{
-				Holder041.Invoke(SingletonHolder096.Invoke(AppSettings.WorkFolder, Strings.GetString(90560)));
+				System.IO.File.Delete(SingletonHolder096.Invoke(AppSettings.WorkFolder, Strings.GetString(90560)));
 			}
 			catch
 			{
@@ -131,7 +131,7 @@ namespace App
 				{
 					if (SingletonHolder095.Invoke(reportFile))
 					{
-						Holder041.Invoke(reportFile);
+						System.IO.File.Delete(reportFile);
 					}
 					reportFile = string.Empty;
 				}

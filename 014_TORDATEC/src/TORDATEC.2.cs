@@ -567,7 +567,7 @@ namespace App
             InstanceHolder123.Apply(NobleMarker.Call(this), axisGauge);
             EmberEmitter.Call(this, Strings.GetString(20031));
             UmberRelay.Call(this, new System.Drawing.Size(ConstantTable.ValueLookup(21732), ConstantTable.ValueLookup(21736)));
-            NovaVault.Call(this, new System.EventHandler(HandleFormEvent));
+            this.Load += new System.EventHandler(HandleFormEvent);
             SingletonHolder1192.Call(this, ConstantTable.ValueLookup(21740) != 0);
         }
     }

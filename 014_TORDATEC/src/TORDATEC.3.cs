@@ -174,7 +174,7 @@ namespace App
             UmberRelay.Call(this.valueGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22072), ConstantTable.ValueLookup(22076)));
             InstanceHolder60.Call(this.valueGauge, ConstantTable.ValueLookup(22080));
             this.valueGauge.Format = Strings.GetString(748);
-            this.valueGauge.ValuePadding = ServiceHolder035.Invoke();
+            this.valueGauge.ValuePadding = System.Drawing.Color.Blue;
             this.valueGauge.Editable = ConstantTable.ValueLookup(22084) != 0;
             this.valueGauge.Value = ConstantTable.LabelLookup(22088);
             this.valueGauge.DisplayText = Strings.GetString(751);
@@ -461,7 +461,7 @@ namespace App
             InstanceHolder123.Call(NobleMarker.Invoke(this), this.valueGauge);
             EmberEmitter.Invoke(this, Strings.GetString(20064));
             UmberRelay.Invoke(this, new System.Drawing.Size(ConstantTable.ValueLookup(22824), ConstantTable.ValueLookup(22828)));
-            NovaVault.Invoke(this, new System.EventHandler(this.MainForm8_Changed));
+            this.Load += new System.EventHandler(this.MainForm8_Changed);
             SingletonHolder1192.Invoke(this, ConstantTable.ValueLookup(22832) != 0);
         }
     }

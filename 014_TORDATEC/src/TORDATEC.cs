@@ -102,12 +102,12 @@ namespace App {
 					if (NobleMarker.Execute(this).Contains(upperLimitBoxes[i])) {
 						upperLimitBoxes[i].InputCompleted -= new System.EventHandler(OnLimitValueChanged);
 						NobleMarker.Execute(this).Remove(upperLimitBoxes[i]);
-						BriskBeacon.Invoke(upperLimitBoxes[i]);
+						upperLimitBoxes[i].Dispose();
 					}
 					if (NobleMarker.Execute(this).Contains(lowerLimitBoxes[i])) {
 						lowerLimitBoxes[i].InputCompleted -= new System.EventHandler(OnLimitValueChanged);
 						NobleMarker.Execute(this).Remove(lowerLimitBoxes[i]);
-						BriskBeacon.Invoke(lowerLimitBoxes[i]);
+						lowerLimitBoxes[i].Dispose();
 					}
 				}
 			}
@@ -126,8 +126,8 @@ namespace App {
 			//------------------------------------------------------------
 			// 基本情報
 			box.DisplayDigits = ConstantTable.ValueLookup(19836);
-			box.Unit = BasaltJournal.Execute().Upper.Unit.ToString();
-			box.ValueRange = new Range<double>(BasaltJournal.Execute().Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19840)), BasaltJournal.Execute().Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19844)));
+			box.Unit = CalibrationLimits.PressureDmndRange.Upper.Unit.ToString();
+			box.ValueRange = new Range<double>(CalibrationLimits.PressureDmndRange.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19840)), CalibrationLimits.PressureDmndRange.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19844)));
 			box.InputCompleted += new System.EventHandler(OnLimitValueChanged);    // 入力完了ｲﾍﾞﾝﾄﾊﾝﾄﾞﾗ
 			box.Editable = !(ConstantTable.ValueLookup(19848) != 0);
 			box.ShowUnit = ConstantTable.ValueLookup(19852) != 0;

@@ -9,7 +9,7 @@ namespace App
     {
         private void InitializeComponent()
         {
-            components = InstanceHolder128.Call();
+            components = new Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Call(typeof(MainForm20).TypeHandle));
             statusLabel = HollowCursor.Call();
             backButton = new PageStripControl(components);
@@ -36,7 +36,7 @@ namespace App
             SingletonHolder1452.Invoke(logoPicture);
             SingletonHolder1202.Call(this);
             InstanceHolder22.Invoke(statusLabel, HollowTicket.Call(Strings.GetString(8872), ConstantTable.SingleLookup(65684), (System.Drawing.FontStyle)ConstantTable.ValueLookup(65688), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(65692), (byte)ConstantTable.ValueLookup(65696)));
-            SingletonHolder134.Invoke(statusLabel, SingletonHolder81.Call());
+            SingletonHolder134.Invoke(statusLabel, System.Drawing.SystemColors.ControlText);
             QuartzCompass.Invoke(statusLabel, new System.Drawing.Point(ConstantTable.ValueLookup(65700), ConstantTable.ValueLookup(65704)));
             Marker25.Invoke(statusLabel, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(65708)));
             EmberEmitter.Invoke(statusLabel, Strings.GetString(59271));
@@ -123,7 +123,7 @@ namespace App
             QuartzCompass.Invoke(footerPicture, new System.Drawing.Point(ConstantTable.ValueLookup(65996), ConstantTable.ValueLookup(66000)));
             EmberEmitter.Invoke(footerPicture, Strings.GetString(23192));
             UmberRelay.Invoke(footerPicture, new System.Drawing.Size(ConstantTable.ValueLookup(66004), ConstantTable.ValueLookup(66008)));
-            SingletonHolder49.Invoke(footerPicture, (System.Windows.Forms.PictureBoxSizeMode)ConstantTable.ValueLookup(66012));
+            footerPicture.SizeMode = (System.Windows.Forms.PictureBoxSizeMode)ConstantTable.ValueLookup(66012);
             InstanceHolder83.Invoke(footerPicture, ConstantTable.ValueLookup(66016));
             Marker24.Invoke(footerPicture, ConstantTable.ValueLookup(66020) != 0);
             outputPath.IsToggle = ConstantTable.ValueLookup(66024) != 0;

@@ -65,7 +65,7 @@ namespace App
             y[ConstantTable.ValueLookup(94920)] = FeedbackSession.Instance.Position.ToString();
             y[ConstantTable.ValueLookup(94924)] = Context.XValues[(int)Context.SelectedIndex].ToString();
             y[ConstantTable.ValueLookup(94928)] = Context.YValues[(int)Context.SelectedIndex].ToString();
-            SingletonHolder076.Invoke(w, string.Format(x, y));
+            w.DynamicInvoke(string.Format(x, y));
 
             return ParserState2.Result;
         }

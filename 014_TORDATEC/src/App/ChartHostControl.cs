@@ -268,7 +268,7 @@ namespace App
 			chart.AxisYTitle = "";
 			chart.GridXVisible = ConstantTable.ValueLookup(36228) != 0;
 			chart.GridYVisible = ConstantTable.ValueLookup(36232) != 0;
-			SingletonHolder011.Invoke(chart, OnGridToggle);
+			chart.DoubleClick += OnGridToggle;
 			QuartzRelay.Invoke(markersToggle, (ImageLayout)ConstantTable.ValueLookup(36236));
 			InstanceHolder117.Invoke(markersToggle, ConstantTable.ValueLookup(36240) != 0);
 			markersToggle.Active = ConstantTable.ValueLookup(36244) != 0;

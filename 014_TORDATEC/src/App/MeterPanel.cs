@@ -48,8 +48,8 @@ public sealed partial class MeterPanel : BaseForm {
 			ServiceHolder037.Invoke().Maximum.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(56136))
 			);
 		gaugeDial.ValueRange = new Range<double>(
-			InstanceHolder133.Invoke().Minimum,
-			InstanceHolder133.Invoke().Maximum
+			CalibrationLimits.ResponseSDLimits.Minimum,
+			CalibrationLimits.ResponseSDLimits.Maximum
 			);
 		gaugeBottom.ValueRange = new Range<double>(
 			((ChartDataSet)source).Settings.Limits.Minimum.ConvertTo((MarginValue.Unit)ConstantTable.ValueLookup(56140)),

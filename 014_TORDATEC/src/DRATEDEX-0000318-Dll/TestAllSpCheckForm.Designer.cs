@@ -68,7 +68,7 @@ namespace App {
             }
             finally {
                 if ((dialog != null)) {
-                    SingletonHolder064.Invoke(dialog);
+                    dialog.Dispose();
                 }
             }
             return selected;

@@ -434,7 +434,7 @@ namespace App
                 ConfigDocument document = new ConfigDocument();
                 if (document.Read((IConfigReader)fileReader))
                 {
-                    Thread.CurrentThread.CurrentCulture = Holder045.Invoke(ConfigDocument.GetCultureName(document.CultureId));
+                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(ConfigDocument.GetCultureName(document.CultureId));
                     if (document.Matches(Strings.GetString(43661), Strings.GetString(64053)))
                     {
                         modelName = ((IConfigReader)fileReader).GetValue<string>(Strings.GetString(64074), "");
@@ -481,7 +481,7 @@ namespace App
         private void SaveFile(string path)
         {
             CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = Holder045.Invoke(Strings.GetString(63967));
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(Strings.GetString(63967));
             FileAttributes normal = (FileAttributes)ConstantTable.ValueLookup(69448);
             try
             {
@@ -679,7 +679,7 @@ namespace App
                     ConfigDocument document = new ConfigDocument();
                     if (document.Read((IConfigReader)fileReader))
                     {
-                        Thread.CurrentThread.CurrentCulture = Holder045.Invoke(ConfigDocument.GetCultureName(document.CultureId));
+                        Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(ConfigDocument.GetCultureName(document.CultureId));
                         if (document.Matches(Strings.GetString(43661), Strings.GetString(99038)))
                         {
                             this.totalLimit = ((IConfigReader)fileReader).GetValue<Measure>(Strings.GetString(99079), new Measure(ConstantTable.LabelLookup(109368), (Measure.AxisKind)ConstantTable.ValueLookup(109376)));
@@ -721,7 +721,7 @@ namespace App
             internal void Save()
             {
                 CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
-                Thread.CurrentThread.CurrentCulture = Holder045.Invoke(Strings.GetString(63967));
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(Strings.GetString(63967));
                 try
                 {
                     string str;

@@ -821,7 +821,7 @@ namespace App
 			Marker02.Apply(this, ConstantTable.ValueLookup(41476) != 0);
 			EmberEmitter.Invoke(this, Strings.GetString(33076));
 			UmberRelay.Invoke(this, new System.Drawing.Size(ConstantTable.ValueLookup(41480), ConstantTable.ValueLookup(41484)));
-			SingletonHolder011.Invoke(this, new System.EventHandler(PrimaryToggle_Click));
+			this.DoubleClick += new System.EventHandler(PrimaryToggle_Click);
 			SingletonHolder1412.Apply(pictureBox4);
 			SingletonHolder1412.Apply(pictureBox3);
 			SingletonHolder1412.Apply(pictureBox2);

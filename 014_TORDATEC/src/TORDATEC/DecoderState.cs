@@ -20,7 +20,7 @@ namespace App
 
         protected static void RegisterLabel(GridControl.SaveContext context, string label)
         {
-            SingletonHolder84.Write(context.WriteMessage, Holder080.Concat(Strings.GetString(78132), label));
+            context.WriteMessage(Holder080.Concat(Strings.GetString(78132), label));
         }
 
         protected static bool FindNextSlot(GridControl.SaveContext context, bool restart)
@@ -108,7 +108,7 @@ namespace App
             string first = SableRelay.Format(ref value);
             string separator = Strings.GetString(78376);
             value = FeatureFlags2.Instance.Mask;
-            SingletonHolder84.Write(handler, Marker05.Concat(prefix, first, separator, SableRelay.Format(ref value)));
+            handler(Marker05.Concat(prefix, first, separator, SableRelay.Format(ref value)));
             CurrentState = new IdleState(Context);
             return CurrentState;
         }

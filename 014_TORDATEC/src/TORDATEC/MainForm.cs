@@ -364,7 +364,7 @@ namespace App
 			this.barGraph.AxisColor = ServiceHolder100.Call();
 			this.barGraph.BackgroundColor = XenonVault.Call();
 			this.barGraph.BarColor = ServiceHolder100.Call();
-			this.barGraph.TextColor = ServiceHolder035.Call();
+			this.barGraph.TextColor = System.Drawing.Color.Blue;
 			this.barGraph.BorderColor = System.Drawing.Color.Gray;
 			this.barGraph.ShowBorder = (ConstantTable.ValueLookup(9212) != 0);
 			this.barGraph.TitleColor = SingletonHolder024.Call();
@@ -469,8 +469,8 @@ namespace App
 			InstanceHolder114.Invoke(this.summaryTable, KestrelJournal.Call());
 			this.summaryTable.CellBorderStyle = (TableLayoutPanelCellBorderStyle)ConstantTable.ValueLookup(9668);
 			this.summaryTable.ColumnCount = ConstantTable.ValueLookup(9672);
-			int num = ServiceHolder126.Invoke(this.summaryTable.ColumnStyles, new ColumnStyle((SizeType)ConstantTable.ValueLookup(9676), ConstantTable.FloatLookup(9680)));
-			int num2 = ServiceHolder126.Invoke(this.summaryTable.ColumnStyles, new ColumnStyle((SizeType)ConstantTable.ValueLookup(9684), ConstantTable.FloatLookup(9688)));
+			int num = this.summaryTable.ColumnStyles.Add(new ColumnStyle((SizeType)ConstantTable.ValueLookup(9676), ConstantTable.FloatLookup(9680)));
+			int num2 = this.summaryTable.ColumnStyles.Add(new ColumnStyle((SizeType)ConstantTable.ValueLookup(9684), ConstantTable.FloatLookup(9688)));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.totalLabel, ConstantTable.ValueLookup(9692), ConstantTable.ValueLookup(9696));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.captionLabel3, ConstantTable.ValueLookup(9700), ConstantTable.ValueLookup(9704));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.secondResultLabel, ConstantTable.ValueLookup(9708), ConstantTable.ValueLookup(9712));
@@ -485,7 +485,7 @@ namespace App
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.captionLabel1, ConstantTable.ValueLookup(9780), ConstantTable.ValueLookup(9784));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.statusLabel, ConstantTable.ValueLookup(9788), ConstantTable.ValueLookup(9792));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.lastPageLabel, ConstantTable.ValueLookup(9796), ConstantTable.ValueLookup(9800));
-			SingletonHolder134.Invoke(this.summaryTable, SingletonHolder81.Call());
+			SingletonHolder134.Invoke(this.summaryTable, System.Drawing.SystemColors.ControlText);
 			QuartzCompass.Invoke(this.summaryTable, new Point(ConstantTable.ValueLookup(9804), ConstantTable.ValueLookup(9808)));
 			EmberEmitter.Invoke(this.summaryTable, Strings.GetString(10514));
 			this.summaryTable.RowCount = ConstantTable.ValueLookup(9812);

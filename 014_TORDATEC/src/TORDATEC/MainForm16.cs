@@ -270,7 +270,7 @@ namespace App {
             UmberRelay.Apply(gauge6, new System.Drawing.Size(ConstantTable.ValueLookup(26840), ConstantTable.ValueLookup(26844)));
             InstanceHolder60.Apply(gauge6, ConstantTable.ValueLookup(26848));
             gauge6.Unit = Strings.GetString(748);
-            gauge6.ValueColor = ServiceHolder035.Invoke();
+            gauge6.ValueColor = System.Drawing.Color.Blue;
             gauge6.ShowValue = ConstantTable.ValueLookup(26852) != 0;
             gauge6.Value = ConstantTable.LabelLookup(26856);
             gauge6.DisplayText = Strings.GetString(751);

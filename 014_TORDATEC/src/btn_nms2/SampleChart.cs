@@ -73,7 +73,7 @@ namespace App {
 
 		public bool Connect(uint id) {
 			connectionId = id;
-			System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commands = SingletonHolder093.Invoke();
+			System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commands = new System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID>();
 			WillowFixture.Apply(commands, (FeedbackCommands.FeedbackCmdID)ConstantTable.ValueLookup(13376));
 			sampler.Initialize(AppHost.Instance.Station.Data.Points.Length, depth);
 			return AppHost.Instance.Station.Feedback.Subscribe(connectionId, Strings.GetString(14856), LinkStyle.Apply(commands));

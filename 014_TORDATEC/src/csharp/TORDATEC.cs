@@ -213,7 +213,7 @@ namespace App
 			target.Values = source.Values;
 			target.injRefList = Marker29.Invoke(source);
 			target.ISACode = source.ISACode;
-			ServiceHolder044.Invoke(target, source.logPath);
+			target.logPath = source.logPath;
 			target.machineDeliveryOffset = source.machineDeliveryOffset;
 			ServiceHolder122.Invoke(target, source.useOffsetDelivery);
 		}
@@ -370,7 +370,7 @@ namespace App
 				string prefix = Strings.GetString(79854);
 				uint cellNumber = index + (uint)ConstantTable.ValueLookup(87088);
 				string exportLogPath = Marker05.Call(logDirectory, prefix, SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176)), Strings.GetString(79875));
-				ServiceHolder044.Invoke(exportSettings, exportLogPath);
+				exportSettings.logPath = exportLogPath;
 				DateTime now = Marker13.Call();
 				startDate = SingletonHolder44.Call(ref now, Strings.GetString(56523));
 				now = Marker13.Call();
@@ -520,7 +520,7 @@ namespace App
 				{
 					ResultSet resultSet;
 					CloneToExport(settings, out exportSettings);
-					ServiceHolder044.Invoke(exportSettings, exportLogPath);
+					exportSettings.logPath = exportLogPath;
 					message = AppSettings2.CorrectionEncoder.Correct(exportSettings, out resultSet);
 					CopyResult(resultSet, out record);
 				}

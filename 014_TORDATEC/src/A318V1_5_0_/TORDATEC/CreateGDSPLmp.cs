@@ -184,7 +184,7 @@ namespace App
             double parsed = ConstantTable.LabelLookup(56992);
             for (int i = ConstantTable.ValueLookup(57000); i < listSelector.Items.Length; i += ConstantTable.ValueLookup(57008))
             {
-                if (Holder046.Invoke(listSelector.Items[i], ref parsed))
+                if (double.TryParse(listSelector.Items[i], out parsed))
                 {
                     if (MarginValue.IsSame(settings.Margin1, new MarginValue(parsed, (MarginValue.Unit)ConstantTable.ValueLookup(57004))))
                     {
@@ -200,7 +200,7 @@ namespace App
         private void StoreSettings(UserSettings settings)
         {
             double parsed = ConstantTable.LabelLookup(57012);
-            Holder046.Invoke(listSelector.Items[listSelector.SelectedIndex], ref parsed);
+            double.TryParse(listSelector.Items[listSelector.SelectedIndex], out parsed);
             settings.Margin1 = new MarginValue(parsed, (MarginValue.Unit)ConstantTable.ValueLookup(57020));
             settings.Column1 = new ColumnInfo(gauge1.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57024));
             settings.Column2 = new ColumnInfo(gauge2.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57028));

@@ -407,7 +407,7 @@ namespace App
         /// </summary>
         private void InitializeComponent()
         {
-            this.components = InstanceHolder128.Invoke();
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(MainForm5).TypeHandle));
             this.pageStrip = new PageStripControl(this.components);
             this.judgeItem = new SeriesItem();

@@ -118,7 +118,7 @@ namespace App
 				}
 				for (int i = ConstantTable.ValueLookup(74036); i < ConstantTable.ValueLookup(74048); i += ConstantTable.ValueLookup(74044))
 				{
-					array[i] = new decimal(JuniperMark.Invoke(array2[i]));
+					array[i] = new decimal(int.Parse(array2[i]));
 					if ((array[i] < 0m) || (array[i] > new decimal(ConstantTable.ValueLookup(74040))))
 					{
 						throw new Exception();
@@ -157,7 +157,7 @@ namespace App
 				}
 				for (int i = ConstantTable.ValueLookup(74088); i < ConstantTable.ValueLookup(74100); i += ConstantTable.ValueLookup(74096))
 				{
-					array[i] = new decimal(JuniperMark.Invoke(array2[i]));
+					array[i] = new decimal(int.Parse(array2[i]));
 					if ((array[i] < 0m) || (array[i] > new decimal(ConstantTable.ValueLookup(74092))))
 					{
 						throw new Exception();

@@ -92,7 +92,7 @@ namespace App
 			{
 				AppSettings2.NeedsRefresh = ConstantTable.ValueLookup(79124) != 0;
 			}
-			if (SingletonHolder127.Call() && (int)this.document.Handler == ConstantTable.ValueLookup(79128) && Marker34.Call())
+			if (SingletonHolder127.Call() && (int)this.document.Handler == ConstantTable.ValueLookup(79128) && GlobalSettings.AbortOnFailure)
 			{
 				((IGalleryEvents)AppSettings2.ActiveView).Finish();
 			}
@@ -193,7 +193,7 @@ namespace App
 			parts[ConstantTable.ValueLookup(79284)] = Strings.GetString(72263);
 			parts[ConstantTable.ValueLookup(79288)] = message;
 			AuditLogger.Record((TORDATEC.AuditAction)action, DuskMarker.Call(parts));
-			if (SingletonHolder127.Call() && Marker34.Call())
+			if (SingletonHolder127.Call() && GlobalSettings.AbortOnFailure)
 			{
 				((IGalleryEvents)AppSettings2.ActiveView).Finish();
 			}

@@ -155,7 +155,7 @@ namespace App
             double value = ConstantTable.LabelLookup(58516);
             for (int i = ConstantTable.ValueLookup(58524); i < this.marginSelector.Items.Length; i += ConstantTable.ValueLookup(58532))
             {
-                if (Holder046.Call(this.marginSelector.Items[i], ref value))
+                if (double.TryParse(this.marginSelector.Items[i], out value))
                 {
                     if (MarginValue.IsSame(settings.Margin1, new MarginValue(value, (MarginValue.Unit)ConstantTable.ValueLookup(58528))))
                     {
@@ -179,7 +179,7 @@ namespace App
         private void StoreToSettings(UserSettings settings)
         {
             double value = ConstantTable.LabelLookup(58544);
-            Holder046.Call(this.marginSelector.Items[this.marginSelector.SelectedIndex], ref value);
+            double.TryParse(this.marginSelector.Items[this.marginSelector.SelectedIndex], out value);
             settings.Margin1 = new MarginValue(value, (MarginValue.Unit)ConstantTable.ValueLookup(58552));
             settings.Column1 = new ColumnInfo(this.gauge1.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58556));
             settings.Column2 = new ColumnInfo(this.gauge2.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58560));

@@ -72,7 +72,7 @@ namespace App
             }
             else
             {
-                if (window != null) SingletonHolder064.Invoke(window);
+                if (window != null) window.Dispose();
             }
         }
 
@@ -105,7 +105,7 @@ namespace App
                     window.Invoke(new VisibilityUpdate(HideCore));
                     return;
                 }
-                SingletonHolder064.Invoke(window);
+                window.Dispose();
             }
         }
 

@@ -486,7 +486,7 @@ namespace App
             }
             public bool IsMatched
             {
-                get { return AxisKind.IsSame(first.Value, BasaltJournal.Invoke().Lower); }
+                get { return AxisKind.IsSame(first.Value, CalibrationLimits.PressureDmndRange.Lower); }
             }
 
             public void Initialize()

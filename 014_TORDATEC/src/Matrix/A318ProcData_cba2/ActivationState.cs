@@ -7,7 +7,7 @@ namespace App
             label = Strings.GetString(33529);
             context = state;
             PageState.AppendMessage(context, label);
-            GaleAnchor.Show(context.dataHandler, ServiceHolder027.Format(Strings.GetString(83653), context.itemList.Min.ToText(ConstantTable.ValueLookup(91340)), context.itemList.Max.ToText(ConstantTable.ValueLookup(91344))));
+            context.dataHandler.DynamicInvoke(ServiceHolder027.Format(Strings.GetString(83653), context.itemList.Min.ToText(ConstantTable.ValueLookup(91340)), context.itemList.Max.ToText(ConstantTable.ValueLookup(91344))));
             bool commandDone = RuleEngine.Instance.ExecuteCommand(context.lastItem);
             bool chainDone = RuleEngine.Instance.RunChain(context.selectedKey, ConstantTable.ValueLookup(91348) != 0, new FrameSpec(ConstantTable.LabelLookup(91352), (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(91360)), context.titleValues, new Quantity(ConstantTable.LabelLookup(91364), (Quantity.ConditionKind)ConstantTable.ValueLookup(91372)));
             bool bitsValid = RuleEngine.Instance.ValidateBits(state.flags);
@@ -32,7 +32,7 @@ namespace App
                 args[ConstantTable.ValueLookup(91256)] = ChannelSet.Instance.Channels[ConstantTable.ValueLookup(91260)].GetText(ConstantTable.ValueLookup(91264));
                 args[ConstantTable.ValueLookup(91268)] = ChannelSet.Instance.Channels[ConstantTable.ValueLookup(91272)].GetText(ConstantTable.ValueLookup(91276));
                 args[ConstantTable.ValueLookup(91280)] = ChannelSet.Instance.Channels[ConstantTable.ValueLookup(91284)].GetText(ConstantTable.ValueLookup(91288));
-                GaleAnchor.Show(handler, string.Format(format, args));
+                handler.DynamicInvoke(string.Format(format, args));
                 bool allPassed = ConstantTable.ValueLookup(91292) != 0;
                 for (int index = ConstantTable.ValueLookup(91296); index < context.rowArray.Length; index += ConstantTable.ValueLookup(91312))
                 {

@@ -127,14 +127,14 @@ namespace App
 						if (flag3)
 						{
 							this.fileList.SelectedIndex -= ConstantTable.ValueLookup(65132);
-							InstanceHolder98.Invoke(this.fileList.SelectedIndex);
+							GlobalSettings.TPlanIndex = this.fileList.SelectedIndex;
 						}
 						else
 						{
-							InstanceHolder98.Invoke(ConstantTable.ValueLookup(65136));
+							GlobalSettings.TPlanIndex = ConstantTable.ValueLookup(65136);
 							this.fileList.SelectedIndex = ConstantTable.ValueLookup(65140);
 						}
-						Holder041.Invoke(text);
+						System.IO.File.Delete(text);
 						this.ReloadItems();
 					}
 				}

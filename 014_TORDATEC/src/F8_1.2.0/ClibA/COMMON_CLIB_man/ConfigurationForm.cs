@@ -25,11 +25,11 @@ namespace App
 		private void ValidateWidth(object sender, System.EventArgs e)
 		{
             RangeEventArgs range = new RangeEventArgs(
-                Marker80.Invoke(ServiceHolder088.Call(pageCountUpDown)),
+                Marker80.Invoke(pageCountUpDown.Value),
                 (RangeEventArgs.Kind)ConstantTable.ValueLookup(74432));
             if (settingsStore2.Check(range))
             {
-                SingletonHolder134.Call(pageCountUpDown, Holder047.Invoke());
+                SingletonHolder134.Call(pageCountUpDown, System.Drawing.SystemColors.WindowText);
                 return;
             }
             SingletonHolder134.Call(pageCountUpDown, XenonVault.Invoke());
@@ -38,12 +38,12 @@ namespace App
 		private void ValidateHeight(object sender, System.EventArgs e)
 		{
             BindingMode value = new BindingMode(
-	             Marker80.Invoke(ServiceHolder088.Call(heightUpDown)),
+	             Marker80.Invoke(heightUpDown.Value),
                 (BindingMode.FontFamilyName)ConstantTable.ValueLookup(74436));
             FeedbackSession.Instance.Height = value;
             if (BindingMode.IsSame(value, FeedbackSession.Instance.Height))
             {
-                SingletonHolder134.Call(pageCountUpDown, Holder047.Invoke());
+                SingletonHolder134.Call(pageCountUpDown, System.Drawing.SystemColors.WindowText);
                 return;
             }
             SingletonHolder134.Call(pageCountUpDown, XenonVault.Invoke());
@@ -52,12 +52,12 @@ namespace App
 		private void ValidateLimit(object sender, System.EventArgs e)
 		{
             BindingMode value = new BindingMode(
-	             Marker80.Invoke(ServiceHolder088.Call(limitUpDown)),
+	             Marker80.Invoke(limitUpDown.Value),
                 (BindingMode.FontFamilyName)ConstantTable.ValueLookup(74440));
             FeedbackSession.Instance.Limit = value;
             if (BindingMode.IsSame(value, FeedbackSession.Instance.Limit))
             {
-                SingletonHolder134.Call(pageCountUpDown, Holder047.Invoke());
+                SingletonHolder134.Call(pageCountUpDown, System.Drawing.SystemColors.WindowText);
                 return;
             }
             SingletonHolder134.Call(pageCountUpDown, XenonVault.Invoke());

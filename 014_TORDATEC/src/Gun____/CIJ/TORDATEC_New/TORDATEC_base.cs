@@ -32,7 +32,7 @@ namespace App
 			parts[ConstantTable.ValueLookup(94764)] = Strings.GetString(78293);
 			parts[ConstantTable.ValueLookup(94768)] = data.MinIndex + (uint)ConstantTable.ValueLookup(94772);
 			parts[ConstantTable.ValueLookup(94776)] = Strings.GetString(78304);
-			SingletonHolder076.Send(callback, NobleDispatch.Pack(parts));
+			callback.DynamicInvoke(NobleDispatch.Pack(parts));
 		}
 
 		protected uint Position
@@ -98,7 +98,7 @@ namespace App
 		public virtual ParserState2 Evaluate()
 		{
 			this.Context.Origin = AppController.Instance.CurrentValue;
-			SingletonHolder076.Send(this.Context.Messenger, InstanceHolder146.Pack(Strings.GetString(85367), AppController.Instance.CurrentPosition.ToString()));
+			this.Context.Messenger.DynamicInvoke(InstanceHolder146.Pack(Strings.GetString(85367), AppController.Instance.CurrentPosition.ToString()));
 			return ParserState2.Result;
 		}
 

@@ -280,7 +280,7 @@ namespace App
 
         private void InitializeComponent()
         {
-            components = InstanceHolder128.Call();
+            components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Call(typeof(AlbumForm).TypeHandle));
             lblCurSw = HollowCursor.Call();
             lblCurSwJP = HollowCursor.Call();

@@ -140,7 +140,7 @@ namespace App {
         }
 
         private void SaveSettings() {
-            InstanceHolder98.Invoke(this.fileList.SelectedIndex);
+            GlobalSettings.TPlanIndex = this.fileList.SelectedIndex;
             InstanceHolder92.Invoke(this.backButton.SelectedIndex);
             KestrelAnchor2.Invoke(this.cancelButton.SelectedIndex);
             GlobalSettings.LastTestPlan = this.currentTitle;

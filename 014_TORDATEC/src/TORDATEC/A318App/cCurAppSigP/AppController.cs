@@ -112,7 +112,7 @@ namespace App
         {
 			// ﾘﾊﾞｲﾝﾄﾞ用にｱﾄﾞﾚｽ保存
 			siteAddress = address;
-            System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commandIds = SingletonHolder093.Invoke();
+            System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commandIds = new System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID>();
             WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13448))));
             WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13452))));
             WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13456))));
@@ -158,7 +158,7 @@ namespace App
         {
 			// ﾘﾊﾞｲﾝﾄﾞ用にｱﾄﾞﾚｽ保存
             dummyAddress = address;
-            System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commandIds = SingletonHolder093.Invoke();
+            System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commandIds = new System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID>();
             WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13500))));
             return AppHost.Instance.Commands.Channel.Send(dummyAddress, Strings.GetString(14920), LinkStyle.Call(commandIds));
         } // RegisterDummyCommand
@@ -174,13 +174,13 @@ namespace App
                 Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Strings.GetString(14947), ConstantTable.ValueLookup(13504) != 0);
                 if ((key != null))
                 {
-                    DeltaMark.Call(key, Strings.GetString(15000), path);
-                    DeltaMark.Call(key, Strings.GetString(15023), updatedAt);
+                    key.SetValue(Strings.GetString(15000), path);
+                    key.SetValue(Strings.GetString(15023), updatedAt);
                     if (UmberBeacon.Invoke(state))
                     {
                         state = Strings.GetString(15046);
                     }
-                    DeltaMark.Call(key, Strings.GetString(15049), state);
+                    key.SetValue(Strings.GetString(15049), state);
                     key.Close();
                 }
             }

@@ -33,7 +33,7 @@ namespace App
             ((IGalleryEvents)AppSettings2.Gallery).PageChanged += new IGalleryEvents.ItemChangedHandler(this.OnPageChanged);
             ((IGalleryEvents)AppSettings2.Gallery).ItemClicked += new IGalleryEvents.ItemClickedHandler(this.OnItemClicked);
             this.mediaPlayer.settings.setMode(Strings.GetString(33372), ConstantTable.ValueLookup(42232) != 0);
-            SingletonHolder49.Apply(this.pictureBox, (System.Windows.Forms.PictureBoxSizeMode)ConstantTable.ValueLookup(42236));
+            this.pictureBox.SizeMode = (System.Windows.Forms.PictureBoxSizeMode)ConstantTable.ValueLookup(42236);
             this.expandablePanel.Images = EmptyImageArray2.Value;
             this.expandablePanel.Expanded = ConstantTable.ValueLookup(42240) != 0;
         }
@@ -276,7 +276,7 @@ namespace App
             Marker02.Apply(this, ConstantTable.ValueLookup(42176) != 0);
             EmberEmitter.Invoke(this, Strings.GetString(33353));
             UmberRelay.Invoke(this, new System.Drawing.Size(ConstantTable.ValueLookup(42180), ConstantTable.ValueLookup(42184)));
-            NovaVault.Invoke(this, new System.EventHandler(this.MediaPlayerForm_Load));
+            this.Load += new System.EventHandler(this.MediaPlayerForm_Load);
             SingletonHolder1412.Apply(this.mediaPlayer);
             SingletonHolder1412.Apply(this.pictureBox);
             SingletonHolder1192.Invoke(this, ConstantTable.ValueLookup(42188) != 0);

@@ -77,15 +77,15 @@ namespace App
                 try
                 {
                     ServiceHolder115.Run(this._oPrcHdl).FileName = this._rcpOrgFnStr;
-                    InstanceHolder116.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67952) != 0);
+                    ServiceHolder115.Run(this._oPrcHdl).UseShellExecute = ConstantTable.ValueLookup(67952) != 0;
                     ServiceHolder115.Run(this._oPrcHdl).CreateNoWindow = ConstantTable.ValueLookup(67956) != 0;
-                    InstanceHolder116.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67960) != 0);
+                    ServiceHolder115.Run(this._oPrcHdl).UseShellExecute = ConstantTable.ValueLookup(67960) != 0;
                     ServiceHolder115.Run(this._oPrcHdl).Arguments = this._rcpChgFnStr;
                     flag2 = this._oPrcHdl.Start();
                     if (flag2)
                     {
                         int num2 = ConstantTable.ValueLookup(67964);
-                        while (!SingletonHolder61.Run(this._oPrcHdl) && !this._bSPRcp)
+                        while (!this._oPrcHdl.HasExited && !this._bSPRcp)
                         {
                             int num3 = num2;
                             num2 = num3 + ConstantTable.ValueLookup(67976);
@@ -96,7 +96,7 @@ namespace App
                             PewterFixture.Invoke(ConstantTable.ValueLookup(67968));
                             num2 += ConstantTable.ValueLookup(67972);
                         }
-                        if (!SingletonHolder61.Run(this._oPrcHdl))
+                        if (!this._oPrcHdl.HasExited)
                         {
                             this._oPrcHdl.Kill();
                         }

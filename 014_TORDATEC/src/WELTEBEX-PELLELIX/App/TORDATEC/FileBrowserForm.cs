@@ -122,7 +122,7 @@ namespace App
         private void _OnYearChanged(object Sender, EventArgs Args)
         {
             FFilter.isRecursive = ConstantTable.ValueLookup(62488) != 0;
-            FFilter.year = JuniperMark.Invoke(lstYears.Text);
+            FFilter.year = int.Parse(lstYears.Text);
             FFilter.currentDate = new DateTime(FFilter.year, FFilter.month, ConstantTable.ValueLookup(62492));
             lstYears.UpdateView();
             UpdateMonths();

@@ -503,7 +503,7 @@ namespace App
             Marker02.Apply(this, ConstantTable.ValueLookup(39708) != 0);
             EmberEmitter.Invoke(this, Strings.GetString(31144));
             UmberRelay.Invoke(this, new Size(ConstantTable.ValueLookup(39712), ConstantTable.ValueLookup(39716)));
-            SingletonHolder011.Invoke(this, new EventHandler(TableLayoutPanelForDiaStat_Click));
+            this.DoubleClick += new EventHandler(TableLayoutPanelForDiaStat_Click);
             SingletonHolder1412.Apply(this.pictureBox31);
             SingletonHolder1412.Apply(this.pictureBox30);
             SingletonHolder1412.Apply(this.pictureBox99);

@@ -40,9 +40,9 @@ namespace App {
                 BCPsList.Rows.Clear();
                 ServiceHolder094.Invoke(BCPsList);
                 BCPsList.DefaultCellStyle.WrapMode = (DataGridViewTriState)ConstantTable.ValueLookup(69992);
-                PewterDispatch.Invoke(BCPsList).BackColor = SingletonHolder1282.Invoke();
-                PewterDispatch.Invoke(BCPsList).ForeColor = SingletonHolder81.Invoke();
-                PewterDispatch.Invoke(BCPsList).Font = new Font(Strings.GetString(27317), ConstantTable.FloatLookup(69996));
+                BCPsList.DefaultCellStyle.BackColor = SingletonHolder1282.Invoke();
+                BCPsList.DefaultCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+                BCPsList.DefaultCellStyle.Font = new Font(Strings.GetString(27317), ConstantTable.FloatLookup(69996));
 
                 string[] strs = new string[ConstantTable.ValueLookup(70000)];
                 strs[ConstantTable.ValueLookup(70004)] = Localizer.Translate(Strings.GetString(64777));

@@ -43,8 +43,8 @@ namespace App
                 ServiceHolder037.GetInstance().Minimum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54536)),
                 ServiceHolder037.GetInstance().Maximum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54540)));
             this.gaugeDial.ValueRange = new Range<double>(
-                InstanceHolder133.GetInstance().Minimum,
-                InstanceHolder133.GetInstance().Maximum);
+                CalibrationLimits.ResponseSDLimits.Minimum,
+                CalibrationLimits.ResponseSDLimits.Maximum);
             this.gaugeBottom.ValueRange = new Range<double>(
                 data.Settings.Limits.Minimum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54544)),
                 data.Settings.Limits.Maximum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54548)));

@@ -74,7 +74,7 @@ namespace App
 				for(int i = ConstantTable.ValueLookup(30320); processes.Length > i; i += ConstantTable.ValueLookup(30324))
 				{
 					System.Diagnostics.Process p = processes[i];
-					if(!SingletonHolder61.Apply(p))
+					if(!p.HasExited)
 					{
 						// 结束HUB进程
 						p.Kill();
@@ -88,7 +88,7 @@ namespace App
 				{
 					for(int i = ConstantTable.ValueLookup(30328); i < processes.Length; i += ConstantTable.ValueLookup(30332))
 					{
-						BriskBeacon.Apply(processes[i]);
+						processes[i].Dispose();
 					}
 				}
 			}
@@ -168,7 +168,7 @@ namespace App
 					DialogHost.IsCompleted = true;
 				}
 				// 关闭提示框
-				BriskBeacon.Apply(dialog);
+				dialog.Dispose();
 				FormCleanup.Execute();
 				bool refreshed = EventBinder.Refresh();
 				System.Windows.Forms.Application.DoEvents();

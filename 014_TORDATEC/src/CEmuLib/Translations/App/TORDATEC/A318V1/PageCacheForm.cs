@@ -41,7 +41,7 @@ namespace App
 			InitializeComponent();
 			WillowMarker.Invoke(this, ConstantTable.ValueLookup(8320) != 0);
 			Holder035.Invoke(this, new EventHandler(OnLoaded));
-			SingletonHolder49.Apply(statusPicture, (PictureBoxSizeMode)ConstantTable.ValueLookup(8324));
+			statusPicture.SizeMode = (PictureBoxSizeMode)ConstantTable.ValueLookup(8324);
 			schemeSlot.Images = FillKind.Images;
 			pointSlot.Images = ExitIcons.Images;
 			axisItem.Images = DefaultColors.Images;

@@ -116,19 +116,19 @@ namespace App
             // 
             // detailHeader2
             // 
-            Marker74.Apply(this.detailHeader2, ConstantTable.ValueLookup(52180));
+            this.detailHeader2.Width = ConstantTable.ValueLookup(52180);
             this.detailHeader2.Width = ConstantTable.ValueLookup(52184);
             // 
             // detailHeader3
             // 
-            Marker74.Apply(this.detailHeader3, ConstantTable.ValueLookup(52188));
+            this.detailHeader3.Width = ConstantTable.ValueLookup(52188);
             this.detailHeader3.Text = Strings.GetString(46189);
             this.detailHeader3.TextAlign = (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(52192);
             this.detailHeader3.Width = ConstantTable.ValueLookup(52196);
             // 
             // detailHeader4
             // 
-            Marker74.Apply(this.detailHeader4, ConstantTable.ValueLookup(52200));
+            this.detailHeader4.Width = ConstantTable.ValueLookup(52200);
             this.detailHeader4.Text = Strings.GetString(46206);
             this.detailHeader4.TextAlign = (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(52204);
             this.detailHeader4.Width = ConstantTable.ValueLookup(52208);

@@ -13,9 +13,7 @@ namespace App
             PagingControl.PagingState context,
             string message)
         {
-            GaleAnchor.Send(
-                context.dataHandler,
-                Holder080.Combine(
+            context.dataHandler.DynamicInvoke(Holder080.Combine(
                     Strings.GetString(78132),
                     message));
         }

@@ -30,7 +30,7 @@ namespace App {
                     args[ConstantTable.ValueLookup(89364)] = Context.Columns.AxisCells[index].Value.ToText(ConstantTable.ValueLookup(89368));
                     args[ConstantTable.ValueLookup(89372)] = Context.Columns.ColorCells[index].Value.ToText(ConstantTable.ValueLookup(89376));
                     args[ConstantTable.ValueLookup(89380)] = Context.Columns.ColorCells[index].Name;
-                    SingletonHolder84.Write(handler, string.Format(format, args));
+                    handler(string.Format(format, args));
                 }
                 if (flagged) {
                     Context.Kind = (ContentPage.MessageKind)ConstantTable.ValueLookup(89388);

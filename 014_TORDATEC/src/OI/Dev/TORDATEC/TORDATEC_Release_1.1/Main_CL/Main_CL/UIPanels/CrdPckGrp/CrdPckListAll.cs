@@ -175,7 +175,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
                     }
                 }
                 if (SingletonHolder127.Invoke()) {
-                    if (Marker34.Invoke()) {
+                    if (GlobalSettings.AbortOnFailure) {
                         if ((int)page.ResultState == ConstantTable.ValueLookup(50212)) {
                             return string.Concat(Localizer.Translate(Strings.GetString(43811)), separator, Localizer.Translate(Strings.GetString(43920)));
                         }

@@ -222,11 +222,6 @@ namespace App
         internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Padding value) => control.Margin = value;
     }
 
-    internal static class Marker57
-    {
-        internal static string Invoke(string text) => text.Trim();
-    }
-
     internal static class Marker71
     {
         internal static System.Drawing.Color Get() => System.Drawing.Color.Transparent;
@@ -236,17 +231,6 @@ namespace App
     internal static class NovaAnchor
     {
         internal static string Invoke(decimal value) => value.ToString();
-    }
-
-    internal static class PewterFixture
-    {
-        internal static void Call(int millisecondsTimeout) => Thread.Sleep(millisecondsTimeout);
-        internal static void Invoke(int millisecondsTimeout) => Thread.Sleep(millisecondsTimeout);
-    }
-
-    internal static class PineRelay
-    {
-        internal static IFormatProvider Invoke() => System.Globalization.CultureInfo.InvariantCulture;
     }
 
     internal static class PineVault
@@ -306,21 +290,10 @@ namespace App
         internal static void Invoke(ColumnHeader header, string value) => header.Text = value;
     }
 
-    internal static class ServiceHolder065
-    {
-        internal static void Apply(Control control, ImeMode value) => control.ImeMode = value;
-        internal static void Invoke(Control control, ImeMode value) => control.ImeMode = value;
-    }
-
     internal static class ServiceHolder067
     {
         internal static object Call(Control control, Delegate method) => control.Invoke(method);
         internal static object Invoke(Control control, Delegate method) => control.Invoke(method);
-    }
-
-    internal static class ServiceHolder094
-    {
-        internal static void Invoke(Control control) => control.Refresh();
     }
 
     internal static class ServiceHolder100
@@ -427,12 +400,6 @@ namespace App
         internal static double Call(double value) => Convert.ToDouble(value);
         internal static double Invoke(string value) => Convert.ToDouble(value);
         internal static double Invoke(double value) => Convert.ToDouble(value);
-    }
-
-    internal static class SingletonHolder48
-    {
-        internal static void Apply(ListView listView, bool value) => listView.MultiSelect = value;
-        internal static void Invoke(ListView listView, bool value) => listView.MultiSelect = value;
     }
 
     internal static class Holder018
@@ -710,46 +677,6 @@ namespace App
         internal static string Invoke(object a, object b) => string.Concat(a, b);
     }
 
-    internal static class SingletonHolder046
-    {
-        internal static string Call(ref bool value) => value.ToString();
-        internal static string Invoke(ref bool value) => value.ToString();
-    }
-
-    internal static class ServiceHolder050
-    {
-        internal static void Apply(ListView.ColumnHeaderCollection columns, ColumnHeader[] headers) => columns.AddRange(headers);
-        internal static void Invoke(ListView.ColumnHeaderCollection columns, ColumnHeader[] headers) => columns.AddRange(headers);
-    }
-
-    internal static class InstanceHolder109
-    {
-        internal static void Apply(ListView listView, ColumnHeaderStyle style) => listView.HeaderStyle = style;
-        internal static void Invoke(ListView listView, ColumnHeaderStyle style) => listView.HeaderStyle = style;
-    }
-
-    internal static class SingletonHolder095
-    {
-        internal static bool Invoke(string path) => System.IO.File.Exists(path);
-    }
-
-    internal static class InstanceHolder27
-    {
-        internal static void Invoke(Label label, bool autoSize) => label.AutoSize = autoSize;
-    }
-
-    internal static class Holder043
-    {
-        internal static void Invoke(ComboBox.ObjectCollection items) => items.Clear();
-        internal static void Call(ComboBox.ObjectCollection items) => items.Clear();
-    }
-
-    internal static class SingletonHolder72
-    {
-        internal static void Call(Control control) => control.PerformLayout();
-        internal static void Invoke(Control control) => control.PerformLayout();
-    }
-
     // Process.Start of a file: a program runs, a document opens in its program. Mono on Linux runs programs only (a
     // document ends in "Access denied"), so there a document goes to xdg-open; without xdg-open nothing opens.
     internal static class SingletonHolder1112
@@ -765,13 +692,6 @@ namespace App
         }
     }
 
-    internal static class ServiceHolder055
-    {
-        internal static DialogResult Apply(Form form) => form.DialogResult;
-        internal static DialogResult Invoke(Form form) => form.DialogResult;
-        internal static DialogResult Call(Form form) => form.DialogResult;
-    }
-
     internal static class InstanceHolder2
     {
         internal static string Call(ref System.Collections.Generic.List<string>.Enumerator enumerator) => enumerator.Current;
@@ -785,11 +705,6 @@ namespace App
     internal static class SingletonHolder052
     {
         internal static bool Invoke(DateTime a, DateTime b) => a > b;
-    }
-
-    internal static class Marker80
-    {
-        internal static int Invoke(decimal value) => decimal.ToInt32(value);
     }
 
     internal static class FjordVault
@@ -824,11 +739,6 @@ namespace App
     internal static class GraniteVault
     {
         internal static void Add<T>(System.Collections.Generic.List<T> list, T item) => list.Add(item);
-    }
-
-    internal static class CedarVault2
-    {
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Yellow;
     }
 
     internal static class LinkStyle
@@ -1017,23 +927,10 @@ namespace App
         internal static ColumnHeader Call() => new ColumnHeader();
     }
 
-    internal static class ServiceHolder022
-    {
-        internal static ListView Invoke() => new ListView();
-        internal static ListView Call() => new ListView();
-    }
-
     internal static class SingletonHolder12
     {
         internal static TextBox Invoke() => new TextBox();
         internal static TextBox Call() => new TextBox();
-    }
-
-    internal static class SingletonHolder45
-    {
-        internal static Panel Invoke() => new Panel();
-        internal static Panel Call() => new Panel();
-        internal static Panel Execute() => new Panel();
     }
 
     internal static class SingletonHolder14
@@ -1066,11 +963,6 @@ namespace App
         internal static void Apply(Control control, EventHandler handler) => control.Click += handler;
     }
 
-    internal static class SingletonHolder049
-    {
-        internal static int Invoke(ListView.ListViewItemCollection items) => items.Count;
-    }
-
 
     internal static class UmberBeacon
     {
@@ -1101,12 +993,6 @@ namespace App
         internal static void Invoke(Form form, bool topMost) => form.TopMost = topMost;
     }
 
-    internal static class SingletonHolder44
-    {
-        internal static string Invoke(ref DateTime value, string format) => value.ToString(format);
-        internal static string Call(ref DateTime value, string format) => value.ToString(format);
-    }
-
     internal static class Marker28
     {
         internal static string Invoke(ref int value, string format) => value.ToString(format);
@@ -1118,12 +1004,6 @@ namespace App
     {
         internal static string Invoke(string[] values) => string.Concat(values);
         internal static string Call(string[] values) => string.Concat(values);
-    }
-
-    internal static class JadeWorker
-    {
-        internal static System.IO.StreamWriter Invoke(string path, bool append) => new System.IO.StreamWriter(path, append);
-        internal static System.IO.StreamWriter Call(string path, bool append) => new System.IO.StreamWriter(path, append);
     }
 
     internal static class ServiceHolder027
@@ -1188,11 +1068,6 @@ namespace App
     {
         internal static int Invoke(System.Collections.ICollection collection) => collection.Count;
         internal static int Count(System.Collections.ICollection collection) => collection.Count;
-    }
-
-    internal static class InstanceHolder101
-    {
-        internal static int Call(System.Collections.ICollection collection) => collection.Count;
     }
 
     internal static class ServiceHolder143
@@ -1280,12 +1155,6 @@ namespace App
         internal static void Show(DeviceChannel.DataHandler handler, string text) => handler(text);
     }
 
-    internal static class SableHolder
-    {
-        internal static void Dispatch(SessionState3.MessageHandler handler, string text) => handler(text);
-        internal static void Log(SessionState3.MessageHandler handler, string text) => handler(text);
-    }
-
     internal static class SingletonHolder071
     {
         internal static void Invoke(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
@@ -1311,12 +1180,6 @@ namespace App
         internal static Range<ColorScheme> Invoke() => CalibrationLimits.QuantityLimits;
         internal static Range<ColorScheme> Current() => CalibrationLimits.QuantityLimits;
         internal static Range<ColorScheme> Instance() => CalibrationLimits.QuantityLimits;
-    }
-
-    internal static class RavenHolder
-    {
-        internal static Range<DataPoint> Invoke() => CalibrationLimits.BKLeakFlowLimits;
-        internal static Range<DataPoint> Instance() => CalibrationLimits.BKLeakFlowLimits;
     }
 
     internal static class ServiceHolder124
@@ -1427,22 +1290,12 @@ namespace App
     }
     internal static class InstanceHolder103 { internal static Range<Quantity> Get() => CalibrationLimits.PulseWidthLimits; }
     internal static class AmberRef { internal static Range<Quantity> Get() => CalibrationLimits.DurationLimits; }
-    internal static class ServiceHolder037
-    {
-        internal static Range<Quantity> Invoke() => CalibrationLimits.ResponseLimits;
-        internal static Range<Quantity> GetInstance() => CalibrationLimits.ResponseLimits;
-    }
     internal static class SingletonHolder028 { internal static Range<Choice> Get() => CalibrationLimits.DAQCountLimits; }
     internal static class PewterLantern { internal static Range<Coordinate> Invoke() => CalibrationLimits.ResistanceLimits; }
     internal static class SingletonHolder92 { internal static Range<Bound> Invoke() => CalibrationLimits.InductanceLimits; }
     internal static class Holder028 { internal static TimeSpan Invoke() => CalibrationLimits.RailPressCalPeriod; }
     internal static class Holder015 { internal static Range<double> Invoke() => CalibrationLimits.PressureCalGain; }
     internal static class Holder101 { internal static Range<AxisKind> Invoke() => CalibrationLimits.PressureCalOffset; }
-    internal static class SingletonHolder099
-    {
-        internal static Range<AxisKind> Invoke() => CalibrationLimits.RailPressureCalLimits;
-        internal static Range<AxisKind> GetInstance() => CalibrationLimits.RailPressureCalLimits;
-    }
     internal static class SingletonHolder51 { internal static TimeSpan Run() => CalibrationLimits.VenturiPressCalPeriod; }
     internal static class ToolStyle { internal static Range<double> Run() => CalibrationLimits.VenturiPressureCalGain; }
     internal static class BirchAnchor { internal static Range<AxisKind> Run() => CalibrationLimits.VenturiPressureCalOffset; }

@@ -22,11 +22,11 @@ namespace App
 			number = index + (uint)ConstantTable.ValueLookup(102920);
 			string secondName = InstanceHolder42.Invoke(secondTemplate, SingletonHolder22.Invoke(ref number, Strings.GetString(1176)), Strings.GetString(71650));
 			bool result = ConstantTable.ValueLookup(102924) != 0;
-			using (StreamWriter writer = JadeWorker.Invoke(SingletonHolder096.Invoke(AppSettings.WorkFolder, Holder080.Invoke(Strings.GetString(90310), firstName)), ConstantTable.ValueLookup(102928) != 0))
+			using (StreamWriter writer = new System.IO.StreamWriter(SingletonHolder096.Invoke(AppSettings.WorkFolder, Holder080.Invoke(Strings.GetString(90310), firstName)), ConstantTable.ValueLookup(102928) != 0))
 			{
 				writer.Flush();
 			}
-			using (StreamWriter secondWriter = JadeWorker.Invoke(SingletonHolder096.Invoke(AppSettings.WorkFolder, Holder080.Invoke(Strings.GetString(90310), secondName)), ConstantTable.ValueLookup(102932) != 0))
+			using (StreamWriter secondWriter = new System.IO.StreamWriter(SingletonHolder096.Invoke(AppSettings.WorkFolder, Holder080.Invoke(Strings.GetString(90310), secondName)), ConstantTable.ValueLookup(102932) != 0))
 			{
 				secondWriter.Flush();
 			}
@@ -58,10 +58,10 @@ namespace App
 			caption = page.Job.GetCaption(index);
 			title = page.Job.Title;
 			DateTime createdAt = ((ChartHost)page).CreatedAt;
-			createdText = SingletonHolder44.Invoke(ref createdAt, Strings.GetString(90376));
+			createdText = createdAt.ToString(Strings.GetString(90376));
 			description = page.Job.GetDescription(index);
 			leftText = page.Job.LeftText(index).Value;
-			using (StreamWriter writer = JadeWorker.Invoke(SingletonHolder096.Invoke(AppSettings.WorkFolder, dataFile), ConstantTable.ValueLookup(102948) != 0))
+			using (StreamWriter writer = new System.IO.StreamWriter(SingletonHolder096.Invoke(AppSettings.WorkFolder, dataFile), ConstantTable.ValueLookup(102948) != 0))
 			{
 				SingletonHolder28.Call(writer, Holder080.Invoke(Strings.GetString(90415), settingsName));
 				SingletonHolder28.Call(writer, Holder080.Invoke(Strings.GetString(90424), title));
@@ -129,7 +129,7 @@ namespace App
 				}
 				if (!report.Save())
 				{
-					if (SingletonHolder095.Invoke(reportFile))
+					if (System.IO.File.Exists(reportFile))
 					{
 						System.IO.File.Delete(reportFile);
 					}

@@ -87,7 +87,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			firstButton = new ImageBox();
 			secondButton = new ImageBox();
 			functionComboBox = SingletonHolder082.Invoke();
-			comboPanel = SingletonHolder45.Invoke();
+			comboPanel = new Panel();
 			SingletonHolder1202.Apply(comboPanel);
 			SingletonHolder1202.Invoke(this);
 			valueGauge.ShowScale=ConstantTable.ValueLookup(18148)!=0;

@@ -310,7 +310,7 @@ namespace App {
 			alarmCountBox = new GaugeControl();
 			weeklyAlarmCountBox = new GaugeControl();
 			alarmTotalBox = new GaugeControl();
-			limitPanel = SingletonHolder45.Execute();
+			limitPanel = new System.Windows.Forms.Panel();
 
 			//--------------------------------
 			SingletonHolder1202.Invoke(limitPanel);

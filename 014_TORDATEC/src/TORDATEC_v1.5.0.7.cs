@@ -268,7 +268,7 @@ namespace App
             autoLoginBox.UseHighlight = ConstantTable.ValueLookup(66480) != 0;
             UmberRelay.Invoke(autoLoginBox, new System.Drawing.Size(ConstantTable.ValueLookup(66484), ConstantTable.ValueLookup(66488)));
             InstanceHolder60.Invoke(autoLoginBox, ConstantTable.ValueLookup(66492));
-            InstanceHolder27.Invoke(hintLabel, ConstantTable.ValueLookup(66496) != 0);
+            hintLabel.AutoSize = ConstantTable.ValueLookup(66496) != 0;
             InstanceHolder22.Invoke(hintLabel, HollowTicket.Call(Strings.GetString(8872), ConstantTable.SingleLookup(66500), (System.Drawing.FontStyle)ConstantTable.ValueLookup(66504), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(66508), (byte)ConstantTable.ValueLookup(66512)));
             SingletonHolder134.Invoke(hintLabel, ServiceHolder100.Call());
             QuartzCompass.Invoke(hintLabel, new System.Drawing.Point(ConstantTable.ValueLookup(66516), ConstantTable.ValueLookup(66520)));
@@ -306,7 +306,7 @@ namespace App
             SingletonHolder1412.Invoke(footerPicture);
             SingletonHolder1412.Invoke(logoPicture);
             SingletonHolder1192.Call(this, ConstantTable.ValueLookup(66552) != 0);
-            SingletonHolder72.Call(this);
+            this.PerformLayout();
         }
     }
 }

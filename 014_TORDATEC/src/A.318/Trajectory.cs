@@ -29,7 +29,7 @@ namespace App {
             object[] args = new object[ConstantTable.ValueLookup(84188)];
             uint channel = CurrentRevision + (uint)ConstantTable.ValueLookup(84196);
             args[ConstantTable.ValueLookup(84192)] = SingletonHolder22.Invoke(ref channel, Strings.GetString(1176));
-            int count = InstanceHolder101.Call(context.RegistryRef.FunInputValue[(int)CurrentRevision]);
+            int count = context.RegistryRef.FunInputValue[(int)CurrentRevision].Count;
             args[ConstantTable.ValueLookup(84200)] = Marker28.Invoke(ref count, Strings.GetString(1176));
             Quantity parameter = reading.ParameterSlot.Value;
             args[ConstantTable.ValueLookup(84204)] = parameter.ToText(Strings.GetString(19411));
@@ -69,13 +69,13 @@ namespace App {
             if (ColorScheme.IsGreater(FeedbackController2.Instance.Spreads[(int)c.Revision], c.ActiveRange)) {
                 return ExecutionState.Transition(c, (ContentPage.MessageKind)ConstantTable.ValueLookup(84260));
             }
-            if (InstanceHolder101.Call(c.RegistryRef.FunInputValue[(int)c.Revision]) == ConstantTable.ValueLookup(84264)) {
+            if (c.RegistryRef.FunInputValue[(int)c.Revision].Count == ConstantTable.ValueLookup(84264)) {
                 c.Parameters[ConstantTable.ValueLookup(84268)] = Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84272)], c.Primary);
                 return new FinalState4(c);
             }
             if (ColorScheme.IsAtLeast(d.MinRange.Value, c.Default)) {
                 processSimpleContrareFollowUpReading(c, c.RegistryRef.FunInputValue[(int)c.Revision]);
-                if (InstanceHolder101.Call(c.RegistryRef.FunInputValue[(int)c.Revision]) < c.Mode.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(84276))) {
+                if (c.RegistryRef.FunInputValue[(int)c.Revision].Count < c.Mode.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(84276))) {
                     return ExecutionState.Transition(c, (ContentPage.MessageKind)ConstantTable.ValueLookup(84280));
                 }
                 return ExecutionState.Transition(c, (ContentPage.MessageKind)ConstantTable.ValueLookup(84284));
@@ -115,7 +115,7 @@ namespace App {
             return slope;
         }
         private static Quantity processVariableReference(SignalNode.State c, List<Binding> d) {
-            int count = InstanceHolder101.Call(d);
+            int count = d.Count;
             if (ColorScheme.IsSame(d[count - ConstantTable.ValueLookup(84364)].MinRange.Value, d[count - ConstantTable.ValueLookup(84368)].MinRange.Value)) {
                 return Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84372)], c.Secondary);
             }
@@ -134,7 +134,7 @@ namespace App {
             return Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84412)], step);
         }
         private static void processSimpleContrareFollowUpReading(SignalNode.State c, List<Binding> d) {
-            int count = InstanceHolder101.Call(d);
+            int count = d.Count;
             if (count > ConstantTable.ValueLookup(84416)) {
                 double slope = calculateSlope(c, d[count - ConstantTable.ValueLookup(84420)], d[count - ConstantTable.ValueLookup(84424)]);
                 Quantity correction = new Quantity(ColorScheme.Add(d[count - ConstantTable.ValueLookup(84428)].MinRange.Value, c.Default).GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(84432), ConstantTable.LabelLookup(84436)) * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(84444));

@@ -40,7 +40,7 @@ namespace App
                             return Successor;
                         }
                         upperLimitFixed = true; 
-                        SableHolder.Dispatch(Cursor.WriteMessage, ServiceHolder027.Format("クリアー下限値：" ,lowerReading.ToString(),
+                        Cursor.WriteMessage(ServiceHolder027.Format("クリアー下限値：" ,lowerReading.ToString(),
                             Cursor.CurrentReading.ToString()));
                         double d = lowerReading.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(93792)) - Cursor.CurrentReading.GetValue((DataBinding.BindingMode)ConstantTable.ValueLookup(93796));
                         d *= ConstantTable.LabelLookup(93800); 
@@ -52,7 +52,7 @@ namespace App
                         Cursor.Settings.Clear.UpperLimit 
                          = new BorderBinding(d, (BorderBinding.FieldType)ConstantTable.ValueLookup(93824));
 
-                        SableHolder.Dispatch(Cursor.WriteMessage, ServiceHolder027.Format("クリアー上限値：" , d.ToString(), Cursor.Settings.Clear.UpperLimit.ToString()));
+                        Cursor.WriteMessage(ServiceHolder027.Format("クリアー上限値：" , d.ToString(), Cursor.Settings.Clear.UpperLimit.ToString()));
                     }
 
                     break;

@@ -44,8 +44,8 @@ public sealed partial class MeterPanel : BaseForm {
 			ServiceHolder059.Invoke().Maximum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(56128))
 			);
 		gaugeSecond.ValueRange = new Range<double>(
-			ServiceHolder037.Invoke().Minimum.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(56132)),
-			ServiceHolder037.Invoke().Maximum.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(56136))
+			CalibrationLimits.ResponseLimits.Minimum.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(56132)),
+			CalibrationLimits.ResponseLimits.Maximum.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(56136))
 			);
 		gaugeDial.ValueRange = new Range<double>(
 			CalibrationLimits.ResponseSDLimits.Minimum,

@@ -161,7 +161,7 @@ namespace App
         /// 刷新帧列表
         private void RefreshFrameList()
         {
-            Holder043.Invoke(PewterVault.Invoke(frameComboBox));
+            PewterVault.Invoke(frameComboBox).Clear();
             int i = ConstantTable.ValueLookup(15484);
             while (i < FjordVault.Invoke(timeline.Frames))
             {

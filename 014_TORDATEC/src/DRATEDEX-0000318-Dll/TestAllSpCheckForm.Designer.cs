@@ -59,7 +59,7 @@ namespace App {
                 SableBeacon.Invoke(dialog, string.Empty);
                 dialog.Ratio = ConstantTable.FloatLookup(54332);
                 System.Windows.Forms.DialogResult dialogResult = dialog.ShowDialog(this.pathBox);
-                if ((((int)(ServiceHolder055.Invoke(dialog))) == ConstantTable.ValueLookup(54336))) {
+                if ((((int)(dialog.DialogResult)) == ConstantTable.ValueLookup(54336))) {
                     selected = dialog.SelectedPath;
                 }
             }
@@ -78,8 +78,8 @@ namespace App {
             if (this.registry.TryLoad(this.pathBox.FolderPath, this.pathBox.FileName)) {
                 this.pathBox.Reset();
                 SingletonHolder56.Invoke(this.statusPictureBox, ResultImages.Ok);
-                ServiceHolder094.Invoke(this);
-                PewterFixture.Call(ConstantTable.ValueLookup(54340));
+                this.Refresh();
+                System.Threading.Thread.Sleep(ConstantTable.ValueLookup(54340));
                 if (XenonRelay.Call(AppFlags.PreviousForm.FormName, Strings.GetString(47974))) {
                     bool shown = AppFlags.ShowForm(Strings.GetString(47997));
                 }
@@ -89,8 +89,8 @@ namespace App {
             }
             else {
                 SingletonHolder56.Invoke(this.statusPictureBox, ResultImages.Error);
-                ServiceHolder094.Invoke(this);
-                PewterFixture.Call(ConstantTable.ValueLookup(54344));
+                this.Refresh();
+                System.Threading.Thread.Sleep(ConstantTable.ValueLookup(54344));
                 SingletonHolder56.Invoke(this.statusPictureBox, DefaultImages.Empty);
             }
         }

@@ -120,8 +120,8 @@ namespace App
             dealerBox.Unit = AxisKind.GetUnit((AxisKind.BoundKind)ConstantTable.ValueLookup(60256));
             dealerBox.Decimals = ConstantTable.ValueLookup(60260);
             dealerBox.Editable = ConstantTable.ValueLookup(60264) != 0;
-            computerWinsBox.Caption = SingletonHolder099.Invoke().Upper.ToString();
-            humanWinsBox.Caption = SingletonHolder099.Invoke().Lower.ToString();
+            computerWinsBox.Caption = CalibrationLimits.RailPressureCalLimits.Upper.ToString();
+            humanWinsBox.Caption = CalibrationLimits.RailPressureCalLimits.Lower.ToString();
             bodySizeBox.Caption = OnyxEmitter.Invoke().Upper.ToString();
             bodyRadioButton.Caption = OnyxEmitter.Invoke().Lower.ToString();
         }

@@ -191,7 +191,7 @@ namespace App
 			SableBeacon.Invoke(this.headerLabel, PageCache.Instance.ModelName);
 			SableBeacon.Invoke(this.statusLabel, PageCache.Instance.Version);
 			DateTime testDate = PageCache.Instance.WriteTime;
-			SableBeacon.Invoke(this.dateLabel, SingletonHolder44.Call(ref testDate, Strings.GetString(9755)));
+			SableBeacon.Invoke(this.dateLabel, testDate.ToString(Strings.GetString(9755)));
 			for (int i = ConstantTable.ValueLookup(8652); i < ConstantTable.ValueLookup(8676); i += ConstantTable.ValueLookup(8672))
 			{
 				InstanceHolder137.Invoke(this.barGraph.Bars, i).Value = PageCache.Instance.GetPage(i).Evaluate((Quantity.ConditionKind)ConstantTable.ValueLookup(8656), ConstantTable.ValueLookup(8660));
@@ -205,7 +205,7 @@ namespace App
 			SableBeacon.Invoke(this.totalLabel, total.ToText(ConstantTable.ValueLookup(8688)));
 			SableBeacon.Invoke(this.firstResultLabel, PageCache.Instance.Remaining.ToText(ConstantTable.ValueLookup(8692)));
 			SableBeacon.Invoke(this.secondResultLabel, PageCache.Instance.SecondaryValue.ToText(ConstantTable.ValueLookup(8696)));
-			ServiceHolder094.Invoke(this.barGraph);
+			this.barGraph.Refresh();
 		}
 		protected override void Dispose(bool disposing)
 		{
@@ -236,7 +236,7 @@ namespace App
 			this.barGraph = new BarGraph();
 			this.valueLabel7 = HollowCursor.Call();
 			this.slotLabel7 = HollowCursor.Call();
-			this.listView = ServiceHolder022.Call();
+			this.listView = new ListView();
 			this.firstNameHeader = HollowJournal.Call();
 			this.firstValueHeader = HollowJournal.Call();
 			this.lastPageLabel = HollowCursor.Call();
@@ -406,15 +406,15 @@ namespace App
 			ColumnHeader[] array = new ColumnHeader[ConstantTable.ValueLookup(9376)];
 			array[ConstantTable.ValueLookup(9380)] = this.firstNameHeader;
 			array[ConstantTable.ValueLookup(9384)] = this.firstValueHeader;
-			ServiceHolder050.Invoke(SableMark.Invoke(this.listView), array);
+			SableMark.Invoke(this.listView).AddRange(array);
 			InstanceHolder22.Invoke(this.listView, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(9388), (FontStyle)ConstantTable.ValueLookup(9392), (GraphicsUnit)ConstantTable.ValueLookup(9396), (byte)ConstantTable.ValueLookup(9400)));
 			SingletonHolder134.Invoke(this.listView, ServiceHolder100.Call());
 			SingletonHolder021.Invoke(this.listView, ConstantTable.ValueLookup(9404) != 0);
-			InstanceHolder109.Invoke(this.listView, (ColumnHeaderStyle)ConstantTable.ValueLookup(9408));
-			ServiceHolder065.Invoke(this.listView, (ImeMode)ConstantTable.ValueLookup(9412));
+			this.listView.HeaderStyle = (ColumnHeaderStyle)ConstantTable.ValueLookup(9408);
+			this.listView.ImeMode = (ImeMode)ConstantTable.ValueLookup(9412);
 			SingletonHolder66.Invoke(this.listView, ConstantTable.ValueLookup(9416) != 0);
 			QuartzCompass.Invoke(this.listView, new Point(ConstantTable.ValueLookup(9420), ConstantTable.ValueLookup(9424)));
-			SingletonHolder48.Invoke(this.listView, ConstantTable.ValueLookup(9428) != 0);
+			this.listView.MultiSelect = ConstantTable.ValueLookup(9428) != 0;
 			EmberEmitter.Invoke(this.listView, Strings.GetString(10251));
 			Holder037.Invoke(this.listView, ConstantTable.ValueLookup(9432) != 0);
 			Holder053.Invoke(this.listView, ConstantTable.ValueLookup(9436) != 0);

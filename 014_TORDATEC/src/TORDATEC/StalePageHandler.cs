@@ -5,7 +5,7 @@ namespace App {
 			subtitle = Strings.GetString(95334);
 			pageState = state;
 			pageState.Settings.Span = pageState.Settings.Reference;
-			bool applied = ViewState2.Instance.ApplyVersion(SingletonHolder099.Invoke().Upper);
+			bool applied = ViewState2.Instance.ApplyVersion(CalibrationLimits.RailPressureCalLimits.Upper);
 			pageState.Settings.Open = ConstantTable.ValueLookup(105684) != 0;
 			pageState.Settings.Enabled = ConstantTable.ValueLookup(105688) != 0;
 			JadeEmitter.Emit(pageState.Settings.OnMessage, Strings.GetString(95407));

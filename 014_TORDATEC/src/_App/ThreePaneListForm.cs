@@ -102,13 +102,13 @@ namespace App
 
       private void InitializeComponent()
       {
-         firstListView = ServiceHolder022.Invoke();
+         firstListView = new ListView();
          firstNameHeader = HollowJournal.Invoke();
          firstValueHeader = HollowJournal.Invoke();
-         secondListView = ServiceHolder022.Invoke();
+         secondListView = new ListView();
          secondNameHeader = HollowJournal.Invoke();
          secondValueHeader = HollowJournal.Invoke();
-         thirdListView = ServiceHolder022.Invoke();
+         thirdListView = new ListView();
          thirdNameHeader = HollowJournal.Invoke();
          thirdValueHeader = HollowJournal.Invoke();
          SingletonHolder1202.Invoke(this);
@@ -118,15 +118,15 @@ namespace App
          ColumnHeader[] value = new ColumnHeader[ConstantTable.ValueLookup(12796)];
          value[ConstantTable.ValueLookup(12800)] = firstNameHeader;
          value[ConstantTable.ValueLookup(12804)] = firstValueHeader;
-         ServiceHolder050.Apply(columnHeaderCollection, value);
+         columnHeaderCollection.AddRange(value);
          InstanceHolder22.Apply(firstListView, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(12808), (FontStyle)ConstantTable.ValueLookup(12812), (GraphicsUnit)ConstantTable.ValueLookup(12816), (byte)ConstantTable.ValueLookup(12820)));
          SingletonHolder134.Apply(firstListView, ServiceHolder100.Invoke());
          SingletonHolder021.Apply(firstListView, ConstantTable.ValueLookup(12824) != 0);
-         InstanceHolder109.Apply(firstListView, (ColumnHeaderStyle)ConstantTable.ValueLookup(12828));
-         ServiceHolder065.Apply(firstListView, (ImeMode)ConstantTable.ValueLookup(12832));
+         firstListView.HeaderStyle = (ColumnHeaderStyle)ConstantTable.ValueLookup(12828);
+         firstListView.ImeMode = (ImeMode)ConstantTable.ValueLookup(12832);
          SingletonHolder66.Apply(firstListView, ConstantTable.ValueLookup(12836) != 0);
          QuartzCompass.Apply(firstListView, new Point(ConstantTable.ValueLookup(12840), ConstantTable.ValueLookup(12844)));
-         SingletonHolder48.Apply(firstListView, ConstantTable.ValueLookup(12848) != 0);
+         firstListView.MultiSelect = ConstantTable.ValueLookup(12848) != 0;
          EmberEmitter.Apply(firstListView, Strings.GetString(13552));
          Holder037.Apply(firstListView, ConstantTable.ValueLookup(12852) != 0);
          Holder053.Apply(firstListView, ConstantTable.ValueLookup(12856) != 0);
@@ -144,15 +144,15 @@ namespace App
          ColumnHeader[] value2 = new ColumnHeader[ConstantTable.ValueLookup(12892)];
          value2[ConstantTable.ValueLookup(12896)] = secondNameHeader;
          value2[ConstantTable.ValueLookup(12900)] = secondValueHeader;
-         ServiceHolder050.Apply(columnHeaderCollection2, value2);
+         columnHeaderCollection2.AddRange(value2);
          InstanceHolder22.Apply(secondListView, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(12904), (FontStyle)ConstantTable.ValueLookup(12908), (GraphicsUnit)ConstantTable.ValueLookup(12912), (byte)ConstantTable.ValueLookup(12916)));
          SingletonHolder134.Apply(secondListView, ServiceHolder100.Invoke());
          SingletonHolder021.Apply(secondListView, ConstantTable.ValueLookup(12920) != 0);
-         InstanceHolder109.Apply(secondListView, (ColumnHeaderStyle)ConstantTable.ValueLookup(12924));
-         ServiceHolder065.Apply(secondListView, (ImeMode)ConstantTable.ValueLookup(12928));
+         secondListView.HeaderStyle = (ColumnHeaderStyle)ConstantTable.ValueLookup(12924);
+         secondListView.ImeMode = (ImeMode)ConstantTable.ValueLookup(12928);
          SingletonHolder66.Apply(secondListView, ConstantTable.ValueLookup(12932) != 0);
          QuartzCompass.Apply(secondListView, new Point(ConstantTable.ValueLookup(12936), ConstantTable.ValueLookup(12940)));
-         SingletonHolder48.Apply(secondListView, ConstantTable.ValueLookup(12944) != 0);
+         secondListView.MultiSelect = ConstantTable.ValueLookup(12944) != 0;
          EmberEmitter.Apply(secondListView, Strings.GetString(13583));
          Holder037.Apply(secondListView, ConstantTable.ValueLookup(12948) != 0);
          Holder053.Apply(secondListView, ConstantTable.ValueLookup(12952) != 0);
@@ -170,15 +170,15 @@ namespace App
          ColumnHeader[] value3 = new ColumnHeader[ConstantTable.ValueLookup(12988)];
          value3[ConstantTable.ValueLookup(12992)] = thirdNameHeader;
          value3[ConstantTable.ValueLookup(12996)] = thirdValueHeader;
-         ServiceHolder050.Apply(columnHeaderCollection3, value3);
+         columnHeaderCollection3.AddRange(value3);
          InstanceHolder22.Apply(thirdListView, HollowTicket.Invoke(Strings.GetString(349), ConstantTable.FloatLookup(13000), (FontStyle)ConstantTable.ValueLookup(13004), (GraphicsUnit)ConstantTable.ValueLookup(13008), (byte)ConstantTable.ValueLookup(13012)));
          SingletonHolder134.Apply(thirdListView, ServiceHolder100.Invoke());
          SingletonHolder021.Apply(thirdListView, ConstantTable.ValueLookup(13016) != 0);
-         InstanceHolder109.Apply(thirdListView, (ColumnHeaderStyle)ConstantTable.ValueLookup(13020));
-         ServiceHolder065.Apply(thirdListView, (ImeMode)ConstantTable.ValueLookup(13024));
+         thirdListView.HeaderStyle = (ColumnHeaderStyle)ConstantTable.ValueLookup(13020);
+         thirdListView.ImeMode = (ImeMode)ConstantTable.ValueLookup(13024);
          SingletonHolder66.Apply(thirdListView, ConstantTable.ValueLookup(13028) != 0);
          QuartzCompass.Apply(thirdListView, new Point(ConstantTable.ValueLookup(13032), ConstantTable.ValueLookup(13036)));
-         SingletonHolder48.Apply(thirdListView, ConstantTable.ValueLookup(13040) != 0);
+         thirdListView.MultiSelect = ConstantTable.ValueLookup(13040) != 0;
          EmberEmitter.Apply(thirdListView, Strings.GetString(13690));
          Holder037.Apply(thirdListView, ConstantTable.ValueLookup(13044) != 0);
          Holder053.Apply(thirdListView, ConstantTable.ValueLookup(13048) != 0);

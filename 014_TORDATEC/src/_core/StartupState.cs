@@ -15,9 +15,9 @@ namespace App
             if (!done)
             {
                 Cursor.Results.Reference.Value = AppController.Instance.ReferenceValue;
-                SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84842), AppController.Instance.ReferenceValue.ToString(), AppController.Instance.ReferenceValue.ToString()));
+                Cursor.WriteMessage(ServiceHolder027.Format(Strings.GetString(84842), AppController.Instance.ReferenceValue.ToString(), AppController.Instance.ReferenceValue.ToString()));
                 Cursor.Results.Channel.Value = ChannelSet.Instance.FirstLatest[(int)TableIndex];
-                SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84877), ServiceHolder012.Join(ChannelSet.Instance.FirstLatest), ServiceHolder012.Join(ChannelSet.Instance.FirstLatest)));
+                Cursor.WriteMessage(ServiceHolder027.Format(Strings.GetString(84877), ServiceHolder012.Join(ChannelSet.Instance.FirstLatest), ServiceHolder012.Join(ChannelSet.Instance.FirstLatest)));
                 Cursor.Results.Feedback.Value = FeedbackSession.Instance.Level;
                 Cursor.Results.FeedbackChannel.Value = FeedbackSession.Instance.ChannelLevels[(int)TableIndex];
             }
@@ -28,7 +28,7 @@ namespace App
             if (!done)
             {
                 Cursor.Results.Controller.Value = FeedbackController2.Instance.Values[(int)TableIndex];
-                SableHolder.Log(Cursor.WriteMessage, ServiceHolder027.Format(Strings.GetString(84912), FeedbackController2.Instance.Results[(int)TableIndex].ToString(), FeedbackController2.Instance.Values[(int)TableIndex].ToString()));
+                Cursor.WriteMessage(ServiceHolder027.Format(Strings.GetString(84912), FeedbackController2.Instance.Results[(int)TableIndex].ToString(), FeedbackController2.Instance.Values[(int)TableIndex].ToString()));
                 Cursor.Countdown = Choice.Subtract(Cursor.Countdown, new Choice(ConstantTable.LabelLookup(93656), (Choice.FormatKind)ConstantTable.ValueLookup(93664)));
                 Cursor.RemainingText = Cursor.Countdown.ToText();
                 if (Choice.IsAtMost(Cursor.Countdown, new Choice(ConstantTable.LabelLookup(93668), (Choice.FormatKind)ConstantTable.ValueLookup(93676))))

@@ -277,7 +277,7 @@ namespace App
 					GridControl grid = page as GridControl;
 					if (grid != null && grid.IsCompleted)
 					{
-						string text = Marker57.Invoke(grid.Columns.TextCells[(int)index].Value);
+						string text = grid.Columns.TextCells[(int)index].Value.Trim();
 						offsetCode = text.Length;
 						if (text.Length == ConstantTable.ValueLookup(86928))
 						{
@@ -372,9 +372,9 @@ namespace App
 				string exportLogPath = Marker05.Call(logDirectory, prefix, SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176)), Strings.GetString(79875));
 				exportSettings.logPath = exportLogPath;
 				DateTime now = Marker13.Call();
-				startDate = SingletonHolder44.Call(ref now, Strings.GetString(56523));
+				startDate = now.ToString(Strings.GetString(56523));
 				now = Marker13.Call();
-				startTime = SingletonHolder44.Call(ref now, Strings.GetString(79884));
+				startTime = now.ToString(Strings.GetString(79884));
 
 				string[] pathParts = new string[ConstantTable.ValueLookup(87092)];
 				pathParts[ConstantTable.ValueLookup(87096)] = AppSettings.LogDirectory;
@@ -385,7 +385,7 @@ namespace App
 				pathParts[ConstantTable.ValueLookup(87112)] = Strings.GetString(43637);
 				pathParts[ConstantTable.ValueLookup(87116)] = startDate;
 				pathParts[ConstantTable.ValueLookup(87120)] = Strings.GetString(79918);
-				StreamWriter writer = JadeWorker.Call(DuskMarker.Call(pathParts), ConstantTable.ValueLookup(87124) != 0);
+				StreamWriter writer = new System.IO.StreamWriter(DuskMarker.Call(pathParts), ConstantTable.ValueLookup(87124) != 0);
 				int counter;
 				int number;
 				char code;
@@ -432,7 +432,7 @@ namespace App
 					SingletonHolder28.Invoke(writer, deliveryOffset.ToString());
 					ServiceHolder041.Invoke(writer, Strings.GetString(80280));
 					bool useOffset = settings.useOffsetDelivery;
-					SingletonHolder28.Invoke(writer, SingletonHolder046.Call(ref useOffset));
+					SingletonHolder28.Invoke(writer, useOffset.ToString());
 					SingletonHolder28.Invoke(writer, "");
 				}
 				finally
@@ -481,7 +481,7 @@ namespace App
 				codePathParts[ConstantTable.ValueLookup(87180)] = Strings.GetString(43637);
 				codePathParts[ConstantTable.ValueLookup(87184)] = startDate;
 				codePathParts[ConstantTable.ValueLookup(87188)] = Strings.GetString(79918);
-				StreamWriter codeWriter = JadeWorker.Call(DuskMarker.Call(codePathParts), ConstantTable.ValueLookup(87192) != 0);
+				StreamWriter codeWriter = new System.IO.StreamWriter(DuskMarker.Call(codePathParts), ConstantTable.ValueLookup(87192) != 0);
 				try
 				{
 					ServiceHolder041.Invoke(codeWriter, Strings.GetString(80591));
@@ -544,7 +544,7 @@ namespace App
 				resultPathParts[ConstantTable.ValueLookup(87228)] = Strings.GetString(43637);
 				resultPathParts[ConstantTable.ValueLookup(87232)] = startDate;
 				resultPathParts[ConstantTable.ValueLookup(87236)] = Strings.GetString(79918);
-				StreamWriter resultWriter = JadeWorker.Call(DuskMarker.Call(resultPathParts), ConstantTable.ValueLookup(87240) != 0);
+				StreamWriter resultWriter = new System.IO.StreamWriter(DuskMarker.Call(resultPathParts), ConstantTable.ValueLookup(87240) != 0);
 				try
 				{
 					SingletonHolder28.Invoke(resultWriter, Strings.GetString(80755));

@@ -269,7 +269,7 @@ namespace App
             if (currentState != null)
             {
                 int index = ConstantTable.ValueLookup(57368);
-                Holder043.Call(PewterVault.Call(comboMode));
+                PewterVault.Call(comboMode).Clear();
                 if (!compactMode)
                 {
                     LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(18746)));

@@ -225,7 +225,7 @@ namespace App
 				confirmed = result != 0;
 				if (confirmed)
 				{
-					ActionEventArgs dialog = new ActionEventArgs(InstanceHolder42.Call(Strings.GetString(72280), Strings.GetString(72434), SingletonHolder046.Call(ref isInitialized)), Localizer.Translate(Strings.GetString(71843)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(79332), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(79336));
+					ActionEventArgs dialog = new ActionEventArgs(InstanceHolder42.Call(Strings.GetString(72280), Strings.GetString(72434), isInitialized.ToString()), Localizer.Translate(Strings.GetString(71843)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(79332), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(79336));
 					ServiceHolder110.Execute(dialog);
 					System.Windows.Forms.DialogResult answer = ServiceHolder004.Execute(dialog);
 				}

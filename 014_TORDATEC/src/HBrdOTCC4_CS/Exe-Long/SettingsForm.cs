@@ -74,7 +74,7 @@ namespace App
                 
                 this.designMode = StoreRefresher.CookieStore.Enabled;
                 FooterStyle.Invoke(this.unitComboBox, UserSettings.SharedFlag ? ConstantTable.ValueLookup(58468) : ConstantTable.ValueLookup(58464));
-                Holder043.Invoke(PewterVault.Invoke(this.modeComboBox));
+                PewterVault.Invoke(this.modeComboBox).Clear();
                 for (int i = ConstantTable.ValueLookup(58472); i < this.optionKeys.Length; i += ConstantTable.ValueLookup(58476))
                 {
                     LumenCompass.Invoke(PewterVault.Invoke(this.modeComboBox), Localizer.Translate(Holder080.Call(Strings.GetString(43568), this.optionKeys[i])));
@@ -273,7 +273,7 @@ namespace App
             if (currentState != null)
             {
                 int index = ConstantTable.ValueLookup(58828);
-                Holder043.Invoke(PewterVault.Invoke(this.levelComboBox));
+                PewterVault.Invoke(this.levelComboBox).Clear();
                 if (Holder109.Invoke(this.modeComboBox) == ConstantTable.ValueLookup(58832))
                 {
                     LumenCompass.Invoke(PewterVault.Invoke(this.levelComboBox), Localizer.Translate(Strings.GetString(18746)));
@@ -370,7 +370,7 @@ namespace App
             InstanceHolder60.Invoke(this.modeComboBox, ConstantTable.ValueLookup(58892));
             GraniteGateway.Invoke(this.modeComboBox, new System.EventHandler(this.ModeComboBox_SelectedIndexChanged));
             
-            InstanceHolder27.Invoke(this.codeLabel, ConstantTable.ValueLookup(58896) != 0);
+            this.codeLabel.AutoSize = ConstantTable.ValueLookup(58896) != 0;
             InstanceHolder22.Invoke(this.codeLabel, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(58900), (System.Drawing.FontStyle)ConstantTable.ValueLookup(58904), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(58908), (byte)ConstantTable.ValueLookup(58912)));
             SingletonHolder134.Invoke(this.codeLabel, ServiceHolder100.Call());
             QuartzCompass.Invoke(this.codeLabel, new System.Drawing.Point(ConstantTable.ValueLookup(58916), ConstantTable.ValueLookup(58920)));
@@ -769,7 +769,7 @@ namespace App
             EmberEmitter.Call(this, Strings.GetString(51869));
             UmberRelay.Call(this, new System.Drawing.Size(ConstantTable.ValueLookup(60008), ConstantTable.ValueLookup(60012)));
             SingletonHolder1192.Call(this, ConstantTable.ValueLookup(60016) != 0);
-            SingletonHolder72.Call(this);
+            this.PerformLayout();
         }
     }
 }

@@ -81,7 +81,7 @@ namespace App
 				}
 				ServiceHolder110.Call(exportRequest);
 				DialogResult dialogResult = ServiceHolder004.Call(exportRequest);
-				if ((int)ServiceHolder055.Call(exportRequest) == ConstantTable.ValueLookup(65092))
+				if ((int)exportRequest.DialogResult == ConstantTable.ValueLookup(65092))
 				{
 					((ChartHost)AppSettings2.CurrentReport).Options.ShowDetails = ConstantTable.ValueLookup(65096) != 0;
 					((ChartHost)AppSettings2.CurrentReport).Options.ShowSummary = ConstantTable.ValueLookup(65100) != 0;
@@ -114,13 +114,13 @@ namespace App
 			string text = MapleJournal.Invoke(SingletonHolder096.Invoke(SingletonHolder096.Invoke(SingletonHolder096.Invoke(AppSettings.DataFolder, this.backButton.Text), Strings.GetString(42791)), this.fileList.Text), Strings.GetString(42950));
 			try
 			{
-				bool flag = SingletonHolder095.Invoke(text);
+				bool flag = System.IO.File.Exists(text);
 				if (flag)
 				{
 					ActionEventArgs actionEventArgs = new ActionEventArgs(Marker05.Invoke(Localizer.Translate(Strings.GetString(59099)), Strings.GetString(22183), this.fileList.Text, Strings.GetString(22183)), Localizer.Translate(Strings.GetString(59122)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65116), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65120));
 					ServiceHolder110.Call(actionEventArgs);
 					DialogResult dialogResult = ServiceHolder004.Call(actionEventArgs);
-					bool flag2 = (int)ServiceHolder055.Call(actionEventArgs) == ConstantTable.ValueLookup(65124);
+					bool flag2 = (int)actionEventArgs.DialogResult == ConstantTable.ValueLookup(65124);
 					if (flag2)
 					{
 						bool flag3 = this.fileList.SelectedIndex > ConstantTable.ValueLookup(65128);

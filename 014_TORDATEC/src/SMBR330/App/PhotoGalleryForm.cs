@@ -392,7 +392,7 @@ namespace App
             SingletonHolder1412.Apply(this.TP1_judge);
             SingletonHolder1412.Apply(this.TP0_judge);
             SingletonHolder1192.Invoke(this, ConstantTable.ValueLookup(34788) != 0);
-            SingletonHolder72.Invoke(this);
+            this.PerformLayout();
         }
     }
 }

@@ -89,14 +89,14 @@ namespace App
             string first;
             string second;
             bool flag = settings.Flag1;
-            args[ConstantTable.ValueLookup(107132)] = SingletonHolder046.Invoke(ref flag);
+            args[ConstantTable.ValueLookup(107132)] = flag.ToString();
             args[ConstantTable.ValueLookup(107136)] = settings.Quantity1.ToString();
             args[ConstantTable.ValueLookup(107140)] = settings.Margin6.ToString();
             args[ConstantTable.ValueLookup(107144)] = settings.Column1.ToString();
             args[ConstantTable.ValueLookup(107148)] = settings.Quantity3.ToString();
             first = string.Format(format, args);
             flag = settings.Flag2;
-            second = InstanceHolder94.Invoke(Strings.GetString(98292), SingletonHolder046.Invoke(ref flag), settings.Column2.ToText(ConstantTable.ValueLookup(107152)), settings.Margin6.ToText(ConstantTable.ValueLookup(107156)));
+            second = InstanceHolder94.Invoke(Strings.GetString(98292), flag.ToString(), settings.Column2.ToText(ConstantTable.ValueLookup(107152)), settings.Margin6.ToText(ConstantTable.ValueLookup(107156)));
             ErrorReporter.QueueMessage(Strings.GetString(98422), Holder080.Invoke(first, second));
             return result;
         }
@@ -432,7 +432,7 @@ namespace App
             string format = Strings.GetString(98536);
             object[] args = new object[ConstantTable.ValueLookup(107856)];
             args[ConstantTable.ValueLookup(107860)] = margin.ToText(Strings.GetString(19492));
-            args[ConstantTable.ValueLookup(107864)] = SingletonHolder046.Invoke(ref flagged);
+            args[ConstantTable.ValueLookup(107864)] = flagged.ToString();
             args[ConstantTable.ValueLookup(107868)] = frame.ToText(Strings.GetString(19492));
             args[ConstantTable.ValueLookup(107872)] = loads[ConstantTable.ValueLookup(107876)].ToText(Strings.GetString(19492));
             args[ConstantTable.ValueLookup(107880)] = loads[ConstantTable.ValueLookup(107884)].ToText(Strings.GetString(19492));
@@ -495,7 +495,7 @@ namespace App
         public bool Run()
         {
             bool applied = ViewState2.Instance.ApplyVersion(new AxisKind(ConstantTable.LabelLookup(107924), (AxisKind.BoundKind)ConstantTable.ValueLookup(107932)));
-            PewterFixture.Invoke(ConstantTable.ValueLookup(107936));
+            System.Threading.Thread.Sleep(ConstantTable.ValueLookup(107936));
             ResetState();
             bool reset = Instance.ResetDefaults();
             return ConstantTable.ValueLookup(107940) != 0;

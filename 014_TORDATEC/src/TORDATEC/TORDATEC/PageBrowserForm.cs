@@ -132,7 +132,7 @@ namespace App
 
         private void ReloadItems()
         {
-            if (SingletonHolder049.Invoke(ServiceHolder136.Invoke(listView)) != series.Count)
+            if (ServiceHolder136.Invoke(listView).Count != series.Count)
             {
                 ServiceHolder136.Invoke(listView).Clear();
                 int i = ConstantTable.ValueLookup(6328);
@@ -184,7 +184,7 @@ namespace App
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Call(typeof(PageBrowserForm).TypeHandle));
-            listView = ServiceHolder022.Call();
+            listView = new ListView();
             firstNameHeader = HollowJournal.Call();
             pointHeader = HollowJournal.Call();
             columnHeader3 = HollowJournal.Call();
@@ -203,15 +203,15 @@ namespace App
             headers[ConstantTable.ValueLookup(6400)] = columnHeader4;
             headers[ConstantTable.ValueLookup(6404)] = columnHeader5;
             headers[ConstantTable.ValueLookup(6408)] = columnHeader6;
-            ServiceHolder050.Invoke(columns, headers);
+            columns.AddRange(headers);
             InstanceHolder22.Invoke(listView, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(6412), (System.Drawing.FontStyle)ConstantTable.ValueLookup(6416), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(6420), (byte)ConstantTable.ValueLookup(6424)));
             SingletonHolder134.Invoke(listView, ServiceHolder100.Call());
             SingletonHolder021.Invoke(listView, ConstantTable.ValueLookup(6428) != 0);
-            InstanceHolder109.Invoke(listView, (System.Windows.Forms.ColumnHeaderStyle)ConstantTable.ValueLookup(6432));
-            ServiceHolder065.Invoke(listView, (System.Windows.Forms.ImeMode)ConstantTable.ValueLookup(6436));
+            listView.HeaderStyle = (System.Windows.Forms.ColumnHeaderStyle)ConstantTable.ValueLookup(6432);
+            listView.ImeMode = (System.Windows.Forms.ImeMode)ConstantTable.ValueLookup(6436);
             SingletonHolder66.Invoke(listView, ConstantTable.ValueLookup(6440) != 0);
             QuartzCompass.Invoke(listView, new System.Drawing.Point(ConstantTable.ValueLookup(6444), ConstantTable.ValueLookup(6448)));
-            SingletonHolder48.Invoke(listView, ConstantTable.ValueLookup(6452) != 0);
+            listView.MultiSelect = ConstantTable.ValueLookup(6452) != 0;
             EmberEmitter.Invoke(listView, Strings.GetString(8137));
             Holder037.Invoke(listView, ConstantTable.ValueLookup(6456) != 0);
             Holder053.Invoke(listView, ConstantTable.ValueLookup(6460) != 0);

@@ -70,7 +70,7 @@ namespace App
             pageState.Settings.Span =
                 pageState.Settings.Reference;
             ViewState2.Instance
-                .ApplyVersion(SingletonHolder099.GetInstance()
+                .ApplyVersion(CalibrationLimits.RailPressureCalLimits
                     .Upper);
             JadeEmitter.Show(pageState.Settings.OnMessage, Strings.GetString(95667));
         }

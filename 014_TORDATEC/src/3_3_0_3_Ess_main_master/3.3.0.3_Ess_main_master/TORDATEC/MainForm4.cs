@@ -31,8 +31,8 @@ namespace App {
 				ChartLayout.AddButton(ConstantTable.ValueLookup(60316), ToolbarButtonBody.Id, (ChartLayout.State) ConstantTable.ValueLookup(60320), new StatusHandler(this.RequestBodyEdit));
 				ChartLayout.AddButton(ConstantTable.ValueLookup(60324), ToolbarButtonSave.Id, (ChartLayout.State) ConstantTable.ValueLookup(60328), new StatusHandler(this.ShowSavePageDialog));
 				
-				computerWinsBox.Caption = SingletonHolder099.Invoke().Upper.ToString();
-				humanWinsBox.Caption = SingletonHolder099.Invoke().Lower.ToString();
+				computerWinsBox.Caption = CalibrationLimits.RailPressureCalLimits.Upper.ToString();
+				humanWinsBox.Caption = CalibrationLimits.RailPressureCalLimits.Lower.ToString();
 				bodySizeBox.Caption = OnyxEmitter.Invoke().Upper.ToString();
 				bodyRadioButton.Caption = OnyxEmitter.Invoke().Lower.ToString();
 

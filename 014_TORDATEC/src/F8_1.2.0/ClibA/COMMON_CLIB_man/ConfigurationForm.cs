@@ -25,7 +25,7 @@ namespace App
 		private void ValidateWidth(object sender, System.EventArgs e)
 		{
             RangeEventArgs range = new RangeEventArgs(
-                Marker80.Invoke(pageCountUpDown.Value),
+                decimal.ToInt32(pageCountUpDown.Value),
                 (RangeEventArgs.Kind)ConstantTable.ValueLookup(74432));
             if (settingsStore2.Check(range))
             {
@@ -38,7 +38,7 @@ namespace App
 		private void ValidateHeight(object sender, System.EventArgs e)
 		{
             BindingMode value = new BindingMode(
-	             Marker80.Invoke(heightUpDown.Value),
+	             decimal.ToInt32(heightUpDown.Value),
                 (BindingMode.FontFamilyName)ConstantTable.ValueLookup(74436));
             FeedbackSession.Instance.Height = value;
             if (BindingMode.IsSame(value, FeedbackSession.Instance.Height))
@@ -52,7 +52,7 @@ namespace App
 		private void ValidateLimit(object sender, System.EventArgs e)
 		{
             BindingMode value = new BindingMode(
-	             Marker80.Invoke(limitUpDown.Value),
+	             decimal.ToInt32(limitUpDown.Value),
                 (BindingMode.FontFamilyName)ConstantTable.ValueLookup(74440));
             FeedbackSession.Instance.Limit = value;
             if (BindingMode.IsSame(value, FeedbackSession.Instance.Limit))

@@ -286,20 +286,20 @@ namespace App
             lblCurSwJP = HollowCursor.Call();
             lblAlarmCode = HollowCursor.Call();
             txtTest = SingletonHolder12.Call();
-            Panel2 = SingletonHolder45.Call();
+            Panel2 = new Panel();
             pageStrip = new PageStripControl(components);
             lblTestTitle = new AnimatedButton();
             lblTest2Title = new AnimatedButton();
             Btn1 = new ButtonStyle2();
             Btn2 = new ButtonStyle2();
             pictureBox1 = Marker04.Call();
-            Panel1 = SingletonHolder45.Call();
+            Panel1 = new Panel();
             SingletonHolder1452.Invoke(pictureBox1);
             SingletonHolder1202.Call(this);
             // 
             // lblCurSw
             // 
-            InstanceHolder27.Invoke(lblCurSw, ConstantTable.ValueLookup(64192) != 0);
+            lblCurSw.AutoSize = ConstantTable.ValueLookup(64192) != 0;
             InstanceHolder22.Invoke(lblCurSw, HollowTicket.Call(Strings.GetString(18779), ConstantTable.SingleLookup(64196), (System.Drawing.FontStyle)ConstantTable.ValueLookup(64200), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(64204), (byte)ConstantTable.ValueLookup(64208)));
             SingletonHolder134.Invoke(lblCurSw, SingletonHolder1282.Call());
             QuartzCompass.Invoke(lblCurSw, new System.Drawing.Point(ConstantTable.ValueLookup(64212), ConstantTable.ValueLookup(64216)));
@@ -311,7 +311,7 @@ namespace App
             // 
             // lblCurSwJP
             // 
-            InstanceHolder27.Invoke(lblCurSwJP, ConstantTable.ValueLookup(64236) != 0);
+            lblCurSwJP.AutoSize = ConstantTable.ValueLookup(64236) != 0;
             InstanceHolder114.Invoke(lblCurSwJP, KestrelJournal.Call());
             InstanceHolder22.Invoke(lblCurSwJP, HollowTicket.Call(Strings.GetString(18779), ConstantTable.SingleLookup(64240), (System.Drawing.FontStyle)ConstantTable.ValueLookup(64244), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(64248), (byte)ConstantTable.ValueLookup(64252)));
             SingletonHolder134.Invoke(lblCurSwJP, SingletonHolder1282.Call());
@@ -322,7 +322,7 @@ namespace App
             // 
             // lblAlarmCode
             // 
-            InstanceHolder27.Invoke(lblAlarmCode, ConstantTable.ValueLookup(64276) != 0);
+            lblAlarmCode.AutoSize = ConstantTable.ValueLookup(64276) != 0;
             InstanceHolder114.Invoke(lblAlarmCode, KestrelJournal.Call());
             InstanceHolder22.Invoke(lblAlarmCode, HollowTicket.Call(Strings.GetString(8872), ConstantTable.SingleLookup(64280), (System.Drawing.FontStyle)ConstantTable.ValueLookup(64284), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(64288), (byte)ConstantTable.ValueLookup(64292)));
             SingletonHolder134.Invoke(lblAlarmCode, SingletonHolder1282.Call());
@@ -496,7 +496,7 @@ namespace App
             UmberRelay.Call(this, new System.Drawing.Size(ConstantTable.ValueLookup(64788), ConstantTable.ValueLookup(64792)));
             SingletonHolder1412.Invoke(pictureBox1);
             SingletonHolder1192.Call(this, ConstantTable.ValueLookup(64796) != 0);
-            SingletonHolder72.Call(this);
+            this.PerformLayout();
         }
 
         private delegate void RefreshCallback();

@@ -120,7 +120,7 @@ PageCache4 selectedItem;
 			extra.DecimalPlaces = ConstantTable.ValueLookup(49524);
 			extra.AltUnitText = BindingMode.GetUnit((BindingMode.FontFamilyName)ConstantTable.ValueLookup(49528));
 			extra.Scale = ConstantTable.LabelLookup(49532);
-			extra.Limits = new Range<double>(InstanceHolder142.ToDouble(RavenHolder.Instance().Lower.GetValue((DataPoint.StringFormat)ConstantTable.ValueLookup(49540), ConstantTable.LabelLookup(49544))), InstanceHolder142.ToDouble(RavenHolder.Instance().Upper.GetValue((DataPoint.StringFormat)ConstantTable.ValueLookup(49552), ConstantTable.LabelLookup(49556))));
+			extra.Limits = new Range<double>(InstanceHolder142.ToDouble(CalibrationLimits.BKLeakFlowLimits.Lower.GetValue((DataPoint.StringFormat)ConstantTable.ValueLookup(49540), ConstantTable.LabelLookup(49544))), InstanceHolder142.ToDouble(CalibrationLimits.BKLeakFlowLimits.Upper.GetValue((DataPoint.StringFormat)ConstantTable.ValueLookup(49552), ConstantTable.LabelLookup(49556))));
 			extra.DisplayRange = new Range<double>(ConstantTable.LabelLookup(49564), ConstantTable.LabelLookup(49572));
 			extra.RangeChanged += new System.EventHandler(HandleExtraRangeChanged);
 			extra.ValuesChanged += new System.EventHandler(HandleExtraValuesChanged);

@@ -7,7 +7,7 @@ namespace App {
         private bool LoadDocument() {
             this.isDirty = ConstantTable.ValueLookup(65172)!=0;
             AppSettings2.CurrentPage = null;
-            if(SingletonHolder095.Invoke(this.currentTitle)) {
+            if(System.IO.File.Exists(this.currentTitle)) {
                 AppSettings2.CurrentFile = this.currentTitle;
                 string displayName;
                 displayName=System.IO.Path.GetFileNameWithoutExtension(this.currentTitle);
@@ -133,7 +133,7 @@ namespace App {
             available=ConstantTable.ValueLookup(65416)!=0;
             if(UmberBeacon.Invoke(this.currentTitle)==false) {
                 if(ServiceHolder127.Invoke()!=ConstantTable.ValueLookup(65420)) {
-                    available=SingletonHolder095.Invoke(this.currentTitle);
+                    available=System.IO.File.Exists(this.currentTitle);
                 }
             }
             return available;

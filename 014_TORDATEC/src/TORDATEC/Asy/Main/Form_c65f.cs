@@ -222,7 +222,7 @@ namespace App
                 ActionEventArgs a = new ActionEventArgs(DuskMarker.Invoke(parts), Localizer.Translate(Strings.GetString(72700)), null, (ActionEventArgs.ActionKind) ConstantTable.ValueLookup(79968), (ActionEventArgs.ActionStatus) ConstantTable.ValueLookup(79972));
                 ServiceHolder110.Apply(a);
                 DialogResult dialogResult = ServiceHolder004.Apply(a);
-                if (((int) ServiceHolder055.Apply(a)) == ConstantTable.ValueLookup(79976))
+                if (((int) a.DialogResult) == ConstantTable.ValueLookup(79976))
                 {
                     ((ChartHost) AppSettings2.Chart).RemoveAt(((IGalleryEvents) AppSettings2.Gallery).CurrentIndex);
                     bool flag = ((IGalleryEvents) AppSettings2.Gallery).SelectIndex(((IGalleryEvents) AppSettings2.Gallery).CurrentIndex - ConstantTable.ValueLookup(79980));

@@ -93,7 +93,7 @@ namespace App
                             {
                                 break;
                             }
-                            PewterFixture.Invoke(ConstantTable.ValueLookup(67968));
+                            Thread.Sleep(ConstantTable.ValueLookup(67968));
                             num2 += ConstantTable.ValueLookup(67972);
                         }
                         if (!this._oPrcHdl.HasExited)
@@ -114,7 +114,7 @@ namespace App
                     strArray2[ConstantTable.ValueLookup(68004)] = Strings.GetString(22183);
                     strArray2[ConstantTable.ValueLookup(68008)] = exception.Message;
                     strArray2[ConstantTable.ValueLookup(68012)] = Strings.GetString(62458);
-                    strArray2[ConstantTable.ValueLookup(68016)] = SingletonHolder046.Invoke(ref flag2);
+                    strArray2[ConstantTable.ValueLookup(68016)] = flag2.ToString();
                     ActionEventArgs m = new ActionEventArgs(DuskMarker.Invoke(strArray2), Localizer.Translate(Strings.GetString(62287)), (ActionEventArgs.ActionRequest) null, (ActionEventArgs.ActionKind) ConstantTable.ValueLookup(68020), (ActionEventArgs.ActionStatus) ConstantTable.ValueLookup(68024));
                     ServiceHolder110.Run(m);
                     ServiceHolder004.Run(m);

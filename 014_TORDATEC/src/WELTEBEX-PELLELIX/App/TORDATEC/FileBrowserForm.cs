@@ -303,7 +303,7 @@ namespace App
 
                     try
                     {
-                        Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62652)], Strings.GetString(56523), PineRelay.Invoke());
+                        Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62652)], Strings.GetString(56523), System.Globalization.CultureInfo.InvariantCulture);
                         DateText = Date.ToString();
                     }
                     catch
@@ -316,7 +316,7 @@ namespace App
 
                     try
                     {
-                        Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62656)], Strings.GetString(56540), PineRelay.Invoke());
+                        Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62656)], Strings.GetString(56540), System.Globalization.CultureInfo.InvariantCulture);
                         TimeText = Date.ToShortTimeString();
                     }
                     catch
@@ -428,7 +428,7 @@ namespace App
                 {
                     try
                     {
-                        DateTime Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62728)], Strings.GetString(56523), PineRelay.Invoke());
+                        DateTime Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62728)], Strings.GetString(56523), System.Globalization.CultureInfo.InvariantCulture);
                         int Year = Date.Year;
 
                         if (MinYear > Year)
@@ -465,7 +465,7 @@ namespace App
                 {
                     try
                     {
-                        DateTime Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62752)], Strings.GetString(56523), PineRelay.Invoke());
+                        DateTime Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62752)], Strings.GetString(56523), System.Globalization.CultureInfo.InvariantCulture);
 
                         if (AYear == Date.Year)
                         {

@@ -48,7 +48,7 @@ namespace App
             firstValueGauge.Value = (double)calcEngine.InputKind;
             secondValueGauge.Value = (double)calcEngine.InputCount;
             thirdValueGauge.Value = (double)calcEngine.Stage;
-            Holder043.Call(PewterVault.Call(modeComboBox));
+            PewterVault.Call(modeComboBox).Clear();
             for (int i = ConstantTable.ValueLookup(14672); i < calcEngine.Messages.Length; i += ConstantTable.ValueLookup(14676))
             {
                 LumenCompass.Call(PewterVault.Call(modeComboBox), calcEngine.Messages[i]);

@@ -38,7 +38,7 @@ namespace App {
                 ChartLayout.AddButton(ConstantTable.ValueLookup(69984), ImageResources.Images, (ChartLayout.State)ConstantTable.ValueLookup(69988), new StatusHandler(ConfirmSave));
 
                 BCPsList.Rows.Clear();
-                ServiceHolder094.Invoke(BCPsList);
+                BCPsList.Refresh();
                 BCPsList.DefaultCellStyle.WrapMode = (DataGridViewTriState)ConstantTable.ValueLookup(69992);
                 BCPsList.DefaultCellStyle.BackColor = SingletonHolder1282.Invoke();
                 BCPsList.DefaultCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -100,18 +100,18 @@ namespace App {
                     DataGridViewCell cell = row.Cells[ConstantTable.ValueLookup(70124)];
                     var style = new DataGridViewCellStyle();
                     style.ForeColor = ServiceHolder100.Invoke();
-                    style.BackColor = CedarVault2.Invoke();
+                    style.BackColor = System.Drawing.Color.Yellow;
                     style.Alignment = (DataGridViewContentAlignment)ConstantTable.ValueLookup(70128);
-                    style.SelectionBackColor = CedarVault2.Invoke();
+                    style.SelectionBackColor = System.Drawing.Color.Yellow;
                     style.SelectionForeColor = ServiceHolder100.Invoke();
                     cell.Style = style;
 
                     DataGridViewCell cell2 = row.Cells[ConstantTable.ValueLookup(70132)];
                     var style2 = new DataGridViewCellStyle();
                     style2.ForeColor = ServiceHolder100.Invoke();
-                    style2.BackColor = CedarVault2.Invoke();
+                    style2.BackColor = System.Drawing.Color.Yellow;
                     style2.Alignment = (DataGridViewContentAlignment)ConstantTable.ValueLookup(70136);
-                    style2.SelectionBackColor = CedarVault2.Invoke();
+                    style2.SelectionBackColor = System.Drawing.Color.Yellow;
                     style2.SelectionForeColor = ServiceHolder100.Invoke();
                     cell2.Style = style2;
 
@@ -120,9 +120,9 @@ namespace App {
                         DataGridViewCell cell3 = row.Cells[ConstantTable.ValueLookup(70144)];
                         var style3 = new DataGridViewCellStyle();
                         style3.ForeColor = ServiceHolder100.Invoke();
-                        style3.BackColor = CedarVault2.Invoke();
+                        style3.BackColor = System.Drawing.Color.Yellow;
                         style3.Alignment = (DataGridViewContentAlignment)ConstantTable.ValueLookup(70148);
-                        style3.SelectionBackColor = CedarVault2.Invoke();
+                        style3.SelectionBackColor = System.Drawing.Color.Yellow;
                         style3.SelectionForeColor = ServiceHolder100.Invoke();
                         cell3.Style = style3;
                     }

@@ -40,8 +40,8 @@ namespace App
                 ServiceHolder059.GetInstance().Minimum.GetValue((AxisKind.BoundKind) ConstantTable.ValueLookup(54528)),
                 ServiceHolder059.GetInstance().Maximum.GetValue((AxisKind.BoundKind) ConstantTable.ValueLookup(54532)));
             this.gaugeSecond.ValueRange = new Range<double>(
-                ServiceHolder037.GetInstance().Minimum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54536)),
-                ServiceHolder037.GetInstance().Maximum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54540)));
+                CalibrationLimits.ResponseLimits.Minimum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54536)),
+                CalibrationLimits.ResponseLimits.Maximum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54540)));
             this.gaugeDial.ValueRange = new Range<double>(
                 CalibrationLimits.ResponseSDLimits.Minimum,
                 CalibrationLimits.ResponseSDLimits.Maximum);

@@ -37,7 +37,7 @@ namespace App
 		internal static void ShowErrorReport()
 		{
 			string logPath = MapleJournal.Invoke(AppSettings.LogFolder, Strings.GetString(21565));
-			if(SingletonHolder095.Invoke(logPath))
+			if(System.IO.File.Exists(logPath))
 			{
 				if(logPromptLimit > ConstantTable.ValueLookup(30304))
 				{
@@ -161,7 +161,7 @@ namespace App
 					ViewState2.Instance.ComputeState(true);
 					AppSettings3.Instance.IsUpdating = true;
 					bool applied = ViewState2.Instance.ApplyVersion(new AxisKind(ConstantTable.LabelLookup(30436), (AxisKind.BoundKind)ConstantTable.ValueLookup(30444)));
-					PewterFixture.Invoke(ConstantTable.ValueLookup(30448));
+					System.Threading.Thread.Sleep(ConstantTable.ValueLookup(30448));
 					PageCache.Instance.MarkDirty();
 					bool ran = RuleEngine.Instance.Run();
 					AppHost.Instance.Status.Options.Mode = new BindingMode(89, default(BindingMode.FontFamilyName));

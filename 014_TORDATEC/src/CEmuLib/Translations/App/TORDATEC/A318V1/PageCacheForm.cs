@@ -102,9 +102,9 @@ namespace App
 			value3 = SingletonHolder1272.Invoke().Max;
 			obj3.Limits = new Range<double>(lower3, InstanceHolder142.Invoke(value3.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(8464), ConstantTable.LabelLookup(8468))));
 			LabelSlot obj4 = pointSlot;
-			DataPoint value4 = RavenHolder.Invoke().Min;
+			DataPoint value4 = CalibrationLimits.BKLeakFlowLimits.Min;
 			double lower4 = InstanceHolder142.Invoke(value4.GetValue((DataPoint.StringFormat)ConstantTable.ValueLookup(8476), ConstantTable.LabelLookup(8480)));
-			value4 = RavenHolder.Invoke().Max;
+			value4 = CalibrationLimits.BKLeakFlowLimits.Max;
 			obj4.Limits = new Range<double>(lower4, InstanceHolder142.Invoke(value4.GetValue((DataPoint.StringFormat)ConstantTable.ValueLookup(8488), ConstantTable.LabelLookup(8492))));
 			axisItem.DisplayRange = new Range<double>(ConstantTable.LabelLookup(8500), ConstantTable.LabelLookup(8508));
 			quantityItem.DisplayRange = new Range<double>(ConstantTable.LabelLookup(8516), ConstantTable.LabelLookup(8524));

@@ -151,7 +151,7 @@ namespace App {
         /// </summary>
         private void InitializeComponent()
         {
-            this.listView = ServiceHolder022.Invoke();
+            this.listView = new ListView();
             this.firstNameHeader = HollowJournal.Invoke();
             this.firstValueHeader = HollowJournal.Invoke();
             this.secondValueHeader = HollowJournal.Invoke();
@@ -171,15 +171,15 @@ namespace App {
             headers[ConstantTable.ValueLookup(52680)] = this.fourthValueHeader;
             headers[ConstantTable.ValueLookup(52684)] = this.fifthValueHeader;
             headers[ConstantTable.ValueLookup(52688)] = this.lastHeader;
-            ServiceHolder050.Apply(columns, headers);
+            columns.AddRange(headers);
             InstanceHolder22.Apply(this.listView, HollowTicket.Invoke(Strings.GetString(349), (ConstantTable.SingleLookup(52692)), ((System.Drawing.FontStyle)(ConstantTable.ValueLookup(52696))), ((System.Drawing.GraphicsUnit)(ConstantTable.ValueLookup(52700))), ((byte)(ConstantTable.ValueLookup(52704)))));
             SingletonHolder134.Apply(this.listView, ServiceHolder100.Invoke());
             SingletonHolder021.Apply(this.listView, (ConstantTable.ValueLookup(52708) != 0));
-            InstanceHolder109.Apply(this.listView, ((System.Windows.Forms.ColumnHeaderStyle)(ConstantTable.ValueLookup(52712))));
-            ServiceHolder065.Apply(this.listView, ((System.Windows.Forms.ImeMode)(ConstantTable.ValueLookup(52716))));
+            this.listView.HeaderStyle = ((System.Windows.Forms.ColumnHeaderStyle)(ConstantTable.ValueLookup(52712)));
+            this.listView.ImeMode = ((System.Windows.Forms.ImeMode)(ConstantTable.ValueLookup(52716)));
             SingletonHolder66.Apply(this.listView, (ConstantTable.ValueLookup(52720) != 0));
             QuartzCompass.Apply(this.listView, new System.Drawing.Point(ConstantTable.ValueLookup(52724), ConstantTable.ValueLookup(52728)));
-            SingletonHolder48.Apply(this.listView, (ConstantTable.ValueLookup(52732) != 0));
+            this.listView.MultiSelect = (ConstantTable.ValueLookup(52732) != 0);
             EmberEmitter.Apply(this.listView, Strings.GetString(34527));
             Holder037.Apply(this.listView, (ConstantTable.ValueLookup(52736) != 0));
             Holder053.Apply(this.listView, (ConstantTable.ValueLookup(52740) != 0));

@@ -280,8 +280,7 @@ namespace App {
                 ref channelNumber, Strings.GetString(1176));
             int countSlot = ConstantTable.ValueLookup(92620);
             int slotCount = ServiceHolder033.GetCount(state.Table.Entries[(int)channel]);
-            args[countSlot] = Marker28.Format(
-                ref slotCount, Strings.GetString(14842));
+            args[countSlot] = slotCount.ToString(Strings.GetString(14842));
             args[ConstantTable.ValueLookup(92624)] = previousEntry.Frames.Value.ToText(ConstantTable.ValueLookup(92628));
             args[ConstantTable.ValueLookup(92632)] = lastEntry.Frames.Value.ToText(ConstantTable.ValueLookup(92636));
             args[ConstantTable.ValueLookup(92640)] = previousEntry.Origins.Value.ToText(ConstantTable.ValueLookup(92644));

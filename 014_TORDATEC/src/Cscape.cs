@@ -106,7 +106,7 @@ namespace App
         {
             if (this.editingEnabled)
             {
-                this.SelectionContext.Count = Holder064.Invoke(this.valueGauge.Value);
+                this.SelectionContext.Count = Convert.ToInt32(this.valueGauge.Value);
                 this.SelectionContext.PrimaryFrame = new FrameSpec(this.frameGauge.Value, (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(18476));
                 this.SelectionContext.FirstBinding = new BindingMode(this.bindingGaugeA.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(18480));
                 this.SelectionContext.SecondBinding = new BindingMode(this.bindingGaugeB.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(18484));

@@ -48,7 +48,7 @@ namespace App {
             string caption = pointBoxes[index].Caption;
             string placeholder = Strings.GetString(8307);
             int number = index + ConstantTable.ValueLookup(30280);
-            box.Caption = InstanceHolder42.Invoke(caption, placeholder, Marker28.Invoke(ref number, Strings.GetString(1176)));
+            box.Caption = InstanceHolder42.Invoke(caption, placeholder, number.ToString(Strings.GetString(1176)));
             pointBoxes[index].Unit = DataBinding.GetUnit((DataBinding.BindingMode)ConstantTable.ValueLookup(30284));
             pointBoxes[index].ValueChanged += new EventHandler(OnPointChanged);
          }

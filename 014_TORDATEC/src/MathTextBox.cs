@@ -95,7 +95,7 @@ public sealed class DashboardForm : BaseForm2
 	{
 		if( allowUpdates )
 		{
-			session.Priority = Holder064.Invoke(tMeasurementN.Value); 
+			session.Priority = Convert.ToInt32(tMeasurementN.Value); 
 			session.PrimaryFrame = new FrameSpec(tGaugeN.Value, (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(16628));
 			session.SecondaryFrame = new FrameSpec(tGaugeNGot.Value,(FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(16632));
 			session.FirstBinding = new BindingMode(tGaugeA.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(16636)); 

@@ -94,23 +94,9 @@ namespace App
 
     // ---- proxies 1 ----
 
-    internal static class BirchRef
-    {
-        internal static void Apply(ComboBox comboBox, bool value) => comboBox.FormattingEnabled = value;
-        internal static void Call(ComboBox comboBox, bool value) => comboBox.FormattingEnabled = value;
-        internal static void Invoke(ComboBox comboBox, bool value) => comboBox.FormattingEnabled = value;
-    }
-
     internal static class BirchRelay
     {
         internal static void Invoke<T>(System.Collections.Generic.List<T> list, int index, T value) => list[index] = value;
-    }
-
-    internal static class FooterStyle
-    {
-        internal static void Apply(ComboBox comboBox, int value) => comboBox.SelectedIndex = value;
-        internal static void Call(ComboBox comboBox, int value) => comboBox.SelectedIndex = value;
-        internal static void Invoke(ComboBox comboBox, int value) => comboBox.SelectedIndex = value;
     }
 
     internal static class Holder037
@@ -222,26 +208,9 @@ namespace App
         internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Padding value) => control.Margin = value;
     }
 
-    internal static class Marker71
-    {
-        internal static System.Drawing.Color Get() => System.Drawing.Color.Transparent;
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Transparent;
-    }
-
-    internal static class NovaAnchor
-    {
-        internal static string Invoke(decimal value) => value.ToString();
-    }
-
     internal static class PineVault
     {
         internal static bool Call<T>(ref System.Collections.Generic.List<T>.Enumerator enumerator) => enumerator.MoveNext();
-    }
-
-    internal static class QuartzAnchor
-    {
-        internal static void Apply(ListView listView, View value) => listView.View = value;
-        internal static void Invoke(ListView listView, View value) => listView.View = value;
     }
 
     internal static class QuartzCompass
@@ -630,11 +599,6 @@ namespace App
         internal static int Invoke(TableLayoutRowStyleCollection styles, RowStyle style) => styles.Add(style);
     }
 
-    internal static class SableGateway
-    {
-        internal static RowStyle Call() => new RowStyle();
-    }
-
     internal static class SingletonHolder090
     {
         internal static void Invoke(Form form, EventHandler handler) => form.VisibleChanged += handler;
@@ -645,28 +609,6 @@ namespace App
     {
         internal static void Invoke(PictureBox pictureBox, System.Drawing.Image image) => pictureBox.Image = image;
         internal static void Apply(PictureBox pictureBox, System.Drawing.Image image) => pictureBox.Image = image;
-    }
-
-    internal static class GraniteGateway
-    {
-        internal static void Apply(ComboBox comboBox, EventHandler handler) => comboBox.SelectedIndexChanged += handler;
-        internal static void Invoke(ComboBox comboBox, EventHandler handler) => comboBox.SelectedIndexChanged += handler;
-        internal static void Call(ComboBox comboBox, EventHandler handler) => comboBox.SelectedIndexChanged += handler;
-    }
-
-    internal static class SingletonHolder60
-    {
-        internal static string Invoke(ref int value) => value.ToString();
-        internal static string Call(ref int value) => value.ToString();
-        internal static string Format(ref int value) => value.ToString();
-        internal static string Invoke(ref uint value) => value.ToString();
-        internal static string Call(ref uint value) => value.ToString();
-        internal static string Format(ref uint value) => value.ToString();
-    }
-
-    internal static class NobleDispatch
-    {
-        internal static string Pack(object[] values) => string.Concat(values);
     }
 
     internal static class InstanceHolder146
@@ -964,17 +906,6 @@ namespace App
     }
 
 
-    internal static class UmberBeacon
-    {
-        internal static bool Invoke(string value) => string.IsNullOrEmpty(value);
-    }
-
-
-    internal static class Holder064
-    {
-        internal static int Invoke(double value) => Convert.ToInt32(value);
-        internal static int Call(double value) => Convert.ToInt32(value);
-    }
 
 
     internal static class SingletonHolder1222
@@ -991,13 +922,6 @@ namespace App
     internal static class Holder115
     {
         internal static void Invoke(Form form, bool topMost) => form.TopMost = topMost;
-    }
-
-    internal static class Marker28
-    {
-        internal static string Invoke(ref int value, string format) => value.ToString(format);
-        internal static string Compose(ref int value, string format) => value.ToString(format);
-        internal static string Format(ref int value, string format) => value.ToString(format);
     }
 
     internal static class DuskMarker
@@ -1037,26 +961,6 @@ namespace App
         internal static void Call(Control control) => control.Refresh();
         internal static void Apply(Control control) => control.Refresh();
         internal static void Run(Control control) => control.Refresh();
-    }
-
-    internal static class ServiceHolder020
-    {
-        internal static void Invoke(ListControl control, bool formattingEnabled) => control.FormattingEnabled = formattingEnabled;
-        internal static void Call(ListControl control, bool formattingEnabled) => control.FormattingEnabled = formattingEnabled;
-        internal static void Apply(ListControl control, bool formattingEnabled) => control.FormattingEnabled = formattingEnabled;
-    }
-
-    internal static class Holder131
-    {
-        internal static void Invoke(ListBox listBox, object item) => listBox.SelectedItem = item;
-        internal static void Call(ListBox listBox, object item) => listBox.SelectedItem = item;
-        internal static void Apply(ListBox listBox, object item) => listBox.SelectedItem = item;
-    }
-
-    internal static class Holder102
-    {
-        internal static Type Call(object value) => value.GetType();
-        internal static Type Apply(object value) => value.GetType();
     }
 
     internal static class SingletonHolder01
@@ -1311,13 +1215,6 @@ namespace App
     internal static class ServiceHolder122 { internal static void Invoke(IExportSettings settings, bool value) => settings.useOffsetDelivery = value; }
 
     // The height of a list's rows (designers, and the file browser's month list that fills its height).
-    internal static class Marker67
-    {
-        internal static void Invoke(ListBox list, int height) => list.ItemHeight = height;
-        internal static void Call(ListBox list, int height) => list.ItemHeight = height;
-        internal static void Apply(ListBox list, int height) => list.ItemHeight = height;
-    }
-
     // The screens' background picture (a placeholder panel image, CONVENTIONS §6).
     internal static class KestrelVault
     {

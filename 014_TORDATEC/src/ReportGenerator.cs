@@ -153,9 +153,9 @@ namespace App
 				for (int i = count; i > ConstantTable.ValueLookup(103008); i -= ConstantTable.ValueLookup(103004))
 				{
 					ChildControl item = ((ChartHost)page).GetItem(i) as ContentPage;
-					if (!SingletonHolder01.Invoke(Holder102.Call(item), typeof(PrintJob)))
+					if (!SingletonHolder01.Invoke(item.GetType(), typeof(PrintJob)))
 					{
-						if (!SingletonHolder01.Invoke(Holder102.Call(item), typeof(CalcEngine)))
+						if (!SingletonHolder01.Invoke(item.GetType(), typeof(CalcEngine)))
 						{
 							continue;
 						}
@@ -167,7 +167,7 @@ namespace App
 
 		public bool StampAndCheck(string path, int pageIndex)
 		{
-			if (UmberBeacon.Invoke(this.stamp))
+			if (string.IsNullOrEmpty(this.stamp))
 			{
 				DateTime now = Marker13.Invoke();
 				this.stamp = now.Year.ToString();

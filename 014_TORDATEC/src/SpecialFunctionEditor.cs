@@ -42,7 +42,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			valueGauge.DisplayText=item.Value.ToString();
 			secondButton.Checked=item.SecondOption;
 			firstButton.Checked=item.FirstOption;
-			FooterStyle.Apply(functionComboBox, Holder088.Invoke((object)item.CurrentSpecialFunction));
+			functionComboBox.SelectedIndex = Holder088.Invoke((object)item.CurrentSpecialFunction);
 		}
 
 		private void valueGauge_ValueChanged(object sender, System.EventArgs e) {
@@ -140,12 +140,12 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			functionComboBox.FlatStyle = (System.Windows.Forms.FlatStyle) ConstantTable.ValueLookup(18308);
 			InstanceHolder22.Apply(functionComboBox, HollowTicket.Invoke(Strings.GetString(8872), ConstantTable.FloatLookup(18312), (System.Drawing.FontStyle) ConstantTable.ValueLookup(18316), (System.Drawing.GraphicsUnit) ConstantTable.ValueLookup(18320), (byte) ConstantTable.ValueLookup(18324)));
 			SingletonHolder134.Apply(functionComboBox, ServiceHolder100.Invoke());
-			BirchRef.Apply(functionComboBox, ConstantTable.ValueLookup(18328)!=0);
+			functionComboBox.FormattingEnabled = ConstantTable.ValueLookup(18328)!=0;
 			QuartzCompass.Apply(functionComboBox, new System.Drawing.Point(ConstantTable.ValueLookup(18332), ConstantTable.ValueLookup(18336)));
 			EmberEmitter.Apply(functionComboBox, Strings.GetString(18352));
 			UmberRelay.Apply(functionComboBox, new System.Drawing.Size(ConstantTable.ValueLookup(18340), ConstantTable.ValueLookup(18344)));
 			InstanceHolder60.Apply(functionComboBox, ConstantTable.ValueLookup(18348));
-			GraniteGateway.Apply(functionComboBox, new System.EventHandler(functionComboBox_SelectedIndexChanged));
+			functionComboBox.SelectedIndexChanged += new System.EventHandler(functionComboBox_SelectedIndexChanged);
 			RavenJournal.Apply(comboPanel, (System.Drawing.Image) SingletonHolder123.Apply(resources, Strings.GetString(18411)));
 			QuartzRelay.Apply(comboPanel, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(18352));
 			InstanceHolder123.Apply(NobleMarker.Apply(comboPanel), functionComboBox);

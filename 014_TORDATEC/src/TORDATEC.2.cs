@@ -164,10 +164,7 @@ namespace App
                     tertiaryModeGauge.Value,
                     (BindingMode.FontFamilyName)ConstantTable.ValueLookup(20684)
                 );
-                model.Count = Holder064.Call
-                (
-                    countGauge.Value
-                );
+                model.Count = Convert.ToInt32(countGauge.Value);
                 model.Renderer = new AxisKind
                 (
                     axisGauge.Value,

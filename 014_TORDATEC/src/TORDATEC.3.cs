@@ -91,7 +91,7 @@ namespace App
         }
         void Control_ValueChanged ( object sender , global::System.EventArgs e ) {
             if ( updateEnabled ) {
-                settings . Value = Holder064 . Invoke ( valueGauge . Value ) ;
+                settings . Value = System.Convert.ToInt32(valueGauge . Value) ;
                 settings . FirstFrame = new FrameSpec ( firstFrameGauge . Value , (FrameSpec.ImageSourceKind)ConstantTable . ValueLookup ( 21952 ) ) ;
                 settings . SecondFrame = new FrameSpec ( secondFrameGauge . Value , (FrameSpec.ImageSourceKind)ConstantTable . ValueLookup ( 21956 ) ) ;
                 settings . FirstBinding = new BindingMode ( firstBindingGauge . Value , (BindingMode.FontFamilyName)ConstantTable . ValueLookup ( 21960 ) ) ;
@@ -160,7 +160,7 @@ namespace App
             // valueGauge
             // 
             this.valueGauge.ShowScale = (ConstantTable.ValueLookup(22024) != 0);
-            InstanceHolder114.Call(this.valueGauge, Marker71.Invoke());
+            InstanceHolder114.Call(this.valueGauge, System.Drawing.Color.Transparent);
             QuartzRelay.Call(this.valueGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22028));
             this.valueGauge.DecimalPlaces = ConstantTable.ValueLookup(22032);
             this.valueGauge.Caption = Strings.GetString(2111);

@@ -57,7 +57,7 @@ namespace App {
 			if (EmberCompass.Execute(this)) {
 				//-----------------------------------------
 				// 項目数を選択
-				FooterStyle.Invoke(itemCountComboBox, graphData.ItemCount - ConstantTable.ValueLookup(19824));
+				itemCountComboBox.SelectedIndex = graphData.ItemCount - ConstantTable.ValueLookup(19824);
 
 				// OTC異常監視周期[秒]
 				GaugeControl cycle = cycleBox;
@@ -203,7 +203,7 @@ namespace App {
 			graphData = data as PagingControl;
 
 			// 項目数を選択
-			FooterStyle.Invoke(itemCountComboBox, graphData.ItemCount - ConstantTable.ValueLookup(19932));
+			itemCountComboBox.SelectedIndex = graphData.ItemCount - ConstantTable.ValueLookup(19932);
 
 			// 項目個別制御情報
 			itemControlButton.Checked = graphData.ItemControlEnabled;
@@ -336,12 +336,12 @@ namespace App {
 			// itemCountComboBox
 			// 
 			InstanceHolder22.Invoke(itemCountComboBox, HollowTicket.Execute(Strings.GetString(8872), ConstantTable.FloatLookup(20048), (System.Drawing.FontStyle)ConstantTable.ValueLookup(20052), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(20056), (byte)ConstantTable.ValueLookup(20060)));
-			BirchRef.Invoke(itemCountComboBox, ConstantTable.ValueLookup(20064) != 0);
+			itemCountComboBox.FormattingEnabled = ConstantTable.ValueLookup(20064) != 0;
 			QuartzCompass.Invoke(itemCountComboBox, new System.Drawing.Point(ConstantTable.ValueLookup(20068), ConstantTable.ValueLookup(20072)));
 			EmberEmitter.Invoke(itemCountComboBox, Strings.GetString(19497));
 			UmberRelay.Invoke(itemCountComboBox, new System.Drawing.Size(ConstantTable.ValueLookup(20076), ConstantTable.ValueLookup(20080)));
 			InstanceHolder60.Invoke(itemCountComboBox, ConstantTable.ValueLookup(20084));
-			GraniteGateway.Invoke(itemCountComboBox, new System.EventHandler(OnItemCountChanged));
+			itemCountComboBox.SelectedIndexChanged += new System.EventHandler(OnItemCountChanged);
 			// 
 			// cycleBox
 			// 

@@ -30,7 +30,7 @@ namespace App {
             uint channel = CurrentRevision + (uint)ConstantTable.ValueLookup(84196);
             args[ConstantTable.ValueLookup(84192)] = SingletonHolder22.Invoke(ref channel, Strings.GetString(1176));
             int count = context.RegistryRef.FunInputValue[(int)CurrentRevision].Count;
-            args[ConstantTable.ValueLookup(84200)] = Marker28.Invoke(ref count, Strings.GetString(1176));
+            args[ConstantTable.ValueLookup(84200)] = count.ToString(Strings.GetString(1176));
             Quantity parameter = reading.ParameterSlot.Value;
             args[ConstantTable.ValueLookup(84204)] = parameter.ToText(Strings.GetString(19411));
             args[ConstantTable.ValueLookup(84208)] = reading.MinRange.Value.ToText(Strings.GetString(78539));

@@ -40,7 +40,7 @@ namespace App
             array[ConstantTable.ValueLookup(95660)] = Strings.GetString(78293);
             array[ConstantTable.ValueLookup(95664)] = c.Version + (uint)ConstantTable.ValueLookup(95668);
             array[ConstantTable.ValueLookup(95672)] = Strings.GetString(78304);
-            c2.DynamicInvoke(NobleDispatch.Pack(array));
+            c2.DynamicInvoke(string.Concat(array));
         }
 
         protected uint StepIndex

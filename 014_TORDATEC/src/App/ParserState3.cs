@@ -37,7 +37,7 @@ namespace App {
             parts[ConstantTable.ValueLookup(85016)] = Strings.GetString(78293);
             parts[ConstantTable.ValueLookup(85020)] = (snapshot.index + ConstantTable.ValueLookup(85024));
             parts[ConstantTable.ValueLookup(85028)] = Strings.GetString(78304);
-            SingletonHolder037.Send(handler, NobleDispatch.Pack(parts));
+            SingletonHolder037.Send(handler, string.Concat(parts));
         }
         
         protected static ParserState3 Dispatch(DeviceChannel.ChannelSnapshot snapshot, ContentPage.MessageKind kind) {

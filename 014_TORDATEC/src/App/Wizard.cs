@@ -121,13 +121,13 @@ namespace App
 						ulong address = NovaHolder.Call();
 						string[] parts = new string[5];
 						uint value = WillowAnchor.Call();
-						parts[0] = SingletonHolder60.Call(ref value);
+						parts[0] = value.ToString();
 						parts[1] = Strings.GetString(15076);
 						value = Marker18.Call();
-						parts[2] = SingletonHolder60.Call(ref value);
+						parts[2] = value.ToString();
 						parts[3] = Strings.GetString(15076);
 						value = InstanceHolder18.Call();
-						parts[4] = SingletonHolder60.Call(ref value);
+						parts[4] = value.ToString();
 						connected = backend.TryExecute((long)address, DuskMarker.Call(parts));
 					}
 				}

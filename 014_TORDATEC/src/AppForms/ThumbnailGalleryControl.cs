@@ -168,7 +168,7 @@ namespace App
                 LumenCompass.Invoke(PewterVault.Invoke(frameComboBox), string.Format(Strings.GetString(16529), (object)i));
                 i += ConstantTable.ValueLookup(15488);
             }
-            FooterStyle.Invoke(frameComboBox, selectedIndex);
+            frameComboBox.SelectedIndex = selectedIndex;
             UpdateButtons();
         }
 
@@ -439,12 +439,12 @@ namespace App
             // frameComboBox
             //
             InstanceHolder22.Invoke(frameComboBox, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(16136), (FontStyle)ConstantTable.ValueLookup(16140), (GraphicsUnit)ConstantTable.ValueLookup(16144), (byte)ConstantTable.ValueLookup(16148)));
-            BirchRef.Invoke(frameComboBox, ConstantTable.ValueLookup(16152) != 0);
+            frameComboBox.FormattingEnabled = ConstantTable.ValueLookup(16152) != 0;
             QuartzCompass.Invoke(frameComboBox, new Point(ConstantTable.ValueLookup(16156), ConstantTable.ValueLookup(16160)));
             EmberEmitter.Invoke(frameComboBox, Strings.GetString(17169));
             UmberRelay.Invoke(frameComboBox, new Size(ConstantTable.ValueLookup(16164), ConstantTable.ValueLookup(16168)));
             InstanceHolder60.Invoke(frameComboBox, ConstantTable.ValueLookup(16172));
-            GraniteGateway.Invoke(frameComboBox, new EventHandler(OnFrameSelected));
+            frameComboBox.SelectedIndexChanged += new EventHandler(OnFrameSelected);
             //
             // moveUpButton
             //

@@ -256,7 +256,7 @@ namespace App {
             gauge5.DisplayText = Strings.GetString(751);
             gauge5.ValueChanged += new System.EventHandler(OnGaugeChanged);
             gauge6.Editable = ConstantTable.ValueLookup(26792) != 0;
-            InstanceHolder114.Apply(gauge6, Marker71.Invoke());
+            InstanceHolder114.Apply(gauge6, System.Drawing.Color.Transparent);
             QuartzRelay.Apply(gauge6, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(26796));
             gauge6.DecimalPlaces = ConstantTable.ValueLookup(26800);
             gauge6.Caption = Strings.GetString(2111);

@@ -42,7 +42,7 @@ namespace App
 						this.Context.Context.Source = (SignalChannel.ChannelMode)ConstantTable.ValueLookup(106496);
 						this.NextStep = new CloseState(this.Context);
 					}
-					Holder018.Invoke(this.Context.Context.OnData, Marker05.Concat(Strings.GetString(96460), Marker28.Format(ref this.retryCount, Strings.GetString(1176)), Strings.GetString(96477), this.Context.Context.Span.ToString()));
+					Holder018.Invoke(this.Context.Context.OnData, Marker05.Concat(Strings.GetString(96460), this.retryCount.ToString(Strings.GetString(1176)), Strings.GetString(96477), this.Context.Context.Span.ToString()));
 				}
 			}
 			return this.NextStep;

@@ -133,7 +133,7 @@ namespace App
          UmberRelay.Apply(firstListView, new Size(ConstantTable.ValueLookup(12860), ConstantTable.ValueLookup(12864)));
          InstanceHolder60.Apply(firstListView, ConstantTable.ValueLookup(12868));
          firstListView.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(12872) != 0;
-         QuartzAnchor.Apply(firstListView, (View)ConstantTable.ValueLookup(12876));
+         firstListView.View = (View)ConstantTable.ValueLookup(12876);
          ServiceHolder063.Apply(firstNameHeader, "");
          InstanceHolder145.Apply(firstNameHeader, ConstantTable.ValueLookup(12880));
          ServiceHolder063.Apply(firstValueHeader, Strings.GetString(10280));
@@ -159,7 +159,7 @@ namespace App
          UmberRelay.Apply(secondListView, new Size(ConstantTable.ValueLookup(12956), ConstantTable.ValueLookup(12960)));
          InstanceHolder60.Apply(secondListView, ConstantTable.ValueLookup(12964));
          secondListView.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(12968) != 0;
-         QuartzAnchor.Apply(secondListView, (View)ConstantTable.ValueLookup(12972));
+         secondListView.View = (View)ConstantTable.ValueLookup(12972);
          ServiceHolder063.Apply(secondNameHeader, "");
          InstanceHolder145.Apply(secondNameHeader, ConstantTable.ValueLookup(12976));
          ServiceHolder063.Apply(secondValueHeader, Strings.GetString(10280));
@@ -185,7 +185,7 @@ namespace App
          UmberRelay.Apply(thirdListView, new Size(ConstantTable.ValueLookup(13052), ConstantTable.ValueLookup(13056)));
          InstanceHolder60.Apply(thirdListView, ConstantTable.ValueLookup(13060));
          thirdListView.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(13064) != 0;
-         QuartzAnchor.Apply(thirdListView, (View)ConstantTable.ValueLookup(13068));
+         thirdListView.View = (View)ConstantTable.ValueLookup(13068);
          ServiceHolder063.Apply(thirdNameHeader, "");
          InstanceHolder145.Apply(thirdNameHeader, ConstantTable.ValueLookup(13072));
          ServiceHolder063.Apply(thirdValueHeader, Strings.GetString(10280));

@@ -48,11 +48,11 @@ namespace App {
 				LogWriter window = chartWindow;
 				string format = Strings.GetString(14787);
 				object[] args = new object[ConstantTable.ValueLookup(13340)];
-				args[ConstantTable.ValueLookup(13344)] = Marker28.Invoke(ref index, Strings.GetString(1176));
+				args[ConstantTable.ValueLookup(13344)] = index.ToString(Strings.GetString(1176));
 				object[] countArgs = args;
 				int countSlot = ConstantTable.ValueLookup(13348);
 				int count = sampler.Count;
-				countArgs[countSlot] = Marker28.Invoke(ref count, Strings.GetString(14842));
+				countArgs[countSlot] = count.ToString(Strings.GetString(14842));
 				args[ConstantTable.ValueLookup(13352)] = AppHost.Instance.Station.Data.Points[index].ToText(ConstantTable.ValueLookup(13356));
 				args[ConstantTable.ValueLookup(13360)] = sampler.ToPoints()[index].ToText(ConstantTable.ValueLookup(13364));
 				object[] deviationArgs = args;

@@ -85,7 +85,7 @@ namespace App
             gauge12.ValueRange = new Range<double>(InstanceHolder142.Invoke(limits.PrimaryMargin.Minimum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56872))), InstanceHolder142.Invoke(limits.PrimaryMargin.Maximum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56876))));
             gauge13.ValueRange = new Range<double>(InstanceHolder142.Invoke(limits.TertiaryColumn.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56880))), InstanceHolder142.Invoke(limits.TertiaryColumn.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56884))));
 
-            GraniteGateway.Call(comboMode, new EventHandler(OnModeChanged));
+            comboMode.SelectedIndexChanged += new EventHandler(OnModeChanged);
             LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(18746)));
             LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(50226)));
             LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(50283)));
@@ -288,7 +288,7 @@ namespace App
                 {
                     LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(""));
                 }
-                FooterStyle.Call(comboMode, index);
+                comboMode.SelectedIndex = index;
             }
         }
 
@@ -521,7 +521,7 @@ namespace App
             InstanceHolder114.Call(comboMode, SingletonHolder1282.Invoke());
             InstanceHolder22.Call(comboMode, HollowTicket.Invoke(Strings.GetString(8872), ConstantTable.FloatLookup(57864), (FontStyle)ConstantTable.ValueLookup(57868), (GraphicsUnit)ConstantTable.ValueLookup(57872), (byte)ConstantTable.ValueLookup(57876)));
             SingletonHolder134.Call(comboMode, ServiceHolder100.Invoke());
-            BirchRef.Call(comboMode, ConstantTable.ValueLookup(57880) != 0);
+            comboMode.FormattingEnabled = ConstantTable.ValueLookup(57880) != 0;
             ComboBox.ObjectCollection modeItems = PewterVault.Call(comboMode);
             object[] initialItems = new object[ConstantTable.ValueLookup(57884)];
             initialItems[ConstantTable.ValueLookup(57888)] = Strings.GetString(18746);
@@ -531,7 +531,7 @@ namespace App
             EmberEmitter.Call(comboMode, Strings.GetString(18804));
             UmberRelay.Call(comboMode, new Size(ConstantTable.ValueLookup(57904), ConstantTable.ValueLookup(57908)));
             InstanceHolder60.Call(comboMode, ConstantTable.ValueLookup(57912));
-            GraniteGateway.Call(comboMode, new EventHandler(OnModeChanged));
+            comboMode.SelectedIndexChanged += new EventHandler(OnModeChanged);
             //
             // gauge9
             //

@@ -430,14 +430,14 @@ namespace App
             #region <<  cgrd1  >>
             #region << 欄表頭 >>
 
-            ServiceHolder020.Apply(this.pageStrip, ConstantTable.ValueLookup(35040) != 0);
+            this.pageStrip.FormattingEnabled = ConstantTable.ValueLookup(35040) != 0;
             this.pageStrip.ShowHeader = ConstantTable.ValueLookup(35044) != 0;
-            Marker67.Apply(this.pageStrip, ConstantTable.ValueLookup(35048));
+            this.pageStrip.ItemHeight = ConstantTable.ValueLookup(35048);
             QuartzCompass.Apply(this.pageStrip, new System.Drawing.Point(ConstantTable.ValueLookup(35052), ConstantTable.ValueLookup(35056)));
             EmberEmitter.Apply(this.pageStrip, Strings.GetString(27036));
             this.pageStrip.EnterMoveNextControl = ConstantTable.ValueLookup(35060) != 0;
             this.pageStrip.SelectedRow = ConstantTable.ValueLookup(35064);
-            Holder131.Apply(this.pageStrip, null);
+            this.pageStrip.SelectedItem = null;
             UmberRelay.Apply(this.pageStrip, new System.Drawing.Size(ConstantTable.ValueLookup(35068), ConstantTable.ValueLookup(35072)));
             InstanceHolder60.Apply(this.pageStrip, ConstantTable.ValueLookup(35076));
             this.pageStrip.SelectedIndexChanged += new System.EventHandler(this.OnSelectionChanged);

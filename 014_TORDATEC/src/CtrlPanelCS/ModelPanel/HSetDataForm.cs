@@ -41,7 +41,7 @@ namespace App {
     private void
     Gauge_ValueChanged(object sender, System.EventArgs e) {
       if (EmberCompass.Invoke(this)) {
-        engine.Stage = Holder064.Invoke(gauge1.Value);
+        engine.Stage = System.Convert.ToInt32(gauge1.Value);
         engine.Azimuth = gauge2.Value;
         engine.Range = gauge3.Value;
         engine.Elevation = gauge6.Value;

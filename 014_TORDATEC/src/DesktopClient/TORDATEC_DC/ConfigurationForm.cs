@@ -124,10 +124,10 @@ namespace App
 						throw new Exception();
 					}
 				}
-				this.firstValueLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74052)]);
-				this.dateLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74056)]);
-				this.thirdValueLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74060)]);
-				this.fourthValueLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74064)]);
+				this.firstValueLabel.Text = array[ConstantTable.ValueLookup(74052)].ToString();
+				this.dateLabel.Text = array[ConstantTable.ValueLookup(74056)].ToString();
+				this.thirdValueLabel.Text = array[ConstantTable.ValueLookup(74060)].ToString();
+				this.fourthValueLabel.Text = array[ConstantTable.ValueLookup(74064)].ToString();
 			}
 			catch (Exception)
 			{
@@ -163,10 +163,10 @@ namespace App
 						throw new Exception();
 					}
 				}
-				this.captionLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74104)]);
-				this.hintLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74108)]);
-				this.seventhValueLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74112)]);
-				this.eighthValueLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74116)]);
+				this.captionLabel.Text = array[ConstantTable.ValueLookup(74104)].ToString();
+				this.hintLabel.Text = array[ConstantTable.ValueLookup(74108)].ToString();
+				this.seventhValueLabel.Text = array[ConstantTable.ValueLookup(74112)].ToString();
+				this.eighthValueLabel.Text = array[ConstantTable.ValueLookup(74116)].ToString();
 			}
 			catch (Exception)
 			{

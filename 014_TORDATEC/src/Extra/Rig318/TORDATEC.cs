@@ -125,9 +125,9 @@ namespace App
 				parts[ConstantTable.ValueLookup(79176)] = Strings.GetString(58861);
 				parts[ConstantTable.ValueLookup(79180)] = this.document.Title;
 				parts[ConstantTable.ValueLookup(79184)] = Strings.GetString(72139);
-				parts[ConstantTable.ValueLookup(79188)] = SingletonHolder60.Call(ref itemValue);
+				parts[ConstantTable.ValueLookup(79188)] = itemValue.ToString();
 				parts[ConstantTable.ValueLookup(79192)] = Strings.GetString(72186);
-				parts[ConstantTable.ValueLookup(79196)] = SingletonHolder60.Call(ref total);
+				parts[ConstantTable.ValueLookup(79196)] = total.ToString();
 				parts[ConstantTable.ValueLookup(79200)] = Strings.GetString(58861);
 				parts[ConstantTable.ValueLookup(79204)] = AppSettings2.UserName;
 				parts[ConstantTable.ValueLookup(79208)] = Strings.GetString(58861);

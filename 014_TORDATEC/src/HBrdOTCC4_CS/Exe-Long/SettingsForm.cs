@@ -73,14 +73,14 @@ namespace App
                 ChartLayout.AddButton(ConstantTable.ValueLookup(58456), SaveResources.Image, (ChartLayout.State)ConstantTable.ValueLookup(58460), new StatusHandler(this.SaveSettings));
                 
                 this.designMode = StoreRefresher.CookieStore.Enabled;
-                FooterStyle.Invoke(this.unitComboBox, UserSettings.SharedFlag ? ConstantTable.ValueLookup(58468) : ConstantTable.ValueLookup(58464));
+                this.unitComboBox.SelectedIndex = UserSettings.SharedFlag ? ConstantTable.ValueLookup(58468) : ConstantTable.ValueLookup(58464);
                 PewterVault.Invoke(this.modeComboBox).Clear();
                 for (int i = ConstantTable.ValueLookup(58472); i < this.optionKeys.Length; i += ConstantTable.ValueLookup(58476))
                 {
                     LumenCompass.Invoke(PewterVault.Invoke(this.modeComboBox), Localizer.Translate(Holder080.Call(Strings.GetString(43568), this.optionKeys[i])));
                     if (XenonRelay.Call(ServiceHolder112.Invoke(((ChartHost)AppSettings2.Instance).Options.ModeKey), ServiceHolder112.Invoke(this.optionKeys[i])))
                     {
-                        FooterStyle.Invoke(this.modeComboBox, i);
+                        this.modeComboBox.SelectedIndex = i;
                     }
                 }
                 if (AppFlags.IsReady)
@@ -292,7 +292,7 @@ namespace App
                 {
                     LumenCompass.Invoke(PewterVault.Invoke(this.levelComboBox), Localizer.Translate(""));
                 }
-                FooterStyle.Invoke(this.levelComboBox, index);
+                this.levelComboBox.SelectedIndex = index;
             }
         }
         
@@ -363,12 +363,12 @@ namespace App
             InstanceHolder114.Invoke(this.modeComboBox, SingletonHolder1282.Call());
             InstanceHolder22.Invoke(this.modeComboBox, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(58856), (System.Drawing.FontStyle)ConstantTable.ValueLookup(58860), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(58864), (byte)ConstantTable.ValueLookup(58868)));
             SingletonHolder134.Invoke(this.modeComboBox, ServiceHolder100.Call());
-            BirchRef.Invoke(this.modeComboBox, ConstantTable.ValueLookup(58872) != 0);
+            this.modeComboBox.FormattingEnabled = ConstantTable.ValueLookup(58872) != 0;
             QuartzCompass.Invoke(this.modeComboBox, new System.Drawing.Point(ConstantTable.ValueLookup(58876), ConstantTable.ValueLookup(58880)));
             EmberEmitter.Invoke(this.modeComboBox, Strings.GetString(51507));
             UmberRelay.Invoke(this.modeComboBox, new System.Drawing.Size(ConstantTable.ValueLookup(58884), ConstantTable.ValueLookup(58888)));
             InstanceHolder60.Invoke(this.modeComboBox, ConstantTable.ValueLookup(58892));
-            GraniteGateway.Invoke(this.modeComboBox, new System.EventHandler(this.ModeComboBox_SelectedIndexChanged));
+            this.modeComboBox.SelectedIndexChanged += new System.EventHandler(this.ModeComboBox_SelectedIndexChanged);
             
             this.codeLabel.AutoSize = ConstantTable.ValueLookup(58896) != 0;
             InstanceHolder22.Invoke(this.codeLabel, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(58900), (System.Drawing.FontStyle)ConstantTable.ValueLookup(58904), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(58908), (byte)ConstantTable.ValueLookup(58912)));
@@ -382,7 +382,7 @@ namespace App
             InstanceHolder114.Invoke(this.levelComboBox, SingletonHolder1282.Call());
             InstanceHolder22.Invoke(this.levelComboBox, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(58936), (System.Drawing.FontStyle)ConstantTable.ValueLookup(58940), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(58944), (byte)ConstantTable.ValueLookup(58948)));
             SingletonHolder134.Invoke(this.levelComboBox, ServiceHolder100.Call());
-            BirchRef.Invoke(this.levelComboBox, ConstantTable.ValueLookup(58952) != 0);
+            this.levelComboBox.FormattingEnabled = ConstantTable.ValueLookup(58952) != 0;
             System.Windows.Forms.ComboBox.ObjectCollection levelItems = PewterVault.Invoke(this.levelComboBox);
             object[] levelEntries = new object[ConstantTable.ValueLookup(58956)];
             levelEntries[ConstantTable.ValueLookup(58960)] = Strings.GetString(18746);
@@ -393,12 +393,12 @@ namespace App
             EmberEmitter.Invoke(this.levelComboBox, Strings.GetString(18804));
             UmberRelay.Invoke(this.levelComboBox, new System.Drawing.Size(ConstantTable.ValueLookup(58980), ConstantTable.ValueLookup(58984)));
             InstanceHolder60.Invoke(this.levelComboBox, ConstantTable.ValueLookup(58988));
-            GraniteGateway.Invoke(this.levelComboBox, new System.EventHandler(this.LevelComboBox_SelectedIndexChanged));
+            this.levelComboBox.SelectedIndexChanged += new System.EventHandler(this.LevelComboBox_SelectedIndexChanged);
             
             InstanceHolder114.Invoke(this.unitComboBox, SingletonHolder1282.Call());
             InstanceHolder22.Invoke(this.unitComboBox, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(58992), (System.Drawing.FontStyle)ConstantTable.ValueLookup(58996), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(59000), (byte)ConstantTable.ValueLookup(59004)));
             SingletonHolder134.Invoke(this.unitComboBox, ServiceHolder100.Call());
-            BirchRef.Invoke(this.unitComboBox, ConstantTable.ValueLookup(59008) != 0);
+            this.unitComboBox.FormattingEnabled = ConstantTable.ValueLookup(59008) != 0;
             QuartzCompass.Invoke(this.unitComboBox, new System.Drawing.Point(ConstantTable.ValueLookup(59012), ConstantTable.ValueLookup(59016)));
             EmberEmitter.Invoke(this.unitComboBox, Strings.GetString(51591));
             UmberRelay.Invoke(this.unitComboBox, new System.Drawing.Size(ConstantTable.ValueLookup(59020), ConstantTable.ValueLookup(59024)));

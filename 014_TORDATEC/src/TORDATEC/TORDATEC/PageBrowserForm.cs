@@ -218,7 +218,7 @@ namespace App
             UmberRelay.Invoke(listView, new System.Drawing.Size(ConstantTable.ValueLookup(6464), ConstantTable.ValueLookup(6468)));
             InstanceHolder60.Invoke(listView, ConstantTable.ValueLookup(6472));
             listView.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(6476) != 0;
-            QuartzAnchor.Invoke(listView, (System.Windows.Forms.View)ConstantTable.ValueLookup(6480));
+            listView.View = (System.Windows.Forms.View)ConstantTable.ValueLookup(6480);
             ServiceHolder063.Invoke(firstNameHeader, "");
             InstanceHolder145.Invoke(firstNameHeader, ConstantTable.ValueLookup(6484));
             ServiceHolder063.Invoke(pointHeader, Strings.GetString(8168));

@@ -32,7 +32,7 @@ namespace App
 			parts[ConstantTable.ValueLookup(94764)] = Strings.GetString(78293);
 			parts[ConstantTable.ValueLookup(94768)] = data.MinIndex + (uint)ConstantTable.ValueLookup(94772);
 			parts[ConstantTable.ValueLookup(94776)] = Strings.GetString(78304);
-			callback.DynamicInvoke(NobleDispatch.Pack(parts));
+			callback.DynamicInvoke(string.Concat(parts));
 		}
 
 		protected uint Position

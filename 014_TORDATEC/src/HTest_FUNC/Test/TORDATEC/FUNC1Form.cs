@@ -356,14 +356,14 @@ namespace App
             // 
             // pageStrip
             // 
-            ServiceHolder020.Invoke(pageStrip, ConstantTable.ValueLookup(64400) != 0);
+            pageStrip.FormattingEnabled = ConstantTable.ValueLookup(64400) != 0;
             pageStrip.AutoSizeItems = ConstantTable.ValueLookup(64404) != 0;
-            Marker67.Invoke(pageStrip, ConstantTable.ValueLookup(64408));
+            pageStrip.ItemHeight = ConstantTable.ValueLookup(64408);
             QuartzCompass.Invoke(pageStrip, new System.Drawing.Point(ConstantTable.ValueLookup(64412), ConstantTable.ValueLookup(64416)));
             EmberEmitter.Invoke(pageStrip, Strings.GetString(58651));
             pageStrip.HotTrack = ConstantTable.ValueLookup(64420) != 0;
             pageStrip.SelectedIndex = ConstantTable.ValueLookup(64424);
-            Holder131.Invoke(pageStrip, null);
+            pageStrip.SelectedItem = null;
             UmberRelay.Invoke(pageStrip, new System.Drawing.Size(ConstantTable.ValueLookup(64428), ConstantTable.ValueLookup(64432)));
             InstanceHolder60.Invoke(pageStrip, ConstantTable.ValueLookup(64436));
             pageStrip.SelectedIndexChanged += new System.EventHandler(OnPageSelected);

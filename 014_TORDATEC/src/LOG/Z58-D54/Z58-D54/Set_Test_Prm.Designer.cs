@@ -254,7 +254,7 @@ namespace App
             // Lbl_1
             // 
             Lbl_1.AllowInput = ConstantTable.ValueLookup(28404) != 0;
-            Lbl_1.BackColor = Marker71.Get();
+            Lbl_1.BackColor = System.Drawing.Color.Transparent;
             Lbl_1.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(28408);
             Lbl_1.BorderWidth = ConstantTable.ValueLookup(28412);
             Lbl_1.Caption = Strings.GetString(20772);
@@ -281,7 +281,7 @@ namespace App
             // Lbl_2
             // 
             Lbl_2.AllowInput = ConstantTable.ValueLookup(28488) != 0;
-            Lbl_2.BackColor = Marker71.Get();
+            Lbl_2.BackColor = System.Drawing.Color.Transparent;
             Lbl_2.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(28492);
             Lbl_2.BorderWidth = ConstantTable.ValueLookup(28496);
             Lbl_2.Caption = Strings.GetString(20772);
@@ -308,7 +308,7 @@ namespace App
             // Lbl_3
             // 
             Lbl_3.AllowInput = ConstantTable.ValueLookup(28572) != 0;
-            Lbl_3.BackColor = Marker71.Get();
+            Lbl_3.BackColor = System.Drawing.Color.Transparent;
             Lbl_3.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(28576);
             Lbl_3.BorderWidth = ConstantTable.ValueLookup(28580);
             Lbl_3.Caption = Strings.GetString(20772);
@@ -335,7 +335,7 @@ namespace App
             // Lbl_4
             // 
             Lbl_4.AllowInput = ConstantTable.ValueLookup(28656) != 0;
-            Lbl_4.BackColor = Marker71.Get();
+            Lbl_4.BackColor = System.Drawing.Color.Transparent;
             Lbl_4.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(28660);
             Lbl_4.BorderWidth = ConstantTable.ValueLookup(28664);
             Lbl_4.Caption = Strings.GetString(20772);
@@ -362,7 +362,7 @@ namespace App
             // Lbl_5
             // 
             Lbl_5.AllowInput = ConstantTable.ValueLookup(28740) != 0;
-            Lbl_5.BackColor = Marker71.Get();
+            Lbl_5.BackColor = System.Drawing.Color.Transparent;
             Lbl_5.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(28744);
             Lbl_5.BorderWidth = ConstantTable.ValueLookup(28748);
             Lbl_5.Caption = Strings.GetString(20772);

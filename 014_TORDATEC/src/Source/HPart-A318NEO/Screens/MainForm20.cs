@@ -131,7 +131,7 @@ namespace App {
         private bool CheckDocumentAvailable() {
             bool available;
             available=ConstantTable.ValueLookup(65416)!=0;
-            if(UmberBeacon.Invoke(this.currentTitle)==false) {
+            if(string.IsNullOrEmpty(this.currentTitle)==false) {
                 if(ServiceHolder127.Invoke()!=ConstantTable.ValueLookup(65420)) {
                     available=System.IO.File.Exists(this.currentTitle);
                 }

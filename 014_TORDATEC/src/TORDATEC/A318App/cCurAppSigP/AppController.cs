@@ -169,14 +169,14 @@ namespace App
 
         private void WriteRegistry(string path, string updatedAt, string state)
         {
-			if ((UmberBeacon.Invoke(path) == false))
+			if ((string.IsNullOrEmpty(path) == false))
             {
                 Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Strings.GetString(14947), ConstantTable.ValueLookup(13504) != 0);
                 if ((key != null))
                 {
                     key.SetValue(Strings.GetString(15000), path);
                     key.SetValue(Strings.GetString(15023), updatedAt);
-                    if (UmberBeacon.Invoke(state))
+                    if (string.IsNullOrEmpty(state))
                     {
                         state = Strings.GetString(15046);
                     }

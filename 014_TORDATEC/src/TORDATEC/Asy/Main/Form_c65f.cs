@@ -47,7 +47,7 @@ namespace App
         {
             for (int i = ConstantTable.ValueLookup(79888); i <= ((ChartHost) AppSettings2.Chart).LastIndex; i += ConstantTable.ValueLookup(79896))
             {
-                if (SingletonHolder01.Invoke(Holder102.Apply(((ChartHost) AppSettings2.Chart).GetItem(i)), ServiceHolder131.Invoke(typeof(Timeline).TypeHandle)))
+                if (SingletonHolder01.Invoke((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType(), ServiceHolder131.Invoke(typeof(Timeline).TypeHandle)))
                 {
                     return (ConstantTable.ValueLookup(79892) != 0);
                 }
@@ -59,7 +59,7 @@ namespace App
         {
             for (int i = ConstantTable.ValueLookup(79904); i <= ((ChartHost) AppSettings2.Chart).LastIndex; i += ConstantTable.ValueLookup(79908))
             {
-                if (SingletonHolder01.Invoke(Holder102.Apply(((ChartHost) AppSettings2.Chart).GetItem(i)), ServiceHolder131.Invoke(typeof(PrintJob).TypeHandle)) || SingletonHolder01.Invoke(Holder102.Apply(((ChartHost) AppSettings2.Chart).GetItem(i)), ServiceHolder131.Invoke(typeof(CalcEngine).TypeHandle)))
+                if (SingletonHolder01.Invoke((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType(), ServiceHolder131.Invoke(typeof(PrintJob).TypeHandle)) || SingletonHolder01.Invoke((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType(), ServiceHolder131.Invoke(typeof(CalcEngine).TypeHandle)))
                 {
                     bool flag = ((ChartHost) AppSettings2.Chart).LinkItems(i, ((ChartHost) AppSettings2.Chart).LastIndex);
                 }
@@ -70,7 +70,7 @@ namespace App
         {
             for (int i = ((ChartHost) AppSettings2.Chart).LastIndex; i >= ConstantTable.ValueLookup(79920); i -= ConstantTable.ValueLookup(79916))
             {
-                if (SingletonHolder01.Invoke(Holder102.Apply(((ChartHost) AppSettings2.Chart).GetItem(i)), ServiceHolder131.Invoke(typeof(PrintJob).TypeHandle)) || SingletonHolder01.Invoke(Holder102.Apply(((ChartHost) AppSettings2.Chart).GetItem(i)), ServiceHolder131.Invoke(typeof(CalcEngine).TypeHandle)))
+                if (SingletonHolder01.Invoke((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType(), ServiceHolder131.Invoke(typeof(PrintJob).TypeHandle)) || SingletonHolder01.Invoke((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType(), ServiceHolder131.Invoke(typeof(CalcEngine).TypeHandle)))
                 {
                     ((ChartHost) AppSettings2.Chart).RemoveAt(i);
                 }

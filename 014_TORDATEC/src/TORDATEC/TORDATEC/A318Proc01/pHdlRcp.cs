@@ -47,9 +47,9 @@ namespace App
         public bool TryStart()
         {
             bool p = ConstantTable.ValueLookup(67932) != 0;
-            if (!UmberBeacon.Invoke(this._rcpChgFnStr))
+            if (!string.IsNullOrEmpty(this._rcpChgFnStr))
             {
-                if (!UmberBeacon.Invoke(this._rcpOrgFnStr))
+                if (!string.IsNullOrEmpty(this._rcpOrgFnStr))
                 {
                     p = ThreadPool.QueueUserWorkItem(new WaitCallback(this.RcpHdlThrdCallback), null);
                 }

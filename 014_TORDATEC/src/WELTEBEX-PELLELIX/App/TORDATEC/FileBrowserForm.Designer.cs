@@ -148,14 +148,14 @@ namespace App
             // 
             // lstYears
             // 
-            ServiceHolder020.Call(this.lstYears, ConstantTable.ValueLookup(63040) != 0);
+            this.lstYears.FormattingEnabled = ConstantTable.ValueLookup(63040) != 0;
             this.lstYears.Horizontal = ConstantTable.ValueLookup(63044) != 0;
-            Marker67.Call(this.lstYears, ConstantTable.ValueLookup(63048));
+            this.lstYears.ItemHeight = ConstantTable.ValueLookup(63048);
             this.lstYears.Location = new System.Drawing.Point(ConstantTable.ValueLookup(63052), ConstantTable.ValueLookup(63056));
             this.lstYears.Name = Strings.GetString(56949);
             this.lstYears.ScrollToSelection = ConstantTable.ValueLookup(63060) != 0;
             this.lstYears.SelectedPosition = ConstantTable.ValueLookup(63064);
-            Holder131.Call(this.lstYears, null);
+            this.lstYears.SelectedItem = null;
             this.lstYears.Size = new System.Drawing.Size(ConstantTable.ValueLookup(63068), ConstantTable.ValueLookup(63072));
             this.lstYears.TabIndex = ConstantTable.ValueLookup(63076);
             this.lstYears.SelectionChanged += new System.EventHandler(this._OnYearChanged);
@@ -163,14 +163,14 @@ namespace App
             // lstMonths
             // 
             this.lstMonths.Anchor = (System.Windows.Forms.AnchorStyles)ConstantTable.ValueLookup(63080);
-            ServiceHolder020.Call(this.lstMonths, ConstantTable.ValueLookup(63084) != 0);
+            this.lstMonths.FormattingEnabled = ConstantTable.ValueLookup(63084) != 0;
             this.lstMonths.Horizontal = ConstantTable.ValueLookup(63088) != 0;
-            Marker67.Call(this.lstMonths, ConstantTable.ValueLookup(63092));
+            this.lstMonths.ItemHeight = ConstantTable.ValueLookup(63092);
             this.lstMonths.Location = new System.Drawing.Point(ConstantTable.ValueLookup(63096), ConstantTable.ValueLookup(63100));
             this.lstMonths.Name = Strings.GetString(56972);
             this.lstMonths.ScrollToSelection = ConstantTable.ValueLookup(63104) != 0;
             this.lstMonths.SelectedPosition = ConstantTable.ValueLookup(63108);
-            Holder131.Call(this.lstMonths, null);
+            this.lstMonths.SelectedItem = null;
             this.lstMonths.Size = new System.Drawing.Size(ConstantTable.ValueLookup(63112), ConstantTable.ValueLookup(63116));
             this.lstMonths.TabIndex = ConstantTable.ValueLookup(63120);
             this.lstMonths.SelectionChanged += new System.EventHandler(this._OnMonthChanged);

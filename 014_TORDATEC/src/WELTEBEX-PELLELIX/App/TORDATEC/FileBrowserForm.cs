@@ -211,7 +211,7 @@ namespace App
             lstMonths.ItemFont = new Font(Strings.GetString(349), ConstantTable.FloatLookup(62528), (FontStyle)ConstantTable.ValueLookup(62532));
             lstYears.Horizontal = ConstantTable.ValueLookup(62536) != 0;
             lstMonths.Horizontal = ConstantTable.ValueLookup(62540) != 0;
-            Marker67.Call(lstMonths, lstMonths.Height / ConstantTable.ValueLookup(62544));
+            lstMonths.ItemHeight = lstMonths.Height / ConstantTable.ValueLookup(62544);
 
             InitYears();
             FillYears();
@@ -339,7 +339,7 @@ namespace App
 
         private void _OnRedraw()
         {
-            bool IsSelected = (UmberBeacon.Invoke(FCurrFN) ? 1 : 0) == ConstantTable.ValueLookup(62664);
+            bool IsSelected = (string.IsNullOrEmpty(FCurrFN) ? 1 : 0) == ConstantTable.ValueLookup(62664);
             int Button = ConstantTable.ValueLookup(62668);
             int State;
 

@@ -65,9 +65,9 @@ namespace App
             {
                 calcEngine.Temperature = new Quantity(firstQuantityGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(14680));
                 calcEngine.Pressure = new Quantity(secondQuantityGauge.Value, (Quantity.ConditionKind)ConstantTable.ValueLookup(14684));
-                calcEngine.InputKind = Holder064.Invoke(firstValueGauge.Value);
-                calcEngine.InputCount = Holder064.Invoke(secondValueGauge.Value);
-                calcEngine.Stage = Holder064.Invoke(thirdValueGauge.Value);
+                calcEngine.InputKind = System.Convert.ToInt32(firstValueGauge.Value);
+                calcEngine.InputCount = System.Convert.ToInt32(secondValueGauge.Value);
+                calcEngine.Stage = System.Convert.ToInt32(thirdValueGauge.Value);
                 AppSettings2.IsModified = ConstantTable.ValueLookup(14688) != 0;
             }
         }
@@ -227,12 +227,12 @@ namespace App
             thirdValueGauge.DisplayText = Strings.GetString(15877);
             thirdValueGauge.ValueChanged += new System.EventHandler(OnGaugeValueChanged);
             InstanceHolder22.Call(modeComboBox, HollowTicket.Invoke(Strings.GetString(8872), ConstantTable.FloatLookup(15064), (System.Drawing.FontStyle)ConstantTable.ValueLookup(15068), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(15072), (byte)ConstantTable.ValueLookup(15076)));
-            BirchRef.Call(modeComboBox, ConstantTable.ValueLookup(15080) != 0);
+            modeComboBox.FormattingEnabled = ConstantTable.ValueLookup(15080) != 0;
             QuartzCompass.Call(modeComboBox, new System.Drawing.Point(ConstantTable.ValueLookup(15084), ConstantTable.ValueLookup(15088)));
             EmberEmitter.Call(modeComboBox, Strings.GetString(16016));
             UmberRelay.Call(modeComboBox, new System.Drawing.Size(ConstantTable.ValueLookup(15092), ConstantTable.ValueLookup(15096)));
             InstanceHolder60.Call(modeComboBox, ConstantTable.ValueLookup(15100));
-            GraniteGateway.Call(modeComboBox, new System.EventHandler(OnModeSelectionChanged));
+            modeComboBox.SelectedIndexChanged += new System.EventHandler(OnModeSelectionChanged);
             InstanceHolder114.Call(extraToggle, KestrelJournal.Invoke());
             RavenJournal.Call(extraToggle, (System.Drawing.Image)SingletonHolder123.Call(resources, Strings.GetString(16043)));
             QuartzRelay.Call(extraToggle, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(15104));

@@ -409,7 +409,7 @@ namespace App
 			{
 				Label label = statusLabel;
 				uint code = currentPage.StatusCode;
-				SableBeacon.Apply(label, InstanceHolder42.Invoke(SingletonHolder60.Invoke(ref code), Strings.GetString(8307), Localizer.Translate(currentPage.StatusMessage)));
+				SableBeacon.Apply(label, InstanceHolder42.Invoke(code.ToString(), Strings.GetString(8307), Localizer.Translate(currentPage.StatusMessage)));
 				SingletonHolder56.Apply(statusPicture, SingletonHolder145.Invoke());
 			}
 			else

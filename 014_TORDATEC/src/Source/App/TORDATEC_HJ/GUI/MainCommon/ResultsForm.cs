@@ -186,7 +186,7 @@ namespace App {
             UmberRelay.Apply(this.listView, new System.Drawing.Size(ConstantTable.ValueLookup(52744), ConstantTable.ValueLookup(52748)));
             InstanceHolder60.Apply(this.listView, (ConstantTable.ValueLookup(52752)));
             this.listView.UseCompatibleStateImageBehavior = (ConstantTable.ValueLookup(52756) != 0);
-            QuartzAnchor.Apply(this.listView, ((System.Windows.Forms.View)(ConstantTable.ValueLookup(52760))));
+            this.listView.View = ((System.Windows.Forms.View)(ConstantTable.ValueLookup(52760)));
             ServiceHolder063.Apply(this.firstNameHeader, "");
             InstanceHolder145.Apply(this.firstNameHeader, (ConstantTable.ValueLookup(52764)));
             ServiceHolder063.Apply(this.firstValueHeader, Strings.GetString(10280));

@@ -39,7 +39,7 @@ namespace App {
                         NextStep = new CloseState(Context);
                     }
 
-                    Holder018.Post(Context.Context.OnData, Marker05.Compose(Strings.GetString(96460), Marker28.Compose(ref retryCount, Strings.GetString(1176)), Strings.GetString(96477), Context.Context.Span.ToString()));
+                    Holder018.Post(Context.Context.OnData, Marker05.Compose(Strings.GetString(96460), retryCount.ToString(Strings.GetString(1176)), Strings.GetString(96477), Context.Context.Span.ToString()));
                 }
             }
 

@@ -276,8 +276,7 @@ namespace App {
             object[] args = new object[ConstantTable.ValueLookup(92608)];
             int channelSlot = ConstantTable.ValueLookup(92612);
             uint channelNumber = channel + (uint)ConstantTable.ValueLookup(92616);
-            args[channelSlot] = SingletonHolder22.Format(
-                ref channelNumber, Strings.GetString(1176));
+            args[channelSlot] = channelNumber.ToString(Strings.GetString(1176));
             int countSlot = ConstantTable.ValueLookup(92620);
             int slotCount = ServiceHolder033.GetCount(state.Table.Entries[(int)channel]);
             args[countSlot] = slotCount.ToString(Strings.GetString(14842));
@@ -285,8 +284,7 @@ namespace App {
             args[ConstantTable.ValueLookup(92632)] = lastEntry.Frames.Value.ToText(ConstantTable.ValueLookup(92636));
             args[ConstantTable.ValueLookup(92640)] = previousEntry.Origins.Value.ToText(ConstantTable.ValueLookup(92644));
             args[ConstantTable.ValueLookup(92648)] = lastEntry.Origins.Value.ToText(ConstantTable.ValueLookup(92652));
-            args[ConstantTable.ValueLookup(92656)] = Holder084.Format(
-                ref ratio, Strings.GetString(78539));
+            args[ConstantTable.ValueLookup(92656)] = ratio.ToString(Strings.GetString(78539));
             args[ConstantTable.ValueLookup(92660)] = span.ToText(ConstantTable.ValueLookup(92664));
             args[ConstantTable.ValueLookup(92668)] = offset.ToText(ConstantTable.ValueLookup(92672));
             args[ConstantTable.ValueLookup(92676)] = state.Bounds.ToText(

@@ -86,12 +86,6 @@ namespace App
         internal static string Call(string path1, string path2) => System.IO.Path.Combine(path1, path2);
     }
 
-    internal static class MapleJournal
-    {
-        internal static string AddSuffix(string name, string suffix) => string.Concat(name, suffix);
-        internal static string Invoke(string name, string suffix) => string.Concat(name, suffix);
-    }
-
     // ---- proxies 1 ----
 
     internal static class BirchRelay
@@ -109,12 +103,6 @@ namespace App
     {
         internal static void Apply(ListView listView, bool value) => listView.ShowGroups = value;
         internal static void Invoke(ListView listView, bool value) => listView.ShowGroups = value;
-    }
-
-    internal static class Holder084
-    {
-        internal static string Format(ref double value, string format) => value.ToString(format);
-        internal static string Invoke(ref double value, string format) => value.ToString(format);
     }
 
     internal static class HollowTicket
@@ -321,13 +309,6 @@ namespace App
         internal static System.Drawing.Color GetKey() => System.Drawing.Color.Gray;
     }
 
-    internal static class SingletonHolder082
-    {
-        internal static ComboBox Call() => new ComboBox();
-        internal static ComboBox Execute() => new ComboBox();
-        internal static ComboBox Invoke() => new ComboBox();
-    }
-
     internal static class SingletonHolder085
     {
         internal static int Call<T>(System.Collections.Generic.List<T> list) => list.Count;
@@ -350,12 +331,6 @@ namespace App
     {
         internal static void Apply(ISupportInitialize component) => component.EndInit();
         internal static void Invoke(ISupportInitialize component) => component.EndInit();
-    }
-
-    internal static class SingletonHolder144
-    {
-        internal static object Call(Control control, Delegate method, object[] args) => control.Invoke(method, args);
-        internal static object Invoke(Control control, Delegate method, object[] args) => control.Invoke(method, args);
     }
 
     internal static class SingletonHolder1452
@@ -383,12 +358,6 @@ namespace App
         internal static void Invoke(Delegate handler, string text) => handler.DynamicInvoke(text);
         internal static void Post(Delegate handler, string text) => handler.DynamicInvoke(text);
         internal static void Show(Delegate handler, string text) => handler.DynamicInvoke(text);
-    }
-
-    internal static class SableRelay
-    {
-        internal static string Format(ref ulong value) => value.ToString();
-        internal static string Pack(ref ulong value) => value.ToString();
     }
 
     // ---- end of proxies 1 ----
@@ -568,47 +537,9 @@ namespace App
         internal static void Apply(Control control, bool value) => control.Enabled = value;
     }
 
-    internal static class SingletonHolder22
-    {
-        internal static string Invoke(ref int value, string format) => value.ToString(format);
-        internal static string Format(ref int value, string format) => value.ToString(format);
-        internal static string Call(ref int value, string format) => value.ToString(format);
-        internal static string Invoke(ref uint value, string format) => value.ToString(format);
-        internal static string Format(ref uint value, string format) => value.ToString(format);
-        internal static string Call(ref uint value, string format) => value.ToString(format);
-    }
-
-    internal static class ServiceHolder041
-    {
-        internal static void Invoke(System.IO.TextWriter writer, string value) => writer.Write(value);
-    }
-
-    internal static class Holder093
-    {
-        internal static string Invoke(ref float value) => value.ToString();
-        internal static string Format(ref float value) => value.ToString();
-    }
-
-    internal static class SingletonHolder55
-    {
-        internal static TableLayoutRowStyleCollection Invoke(TableLayoutPanel panel) => panel.RowStyles;
-    }
-
     internal static class Holder124
     {
         internal static int Invoke(TableLayoutRowStyleCollection styles, RowStyle style) => styles.Add(style);
-    }
-
-    internal static class SingletonHolder090
-    {
-        internal static void Invoke(Form form, EventHandler handler) => form.VisibleChanged += handler;
-        internal static void Call(Form form, EventHandler handler) => form.VisibleChanged += handler;
-    }
-
-    internal static class SingletonHolder56
-    {
-        internal static void Invoke(PictureBox pictureBox, System.Drawing.Image image) => pictureBox.Image = image;
-        internal static void Apply(PictureBox pictureBox, System.Drawing.Image image) => pictureBox.Image = image;
     }
 
     internal static class InstanceHolder146
@@ -869,18 +800,6 @@ namespace App
         internal static ColumnHeader Call() => new ColumnHeader();
     }
 
-    internal static class SingletonHolder12
-    {
-        internal static TextBox Invoke() => new TextBox();
-        internal static TextBox Call() => new TextBox();
-    }
-
-    internal static class SingletonHolder14
-    {
-        internal static void Invoke(TextBox textBox, bool readOnly) => textBox.ReadOnly = readOnly;
-        internal static void Apply(TextBox textBox, bool readOnly) => textBox.ReadOnly = readOnly;
-    }
-
     internal static class SingletonHolder66
     {
         internal static void Invoke(ListView listView, bool labelWrap) => listView.LabelWrap = labelWrap;
@@ -891,12 +810,6 @@ namespace App
     {
         internal static ListView.ColumnHeaderCollection Invoke(ListView listView) => listView.Columns;
         internal static ListView.ColumnHeaderCollection Apply(ListView listView) => listView.Columns;
-    }
-
-    internal static class InstanceHolder57
-    {
-        internal static void Invoke(ColumnHeader header, HorizontalAlignment alignment) => header.TextAlign = alignment;
-        internal static void Apply(ColumnHeader header, HorizontalAlignment alignment) => header.TextAlign = alignment;
     }
 
     internal static class KestrelMarker
@@ -922,12 +835,6 @@ namespace App
     internal static class Holder115
     {
         internal static void Invoke(Form form, bool topMost) => form.TopMost = topMost;
-    }
-
-    internal static class DuskMarker
-    {
-        internal static string Invoke(string[] values) => string.Concat(values);
-        internal static string Call(string[] values) => string.Concat(values);
     }
 
     internal static class ServiceHolder027
@@ -961,11 +868,6 @@ namespace App
         internal static void Call(Control control) => control.Refresh();
         internal static void Apply(Control control) => control.Refresh();
         internal static void Run(Control control) => control.Refresh();
-    }
-
-    internal static class SingletonHolder01
-    {
-        internal static bool Invoke(Type left, Type right) => left == right;
     }
 
     internal static class InstanceHolder93
@@ -1059,13 +961,6 @@ namespace App
         internal static void Show(DeviceChannel.DataHandler handler, string text) => handler(text);
     }
 
-    internal static class SingletonHolder071
-    {
-        internal static void Invoke(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
-        internal static void Call(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
-        internal static void Apply(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
-    }
-
     internal static class SingletonHolder016
     {
         internal static void Invoke(Timeline.MessageHandler handler, string message) => handler(message);
@@ -1077,13 +972,6 @@ namespace App
     {
         internal static void Call(SignalNode.Emitter emitter, string message) => emitter(message);
         internal static void Raise(SignalNode.Emitter emitter, string message) => emitter(message);
-    }
-
-    internal static class SingletonHolder1272
-    {
-        internal static Range<ColorScheme> Invoke() => CalibrationLimits.QuantityLimits;
-        internal static Range<ColorScheme> Current() => CalibrationLimits.QuantityLimits;
-        internal static Range<ColorScheme> Instance() => CalibrationLimits.QuantityLimits;
     }
 
     internal static class ServiceHolder124
@@ -1216,14 +1104,6 @@ namespace App
 
     // The height of a list's rows (designers, and the file browser's month list that fills its height).
     // The screens' background picture (a placeholder panel image, CONVENTIONS §6).
-    internal static class KestrelVault
-    {
-        internal static Image Invoke() => PanelImages.Banner;
-        internal static Image Call() => PanelImages.Banner;
-        internal static Image Get() => PanelImages.Banner;
-        internal static Image Execute() => PanelImages.Banner;
-    }
-
     // The access icon of the clean-up screen.
     internal static class ServiceHolder001 { internal static Image Invoke() => IconResources.Image; }
 

@@ -108,50 +108,34 @@ namespace App {
                  96544
                )
                ] =
-                SingletonHolder22.
-                  Format(
-                    ref Context.StepIndex,
-                    Strings.GetString(
+                Context.StepIndex.ToString(Strings.GetString(
                       1176
-                    )
-                  );
+                    ));
             args[
                ConstantTable.ValueLookup(
                  96548
                )
                ] =
-                Holder084.
-                  Format(
-                    ref startReading,
-                    Strings.GetString(
+                startReading.ToString(Strings.GetString(
                       86176
-                    )
-                  );
+                    ));
             args[
                ConstantTable.ValueLookup(
                  96552
                )
                ] =
-                Holder084.
-                  Format(
-                    ref currentReading,
-                    Strings.GetString(
+                currentReading.ToString(Strings.GetString(
                       86176
-                    )
-                  );
+                    ));
             args[
                ConstantTable.ValueLookup(
                  96556
                )
                ] =
-                Holder084.
-                  Format(
-                    ref rate,
-                    Strings.
+                rate.ToString(Strings.
                       GetString(
                         86187
-                      )
-                  );
+                      ));
             args[
                ConstantTable.ValueLookup(
                  96560

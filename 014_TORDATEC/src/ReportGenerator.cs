@@ -17,10 +17,10 @@ namespace App
 		{
 			string firstTemplate = Strings.GetString(90274);
 			uint number = index + (uint)ConstantTable.ValueLookup(102916);
-			string firstName = InstanceHolder42.Invoke(firstTemplate, SingletonHolder22.Invoke(ref number, Strings.GetString(1176)), Strings.GetString(71650));
+			string firstName = InstanceHolder42.Invoke(firstTemplate, number.ToString(Strings.GetString(1176)), Strings.GetString(71650));
 			string secondTemplate = Strings.GetString(90289);
 			number = index + (uint)ConstantTable.ValueLookup(102920);
-			string secondName = InstanceHolder42.Invoke(secondTemplate, SingletonHolder22.Invoke(ref number, Strings.GetString(1176)), Strings.GetString(71650));
+			string secondName = InstanceHolder42.Invoke(secondTemplate, number.ToString(Strings.GetString(1176)), Strings.GetString(71650));
 			bool result = ConstantTable.ValueLookup(102924) != 0;
 			using (StreamWriter writer = new System.IO.StreamWriter(SingletonHolder096.Invoke(AppSettings.WorkFolder, Holder080.Invoke(Strings.GetString(90310), firstName)), ConstantTable.ValueLookup(102928) != 0))
 			{
@@ -45,9 +45,9 @@ namespace App
 		private bool ExportFile(PageView page, string baseName, uint index)
 		{
 			uint number = index + (uint)ConstantTable.ValueLookup(102940);
-			string dataFile = Marker05.Invoke(baseName, Strings.GetString(43637), SingletonHolder22.Invoke(ref number, Strings.GetString(1176)), Strings.GetString(79918));
+			string dataFile = Marker05.Invoke(baseName, Strings.GetString(43637), number.ToString(Strings.GetString(1176)), Strings.GetString(79918));
 			number = index + (uint)ConstantTable.ValueLookup(102944);
-			string outputFile = Marker05.Invoke(baseName, Strings.GetString(43637), SingletonHolder22.Invoke(ref number, Strings.GetString(1176)), Strings.GetString(90367));
+			string outputFile = Marker05.Invoke(baseName, Strings.GetString(43637), number.ToString(Strings.GetString(1176)), Strings.GetString(90367));
 			string settingsName = string.Empty;
 			string title = string.Empty;
 			string caption = string.Empty;
@@ -105,7 +105,7 @@ namespace App
 			PageView page = new PageView(path, pageIndex);
 			if (((ChartHost)page).Load())
 			{
-				reportFile = MapleJournal.Invoke(SingletonHolder096.Invoke(System.IO.Path.GetDirectoryName(path), System.IO.Path.GetRandomFileName()), Strings.GetString(90599));
+				reportFile = string.Concat(SingletonHolder096.Invoke(System.IO.Path.GetDirectoryName(path), System.IO.Path.GetRandomFileName()), Strings.GetString(90599));
 				ChartHost report = new ChartHost(reportFile, (ReportOptions)EntryRegistry.Initialize());
 				report.IsDerived = ConstantTable.ValueLookup(102972) != 0;
 				report.CreatedAt = ((ChartHost)page).CreatedAt;
@@ -153,9 +153,9 @@ namespace App
 				for (int i = count; i > ConstantTable.ValueLookup(103008); i -= ConstantTable.ValueLookup(103004))
 				{
 					ChildControl item = ((ChartHost)page).GetItem(i) as ContentPage;
-					if (!SingletonHolder01.Invoke(item.GetType(), typeof(PrintJob)))
+					if (!(item.GetType() == typeof(PrintJob)))
 					{
-						if (!SingletonHolder01.Invoke(item.GetType(), typeof(CalcEngine)))
+						if (!(item.GetType() == typeof(CalcEngine)))
 						{
 							continue;
 						}

@@ -86,7 +86,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			valueGauge = new GaugeControl();
 			firstButton = new ImageBox();
 			secondButton = new ImageBox();
-			functionComboBox = SingletonHolder082.Invoke();
+			functionComboBox = new ComboBox();
 			comboPanel = new Panel();
 			SingletonHolder1202.Apply(comboPanel);
 			SingletonHolder1202.Invoke(this);

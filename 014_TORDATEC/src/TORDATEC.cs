@@ -304,7 +304,7 @@ namespace App {
 
 			//--------------------------------
 			itemControlButton = new ImageBox();
-			itemCountComboBox = SingletonHolder082.Execute();
+			itemCountComboBox = new System.Windows.Forms.ComboBox();
 			cycleBox = new GaugeControl();
 			cycleTrendBox = new GaugeControl();
 			alarmCountBox = new GaugeControl();
@@ -460,7 +460,7 @@ namespace App {
 			// 
 			// limitPanel
 			// 
-			RavenJournal.Invoke(limitPanel, KestrelVault.Execute());
+			RavenJournal.Invoke(limitPanel, PanelImages.Banner);
 			QuartzRelay.Invoke(limitPanel, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(20448));
 			InstanceHolder123.Invoke(NobleMarker.Invoke(limitPanel), cycleBox);
 			InstanceHolder123.Invoke(NobleMarker.Invoke(limitPanel), itemCountComboBox);

@@ -71,7 +71,7 @@ namespace App
             fileList.SelectionChanged += new System.EventHandler(OnItemSelected);
             fileList.Paint += new System.Windows.Forms.PaintEventHandler(OnPreviewPaint);
             QuartzRelay.Invoke(headerPicture, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(65820));
-            SingletonHolder56.Invoke(headerPicture, (System.Drawing.Image)SingletonHolder123.Invoke(resources, Strings.GetString(59397)));
+            headerPicture.Image = (System.Drawing.Image)SingletonHolder123.Invoke(resources, Strings.GetString(59397));
             QuartzCompass.Invoke(headerPicture, new System.Drawing.Point(ConstantTable.ValueLookup(65824), ConstantTable.ValueLookup(65828)));
             Marker25.Invoke(headerPicture, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(65832)));
             EmberEmitter.Invoke(headerPicture, Strings.GetString(59448));

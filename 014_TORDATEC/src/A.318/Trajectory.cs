@@ -28,7 +28,7 @@ namespace App {
             string format = Strings.GetString(78484);
             object[] args = new object[ConstantTable.ValueLookup(84188)];
             uint channel = CurrentRevision + (uint)ConstantTable.ValueLookup(84196);
-            args[ConstantTable.ValueLookup(84192)] = SingletonHolder22.Invoke(ref channel, Strings.GetString(1176));
+            args[ConstantTable.ValueLookup(84192)] = channel.ToString(Strings.GetString(1176));
             int count = context.RegistryRef.FunInputValue[(int)CurrentRevision].Count;
             args[ConstantTable.ValueLookup(84200)] = count.ToString(Strings.GetString(1176));
             Quantity parameter = reading.ParameterSlot.Value;
@@ -106,11 +106,11 @@ namespace App {
             SignalNode.Emitter emitter = c.OnData;
             string format = Strings.GetString(78694);
             object[] args = new object[ConstantTable.ValueLookup(84340)];
-            args[ConstantTable.ValueLookup(84344)] = Holder084.Invoke(ref firstValue, Strings.GetString(78539));
-            args[ConstantTable.ValueLookup(84348)] = Holder084.Invoke(ref secondValue, Strings.GetString(78539));
-            args[ConstantTable.ValueLookup(84352)] = Holder084.Invoke(ref firstRange, Strings.GetString(78539));
-            args[ConstantTable.ValueLookup(84356)] = Holder084.Invoke(ref secondRange, Strings.GetString(78539));
-            args[ConstantTable.ValueLookup(84360)] = Holder084.Invoke(ref slope, Strings.GetString(19411));
+            args[ConstantTable.ValueLookup(84344)] = firstValue.ToString(Strings.GetString(78539));
+            args[ConstantTable.ValueLookup(84348)] = secondValue.ToString(Strings.GetString(78539));
+            args[ConstantTable.ValueLookup(84352)] = firstRange.ToString(Strings.GetString(78539));
+            args[ConstantTable.ValueLookup(84356)] = secondRange.ToString(Strings.GetString(78539));
+            args[ConstantTable.ValueLookup(84360)] = slope.ToString(Strings.GetString(19411));
             ServiceHolder128.Call(emitter, string.Format(format, args));
             return slope;
         }
@@ -123,14 +123,14 @@ namespace App {
             double slope = calculateSlope(c, d[count - ConstantTable.ValueLookup(84392)], d[count - ConstantTable.ValueLookup(84396)]);
             double offset = range - range * c.CurrentMode.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(84400));
             Quantity step = new Quantity(offset * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(84404));
-            ServiceHolder128.Call(c.OnData, ServiceHolder027.Invoke(Strings.GetString(78771), Holder084.Invoke(ref offset, Strings.GetString(78539)), step.ToText(Strings.GetString(78539))));
+            ServiceHolder128.Call(c.OnData, ServiceHolder027.Invoke(Strings.GetString(78771), offset.ToString(Strings.GetString(78539)), step.ToText(Strings.GetString(78539))));
             if (Quantity.IsGreater(step, c.Primary)) {
                 step = c.Primary;
             }
             if (Quantity.IsLess(step, c.Secondary)) {
                 step = c.Secondary;
             }
-            ServiceHolder128.Call(c.OnData, InstanceHolder94.Invoke(Strings.GetString(78808), Holder084.Invoke(ref offset, Strings.GetString(78539)), step.ToText(Strings.GetString(78539)), Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84408)], step).ToText(Strings.GetString(78539))));
+            ServiceHolder128.Call(c.OnData, InstanceHolder94.Invoke(Strings.GetString(78808), offset.ToString(Strings.GetString(78539)), step.ToText(Strings.GetString(78539)), Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84408)], step).ToText(Strings.GetString(78539))));
             return Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84412)], step);
         }
         private static void processSimpleContrareFollowUpReading(SignalNode.State c, List<Binding> d) {

@@ -60,7 +60,7 @@ namespace App
 		    ChartSeries.MessageCallback w = Context.Messenger;
 		    string x = Strings.GetString(85439);
             object[] y = new object[ConstantTable.ValueLookup(94908)];
-		    y[ConstantTable.ValueLookup(94912)] = SingletonHolder22.Format(ref Context.SelectedIndex, Strings.GetString(1176));
+		    y[ConstantTable.ValueLookup(94912)] = Context.SelectedIndex.ToString(Strings.GetString(1176));
             y[ConstantTable.ValueLookup(94916)] = AppController.Instance.CurrentTime.ToString();
             y[ConstantTable.ValueLookup(94920)] = FeedbackSession.Instance.Position.ToString();
             y[ConstantTable.ValueLookup(94924)] = Context.XValues[(int)Context.SelectedIndex].ToString();

@@ -30,7 +30,7 @@ public sealed partial class MeterPanel : BaseForm {
 		Title = Localizer.Translate(Strings.GetString(50199));
 
 		SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(56788) != 0);
-		SingletonHolder090.Invoke(this, OnLoad);
+		this.VisibleChanged += OnLoad;
 		InitializeRanges();
 	}
 

@@ -94,10 +94,10 @@ namespace App {
             DeviceChannel.DataHandler handler = this.context.dataHandler;
             string prefix = Strings.GetString(78331);
             ulong code = FeatureState.Instance.Token;
-            string featureText = SableRelay.Pack(ref code);
+            string featureText = code.ToString();
             string separator = Strings.GetString(78376);
             code = FeatureFlags2.Instance.Mask;
-            SingletonHolder037.Send(handler, Marker05.Pack(prefix, featureText, separator, SableRelay.Pack(ref code)));
+            SingletonHolder037.Send(handler, Marker05.Pack(prefix, featureText, separator, code.ToString()));
             this.current = new RootNode(this.context);
             return this.current;
         }

@@ -128,7 +128,7 @@ namespace App
 						parts[3] = Strings.GetString(15076);
 						value = InstanceHolder18.Call();
 						parts[4] = value.ToString();
-						connected = backend.TryExecute((long)address, DuskMarker.Call(parts));
+						connected = backend.TryExecute((long)address, string.Concat(parts));
 					}
 				}
 				catch (Exception)

@@ -243,7 +243,7 @@ namespace App
             upperLimitGauge = new GaugeControl();
             lowerLimitGauge = new GaugeControl();
             bindingGauge = new GaugeControl();
-            frameComboBox = SingletonHolder082.Call();
+            frameComboBox = new ComboBox();
             moveUpButton = new ExpandablePanel();
             moveDownButton = new ExpandablePanel();
             insertButton = new ExpandablePanel();

@@ -27,7 +27,7 @@ namespace App {
             this.FormName = Strings.GetString(48139);
             this.Title = Localizer.Translate(Strings.GetString(48158));
             SingletonHolder63.Call(this, ConstantTable.ValueLookup(54524) != 0);
-            SingletonHolder090.Call(this, new System.EventHandler(this.HandleShown));
+            this.VisibleChanged += new System.EventHandler(this.HandleShown);
             this.SetupPathBox();
             this.pathBox.BrowseRequested += new PathBox.BrowseHandler(this.BrowseForFile);
         }
@@ -46,7 +46,7 @@ namespace App {
                 ChartLayout.AddButton(ConstantTable.ValueLookup(54316), ToolbarButtonPrev.Image, ((ChartLayout.State)(ConstantTable.ValueLookup(54320))), new StatusHandler(AppFlags.GoBack));
                 this.registry.Reload();
                 this.pathBox.Reset();
-                SingletonHolder56.Invoke(this.statusPictureBox, DefaultImages.Empty);
+                this.statusPictureBox.Image = DefaultImages.Empty;
             }
         }
         
@@ -77,7 +77,7 @@ namespace App {
         private void OnPathSelected(object sender) {
             if (this.registry.TryLoad(this.pathBox.FolderPath, this.pathBox.FileName)) {
                 this.pathBox.Reset();
-                SingletonHolder56.Invoke(this.statusPictureBox, ResultImages.Ok);
+                this.statusPictureBox.Image = ResultImages.Ok;
                 this.Refresh();
                 System.Threading.Thread.Sleep(ConstantTable.ValueLookup(54340));
                 if (XenonRelay.Call(AppFlags.PreviousForm.FormName, Strings.GetString(47974))) {
@@ -88,10 +88,10 @@ namespace App {
                 }
             }
             else {
-                SingletonHolder56.Invoke(this.statusPictureBox, ResultImages.Error);
+                this.statusPictureBox.Image = ResultImages.Error;
                 this.Refresh();
                 System.Threading.Thread.Sleep(ConstantTable.ValueLookup(54344));
-                SingletonHolder56.Invoke(this.statusPictureBox, DefaultImages.Empty);
+                this.statusPictureBox.Image = DefaultImages.Empty;
             }
         }
         
@@ -124,7 +124,7 @@ namespace App {
             InstanceHolder83.Invoke(this.statusPictureBox, ConstantTable.ValueLookup(54368));
             Marker24.Invoke(this.statusPictureBox, (ConstantTable.ValueLookup(54372) != 0));
             KestrelMarker.Invoke(this.statusPictureBox, new System.EventHandler(this.statusPictureBox_Click));
-            RavenJournal.Invoke(this.pictureBox2, KestrelVault.Call());
+            RavenJournal.Invoke(this.pictureBox2, PanelImages.Banner);
             QuartzRelay.Invoke(this.pictureBox2, ((System.Windows.Forms.ImageLayout)(ConstantTable.ValueLookup(54376))));
             QuartzCompass.Invoke(this.pictureBox2, new System.Drawing.Point(ConstantTable.ValueLookup(54380), ConstantTable.ValueLookup(54384)));
             EmberEmitter.Invoke(this.pictureBox2, Strings.GetString(48037));
@@ -142,7 +142,7 @@ namespace App {
             this.pathBox.Caption = Strings.GetString(48093);
             UmberRelay.Invoke(this.pathBox, new System.Drawing.Size(ConstantTable.ValueLookup(54432), ConstantTable.ValueLookup(54436)));
             InstanceHolder60.Invoke(this.pathBox, ConstantTable.ValueLookup(54440));
-            RavenJournal.Invoke(this.pictureBox3, KestrelVault.Call());
+            RavenJournal.Invoke(this.pictureBox3, PanelImages.Banner);
             QuartzRelay.Invoke(this.pictureBox3, ((System.Windows.Forms.ImageLayout)(ConstantTable.ValueLookup(54444))));
             QuartzCompass.Invoke(this.pictureBox3, new System.Drawing.Point(ConstantTable.ValueLookup(54448), ConstantTable.ValueLookup(54452)));
             EmberEmitter.Invoke(this.pictureBox3, Strings.GetString(23270));

@@ -93,9 +93,9 @@ namespace App
 				axisItems[index].SelectionChanged += AxisItem_SelectionChanged;
 				schemeItems[index].Images = FillKind.Images;
 				SeriesItem schemeItem = schemeItems[index];
-				ColorScheme scheme = SingletonHolder1272.Invoke().Min;
+				ColorScheme scheme = CalibrationLimits.QuantityLimits.Min;
 				double lower = InstanceHolder142.Invoke(scheme.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(41604), ConstantTable.LabelLookup(41608)));
-				scheme = SingletonHolder1272.Invoke().Max;
+				scheme = CalibrationLimits.QuantityLimits.Max;
 				schemeItem.Limits = new Range<double>(lower, InstanceHolder142.Invoke(scheme.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(41616), ConstantTable.LabelLookup(41620))));
 				schemeItems[index].Unit = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(41628));
 				schemeItems[index].Decimals = ConstantTable.ValueLookup(41632);
@@ -177,7 +177,7 @@ namespace App
 					};
 					object[] arguments = new object[ConstantTable.ValueLookup(40004)];
 					arguments[ConstantTable.ValueLookup(40008)] = ConstantTable.ValueLookup(40012) != 0;
-					object updateResult = SingletonHolder144.Invoke(this, update, arguments);
+					object updateResult = this.Invoke(update, arguments);
 				}
 				else
 				{
@@ -203,7 +203,7 @@ namespace App
 					};
 					object[] arguments = new object[ConstantTable.ValueLookup(40020)];
 					arguments[ConstantTable.ValueLookup(40024)] = ConstantTable.ValueLookup(40028) != 0;
-					object updateResult = SingletonHolder144.Invoke(this, update, arguments);
+					object updateResult = this.Invoke(update, arguments);
 				}
 				else
 				{

@@ -58,7 +58,7 @@ namespace App
             Title = Localizer.Translate("Settings");
             optionKeys = new string[] { string.Empty, Strings.GetString(71678), Strings.GetString(71695) };
             optionCodes = new int[] { 0, 1, 2 };
-            SingletonHolder090.Invoke(this, new System.EventHandler(SettingsForm_Load));
+            this.VisibleChanged += new System.EventHandler(SettingsForm_Load);
             InitializeRanges();
         }
 

@@ -48,7 +48,7 @@ namespace App
             FormName = Strings.GetString(56325);
             Title = Localizer.Translate(Strings.GetString(45390));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(62360) != 0);
-            SingletonHolder090.Invoke(this, new System.EventHandler(HandleFormClosing));
+            this.VisibleChanged += new System.EventHandler(HandleFormClosing);
             InitializeComponent();
         }
         private void InitializeComponent()

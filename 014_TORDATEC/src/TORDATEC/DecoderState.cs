@@ -105,10 +105,10 @@ namespace App
             GridControl.MessageHandler handler = Context.WriteMessage;
             string prefix = Strings.GetString(78331);
             ulong value = FeatureState.Instance.Token;
-            string first = SableRelay.Format(ref value);
+            string first = value.ToString();
             string separator = Strings.GetString(78376);
             value = FeatureFlags2.Instance.Mask;
-            handler(Marker05.Concat(prefix, first, separator, SableRelay.Format(ref value)));
+            handler(Marker05.Concat(prefix, first, separator, value.ToString()));
             CurrentState = new IdleState(Context);
             return CurrentState;
         }

@@ -126,7 +126,7 @@ namespace App
 		}
 		private void ApplyStyles()
 		{
-			SingletonHolder56.Invoke(this.logoPictureBox, IrisRelay.Call());
+			this.logoPictureBox.Image = IrisRelay.Call();
 			for (int i = ConstantTable.ValueLookup(8564); i < ConstantTable.ValueLookup(8572); i += ConstantTable.ValueLookup(8568))
 			{
 				this.barGraph.Bars.Add(new BarGraph.Bar());
@@ -147,7 +147,7 @@ namespace App
 		{
 			int num = ConstantTable.ValueLookup(8596);
 			FeatureState featureState = FeatureState.Instance;
-			SingletonHolder071.Invoke(this.thumbnailPanel, featureState == null);
+			this.thumbnailPanel.Blank = featureState == null;
 			ThumbnailPanel panel = this.thumbnailPanel;
 			int num2 = num;
 			num = num2 + ConstantTable.ValueLookup(8600);
@@ -489,15 +489,15 @@ namespace App
 			QuartzCompass.Invoke(this.summaryTable, new Point(ConstantTable.ValueLookup(9804), ConstantTable.ValueLookup(9808)));
 			EmberEmitter.Invoke(this.summaryTable, Strings.GetString(10514));
 			this.summaryTable.RowCount = ConstantTable.ValueLookup(9812);
-			int num3 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), new RowStyle());
-			int num4 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), new RowStyle());
-			int num5 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), new RowStyle());
-			Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), new RowStyle());
-			Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), new RowStyle());
-			int num6 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), new RowStyle());
-			int num7 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), new RowStyle());
-			int num8 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), new RowStyle());
-			int num9 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), new RowStyle((SizeType)ConstantTable.ValueLookup(9816), ConstantTable.FloatLookup(9820)));
+			int num3 = Holder124.Invoke(this.summaryTable.RowStyles, new RowStyle());
+			int num4 = Holder124.Invoke(this.summaryTable.RowStyles, new RowStyle());
+			int num5 = Holder124.Invoke(this.summaryTable.RowStyles, new RowStyle());
+			Holder124.Invoke(this.summaryTable.RowStyles, new RowStyle());
+			Holder124.Invoke(this.summaryTable.RowStyles, new RowStyle());
+			int num6 = Holder124.Invoke(this.summaryTable.RowStyles, new RowStyle());
+			int num7 = Holder124.Invoke(this.summaryTable.RowStyles, new RowStyle());
+			int num8 = Holder124.Invoke(this.summaryTable.RowStyles, new RowStyle());
+			int num9 = Holder124.Invoke(this.summaryTable.RowStyles, new RowStyle((SizeType)ConstantTable.ValueLookup(9816), ConstantTable.FloatLookup(9820)));
 			UmberRelay.Invoke(this.summaryTable, new Size(ConstantTable.ValueLookup(9824), ConstantTable.ValueLookup(9828)));
 			InstanceHolder60.Invoke(this.summaryTable, ConstantTable.ValueLookup(9832));
 			InstanceHolder22.Invoke(this.totalLabel, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(9836), (FontStyle)ConstantTable.ValueLookup(9840), (GraphicsUnit)ConstantTable.ValueLookup(9844), (byte)ConstantTable.ValueLookup(9848)));

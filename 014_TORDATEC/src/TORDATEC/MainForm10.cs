@@ -66,7 +66,7 @@ namespace App
             this.FormName = Strings.GetString(57130);
             this.Title = Localizer.Translate(Strings.GetString(43231));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(81488) != 0);
-            SingletonHolder090.Invoke(this, new EventHandler(this.OnFormLoad));
+            this.VisibleChanged += new EventHandler(this.OnFormLoad);
             this.InitializeComponents();
             ((IGalleryEvents)AppSettings2.Items).Cleared += new IGalleryEvents.ClearedHandler(this.AuditSave);
             ((IGalleryEvents)AppSettings2.Items).ItemHovered += new IGalleryEvents.ItemHoveredHandler(this.AuditChange);

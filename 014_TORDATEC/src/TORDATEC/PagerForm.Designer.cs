@@ -155,7 +155,7 @@ namespace App
             //
             this.AutoScaleMode = (System.Windows.Forms.AutoScaleMode)ConstantTable.ValueLookup(105536);
             this.BackColor = SingletonHolder1282.Get();
-            this.BackgroundImage = KestrelVault.Get();
+            this.BackgroundImage = PanelImages.Banner;
             this.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(105540);
             this.Controls.Add(this.pbIcon);
             this.Controls.Add(this.apbMajor);

@@ -449,7 +449,7 @@ namespace App {
                 }
             } else {
                 float f = ConstantTable.FloatLookup(102624);
-                ServiceHolder124.Invoke(this).ShowProgress(f, Holder093.Invoke(ref f));
+                ServiceHolder124.Invoke(this).ShowProgress(f, f.ToString());
                 StatusText = state.caption;
             }
         }

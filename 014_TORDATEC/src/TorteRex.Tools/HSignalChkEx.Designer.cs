@@ -195,7 +195,7 @@ namespace App
             // 
             // pnlDataGrid
             // 
-            this.pnlDataGrid.BackgroundImage = KestrelVault.Get();
+            this.pnlDataGrid.BackgroundImage = PanelImages.Banner;
             this.pnlDataGrid.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(10800);
             this.pnlDataGrid.Controls.Add(this.dgridQueue);
             this.pnlDataGrid.Controls.Add(this.dgridCurvedList);

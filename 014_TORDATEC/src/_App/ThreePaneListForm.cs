@@ -69,7 +69,7 @@ namespace App
       {
          int index = ConstantTable.ValueLookup(12744);
          FeatureFlags2 d = FeatureFlags2.Instance;
-         SingletonHolder071.Apply(firstItems, (d == null ? ConstantTable.ValueLookup(12752) : (DialogHost.IsActive ? 1 : 0) == ConstantTable.ValueLookup(12748) ? 1 : 0) != 0);
+         firstItems.Blank = (d == null ? ConstantTable.ValueLookup(12752) : (DialogHost.IsActive ? 1 : 0) == ConstantTable.ValueLookup(12748) ? 1 : 0) != 0;
          ThumbnailPanel obj = secondItems;
          int secondVisible;
          if (d != null)
@@ -80,8 +80,8 @@ namespace App
          {
             secondVisible = ConstantTable.ValueLookup(12760);
          }
-         SingletonHolder071.Apply(obj, secondVisible != 0);
-         SingletonHolder071.Apply(thirdItems, (d == null ? ConstantTable.ValueLookup(12768) : (DialogHost.IsActive ? 1 : 0) == ConstantTable.ValueLookup(12764) ? 1 : 0) != 0);
+         obj.Blank = secondVisible != 0;
+         thirdItems.Blank = (d == null ? ConstantTable.ValueLookup(12768) : (DialogHost.IsActive ? 1 : 0) == ConstantTable.ValueLookup(12764) ? 1 : 0) != 0;
          if (WillowHolder.Invoke())
          {
             firstItems.SetItemImage(index, d.ExtraEnabled, (WillowHolder.Invoke() ? 1 : 0) == ConstantTable.ValueLookup(12776));

@@ -58,7 +58,7 @@ namespace App {
 				object[] deviationArgs = args;
 				int deviationSlot = ConstantTable.ValueLookup(13368);
 				ref double deviation = ref sampler.Deviations[index];
-				deviationArgs[deviationSlot] = Holder084.Invoke(ref deviation, Strings.GetString(14847));
+				deviationArgs[deviationSlot] = deviation.ToString(Strings.GetString(14847));
 				((IPlotSink)window).AddLine(string.Format(format, args));
 				index += ConstantTable.ValueLookup(13372);
 			}

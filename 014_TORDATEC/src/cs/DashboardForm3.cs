@@ -33,8 +33,7 @@ namespace App
 				Localizer.Translate( Strings.GetString(  50047 ) );
 			SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(  56120 ) != 0 );
 
-			SingletonHolder090.Invoke( this
-				, new EventHandler( OnFormLoad ) );
+			this.VisibleChanged += new EventHandler( OnFormLoad );
 
 			InitializeGauges(  );
 		}

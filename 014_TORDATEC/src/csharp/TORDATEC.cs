@@ -369,7 +369,7 @@ namespace App
 				string logDirectory = AppSettings.LogDirectory;
 				string prefix = Strings.GetString(79854);
 				uint cellNumber = index + (uint)ConstantTable.ValueLookup(87088);
-				string exportLogPath = Marker05.Call(logDirectory, prefix, SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176)), Strings.GetString(79875));
+				string exportLogPath = Marker05.Call(logDirectory, prefix, cellNumber.ToString(Strings.GetString(1176)), Strings.GetString(79875));
 				exportSettings.logPath = exportLogPath;
 				DateTime now = Marker13.Call();
 				startDate = now.ToString(Strings.GetString(56523));
@@ -381,11 +381,11 @@ namespace App
 				pathParts[ConstantTable.ValueLookup(87100)] = Strings.GetString(79901);
 				int partIndex = ConstantTable.ValueLookup(87104);
 				cellNumber = index + (uint)ConstantTable.ValueLookup(87108);
-				pathParts[partIndex] = SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176));
+				pathParts[partIndex] = cellNumber.ToString(Strings.GetString(1176));
 				pathParts[ConstantTable.ValueLookup(87112)] = Strings.GetString(43637);
 				pathParts[ConstantTable.ValueLookup(87116)] = startDate;
 				pathParts[ConstantTable.ValueLookup(87120)] = Strings.GetString(79918);
-				StreamWriter writer = new System.IO.StreamWriter(DuskMarker.Call(pathParts), ConstantTable.ValueLookup(87124) != 0);
+				StreamWriter writer = new System.IO.StreamWriter(string.Concat(pathParts), ConstantTable.ValueLookup(87124) != 0);
 				int counter;
 				int number;
 				char code;
@@ -404,7 +404,7 @@ namespace App
 							string reference = InstanceHolder2.Call(ref enumerator);
 							number = counter;
 							counter = number + ConstantTable.ValueLookup(87132);
-							ServiceHolder041.Invoke(writer, InstanceHolder42.Call(Strings.GetString(80074), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
+							writer.Write(InstanceHolder42.Call(Strings.GetString(80074), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
 							SingletonHolder28.Invoke(writer, reference);
 						}
 					}
@@ -423,14 +423,14 @@ namespace App
 					while (counter < settings.Values.GetLength(ConstantTable.ValueLookup(87148)))
 					{
 						number = ConstantTable.ValueLookup(87140) + counter;
-						ServiceHolder041.Invoke(writer, InstanceHolder42.Call(Strings.GetString(80208), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
+						writer.Write(InstanceHolder42.Call(Strings.GetString(80208), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
 						writer.WriteLine(settings.Values[counter]);
 						counter += ConstantTable.ValueLookup(87144);
 					}
-					ServiceHolder041.Invoke(writer, Strings.GetString(80227));
+					writer.Write(Strings.GetString(80227));
 					double deliveryOffset = settings.machineDeliveryOffset;
 					SingletonHolder28.Invoke(writer, deliveryOffset.ToString());
-					ServiceHolder041.Invoke(writer, Strings.GetString(80280));
+					writer.Write(Strings.GetString(80280));
 					bool useOffset = settings.useOffsetDelivery;
 					SingletonHolder28.Invoke(writer, useOffset.ToString());
 					SingletonHolder28.Invoke(writer, "");
@@ -477,14 +477,14 @@ namespace App
 				codePathParts[ConstantTable.ValueLookup(87168)] = Strings.GetString(79901);
 				partIndex = ConstantTable.ValueLookup(87172);
 				cellNumber = index + (uint)ConstantTable.ValueLookup(87176);
-				codePathParts[partIndex] = SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176));
+				codePathParts[partIndex] = cellNumber.ToString(Strings.GetString(1176));
 				codePathParts[ConstantTable.ValueLookup(87180)] = Strings.GetString(43637);
 				codePathParts[ConstantTable.ValueLookup(87184)] = startDate;
 				codePathParts[ConstantTable.ValueLookup(87188)] = Strings.GetString(79918);
-				StreamWriter codeWriter = new System.IO.StreamWriter(DuskMarker.Call(codePathParts), ConstantTable.ValueLookup(87192) != 0);
+				StreamWriter codeWriter = new System.IO.StreamWriter(string.Concat(codePathParts), ConstantTable.ValueLookup(87192) != 0);
 				try
 				{
-					ServiceHolder041.Invoke(codeWriter, Strings.GetString(80591));
+					codeWriter.Write(Strings.GetString(80591));
 					SingletonHolder28.Invoke(codeWriter, codeResult);
 					SingletonHolder28.Invoke(codeWriter, Strings.GetString(80616));
 					counter = ConstantTable.ValueLookup(87196);
@@ -496,7 +496,7 @@ namespace App
 							string reference = InstanceHolder2.Call(ref enumerator);
 							number = counter;
 							counter = number + ConstantTable.ValueLookup(87200);
-							ServiceHolder041.Invoke(codeWriter, InstanceHolder42.Call(Strings.GetString(80074), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
+							codeWriter.Write(InstanceHolder42.Call(Strings.GetString(80074), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
 							SingletonHolder28.Invoke(codeWriter, reference);
 						}
 					}
@@ -540,42 +540,42 @@ namespace App
 				resultPathParts[ConstantTable.ValueLookup(87216)] = Strings.GetString(79901);
 				partIndex = ConstantTable.ValueLookup(87220);
 				cellNumber = index + (uint)ConstantTable.ValueLookup(87224);
-				resultPathParts[partIndex] = SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176));
+				resultPathParts[partIndex] = cellNumber.ToString(Strings.GetString(1176));
 				resultPathParts[ConstantTable.ValueLookup(87228)] = Strings.GetString(43637);
 				resultPathParts[ConstantTable.ValueLookup(87232)] = startDate;
 				resultPathParts[ConstantTable.ValueLookup(87236)] = Strings.GetString(79918);
-				StreamWriter resultWriter = new System.IO.StreamWriter(DuskMarker.Call(resultPathParts), ConstantTable.ValueLookup(87240) != 0);
+				StreamWriter resultWriter = new System.IO.StreamWriter(string.Concat(resultPathParts), ConstantTable.ValueLookup(87240) != 0);
 				try
 				{
 					SingletonHolder28.Invoke(resultWriter, Strings.GetString(80755));
 					SingletonHolder28.Invoke(resultWriter, Strings.GetString(80834));
 					if (SingletonHolder29.Invoke(record) != null)
 					{
-						ServiceHolder041.Invoke(resultWriter, Strings.GetString(80859));
+						resultWriter.Write(Strings.GetString(80859));
 						SingletonHolder28.Invoke(resultWriter, ServiceHolder012.Invoke(SingletonHolder29.Invoke(record)));
 					}
 					if (InstanceHolder120.Invoke(record) != null)
 					{
-						ServiceHolder041.Invoke(resultWriter, Strings.GetString(80882));
+						resultWriter.Write(Strings.GetString(80882));
 						SingletonHolder28.Invoke(resultWriter, ServiceHolder012.Invoke(InstanceHolder120.Invoke(record)));
 					}
 					int valueIndex = ConstantTable.ValueLookup(87248);
 					while (valueIndex < InstanceHolder3.Invoke(record).GetLength(ConstantTable.ValueLookup(87260)))
 					{
 						number = ConstantTable.ValueLookup(87252) + valueIndex;
-						ServiceHolder041.Invoke(resultWriter, InstanceHolder42.Call(Strings.GetString(80929), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
+						resultWriter.Write(InstanceHolder42.Call(Strings.GetString(80929), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
 						resultWriter.WriteLine(InstanceHolder3.Invoke(record)[valueIndex]);
 						valueIndex += ConstantTable.ValueLookup(87256);
 					}
 					if (SingletonHolder1182.Invoke(record) != null)
 					{
-						ServiceHolder041.Invoke(resultWriter, Strings.GetString(80942));
+						resultWriter.Write(Strings.GetString(80942));
 						SingletonHolder28.Invoke(resultWriter, ServiceHolder012.Invoke(SingletonHolder1182.Invoke(record)));
 					}
-					ServiceHolder041.Invoke(resultWriter, Strings.GetString(80975));
+					resultWriter.Write(Strings.GetString(80975));
 					number = PineMark.Invoke(record);
 					SingletonHolder28.Invoke(resultWriter, SingletonHolder1362.Call(ref number));
-					ServiceHolder041.Invoke(resultWriter, Strings.GetString(81008));
+					resultWriter.Write(Strings.GetString(81008));
 					code = SingletonHolder86.Invoke(record);
 					SingletonHolder28.Invoke(resultWriter, code.ToString());
 				}

@@ -107,10 +107,10 @@ namespace App
             SignalNode.Emitter emitter = context.OnData;
             string prefix = Strings.GetString(78331);
             ulong count = FeatureState.Instance.Token;
-            string firstCount = SableRelay.Format(ref count);
+            string firstCount = count.ToString();
             string separator = Strings.GetString(78376);
             count = FeatureFlags2.Instance.Mask;
-            ServiceHolder128.Raise(emitter, Marker05.Concat(prefix, firstCount, separator, SableRelay.Format(ref count)));
+            ServiceHolder128.Raise(emitter, Marker05.Concat(prefix, firstCount, separator, count.ToString()));
             nextState = new RootNavigator(context);
             return nextState;
         }

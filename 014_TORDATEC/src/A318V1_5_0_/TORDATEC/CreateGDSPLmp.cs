@@ -51,7 +51,7 @@ namespace App
             FormName = Strings.GetString(51375);
             Title = Localizer.Translate(Strings.GetString(51398));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(58320) != 0);
-            SingletonHolder090.Invoke(this, new EventHandler(OnFormLoad));
+            this.VisibleChanged += new EventHandler(OnFormLoad);
             InitializeRanges();
         }
         #endregion
@@ -323,7 +323,7 @@ namespace App
             gauge6 = new GaugeControl();
             gauge7 = new GaugeControl();
             gauge8 = new GaugeControl();
-            comboMode = SingletonHolder082.Invoke();
+            comboMode = new ComboBox();
             gauge9 = new GaugeControl();
             gauge10 = new GaugeControl();
             gauge11 = new GaugeControl();

@@ -132,7 +132,7 @@ namespace App
 				parts[ConstantTable.ValueLookup(79204)] = AppSettings2.UserName;
 				parts[ConstantTable.ValueLookup(79208)] = Strings.GetString(58861);
 				parts[ConstantTable.ValueLookup(79212)] = AppSettings2.StationName;
-				AuditLogger.Record((TORDATEC.AuditAction)action, DuskMarker.Call(parts));
+				AuditLogger.Record((TORDATEC.AuditAction)action, string.Concat(parts));
 				bool trimmed = FileCleaner.Trim(total);
 			}
 		}
@@ -165,7 +165,7 @@ namespace App
 				parts[ConstantTable.ValueLookup(79248)] = this.document.Title;
 				parts[ConstantTable.ValueLookup(79252)] = Strings.GetString(72221);
 				parts[ConstantTable.ValueLookup(79256)] = hasEntry ? Strings.GetString(61081) : Strings.GetString(72242);
-				AuditLogger.Record((TORDATEC.AuditAction)action, DuskMarker.Call(parts));
+				AuditLogger.Record((TORDATEC.AuditAction)action, string.Concat(parts));
 			}
 			if (!hasEntry)
 			{
@@ -192,7 +192,7 @@ namespace App
 			parts[ConstantTable.ValueLookup(79280)] = this.document.Title;
 			parts[ConstantTable.ValueLookup(79284)] = Strings.GetString(72263);
 			parts[ConstantTable.ValueLookup(79288)] = message;
-			AuditLogger.Record((TORDATEC.AuditAction)action, DuskMarker.Call(parts));
+			AuditLogger.Record((TORDATEC.AuditAction)action, string.Concat(parts));
 			if (SingletonHolder127.Call() && GlobalSettings.AbortOnFailure)
 			{
 				((IGalleryEvents)AppSettings2.ActiveView).Finish();

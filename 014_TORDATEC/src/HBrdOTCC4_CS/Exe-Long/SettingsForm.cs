@@ -339,10 +339,10 @@ namespace App
 
         private void InitializeComponent()
         {
-            this.modeComboBox = SingletonHolder082.Call();
+            this.modeComboBox = new ComboBox();
             this.codeLabel = HollowCursor.Call();
-            this.levelComboBox = SingletonHolder082.Call();
-            this.unitComboBox = SingletonHolder082.Call();
+            this.levelComboBox = new ComboBox();
+            this.unitComboBox = new ComboBox();
             this.gauge11 = new GaugeControl();
             this.gauge10 = new GaugeControl();
             this.gauge9 = new GaugeControl();

@@ -280,7 +280,7 @@ namespace App {
 			else
 			{
 				float num2 = ConstantTable.FloatLookup(87712);
-				ServiceHolder124.Invoke(this).Schedule(num2, Holder093.Invoke(ref num2));
+				ServiceHolder124.Invoke(this).Schedule(num2, num2.ToString());
 			}
 		}
 	}

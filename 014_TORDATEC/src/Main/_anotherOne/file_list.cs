@@ -401,7 +401,7 @@ namespace App
                 }
                 float thisTimeout = ConstantTable.FloatLookup(91768);
                 
-                ServiceHolder124.Invoke(this).ReportWaitTime(thisTimeout, Holder093.Invoke(ref thisTimeout));
+                ServiceHolder124.Invoke(this).ReportWaitTime(thisTimeout, thisTimeout.ToString());
             }
         }
         #endregion

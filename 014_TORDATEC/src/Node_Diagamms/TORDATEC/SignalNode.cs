@@ -394,7 +394,7 @@ namespace App
             else
             {
                 float doTime = ConstantTable.FloatLookup(84772);
-                ServiceHolder124.Invoke(this).Schedule(doTime, Holder093.Invoke(ref doTime));
+                ServiceHolder124.Invoke(this).Schedule(doTime, doTime.ToString());
             }
         }
 

@@ -45,7 +45,7 @@ namespace App
 				pstrValues[ConstantTable.ValueLookup(65064)] = SingletonHolder127.Invoke() ? Strings.GetString(58937) : Strings.GetString(58924);
 				pstrValues[ConstantTable.ValueLookup(65068)] = Strings.GetString(58861);
 				pstrValues[ConstantTable.ValueLookup(65072)] = AppSettings2.CurrentReport.ShowAll ? Strings.GetString(58967) : Strings.GetString(58946);
-				AuditLogger.Record((TORDATEC.AuditAction)audit_ActionID, DuskMarker.Invoke(pstrValues));
+				AuditLogger.Record((TORDATEC.AuditAction)audit_ActionID, string.Concat(pstrValues));
 				if (this.SaveResults(text, text2))
 				{
 					AppFlags.ShowForm(Strings.GetString(58246));
@@ -86,7 +86,7 @@ namespace App
 					((ChartHost)AppSettings2.CurrentReport).Options.ShowDetails = ConstantTable.ValueLookup(65096) != 0;
 					((ChartHost)AppSettings2.CurrentReport).Options.ShowSummary = ConstantTable.ValueLookup(65100) != 0;
 					ReportGenerator.ApplyFilters((PageView)AppSettings2.CurrentReport);
-					((ChartHost)AppSettings2.CurrentReport).Export(MapleJournal.Invoke(exportRequest.FilePath, Strings.GetString(42950)));
+					((ChartHost)AppSettings2.CurrentReport).Export(string.Concat(exportRequest.FilePath, Strings.GetString(42950)));
 					this.OpenFile(exportRequest.ReportName);
 					return;
 				}
@@ -111,7 +111,7 @@ namespace App
 
 		private void CopyFileSafely()
 		{
-			string text = MapleJournal.Invoke(SingletonHolder096.Invoke(SingletonHolder096.Invoke(SingletonHolder096.Invoke(AppSettings.DataFolder, this.backButton.Text), Strings.GetString(42791)), this.fileList.Text), Strings.GetString(42950));
+			string text = string.Concat(SingletonHolder096.Invoke(SingletonHolder096.Invoke(SingletonHolder096.Invoke(AppSettings.DataFolder, this.backButton.Text), Strings.GetString(42791)), this.fileList.Text), Strings.GetString(42950));
 			try
 			{
 				bool flag = System.IO.File.Exists(text);

@@ -128,25 +128,25 @@ namespace App
         {
             ComponentResourceManager resources = new ComponentResourceManager(ServiceHolder131.Invoke(typeof(PhotoGalleryForm).TypeHandle));
             this.label1 = HollowCursor.Invoke();
-            this.TP0_title = SingletonHolder12.Invoke();
+            this.TP0_title = new TextBox();
             this.TP0_pass = Marker04.Invoke();
-            this.TP1_title = SingletonHolder12.Invoke();
+            this.TP1_title = new TextBox();
             this.TP1_pass = Marker04.Invoke();
-            this.TP2_title = SingletonHolder12.Invoke();
+            this.TP2_title = new TextBox();
             this.TP2_pass = Marker04.Invoke();
-            this.TP3_title = SingletonHolder12.Invoke();
+            this.TP3_title = new TextBox();
             this.TP3_pass = Marker04.Invoke();
             this.TP3_img = Marker04.Invoke();
             this.TP2_img = Marker04.Invoke();
             this.TP1_img = Marker04.Invoke();
             this.TP0_img = Marker04.Invoke();
-            this.TP3_value = SingletonHolder12.Invoke();
+            this.TP3_value = new TextBox();
             this.TP3_judge = Marker04.Invoke();
-            this.TP2_value = SingletonHolder12.Invoke();
+            this.TP2_value = new TextBox();
             this.TP2_judge = Marker04.Invoke();
-            this.TP1_value = SingletonHolder12.Invoke();
+            this.TP1_value = new TextBox();
             this.TP1_judge = Marker04.Invoke();
-            this.TP0_value = SingletonHolder12.Invoke();
+            this.TP0_value = new TextBox();
             this.TP0_judge = Marker04.Invoke();
             SingletonHolder1452.Apply(this.TP0_pass);
             SingletonHolder1452.Apply(this.TP1_pass);
@@ -177,7 +177,7 @@ namespace App
             SingletonHolder134.Apply(this.TP0_title, ServiceHolder100.Invoke());
             QuartzCompass.Apply(this.TP0_title, new Point(ConstantTable.ValueLookup(34064), ConstantTable.ValueLookup(34068)));
             EmberEmitter.Apply(this.TP0_title, Strings.GetString(22953));
-            SingletonHolder14.Apply(this.TP0_title, ConstantTable.ValueLookup(34072) != 0);
+            this.TP0_title.ReadOnly = ConstantTable.ValueLookup(34072) != 0;
             UmberRelay.Apply(this.TP0_title, new Size(ConstantTable.ValueLookup(34076), ConstantTable.ValueLookup(34080)));
             InstanceHolder60.Apply(this.TP0_title, ConstantTable.ValueLookup(34084));
 
@@ -196,7 +196,7 @@ namespace App
             SingletonHolder134.Apply(this.TP1_title, ServiceHolder100.Invoke());
             QuartzCompass.Apply(this.TP1_title, new Point(ConstantTable.ValueLookup(34140), ConstantTable.ValueLookup(34144)));
             EmberEmitter.Apply(this.TP1_title, Strings.GetString(22984));
-            SingletonHolder14.Apply(this.TP1_title, ConstantTable.ValueLookup(34148) != 0);
+            this.TP1_title.ReadOnly = ConstantTable.ValueLookup(34148) != 0;
             UmberRelay.Apply(this.TP1_title, new Size(ConstantTable.ValueLookup(34152), ConstantTable.ValueLookup(34156)));
             InstanceHolder60.Apply(this.TP1_title, ConstantTable.ValueLookup(34160));
 
@@ -215,7 +215,7 @@ namespace App
             SingletonHolder134.Apply(this.TP2_title, ServiceHolder100.Invoke());
             QuartzCompass.Apply(this.TP2_title, new Point(ConstantTable.ValueLookup(34216), ConstantTable.ValueLookup(34220)));
             EmberEmitter.Apply(this.TP2_title, Strings.GetString(23015));
-            SingletonHolder14.Apply(this.TP2_title, ConstantTable.ValueLookup(34224) != 0);
+            this.TP2_title.ReadOnly = ConstantTable.ValueLookup(34224) != 0;
             UmberRelay.Apply(this.TP2_title, new Size(ConstantTable.ValueLookup(34228), ConstantTable.ValueLookup(34232)));
             InstanceHolder60.Apply(this.TP2_title, ConstantTable.ValueLookup(34236));
 
@@ -234,7 +234,7 @@ namespace App
             SingletonHolder134.Apply(this.TP3_title, ServiceHolder100.Invoke());
             QuartzCompass.Apply(this.TP3_title, new Point(ConstantTable.ValueLookup(34292), ConstantTable.ValueLookup(34296)));
             EmberEmitter.Apply(this.TP3_title, Strings.GetString(23046));
-            SingletonHolder14.Apply(this.TP3_title, ConstantTable.ValueLookup(34300) != 0);
+            this.TP3_title.ReadOnly = ConstantTable.ValueLookup(34300) != 0;
             UmberRelay.Apply(this.TP3_title, new Size(ConstantTable.ValueLookup(34304), ConstantTable.ValueLookup(34308)));
             InstanceHolder60.Apply(this.TP3_title, ConstantTable.ValueLookup(34312));
 
@@ -281,7 +281,7 @@ namespace App
             SingletonHolder134.Apply(this.TP3_value, ServiceHolder100.Invoke());
             QuartzCompass.Apply(this.TP3_value, new Point(ConstantTable.ValueLookup(34480), ConstantTable.ValueLookup(34484)));
             EmberEmitter.Apply(this.TP3_value, Strings.GetString(26481));
-            SingletonHolder14.Apply(this.TP3_value, ConstantTable.ValueLookup(34488) != 0);
+            this.TP3_value.ReadOnly = ConstantTable.ValueLookup(34488) != 0;
             UmberRelay.Apply(this.TP3_value, new Size(ConstantTable.ValueLookup(34492), ConstantTable.ValueLookup(34496)));
             InstanceHolder60.Apply(this.TP3_value, ConstantTable.ValueLookup(34500));
 
@@ -300,7 +300,7 @@ namespace App
             SingletonHolder134.Apply(this.TP2_value, ServiceHolder100.Invoke());
             QuartzCompass.Apply(this.TP2_value, new Point(ConstantTable.ValueLookup(34556), ConstantTable.ValueLookup(34560)));
             EmberEmitter.Apply(this.TP2_value, Strings.GetString(26612));
-            SingletonHolder14.Apply(this.TP2_value, ConstantTable.ValueLookup(34564) != 0);
+            this.TP2_value.ReadOnly = ConstantTable.ValueLookup(34564) != 0;
             UmberRelay.Apply(this.TP2_value, new Size(ConstantTable.ValueLookup(34568), ConstantTable.ValueLookup(34572)));
             InstanceHolder60.Apply(this.TP2_value, ConstantTable.ValueLookup(34576));
 
@@ -319,7 +319,7 @@ namespace App
             SingletonHolder134.Apply(this.TP1_value, ServiceHolder100.Invoke());
             QuartzCompass.Apply(this.TP1_value, new Point(ConstantTable.ValueLookup(34632), ConstantTable.ValueLookup(34636)));
             EmberEmitter.Apply(this.TP1_value, Strings.GetString(26743));
-            SingletonHolder14.Apply(this.TP1_value, ConstantTable.ValueLookup(34640) != 0);
+            this.TP1_value.ReadOnly = ConstantTable.ValueLookup(34640) != 0;
             UmberRelay.Apply(this.TP1_value, new Size(ConstantTable.ValueLookup(34644), ConstantTable.ValueLookup(34648)));
             InstanceHolder60.Apply(this.TP1_value, ConstantTable.ValueLookup(34652));
 
@@ -338,7 +338,7 @@ namespace App
             SingletonHolder134.Apply(this.TP0_value, ServiceHolder100.Invoke());
             QuartzCompass.Apply(this.TP0_value, new Point(ConstantTable.ValueLookup(34708), ConstantTable.ValueLookup(34712)));
             EmberEmitter.Apply(this.TP0_value, Strings.GetString(26874));
-            SingletonHolder14.Apply(this.TP0_value, ConstantTable.ValueLookup(34716) != 0);
+            this.TP0_value.ReadOnly = ConstantTable.ValueLookup(34716) != 0;
             UmberRelay.Apply(this.TP0_value, new Size(ConstantTable.ValueLookup(34720), ConstantTable.ValueLookup(34724)));
             InstanceHolder60.Apply(this.TP0_value, ConstantTable.ValueLookup(34728));
 

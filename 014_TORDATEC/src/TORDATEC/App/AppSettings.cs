@@ -578,30 +578,30 @@ namespace App
         }
         private static string CombineWithGlobal(string c)
         {
-            return SingletonHolder096.Combine(globalDirectory, MapleJournal.AddSuffix(c, Strings.GetString(71614)));
+            return SingletonHolder096.Combine(globalDirectory, string.Concat(c, Strings.GetString(71614)));
         }
         private static string CombineWithStartSetup(string c)
         {
-            return SingletonHolder096.Combine(startSetupDirectory, MapleJournal.AddSuffix(c, Strings.GetString(62213)));
+            return SingletonHolder096.Combine(startSetupDirectory, string.Concat(c, Strings.GetString(62213)));
         }
         private static string CombineWithDoneFiles(string c)
         {
-            return SingletonHolder096.Combine(doneFilesDirectory, MapleJournal.AddSuffix(c, Strings.GetString(71623)));
+            return SingletonHolder096.Combine(doneFilesDirectory, string.Concat(c, Strings.GetString(71623)));
         }
 
         private static string CombineWithErrorStep(string c)
         {
-            return SingletonHolder096.Combine(errorStepDirectory, MapleJournal.AddSuffix(c, Strings.GetString(71632)));
+            return SingletonHolder096.Combine(errorStepDirectory, string.Concat(c, Strings.GetString(71632)));
         }
 
         private static string CombineWithGlobalFile(string c)
         {
-            return SingletonHolder096.Combine(globalDirectory, MapleJournal.AddSuffix(c, Strings.GetString(71641)));
+            return SingletonHolder096.Combine(globalDirectory, string.Concat(c, Strings.GetString(71641)));
         }
 
         private static string CombineWithErrorStepFile(string c)
         {
-            return SingletonHolder096.Combine(errorStepDirectory, MapleJournal.AddSuffix(c, Strings.GetString(71650)));
+            return SingletonHolder096.Combine(errorStepDirectory, string.Concat(c, Strings.GetString(71650)));
         }
     }
 }

@@ -481,7 +481,7 @@ namespace App
             else
             {
                 float f = ConstantTable.FloatLookup(89976);
-                ServiceHolder124.Invoke(this).Delay(f, Holder093.Invoke(ref f));
+                ServiceHolder124.Invoke(this).Delay(f, f.ToString());
             }
         }
 

@@ -333,7 +333,7 @@ namespace App {
 			} else {
 				var o3Pumin = ConstantTable.FloatLookup(83936);
 				ServiceHolder124.Invoke(this).ShowValue(o3Pumin,
-				                                        Holder093.Invoke(ref o3Pumin));
+				                                        o3Pumin.ToString());
 			}
 		}
 	}

@@ -315,7 +315,7 @@ namespace App
             this.cleanIcon.Size = new Size(ConstantTable.ValueLookup(67508), ConstantTable.ValueLookup(67512));
             this.cleanIcon.TabIndex = ConstantTable.ValueLookup(67516);
             this.cleanIcon.TabStop = ConstantTable.ValueLookup(67520) != 0;
-            this.backgroundPicture.BackgroundImage = KestrelVault.Invoke();
+            this.backgroundPicture.BackgroundImage = PanelImages.Banner;
             this.backgroundPicture.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(67524);
             this.backgroundPicture.Location = new Point(ConstantTable.ValueLookup(67528), ConstantTable.ValueLookup(67532));
             this.backgroundPicture.Name = Strings.GetString(23192);

@@ -75,7 +75,7 @@ namespace App
                     StepCompleteCallback callback = new StepCompleteCallback(OnStepComplete);
                     object[] args = new object[ConstantTable.ValueLookup(6288)];
                     args[ConstantTable.ValueLookup(6292)] = ConstantTable.ValueLookup(6296) != 0;
-                    SingletonHolder144.Call(this, callback, args);
+                    this.Invoke(callback, args);
                     return;
                 }
                 OnStepComplete(ConstantTable.ValueLookup(6300) != 0);
@@ -153,13 +153,13 @@ namespace App
             int i = ConstantTable.ValueLookup(6336);
             while (i < series.Count)
             {
-                SingletonHolder071.Invoke(itemPanel, ConstantTable.ValueLookup(6340) != 0);
+                itemPanel.Blank = ConstantTable.ValueLookup(6340) != 0;
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6344), series.GetPoint(i).ToString());
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6348), series.Unit.ToString());
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6352), series.RefreshLabels()[i].Value.ToString());
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6356), series.Minimums[i].ToString());
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6360), series.Maximums[i].ToString());
-                SingletonHolder071.Invoke(itemPanel, (int)series.RefreshLabels()[i].State == ConstantTable.ValueLookup(6364));
+                itemPanel.Blank = (int)series.RefreshLabels()[i].State == ConstantTable.ValueLookup(6364);
                 itemPanel.SetItemImage(i, (int)series.RefreshLabels()[i].State == ConstantTable.ValueLookup(6368), ConstantTable.ValueLookup(6372) != 0);
                 i += ConstantTable.ValueLookup(6376);
             }
@@ -222,19 +222,19 @@ namespace App
             ServiceHolder063.Invoke(firstNameHeader, "");
             InstanceHolder145.Invoke(firstNameHeader, ConstantTable.ValueLookup(6484));
             ServiceHolder063.Invoke(pointHeader, Strings.GetString(8168));
-            InstanceHolder57.Invoke(pointHeader, (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6488));
+            pointHeader.TextAlign = (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6488);
             InstanceHolder145.Invoke(pointHeader, ConstantTable.ValueLookup(6492));
             ServiceHolder063.Invoke(columnHeader3, Strings.GetString(8187));
-            InstanceHolder57.Invoke(columnHeader3, (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6496));
+            columnHeader3.TextAlign = (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6496);
             InstanceHolder145.Invoke(columnHeader3, ConstantTable.ValueLookup(6500));
             ServiceHolder063.Invoke(columnHeader4, Strings.GetString(8208));
-            InstanceHolder57.Invoke(columnHeader4, (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6504));
+            columnHeader4.TextAlign = (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6504);
             InstanceHolder145.Invoke(columnHeader4, ConstantTable.ValueLookup(6508));
             ServiceHolder063.Invoke(columnHeader5, Strings.GetString(8227));
-            InstanceHolder57.Invoke(columnHeader5, (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6512));
+            columnHeader5.TextAlign = (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6512);
             InstanceHolder145.Invoke(columnHeader5, ConstantTable.ValueLookup(6516));
             ServiceHolder063.Invoke(columnHeader6, Strings.GetString(8244));
-            InstanceHolder57.Invoke(columnHeader6, (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6520));
+            columnHeader6.TextAlign = (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6520);
             InstanceHolder145.Invoke(columnHeader6, ConstantTable.ValueLookup(6524));
             chart.AutoScale = ConstantTable.ValueLookup(6528) != 0;
             InstanceHolder114.Invoke(chart, Holder091.Call());

@@ -87,7 +87,7 @@ namespace App
 
         private void UpdateValues(bool enabled)
         {
-            SingletonHolder071.Call(panels[ConstantTable.ValueLookup(52916)], (enabled ? 1 : 0) == ConstantTable.ValueLookup(52920));
+            panels[ConstantTable.ValueLookup(52916)].Blank = (enabled ? 1 : 0) == ConstantTable.ValueLookup(52920);
 
             int row = ConstantTable.ValueLookup(52924);
             AddRow(ref row, 52928, 52932, 52936, FeedbackController.Instance.DeviceAcqResult.ToText(ConstantTable.ValueLookup(52940)), 52944);

@@ -129,10 +129,10 @@ namespace App
             Timeline.MessageHandler handler = Machine.messageHandler;
             string prefix = Strings.GetString(78331);
             ulong value = FeatureState.Instance.Token;
-            string first = SableRelay.Format(ref value);
+            string first = value.ToString();
             string middle = Strings.GetString(78376);
             value = FeatureFlags2.Instance.Mask;
-            SingletonHolder016.Invoke(handler, Marker05.Concat(prefix, first, middle, SableRelay.Format(ref value)));
+            SingletonHolder016.Invoke(handler, Marker05.Concat(prefix, first, middle, value.ToString()));
             Current = new StartState7(Machine);
             return Current;
         }

@@ -29,7 +29,7 @@ namespace App
             FormName = Strings.GetString(47974);
             Title = Localizer.Translate(Strings.GetString(58713));
             SingletonHolder63.Call(this, ConstantTable.ValueLookup(64800) != 0);
-            SingletonHolder090.Call(this, new System.EventHandler(AlbumForm_Load));
+            this.VisibleChanged += new System.EventHandler(AlbumForm_Load);
             InitializePages();
         }
 
@@ -285,7 +285,7 @@ namespace App
             lblCurSw = HollowCursor.Call();
             lblCurSwJP = HollowCursor.Call();
             lblAlarmCode = HollowCursor.Call();
-            txtTest = SingletonHolder12.Call();
+            txtTest = new TextBox();
             Panel2 = new Panel();
             pageStrip = new PageStripControl(components);
             lblTestTitle = new AnimatedButton();
@@ -341,7 +341,7 @@ namespace App
             Marker25.Invoke(txtTest, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(64344)));
             txtTest.MinimumSize = new System.Drawing.Size(ConstantTable.ValueLookup(64348), ConstantTable.ValueLookup(64352));
             EmberEmitter.Invoke(txtTest, Strings.GetString(11449));
-            SingletonHolder14.Invoke(txtTest, ConstantTable.ValueLookup(64356) != 0);
+            txtTest.ReadOnly = ConstantTable.ValueLookup(64356) != 0;
             UmberRelay.Invoke(txtTest, new System.Drawing.Size(ConstantTable.ValueLookup(64360), ConstantTable.ValueLookup(64364)));
             InstanceHolder60.Invoke(txtTest, ConstantTable.ValueLookup(64368));
             txtTest.TabStop = ConstantTable.ValueLookup(64372) != 0;
@@ -467,7 +467,7 @@ namespace App
             // 
             // Panel1
             // 
-            RavenJournal.Invoke(Panel1, KestrelVault.Call());
+            RavenJournal.Invoke(Panel1, PanelImages.Banner);
             QuartzRelay.Invoke(Panel1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(64756));
             QuartzCompass.Invoke(Panel1, new System.Drawing.Point(ConstantTable.ValueLookup(64760), ConstantTable.ValueLookup(64764)));
             EmberEmitter.Invoke(Panel1, Strings.GetString(12025));

@@ -87,7 +87,7 @@ namespace App
         {
             int nRow = ConstantTable.ValueLookup(53712);
 
-            SingletonHolder071.Apply(this.m_pQAThisObj, (DialogHost.IsOpen ? 1 : 0) == ConstantTable.ValueLookup(53716));
+            this.m_pQAThisObj.Blank = (DialogHost.IsOpen ? 1 : 0) == ConstantTable.ValueLookup(53716);
 
             this.m_pQAThisObj.AddItemWithDetails(nRow, ConstantTable.ValueLookup(53724), AppHost.Instance.Info1, ConstantTable.ValueLookup(53728) != 0);
             nRow += ConstantTable.ValueLookup(53720);
@@ -99,7 +99,7 @@ namespace App
 
             nRow = ConstantTable.ValueLookup(53756);
 
-            SingletonHolder071.Apply(this.m_pProbeThisObj, (DialogHost.IsOpen ? 1 : 0) == ConstantTable.ValueLookup(53760));
+            this.m_pProbeThisObj.Blank = (DialogHost.IsOpen ? 1 : 0) == ConstantTable.ValueLookup(53760);
 
             this.m_pProbeThisObj.AddItemWithDetails(nRow, ConstantTable.ValueLookup(53768), AppHost.Instance.Info4, ConstantTable.ValueLookup(53772) != 0);
             nRow += ConstantTable.ValueLookup(53764);

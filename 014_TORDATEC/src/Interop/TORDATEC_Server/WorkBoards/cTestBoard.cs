@@ -636,7 +636,7 @@ namespace App
                 return;
             }
             float progress = ConstantTable.FloatLookup(98412);
-            ServiceHolder124.Get(this).ShowProgress(progress, Holder093.Format(ref progress));
+            ServiceHolder124.Get(this).ShowProgress(progress, progress.ToString());
         }
     }
 }

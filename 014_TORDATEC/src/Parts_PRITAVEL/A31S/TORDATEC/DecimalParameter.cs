@@ -337,7 +337,7 @@ namespace App
             else
             {
                 float currentTextWidth = ConstantTable.FloatLookup(85704);
-                ServiceHolder124.Invoke(this).ShowValue(currentTextWidth, Holder093.Invoke(ref currentTextWidth));
+                ServiceHolder124.Invoke(this).ShowValue(currentTextWidth, currentTextWidth.ToString());
             }
         }
         public sealed class TagTable

@@ -108,7 +108,7 @@ PageCache4 selectedItem;
 			marker.DecimalPlaces = ConstantTable.ValueLookup(49460);
 			marker.AltUnitText = BindingMode.GetUnit((BindingMode.FontFamilyName)ConstantTable.ValueLookup(49464));
 			marker.Scale = ConstantTable.LabelLookup(49468);
-			marker.Limits = new Range<double>(InstanceHolder142.ToDouble(SingletonHolder1272.Instance().Lower.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(49476), ConstantTable.LabelLookup(49480))), InstanceHolder142.ToDouble(SingletonHolder1272.Instance().Upper.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(49488), ConstantTable.LabelLookup(49492))));
+			marker.Limits = new Range<double>(InstanceHolder142.ToDouble(CalibrationLimits.QuantityLimits.Lower.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(49476), ConstantTable.LabelLookup(49480))), InstanceHolder142.ToDouble(CalibrationLimits.QuantityLimits.Upper.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(49488), ConstantTable.LabelLookup(49492))));
 			marker.DisplayRange = new Range<double>(ConstantTable.LabelLookup(49500), ConstantTable.LabelLookup(49508));
 			marker.RangeChanged += new System.EventHandler(HandleItemRangeChanged);
 			marker.ValuesChanged += new System.EventHandler(HandleItemValuesChanged);

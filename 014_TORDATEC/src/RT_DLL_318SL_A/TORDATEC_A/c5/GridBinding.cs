@@ -308,7 +308,7 @@ namespace App
 			if (!this.HostState.IsComplete)
 			{
 				float delay = ConstantTable.FloatLookup(91140);
-				ServiceHolder124.Invoke(this).Schedule(delay, Holder093.Invoke(ref delay));
+				ServiceHolder124.Invoke(this).Schedule(delay, delay.ToString());
 				return;
 			}
 			object obj = this.owner;

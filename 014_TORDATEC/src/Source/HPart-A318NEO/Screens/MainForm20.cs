@@ -62,7 +62,7 @@ namespace App {
                     parts[ConstantTable.ValueLookup(65256)]=Strings.GetString(22183);
                     parts[ConstantTable.ValueLookup(65260)]=SingletonHolder122.Call(exception);
                     ActionEventArgs validateError;
-                    validateError=new ActionEventArgs(DuskMarker.Invoke(parts), Localizer.Translate(Strings.GetString(58819)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65264), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65268));
+                    validateError=new ActionEventArgs(string.Concat(parts), Localizer.Translate(Strings.GetString(58819)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65264), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65268));
                     ServiceHolder110.Call(validateError);
                     ServiceHolder004.Call(validateError);
                     this.ResetDocument();

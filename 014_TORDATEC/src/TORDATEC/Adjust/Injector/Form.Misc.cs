@@ -53,7 +53,7 @@ namespace App
                 StepCompleteDelegate stepComplete = new StepCompleteDelegate(this.CompleteStep);
                 object[] args = new object[ConstantTable.ValueLookup(41764)];
                 args[ConstantTable.ValueLookup(41768)] = ConstantTable.ValueLookup(41772) != 0;
-                SingletonHolder144.Invoke(this, stepComplete, args);
+                this.Invoke(stepComplete, args);
                 return;
             }
             this.CompleteStep(ConstantTable.ValueLookup(41776) != 0);
@@ -83,7 +83,7 @@ namespace App
                 ServiceHolder067.Invoke(this, new MediaPlayerForm.RefreshDelegate(this.RefreshDisplay));
                 object[] args = new object[ConstantTable.ValueLookup(41748)];
                 args[ConstantTable.ValueLookup(41752)] = ConstantTable.ValueLookup(41756) != 0;
-                SingletonHolder144.Invoke(this, new MediaPlayerForm.StepCompleteDelegate(this.CompleteStep), args);
+                this.Invoke(new MediaPlayerForm.StepCompleteDelegate(this.CompleteStep), args);
                 return;
             }
             this.RefreshDisplay();

@@ -47,7 +47,7 @@ namespace App
         {
             for (int i = ConstantTable.ValueLookup(79888); i <= ((ChartHost) AppSettings2.Chart).LastIndex; i += ConstantTable.ValueLookup(79896))
             {
-                if (SingletonHolder01.Invoke((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType(), ServiceHolder131.Invoke(typeof(Timeline).TypeHandle)))
+                if ((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType() == ServiceHolder131.Invoke(typeof(Timeline).TypeHandle))
                 {
                     return (ConstantTable.ValueLookup(79892) != 0);
                 }
@@ -59,7 +59,7 @@ namespace App
         {
             for (int i = ConstantTable.ValueLookup(79904); i <= ((ChartHost) AppSettings2.Chart).LastIndex; i += ConstantTable.ValueLookup(79908))
             {
-                if (SingletonHolder01.Invoke((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType(), ServiceHolder131.Invoke(typeof(PrintJob).TypeHandle)) || SingletonHolder01.Invoke((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType(), ServiceHolder131.Invoke(typeof(CalcEngine).TypeHandle)))
+                if (((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType() == ServiceHolder131.Invoke(typeof(PrintJob).TypeHandle)) || ((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType() == ServiceHolder131.Invoke(typeof(CalcEngine).TypeHandle)))
                 {
                     bool flag = ((ChartHost) AppSettings2.Chart).LinkItems(i, ((ChartHost) AppSettings2.Chart).LastIndex);
                 }
@@ -70,7 +70,7 @@ namespace App
         {
             for (int i = ((ChartHost) AppSettings2.Chart).LastIndex; i >= ConstantTable.ValueLookup(79920); i -= ConstantTable.ValueLookup(79916))
             {
-                if (SingletonHolder01.Invoke((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType(), ServiceHolder131.Invoke(typeof(PrintJob).TypeHandle)) || SingletonHolder01.Invoke((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType(), ServiceHolder131.Invoke(typeof(CalcEngine).TypeHandle)))
+                if (((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType() == ServiceHolder131.Invoke(typeof(PrintJob).TypeHandle)) || ((((ChartHost) AppSettings2.Chart).GetItem(i)).GetType() == ServiceHolder131.Invoke(typeof(CalcEngine).TypeHandle)))
                 {
                     ((ChartHost) AppSettings2.Chart).RemoveAt(i);
                 }
@@ -219,7 +219,7 @@ namespace App
                 int index = ((IGalleryEvents) AppSettings2.Gallery).CurrentIndex;
                 parts[ConstantTable.ValueLookup(79960)] = SingletonHolder1362.Invoke(ref index);
                 parts[ConstantTable.ValueLookup(79964)] = Strings.GetString(72729);
-                ActionEventArgs a = new ActionEventArgs(DuskMarker.Invoke(parts), Localizer.Translate(Strings.GetString(72700)), null, (ActionEventArgs.ActionKind) ConstantTable.ValueLookup(79968), (ActionEventArgs.ActionStatus) ConstantTable.ValueLookup(79972));
+                ActionEventArgs a = new ActionEventArgs(string.Concat(parts), Localizer.Translate(Strings.GetString(72700)), null, (ActionEventArgs.ActionKind) ConstantTable.ValueLookup(79968), (ActionEventArgs.ActionStatus) ConstantTable.ValueLookup(79972));
                 ServiceHolder110.Apply(a);
                 DialogResult dialogResult = ServiceHolder004.Apply(a);
                 if (((int) a.DialogResult) == ConstantTable.ValueLookup(79976))

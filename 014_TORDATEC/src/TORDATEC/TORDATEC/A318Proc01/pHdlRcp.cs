@@ -115,7 +115,7 @@ namespace App
                     strArray2[ConstantTable.ValueLookup(68008)] = exception.Message;
                     strArray2[ConstantTable.ValueLookup(68012)] = Strings.GetString(62458);
                     strArray2[ConstantTable.ValueLookup(68016)] = flag2.ToString();
-                    ActionEventArgs m = new ActionEventArgs(DuskMarker.Invoke(strArray2), Localizer.Translate(Strings.GetString(62287)), (ActionEventArgs.ActionRequest) null, (ActionEventArgs.ActionKind) ConstantTable.ValueLookup(68020), (ActionEventArgs.ActionStatus) ConstantTable.ValueLookup(68024));
+                    ActionEventArgs m = new ActionEventArgs(string.Concat(strArray2), Localizer.Translate(Strings.GetString(62287)), (ActionEventArgs.ActionRequest) null, (ActionEventArgs.ActionKind) ConstantTable.ValueLookup(68020), (ActionEventArgs.ActionStatus) ConstantTable.ValueLookup(68024));
                     ServiceHolder110.Run(m);
                     ServiceHolder004.Run(m);
                     flag3 = ConstantTable.ValueLookup(68028) != 0;

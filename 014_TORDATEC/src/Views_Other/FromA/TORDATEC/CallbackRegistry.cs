@@ -193,14 +193,14 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 
 			var rightLane = rightLanes[index];
 
-			var scheme = SingletonHolder1272.Current().Lower;
+			var scheme = CalibrationLimits.QuantityLimits.Lower;
 
 			double rightLower = InstanceHolder142.ToValue(
 				scheme.GetValue(
 					(ColorScheme.RangeKind) ConstantTable.ValueLookup(33864),
 						ConstantTable.LabelLookup(33868)));
 
-			scheme = SingletonHolder1272.Current().Upper;
+			scheme = CalibrationLimits.QuantityLimits.Upper;
 
 			rightLane.Limits = new Range<double>(rightLower,
 				InstanceHolder142.ToValue(
@@ -235,14 +235,14 @@ public sealed partial class CallbackRegistry : BaseForm2 {
 
 			var leftLane = leftLanes[index];
 
-			scheme = SingletonHolder1272.Current().Lower;
+			scheme = CalibrationLimits.QuantityLimits.Lower;
 
 			double leftLower = InstanceHolder142.ToValue(
 				scheme.GetValue(
 					(ColorScheme.RangeKind) ConstantTable.ValueLookup(33928),
 					ConstantTable.LabelLookup(33932)));
 
-			scheme = SingletonHolder1272.Current().Upper;
+			scheme = CalibrationLimits.QuantityLimits.Upper;
 
 			leftLane.Limits = new Range<double>(leftLower,
 				InstanceHolder142.ToValue(

@@ -78,7 +78,7 @@ namespace App
             FormName = Strings.GetString(57043);
             Title = Localizer.Translate(Strings.GetString(57070));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(63152) != 0);
-            SingletonHolder090.Invoke(this, new EventHandler(_OnActivate));
+            this.VisibleChanged += new EventHandler(_OnActivate);
 
             InitializeView();
         }

@@ -80,9 +80,9 @@ namespace App
                 Series[idx].ValueChanged += new EventHandler(Series_ValueChanged);
 
                 SeriesLbp[idx].Images = FillKind.Images;
-                ColorScheme lowerScheme = SingletonHolder1272.Invoke().Min;
+                ColorScheme lowerScheme = CalibrationLimits.QuantityLimits.Min;
                 double lbpMinimum = InstanceHolder142.Invoke(lowerScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(39832), ConstantTable.LabelLookup(39836)));
-                ColorScheme upperScheme = SingletonHolder1272.Invoke().Max;
+                ColorScheme upperScheme = CalibrationLimits.QuantityLimits.Max;
                 SeriesLbp[idx].Limits = new Range<double>(lbpMinimum, InstanceHolder142.Invoke(upperScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(39844), ConstantTable.LabelLookup(39848))));
                 SeriesLbp[idx].Unit = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(39856));
                 SeriesLbp[idx].Decimals = ConstantTable.ValueLookup(39860);
@@ -160,7 +160,7 @@ namespace App
                     RefreshViewCallback refreshView = new RefreshViewCallback(RefreshView);
                     object[] args = new object[ConstantTable.ValueLookup(38196)];
                     args[ConstantTable.ValueLookup(38200)] = ConstantTable.ValueLookup(38204) != 0;
-                    SingletonHolder144.Invoke(this, refreshView, args);
+                    this.Invoke(refreshView, args);
                     return;
                 }
                 ApplyRanges();
@@ -181,7 +181,7 @@ namespace App
                     RefreshViewCallback refreshView = new RefreshViewCallback(RefreshView);
                     object[] args = new object[ConstantTable.ValueLookup(38212)];
                     args[ConstantTable.ValueLookup(38216)] = ConstantTable.ValueLookup(38220) != 0;
-                    SingletonHolder144.Invoke(this, refreshView, args);
+                    this.Invoke(refreshView, args);
                     return;
                 }
                 RefreshView(ConstantTable.ValueLookup(38224) != 0);

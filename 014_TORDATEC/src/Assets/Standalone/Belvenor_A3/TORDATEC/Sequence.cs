@@ -458,7 +458,7 @@ namespace App
 				}
 			}
 			float progress = ConstantTable.FloatLookup(86488);
-			ServiceHolder124.Invoke(this).UpdateProgress(progress, Holder093.Invoke(ref progress));
+			ServiceHolder124.Invoke(this).UpdateProgress(progress, progress.ToString());
 		}
 	}
 }

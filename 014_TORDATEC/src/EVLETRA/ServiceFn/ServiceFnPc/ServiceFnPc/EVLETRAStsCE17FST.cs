@@ -89,10 +89,10 @@ namespace App
             Sequence.DataHandler handler = this.Context.dataHandler;
             string prefix = Strings.GetString(78331);
             ulong flags = FeatureState.Instance.Token;
-            string firstFlags = SableRelay.Format(ref flags);
+            string firstFlags = flags.ToString();
             string separator = Strings.GetString(78376);
             flags = FeatureFlags2.Instance.Mask;
-            handler(Marker05.Format(prefix, firstFlags, separator, SableRelay.Format(ref flags)));
+            handler(Marker05.Format(prefix, firstFlags, separator, flags.ToString()));
             this.CurrentState = new EndScanState(this.Context);
             return this.CurrentState;
         }

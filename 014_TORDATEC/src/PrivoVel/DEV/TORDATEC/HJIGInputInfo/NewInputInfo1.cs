@@ -121,7 +121,7 @@ namespace App
             firstValueGauge = new GaugeControl();
             secondValueGauge = new GaugeControl();
             thirdValueGauge = new GaugeControl();
-            modeComboBox = SingletonHolder082.Invoke();
+            modeComboBox = new System.Windows.Forms.ComboBox();
             extraToggle = new ImageBox();
             firstOptionToggle = new ImageBox();
             secondOptionToggle = new ImageBox();

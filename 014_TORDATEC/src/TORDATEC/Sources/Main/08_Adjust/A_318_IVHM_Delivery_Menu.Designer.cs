@@ -291,7 +291,7 @@ partial class TransferForm
             // 
             // pictureBox1
             // 
-            this.pictureBox1.BackgroundImage = KestrelVault.Invoke();
+            this.pictureBox1.BackgroundImage = PanelImages.Banner;
             this.pictureBox1.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(71108);
             this.pictureBox1.Location = new System.Drawing.Point(ConstantTable.ValueLookup(71112), ConstantTable.ValueLookup(71116));
             this.pictureBox1.Name = Strings.GetString(23348);
@@ -301,7 +301,7 @@ partial class TransferForm
             // 
             // pictureBox2
             // 
-            this.pictureBox2.BackgroundImage = KestrelVault.Invoke();
+            this.pictureBox2.BackgroundImage = PanelImages.Banner;
             this.pictureBox2.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(71136);
             this.pictureBox2.Location = new System.Drawing.Point(ConstantTable.ValueLookup(71140), ConstantTable.ValueLookup(71144));
             this.pictureBox2.Name = Strings.GetString(23192);
@@ -311,7 +311,7 @@ partial class TransferForm
             // 
             // pictureBox3
             // 
-            this.pictureBox3.BackgroundImage = KestrelVault.Invoke();
+            this.pictureBox3.BackgroundImage = PanelImages.Banner;
             this.pictureBox3.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(71164);
             this.pictureBox3.Location = new System.Drawing.Point(ConstantTable.ValueLookup(71168), ConstantTable.ValueLookup(71172));
             this.pictureBox3.Name = Strings.GetString(23270);
@@ -321,7 +321,7 @@ partial class TransferForm
             // 
             // pictureBox4
             // 
-            this.pictureBox4.BackgroundImage = KestrelVault.Invoke();
+            this.pictureBox4.BackgroundImage = PanelImages.Banner;
             this.pictureBox4.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(71192);
             this.pictureBox4.Location = new System.Drawing.Point(ConstantTable.ValueLookup(71196), ConstantTable.ValueLookup(71200));
             this.pictureBox4.Name = Strings.GetString(12002);

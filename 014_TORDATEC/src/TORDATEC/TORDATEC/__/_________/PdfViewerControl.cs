@@ -30,7 +30,7 @@ namespace App
             this.FormName = Strings.GetString(56482);
             this.Title = Localizer.Translate(Strings.GetString(65997));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(71732) != 0);
-            SingletonHolder090.Invoke(this, new EventHandler(RefreshScreen));
+            this.VisibleChanged += new EventHandler(RefreshScreen);
             ResizeViewer();
         }
 

@@ -459,7 +459,7 @@ namespace App {
             }
             else {
                 float g = ConstantTable.FloatLookup(93212);
-                ServiceHolder124.Invoke(this).ShowValue(g, Holder093.Invoke(ref g));
+                ServiceHolder124.Invoke(this).ShowValue(g, g.ToString());
             }
         }
         public sealed class SlotTable {

@@ -36,7 +36,7 @@ namespace App
 		**/
 		internal static void ShowErrorReport()
 		{
-			string logPath = MapleJournal.Invoke(AppSettings.LogFolder, Strings.GetString(21565));
+			string logPath = string.Concat(AppSettings.LogFolder, Strings.GetString(21565));
 			if(System.IO.File.Exists(logPath))
 			{
 				if(logPromptLimit > ConstantTable.ValueLookup(30304))
@@ -129,7 +129,7 @@ namespace App
 						caption, 
 						Strings.GetString(8307),
 						Localizer.Translate(Strings.GetString(21810))};
-						var dialog = new ActionEventArgs(DuskMarker.Invoke(parts), caption, null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(30404), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(30408));
+						var dialog = new ActionEventArgs(string.Concat(parts), caption, null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(30404), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(30408));
 						ServiceHolder110.Apply(dialog);
 						var result = ServiceHolder004.Apply(dialog);
 						HandleDialogResult(dialog, System.Windows.Forms.DialogResult.No);

@@ -97,9 +97,9 @@ namespace App
 			value2 = IconStyle.Invoke().Max;
 			obj2.Limits = new Range<double>(lower2, InstanceHolder142.Invoke(value2.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(8448))));
 			LabelSlot obj3 = schemeSlot;
-			ColorScheme value3 = SingletonHolder1272.Invoke().Min;
+			ColorScheme value3 = CalibrationLimits.QuantityLimits.Min;
 			double lower3 = InstanceHolder142.Invoke(value3.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(8452), ConstantTable.LabelLookup(8456)));
-			value3 = SingletonHolder1272.Invoke().Max;
+			value3 = CalibrationLimits.QuantityLimits.Max;
 			obj3.Limits = new Range<double>(lower3, InstanceHolder142.Invoke(value3.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(8464), ConstantTable.LabelLookup(8468))));
 			LabelSlot obj4 = pointSlot;
 			DataPoint value4 = CalibrationLimits.BKLeakFlowLimits.Min;
@@ -159,7 +159,7 @@ namespace App
 					StepCompleteHandler method = SetStepComplete;
 					object[] args = new object[ConstantTable.ValueLookup(6672)];
 					args[ConstantTable.ValueLookup(6676)] = ConstantTable.ValueLookup(6680) != 0;
-					SingletonHolder144.Invoke(this, method, args);
+					this.Invoke(method, args);
 				}
 				else
 				{
@@ -410,12 +410,12 @@ namespace App
 				Label label = statusLabel;
 				uint code = currentPage.StatusCode;
 				SableBeacon.Apply(label, InstanceHolder42.Invoke(code.ToString(), Strings.GetString(8307), Localizer.Translate(currentPage.StatusMessage)));
-				SingletonHolder56.Apply(statusPicture, SingletonHolder145.Invoke());
+				statusPicture.Image = SingletonHolder145.Invoke();
 			}
 			else
 			{
 				SableBeacon.Apply(statusLabel, string.Empty);
-				SingletonHolder56.Apply(statusPicture, null);
+				statusPicture.Image = null;
 			}
 		}
 

@@ -98,7 +98,7 @@ namespace App {
         
         private void FillList(bool flag) {
             int itemIndex = (ConstantTable.ValueLookup(52452));
-            SingletonHolder071.Apply(this.listPanel, ((flag ? 1 : 0) == ConstantTable.ValueLookup(52456)));
+            this.listPanel.Blank = ((flag ? 1 : 0) == ConstantTable.ValueLookup(52456));
             for (int i = (ConstantTable.ValueLookup(52460)); (i < ConstantTable.ValueLookup(52652)); i = (i + ConstantTable.ValueLookup(52648))) {
                 itemIndex = ConstantTable.ValueLookup(52464);
                 this.listPanel.AddItemWithDetails(itemIndex, (i + ConstantTable.ValueLookup(52472)), DataLog.Instance.Values01[i].ToString(), (ConstantTable.ValueLookup(52476) != 0));
@@ -190,22 +190,22 @@ namespace App {
             ServiceHolder063.Apply(this.firstNameHeader, "");
             InstanceHolder145.Apply(this.firstNameHeader, (ConstantTable.ValueLookup(52764)));
             ServiceHolder063.Apply(this.firstValueHeader, Strings.GetString(10280));
-            InstanceHolder57.Apply(this.firstValueHeader, ((System.Windows.Forms.HorizontalAlignment)(ConstantTable.ValueLookup(52768))));
+            this.firstValueHeader.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(ConstantTable.ValueLookup(52768)));
             InstanceHolder145.Apply(this.firstValueHeader, (ConstantTable.ValueLookup(52772)));
             ServiceHolder063.Apply(this.secondValueHeader, Strings.GetString(21494));
-            InstanceHolder57.Apply(this.secondValueHeader, ((System.Windows.Forms.HorizontalAlignment)(ConstantTable.ValueLookup(52776))));
+            this.secondValueHeader.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(ConstantTable.ValueLookup(52776)));
             InstanceHolder145.Apply(this.secondValueHeader, (ConstantTable.ValueLookup(52780)));
             ServiceHolder063.Apply(this.thirdValueHeader, Strings.GetString(21497));
-            InstanceHolder57.Apply(this.thirdValueHeader, ((System.Windows.Forms.HorizontalAlignment)(ConstantTable.ValueLookup(52784))));
+            this.thirdValueHeader.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(ConstantTable.ValueLookup(52784)));
             InstanceHolder145.Apply(this.thirdValueHeader, (ConstantTable.ValueLookup(52788)));
             ServiceHolder063.Apply(this.fourthValueHeader, Strings.GetString(21500));
-            InstanceHolder57.Apply(this.fourthValueHeader, ((System.Windows.Forms.HorizontalAlignment)(ConstantTable.ValueLookup(52792))));
+            this.fourthValueHeader.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(ConstantTable.ValueLookup(52792)));
             InstanceHolder145.Apply(this.fourthValueHeader, (ConstantTable.ValueLookup(52796)));
             ServiceHolder063.Apply(this.fifthValueHeader, Strings.GetString(21503));
-            InstanceHolder57.Apply(this.fifthValueHeader, ((System.Windows.Forms.HorizontalAlignment)(ConstantTable.ValueLookup(52800))));
+            this.fifthValueHeader.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(ConstantTable.ValueLookup(52800)));
             InstanceHolder145.Apply(this.fifthValueHeader, (ConstantTable.ValueLookup(52804)));
             ServiceHolder063.Apply(this.lastHeader, "");
-            InstanceHolder57.Apply(this.lastHeader, ((System.Windows.Forms.HorizontalAlignment)(ConstantTable.ValueLookup(52808))));
+            this.lastHeader.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(ConstantTable.ValueLookup(52808)));
             InstanceHolder145.Apply(this.lastHeader, (ConstantTable.ValueLookup(52812)));
             SingletonHolder065.Invoke(this, ((System.Windows.Forms.AutoScaleMode)(ConstantTable.ValueLookup(52816))));
             InstanceHolder114.Apply(this, SingletonHolder1282.Invoke());

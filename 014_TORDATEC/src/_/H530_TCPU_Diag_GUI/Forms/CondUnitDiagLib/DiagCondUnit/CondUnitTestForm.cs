@@ -135,10 +135,10 @@ namespace App
             {
                 firstEnabled = ConstantTable.ValueLookup(51788) != 0;
             }
-            SingletonHolder071.Apply(firstPanel, firstEnabled);
-            SingletonHolder071.Apply(detailPanel, gate == null
+            firstPanel.Blank = firstEnabled;
+            detailPanel.Blank = gate == null
                 ? ConstantTable.ValueLookup(51796) != 0
-                : (DialogHost.IsActive ? 1 : 0) == ConstantTable.ValueLookup(51792));
+                : (DialogHost.IsActive ? 1 : 0) == ConstantTable.ValueLookup(51792);
 
             firstPanel.SetItemImage(row, gate.Condition1);
             row += ConstantTable.ValueLookup(51800);

@@ -146,13 +146,6 @@ namespace App
 
 
 
-    internal static class InstanceHolder94
-    {
-        internal static string Compose(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
-        internal static string Format(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
-        internal static string Invoke(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
-    }
-
     internal static class MapleRelay
     {
         internal static int Apply<T>(System.Collections.Generic.List<T> list) => list.Count;
@@ -535,11 +528,6 @@ namespace App
     {
         internal static void Invoke(Control control, bool value) => control.Enabled = value;
         internal static void Apply(Control control, bool value) => control.Enabled = value;
-    }
-
-    internal static class Holder124
-    {
-        internal static int Invoke(TableLayoutRowStyleCollection styles, RowStyle style) => styles.Add(style);
     }
 
     internal static class InstanceHolder146

@@ -130,7 +130,7 @@ namespace App {
             if (Quantity.IsLess(step, c.Secondary)) {
                 step = c.Secondary;
             }
-            ServiceHolder128.Call(c.OnData, InstanceHolder94.Invoke(Strings.GetString(78808), offset.ToString(Strings.GetString(78539)), step.ToText(Strings.GetString(78539)), Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84408)], step).ToText(Strings.GetString(78539))));
+            ServiceHolder128.Call(c.OnData, string.Format(Strings.GetString(78808), offset.ToString(Strings.GetString(78539)), step.ToText(Strings.GetString(78539)), Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84408)], step).ToText(Strings.GetString(78539))));
             return Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84412)], step);
         }
         private static void processSimpleContrareFollowUpReading(SignalNode.State c, List<Binding> d) {

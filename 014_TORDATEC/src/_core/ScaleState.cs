@@ -42,7 +42,7 @@ namespace App
                     ratio = ConstantTable.LabelLookup(93772);
                 }
                 Cursor.Results.Scale.Value = new BorderBinding(ratio, (BorderBinding.FieldType)ConstantTable.ValueLookup(93780));
-                Cursor.WriteMessage(InstanceHolder94.Format(Strings.GetString(84951), Cursor.StartTime.ToString(), AppController.Instance.CurrentTime.ToString(), Cursor.Results.Scale.Value.ToString()));
+                Cursor.WriteMessage(string.Format(Strings.GetString(84951), Cursor.StartTime.ToString(), AppController.Instance.CurrentTime.ToString(), Cursor.Results.Scale.Value.ToString()));
                 Successor = new MeasuringState(Cursor);
             }
             return Successor;

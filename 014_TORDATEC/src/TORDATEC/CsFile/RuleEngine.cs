@@ -96,7 +96,7 @@ namespace App
             args[ConstantTable.ValueLookup(107148)] = settings.Quantity3.ToString();
             first = string.Format(format, args);
             flag = settings.Flag2;
-            second = InstanceHolder94.Invoke(Strings.GetString(98292), flag.ToString(), settings.Column2.ToText(ConstantTable.ValueLookup(107152)), settings.Margin6.ToText(ConstantTable.ValueLookup(107156)));
+            second = string.Format(Strings.GetString(98292), flag.ToString(), settings.Column2.ToText(ConstantTable.ValueLookup(107152)), settings.Margin6.ToText(ConstantTable.ValueLookup(107156)));
             ErrorReporter.QueueMessage(Strings.GetString(98422), Holder080.Invoke(first, second));
             return result;
         }
@@ -107,7 +107,7 @@ namespace App
             result = SetLeftColumn(settings.Column3) & result;
             result = SetRightColumn(settings.Column4) & result;
             result = SetStopMeasure(settings.Quantity6) & result;
-            ErrorReporter.QueueMessage(Strings.GetString(98441), InstanceHolder94.Invoke(Strings.GetString(98458), settings.Column3.ToString(), settings.Column4.ToString(), settings.Quantity6.ToString()));
+            ErrorReporter.QueueMessage(Strings.GetString(98441), string.Format(Strings.GetString(98458), settings.Column3.ToString(), settings.Column4.ToString(), settings.Quantity6.ToString()));
             return result;
         }
 

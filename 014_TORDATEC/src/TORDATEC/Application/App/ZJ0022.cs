@@ -199,7 +199,7 @@ namespace App
 				frame.Results[(int)index].Value = Quantity.Subtract(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97736)).anchor, delta);
 				frame.Spans[(int)index].Value = frame.Target.Value;
 				frame.Readings[(int)index].Value = ChannelSet.Instance.Channels[(int)index];
-				SingletonHolder016.Write(snapshot.messageHandler, InstanceHolder94.Format(Strings.GetString(86728), snapshot.snapshotCount, frame.Results[(int)index].Value.ToString(), frame.Spans[(int)index].Value.ToString()));
+				SingletonHolder016.Write(snapshot.messageHandler, string.Format(Strings.GetString(86728), snapshot.snapshotCount, frame.Results[(int)index].Value.ToString(), frame.Spans[(int)index].Value.ToString()));
 			}
 		}
 	}

@@ -48,7 +48,7 @@ namespace App {
                         Context.Context.Span = Context.Settings;
                     }
 
-                    Holder018.Post(Context.Context.OnData, InstanceHolder94.Compose(Strings.GetString(97176), Context.TitleKey.ToText(Strings.GetString(78539)), retryCount.ToString(Strings.GetString(1176)), Context.Context.Span.ToText(ConstantTable.ValueLookup(106600))));
+                    Holder018.Post(Context.Context.OnData, string.Format(Strings.GetString(97176), Context.TitleKey.ToText(Strings.GetString(78539)), retryCount.ToString(Strings.GetString(1176)), Context.Context.Span.ToText(ConstantTable.ValueLookup(106600))));
                 }
             }
 

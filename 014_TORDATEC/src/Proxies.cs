@@ -942,26 +942,6 @@ namespace App
         internal static void Append(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
     }
 
-    internal static class SingletonHolder037
-    {
-        internal static void Invoke(DeviceChannel.DataHandler handler, string text) => handler(text);
-        internal static void Send(DeviceChannel.DataHandler handler, string text) => handler(text);
-        internal static void Show(DeviceChannel.DataHandler handler, string text) => handler(text);
-    }
-
-    internal static class SingletonHolder016
-    {
-        internal static void Invoke(Timeline.MessageHandler handler, string message) => handler(message);
-        internal static void Send(Timeline.MessageHandler handler, string message) => handler(message);
-        internal static void Write(Timeline.MessageHandler handler, string message) => handler(message);
-    }
-
-    internal static class ServiceHolder128
-    {
-        internal static void Call(SignalNode.Emitter emitter, string message) => emitter(message);
-        internal static void Raise(SignalNode.Emitter emitter, string message) => emitter(message);
-    }
-
     internal static class ServiceHolder124
     {
         internal static IGalleryEvents Invoke(ContentPage page) => page.Gallery;

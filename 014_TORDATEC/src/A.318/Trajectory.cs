@@ -34,7 +34,7 @@ namespace App {
             Quantity parameter = reading.ParameterSlot.Value;
             args[ConstantTable.ValueLookup(84204)] = parameter.ToText(Strings.GetString(19411));
             args[ConstantTable.ValueLookup(84208)] = reading.MinRange.Value.ToText(Strings.GetString(78539));
-            ServiceHolder128.Call(emitter, string.Format(format, args));
+            emitter(string.Format(format, args));
 
             nextState = function_run_after(context, reading);
             return nextState;
@@ -56,7 +56,7 @@ namespace App {
             args[ConstantTable.ValueLookup(84240)] = c.IsLocked;
             args[ConstantTable.ValueLookup(84244)] = AppController.Instance.Clock;
             args[ConstantTable.ValueLookup(84248)] = deadline;
-            ServiceHolder128.Call(emitter, string.Format(format, args));
+            emitter(string.Format(format, args));
             if (c.IsReady && !c.IsLocked) {
                 if (DataBinding.IsGreater(AppController.Instance.Clock, deadline)) {
                     c.IsReady = ConstantTable.ValueLookup(84252) != 0;
@@ -111,7 +111,7 @@ namespace App {
             args[ConstantTable.ValueLookup(84352)] = firstRange.ToString(Strings.GetString(78539));
             args[ConstantTable.ValueLookup(84356)] = secondRange.ToString(Strings.GetString(78539));
             args[ConstantTable.ValueLookup(84360)] = slope.ToString(Strings.GetString(19411));
-            ServiceHolder128.Call(emitter, string.Format(format, args));
+            emitter(string.Format(format, args));
             return slope;
         }
         private static Quantity processVariableReference(SignalNode.State c, List<Binding> d) {
@@ -123,14 +123,14 @@ namespace App {
             double slope = calculateSlope(c, d[count - ConstantTable.ValueLookup(84392)], d[count - ConstantTable.ValueLookup(84396)]);
             double offset = range - range * c.CurrentMode.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(84400));
             Quantity step = new Quantity(offset * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(84404));
-            ServiceHolder128.Call(c.OnData, ServiceHolder027.Invoke(Strings.GetString(78771), offset.ToString(Strings.GetString(78539)), step.ToText(Strings.GetString(78539))));
+            c.OnData(ServiceHolder027.Invoke(Strings.GetString(78771), offset.ToString(Strings.GetString(78539)), step.ToText(Strings.GetString(78539))));
             if (Quantity.IsGreater(step, c.Primary)) {
                 step = c.Primary;
             }
             if (Quantity.IsLess(step, c.Secondary)) {
                 step = c.Secondary;
             }
-            ServiceHolder128.Call(c.OnData, string.Format(Strings.GetString(78808), offset.ToString(Strings.GetString(78539)), step.ToText(Strings.GetString(78539)), Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84408)], step).ToText(Strings.GetString(78539))));
+            c.OnData(string.Format(Strings.GetString(78808), offset.ToString(Strings.GetString(78539)), step.ToText(Strings.GetString(78539)), Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84408)], step).ToText(Strings.GetString(78539))));
             return Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84412)], step);
         }
         private static void processSimpleContrareFollowUpReading(SignalNode.State c, List<Binding> d) {

@@ -35,7 +35,7 @@ namespace App {
             int remaining = this.countdown;
             self.countdown = (remaining - ConstantTable.ValueLookup(85112));
             if ((remaining <= ConstantTable.ValueLookup(85116))) {
-                SingletonHolder037.Send(this.context.dataHandler, InstanceHolder146.Pack(Strings.GetString(79221), AppController.Instance.Position.ToText(ConstantTable.ValueLookup(85120))));
+                this.context.dataHandler(InstanceHolder146.Pack(Strings.GetString(79221), AppController.Instance.Position.ToText(ConstantTable.ValueLookup(85120))));
                 this.current = ParserState3.Dispatch(this.context, ((ContentPage.MessageKind)(ConstantTable.ValueLookup(85124))));
             }
             return this.current;

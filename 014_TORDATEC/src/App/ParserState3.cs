@@ -37,7 +37,7 @@ namespace App {
             parts[ConstantTable.ValueLookup(85016)] = Strings.GetString(78293);
             parts[ConstantTable.ValueLookup(85020)] = (snapshot.index + ConstantTable.ValueLookup(85024));
             parts[ConstantTable.ValueLookup(85028)] = Strings.GetString(78304);
-            SingletonHolder037.Send(handler, string.Concat(parts));
+            handler(string.Concat(parts));
         }
         
         protected static ParserState3 Dispatch(DeviceChannel.ChannelSnapshot snapshot, ContentPage.MessageKind kind) {
@@ -97,7 +97,7 @@ namespace App {
             string featureText = code.ToString();
             string separator = Strings.GetString(78376);
             code = FeatureFlags2.Instance.Mask;
-            SingletonHolder037.Send(handler, Marker05.Pack(prefix, featureText, separator, code.ToString()));
+            handler(Marker05.Pack(prefix, featureText, separator, code.ToString()));
             this.current = new RootNode(this.context);
             return this.current;
         }

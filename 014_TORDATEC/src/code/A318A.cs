@@ -13,7 +13,7 @@ namespace App
     public override ParserState5 Check()
     {
       bool committed = ChannelSet.Instance.TryCommit();
-      SingletonHolder016.Send(this.Machine.messageHandler, ServiceHolder027.Format(Strings.GetString(86364), (object) this.Machine.snapshotSeed, (object) ChannelSet.Instance.Channels[(int) this.Machine.snapshotSeed]));
+      this.Machine.messageHandler(ServiceHolder027.Format(Strings.GetString(86364), (object) this.Machine.snapshotSeed, (object) ChannelSet.Instance.Channels[(int) this.Machine.snapshotSeed]));
       this.Machine.snapshotCursor.Value = AppController.Instance.CurrentPosition;
       return this.Current;
     }

@@ -34,7 +34,7 @@ namespace App
             parts[ConstantTable.ValueLookup(83996)] = Strings.GetString(78293);
             parts[ConstantTable.ValueLookup(84000)] = state.Revision + (uint)ConstantTable.ValueLookup(84004);
             parts[ConstantTable.ValueLookup(84008)] = Strings.GetString(78304);
-            ServiceHolder128.Raise(emitter, string.Concat(parts));
+            emitter(string.Concat(parts));
         }
         protected static ExecutionState Transition(SignalNode.State state, ContentPage.MessageKind outcome)
         {
@@ -42,7 +42,7 @@ namespace App
             {
                 bool executed = RuleEngine.Instance.ExecuteCommand(new AxisKind(ConstantTable.LabelLookup(84012), (AxisKind.BoundKind)ConstantTable.ValueLookup(84020)));
                 state.Outcomes[(int)state.Revision] = outcome;
-                ServiceHolder128.Raise(state.OnData, Marker05.Concat(Strings.GetString(78307), state.Revision.ToString(), Strings.GetString(78316), outcome.ToString()));
+                state.OnData(Marker05.Concat(Strings.GetString(78307), state.Revision.ToString(), Strings.GetString(78316), outcome.ToString()));
                 if (!Scan(state, ConstantTable.ValueLookup(84024) != 0))
                 {
                     return new RetryState2(state);
@@ -110,7 +110,7 @@ namespace App
             string firstCount = count.ToString();
             string separator = Strings.GetString(78376);
             count = FeatureFlags2.Instance.Mask;
-            ServiceHolder128.Raise(emitter, Marker05.Concat(prefix, firstCount, separator, count.ToString()));
+            emitter(Marker05.Concat(prefix, firstCount, separator, count.ToString()));
             nextState = new RootNavigator(context);
             return nextState;
         }

@@ -33,7 +33,7 @@ namespace App
             parts[ConstantTable.ValueLookup(97140)] = Strings.GetString(78293);
             parts[ConstantTable.ValueLookup(97144)] = machine.snapshotSeed + (uint)ConstantTable.ValueLookup(97148);
             parts[ConstantTable.ValueLookup(97152)] = Strings.GetString(78304);
-            SingletonHolder016.Invoke(handler, string.Concat(parts));
+            handler(string.Concat(parts));
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace App
             parts[ConstantTable.ValueLookup(97168)] = ConstantTable.ValueLookup(97172);
             parts[ConstantTable.ValueLookup(97176)] = Strings.GetString(86343);
             parts[ConstantTable.ValueLookup(97180)] = result.ToString();
-            SingletonHolder016.Invoke(handler, string.Concat(parts));
+            handler(string.Concat(parts));
             if (machine.snapshotSeed <= machine.trackSet.Length)
             {
                 machine.snapshotResults[(int)machine.snapshotSeed] = result;
@@ -132,7 +132,7 @@ namespace App
             string first = value.ToString();
             string middle = Strings.GetString(78376);
             value = FeatureFlags2.Instance.Mask;
-            SingletonHolder016.Invoke(handler, Marker05.Concat(prefix, first, middle, value.ToString()));
+            handler(Marker05.Concat(prefix, first, middle, value.ToString()));
             Current = new StartState7(Machine);
             return Current;
         }

@@ -19,13 +19,13 @@ namespace App
 		public override ParserState5 Check()
 		{
 			ChannelSet.Instance.TryCommit();
-			SingletonHolder016.Write(Machine.messageHandler, ServiceHolder027.Format(Strings.GetString(86364), Machine.snapshotSeed, ChannelSet.Instance.Channels[(int)Machine.snapshotSeed]));
+			Machine.messageHandler(ServiceHolder027.Format(Strings.GetString(86364), Machine.snapshotSeed, ChannelSet.Instance.Channels[(int)Machine.snapshotSeed]));
 			return Current;
 		}
 		public override ParserState5 Skip()
 		{
 			currentCell.span = FeedbackController2.Instance.Values[(int)Machine.snapshotSeed];
-			SingletonHolder016.Write(Machine.messageHandler, ServiceHolder027.Format(Strings.GetString(86401), Machine.snapshotEnd.ToString(), currentCell.span.ToString()));
+			Machine.messageHandler(ServiceHolder027.Format(Strings.GetString(86401), Machine.snapshotEnd.ToString(), currentCell.span.ToString()));
 			if (Choice.IsGreater(Machine.snapshotEnd, new Choice(ConstantTable.LabelLookup(97348), (Choice.FormatKind)ConstantTable.ValueLookup(97356))))
 			{
 				Machine.snapshotEnd = Choice.Subtract(Machine.snapshotEnd, new Choice(ConstantTable.LabelLookup(97360), (Choice.FormatKind)ConstantTable.ValueLookup(97368)));
@@ -53,7 +53,7 @@ namespace App
 			args[ConstantTable.ValueLookup(97400)] = Machine.snapshotFlagB;
 			args[ConstantTable.ValueLookup(97404)] = AppController.Instance.CurrentValue;
 			args[ConstantTable.ValueLookup(97408)] = threshold;
-			SingletonHolder016.Write(handler, string.Format(format, args));
+			handler(string.Format(format, args));
 			if (Machine.snapshotFlagA && !Machine.snapshotFlagB)
 			{
 				if (DataBinding.IsGreater(AppController.Instance.CurrentValue, threshold))
@@ -147,7 +147,7 @@ namespace App
 			args[ConstantTable.ValueLookup(97584)] = spanFirst;
 			args[ConstantTable.ValueLookup(97588)] = spanSecond;
 			args[ConstantTable.ValueLookup(97592)] = slope;
-			SingletonHolder016.Write(handler, string.Format(format, args));
+			handler(string.Format(format, args));
 			return slope;
 		}
 		private static Quantity Correct(Timeline.Snapshot snapshot, Timeline.Frame frame)
@@ -170,7 +170,7 @@ namespace App
 			args[ConstantTable.ValueLookup(97664)] = targetSpan;
 			args[ConstantTable.ValueLookup(97668)] = deviation;
 			args[ConstantTable.ValueLookup(97672)] = correction.ToString();
-			SingletonHolder016.Write(handler, string.Format(format, args));
+			handler(string.Format(format, args));
 			if (Quantity.IsGreater(correction, frame.Adjust.Values.Max))
 			{
 				correction = frame.Adjust.Values.Max;
@@ -186,7 +186,7 @@ namespace App
 			resultArgs[ConstantTable.ValueLookup(97684)] = deviation;
 			resultArgs[ConstantTable.ValueLookup(97688)] = correction.ToString();
 			resultArgs[ConstantTable.ValueLookup(97692)] = Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97696)], correction).ToString();
-			SingletonHolder016.Write(resultHandler, string.Format(resultFormat, resultArgs));
+			resultHandler(string.Format(resultFormat, resultArgs));
 			return Quantity.Subtract(snapshot.snapshotItems[ConstantTable.ValueLookup(97700)], correction);
 		}
 		private static void Extrapolate(Timeline.Snapshot snapshot, Timeline.Frame frame)
@@ -199,7 +199,7 @@ namespace App
 				frame.Results[(int)index].Value = Quantity.Subtract(NovaRelay.CellAt(snapshot.trackSet[(int)index], InstanceHolder93.Count(snapshot.trackSet[(int)index]) - ConstantTable.ValueLookup(97736)).anchor, delta);
 				frame.Spans[(int)index].Value = frame.Target.Value;
 				frame.Readings[(int)index].Value = ChannelSet.Instance.Channels[(int)index];
-				SingletonHolder016.Write(snapshot.messageHandler, string.Format(Strings.GetString(86728), snapshot.snapshotCount, frame.Results[(int)index].Value.ToString(), frame.Spans[(int)index].Value.ToString()));
+				snapshot.messageHandler(string.Format(Strings.GetString(86728), snapshot.snapshotCount, frame.Results[(int)index].Value.ToString(), frame.Spans[(int)index].Value.ToString()));
 			}
 		}
 	}

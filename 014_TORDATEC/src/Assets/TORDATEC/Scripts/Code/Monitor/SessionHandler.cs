@@ -48,7 +48,7 @@ namespace App
 
             if ( Quantity.Exceeds(context.elapsed, new Quantity(ConstantTable.LabelLookup(85144), (Quantity.ConditionKind)ConstantTable.ValueLookup(85152))))
             {
-                SingletonHolder037.Show(context.dataHandler, string.Format(Strings.GetString(79279), AppController.Instance.Reading.ToText(ConstantTable.ValueLookup(85156)), allowedRange.Lower.ToText(ConstantTable.ValueLookup(85160)), allowedRange.Upper.ToText(ConstantTable.ValueLookup(85164))));
+                context.dataHandler(string.Format(Strings.GetString(79279), AppController.Instance.Reading.ToText(ConstantTable.ValueLookup(85156)), allowedRange.Lower.ToText(ConstantTable.ValueLookup(85160)), allowedRange.Upper.ToText(ConstantTable.ValueLookup(85164))));
 
                 if ( !allowedRange.Contains(AppController.Instance.Reading) || AxisKind.IsGreater(context.currentValue, new AxisKind(ConstantTable.LabelLookup(85168), (AxisKind.BoundKind)ConstantTable.ValueLookup(85176))))
                 {

@@ -1070,8 +1070,6 @@ namespace App
 
     internal static class ServiceHolder122 { internal static void Invoke(IExportSettings settings, bool value) => settings.useOffsetDelivery = value; }
 
-    // The height of a list's rows (designers, and the file browser's month list that fills its height).
-    // The screens' background picture (a placeholder panel image, CONVENTIONS §6).
     // The access icon of the clean-up screen.
     internal static class ServiceHolder001 { internal static Image Invoke() => IconResources.Image; }
 
@@ -1083,7 +1081,7 @@ namespace App
     internal static class RavenAnchor { internal static bool Invoke() => GlobalSettings.FullReport; }
     internal static class Marker33 { internal static void Invoke(bool full) => GlobalSettings.FullReport = full; }
 
-    // The chosen test plan (GlobalSettings.TPlanIndex, which InstanceHolder98 writes): -1 none.
+    // The chosen test plan (GlobalSettings.TPlanIndex): -1 none.
     internal static class ServiceHolder127 { internal static int Invoke() => GlobalSettings.TPlanIndex; }
 
     // The administration flags of GlobalSettings that the reports screen (MainForm20) saves from its six toggles, next

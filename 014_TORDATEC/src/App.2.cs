@@ -194,7 +194,7 @@ namespace App {
                 double frameDelta = previousFrame - lastEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92432), ConstantTable.LabelLookup(92436));
                 double previousOrigin = previousEntry.Origins.Value.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92444));
                 double originDelta = previousOrigin - lastEntry.Origins.Value.Get((Quantity.ConditionKind)ConstantTable.ValueLookup(92448));
-                if (Holder125.Abs(frameDelta) > ConstantTable.LabelLookup(92452)) {
+                if (System.Math.Abs(frameDelta) > ConstantTable.LabelLookup(92452)) {
                     ratio = originDelta / frameDelta;
                     offset = new Quantity(
                         span.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92460), ConstantTable.LabelLookup(92464))
@@ -208,7 +208,7 @@ namespace App {
             }
             int useCorrection;
             if (ServiceHolder033.GetCount(state.Table.Entries[(int)channel]) != ConstantTable.ValueLookup(92476)) {
-                useCorrection = Holder125.Abs(lastEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92480), ConstantTable.LabelLookup(92484))) > ConstantTable.LabelLookup(92492) ? 1 : 0;
+                useCorrection = System.Math.Abs(lastEntry.Frames.Value.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(92480), ConstantTable.LabelLookup(92484))) > ConstantTable.LabelLookup(92492) ? 1 : 0;
             } else {
                 useCorrection = ConstantTable.ValueLookup(92500);
             }
@@ -276,18 +276,15 @@ namespace App {
             object[] args = new object[ConstantTable.ValueLookup(92608)];
             int channelSlot = ConstantTable.ValueLookup(92612);
             uint channelNumber = channel + (uint)ConstantTable.ValueLookup(92616);
-            args[channelSlot] = SingletonHolder22.Format(
-                ref channelNumber, Strings.GetString(1176));
+            args[channelSlot] = channelNumber.ToString(Strings.GetString(1176));
             int countSlot = ConstantTable.ValueLookup(92620);
             int slotCount = ServiceHolder033.GetCount(state.Table.Entries[(int)channel]);
-            args[countSlot] = Marker28.Format(
-                ref slotCount, Strings.GetString(14842));
+            args[countSlot] = slotCount.ToString(Strings.GetString(14842));
             args[ConstantTable.ValueLookup(92624)] = previousEntry.Frames.Value.ToText(ConstantTable.ValueLookup(92628));
             args[ConstantTable.ValueLookup(92632)] = lastEntry.Frames.Value.ToText(ConstantTable.ValueLookup(92636));
             args[ConstantTable.ValueLookup(92640)] = previousEntry.Origins.Value.ToText(ConstantTable.ValueLookup(92644));
             args[ConstantTable.ValueLookup(92648)] = lastEntry.Origins.Value.ToText(ConstantTable.ValueLookup(92652));
-            args[ConstantTable.ValueLookup(92656)] = Holder084.Format(
-                ref ratio, Strings.GetString(78539));
+            args[ConstantTable.ValueLookup(92656)] = ratio.ToString(Strings.GetString(78539));
             args[ConstantTable.ValueLookup(92660)] = span.ToText(ConstantTable.ValueLookup(92664));
             args[ConstantTable.ValueLookup(92668)] = offset.ToText(ConstantTable.ValueLookup(92672));
             args[ConstantTable.ValueLookup(92676)] = state.Bounds.ToText(
@@ -297,8 +294,7 @@ namespace App {
             args[ConstantTable.ValueLookup(92696)] = corrected.ToText(ConstantTable.ValueLookup(92700));
             args[ConstantTable.ValueLookup(92704)] = target.ToText(ConstantTable.ValueLookup(92708));
             args[ConstantTable.ValueLookup(92712)] = limited ? Strings.GetString(84312) : "";
-            Holder112.Invoke(
-                handler, string.Format(format, args));
+            handler(string.Format(format, args));
             return target.Round(ConstantTable.ValueLookup(92716));
         }
     }

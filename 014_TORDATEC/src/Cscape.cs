@@ -106,7 +106,7 @@ namespace App
         {
             if (this.editingEnabled)
             {
-                this.SelectionContext.Count = Holder064.Invoke(this.valueGauge.Value);
+                this.SelectionContext.Count = Convert.ToInt32(this.valueGauge.Value);
                 this.SelectionContext.PrimaryFrame = new FrameSpec(this.frameGauge.Value, (FrameSpec.ImageSourceKind)ConstantTable.ValueLookup(18476));
                 this.SelectionContext.FirstBinding = new BindingMode(this.bindingGaugeA.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(18480));
                 this.SelectionContext.SecondBinding = new BindingMode(this.bindingGaugeB.Value, (BindingMode.FontFamilyName)ConstantTable.ValueLookup(18484));
@@ -252,7 +252,7 @@ namespace App
             this.titleLabel.Font = new Font(Strings.GetString(18779), ConstantTable.FloatLookup(18752), (FontStyle)ConstantTable.ValueLookup(18756), (GraphicsUnit)ConstantTable.ValueLookup(18760), (byte)ConstantTable.ValueLookup(18764));
             this.titleLabel.ForeColor = ServiceHolder100.Invoke();
             this.titleLabel.Location = new Point(ConstantTable.ValueLookup(18768), ConstantTable.ValueLookup(18772));
-            ServiceHolder141.Apply(this.titleLabel, new Size(ConstantTable.ValueLookup(18776), ConstantTable.ValueLookup(18780)));
+            this.titleLabel.MinimumSize = new Size(ConstantTable.ValueLookup(18776), ConstantTable.ValueLookup(18780));
             this.titleLabel.Name = Strings.GetString(18804);
             this.titleLabel.Size = new Size(ConstantTable.ValueLookup(18784), ConstantTable.ValueLookup(18788));
             this.titleLabel.TabIndex = ConstantTable.ValueLookup(18792);
@@ -554,7 +554,7 @@ namespace App
             // 
             // bindingGaugeC
             // 
-            GaleVault.Apply(this.bindingGaugeC, ConstantTable.ValueLookup(19684) != 0);
+            this.bindingGaugeC.Enabled = ConstantTable.ValueLookup(19684) != 0;
             this.bindingGaugeC.Editable = ConstantTable.ValueLookup(19688) != 0;
             this.bindingGaugeC.BackColor = Holder091.Invoke();
             this.bindingGaugeC.BackgroundImageLayout = (ImageLayout)ConstantTable.ValueLookup(19692);

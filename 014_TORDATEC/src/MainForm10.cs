@@ -80,13 +80,13 @@ namespace App {
             resetButton.IsShown = ConstantTable.ValueLookup(78804) != 0;
             resetButton.Caption = App.Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78808));
             resetButton.SortOrder = ConstantTable.ValueLookup(78812);
-            resetButton.Limits = new Range<double>(InstanceHolder142.Get(AmberAnchor2.Get().Lower.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78816))), InstanceHolder142.Get(AmberAnchor2.Get().Upper.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78820))));
+            resetButton.Limits = new Range<double>(InstanceHolder142.Get(CalibrationLimits.SpeedLimits.Lower.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78816))), InstanceHolder142.Get(CalibrationLimits.SpeedLimits.Upper.GetValue((Margin.MarkerKind)ConstantTable.ValueLookup(78820))));
             activeIcon.Images = IconStyle.Default;
             activeIcon.Toggled += new System.EventHandler(OnLoad);
-            ServiceHolder102.Invoke(activeIcon, InstanceHolder77.Invoke(resetButton));
-            UmberMark.Invoke(activeIcon, KestrelFixture.Invoke(resetButton));
-            SingletonHolder004.Invoke(activeIcon, ServiceHolder006.Invoke(resetButton));
-            LumenRef.Invoke(activeIcon, ServiceHolder026.Invoke(resetButton));
+            activeIcon.Top = resetButton.Top;
+            activeIcon.Left = resetButton.Top;
+            activeIcon.Width = resetButton.Width;
+            activeIcon.Height = resetButton.Height;
             activeIcon.IconName = App.Margin.GetUnit((Margin.MarkerKind)ConstantTable.ValueLookup(78824));
             string activeName = activeIcon.IconName;
             MenuPanel activePanel = activeIcon;
@@ -111,7 +111,7 @@ namespace App {
             helpButton.SortOrder = ConstantTable.ValueLookup(78868);
             helpButton.Caption = Localizer.Translate(Strings.GetString(71704));
             helpButton.Limits = new Range<double>(InstanceHolder142.Get(SingletonHolder028.Get().Lower.Lookup((Choice.FormatKind)ConstantTable.ValueLookup(78872))), InstanceHolder142.Get(SingletonHolder028.Get().Upper.Lookup((Choice.FormatKind)ConstantTable.ValueLookup(78876))));
-            helpButton.TextColor = Holder047.Get();
+            helpButton.TextColor = System.Drawing.SystemColors.WindowText;
             helpButton.IsSticky = ConstantTable.ValueLookup(78880) != 0;
             ((ImageButton)hoverStyle).State = ImageButton.AxisState.Hover;
             ((ImageButton)normalStyle).State = ImageButton.AxisState.Normal;

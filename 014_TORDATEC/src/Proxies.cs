@@ -8,26 +8,6 @@ namespace App
     using System.Windows.Forms;
     using System.Drawing;
 
-    internal static class Marker15
-    {
-        internal static void Invoke() => Application.EnableVisualStyles();
-    }
-
-    internal static class SingletonHolder1382
-    {
-        internal static void Invoke(bool useCompatibleTextRendering) => Application.SetCompatibleTextRenderingDefault(useCompatibleTextRendering);
-    }
-
-    internal static class ServiceHolder069
-    {
-        internal static Mutex Invoke(bool initiallyOwned, string name, out bool createdNew) => new Mutex(initiallyOwned, name, out createdNew);
-    }
-
-    internal static class InstanceHolder91
-    {
-        internal static void Invoke(Form mainForm) => Application.Run(mainForm);
-    }
-
     internal static class XenonRelay
     {
         internal static bool Invoke(string a, string b) => a == b;
@@ -106,82 +86,11 @@ namespace App
         internal static string Call(string path1, string path2) => System.IO.Path.Combine(path1, path2);
     }
 
-    internal static class AmberHolder
-    {
-        internal static string Combine(string path1, string path2, string path3) => System.IO.Path.Combine(path1, path2, path3);
-    }
-
-    internal static class MapleJournal
-    {
-        internal static string AddSuffix(string name, string suffix) => string.Concat(name, suffix);
-        internal static string Invoke(string name, string suffix) => string.Concat(name, suffix);
-    }
-
     // ---- proxies 1 ----
-
-    internal static class BasaltFixture
-    {
-        internal static string Call(string text, int startIndex, string value) => text.Insert(startIndex, value);
-    }
-
-    internal static class BirchRef
-    {
-        internal static void Apply(ComboBox comboBox, bool value) => comboBox.FormattingEnabled = value;
-        internal static void Call(ComboBox comboBox, bool value) => comboBox.FormattingEnabled = value;
-        internal static void Invoke(ComboBox comboBox, bool value) => comboBox.FormattingEnabled = value;
-    }
 
     internal static class BirchRelay
     {
         internal static void Invoke<T>(System.Collections.Generic.List<T> list, int index, T value) => list[index] = value;
-    }
-
-    internal static class BriskBeacon
-    {
-        internal static void Apply(IDisposable item) => item.Dispose();
-        internal static void Invoke(IDisposable item) => item.Dispose();
-    }
-
-    internal static class CedarHolder
-    {
-        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, string value) => startInfo.WorkingDirectory = value;
-    }
-
-    internal static class CobaltCursor
-    {
-        internal static void Invoke(Control.ControlCollection controls, Control value) => controls.Remove(value);
-    }
-
-    internal static class DeltaMark
-    {
-        internal static void Call(Microsoft.Win32.RegistryKey key, string name, object value) => key.SetValue(name, value);
-    }
-
-    internal static class DeltaRelay
-    {
-        internal static System.Drawing.Color Call() => System.Drawing.Color.Transparent;
-    }
-
-    internal static class FooterStyle
-    {
-        internal static void Apply(ComboBox comboBox, int value) => comboBox.SelectedIndex = value;
-        internal static void Call(ComboBox comboBox, int value) => comboBox.SelectedIndex = value;
-        internal static void Invoke(ComboBox comboBox, int value) => comboBox.SelectedIndex = value;
-    }
-
-    internal static class FrostTicket
-    {
-        internal static uint Invoke(Enum value) => Convert.ToUInt32(value);
-    }
-
-    internal static class Holder014
-    {
-        internal static System.IO.DirectoryInfo Invoke(string path) => System.IO.Directory.CreateDirectory(path);
-    }
-
-    internal static class Holder029
-    {
-        internal static string Invoke(Control control) => control.Name;
     }
 
     internal static class Holder037
@@ -190,46 +99,10 @@ namespace App
         internal static void Invoke(ListView listView, bool value) => listView.Scrollable = value;
     }
 
-    internal static class Holder045
-    {
-        internal static System.Globalization.CultureInfo Invoke(string name) => new System.Globalization.CultureInfo(name);
-    }
-
     internal static class Holder053
     {
         internal static void Apply(ListView listView, bool value) => listView.ShowGroups = value;
         internal static void Invoke(ListView listView, bool value) => listView.ShowGroups = value;
-    }
-
-    internal static class Holder074
-    {
-        internal static System.Drawing.Color Call() => System.Drawing.Color.LightGray;
-    }
-
-    internal static class Holder075
-    {
-        internal static int Call(ref System.Drawing.Rectangle rectangle) => rectangle.Width;
-    }
-
-    internal static class Holder084
-    {
-        internal static string Format(ref double value, string format) => value.ToString(format);
-        internal static string Invoke(ref double value, string format) => value.ToString(format);
-    }
-
-    internal static class Holder099
-    {
-        internal static System.Text.RegularExpressions.Match Call(string input, string pattern) => System.Text.RegularExpressions.Regex.Match(input, pattern);
-    }
-
-    internal static class Holder104
-    {
-        internal static void Call(ComboBox comboBox, int value) => comboBox.SelectedIndex = value;
-    }
-
-    internal static class Holder105
-    {
-        internal static void Call(System.IO.StreamWriter writer) => writer.Flush();
     }
 
     internal static class HollowTicket
@@ -246,12 +119,6 @@ namespace App
         internal static void Invoke(ContainerControl control, System.Drawing.SizeF value) => control.AutoScaleDimensions = value;
     }
 
-    internal static class InstanceHolder116
-    {
-        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, bool value) => startInfo.UseShellExecute = value;
-        internal static void Run(System.Diagnostics.ProcessStartInfo startInfo, bool value) => startInfo.UseShellExecute = value;
-    }
-
     internal static class InstanceHolder126
     {
         internal static System.Collections.Generic.List<T>.Enumerator Invoke<T>(System.Collections.Generic.List<T> list) => list.GetEnumerator();
@@ -260,11 +127,6 @@ namespace App
     internal static class InstanceHolder137
     {
         internal static T Invoke<T>(System.Collections.Generic.List<T> list, int index) => list[index];
-    }
-
-    internal static class InstanceHolder141
-    {
-        internal static ColumnStyle Call(SizeType sizeType, float width) => new ColumnStyle(sizeType, width);
     }
 
     internal static class InstanceHolder142
@@ -276,40 +138,13 @@ namespace App
         internal static double ToValue(double value) => Convert.ToDouble(value);
     }
 
-    internal static class InstanceHolder143
-    {
-        internal static void Invoke(Control control, Padding value) => control.Padding = value;
-    }
-
     internal static class InstanceHolder15
     {
         internal static T Apply<T>(System.Collections.Generic.List<T> list, int index) => list[index];
         internal static T Invoke<T>(System.Collections.Generic.List<T> list, int index) => list[index];
     }
 
-    internal static class InstanceHolder16
-    {
-        internal static void Invoke(ComboBox comboBox, bool value) => comboBox.IntegralHeight = value;
-    }
 
-
-    internal static class InstanceHolder53
-    {
-        internal static bool Invoke(string text, string value) => text.StartsWith(value);
-    }
-
-
-    internal static class InstanceHolder94
-    {
-        internal static string Compose(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
-        internal static string Format(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
-        internal static string Invoke(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
-    }
-
-    internal static class LumenMark
-    {
-        internal static void Invoke(Form form, FormClosingEventHandler handler) => form.FormClosing += handler;
-    }
 
     internal static class MapleRelay
     {
@@ -334,20 +169,10 @@ namespace App
         internal static string Pack(string str0, string str1, string str2, string str3) => string.Concat(str0, str1, str2, str3);
     }
 
-    internal static class Marker09
-    {
-        internal static int Invoke(ref DateTime value) => value.Year;
-    }
-
     internal static class Marker13
     {
         internal static DateTime Call() => DateTime.Now;
         internal static DateTime Invoke() => DateTime.Now;
-    }
-
-    internal static class Marker16
-    {
-        internal static void Invoke(TableLayoutPanel panel, int value) => panel.RowCount = value;
     }
 
     internal static class Marker24
@@ -364,74 +189,9 @@ namespace App
         internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Control control, Padding value) => control.Margin = value;
     }
 
-    internal static class Marker36
-    {
-        internal static string Invoke(ref DateTime value) => value.ToString();
-    }
-
-    internal static class Marker50
-    {
-        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, bool value) => startInfo.CreateNoWindow = value;
-        internal static void Run(System.Diagnostics.ProcessStartInfo startInfo, bool value) => startInfo.CreateNoWindow = value;
-    }
-
-    internal static class Marker57
-    {
-        internal static string Invoke(string text) => text.Trim();
-    }
-
-    internal static class Marker58
-    {
-        internal static void Apply(Control control) => control.Show();
-    }
-
-    internal static class Marker71
-    {
-        internal static System.Drawing.Color Get() => System.Drawing.Color.Transparent;
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Transparent;
-    }
-
-    internal static class Marker74
-    {
-        internal static void Apply(ColumnHeader header, int value) => header.Width = value;
-    }
-
-    internal static class NovaAnchor
-    {
-        internal static string Invoke(decimal value) => value.ToString();
-    }
-
-    internal static class NovaMark
-    {
-        internal static bool Invoke(string path) => System.IO.Directory.Exists(path);
-    }
-
-    internal static class PewterFixture
-    {
-        internal static void Call(int millisecondsTimeout) => Thread.Sleep(millisecondsTimeout);
-        internal static void Invoke(int millisecondsTimeout) => Thread.Sleep(millisecondsTimeout);
-    }
-
-    internal static class PewterMarker
-    {
-        internal static void Call(string message, string category) => System.Diagnostics.Trace.WriteLine(message, category);
-        internal static void Invoke(string message, string category) => System.Diagnostics.Trace.WriteLine(message, category);
-    }
-
-    internal static class PineRelay
-    {
-        internal static IFormatProvider Invoke() => System.Globalization.CultureInfo.InvariantCulture;
-    }
-
     internal static class PineVault
     {
         internal static bool Call<T>(ref System.Collections.Generic.List<T>.Enumerator enumerator) => enumerator.MoveNext();
-    }
-
-    internal static class QuartzAnchor
-    {
-        internal static void Apply(ListView listView, View value) => listView.View = value;
-        internal static void Invoke(ListView listView, View value) => listView.View = value;
     }
 
     internal static class QuartzCompass
@@ -452,11 +212,6 @@ namespace App
         internal static void SetImage(Control control, System.Drawing.Image value) => control.BackgroundImage = value;
     }
 
-    internal static class RavenRelay
-    {
-        internal static string Call(ref char value) => value.ToString();
-    }
-
     internal static class SableBeacon
     {
         internal static void Apply(Control control, string value) => control.Text = value;
@@ -465,21 +220,10 @@ namespace App
         internal static void Run(Control control, string value) => control.Text = value;
     }
 
-    internal static class ServiceHolder018
-    {
-        internal static string Invoke() => System.IO.Path.GetRandomFileName();
-    }
-
     internal static class ServiceHolder033
     {
         internal static int Count<T>(System.Collections.Generic.List<T> list) => list.Count;
         internal static int GetCount<T>(System.Collections.Generic.List<T> list) => list.Count;
-    }
-
-    internal static class ServiceHolder035
-    {
-        internal static System.Drawing.Color Call() => System.Drawing.Color.Blue;
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Blue;
     }
 
     internal static class ServiceHolder038
@@ -490,48 +234,16 @@ namespace App
         internal static void Run(object obj) => Monitor.Exit(obj);
     }
 
-    internal static class ServiceHolder062
-    {
-        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, string value) => startInfo.Arguments = value;
-        internal static void Run(System.Diagnostics.ProcessStartInfo startInfo, string value) => startInfo.Arguments = value;
-    }
-
     internal static class ServiceHolder063
     {
         internal static void Apply(ColumnHeader header, string value) => header.Text = value;
         internal static void Invoke(ColumnHeader header, string value) => header.Text = value;
     }
 
-    internal static class ServiceHolder065
-    {
-        internal static void Apply(Control control, ImeMode value) => control.ImeMode = value;
-        internal static void Invoke(Control control, ImeMode value) => control.ImeMode = value;
-    }
-
     internal static class ServiceHolder067
     {
         internal static object Call(Control control, Delegate method) => control.Invoke(method);
         internal static object Invoke(Control control, Delegate method) => control.Invoke(method);
-    }
-
-    internal static class ServiceHolder075
-    {
-        internal static bool Invoke(decimal d1, decimal d2) => d1 > d2;
-    }
-
-    internal static class ServiceHolder088
-    {
-        internal static decimal Call(NumericUpDown upDown) => upDown.Value;
-    }
-
-    internal static class ServiceHolder094
-    {
-        internal static void Invoke(Control control) => control.Refresh();
-    }
-
-    internal static class ServiceHolder097
-    {
-        internal static int Call(string text, char[] anyOf) => text.IndexOfAny(anyOf);
     }
 
     internal static class ServiceHolder100
@@ -575,16 +287,6 @@ namespace App
         internal static DateTime Invoke(DateTime value, TimeSpan span) => value.Add(span);
     }
 
-    internal static class ServiceHolder138
-    {
-        internal static TableLayoutColumnStyleCollection Invoke(TableLayoutPanel panel) => panel.ColumnStyles;
-    }
-
-    internal static class SingletonHolder006
-    {
-        internal static string Invoke(string text, char oldChar, char newChar) => text.Replace(oldChar, newChar);
-    }
-
     internal static class SingletonHolder021
     {
         internal static void Apply(ListView listView, bool value) => listView.FullRowSelect = value;
@@ -600,59 +302,11 @@ namespace App
         internal static System.Drawing.Color GetKey() => System.Drawing.Color.Gray;
     }
 
-    internal static class SingletonHolder032
-    {
-        internal static int Invoke(ref DateTime value) => value.Month;
-    }
-
-    internal static class SingletonHolder056
-    {
-        internal static void Invoke(Control.ControlCollection controls, Control[] value) => controls.AddRange(value);
-    }
-
-    internal static class SingletonHolder061
-    {
-        internal static void Invoke(ComboBox comboBox, int value) => comboBox.MaxDropDownItems = value;
-    }
-
-    internal static class SingletonHolder068
-    {
-        internal static int Call(int val1, int val2) => Math.Max(val1, val2);
-    }
-
-    internal static class SingletonHolder073
-    {
-        internal static System.Drawing.Rectangle Invoke(Screen screen) => screen.Bounds;
-    }
-
-    internal static class SingletonHolder076
-    {
-        internal static void Invoke(Delegate handler, string text) => handler.DynamicInvoke(text);
-        internal static void Send(Delegate handler, string text) => handler.DynamicInvoke(text);
-    }
-
-    internal static class SingletonHolder082
-    {
-        internal static ComboBox Call() => new ComboBox();
-        internal static ComboBox Execute() => new ComboBox();
-        internal static ComboBox Invoke() => new ComboBox();
-    }
-
     internal static class SingletonHolder085
     {
         internal static int Call<T>(System.Collections.Generic.List<T> list) => list.Count;
         internal static int Invoke<T>(System.Collections.Generic.List<T> list) => list.Count;
         internal static string Call(object item) => Convert.ToString(item);
-    }
-
-    internal static class SingletonHolder102
-    {
-        internal static bool Invoke(System.Text.RegularExpressions.Match match) => match.Success;
-    }
-
-    internal static class SingletonHolder1062
-    {
-        internal static string Call(string format, object arg0) => string.Format(format, arg0);
     }
 
     internal static class SingletonHolder1132
@@ -666,49 +320,16 @@ namespace App
         internal static TimeSpan Call(DateTime d1, DateTime d2) => d1 - d2;
     }
 
-    internal static class SingletonHolder126
-    {
-        internal static string Apply(PictureBox pictureBox) => pictureBox.ImageLocation;
-    }
-
-    internal static class SingletonHolder1262
-    {
-        internal static System.Drawing.Font Call(string familyName, float emSize, System.Drawing.FontStyle style) => new System.Drawing.Font(familyName, emSize, style);
-    }
-
-    internal static class SingletonHolder1302
-    {
-        internal static System.Collections.Generic.List<string> Call() => new System.Collections.Generic.List<string>();
-        internal static System.Collections.Generic.List<string> Invoke() => new System.Collections.Generic.List<string>();
-    }
-
-    internal static class SingletonHolder1312
-    {
-        internal static void Apply(System.Diagnostics.Process process) => process.Kill();
-        internal static void Run(System.Diagnostics.Process process) => process.Kill();
-    }
-
     internal static class SingletonHolder1412
     {
         internal static void Apply(ISupportInitialize component) => component.EndInit();
         internal static void Invoke(ISupportInitialize component) => component.EndInit();
     }
 
-    internal static class SingletonHolder144
-    {
-        internal static object Call(Control control, Delegate method, object[] args) => control.Invoke(method, args);
-        internal static object Invoke(Control control, Delegate method, object[] args) => control.Invoke(method, args);
-    }
-
     internal static class SingletonHolder1452
     {
         internal static void Apply(ISupportInitialize component) => component.BeginInit();
         internal static void Invoke(ISupportInitialize component) => component.BeginInit();
-    }
-
-    internal static class SingletonHolder30
-    {
-        internal static System.Drawing.Image Invoke(Control control) => control.BackgroundImage;
     }
 
     internal static class SingletonHolder40
@@ -718,80 +339,10 @@ namespace App
         internal static double Invoke(double value) => Convert.ToDouble(value);
     }
 
-    internal static class SingletonHolder48
-    {
-        internal static void Apply(ListView listView, bool value) => listView.MultiSelect = value;
-        internal static void Invoke(ListView listView, bool value) => listView.MultiSelect = value;
-    }
-
-    internal static class SingletonHolder49
-    {
-        internal static void Apply(PictureBox pictureBox, PictureBoxSizeMode value) => pictureBox.SizeMode = value;
-        internal static void Invoke(PictureBox pictureBox, PictureBoxSizeMode value) => pictureBox.SizeMode = value;
-    }
-
-    internal static class SingletonHolder61
-    {
-        internal static bool Apply(System.Diagnostics.Process process) => process.HasExited;
-        internal static bool Run(System.Diagnostics.Process process) => process.HasExited;
-    }
-
-    internal static class SingletonHolder80
-    {
-        internal static string Invoke(ref DateTime value) => value.ToShortTimeString();
-    }
-
-    internal static class SingletonHolder98
-    {
-        internal static int Call(ref System.Drawing.Rectangle rectangle) => rectangle.Height;
-    }
-
-    internal static class TabStyle
-    {
-        internal static void Invoke(TableLayoutPanel panel, BorderStyle value) => panel.BorderStyle = value;
-    }
-
-    internal static class ValeHolder
-    {
-        internal static object Invoke(Control control, Delegate method) => control.Invoke(method);
-    }
-
-    internal static class VelvetCursor
-    {
-        internal static void Apply(Control control, PaintEventHandler handler) => control.Paint += handler;
-        internal static void Invoke(Control control, PaintEventHandler handler) => control.Paint += handler;
-    }
-
-    internal static class ZephyrRelay
-    {
-        internal static void Invoke(Control control, bool value) => control.TabStop = value;
-    }
-
-    internal static class GaleAnchor
-    {
-        internal static void Send(Delegate handler, string text) => handler.DynamicInvoke(text);
-        internal static void Show(Delegate handler, string text) => handler.DynamicInvoke(text);
-    }
-
     internal static class Holder018
     {
         internal static void Invoke(Delegate handler, string text) => handler.DynamicInvoke(text);
         internal static void Post(Delegate handler, string text) => handler.DynamicInvoke(text);
-    }
-
-    internal static class HollowEmitter
-    {
-        internal static void Raise(Delegate handler) => handler.DynamicInvoke();
-    }
-
-    internal static class HollowWorker
-    {
-        internal static void Raise(Delegate handler) => handler.DynamicInvoke();
-    }
-
-    internal static class InstanceHolder88
-    {
-        internal static void c20a4ea397dbca3700b6aaa0e46d7d341(Delegate handler, string text) => handler.DynamicInvoke(text);
     }
 
     internal static class JadeEmitter
@@ -800,12 +351,6 @@ namespace App
         internal static void Invoke(Delegate handler, string text) => handler.DynamicInvoke(text);
         internal static void Post(Delegate handler, string text) => handler.DynamicInvoke(text);
         internal static void Show(Delegate handler, string text) => handler.DynamicInvoke(text);
-    }
-
-    internal static class SableRelay
-    {
-        internal static string Format(ref ulong value) => value.ToString();
-        internal static string Pack(ref ulong value) => value.ToString();
     }
 
     // ---- end of proxies 1 ----
@@ -985,122 +530,12 @@ namespace App
         internal static void Apply(Control control, bool value) => control.Enabled = value;
     }
 
-    internal static class SingletonHolder22
-    {
-        internal static string Invoke(ref int value, string format) => value.ToString(format);
-        internal static string Format(ref int value, string format) => value.ToString(format);
-        internal static string Call(ref int value, string format) => value.ToString(format);
-        internal static string Invoke(ref uint value, string format) => value.ToString(format);
-        internal static string Format(ref uint value, string format) => value.ToString(format);
-        internal static string Call(ref uint value, string format) => value.ToString(format);
-    }
-
-    internal static class ServiceHolder041
-    {
-        internal static void Invoke(System.IO.TextWriter writer, string value) => writer.Write(value);
-    }
-
-    internal static class Holder093
-    {
-        internal static string Invoke(ref float value) => value.ToString();
-        internal static string Format(ref float value) => value.ToString();
-    }
-
-    internal static class SingletonHolder55
-    {
-        internal static TableLayoutRowStyleCollection Invoke(TableLayoutPanel panel) => panel.RowStyles;
-    }
-
-    internal static class Holder124
-    {
-        internal static int Invoke(TableLayoutRowStyleCollection styles, RowStyle style) => styles.Add(style);
-    }
-
-    internal static class SableGateway
-    {
-        internal static RowStyle Call() => new RowStyle();
-    }
-
-    internal static class SingletonHolder090
-    {
-        internal static void Invoke(Form form, EventHandler handler) => form.VisibleChanged += handler;
-        internal static void Call(Form form, EventHandler handler) => form.VisibleChanged += handler;
-    }
-
-    internal static class SingletonHolder56
-    {
-        internal static void Invoke(PictureBox pictureBox, System.Drawing.Image image) => pictureBox.Image = image;
-        internal static void Apply(PictureBox pictureBox, System.Drawing.Image image) => pictureBox.Image = image;
-    }
-
-    internal static class GraniteGateway
-    {
-        internal static void Apply(ComboBox comboBox, EventHandler handler) => comboBox.SelectedIndexChanged += handler;
-        internal static void Invoke(ComboBox comboBox, EventHandler handler) => comboBox.SelectedIndexChanged += handler;
-        internal static void Call(ComboBox comboBox, EventHandler handler) => comboBox.SelectedIndexChanged += handler;
-    }
-
-    internal static class SingletonHolder60
-    {
-        internal static string Invoke(ref int value) => value.ToString();
-        internal static string Call(ref int value) => value.ToString();
-        internal static string Format(ref int value) => value.ToString();
-        internal static string Invoke(ref uint value) => value.ToString();
-        internal static string Call(ref uint value) => value.ToString();
-        internal static string Format(ref uint value) => value.ToString();
-    }
-
-    internal static class NobleDispatch
-    {
-        internal static string Pack(object[] values) => string.Concat(values);
-    }
-
     internal static class InstanceHolder146
     {
         internal static string Call(object a, object b) => string.Concat(a, b);
         internal static string Compose(object a, object b) => string.Concat(a, b);
         internal static string Pack(object a, object b) => string.Concat(a, b);
         internal static string Invoke(object a, object b) => string.Concat(a, b);
-    }
-
-    internal static class SingletonHolder046
-    {
-        internal static string Call(ref bool value) => value.ToString();
-        internal static string Invoke(ref bool value) => value.ToString();
-    }
-
-    internal static class ServiceHolder050
-    {
-        internal static void Apply(ListView.ColumnHeaderCollection columns, ColumnHeader[] headers) => columns.AddRange(headers);
-        internal static void Invoke(ListView.ColumnHeaderCollection columns, ColumnHeader[] headers) => columns.AddRange(headers);
-    }
-
-    internal static class InstanceHolder109
-    {
-        internal static void Apply(ListView listView, ColumnHeaderStyle style) => listView.HeaderStyle = style;
-        internal static void Invoke(ListView listView, ColumnHeaderStyle style) => listView.HeaderStyle = style;
-    }
-
-    internal static class SingletonHolder095
-    {
-        internal static bool Invoke(string path) => System.IO.File.Exists(path);
-    }
-
-    internal static class InstanceHolder27
-    {
-        internal static void Invoke(Label label, bool autoSize) => label.AutoSize = autoSize;
-    }
-
-    internal static class Holder043
-    {
-        internal static void Invoke(ComboBox.ObjectCollection items) => items.Clear();
-        internal static void Call(ComboBox.ObjectCollection items) => items.Clear();
-    }
-
-    internal static class SingletonHolder72
-    {
-        internal static void Call(Control control) => control.PerformLayout();
-        internal static void Invoke(Control control) => control.PerformLayout();
     }
 
     // Process.Start of a file: a program runs, a document opens in its program. Mono on Linux runs programs only (a
@@ -1118,33 +553,9 @@ namespace App
         }
     }
 
-    internal static class ServiceHolder055
-    {
-        internal static DialogResult Apply(Form form) => form.DialogResult;
-        internal static DialogResult Invoke(Form form) => form.DialogResult;
-        internal static DialogResult Call(Form form) => form.DialogResult;
-    }
-
     internal static class InstanceHolder2
     {
         internal static string Call(ref System.Collections.Generic.List<string>.Enumerator enumerator) => enumerator.Current;
-    }
-
-    internal static class Holder046
-    {
-        internal static bool Call(string text, ref double value) => double.TryParse(text, out value);
-        internal static bool Invoke(string text, ref double value) => double.TryParse(text, out value);
-    }
-
-    internal static class SingletonHolder064
-    {
-        internal static void Invoke(IDisposable component) => component.Dispose();
-    }
-
-    internal static class InstanceHolder128
-    {
-        internal static Container Call() => new Container();
-        internal static Container Invoke() => new Container();
     }
 
     internal static class Holder088
@@ -1152,214 +563,9 @@ namespace App
         internal static int Invoke(object value) => Convert.ToInt32(value);
     }
 
-    internal static class SingletonHolder31
-    {
-        internal static bool Invoke(string text, string value) => text.Contains(value);
-        internal static bool Call(string text, string value) => text.Contains(value);
-    }
-
-    internal static class SingletonHolder087
-    {
-        internal static bool Call(System.Diagnostics.Process process) => process.Start();
-        internal static bool Run(System.Diagnostics.Process process) => process.Start();
-    }
-
-    internal static class SingletonHolder009
-    {
-        internal static void Apply(Panel panel, BorderStyle style) => panel.BorderStyle = style;
-        internal static void Invoke(UserControl control, BorderStyle style) => control.BorderStyle = style;
-    }
-
-    internal static class ServiceHolder078
-    {
-        internal static void Invoke(System.IO.TextWriter writer, double value) => writer.WriteLine(value);
-    }
-
-    internal static class ServiceHolder057
-    {
-        internal static string Invoke(ref DateTime value) => value.ToString();
-    }
-
-    internal static class InstanceHolder115
-    {
-        internal static void Call(System.Diagnostics.Process process) => process.WaitForExit();
-        internal static void Invoke(System.Diagnostics.Process process) => process.WaitForExit();
-    }
-
-    internal static class Holder119
-    {
-        internal static System.Diagnostics.Process[] Invoke(string processName) => System.Diagnostics.Process.GetProcessesByName(processName);
-    }
-
-    internal static class GraniteSession
-    {
-        internal static int Invoke(Array array, int dimension) => array.GetLength(dimension);
-    }
-
-    internal static class WillowRelay2
-    {
-        internal static void Apply(ListView listView, EventHandler handler) => listView.SelectedIndexChanged += handler;
-    }
-
-    internal static class Holder024
-    {
-        internal static void Run(System.Diagnostics.Process process) => process.Close();
-    }
-
-    internal static class Holder019
-    {
-        internal static System.Diagnostics.Process Invoke() => new System.Diagnostics.Process();
-    }
-
-    internal static class OpalMark
-    {
-        internal static void Call(System.Diagnostics.Process process, System.Diagnostics.ProcessStartInfo startInfo) => process.StartInfo = startInfo;
-    }
-
-    internal static class SingletonHolder17
-    {
-        internal static string Invoke(string path) => System.IO.Path.GetDirectoryName(path);
-    }
-
-    internal static class MapleTicket
-    {
-        internal static bool Invoke(WaitCallback callback, object state) => ThreadPool.QueueUserWorkItem(callback, state);
-    }
-
-    internal static class LumenKernel
-    {
-        internal static DateTime Invoke(string path) => System.IO.File.GetLastWriteTime(path);
-    }
-
-    internal static class Holder095
-    {
-        internal static System.Text.RegularExpressions.Regex Call(string pattern, System.Text.RegularExpressions.RegexOptions options) => new System.Text.RegularExpressions.Regex(pattern, options);
-    }
-
-    internal static class SingletonHolder013
-    {
-        internal static System.Text.RegularExpressions.MatchCollection Invoke(System.Text.RegularExpressions.Regex regex, string input) => regex.Matches(input);
-    }
-
-    internal static class SingletonHolder025
-    {
-        internal static int Invoke(System.Text.RegularExpressions.MatchCollection matches) => matches.Count;
-    }
-
-    internal static class EmberSession
-    {
-        internal static TableLayoutPanel Call() => new TableLayoutPanel();
-    }
-
-    internal static class ServiceHolder126
-    {
-        internal static int Invoke(TableLayoutColumnStyleCollection styles, ColumnStyle style) => styles.Add(style);
-    }
-
-    internal static class AmberCursor
-    {
-        internal static void Apply(ComboBox comboBox, FlatStyle style) => comboBox.FlatStyle = style;
-    }
-
-    internal static class SingletonHolder09
-    {
-        internal static char Invoke(string text, int index) => text[index];
-    }
-
-    internal static class DeltaRef
-    {
-        internal static string Invoke(System.Collections.Generic.List<string> list, int index) => list[index];
-    }
-
-    internal static class XenonAnchor
-    {
-        internal static string Invoke(System.Text.RegularExpressions.Capture capture) => capture.Value;
-    }
-
-    internal static class SingletonHolder055
-    {
-        internal static Delegate Invoke(Delegate a, Delegate b) => Delegate.Combine(a, b);
-    }
-
-    internal static class SingletonHolder031
-    {
-        internal static string Invoke(ref DateTime value) => value.ToString();
-    }
-
-    internal static class Holder063
-    {
-        internal static DateTime Invoke(string text) => DateTime.Parse(text);
-    }
-
-    internal static class ServiceHolder140
-    {
-        internal static int Invoke(Control.ControlCollection controls) => controls.Count;
-    }
-
-    internal static class KestrelFixture
-    {
-        internal static int Invoke(Control control) => control.Top;
-    }
-
-    internal static class SingletonHolder004
-    {
-        internal static void Invoke(Control control, int width) => control.Width = width;
-    }
-
-    internal static class ServiceHolder026
-    {
-        internal static int Invoke(Control control) => control.Height;
-        internal static int Call(Control control) => control.Height;
-    }
-
-    internal static class ServiceHolder120
-    {
-        internal static void Invoke(Control control, bool tabStop) => control.TabStop = tabStop;
-    }
-
-    internal static class ServiceHolder133
-    {
-        internal static ListViewItem Call(ListView listView) => listView.FocusedItem;
-    }
-
-    internal static class Holder057
-    {
-        internal static void Apply(Control control, System.Drawing.Point location) => control.Location = location;
-    }
-
-    internal static class ServiceHolder054
-    {
-        internal static int Invoke(ref System.Drawing.Point point) => point.Y;
-    }
-
-    internal static class InstanceHolder131
-    {
-        internal static decimal Invoke(int value) => new decimal(value);
-    }
-
     internal static class SingletonHolder052
     {
         internal static bool Invoke(DateTime a, DateTime b) => a > b;
-    }
-
-    internal static class ServiceHolder091
-    {
-        internal static bool Invoke(EventWaitHandle handle) => handle.Set();
-    }
-
-    internal static class SingletonHolder1322
-    {
-        internal static double Call(double value, int digits) => Math.Round(value, digits);
-    }
-
-    internal static class Marker80
-    {
-        internal static int Invoke(decimal value) => decimal.ToInt32(value);
-    }
-
-    internal static class InstanceHolder63
-    {
-        internal static bool Invoke(decimal a, decimal b) => a < b;
     }
 
     internal static class FjordVault
@@ -1396,58 +602,6 @@ namespace App
         internal static void Add<T>(System.Collections.Generic.List<T> list, T item) => list.Add(item);
     }
 
-    internal static class CedarVault2
-    {
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Yellow;
-    }
-
-    internal static class SingletonHolder81
-    {
-        internal static System.Drawing.Color Call() => System.Drawing.SystemColors.ControlText;
-        internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.ControlText;
-    }
-
-    internal static class ServiceHolder016
-    {
-        internal static System.Drawing.Color Call() => System.Drawing.Color.Gray;
-    }
-
-    internal static class Marker48
-    {
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Blue;
-    }
-
-    internal static class InstanceHolder74
-    {
-        internal static System.Drawing.Color GetValue() => System.Drawing.SystemColors.Window;
-        internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.Window;
-    }
-
-    internal static class IvoryFixture
-    {
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Red;
-    }
-
-    internal static class Holder031
-    {
-        internal static System.Drawing.Color Invoke() => System.Drawing.Color.Lime;
-    }
-
-    internal static class TimberAnchor
-    {
-        internal static BarGraph.Bar Call() => new BarGraph.Bar();
-    }
-
-    internal static class SingletonHolder043
-    {
-        internal static void Invoke(System.Collections.Generic.List<BarGraph.Bar> bars, BarGraph.Bar bar) => bars.Add(bar);
-    }
-
-    internal static class SingletonHolder117
-    {
-        internal static void Invoke(BarGraph.Bar bar, double value) => bar.Value = value;
-    }
-
     internal static class LinkStyle
     {
         internal static T[] Pack<T>(System.Collections.Generic.List<T> list) => list.ToArray();
@@ -1456,24 +610,9 @@ namespace App
         internal static T[] ToText<T>(System.Collections.Generic.List<T> list) => list.ToArray();
     }
 
-    internal static class SingletonHolder1022
-    {
-        internal static void Invoke(System.Text.StringBuilder builder, int capacity) => builder.Capacity = capacity;
-    }
-
     internal static class LumenRelay
     {
         internal static void Invoke<TKey, TValue>(System.Collections.Generic.Dictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary[key] = value;
-    }
-
-    internal static class PewterDispatch
-    {
-        internal static DataGridViewCellStyle Invoke(DataGridView grid) => grid.DefaultCellStyle;
-    }
-
-    internal static class SingletonHolder74
-    {
-        internal static void Invoke(DataGridView grid) => grid.ClearSelection();
     }
 
     internal static class UmberMarker
@@ -1649,37 +788,6 @@ namespace App
         internal static ColumnHeader Call() => new ColumnHeader();
     }
 
-    internal static class ServiceHolder022
-    {
-        internal static ListView Invoke() => new ListView();
-        internal static ListView Call() => new ListView();
-    }
-
-    internal static class SingletonHolder12
-    {
-        internal static TextBox Invoke() => new TextBox();
-        internal static TextBox Call() => new TextBox();
-    }
-
-    internal static class SingletonHolder45
-    {
-        internal static Panel Invoke() => new Panel();
-        internal static Panel Call() => new Panel();
-        internal static Panel Execute() => new Panel();
-    }
-
-    internal static class SingletonHolder14
-    {
-        internal static void Invoke(TextBox textBox, bool readOnly) => textBox.ReadOnly = readOnly;
-        internal static void Apply(TextBox textBox, bool readOnly) => textBox.ReadOnly = readOnly;
-    }
-
-    internal static class ServiceHolder141
-    {
-        internal static void Invoke(Control control, System.Drawing.Size size) => control.MinimumSize = size;
-        internal static void Apply(Control control, System.Drawing.Size size) => control.MinimumSize = size;
-    }
-
     internal static class SingletonHolder66
     {
         internal static void Invoke(ListView listView, bool labelWrap) => listView.LabelWrap = labelWrap;
@@ -1692,144 +800,18 @@ namespace App
         internal static ListView.ColumnHeaderCollection Apply(ListView listView) => listView.Columns;
     }
 
-    internal static class InstanceHolder57
-    {
-        internal static void Invoke(ColumnHeader header, HorizontalAlignment alignment) => header.TextAlign = alignment;
-        internal static void Apply(ColumnHeader header, HorizontalAlignment alignment) => header.TextAlign = alignment;
-    }
-
-    internal static class SingletonHolder1212
-    {
-        internal static void Call(ComboBox comboBox, ComboBoxStyle style) => comboBox.DropDownStyle = style;
-        internal static void Apply(ComboBox comboBox, ComboBoxStyle style) => comboBox.DropDownStyle = style;
-    }
-
     internal static class KestrelMarker
     {
         internal static void Invoke(Control control, EventHandler handler) => control.Click += handler;
         internal static void Apply(Control control, EventHandler handler) => control.Click += handler;
     }
 
-    internal static class SingletonHolder1252
-    {
-        internal static void Invoke(ListView.ListViewItemCollection items) => items.Clear();
-    }
-
-    internal static class SingletonHolder049
-    {
-        internal static int Invoke(ListView.ListViewItemCollection items) => items.Count;
-    }
-
-    internal static class NovaVault
-    {
-        internal static void Invoke(Form form, EventHandler handler) => form.Load += handler;
-        internal static void Call(Form form, EventHandler handler) => form.Load += handler;
-    }
-
-    internal static class SingletonHolder011
-    {
-        internal static void Invoke(Control control, EventHandler handler) => control.DoubleClick += handler;
-    }
-
-    internal static class JuniperMark
-    {
-        internal static int Invoke(string s) => int.Parse(s);
-    }
 
 
-    internal static class ZenithCompass
-    {
-        internal static string Invoke(Control control) => control.Text;
-        internal static string Call(Control control) => control.Text;
-    }
-
-    internal static class Holder041
-    {
-        internal static void Invoke(string path) => System.IO.File.Delete(path);
-    }
-
-    internal static class UmberBeacon
-    {
-        internal static bool Invoke(string value) => string.IsNullOrEmpty(value);
-    }
-
-
-    internal static class SingletonHolder066
-    {
-        internal static bool Invoke(Control.ControlCollection controls, Control control) => controls.Contains(control);
-    }
-
-    internal static class XenonHolder
-    {
-        internal static void Invoke(ref System.Drawing.Point point, int y) => point.Y = y;
-        internal static void Call(ref System.Drawing.Point point, int y) => point.Y = y;
-    }
-
-    internal static class IvoryDispatch
-    {
-        internal static void Call(ref System.Drawing.Point point, int x) => point.X = x;
-    }
-
-    internal static class Holder125
-    {
-        internal static double Abs(double value) => Math.Abs(value);
-    }
-
-    internal static class Holder064
-    {
-        internal static int Invoke(double value) => Convert.ToInt32(value);
-        internal static int Call(double value) => Convert.ToInt32(value);
-    }
-
-    internal static class InstanceHolder70
-    {
-        internal static Delegate Invoke(Delegate source, Delegate value) => Delegate.Remove(source, value);
-    }
-
-
-    internal static class UmberVault2
-    {
-        internal static System.Text.RegularExpressions.Match Invoke(System.Text.RegularExpressions.MatchCollection matches, int index) => matches[index];
-    }
-
-    internal static class TidalMark
-    {
-        internal static System.Text.RegularExpressions.Group Invoke(System.Text.RegularExpressions.GroupCollection groups, int index) => groups[index];
-    }
-
-    internal static class HavenHolder
-    {
-        internal static System.Text.RegularExpressions.GroupCollection Invoke(System.Text.RegularExpressions.Match match) => match.Groups;
-    }
-
-    internal static class PineHolder
-    {
-        internal static string Invoke(string text, int startIndex, int length) => text.Substring(startIndex, length);
-    }
-
-    internal static class ServiceHolder137
-    {
-        internal static string Invoke(string text, char[] trimChars) => text.TrimStart(trimChars);
-    }
-
-    internal static class Marker45
-    {
-        internal static string Invoke(string text, char[] trimChars) => text.TrimEnd(trimChars);
-    }
 
     internal static class SingletonHolder1222
     {
         internal static double Call(ref TimeSpan span) => span.TotalDays;
-    }
-
-    internal static class SingletonHolder113
-    {
-        internal static void Invoke(TableLayoutPanel panel, TableLayoutPanelCellBorderStyle style) => panel.CellBorderStyle = style;
-    }
-
-    internal static class SingletonHolder58
-    {
-        internal static void Invoke(TableLayoutPanel panel, int count) => panel.ColumnCount = count;
     }
 
     internal static class Holder002
@@ -1837,142 +819,10 @@ namespace App
         internal static TableLayoutControlCollection Invoke(TableLayoutPanel panel) => panel.Controls;
     }
 
-    internal static class SingletonHolder075
-    {
-        internal static System.Diagnostics.ProcessStartInfo Invoke(string fileName) => new System.Diagnostics.ProcessStartInfo(fileName);
-    }
-
-    internal static class SingletonHolder1072
-    {
-        internal static void Call(System.Diagnostics.ProcessStartInfo startInfo, bool useShellExecute) => startInfo.UseShellExecute = useShellExecute;
-    }
-
-    internal static class SingletonHolder139
-    {
-        internal static void Apply(AxWMPLib.AxWindowsMediaPlayer control, AxHost.State state) => control.OcxState = state;
-    }
-
-    internal static class UmberMark
-    {
-        internal static void Invoke(Control control, int left) => control.Left = left;
-        internal static void Call(Control control, int left) => control.Left = left;
-    }
-
-    internal static class ServiceHolder102
-    {
-        internal static void Invoke(Control control, int top) => control.Top = top;
-        internal static void Call(Control control, int top) => control.Top = top;
-    }
-
-    internal static class InstanceHolder77
-    {
-        internal static int Invoke(Control control) => control.Top;
-    }
-
-    internal static class ServiceHolder006
-    {
-        internal static int Invoke(Control control) => control.Width;
-    }
-
-    internal static class AmberJournal
-    {
-        internal static void Call(Control control, bool visible) => control.Visible = visible;
-    }
-
-    internal static class Holder051
-    {
-        internal static void Invoke(ref System.Drawing.Point point, int x, int y) => point = new System.Drawing.Point(x, y);
-    }
-
-    internal static class SingletonHolder020
-    {
-        internal static Control Invoke(Control.ControlCollection controls, int index) => controls[index];
-    }
-
-    internal static class ServiceHolder144
-    {
-        internal static Screen Call() => Screen.PrimaryScreen;
-    }
-
-    internal static class ServiceHolder036
-    {
-        internal static void Apply(Control control, AnchorStyles anchor) => control.Anchor = anchor;
-    }
-
-    internal static class AmberRelay
-    {
-        internal static void Apply(Control control, bool enabled) => control.Enabled = enabled;
-    }
-
-    internal static class SingletonHolder04
-    {
-        internal static void Apply(PictureBox pictureBox, string imageLocation) => pictureBox.ImageLocation = imageLocation;
-    }
-
-    internal static class Marker46
-    {
-        internal static bool Call(CheckBox checkBox) => checkBox.Checked;
-    }
-
-    internal static class MapleRelay2
-    {
-        internal static bool Invoke(Type enumType, object value) => Enum.IsDefined(enumType, value);
-    }
-
-    internal static class MapleLedger
-    {
-        internal static Microsoft.Win32.RegistryKey Call(Microsoft.Win32.RegistryKey key, string name, bool writable) => key.OpenSubKey(name, writable);
-    }
-
-
-    internal static class CobaltLedger
-    {
-        internal static DataGridViewCellStyle Invoke(DataGridView grid) => grid.DefaultCellStyle;
-    }
-
-    internal static class CobaltCompass
-    {
-        internal static DialogResult Invoke(Form dialog, IWin32Window owner) => dialog.ShowDialog(owner);
-    }
 
     internal static class Holder115
     {
         internal static void Invoke(Form form, bool topMost) => form.TopMost = topMost;
-    }
-
-    internal static class ServiceHolder086
-    {
-        internal static void Run(System.Diagnostics.ProcessStartInfo startInfo, string fileName) => startInfo.FileName = fileName;
-    }
-
-    internal static class SingletonHolder022
-    {
-        internal static string Invoke(ref DateTime value) => value.ToString();
-    }
-
-    internal static class SingletonHolder44
-    {
-        internal static string Invoke(ref DateTime value, string format) => value.ToString(format);
-        internal static string Call(ref DateTime value, string format) => value.ToString(format);
-    }
-
-    internal static class Marker28
-    {
-        internal static string Invoke(ref int value, string format) => value.ToString(format);
-        internal static string Compose(ref int value, string format) => value.ToString(format);
-        internal static string Format(ref int value, string format) => value.ToString(format);
-    }
-
-    internal static class DuskMarker
-    {
-        internal static string Invoke(string[] values) => string.Concat(values);
-        internal static string Call(string[] values) => string.Concat(values);
-    }
-
-    internal static class JadeWorker
-    {
-        internal static System.IO.StreamWriter Invoke(string path, bool append) => new System.IO.StreamWriter(path, append);
-        internal static System.IO.StreamWriter Call(string path, bool append) => new System.IO.StreamWriter(path, append);
     }
 
     internal static class ServiceHolder027
@@ -2008,62 +858,10 @@ namespace App
         internal static void Run(Control control) => control.Refresh();
     }
 
-    internal static class InstanceHolder20
-    {
-        internal static void Invoke(Control control) => control.Show();
-        internal static void Apply(Control control) => control.Show();
-    }
-
-    internal static class Holder070
-    {
-        internal static void Invoke(Control control) => control.BringToFront();
-    }
-
-    internal static class ServiceHolder020
-    {
-        internal static void Invoke(ListControl control, bool formattingEnabled) => control.FormattingEnabled = formattingEnabled;
-        internal static void Call(ListControl control, bool formattingEnabled) => control.FormattingEnabled = formattingEnabled;
-        internal static void Apply(ListControl control, bool formattingEnabled) => control.FormattingEnabled = formattingEnabled;
-    }
-
-    internal static class Holder131
-    {
-        internal static void Invoke(ListBox listBox, object item) => listBox.SelectedItem = item;
-        internal static void Call(ListBox listBox, object item) => listBox.SelectedItem = item;
-        internal static void Apply(ListBox listBox, object item) => listBox.SelectedItem = item;
-    }
-
-    internal static class SingletonHolder91
-    {
-        internal static decimal Invoke(double value) => (decimal)value;
-    }
-
-    internal static class ServiceHolder056
-    {
-        internal static uint Invoke(double value) => Convert.ToUInt32(value);
-        internal static uint FromDouble(double value) => Convert.ToUInt32(value);
-    }
-
-    internal static class Holder102
-    {
-        internal static Type Call(object value) => value.GetType();
-        internal static Type Apply(object value) => value.GetType();
-    }
-
-    internal static class SingletonHolder01
-    {
-        internal static bool Invoke(Type left, Type right) => left == right;
-    }
-
     internal static class InstanceHolder93
     {
         internal static int Invoke(System.Collections.ICollection collection) => collection.Count;
         internal static int Count(System.Collections.ICollection collection) => collection.Count;
-    }
-
-    internal static class InstanceHolder101
-    {
-        internal static int Call(System.Collections.ICollection collection) => collection.Count;
     }
 
     internal static class ServiceHolder143
@@ -2086,32 +884,6 @@ namespace App
     {
         internal static int Invoke(object value) => Convert.ToInt32(value);
         internal static int Call(object value) => Convert.ToInt32(value);
-    }
-
-    internal static class OnyxCursor
-    {
-        internal static void Apply(Panel panel, AutoSizeMode mode) => panel.AutoSizeMode = mode;
-    }
-
-    internal static class Holder047
-    {
-        internal static System.Drawing.Color Invoke() => System.Drawing.SystemColors.WindowText;
-        internal static System.Drawing.Color Get() => System.Drawing.SystemColors.WindowText;
-    }
-
-    internal static class SingletonHolder036
-    {
-        internal static void Invoke() => GC.Collect();
-    }
-
-    internal static class ServiceHolder081
-    {
-        internal static void Invoke() => Application.DoEvents();
-    }
-
-    internal static class ExceptionFormatter
-    {
-        internal static string Describe(Exception exception) => exception.Message;
     }
 
     internal static class ServiceHolder111
@@ -2154,52 +926,13 @@ namespace App
     // ---- end of leftovers 2 (w4b2) ----
 
     // ---- w5b ----
-    internal static class LumenRef
-    {
-        internal static void Invoke(Control control, int height) => control.Height = height;
-    }
     // ---- end of w5b ----
 
     // ---- the proxies that call the program's own members (their signatures name 014 types) ----
 
-    internal static class SingletonHolder093
-    {
-        internal static System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> Invoke() => new System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID>();
-    }
-
-    internal static class Holder073
-    {
-        internal static char Invoke(ISettings settings) => settings.ISACode;
-    }
-
-    internal static class JadeOutbox
-    {
-        internal static void Invoke(ISettings settings, double value) => settings.machineDeliveryOffset = value;
-    }
-
     internal static class Marker29
     {
         internal static System.Collections.Generic.List<string> Invoke(ISettings settings) => settings.injRefList;
-    }
-
-    internal static class Marker39
-    {
-        internal static void Invoke(IExportSettings settings, System.Collections.Generic.List<string> value) => settings.injRefList = value;
-    }
-
-    internal static class SingletonHolder019
-    {
-        internal static void Invoke(ISettings settings, bool value) => settings.useOffsetDelivery = value;
-    }
-
-    internal static class Marker56
-    {
-        internal static AxWMPLib.AxWindowsMediaPlayer Invoke() => new AxWMPLib.AxWindowsMediaPlayer();
-    }
-
-    internal static class SingletonHolder045
-    {
-        internal static WMPLib.IWMPSettings Apply(AxWMPLib.AxWindowsMediaPlayer player) => player.settings;
     }
 
     internal static class WillowFixture
@@ -2207,268 +940,6 @@ namespace App
         internal static void Call(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
         internal static void Apply(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
         internal static void Append(System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> list, FeedbackCommands.FeedbackCmdID id) => list.Add(id);
-    }
-
-    internal static class CobaltEmitter
-    {
-        internal static void Invoke(ISettings settings, char code) => settings.ISACode = code;
-    }
-
-    internal static class LumenSession
-    {
-        internal static bool Invoke(ISettings settings) => settings.useOffsetDelivery;
-    }
-
-    internal static class SingletonHolder1242
-    {
-        internal static string Invoke(ISettings settings) => settings.logPath;
-    }
-
-    internal static class Holder077
-    {
-        internal static void Invoke(IExportSettings settings, double offset) => settings.machineDeliveryOffset = offset;
-    }
-
-    internal static class BasaltAnchor
-    {
-        internal static void Invoke(ISettings settings, System.Collections.Generic.List<string> list) => settings.injRefList = list;
-    }
-
-    internal static class VelvetWorker
-    {
-        internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
-    }
-
-    internal static class CedarRelay
-    {
-        internal static void Invoke(PageCache3.DataHandler handler, string data) => handler(data);
-    }
-
-    internal static class ServiceHolder039
-    {
-        internal static void Relay(SignalChannel.StateChangedHandler handler) => handler();
-    }
-
-    internal static class SingletonHolder037
-    {
-        internal static void Invoke(DeviceChannel.DataHandler handler, string text) => handler(text);
-        internal static void Send(DeviceChannel.DataHandler handler, string text) => handler(text);
-        internal static void Show(DeviceChannel.DataHandler handler, string text) => handler(text);
-    }
-
-    internal static class SableHolder
-    {
-        internal static void Dispatch(SessionState3.MessageHandler handler, string text) => handler(text);
-        internal static void Log(SessionState3.MessageHandler handler, string text) => handler(text);
-    }
-
-    internal static class ServiceHolder104
-    {
-        internal static void Invoke(PageCache3.RefreshHandler handler) => handler();
-        internal static void Invoke(ChartSeries.RefreshCallback handler) => handler();
-    }
-
-    internal static class Marker32
-    {
-        internal static void Raise(SessionModel.ResetHandler handler) => handler();
-    }
-
-    internal static class SingletonHolder50
-    {
-        internal static void Raise(OptionsPanel.ActionHandler handler) => handler();
-    }
-
-    internal static class InstanceHolder134
-    {
-        internal static void Call(AppController.ResumeHandler handler) => handler();
-    }
-
-    internal static class SingletonHolder59
-    {
-        internal static void Call(AppController.StopHandler handler) => handler();
-    }
-
-    internal static class Holder112
-    {
-        internal static void Invoke(SessionModel.MessageHandler handler, string text) => handler(text);
-    }
-
-    internal static class InstanceHolder52
-    {
-        internal static void Apply(AxWMPLib.AxWindowsMediaPlayer player, string url) => player.URL = url;
-    }
-
-    internal static class Holder011
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.gotoNextPage();
-    }
-
-    internal static class ZephyrHolder
-    {
-        internal static int Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.numPages;
-    }
-
-    internal static class SingletonHolder071
-    {
-        internal static void Invoke(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
-        internal static void Call(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
-        internal static void Apply(ThumbnailPanel panel, bool blank) => panel.Blank = blank;
-    }
-
-    internal static class SingletonHolder016
-    {
-        internal static void Invoke(Timeline.MessageHandler handler, string message) => handler(message);
-        internal static void Send(Timeline.MessageHandler handler, string message) => handler(message);
-        internal static void Write(Timeline.MessageHandler handler, string message) => handler(message);
-    }
-
-    internal static class SingletonHolder84
-    {
-        internal static void Write(GridControl.MessageHandler handler, string message) => handler(message);
-    }
-
-    internal static class ServiceHolder128
-    {
-        internal static void Call(SignalNode.Emitter emitter, string message) => emitter(message);
-        internal static void Raise(SignalNode.Emitter emitter, string message) => emitter(message);
-    }
-
-    internal static class SingletonHolder042
-    {
-        internal static void Raise(PagingControl.CompletedHandler handler) => handler();
-    }
-
-    internal static class Holder079
-    {
-        internal static void Raise(OptionsPanel.DataHandler handler, string data) => handler(data);
-    }
-
-    internal static class ServiceHolder117
-    {
-        internal static void Raise(Sequence.DataHandler handler, string data) => handler(data);
-    }
-
-    internal static class HavenAnchor
-    {
-        internal static void Call(AppController.StartHandler handler) => handler();
-    }
-
-    internal static class InstanceHolder8
-    {
-        internal static void Call(AppController.PauseHandler handler) => handler();
-    }
-
-    internal static class InstanceHolder102
-    {
-        internal static void Start(Timeline.RunHandler handler) => handler();
-    }
-
-    internal static class NobleBeacon
-    {
-        internal static void Notify(PageCache4.RefreshHandler handler) => handler();
-    }
-
-    internal static class ServiceHolder003
-    {
-        internal static void Invoke(System.Collections.Generic.List<Timeline.Frame> frames, Timeline.Frame frame) => frames.Add(frame);
-    }
-
-    internal static class TextStyle
-    {
-        internal static void Invoke(System.Collections.Generic.List<Timeline.Frame> frames, int index) => frames.RemoveAt(index);
-    }
-
-    internal static class InstanceHolder98
-    {
-        internal static void Invoke(int value) => GlobalSettings.TPlanIndex = value;
-    }
-
-    internal static class InstanceHolder29
-    {
-        internal static void Invoke(string value) => GlobalSettings.LastTestPlan = value;
-    }
-
-    internal static class Holder083
-    {
-        internal static void Invoke(string value) => GlobalSettings.OwnersFaxNum = value;
-    }
-
-    internal static class YarrowMark
-    {
-        internal static void Invoke(string value) => GlobalSettings.OwnersTown = value;
-    }
-
-    internal static class SingletonHolder16
-    {
-        internal static void Invoke(string value) => GlobalSettings.OwnersPostCode = value;
-    }
-
-    internal static class Holder022
-    {
-        internal static void Invoke(string value) => GlobalSettings.Language = value;
-    }
-
-    internal static class SingletonHolder135
-    {
-        internal static string Invoke() => GlobalSettings.OwnersTelNum;
-    }
-
-    internal static class SingletonHolder007
-    {
-        internal static string Invoke() => GlobalSettings.OwnersFaxNum;
-    }
-
-    internal static class MapleAnchor
-    {
-        internal static string Invoke() => GlobalSettings.OwnersStreet;
-    }
-
-    internal static class SingletonHolder053
-    {
-        internal static string Invoke() => GlobalSettings.OwnersTown;
-    }
-
-    internal static class SingletonHolder1272
-    {
-        internal static Range<ColorScheme> Invoke() => CalibrationLimits.QuantityLimits;
-        internal static Range<ColorScheme> Current() => CalibrationLimits.QuantityLimits;
-        internal static Range<ColorScheme> Instance() => CalibrationLimits.QuantityLimits;
-    }
-
-    internal static class RavenHolder
-    {
-        internal static Range<DataPoint> Invoke() => CalibrationLimits.BKLeakFlowLimits;
-        internal static Range<DataPoint> Instance() => CalibrationLimits.BKLeakFlowLimits;
-    }
-
-    internal static class InstanceHolder12
-    {
-        internal static Range<Capacitance> Invoke() => CalibrationLimits.CapacitanceLimits;
-    }
-
-    internal static class AmberAnchor2
-    {
-        internal static Range<Margin> Get() => CalibrationLimits.SpeedLimits;
-    }
-
-    internal static class SingletonHolder089
-    {
-        internal static void Invoke(IExportSettings settings, char code) => settings.ISACode = code;
-    }
-
-    internal static class ServiceHolder044
-    {
-        internal static void Invoke(IExportSettings settings, string path) => settings.logPath = path;
-    }
-
-    internal static class ServiceHolder105
-    {
-        internal static double Invoke(ISettings settings) => settings.machineDeliveryOffset;
-    }
-
-    internal static class Holder023
-    {
-        internal static void Invoke(ISettings settings, Torvomex.Library.CodeGen.specialFuncEnums function) => settings.specialFunction = function;
     }
 
     internal static class ServiceHolder124
@@ -2515,16 +986,6 @@ namespace App
     // The device links' settings (AppSettings4): the ACB and drive network addresses and ports, the PCAN adapter's numbers.
     internal static class SingletonHolder68 { internal static string Invoke() => AppSettings4.ACBIPAddress; }
     internal static class BriskLantern { internal static long Invoke() => AppSettings4.ACBNetPort; }
-    internal static class SingletonHolder086
-    {
-        internal static string Invoke() => AppSettings4.DriveIPAddress;
-        internal static string Call() => AppSettings4.DriveIPAddress;
-    }
-    internal static class ZephyrAnchor
-    {
-        internal static long Invoke() => AppSettings4.DriveNetPort;
-        internal static long Call() => AppSettings4.DriveNetPort;
-    }
     internal static class NovaHolder { internal static ulong Call() => AppSettings4.PcanUsbDeviceID; }
     internal static class WillowAnchor { internal static uint Call() => AppSettings4.PcanPortAdd; }
     internal static class Marker18 { internal static uint Call() => AppSettings4.PcanBaudRate; }
@@ -2537,11 +998,6 @@ namespace App
     internal static class InstanceHolder5 { internal static string Invoke() => GlobalSettings.OwnersPostCode; }
     internal static class InstanceHolder62 { internal static string Invoke() => GlobalSettings.OwnersCountry; }
     internal static class ServiceHolder025 { internal static void Invoke(string value) => GlobalSettings.OwnersName = value; }
-    internal static class SingletonHolder063
-    {
-        internal static void Invoke(string value) => GlobalSettings.OwnersTelNum = value;
-        internal static void Apply(Control control, bool enabled) => control.Enabled = enabled;
-    }
     internal static class SingletonHolder05 { internal static void Invoke(string value) => GlobalSettings.OwnersEMail = value; }
     internal static class SingletonHolder95 { internal static void Invoke(string value) => GlobalSettings.OwnersAddNum = value; }
     internal static class InstanceHolder69 { internal static void Invoke(string value) => GlobalSettings.OwnersStreet = value; }
@@ -2551,11 +1007,6 @@ namespace App
     internal static class KestrelAnchor2 { internal static void Invoke(int value) => GlobalSettings.PrefixIndex = value; }
 
     // ContentPage: whether the step may run (copied by Clone; a step that may not is reported before the report is made).
-    internal static class SingletonHolder136
-    {
-        internal static bool Invoke(ContentPage page) => page.IsPermitted;
-        internal static bool Call(ContentPage page) => page.IsPermitted;
-    }
     internal static class SingletonHolder098 { internal static void Invoke(ContentPage page, bool permitted) => page.IsPermitted = permitted; }
 
     // The state machines' and steps' handlers, raised with their arguments.
@@ -2597,34 +1048,14 @@ namespace App
         internal static Range<AxisKind> Get() => CalibrationLimits.PressureDmndLimits;
         internal static Range<AxisKind> GetInstance() => CalibrationLimits.PressureDmndLimits;
     }
-    internal static class BasaltJournal
-    {
-        internal static Range<AxisKind> Invoke() => CalibrationLimits.PressureDmndRange;
-        internal static Range<AxisKind> Execute() => CalibrationLimits.PressureDmndRange;
-    }
     internal static class InstanceHolder103 { internal static Range<Quantity> Get() => CalibrationLimits.PulseWidthLimits; }
     internal static class AmberRef { internal static Range<Quantity> Get() => CalibrationLimits.DurationLimits; }
-    internal static class ServiceHolder037
-    {
-        internal static Range<Quantity> Invoke() => CalibrationLimits.ResponseLimits;
-        internal static Range<Quantity> GetInstance() => CalibrationLimits.ResponseLimits;
-    }
-    internal static class InstanceHolder133
-    {
-        internal static Range<double> Invoke() => CalibrationLimits.ResponseSDLimits;
-        internal static Range<double> GetInstance() => CalibrationLimits.ResponseSDLimits;
-    }
     internal static class SingletonHolder028 { internal static Range<Choice> Get() => CalibrationLimits.DAQCountLimits; }
     internal static class PewterLantern { internal static Range<Coordinate> Invoke() => CalibrationLimits.ResistanceLimits; }
     internal static class SingletonHolder92 { internal static Range<Bound> Invoke() => CalibrationLimits.InductanceLimits; }
     internal static class Holder028 { internal static TimeSpan Invoke() => CalibrationLimits.RailPressCalPeriod; }
     internal static class Holder015 { internal static Range<double> Invoke() => CalibrationLimits.PressureCalGain; }
     internal static class Holder101 { internal static Range<AxisKind> Invoke() => CalibrationLimits.PressureCalOffset; }
-    internal static class SingletonHolder099
-    {
-        internal static Range<AxisKind> Invoke() => CalibrationLimits.RailPressureCalLimits;
-        internal static Range<AxisKind> GetInstance() => CalibrationLimits.RailPressureCalLimits;
-    }
     internal static class SingletonHolder51 { internal static TimeSpan Run() => CalibrationLimits.VenturiPressCalPeriod; }
     internal static class ToolStyle { internal static Range<double> Run() => CalibrationLimits.VenturiPressureCalGain; }
     internal static class BirchAnchor { internal static Range<AxisKind> Run() => CalibrationLimits.VenturiPressureCalOffset; }
@@ -2639,23 +1070,6 @@ namespace App
 
     internal static class ServiceHolder122 { internal static void Invoke(IExportSettings settings, bool value) => settings.useOffsetDelivery = value; }
 
-    // The height of a list's rows (designers, and the file browser's month list that fills its height).
-    internal static class Marker67
-    {
-        internal static void Invoke(ListBox list, int height) => list.ItemHeight = height;
-        internal static void Call(ListBox list, int height) => list.ItemHeight = height;
-        internal static void Apply(ListBox list, int height) => list.ItemHeight = height;
-    }
-
-    // The screens' background picture (a placeholder panel image, CONVENTIONS §6).
-    internal static class KestrelVault
-    {
-        internal static Image Invoke() => PanelImages.Banner;
-        internal static Image Call() => PanelImages.Banner;
-        internal static Image Get() => PanelImages.Banner;
-        internal static Image Execute() => PanelImages.Banner;
-    }
-
     // The access icon of the clean-up screen.
     internal static class ServiceHolder001 { internal static Image Invoke() => IconResources.Image; }
 
@@ -2667,7 +1081,7 @@ namespace App
     internal static class RavenAnchor { internal static bool Invoke() => GlobalSettings.FullReport; }
     internal static class Marker33 { internal static void Invoke(bool full) => GlobalSettings.FullReport = full; }
 
-    // The chosen test plan (GlobalSettings.TPlanIndex, which InstanceHolder98 writes): -1 none.
+    // The chosen test plan (GlobalSettings.TPlanIndex): -1 none.
     internal static class ServiceHolder127 { internal static int Invoke() => GlobalSettings.TPlanIndex; }
 
     // The administration flags of GlobalSettings that the reports screen (MainForm20) saves from its six toggles, next
@@ -2681,11 +1095,6 @@ namespace App
     internal static class ServiceHolder002 { internal static void Invoke(bool value) => GlobalSettings.IsManufacturer = value; }
     internal static class LumenOutbox { internal static void Invoke(bool value) => GlobalSettings.IsCustomer = value; }
     internal static class OpalAnchor { internal static void Invoke(bool value) => GlobalSettings.AbortOnFailure = value; }
-    internal static class InstanceHolder71
-    {
-        internal static bool Invoke() => GlobalSettings.IsManufacturer;
-        internal static bool Call() => GlobalSettings.IsManufacturer;
-    }
     internal static class FjordRelay { internal static bool Invoke() => GlobalSettings.IsManufacturer; }
     internal static class HollowLedger { internal static void Invoke(bool value) => GlobalSettings.GlobalGradingEnable = value; }
     internal static class Marker47 { internal static bool Invoke() => GlobalSettings.IsCustomer; }
@@ -2695,11 +1104,6 @@ namespace App
     internal static class ServiceHolder114 { internal static double Invoke() => AppSettings4.ElectricalDuration.Value; }
 
     // A gauge that the designer sets enabled or not (the binding panel reads bindingGaugeC.Enabled back).
-    internal static class GaleVault
-    {
-        internal static void Apply(Control control, bool value) => control.Enabled = value;
-    }
-
     // A switch of the program that the callers only read (whether the extra header item and image are shown); nothing
     // names the setting it stands for, so it holds what is set.
     internal static class WillowHolder
@@ -2712,11 +1116,6 @@ namespace App
     internal static class IrisRelay { internal static System.Drawing.Image Call() => ImageResources.Logo; }
 
     // The report stamp padded to the width that the table gives (cast to OpenMode at the caller).
-    internal static class TextPadder
-    {
-        internal static string Pad(string text, OpenMode width) => text.PadRight((int)width);
-    }
-
     // The pulse-width limits: a test point's pressure, pulse width, quantity and back-leak rows take their limits from
     // CalibrationLimits in that order (the pressure, QuantityLimits and BKLeakFlowLimits rows beside it).
     internal static partial class IconStyle
@@ -2727,12 +1126,6 @@ namespace App
     }
 
     // Whether the test stops at a failure (gated by GlobalGradingEnable at each caller: the view is finished).
-    internal static class Marker34
-    {
-        internal static bool Invoke() => GlobalSettings.AbortOnFailure;
-        internal static bool Call() => GlobalSettings.AbortOnFailure;
-    }
-
     // The injector reference: the report's file name and title are the model, this reference and the date.
     internal static class SingletonHolder1292 { internal static string Invoke() => GlobalSettings.InjRef; }
 
@@ -2745,64 +1138,9 @@ namespace App
     // The name of the chart's reference-line series (its marker is set after the step series').
     internal static class ZenithOutbox { internal static string Invoke() => AppSettings2.ReferenceSeries; }
 
-    internal static class ZephyrVault
-    {
-        internal static void Invoke(string path) => AppSettings2.DocumentPath = path;
-    }
-
-    internal static class DuskRelay
-    {
-        internal static int Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.zoomWidth;
-    }
-
-    internal static class SingletonHolder029
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer, int zoom) => viewer.zoom = zoom;
-    }
-
-    internal static class SingletonHolder074
-    {
-        internal static string Invoke() => AppSettings2.DocumentPath;
-    }
-
-    internal static class SingletonHolder94
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer, string fileName) => viewer.loadFile(fileName);
-    }
-
-    internal static class ZephyrMark
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.gotoPrevPage();
-    }
-
-    internal static class Holder062
-    {
-        internal static int Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.currentPage;
-    }
-
-    internal static class Marker77
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.zoomOut();
-    }
-
-    internal static class InstanceHolder34
-    {
-        internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.zoomIn();
-    }
-
     internal static class SingletonHolder1142
     {
         internal static void Apply(AxXpdfViewer.AxXpdfViewer viewer) => viewer.rotate = viewer.rotate + 90;
-    }
-
-    internal static class Holder135
-    {
-        internal static string Apply(AxWMPLib.AxWindowsMediaPlayer player) => player.URL;
-    }
-
-    internal static class SingletonHolder058
-    {
-        internal static void Apply(WMPLib.IWMPSettings settings, string modeName, bool value) => settings.setMode(modeName, value);
     }
 
     internal static class SingletonHolder059 { internal static void Invoke(LayoutScope scope) => scope.Dispose(); }

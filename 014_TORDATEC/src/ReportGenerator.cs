@@ -17,18 +17,18 @@ namespace App
 		{
 			string firstTemplate = Strings.GetString(90274);
 			uint number = index + (uint)ConstantTable.ValueLookup(102916);
-			string firstName = InstanceHolder42.Invoke(firstTemplate, SingletonHolder22.Invoke(ref number, Strings.GetString(1176)), Strings.GetString(71650));
+			string firstName = InstanceHolder42.Invoke(firstTemplate, number.ToString(Strings.GetString(1176)), Strings.GetString(71650));
 			string secondTemplate = Strings.GetString(90289);
 			number = index + (uint)ConstantTable.ValueLookup(102920);
-			string secondName = InstanceHolder42.Invoke(secondTemplate, SingletonHolder22.Invoke(ref number, Strings.GetString(1176)), Strings.GetString(71650));
+			string secondName = InstanceHolder42.Invoke(secondTemplate, number.ToString(Strings.GetString(1176)), Strings.GetString(71650));
 			bool result = ConstantTable.ValueLookup(102924) != 0;
-			using (StreamWriter writer = JadeWorker.Invoke(SingletonHolder096.Invoke(AppSettings.WorkFolder, Holder080.Invoke(Strings.GetString(90310), firstName)), ConstantTable.ValueLookup(102928) != 0))
+			using (StreamWriter writer = new System.IO.StreamWriter(SingletonHolder096.Invoke(AppSettings.WorkFolder, Holder080.Invoke(Strings.GetString(90310), firstName)), ConstantTable.ValueLookup(102928) != 0))
 			{
-				Holder105.Call(writer);
+				writer.Flush();
 			}
-			using (StreamWriter secondWriter = JadeWorker.Invoke(SingletonHolder096.Invoke(AppSettings.WorkFolder, Holder080.Invoke(Strings.GetString(90310), secondName)), ConstantTable.ValueLookup(102932) != 0))
+			using (StreamWriter secondWriter = new System.IO.StreamWriter(SingletonHolder096.Invoke(AppSettings.WorkFolder, Holder080.Invoke(Strings.GetString(90310), secondName)), ConstantTable.ValueLookup(102932) != 0))
 			{
-				Holder105.Call(secondWriter);
+				secondWriter.Flush();
 			}
 			if (page.Job.LeftText(index).Value != string.Empty)
 			{
@@ -45,9 +45,9 @@ namespace App
 		private bool ExportFile(PageView page, string baseName, uint index)
 		{
 			uint number = index + (uint)ConstantTable.ValueLookup(102940);
-			string dataFile = Marker05.Invoke(baseName, Strings.GetString(43637), SingletonHolder22.Invoke(ref number, Strings.GetString(1176)), Strings.GetString(79918));
+			string dataFile = Marker05.Invoke(baseName, Strings.GetString(43637), number.ToString(Strings.GetString(1176)), Strings.GetString(79918));
 			number = index + (uint)ConstantTable.ValueLookup(102944);
-			string outputFile = Marker05.Invoke(baseName, Strings.GetString(43637), SingletonHolder22.Invoke(ref number, Strings.GetString(1176)), Strings.GetString(90367));
+			string outputFile = Marker05.Invoke(baseName, Strings.GetString(43637), number.ToString(Strings.GetString(1176)), Strings.GetString(90367));
 			string settingsName = string.Empty;
 			string title = string.Empty;
 			string caption = string.Empty;
@@ -58,10 +58,10 @@ namespace App
 			caption = page.Job.GetCaption(index);
 			title = page.Job.Title;
 			DateTime createdAt = ((ChartHost)page).CreatedAt;
-			createdText = SingletonHolder44.Invoke(ref createdAt, Strings.GetString(90376));
+			createdText = createdAt.ToString(Strings.GetString(90376));
 			description = page.Job.GetDescription(index);
 			leftText = page.Job.LeftText(index).Value;
-			using (StreamWriter writer = JadeWorker.Invoke(SingletonHolder096.Invoke(AppSettings.WorkFolder, dataFile), ConstantTable.ValueLookup(102948) != 0))
+			using (StreamWriter writer = new System.IO.StreamWriter(SingletonHolder096.Invoke(AppSettings.WorkFolder, dataFile), ConstantTable.ValueLookup(102948) != 0))
 			{
 				SingletonHolder28.Call(writer, Holder080.Invoke(Strings.GetString(90415), settingsName));
 				SingletonHolder28.Call(writer, Holder080.Invoke(Strings.GetString(90424), title));
@@ -72,17 +72,17 @@ namespace App
 			}
 			try
 			{
-				Process process = Holder019.Invoke();
-				ProcessStartInfo startInfo = SingletonHolder075.Invoke(Strings.GetString(90469));
+				Process process = new System.Diagnostics.Process();
+				ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(Strings.GetString(90469));
 				string arguments = Marker05.Invoke(Strings.GetString(90484), dataFile, Strings.GetString(90501), outputFile);
-				SingletonHolder1072.Call(startInfo, ConstantTable.ValueLookup(102952) != 0);
-				Marker50.Call(startInfo, ConstantTable.ValueLookup(102956) != 0);
-				InstanceHolder116.Call(startInfo, ConstantTable.ValueLookup(102960) != 0);
-				ServiceHolder062.Call(startInfo, arguments);
-				CedarHolder.Call(startInfo, AppSettings.WorkFolder);
-				OpalMark.Call(process, startInfo);
-				SingletonHolder087.Call(process);
-				InstanceHolder115.Call(process);
+				startInfo.UseShellExecute = ConstantTable.ValueLookup(102952) != 0;
+				startInfo.CreateNoWindow = ConstantTable.ValueLookup(102956) != 0;
+				startInfo.UseShellExecute = ConstantTable.ValueLookup(102960) != 0;
+				startInfo.Arguments = arguments;
+				startInfo.WorkingDirectory = AppSettings.WorkFolder;
+				process.StartInfo = startInfo;
+				process.Start();
+				process.WaitForExit();
 			}
 			catch (Exception exception)
 			{
@@ -97,7 +97,7 @@ namespace App
 			string reportFile = string.Empty;
 			try
 			{
-				Holder041.Invoke(SingletonHolder096.Invoke(AppSettings.WorkFolder, Strings.GetString(90560)));
+				System.IO.File.Delete(SingletonHolder096.Invoke(AppSettings.WorkFolder, Strings.GetString(90560)));
 			}
 			catch
 			{
@@ -105,14 +105,14 @@ namespace App
 			PageView page = new PageView(path, pageIndex);
 			if (((ChartHost)page).Load())
 			{
-				reportFile = MapleJournal.Invoke(SingletonHolder096.Invoke(SingletonHolder17.Invoke(path), ServiceHolder018.Invoke()), Strings.GetString(90599));
+				reportFile = string.Concat(SingletonHolder096.Invoke(System.IO.Path.GetDirectoryName(path), System.IO.Path.GetRandomFileName()), Strings.GetString(90599));
 				ChartHost report = new ChartHost(reportFile, (ReportOptions)EntryRegistry.Initialize());
 				report.IsDerived = ConstantTable.ValueLookup(102972) != 0;
 				report.CreatedAt = ((ChartHost)page).CreatedAt;
 				report.Title = ((ChartHost)page).Title;
 				if (!RavenAnchor.Invoke())
 				{
-					report.Title = BasaltFixture.Call(report.Title, (report.Title.Length - ConstantTable.ValueLookup(102976)), Strings.GetString(20615));
+					report.Title = report.Title.Insert((report.Title.Length - ConstantTable.ValueLookup(102976)), Strings.GetString(20615));
 				}
 				report.Remarks = ((ChartHost)page).Remarks;
 				report.Footer = ((ChartHost)page).Footer;
@@ -129,9 +129,9 @@ namespace App
 				}
 				if (!report.Save())
 				{
-					if (SingletonHolder095.Invoke(reportFile))
+					if (System.IO.File.Exists(reportFile))
 					{
-						Holder041.Invoke(reportFile);
+						System.IO.File.Delete(reportFile);
 					}
 					reportFile = string.Empty;
 				}
@@ -153,9 +153,9 @@ namespace App
 				for (int i = count; i > ConstantTable.ValueLookup(103008); i -= ConstantTable.ValueLookup(103004))
 				{
 					ChildControl item = ((ChartHost)page).GetItem(i) as ContentPage;
-					if (!SingletonHolder01.Invoke(Holder102.Call(item), typeof(PrintJob)))
+					if (!(item.GetType() == typeof(PrintJob)))
 					{
-						if (!SingletonHolder01.Invoke(Holder102.Call(item), typeof(CalcEngine)))
+						if (!(item.GetType() == typeof(CalcEngine)))
 						{
 							continue;
 						}
@@ -167,17 +167,17 @@ namespace App
 
 		public bool StampAndCheck(string path, int pageIndex)
 		{
-			if (UmberBeacon.Invoke(this.stamp))
+			if (string.IsNullOrEmpty(this.stamp))
 			{
 				DateTime now = Marker13.Invoke();
-				this.stamp = Marker09.Invoke(ref now).ToString();
+				this.stamp = now.Year.ToString();
 				this.stamp = Holder080.Invoke(this.stamp, Strings.GetString(90606));
 				this.stamp = Holder080.Invoke(this.stamp, Strings.GetString(90619));
 				string prefix = this.stamp;
 				now = Marker13.Invoke();
-				int part = SingletonHolder032.Invoke(ref now);
+				int part = now.Month;
 				this.stamp = Holder080.Invoke(prefix, SingletonHolder1362.Invoke(ref part));
-				this.stamp = TextPadder.Pad(this.stamp, (OpenMode)ConstantTable.ValueLookup(103012));
+				this.stamp = this.stamp.PadRight((int)((OpenMode)ConstantTable.ValueLookup(103012)));
 			}
 			return new PageView(path, pageIndex).SaveStamped(ref this.stamp);
 		}

@@ -27,7 +27,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			int i=LumenCompass.Apply(PewterVault.Apply(functionComboBox), Localizer.Translate(Strings.GetString(18586)));
 			int m=LumenCompass.Apply(PewterVault.Apply(functionComboBox), Localizer.Translate(Strings.GetString(18623)));
 			int p=LumenCompass.Apply(PewterVault.Apply(functionComboBox), Localizer.Translate(Strings.GetString(18666)));
-			SingletonHolder1212.Apply(functionComboBox, (System.Windows.Forms.ComboBoxStyle) ConstantTable.ValueLookup(18424));
+			functionComboBox.DropDownStyle = (System.Windows.Forms.ComboBoxStyle) ConstantTable.ValueLookup(18424);
 		}
 
 		private void SpecialFunctionEditor_Load(object sender, System.EventArgs e) {
@@ -42,7 +42,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			valueGauge.DisplayText=item.Value.ToString();
 			secondButton.Checked=item.SecondOption;
 			firstButton.Checked=item.FirstOption;
-			FooterStyle.Apply(functionComboBox, Holder088.Invoke((object)item.CurrentSpecialFunction));
+			functionComboBox.SelectedIndex = Holder088.Invoke((object)item.CurrentSpecialFunction);
 		}
 
 		private void valueGauge_ValueChanged(object sender, System.EventArgs e) {
@@ -62,7 +62,7 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 
 		private void functionComboBox_SelectedIndexChanged(object sender, System.EventArgs e) {
 			if(EmberCompass.Invoke(this)) {
-				if(MapleRelay2.Invoke(ServiceHolder131.Invoke(typeof(Torvomex.Library.CodeGen.specialFuncEnums).TypeHandle), (object)Holder109.Apply(functionComboBox))) {
+				if(Enum.IsDefined(ServiceHolder131.Invoke(typeof(Torvomex.Library.CodeGen.specialFuncEnums).TypeHandle), (object)Holder109.Apply(functionComboBox))) {
 					item.CurrentSpecialFunction=(Torvomex.Library.CodeGen.specialFuncEnums) Holder109.Apply(functionComboBox);
 					AppSettings2.Modified=ConstantTable.ValueLookup(18144)!=0;
 				}
@@ -86,8 +86,8 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			valueGauge = new GaugeControl();
 			firstButton = new ImageBox();
 			secondButton = new ImageBox();
-			functionComboBox = SingletonHolder082.Invoke();
-			comboPanel = SingletonHolder45.Invoke();
+			functionComboBox = new ComboBox();
+			comboPanel = new Panel();
 			SingletonHolder1202.Apply(comboPanel);
 			SingletonHolder1202.Invoke(this);
 			valueGauge.ShowScale=ConstantTable.ValueLookup(18148)!=0;
@@ -137,15 +137,15 @@ public sealed class SpecialFunctionEditor : BaseForm2 {
 			SableBeacon.Apply(secondButton, Strings.GetString(16286));
 			secondButton.Refreshed += new ImageBox.ClickHandler(optionButton_Clicked);
 			InstanceHolder114.Apply(functionComboBox, SingletonHolder1282.Invoke());
-			AmberCursor.Apply(functionComboBox, (System.Windows.Forms.FlatStyle) ConstantTable.ValueLookup(18308));
+			functionComboBox.FlatStyle = (System.Windows.Forms.FlatStyle) ConstantTable.ValueLookup(18308);
 			InstanceHolder22.Apply(functionComboBox, HollowTicket.Invoke(Strings.GetString(8872), ConstantTable.FloatLookup(18312), (System.Drawing.FontStyle) ConstantTable.ValueLookup(18316), (System.Drawing.GraphicsUnit) ConstantTable.ValueLookup(18320), (byte) ConstantTable.ValueLookup(18324)));
 			SingletonHolder134.Apply(functionComboBox, ServiceHolder100.Invoke());
-			BirchRef.Apply(functionComboBox, ConstantTable.ValueLookup(18328)!=0);
+			functionComboBox.FormattingEnabled = ConstantTable.ValueLookup(18328)!=0;
 			QuartzCompass.Apply(functionComboBox, new System.Drawing.Point(ConstantTable.ValueLookup(18332), ConstantTable.ValueLookup(18336)));
 			EmberEmitter.Apply(functionComboBox, Strings.GetString(18352));
 			UmberRelay.Apply(functionComboBox, new System.Drawing.Size(ConstantTable.ValueLookup(18340), ConstantTable.ValueLookup(18344)));
 			InstanceHolder60.Apply(functionComboBox, ConstantTable.ValueLookup(18348));
-			GraniteGateway.Apply(functionComboBox, new System.EventHandler(functionComboBox_SelectedIndexChanged));
+			functionComboBox.SelectedIndexChanged += new System.EventHandler(functionComboBox_SelectedIndexChanged);
 			RavenJournal.Apply(comboPanel, (System.Drawing.Image) SingletonHolder123.Apply(resources, Strings.GetString(18411)));
 			QuartzRelay.Apply(comboPanel, (System.Windows.Forms.ImageLayout) ConstantTable.ValueLookup(18352));
 			InstanceHolder123.Apply(NobleMarker.Apply(comboPanel), functionComboBox);

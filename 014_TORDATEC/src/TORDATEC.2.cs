@@ -130,7 +130,7 @@ namespace App
             countButton.Checked = model.CountEnabled;
             firstOptionButton.Checked = model.FirstOptionEnabled;
             historyButton.Checked = model.Tracked;
-            SingletonHolder063.Apply(historyButton, StoreRefresher.HistoryStore.Enabled);
+            historyButton.Enabled = StoreRefresher.HistoryStore.Enabled;
             secondaryButton.Checked = model.SecondaryEnabled;
             modeButton.Checked = model.UseRange;
         }
@@ -164,10 +164,7 @@ namespace App
                     tertiaryModeGauge.Value,
                     (BindingMode.FontFamilyName)ConstantTable.ValueLookup(20684)
                 );
-                model.Count = Holder064.Call
-                (
-                    countGauge.Value
-                );
+                model.Count = Convert.ToInt32(countGauge.Value);
                 model.Renderer = new AxisKind
                 (
                     axisGauge.Value,
@@ -567,7 +564,7 @@ namespace App
             InstanceHolder123.Apply(NobleMarker.Call(this), axisGauge);
             EmberEmitter.Call(this, Strings.GetString(20031));
             UmberRelay.Call(this, new System.Drawing.Size(ConstantTable.ValueLookup(21732), ConstantTable.ValueLookup(21736)));
-            NovaVault.Call(this, new System.EventHandler(HandleFormEvent));
+            this.Load += new System.EventHandler(HandleFormEvent);
             SingletonHolder1192.Call(this, ConstantTable.ValueLookup(21740) != 0);
         }
     }

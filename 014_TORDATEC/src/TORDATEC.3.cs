@@ -91,7 +91,7 @@ namespace App
         }
         void Control_ValueChanged ( object sender , global::System.EventArgs e ) {
             if ( updateEnabled ) {
-                settings . Value = Holder064 . Invoke ( valueGauge . Value ) ;
+                settings . Value = System.Convert.ToInt32(valueGauge . Value) ;
                 settings . FirstFrame = new FrameSpec ( firstFrameGauge . Value , (FrameSpec.ImageSourceKind)ConstantTable . ValueLookup ( 21952 ) ) ;
                 settings . SecondFrame = new FrameSpec ( secondFrameGauge . Value , (FrameSpec.ImageSourceKind)ConstantTable . ValueLookup ( 21956 ) ) ;
                 settings . FirstBinding = new BindingMode ( firstBindingGauge . Value , (BindingMode.FontFamilyName)ConstantTable . ValueLookup ( 21960 ) ) ;
@@ -160,7 +160,7 @@ namespace App
             // valueGauge
             // 
             this.valueGauge.ShowScale = (ConstantTable.ValueLookup(22024) != 0);
-            InstanceHolder114.Call(this.valueGauge, Marker71.Invoke());
+            InstanceHolder114.Call(this.valueGauge, System.Drawing.Color.Transparent);
             QuartzRelay.Call(this.valueGauge, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(22028));
             this.valueGauge.DecimalPlaces = ConstantTable.ValueLookup(22032);
             this.valueGauge.Caption = Strings.GetString(2111);
@@ -174,7 +174,7 @@ namespace App
             UmberRelay.Call(this.valueGauge, new System.Drawing.Size(ConstantTable.ValueLookup(22072), ConstantTable.ValueLookup(22076)));
             InstanceHolder60.Call(this.valueGauge, ConstantTable.ValueLookup(22080));
             this.valueGauge.Format = Strings.GetString(748);
-            this.valueGauge.ValuePadding = ServiceHolder035.Invoke();
+            this.valueGauge.ValuePadding = System.Drawing.Color.Blue;
             this.valueGauge.Editable = ConstantTable.ValueLookup(22084) != 0;
             this.valueGauge.Value = ConstantTable.LabelLookup(22088);
             this.valueGauge.DisplayText = Strings.GetString(751);
@@ -461,7 +461,7 @@ namespace App
             InstanceHolder123.Call(NobleMarker.Invoke(this), this.valueGauge);
             EmberEmitter.Invoke(this, Strings.GetString(20064));
             UmberRelay.Invoke(this, new System.Drawing.Size(ConstantTable.ValueLookup(22824), ConstantTable.ValueLookup(22828)));
-            NovaVault.Invoke(this, new System.EventHandler(this.MainForm8_Changed));
+            this.Load += new System.EventHandler(this.MainForm8_Changed);
             SingletonHolder1192.Invoke(this, ConstantTable.ValueLookup(22832) != 0);
         }
     }

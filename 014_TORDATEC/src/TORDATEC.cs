@@ -57,7 +57,7 @@ namespace App {
 			if (EmberCompass.Execute(this)) {
 				//-----------------------------------------
 				// 項目数を選択
-				FooterStyle.Invoke(itemCountComboBox, graphData.ItemCount - ConstantTable.ValueLookup(19824));
+				itemCountComboBox.SelectedIndex = graphData.ItemCount - ConstantTable.ValueLookup(19824);
 
 				// OTC異常監視周期[秒]
 				GaugeControl cycle = cycleBox;
@@ -99,15 +99,15 @@ namespace App {
 				for (int i = ConstantTable.ValueLookup(19828); i < upperLimitBoxes.Length; i += ConstantTable.ValueLookup(19832)) {
 					//-----------------------------------------
 					// ｲﾍﾞﾝﾄ削除
-					if (SingletonHolder066.Invoke(NobleMarker.Execute(this), upperLimitBoxes[i])) {
+					if (NobleMarker.Execute(this).Contains(upperLimitBoxes[i])) {
 						upperLimitBoxes[i].InputCompleted -= new System.EventHandler(OnLimitValueChanged);
-						CobaltCursor.Invoke(NobleMarker.Execute(this), upperLimitBoxes[i]);
-						BriskBeacon.Invoke(upperLimitBoxes[i]);
+						NobleMarker.Execute(this).Remove(upperLimitBoxes[i]);
+						upperLimitBoxes[i].Dispose();
 					}
-					if (SingletonHolder066.Invoke(NobleMarker.Execute(this), lowerLimitBoxes[i])) {
+					if (NobleMarker.Execute(this).Contains(lowerLimitBoxes[i])) {
 						lowerLimitBoxes[i].InputCompleted -= new System.EventHandler(OnLimitValueChanged);
-						CobaltCursor.Invoke(NobleMarker.Execute(this), lowerLimitBoxes[i]);
-						BriskBeacon.Invoke(lowerLimitBoxes[i]);
+						NobleMarker.Execute(this).Remove(lowerLimitBoxes[i]);
+						lowerLimitBoxes[i].Dispose();
 					}
 				}
 			}
@@ -126,8 +126,8 @@ namespace App {
 			//------------------------------------------------------------
 			// 基本情報
 			box.DisplayDigits = ConstantTable.ValueLookup(19836);
-			box.Unit = BasaltJournal.Execute().Upper.Unit.ToString();
-			box.ValueRange = new Range<double>(BasaltJournal.Execute().Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19840)), BasaltJournal.Execute().Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19844)));
+			box.Unit = CalibrationLimits.PressureDmndRange.Upper.Unit.ToString();
+			box.ValueRange = new Range<double>(CalibrationLimits.PressureDmndRange.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19840)), CalibrationLimits.PressureDmndRange.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(19844)));
 			box.InputCompleted += new System.EventHandler(OnLimitValueChanged);    // 入力完了ｲﾍﾞﾝﾄﾊﾝﾄﾞﾗ
 			box.Editable = !(ConstantTable.ValueLookup(19848) != 0);
 			box.ShowUnit = ConstantTable.ValueLookup(19852) != 0;
@@ -183,8 +183,8 @@ namespace App {
 			}
 
 			// 上下限ﾊﾟﾗﾒｰﾀ値設定ﾃｷｽﾄﾎﾞｯｸｽを登録する
-			SingletonHolder056.Invoke(NobleMarker.Execute(this), upperLimitBoxes);
-			SingletonHolder056.Invoke(NobleMarker.Execute(this), lowerLimitBoxes);
+			NobleMarker.Execute(this).AddRange(upperLimitBoxes);
+			NobleMarker.Execute(this).AddRange(lowerLimitBoxes);
 
 			// ﾃﾞｰﾀ受け入れ状態設定
 			acceptData = ConstantTable.ValueLookup(19924) != 0;
@@ -203,7 +203,7 @@ namespace App {
 			graphData = data as PagingControl;
 
 			// 項目数を選択
-			FooterStyle.Invoke(itemCountComboBox, graphData.ItemCount - ConstantTable.ValueLookup(19932));
+			itemCountComboBox.SelectedIndex = graphData.ItemCount - ConstantTable.ValueLookup(19932);
 
 			// 項目個別制御情報
 			itemControlButton.Checked = graphData.ItemControlEnabled;
@@ -304,13 +304,13 @@ namespace App {
 
 			//--------------------------------
 			itemControlButton = new ImageBox();
-			itemCountComboBox = SingletonHolder082.Execute();
+			itemCountComboBox = new System.Windows.Forms.ComboBox();
 			cycleBox = new GaugeControl();
 			cycleTrendBox = new GaugeControl();
 			alarmCountBox = new GaugeControl();
 			weeklyAlarmCountBox = new GaugeControl();
 			alarmTotalBox = new GaugeControl();
-			limitPanel = SingletonHolder45.Execute();
+			limitPanel = new System.Windows.Forms.Panel();
 
 			//--------------------------------
 			SingletonHolder1202.Invoke(limitPanel);
@@ -336,12 +336,12 @@ namespace App {
 			// itemCountComboBox
 			// 
 			InstanceHolder22.Invoke(itemCountComboBox, HollowTicket.Execute(Strings.GetString(8872), ConstantTable.FloatLookup(20048), (System.Drawing.FontStyle)ConstantTable.ValueLookup(20052), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(20056), (byte)ConstantTable.ValueLookup(20060)));
-			BirchRef.Invoke(itemCountComboBox, ConstantTable.ValueLookup(20064) != 0);
+			itemCountComboBox.FormattingEnabled = ConstantTable.ValueLookup(20064) != 0;
 			QuartzCompass.Invoke(itemCountComboBox, new System.Drawing.Point(ConstantTable.ValueLookup(20068), ConstantTable.ValueLookup(20072)));
 			EmberEmitter.Invoke(itemCountComboBox, Strings.GetString(19497));
 			UmberRelay.Invoke(itemCountComboBox, new System.Drawing.Size(ConstantTable.ValueLookup(20076), ConstantTable.ValueLookup(20080)));
 			InstanceHolder60.Invoke(itemCountComboBox, ConstantTable.ValueLookup(20084));
-			GraniteGateway.Invoke(itemCountComboBox, new System.EventHandler(OnItemCountChanged));
+			itemCountComboBox.SelectedIndexChanged += new System.EventHandler(OnItemCountChanged);
 			// 
 			// cycleBox
 			// 
@@ -460,7 +460,7 @@ namespace App {
 			// 
 			// limitPanel
 			// 
-			RavenJournal.Invoke(limitPanel, KestrelVault.Execute());
+			RavenJournal.Invoke(limitPanel, PanelImages.Banner);
 			QuartzRelay.Invoke(limitPanel, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(20448));
 			InstanceHolder123.Invoke(NobleMarker.Invoke(limitPanel), cycleBox);
 			InstanceHolder123.Invoke(NobleMarker.Invoke(limitPanel), itemCountComboBox);

@@ -9,7 +9,7 @@ namespace App
     {
         private void InitializeComponent()
         {
-            components = InstanceHolder128.Call();
+            components = new Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Call(typeof(MainForm20).TypeHandle));
             statusLabel = HollowCursor.Call();
             backButton = new PageStripControl(components);
@@ -36,7 +36,7 @@ namespace App
             SingletonHolder1452.Invoke(logoPicture);
             SingletonHolder1202.Call(this);
             InstanceHolder22.Invoke(statusLabel, HollowTicket.Call(Strings.GetString(8872), ConstantTable.SingleLookup(65684), (System.Drawing.FontStyle)ConstantTable.ValueLookup(65688), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(65692), (byte)ConstantTable.ValueLookup(65696)));
-            SingletonHolder134.Invoke(statusLabel, SingletonHolder81.Call());
+            SingletonHolder134.Invoke(statusLabel, System.Drawing.SystemColors.ControlText);
             QuartzCompass.Invoke(statusLabel, new System.Drawing.Point(ConstantTable.ValueLookup(65700), ConstantTable.ValueLookup(65704)));
             Marker25.Invoke(statusLabel, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(65708)));
             EmberEmitter.Invoke(statusLabel, Strings.GetString(59271));
@@ -45,33 +45,33 @@ namespace App
             SableBeacon.Invoke(statusLabel, Strings.GetString(59302));
             JuniperRelay.Invoke(statusLabel, (System.Drawing.ContentAlignment)ConstantTable.ValueLookup(65724));
             WillowMarker.Invoke(statusLabel, ConstantTable.ValueLookup(65728) != 0);
-            ServiceHolder020.Invoke(backButton, ConstantTable.ValueLookup(65732) != 0);
+            backButton.FormattingEnabled = ConstantTable.ValueLookup(65732) != 0;
             backButton.ShowFrame = ConstantTable.ValueLookup(65736) != 0;
-            Marker67.Invoke(backButton, ConstantTable.ValueLookup(65740));
+            backButton.ItemHeight = ConstantTable.ValueLookup(65740);
             backButton.ItemCount = ConstantTable.ValueLookup(65744);
             QuartzCompass.Invoke(backButton, new System.Drawing.Point(ConstantTable.ValueLookup(65748), ConstantTable.ValueLookup(65752)));
             EmberEmitter.Invoke(backButton, Strings.GetString(59347));
             backButton.ShowScrollBar = ConstantTable.ValueLookup(65756) != 0;
             backButton.PageSize = ConstantTable.ValueLookup(65760);
-            Holder131.Invoke(backButton, null);
+            backButton.SelectedItem = null;
             UmberRelay.Invoke(backButton, new System.Drawing.Size(ConstantTable.ValueLookup(65764), ConstantTable.ValueLookup(65768)));
             InstanceHolder60.Invoke(backButton, ConstantTable.ValueLookup(65772));
             backButton.SelectionChanged += new System.EventHandler(OnFolderChanged);
-            ServiceHolder020.Invoke(fileList, ConstantTable.ValueLookup(65776) != 0);
+            fileList.FormattingEnabled = ConstantTable.ValueLookup(65776) != 0;
             fileList.ShowFrame = ConstantTable.ValueLookup(65780) != 0;
-            Marker67.Invoke(fileList, ConstantTable.ValueLookup(65784));
+            fileList.ItemHeight = ConstantTable.ValueLookup(65784);
             fileList.ItemCount = ConstantTable.ValueLookup(65788);
             QuartzCompass.Invoke(fileList, new System.Drawing.Point(ConstantTable.ValueLookup(65792), ConstantTable.ValueLookup(65796)));
             EmberEmitter.Invoke(fileList, Strings.GetString(59370));
             fileList.ShowScrollBar = ConstantTable.ValueLookup(65800) != 0;
             fileList.PageSize = ConstantTable.ValueLookup(65804);
-            Holder131.Invoke(fileList, null);
+            fileList.SelectedItem = null;
             UmberRelay.Invoke(fileList, new System.Drawing.Size(ConstantTable.ValueLookup(65808), ConstantTable.ValueLookup(65812)));
             InstanceHolder60.Invoke(fileList, ConstantTable.ValueLookup(65816));
             fileList.SelectionChanged += new System.EventHandler(OnItemSelected);
-            VelvetCursor.Invoke(fileList, new System.Windows.Forms.PaintEventHandler(OnPreviewPaint));
+            fileList.Paint += new System.Windows.Forms.PaintEventHandler(OnPreviewPaint);
             QuartzRelay.Invoke(headerPicture, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(65820));
-            SingletonHolder56.Invoke(headerPicture, (System.Drawing.Image)SingletonHolder123.Invoke(resources, Strings.GetString(59397)));
+            headerPicture.Image = (System.Drawing.Image)SingletonHolder123.Invoke(resources, Strings.GetString(59397));
             QuartzCompass.Invoke(headerPicture, new System.Drawing.Point(ConstantTable.ValueLookup(65824), ConstantTable.ValueLookup(65828)));
             Marker25.Invoke(headerPicture, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(65832)));
             EmberEmitter.Invoke(headerPicture, Strings.GetString(59448));
@@ -79,15 +79,15 @@ namespace App
             InstanceHolder83.Invoke(headerPicture, ConstantTable.ValueLookup(65844));
             Marker24.Invoke(headerPicture, ConstantTable.ValueLookup(65848) != 0);
             KestrelMarker.Invoke(headerPicture, new System.EventHandler(OnPreviewClick));
-            ServiceHolder020.Invoke(cancelButton, ConstantTable.ValueLookup(65852) != 0);
+            cancelButton.FormattingEnabled = ConstantTable.ValueLookup(65852) != 0;
             cancelButton.ShowFrame = ConstantTable.ValueLookup(65856) != 0;
-            Marker67.Invoke(cancelButton, ConstantTable.ValueLookup(65860));
+            cancelButton.ItemHeight = ConstantTable.ValueLookup(65860);
             cancelButton.ItemCount = ConstantTable.ValueLookup(65864);
             QuartzCompass.Invoke(cancelButton, new System.Drawing.Point(ConstantTable.ValueLookup(65868), ConstantTable.ValueLookup(65872)));
             EmberEmitter.Invoke(cancelButton, Strings.GetString(59487));
             cancelButton.ShowScrollBar = ConstantTable.ValueLookup(65876) != 0;
             cancelButton.PageSize = ConstantTable.ValueLookup(65880);
-            Holder131.Invoke(cancelButton, null);
+            cancelButton.SelectedItem = null;
             UmberRelay.Invoke(cancelButton, new System.Drawing.Size(ConstantTable.ValueLookup(65884), ConstantTable.ValueLookup(65888)));
             InstanceHolder60.Invoke(cancelButton, ConstantTable.ValueLookup(65892));
             cancelButton.SelectionChanged += new System.EventHandler(OnSecondaryFolderChanged);
@@ -123,7 +123,7 @@ namespace App
             QuartzCompass.Invoke(footerPicture, new System.Drawing.Point(ConstantTable.ValueLookup(65996), ConstantTable.ValueLookup(66000)));
             EmberEmitter.Invoke(footerPicture, Strings.GetString(23192));
             UmberRelay.Invoke(footerPicture, new System.Drawing.Size(ConstantTable.ValueLookup(66004), ConstantTable.ValueLookup(66008)));
-            SingletonHolder49.Invoke(footerPicture, (System.Windows.Forms.PictureBoxSizeMode)ConstantTable.ValueLookup(66012));
+            footerPicture.SizeMode = (System.Windows.Forms.PictureBoxSizeMode)ConstantTable.ValueLookup(66012);
             InstanceHolder83.Invoke(footerPicture, ConstantTable.ValueLookup(66016));
             Marker24.Invoke(footerPicture, ConstantTable.ValueLookup(66020) != 0);
             outputPath.IsToggle = ConstantTable.ValueLookup(66024) != 0;
@@ -132,7 +132,7 @@ namespace App
             QuartzCompass.Invoke(outputPath, new System.Drawing.Point(ConstantTable.ValueLookup(66032), ConstantTable.ValueLookup(66036)));
             outputPath.ButtonId = (uint)ConstantTable.ValueLookup(66040);
             EmberEmitter.Invoke(outputPath, Strings.GetString(59677));
-            InstanceHolder143.Invoke(outputPath, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(66044), ConstantTable.ValueLookup(66048), ConstantTable.ValueLookup(66052), ConstantTable.ValueLookup(66056)));
+            outputPath.Padding = new System.Windows.Forms.Padding(ConstantTable.ValueLookup(66044), ConstantTable.ValueLookup(66048), ConstantTable.ValueLookup(66052), ConstantTable.ValueLookup(66056));
             outputPath.ShowText = ConstantTable.ValueLookup(66060) != 0;
             outputPath.UseHighlight = ConstantTable.ValueLookup(66064) != 0;
             UmberRelay.Invoke(outputPath, new System.Drawing.Size(ConstantTable.ValueLookup(66068), ConstantTable.ValueLookup(66072)));
@@ -151,7 +151,7 @@ namespace App
             helpButton.ShowFocus = ConstantTable.ValueLookup(66116) != 0;
             UmberRelay.Invoke(helpButton, new System.Drawing.Size(ConstantTable.ValueLookup(66120), ConstantTable.ValueLookup(66124)));
             InstanceHolder60.Invoke(helpButton, ConstantTable.ValueLookup(66128));
-            InstanceHolder114.Invoke(logoPicture, DeltaRelay.Call());
+            InstanceHolder114.Invoke(logoPicture, System.Drawing.Color.Transparent);
             RavenJournal.Invoke(logoPicture, (System.Drawing.Image)SingletonHolder123.Invoke(resources, Strings.GetString(23215)));
             QuartzRelay.Invoke(logoPicture, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(66132));
             QuartzCompass.Invoke(logoPicture, new System.Drawing.Point(ConstantTable.ValueLookup(66136), ConstantTable.ValueLookup(66140)));
@@ -263,12 +263,12 @@ namespace App
             QuartzCompass.Invoke(autoLoginBox, new System.Drawing.Point(ConstantTable.ValueLookup(66448), ConstantTable.ValueLookup(66452)));
             autoLoginBox.ButtonId = (uint)ConstantTable.ValueLookup(66456);
             EmberEmitter.Invoke(autoLoginBox, Strings.GetString(60856));
-            InstanceHolder143.Invoke(autoLoginBox, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(66460), ConstantTable.ValueLookup(66464), ConstantTable.ValueLookup(66468), ConstantTable.ValueLookup(66472)));
+            autoLoginBox.Padding = new System.Windows.Forms.Padding(ConstantTable.ValueLookup(66460), ConstantTable.ValueLookup(66464), ConstantTable.ValueLookup(66468), ConstantTable.ValueLookup(66472));
             autoLoginBox.ShowText = ConstantTable.ValueLookup(66476) != 0;
             autoLoginBox.UseHighlight = ConstantTable.ValueLookup(66480) != 0;
             UmberRelay.Invoke(autoLoginBox, new System.Drawing.Size(ConstantTable.ValueLookup(66484), ConstantTable.ValueLookup(66488)));
             InstanceHolder60.Invoke(autoLoginBox, ConstantTable.ValueLookup(66492));
-            InstanceHolder27.Invoke(hintLabel, ConstantTable.ValueLookup(66496) != 0);
+            hintLabel.AutoSize = ConstantTable.ValueLookup(66496) != 0;
             InstanceHolder22.Invoke(hintLabel, HollowTicket.Call(Strings.GetString(8872), ConstantTable.SingleLookup(66500), (System.Drawing.FontStyle)ConstantTable.ValueLookup(66504), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(66508), (byte)ConstantTable.ValueLookup(66512)));
             SingletonHolder134.Invoke(hintLabel, ServiceHolder100.Call());
             QuartzCompass.Invoke(hintLabel, new System.Drawing.Point(ConstantTable.ValueLookup(66516), ConstantTable.ValueLookup(66520)));
@@ -306,7 +306,7 @@ namespace App
             SingletonHolder1412.Invoke(footerPicture);
             SingletonHolder1412.Invoke(logoPicture);
             SingletonHolder1192.Call(this, ConstantTable.ValueLookup(66552) != 0);
-            SingletonHolder72.Call(this);
+            this.PerformLayout();
         }
     }
 }

@@ -28,13 +28,13 @@ namespace App {
             string format = Strings.GetString(78484);
             object[] args = new object[ConstantTable.ValueLookup(84188)];
             uint channel = CurrentRevision + (uint)ConstantTable.ValueLookup(84196);
-            args[ConstantTable.ValueLookup(84192)] = SingletonHolder22.Invoke(ref channel, Strings.GetString(1176));
-            int count = InstanceHolder101.Call(context.RegistryRef.FunInputValue[(int)CurrentRevision]);
-            args[ConstantTable.ValueLookup(84200)] = Marker28.Invoke(ref count, Strings.GetString(1176));
+            args[ConstantTable.ValueLookup(84192)] = channel.ToString(Strings.GetString(1176));
+            int count = context.RegistryRef.FunInputValue[(int)CurrentRevision].Count;
+            args[ConstantTable.ValueLookup(84200)] = count.ToString(Strings.GetString(1176));
             Quantity parameter = reading.ParameterSlot.Value;
             args[ConstantTable.ValueLookup(84204)] = parameter.ToText(Strings.GetString(19411));
             args[ConstantTable.ValueLookup(84208)] = reading.MinRange.Value.ToText(Strings.GetString(78539));
-            ServiceHolder128.Call(emitter, string.Format(format, args));
+            emitter(string.Format(format, args));
 
             nextState = function_run_after(context, reading);
             return nextState;
@@ -56,7 +56,7 @@ namespace App {
             args[ConstantTable.ValueLookup(84240)] = c.IsLocked;
             args[ConstantTable.ValueLookup(84244)] = AppController.Instance.Clock;
             args[ConstantTable.ValueLookup(84248)] = deadline;
-            ServiceHolder128.Call(emitter, string.Format(format, args));
+            emitter(string.Format(format, args));
             if (c.IsReady && !c.IsLocked) {
                 if (DataBinding.IsGreater(AppController.Instance.Clock, deadline)) {
                     c.IsReady = ConstantTable.ValueLookup(84252) != 0;
@@ -69,13 +69,13 @@ namespace App {
             if (ColorScheme.IsGreater(FeedbackController2.Instance.Spreads[(int)c.Revision], c.ActiveRange)) {
                 return ExecutionState.Transition(c, (ContentPage.MessageKind)ConstantTable.ValueLookup(84260));
             }
-            if (InstanceHolder101.Call(c.RegistryRef.FunInputValue[(int)c.Revision]) == ConstantTable.ValueLookup(84264)) {
+            if (c.RegistryRef.FunInputValue[(int)c.Revision].Count == ConstantTable.ValueLookup(84264)) {
                 c.Parameters[ConstantTable.ValueLookup(84268)] = Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84272)], c.Primary);
                 return new FinalState4(c);
             }
             if (ColorScheme.IsAtLeast(d.MinRange.Value, c.Default)) {
                 processSimpleContrareFollowUpReading(c, c.RegistryRef.FunInputValue[(int)c.Revision]);
-                if (InstanceHolder101.Call(c.RegistryRef.FunInputValue[(int)c.Revision]) < c.Mode.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(84276))) {
+                if (c.RegistryRef.FunInputValue[(int)c.Revision].Count < c.Mode.GetValue((Choice.FormatKind)ConstantTable.ValueLookup(84276))) {
                     return ExecutionState.Transition(c, (ContentPage.MessageKind)ConstantTable.ValueLookup(84280));
                 }
                 return ExecutionState.Transition(c, (ContentPage.MessageKind)ConstantTable.ValueLookup(84284));
@@ -106,16 +106,16 @@ namespace App {
             SignalNode.Emitter emitter = c.OnData;
             string format = Strings.GetString(78694);
             object[] args = new object[ConstantTable.ValueLookup(84340)];
-            args[ConstantTable.ValueLookup(84344)] = Holder084.Invoke(ref firstValue, Strings.GetString(78539));
-            args[ConstantTable.ValueLookup(84348)] = Holder084.Invoke(ref secondValue, Strings.GetString(78539));
-            args[ConstantTable.ValueLookup(84352)] = Holder084.Invoke(ref firstRange, Strings.GetString(78539));
-            args[ConstantTable.ValueLookup(84356)] = Holder084.Invoke(ref secondRange, Strings.GetString(78539));
-            args[ConstantTable.ValueLookup(84360)] = Holder084.Invoke(ref slope, Strings.GetString(19411));
-            ServiceHolder128.Call(emitter, string.Format(format, args));
+            args[ConstantTable.ValueLookup(84344)] = firstValue.ToString(Strings.GetString(78539));
+            args[ConstantTable.ValueLookup(84348)] = secondValue.ToString(Strings.GetString(78539));
+            args[ConstantTable.ValueLookup(84352)] = firstRange.ToString(Strings.GetString(78539));
+            args[ConstantTable.ValueLookup(84356)] = secondRange.ToString(Strings.GetString(78539));
+            args[ConstantTable.ValueLookup(84360)] = slope.ToString(Strings.GetString(19411));
+            emitter(string.Format(format, args));
             return slope;
         }
         private static Quantity processVariableReference(SignalNode.State c, List<Binding> d) {
-            int count = InstanceHolder101.Call(d);
+            int count = d.Count;
             if (ColorScheme.IsSame(d[count - ConstantTable.ValueLookup(84364)].MinRange.Value, d[count - ConstantTable.ValueLookup(84368)].MinRange.Value)) {
                 return Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84372)], c.Secondary);
             }
@@ -123,18 +123,18 @@ namespace App {
             double slope = calculateSlope(c, d[count - ConstantTable.ValueLookup(84392)], d[count - ConstantTable.ValueLookup(84396)]);
             double offset = range - range * c.CurrentMode.GetValue((BindingOption.FlagKind)ConstantTable.ValueLookup(84400));
             Quantity step = new Quantity(offset * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(84404));
-            ServiceHolder128.Call(c.OnData, ServiceHolder027.Invoke(Strings.GetString(78771), Holder084.Invoke(ref offset, Strings.GetString(78539)), step.ToText(Strings.GetString(78539))));
+            c.OnData(ServiceHolder027.Invoke(Strings.GetString(78771), offset.ToString(Strings.GetString(78539)), step.ToText(Strings.GetString(78539))));
             if (Quantity.IsGreater(step, c.Primary)) {
                 step = c.Primary;
             }
             if (Quantity.IsLess(step, c.Secondary)) {
                 step = c.Secondary;
             }
-            ServiceHolder128.Call(c.OnData, InstanceHolder94.Invoke(Strings.GetString(78808), Holder084.Invoke(ref offset, Strings.GetString(78539)), step.ToText(Strings.GetString(78539)), Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84408)], step).ToText(Strings.GetString(78539))));
+            c.OnData(string.Format(Strings.GetString(78808), offset.ToString(Strings.GetString(78539)), step.ToText(Strings.GetString(78539)), Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84408)], step).ToText(Strings.GetString(78539))));
             return Quantity.Combine(c.Parameters[ConstantTable.ValueLookup(84412)], step);
         }
         private static void processSimpleContrareFollowUpReading(SignalNode.State c, List<Binding> d) {
-            int count = InstanceHolder101.Call(d);
+            int count = d.Count;
             if (count > ConstantTable.ValueLookup(84416)) {
                 double slope = calculateSlope(c, d[count - ConstantTable.ValueLookup(84420)], d[count - ConstantTable.ValueLookup(84424)]);
                 Quantity correction = new Quantity(ColorScheme.Add(d[count - ConstantTable.ValueLookup(84428)].MinRange.Value, c.Default).GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(84432), ConstantTable.LabelLookup(84436)) * slope, (Quantity.ConditionKind)ConstantTable.ValueLookup(84444));

@@ -30,7 +30,7 @@ public sealed partial class MeterPanel : BaseForm {
 		Title = Localizer.Translate(Strings.GetString(50199));
 
 		SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(56788) != 0);
-		SingletonHolder090.Invoke(this, OnLoad);
+		this.VisibleChanged += OnLoad;
 		InitializeRanges();
 	}
 
@@ -44,12 +44,12 @@ public sealed partial class MeterPanel : BaseForm {
 			ServiceHolder059.Invoke().Maximum.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(56128))
 			);
 		gaugeSecond.ValueRange = new Range<double>(
-			ServiceHolder037.Invoke().Minimum.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(56132)),
-			ServiceHolder037.Invoke().Maximum.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(56136))
+			CalibrationLimits.ResponseLimits.Minimum.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(56132)),
+			CalibrationLimits.ResponseLimits.Maximum.ConvertTo((Quantity.ConditionKind)ConstantTable.ValueLookup(56136))
 			);
 		gaugeDial.ValueRange = new Range<double>(
-			InstanceHolder133.Invoke().Minimum,
-			InstanceHolder133.Invoke().Maximum
+			CalibrationLimits.ResponseSDLimits.Minimum,
+			CalibrationLimits.ResponseSDLimits.Maximum
 			);
 		gaugeBottom.ValueRange = new Range<double>(
 			((ChartDataSet)source).Settings.Limits.Minimum.ConvertTo((MarginValue.Unit)ConstantTable.ValueLookup(56140)),
@@ -140,7 +140,7 @@ public sealed partial class MeterPanel : BaseForm {
 		settings.Margin6 = new MarginValue(contentPanel.Value, (MarginValue.Unit)ConstantTable.ValueLookup(56204));
 		settings.Factor2 = gaugeTop.Value;
 		settings.Factor3 = bottomPanel.Value;
-		settings.Count = ServiceHolder056.Invoke(footerPanel.Value);
+		settings.Count = Convert.ToUInt32(footerPanel.Value);
 	
 	}
 

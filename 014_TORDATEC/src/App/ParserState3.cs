@@ -37,7 +37,7 @@ namespace App {
             parts[ConstantTable.ValueLookup(85016)] = Strings.GetString(78293);
             parts[ConstantTable.ValueLookup(85020)] = (snapshot.index + ConstantTable.ValueLookup(85024));
             parts[ConstantTable.ValueLookup(85028)] = Strings.GetString(78304);
-            SingletonHolder037.Send(handler, NobleDispatch.Pack(parts));
+            handler(string.Concat(parts));
         }
         
         protected static ParserState3 Dispatch(DeviceChannel.ChannelSnapshot snapshot, ContentPage.MessageKind kind) {
@@ -94,10 +94,10 @@ namespace App {
             DeviceChannel.DataHandler handler = this.context.dataHandler;
             string prefix = Strings.GetString(78331);
             ulong code = FeatureState.Instance.Token;
-            string featureText = SableRelay.Pack(ref code);
+            string featureText = code.ToString();
             string separator = Strings.GetString(78376);
             code = FeatureFlags2.Instance.Mask;
-            SingletonHolder037.Send(handler, Marker05.Pack(prefix, featureText, separator, SableRelay.Pack(ref code)));
+            handler(Marker05.Pack(prefix, featureText, separator, code.ToString()));
             this.current = new RootNode(this.context);
             return this.current;
         }

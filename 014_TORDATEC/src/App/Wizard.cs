@@ -108,8 +108,8 @@ namespace App
 				{
 					if (useAlternateBackend)
 					{
-						string text = SingletonHolder086.Call();
-						long serialTimeout = ZephyrAnchor.Call();
+						string text = AppSettings4.DriveIPAddress;
+						long serialTimeout = AppSettings4.DriveNetPort;
 						if (XenonRelay.Call(text, Strings.GetString(98696)))
 						{
 							text = Strings.GetString(98711);
@@ -121,14 +121,14 @@ namespace App
 						ulong address = NovaHolder.Call();
 						string[] parts = new string[5];
 						uint value = WillowAnchor.Call();
-						parts[0] = SingletonHolder60.Call(ref value);
+						parts[0] = value.ToString();
 						parts[1] = Strings.GetString(15076);
 						value = Marker18.Call();
-						parts[2] = SingletonHolder60.Call(ref value);
+						parts[2] = value.ToString();
 						parts[3] = Strings.GetString(15076);
 						value = InstanceHolder18.Call();
-						parts[4] = SingletonHolder60.Call(ref value);
-						connected = backend.TryExecute((long)address, DuskMarker.Call(parts));
+						parts[4] = value.ToString();
+						connected = backend.TryExecute((long)address, string.Concat(parts));
 					}
 				}
 				catch (Exception)
@@ -238,12 +238,12 @@ namespace App
 			case DeviceController.AlarmKind.AlignSample:
 			{
 				item = Holder080.Call(item, Localizer.Translate(Strings.GetString(22366)));
-				Match match = Holder099.Call(e.Description, Strings.GetString(22409));
-				if (SingletonHolder102.Invoke(match))
+				Match match = System.Text.RegularExpressions.Regex.Match(e.Description, Strings.GetString(22409));
+				if (match.Success)
 				{
-					string text = XenonAnchor.Invoke(TidalMark.Invoke(HavenHolder.Invoke(match), ConstantTable.ValueLookup(105828)));
-					text = ServiceHolder137.Invoke(text, new char[1] { (char)ConstantTable.ValueLookup(105840) });
-					text = Marker45.Invoke(text, new char[1] { (char)ConstantTable.ValueLookup(105852) });
+					string text = match.Groups[ConstantTable.ValueLookup(105828)].Value;
+					text = text.TrimStart(new char[1] { (char)ConstantTable.ValueLookup(105840) });
+					text = text.TrimEnd(new char[1] { (char)ConstantTable.ValueLookup(105852) });
 					item = InstanceHolder42.Call(item, Strings.GetString(22183), text);
 				}
 				break;

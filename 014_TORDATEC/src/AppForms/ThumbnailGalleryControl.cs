@@ -122,7 +122,7 @@ namespace App
         private void OnInsertClick(object sender, EventArgs e)
         {
             Timeline.Frame added = new Timeline.Frame((uint)ConstantTable.ValueLookup(15460));
-            ServiceHolder003.Invoke(timeline.Frames, added);
+            timeline.Frames.Add(added);
             if (selectedIndex < 0)
             {
                 selectedIndex = 0;
@@ -142,7 +142,7 @@ namespace App
         /// 删除帧
         private void OnDeleteClick(object sender, EventArgs e)
         {
-            TextStyle.Invoke(timeline.Frames, selectedIndex);
+            timeline.Frames.RemoveAt(selectedIndex);
             if (selectedIndex >= FjordVault.Invoke(timeline.Frames))
             {
                 selectedIndex = FjordVault.Invoke(timeline.Frames) - 1;
@@ -161,14 +161,14 @@ namespace App
         /// 刷新帧列表
         private void RefreshFrameList()
         {
-            Holder043.Invoke(PewterVault.Invoke(frameComboBox));
+            PewterVault.Invoke(frameComboBox).Clear();
             int i = ConstantTable.ValueLookup(15484);
             while (i < FjordVault.Invoke(timeline.Frames))
             {
-                LumenCompass.Invoke(PewterVault.Invoke(frameComboBox), SingletonHolder1062.Call(Strings.GetString(16529), (object)i));
+                LumenCompass.Invoke(PewterVault.Invoke(frameComboBox), string.Format(Strings.GetString(16529), (object)i));
                 i += ConstantTable.ValueLookup(15488);
             }
-            FooterStyle.Invoke(frameComboBox, selectedIndex);
+            frameComboBox.SelectedIndex = selectedIndex;
             UpdateButtons();
         }
 
@@ -243,7 +243,7 @@ namespace App
             upperLimitGauge = new GaugeControl();
             lowerLimitGauge = new GaugeControl();
             bindingGauge = new GaugeControl();
-            frameComboBox = SingletonHolder082.Call();
+            frameComboBox = new ComboBox();
             moveUpButton = new ExpandablePanel();
             moveDownButton = new ExpandablePanel();
             insertButton = new ExpandablePanel();
@@ -439,12 +439,12 @@ namespace App
             // frameComboBox
             //
             InstanceHolder22.Invoke(frameComboBox, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(16136), (FontStyle)ConstantTable.ValueLookup(16140), (GraphicsUnit)ConstantTable.ValueLookup(16144), (byte)ConstantTable.ValueLookup(16148)));
-            BirchRef.Invoke(frameComboBox, ConstantTable.ValueLookup(16152) != 0);
+            frameComboBox.FormattingEnabled = ConstantTable.ValueLookup(16152) != 0;
             QuartzCompass.Invoke(frameComboBox, new Point(ConstantTable.ValueLookup(16156), ConstantTable.ValueLookup(16160)));
             EmberEmitter.Invoke(frameComboBox, Strings.GetString(17169));
             UmberRelay.Invoke(frameComboBox, new Size(ConstantTable.ValueLookup(16164), ConstantTable.ValueLookup(16168)));
             InstanceHolder60.Invoke(frameComboBox, ConstantTable.ValueLookup(16172));
-            GraniteGateway.Invoke(frameComboBox, new EventHandler(OnFrameSelected));
+            frameComboBox.SelectedIndexChanged += new EventHandler(OnFrameSelected);
             //
             // moveUpButton
             //

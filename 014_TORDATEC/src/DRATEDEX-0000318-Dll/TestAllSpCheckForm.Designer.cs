@@ -27,14 +27,14 @@ namespace App {
             this.FormName = Strings.GetString(48139);
             this.Title = Localizer.Translate(Strings.GetString(48158));
             SingletonHolder63.Call(this, ConstantTable.ValueLookup(54524) != 0);
-            SingletonHolder090.Call(this, new System.EventHandler(this.HandleShown));
+            this.VisibleChanged += new System.EventHandler(this.HandleShown);
             this.SetupPathBox();
             this.pathBox.BrowseRequested += new PathBox.BrowseHandler(this.BrowseForFile);
         }
         
         private void SetupPathBox() {
             this.pathBox.Caption = Strings.GetString(15046);
-            SingletonHolder009.Invoke(this.pathBox, ((System.Windows.Forms.BorderStyle)(ConstantTable.ValueLookup(54312))));
+            this.pathBox.BorderStyle = ((System.Windows.Forms.BorderStyle)(ConstantTable.ValueLookup(54312)));
             this.pathBox.PathSelected += new PathBox.PathSelectedHandler(this.OnPathSelected);
             this.pathBox.Attach(((FeatureFlags)(this.registry)), ((System.Windows.Forms.Button)(null)), ((System.Windows.Forms.Button)(null)));
             Localizer.Localize((System.Windows.Forms.Control)this.pathBox);
@@ -46,7 +46,7 @@ namespace App {
                 ChartLayout.AddButton(ConstantTable.ValueLookup(54316), ToolbarButtonPrev.Image, ((ChartLayout.State)(ConstantTable.ValueLookup(54320))), new StatusHandler(AppFlags.GoBack));
                 this.registry.Reload();
                 this.pathBox.Reset();
-                SingletonHolder56.Invoke(this.statusPictureBox, DefaultImages.Empty);
+                this.statusPictureBox.Image = DefaultImages.Empty;
             }
         }
         
@@ -58,8 +58,8 @@ namespace App {
                 dialog.ShowAll = (ConstantTable.ValueLookup(54328) != 0);
                 SableBeacon.Invoke(dialog, string.Empty);
                 dialog.Ratio = ConstantTable.FloatLookup(54332);
-                System.Windows.Forms.DialogResult dialogResult = CobaltCompass.Invoke(dialog, this.pathBox);
-                if ((((int)(ServiceHolder055.Invoke(dialog))) == ConstantTable.ValueLookup(54336))) {
+                System.Windows.Forms.DialogResult dialogResult = dialog.ShowDialog(this.pathBox);
+                if ((((int)(dialog.DialogResult)) == ConstantTable.ValueLookup(54336))) {
                     selected = dialog.SelectedPath;
                 }
             }
@@ -68,7 +68,7 @@ namespace App {
             }
             finally {
                 if ((dialog != null)) {
-                    SingletonHolder064.Invoke(dialog);
+                    dialog.Dispose();
                 }
             }
             return selected;
@@ -77,9 +77,9 @@ namespace App {
         private void OnPathSelected(object sender) {
             if (this.registry.TryLoad(this.pathBox.FolderPath, this.pathBox.FileName)) {
                 this.pathBox.Reset();
-                SingletonHolder56.Invoke(this.statusPictureBox, ResultImages.Ok);
-                ServiceHolder094.Invoke(this);
-                PewterFixture.Call(ConstantTable.ValueLookup(54340));
+                this.statusPictureBox.Image = ResultImages.Ok;
+                this.Refresh();
+                System.Threading.Thread.Sleep(ConstantTable.ValueLookup(54340));
                 if (XenonRelay.Call(AppFlags.PreviousForm.FormName, Strings.GetString(47974))) {
                     bool shown = AppFlags.ShowForm(Strings.GetString(47997));
                 }
@@ -88,10 +88,10 @@ namespace App {
                 }
             }
             else {
-                SingletonHolder56.Invoke(this.statusPictureBox, ResultImages.Error);
-                ServiceHolder094.Invoke(this);
-                PewterFixture.Call(ConstantTable.ValueLookup(54344));
-                SingletonHolder56.Invoke(this.statusPictureBox, DefaultImages.Empty);
+                this.statusPictureBox.Image = ResultImages.Error;
+                this.Refresh();
+                System.Threading.Thread.Sleep(ConstantTable.ValueLookup(54344));
+                this.statusPictureBox.Image = DefaultImages.Empty;
             }
         }
         
@@ -124,7 +124,7 @@ namespace App {
             InstanceHolder83.Invoke(this.statusPictureBox, ConstantTable.ValueLookup(54368));
             Marker24.Invoke(this.statusPictureBox, (ConstantTable.ValueLookup(54372) != 0));
             KestrelMarker.Invoke(this.statusPictureBox, new System.EventHandler(this.statusPictureBox_Click));
-            RavenJournal.Invoke(this.pictureBox2, KestrelVault.Call());
+            RavenJournal.Invoke(this.pictureBox2, PanelImages.Banner);
             QuartzRelay.Invoke(this.pictureBox2, ((System.Windows.Forms.ImageLayout)(ConstantTable.ValueLookup(54376))));
             QuartzCompass.Invoke(this.pictureBox2, new System.Drawing.Point(ConstantTable.ValueLookup(54380), ConstantTable.ValueLookup(54384)));
             EmberEmitter.Invoke(this.pictureBox2, Strings.GetString(48037));
@@ -142,7 +142,7 @@ namespace App {
             this.pathBox.Caption = Strings.GetString(48093);
             UmberRelay.Invoke(this.pathBox, new System.Drawing.Size(ConstantTable.ValueLookup(54432), ConstantTable.ValueLookup(54436)));
             InstanceHolder60.Invoke(this.pathBox, ConstantTable.ValueLookup(54440));
-            RavenJournal.Invoke(this.pictureBox3, KestrelVault.Call());
+            RavenJournal.Invoke(this.pictureBox3, PanelImages.Banner);
             QuartzRelay.Invoke(this.pictureBox3, ((System.Windows.Forms.ImageLayout)(ConstantTable.ValueLookup(54444))));
             QuartzCompass.Invoke(this.pictureBox3, new System.Drawing.Point(ConstantTable.ValueLookup(54448), ConstantTable.ValueLookup(54452)));
             EmberEmitter.Invoke(this.pictureBox3, Strings.GetString(23270));

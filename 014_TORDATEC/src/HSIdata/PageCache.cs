@@ -434,7 +434,7 @@ namespace App
                 ConfigDocument document = new ConfigDocument();
                 if (document.Read((IConfigReader)fileReader))
                 {
-                    Thread.CurrentThread.CurrentCulture = Holder045.Invoke(ConfigDocument.GetCultureName(document.CultureId));
+                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(ConfigDocument.GetCultureName(document.CultureId));
                     if (document.Matches(Strings.GetString(43661), Strings.GetString(64053)))
                     {
                         modelName = ((IConfigReader)fileReader).GetValue<string>(Strings.GetString(64074), "");
@@ -443,7 +443,7 @@ namespace App
                         this.secondaryValue = ((IConfigReader)fileReader).GetValue<Measure>(Strings.GetString(64155), new Measure(ConstantTable.LabelLookup(69380), (Measure.AxisKind)ConstantTable.ValueLookup(69388)));
                         string timeKey = Strings.GetString(64176);
                         DateTime now = DateTime.Now;
-                        this.writeTime = Holder063.Invoke(((IConfigReader)fileReader).GetValue<string>(timeKey, SingletonHolder031.Invoke(ref now)));
+                        this.writeTime = DateTime.Parse(((IConfigReader)fileReader).GetValue<string>(timeKey, now.ToString()));
                         int num = ((IConfigWriter)fileReader).GetCount(Strings.GetString(64197));
                         pageValues = new Measure[num];
                         for (int i = ConstantTable.ValueLookup(69392); i < num; i += ConstantTable.ValueLookup(69424))
@@ -481,7 +481,7 @@ namespace App
         private void SaveFile(string path)
         {
             CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = Holder045.Invoke(Strings.GetString(63967));
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(Strings.GetString(63967));
             FileAttributes normal = (FileAttributes)ConstantTable.ValueLookup(69448);
             try
             {
@@ -503,7 +503,7 @@ namespace App
                 ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64099), ServiceHolder012.Call(version));
                 ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64132), this.primaryValue.ToText(ConstantTable.ValueLookup(69464)));
                 ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64155), this.secondaryValue.ToText(ConstantTable.ValueLookup(69468)));
-                ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64176), SingletonHolder031.Invoke(ref this.writeTime));
+                ((IConfigWriter)fileWriter).SetValue(Strings.GetString(64176), this.writeTime.ToString());
                 if (pageValues == null)
                 {
                     pageValues = new Measure[ConstantTable.ValueLookup(69472)];
@@ -679,7 +679,7 @@ namespace App
                     ConfigDocument document = new ConfigDocument();
                     if (document.Read((IConfigReader)fileReader))
                     {
-                        Thread.CurrentThread.CurrentCulture = Holder045.Invoke(ConfigDocument.GetCultureName(document.CultureId));
+                        Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(ConfigDocument.GetCultureName(document.CultureId));
                         if (document.Matches(Strings.GetString(43661), Strings.GetString(99038)))
                         {
                             this.totalLimit = ((IConfigReader)fileReader).GetValue<Measure>(Strings.GetString(99079), new Measure(ConstantTable.LabelLookup(109368), (Measure.AxisKind)ConstantTable.ValueLookup(109376)));
@@ -721,7 +721,7 @@ namespace App
             internal void Save()
             {
                 CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
-                Thread.CurrentThread.CurrentCulture = Holder045.Invoke(Strings.GetString(63967));
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(Strings.GetString(63967));
                 try
                 {
                     string str;

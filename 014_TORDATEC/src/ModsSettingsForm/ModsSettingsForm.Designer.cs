@@ -93,9 +93,9 @@ namespace App
 				axisItems[index].SelectionChanged += AxisItem_SelectionChanged;
 				schemeItems[index].Images = FillKind.Images;
 				SeriesItem schemeItem = schemeItems[index];
-				ColorScheme scheme = SingletonHolder1272.Invoke().Min;
+				ColorScheme scheme = CalibrationLimits.QuantityLimits.Min;
 				double lower = InstanceHolder142.Invoke(scheme.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(41604), ConstantTable.LabelLookup(41608)));
-				scheme = SingletonHolder1272.Invoke().Max;
+				scheme = CalibrationLimits.QuantityLimits.Max;
 				schemeItem.Limits = new Range<double>(lower, InstanceHolder142.Invoke(scheme.Convert((ColorScheme.RangeKind)ConstantTable.ValueLookup(41616), ConstantTable.LabelLookup(41620))));
 				schemeItems[index].Unit = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(41628));
 				schemeItems[index].Decimals = ConstantTable.ValueLookup(41632);
@@ -177,7 +177,7 @@ namespace App
 					};
 					object[] arguments = new object[ConstantTable.ValueLookup(40004)];
 					arguments[ConstantTable.ValueLookup(40008)] = ConstantTable.ValueLookup(40012) != 0;
-					object updateResult = SingletonHolder144.Invoke(this, update, arguments);
+					object updateResult = this.Invoke(update, arguments);
 				}
 				else
 				{
@@ -203,7 +203,7 @@ namespace App
 					};
 					object[] arguments = new object[ConstantTable.ValueLookup(40020)];
 					arguments[ConstantTable.ValueLookup(40024)] = ConstantTable.ValueLookup(40028) != 0;
-					object updateResult = SingletonHolder144.Invoke(this, update, arguments);
+					object updateResult = this.Invoke(update, arguments);
 				}
 				else
 				{
@@ -513,7 +513,7 @@ namespace App
 			axisItem1.Caption = Strings.GetString(8547);
 			primaryToggle.AutoToggle = ConstantTable.ValueLookup(40492) != 0;
 			primaryToggle.ShowFocus = ConstantTable.ValueLookup(40496) != 0;
-			OnyxCursor.Apply(primaryToggle, (System.Windows.Forms.AutoSizeMode)ConstantTable.ValueLookup(40500));
+			primaryToggle.AutoSizeMode = (System.Windows.Forms.AutoSizeMode)ConstantTable.ValueLookup(40500);
 			QuartzRelay.Apply(primaryToggle, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(40504));
 			InstanceHolder117.Apply(primaryToggle, ConstantTable.ValueLookup(40508) != 0);
 			primaryToggle.Flat = ConstantTable.ValueLookup(40512) != 0;
@@ -821,7 +821,7 @@ namespace App
 			Marker02.Apply(this, ConstantTable.ValueLookup(41476) != 0);
 			EmberEmitter.Invoke(this, Strings.GetString(33076));
 			UmberRelay.Invoke(this, new System.Drawing.Size(ConstantTable.ValueLookup(41480), ConstantTable.ValueLookup(41484)));
-			SingletonHolder011.Invoke(this, new System.EventHandler(PrimaryToggle_Click));
+			this.DoubleClick += new System.EventHandler(PrimaryToggle_Click);
 			SingletonHolder1412.Apply(pictureBox4);
 			SingletonHolder1412.Apply(pictureBox3);
 			SingletonHolder1412.Apply(pictureBox2);

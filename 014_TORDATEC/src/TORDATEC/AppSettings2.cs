@@ -39,13 +39,13 @@ namespace App {
             viewSettings = new ViewSettings();
             exportSettings = new PrintJob.ExportSettings();
             bookmarks = new BookmarkStore();
-            names = SingletonHolder1302.Invoke();
+            names = new System.Collections.Generic.List<string>();
             text7 = string.Empty;
             zoomMode = (AppSettings2.ZoomMode)ConstantTable.ValueLookup(77788);
             System.Drawing.Color[] d = new System.Drawing.Color[ConstantTable.ValueLookup(77792)];
             d[ConstantTable.ValueLookup(77796)] = HavenRef.Invoke(ConstantTable.ValueLookup(77800), ConstantTable.ValueLookup(77804), ConstantTable.ValueLookup(77808));
-            d[ConstantTable.ValueLookup(77812)] = IvoryFixture.Invoke();
-            d[ConstantTable.ValueLookup(77816)] = Holder031.Invoke();
+            d[ConstantTable.ValueLookup(77812)] = System.Drawing.Color.Red;
+            d[ConstantTable.ValueLookup(77816)] = System.Drawing.Color.Lime;
             d[ConstantTable.ValueLookup(77820)] = XenonVault.Invoke();
             palette = d;
             PageView document = new PageView(string.Empty, 0);

@@ -126,14 +126,14 @@ namespace App
 		}
 		private void ApplyStyles()
 		{
-			SingletonHolder56.Invoke(this.logoPictureBox, IrisRelay.Call());
+			this.logoPictureBox.Image = IrisRelay.Call();
 			for (int i = ConstantTable.ValueLookup(8564); i < ConstantTable.ValueLookup(8572); i += ConstantTable.ValueLookup(8568))
 			{
-				SingletonHolder043.Invoke(this.barGraph.Bars, TimberAnchor.Call());
+				this.barGraph.Bars.Add(new BarGraph.Bar());
 			}
 			this.barGraph.BarColor = HavenRef.Call(ConstantTable.ValueLookup(8576), ConstantTable.ValueLookup(8580), ConstantTable.ValueLookup(8584));
 			this.barGraph.ShowValues = (ConstantTable.ValueLookup(8588) != 0);
-			TabStyle.Invoke(this.summaryTable, (BorderStyle)ConstantTable.ValueLookup(8592));
+			this.summaryTable.BorderStyle = (BorderStyle)ConstantTable.ValueLookup(8592);
 		}
 		private void AddHeaderItems()
 		{
@@ -147,7 +147,7 @@ namespace App
 		{
 			int num = ConstantTable.ValueLookup(8596);
 			FeatureState featureState = FeatureState.Instance;
-			SingletonHolder071.Invoke(this.thumbnailPanel, featureState == null);
+			this.thumbnailPanel.Blank = featureState == null;
 			ThumbnailPanel panel = this.thumbnailPanel;
 			int num2 = num;
 			num = num2 + ConstantTable.ValueLookup(8600);
@@ -191,10 +191,10 @@ namespace App
 			SableBeacon.Invoke(this.headerLabel, PageCache.Instance.ModelName);
 			SableBeacon.Invoke(this.statusLabel, PageCache.Instance.Version);
 			DateTime testDate = PageCache.Instance.WriteTime;
-			SableBeacon.Invoke(this.dateLabel, SingletonHolder44.Call(ref testDate, Strings.GetString(9755)));
+			SableBeacon.Invoke(this.dateLabel, testDate.ToString(Strings.GetString(9755)));
 			for (int i = ConstantTable.ValueLookup(8652); i < ConstantTable.ValueLookup(8676); i += ConstantTable.ValueLookup(8672))
 			{
-				SingletonHolder117.Invoke(InstanceHolder137.Invoke(this.barGraph.Bars, i), PageCache.Instance.GetPage(i).Evaluate((Quantity.ConditionKind)ConstantTable.ValueLookup(8656), ConstantTable.ValueLookup(8660)));
+				InstanceHolder137.Invoke(this.barGraph.Bars, i).Value = PageCache.Instance.GetPage(i).Evaluate((Quantity.ConditionKind)ConstantTable.ValueLookup(8656), ConstantTable.ValueLookup(8660));
 				if (i > ConstantTable.ValueLookup(8664))
 				{
 					total = Quantity.Add(total, PageCache.Instance.GetPage(i));
@@ -205,7 +205,7 @@ namespace App
 			SableBeacon.Invoke(this.totalLabel, total.ToText(ConstantTable.ValueLookup(8688)));
 			SableBeacon.Invoke(this.firstResultLabel, PageCache.Instance.Remaining.ToText(ConstantTable.ValueLookup(8692)));
 			SableBeacon.Invoke(this.secondResultLabel, PageCache.Instance.SecondaryValue.ToText(ConstantTable.ValueLookup(8696)));
-			ServiceHolder094.Invoke(this.barGraph);
+			this.barGraph.Refresh();
 		}
 		protected override void Dispose(bool disposing)
 		{
@@ -236,7 +236,7 @@ namespace App
 			this.barGraph = new BarGraph();
 			this.valueLabel7 = HollowCursor.Call();
 			this.slotLabel7 = HollowCursor.Call();
-			this.listView = ServiceHolder022.Call();
+			this.listView = new ListView();
 			this.firstNameHeader = HollowJournal.Call();
 			this.firstValueHeader = HollowJournal.Call();
 			this.lastPageLabel = HollowCursor.Call();
@@ -244,7 +244,7 @@ namespace App
 			this.captionLabel1 = HollowCursor.Call();
 			this.headerLabel = HollowCursor.Call();
 			this.captionLabel2 = HollowCursor.Call();
-			this.summaryTable = EmberSession.Call();
+			this.summaryTable = new TableLayoutPanel();
 			this.totalLabel = HollowCursor.Call();
 			this.captionLabel3 = HollowCursor.Call();
 			this.secondResultLabel = HollowCursor.Call();
@@ -364,8 +364,8 @@ namespace App
 			this.barGraph.AxisColor = ServiceHolder100.Call();
 			this.barGraph.BackgroundColor = XenonVault.Call();
 			this.barGraph.BarColor = ServiceHolder100.Call();
-			this.barGraph.TextColor = ServiceHolder035.Call();
-			this.barGraph.BorderColor = ServiceHolder016.Call();
+			this.barGraph.TextColor = System.Drawing.Color.Blue;
+			this.barGraph.BorderColor = System.Drawing.Color.Gray;
 			this.barGraph.ShowBorder = (ConstantTable.ValueLookup(9212) != 0);
 			this.barGraph.TitleColor = SingletonHolder024.Call();
 			this.barGraph.MaxValue = ConstantTable.LabelLookup(9216);
@@ -376,13 +376,13 @@ namespace App
 			this.barGraph.ShowValues = (ConstantTable.ValueLookup(9248) != 0);
 			this.barGraph.Divisions = (uint)ConstantTable.ValueLookup(9252);
 			this.barGraph.SelectedBar = null;
-			this.barGraph.GridColor = Holder074.Call();
+			this.barGraph.GridColor = System.Drawing.Color.LightGray;
 			this.barGraph.Precision = (uint)ConstantTable.ValueLookup(9256);
 			this.barGraph.Threshold = ConstantTable.LabelLookup(9260);
 			this.barGraph.ShowThreshold = (ConstantTable.ValueLookup(9268) != 0);
 			UmberRelay.Invoke(this.barGraph, new Size(ConstantTable.ValueLookup(9272), ConstantTable.ValueLookup(9276)));
 			InstanceHolder60.Invoke(this.barGraph, ConstantTable.ValueLookup(9280));
-			ServiceHolder120.Invoke(this.barGraph, ConstantTable.ValueLookup(9284) != 0);
+			this.barGraph.TabStop = ConstantTable.ValueLookup(9284) != 0;
 			SableBeacon.Invoke(this.barGraph, Strings.GetString(10194));
 			this.barGraph.ShowLegend = (ConstantTable.ValueLookup(9288) != 0);
 			InstanceHolder22.Invoke(this.valueLabel7, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(9292), (FontStyle)ConstantTable.ValueLookup(9296), (GraphicsUnit)ConstantTable.ValueLookup(9300), (byte)ConstantTable.ValueLookup(9304)));
@@ -406,22 +406,22 @@ namespace App
 			ColumnHeader[] array = new ColumnHeader[ConstantTable.ValueLookup(9376)];
 			array[ConstantTable.ValueLookup(9380)] = this.firstNameHeader;
 			array[ConstantTable.ValueLookup(9384)] = this.firstValueHeader;
-			ServiceHolder050.Invoke(SableMark.Invoke(this.listView), array);
+			SableMark.Invoke(this.listView).AddRange(array);
 			InstanceHolder22.Invoke(this.listView, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(9388), (FontStyle)ConstantTable.ValueLookup(9392), (GraphicsUnit)ConstantTable.ValueLookup(9396), (byte)ConstantTable.ValueLookup(9400)));
 			SingletonHolder134.Invoke(this.listView, ServiceHolder100.Call());
 			SingletonHolder021.Invoke(this.listView, ConstantTable.ValueLookup(9404) != 0);
-			InstanceHolder109.Invoke(this.listView, (ColumnHeaderStyle)ConstantTable.ValueLookup(9408));
-			ServiceHolder065.Invoke(this.listView, (ImeMode)ConstantTable.ValueLookup(9412));
+			this.listView.HeaderStyle = (ColumnHeaderStyle)ConstantTable.ValueLookup(9408);
+			this.listView.ImeMode = (ImeMode)ConstantTable.ValueLookup(9412);
 			SingletonHolder66.Invoke(this.listView, ConstantTable.ValueLookup(9416) != 0);
 			QuartzCompass.Invoke(this.listView, new Point(ConstantTable.ValueLookup(9420), ConstantTable.ValueLookup(9424)));
-			SingletonHolder48.Invoke(this.listView, ConstantTable.ValueLookup(9428) != 0);
+			this.listView.MultiSelect = ConstantTable.ValueLookup(9428) != 0;
 			EmberEmitter.Invoke(this.listView, Strings.GetString(10251));
 			Holder037.Invoke(this.listView, ConstantTable.ValueLookup(9432) != 0);
 			Holder053.Invoke(this.listView, ConstantTable.ValueLookup(9436) != 0);
 			UmberRelay.Invoke(this.listView, new Size(ConstantTable.ValueLookup(9440), ConstantTable.ValueLookup(9444)));
 			InstanceHolder60.Invoke(this.listView, ConstantTable.ValueLookup(9448));
 			this.listView.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(9452) != 0;
-			QuartzAnchor.Invoke(this.listView, (View)ConstantTable.ValueLookup(9456));
+			this.listView.View = (View)ConstantTable.ValueLookup(9456);
 			ServiceHolder063.Invoke(this.firstNameHeader, "");
 			InstanceHolder145.Invoke(this.firstNameHeader, ConstantTable.ValueLookup(9460));
 			ServiceHolder063.Invoke(this.firstValueHeader, Strings.GetString(10280));
@@ -467,10 +467,10 @@ namespace App
 			SableBeacon.Invoke(this.captionLabel2, Strings.GetString(9655));
 			JuniperRelay.Invoke(this.captionLabel2, (ContentAlignment)ConstantTable.ValueLookup(9664));
 			InstanceHolder114.Invoke(this.summaryTable, KestrelJournal.Call());
-			SingletonHolder113.Invoke(this.summaryTable, (TableLayoutPanelCellBorderStyle)ConstantTable.ValueLookup(9668));
-			SingletonHolder58.Invoke(this.summaryTable, ConstantTable.ValueLookup(9672));
-			int num = ServiceHolder126.Invoke(ServiceHolder138.Invoke(this.summaryTable), InstanceHolder141.Call((SizeType)ConstantTable.ValueLookup(9676), ConstantTable.FloatLookup(9680)));
-			int num2 = ServiceHolder126.Invoke(ServiceHolder138.Invoke(this.summaryTable), InstanceHolder141.Call((SizeType)ConstantTable.ValueLookup(9684), ConstantTable.FloatLookup(9688)));
+			this.summaryTable.CellBorderStyle = (TableLayoutPanelCellBorderStyle)ConstantTable.ValueLookup(9668);
+			this.summaryTable.ColumnCount = ConstantTable.ValueLookup(9672);
+			int num = this.summaryTable.ColumnStyles.Add(new ColumnStyle((SizeType)ConstantTable.ValueLookup(9676), ConstantTable.FloatLookup(9680)));
+			int num2 = this.summaryTable.ColumnStyles.Add(new ColumnStyle((SizeType)ConstantTable.ValueLookup(9684), ConstantTable.FloatLookup(9688)));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.totalLabel, ConstantTable.ValueLookup(9692), ConstantTable.ValueLookup(9696));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.captionLabel3, ConstantTable.ValueLookup(9700), ConstantTable.ValueLookup(9704));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.secondResultLabel, ConstantTable.ValueLookup(9708), ConstantTable.ValueLookup(9712));
@@ -485,19 +485,19 @@ namespace App
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.captionLabel1, ConstantTable.ValueLookup(9780), ConstantTable.ValueLookup(9784));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.statusLabel, ConstantTable.ValueLookup(9788), ConstantTable.ValueLookup(9792));
 			SingletonHolder033.Invoke(Holder002.Invoke(this.summaryTable), this.lastPageLabel, ConstantTable.ValueLookup(9796), ConstantTable.ValueLookup(9800));
-			SingletonHolder134.Invoke(this.summaryTable, SingletonHolder81.Call());
+			SingletonHolder134.Invoke(this.summaryTable, System.Drawing.SystemColors.ControlText);
 			QuartzCompass.Invoke(this.summaryTable, new Point(ConstantTable.ValueLookup(9804), ConstantTable.ValueLookup(9808)));
 			EmberEmitter.Invoke(this.summaryTable, Strings.GetString(10514));
-			Marker16.Invoke(this.summaryTable, ConstantTable.ValueLookup(9812));
-			int num3 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
-			int num4 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
-			int num5 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
-			Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
-			Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
-			int num6 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
-			int num7 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
-			int num8 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), SableGateway.Call());
-			int num9 = Holder124.Invoke(SingletonHolder55.Invoke(this.summaryTable), new RowStyle((SizeType)ConstantTable.ValueLookup(9816), ConstantTable.FloatLookup(9820)));
+			this.summaryTable.RowCount = ConstantTable.ValueLookup(9812);
+			int num3 = this.summaryTable.RowStyles.Add(new RowStyle());
+			int num4 = this.summaryTable.RowStyles.Add(new RowStyle());
+			int num5 = this.summaryTable.RowStyles.Add(new RowStyle());
+			this.summaryTable.RowStyles.Add(new RowStyle());
+			this.summaryTable.RowStyles.Add(new RowStyle());
+			int num6 = this.summaryTable.RowStyles.Add(new RowStyle());
+			int num7 = this.summaryTable.RowStyles.Add(new RowStyle());
+			int num8 = this.summaryTable.RowStyles.Add(new RowStyle());
+			int num9 = this.summaryTable.RowStyles.Add(new RowStyle((SizeType)ConstantTable.ValueLookup(9816), ConstantTable.FloatLookup(9820)));
 			UmberRelay.Invoke(this.summaryTable, new Size(ConstantTable.ValueLookup(9824), ConstantTable.ValueLookup(9828)));
 			InstanceHolder60.Invoke(this.summaryTable, ConstantTable.ValueLookup(9832));
 			InstanceHolder22.Invoke(this.totalLabel, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(9836), (FontStyle)ConstantTable.ValueLookup(9840), (GraphicsUnit)ConstantTable.ValueLookup(9844), (byte)ConstantTable.ValueLookup(9848)));

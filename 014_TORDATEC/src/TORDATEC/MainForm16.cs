@@ -63,7 +63,7 @@ namespace App {
         private void OnRepeatChanged(object sender, System.EventArgs e) {
             if (loaded) {
                 if (gauge3.Value > ConstantTable.LabelLookup(26344)) {
-                    Sequence copy = sequence.Clone((ChildControl)sequence, (int)SingletonHolder91.Invoke(gauge3.Value)) as Sequence;
+                    Sequence copy = sequence.Clone((ChildControl)sequence, (int)((decimal)gauge3.Value)) as Sequence;
                     bool removed = ((ChartHost)AppSettings2.ActiveHost).RemoveAt(((IGalleryEvents)AppSettings2.ActiveGallery).Index);
                     bool inserted = ((ChartHost)AppSettings2.ActiveHost).InsertAt(((IGalleryEvents)AppSettings2.ActiveGallery).Index, (ChildControl)copy);
                     sequence = copy;
@@ -256,7 +256,7 @@ namespace App {
             gauge5.DisplayText = Strings.GetString(751);
             gauge5.ValueChanged += new System.EventHandler(OnGaugeChanged);
             gauge6.Editable = ConstantTable.ValueLookup(26792) != 0;
-            InstanceHolder114.Apply(gauge6, Marker71.Invoke());
+            InstanceHolder114.Apply(gauge6, System.Drawing.Color.Transparent);
             QuartzRelay.Apply(gauge6, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(26796));
             gauge6.DecimalPlaces = ConstantTable.ValueLookup(26800);
             gauge6.Caption = Strings.GetString(2111);
@@ -270,7 +270,7 @@ namespace App {
             UmberRelay.Apply(gauge6, new System.Drawing.Size(ConstantTable.ValueLookup(26840), ConstantTable.ValueLookup(26844)));
             InstanceHolder60.Apply(gauge6, ConstantTable.ValueLookup(26848));
             gauge6.Unit = Strings.GetString(748);
-            gauge6.ValueColor = ServiceHolder035.Invoke();
+            gauge6.ValueColor = System.Drawing.Color.Blue;
             gauge6.ShowValue = ConstantTable.ValueLookup(26852) != 0;
             gauge6.Value = ConstantTable.LabelLookup(26856);
             gauge6.DisplayText = Strings.GetString(751);

@@ -48,17 +48,17 @@ namespace App {
 				LogWriter window = chartWindow;
 				string format = Strings.GetString(14787);
 				object[] args = new object[ConstantTable.ValueLookup(13340)];
-				args[ConstantTable.ValueLookup(13344)] = Marker28.Invoke(ref index, Strings.GetString(1176));
+				args[ConstantTable.ValueLookup(13344)] = index.ToString(Strings.GetString(1176));
 				object[] countArgs = args;
 				int countSlot = ConstantTable.ValueLookup(13348);
 				int count = sampler.Count;
-				countArgs[countSlot] = Marker28.Invoke(ref count, Strings.GetString(14842));
+				countArgs[countSlot] = count.ToString(Strings.GetString(14842));
 				args[ConstantTable.ValueLookup(13352)] = AppHost.Instance.Station.Data.Points[index].ToText(ConstantTable.ValueLookup(13356));
 				args[ConstantTable.ValueLookup(13360)] = sampler.ToPoints()[index].ToText(ConstantTable.ValueLookup(13364));
 				object[] deviationArgs = args;
 				int deviationSlot = ConstantTable.ValueLookup(13368);
 				ref double deviation = ref sampler.Deviations[index];
-				deviationArgs[deviationSlot] = Holder084.Invoke(ref deviation, Strings.GetString(14847));
+				deviationArgs[deviationSlot] = deviation.ToString(Strings.GetString(14847));
 				((IPlotSink)window).AddLine(string.Format(format, args));
 				index += ConstantTable.ValueLookup(13372);
 			}
@@ -73,7 +73,7 @@ namespace App {
 
 		public bool Connect(uint id) {
 			connectionId = id;
-			System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commands = SingletonHolder093.Invoke();
+			System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commands = new System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID>();
 			WillowFixture.Apply(commands, (FeedbackCommands.FeedbackCmdID)ConstantTable.ValueLookup(13376));
 			sampler.Initialize(AppHost.Instance.Station.Data.Points.Length, depth);
 			return AppHost.Instance.Station.Feedback.Subscribe(connectionId, Strings.GetString(14856), LinkStyle.Apply(commands));

@@ -41,9 +41,9 @@ namespace App
 			IsVisible = ConstantTable.ValueLookup(87368) != 0;
 			IsSecure = ConstantTable.ValueLookup(87372) != 0;
 			codeReader = new IOwnerWindow();
-			Rectangle bounds = SingletonHolder073.Invoke(ServiceHolder144.Call());
-			IvoryDispatch.Call(ref layoutOrigin, Holder075.Call(ref bounds) / ConstantTable.ValueLookup(87376));
-			XenonHolder.Call(ref layoutOrigin, SingletonHolder98.Call(ref bounds) / ConstantTable.ValueLookup(87380));
+			Rectangle bounds = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+			layoutOrigin.X = bounds.Width / ConstantTable.ValueLookup(87376);
+			layoutOrigin.Y = bounds.Height / ConstantTable.ValueLookup(87380);
 		}
 
 		public override string DefaultTitle
@@ -211,11 +211,11 @@ namespace App
 		{
 			target = new ExportSettings();
 			target.Values = source.Values;
-			Marker39.Invoke(target, Marker29.Invoke(source));
-			SingletonHolder089.Invoke(target, Holder073.Invoke(source));
-			ServiceHolder044.Invoke(target, SingletonHolder1242.Invoke(source));
-			Holder077.Invoke(target, ServiceHolder105.Invoke(source));
-			ServiceHolder122.Invoke(target, LumenSession.Invoke(source));
+			target.injRefList = Marker29.Invoke(source);
+			target.ISACode = source.ISACode;
+			target.logPath = source.logPath;
+			target.machineDeliveryOffset = source.machineDeliveryOffset;
+			ServiceHolder122.Invoke(target, source.useOffsetDelivery);
 		}
 
 		private void ProcessCell(uint index)
@@ -223,7 +223,7 @@ namespace App
 			bool canEncode;
 			bool hasOffset = (byte)ConstantTable.ValueLookup(86800) != 0;
 			int offsetCode = ConstantTable.ValueLookup(86804);
-			int slotCount = SingletonHolder068.Call(ConstantTable.ValueLookup(86808), ConstantTable.ValueLookup(86812));
+			int slotCount = Math.Max(ConstantTable.ValueLookup(86808), ConstantTable.ValueLookup(86812));
 			string codeResult = string.Empty;
 			ISettings settings = new PrintSettings();
 			IExportSettings exportSettings = new ExportSettings();
@@ -238,15 +238,15 @@ namespace App
 			cells[(int)index].primaryLabel.Status = (Alignment)ConstantTable.ValueLookup(86824);
 			settings = new PrintSettings();
 			settings.Values = new double[slotCount];
-			BasaltAnchor.Invoke(settings, SingletonHolder1302.Call());
-			CobaltEmitter.Invoke(settings, (char)ConstantTable.ValueLookup(86828));
+			settings.injRefList = new System.Collections.Generic.List<string>();
+			settings.ISACode = (char)ConstantTable.ValueLookup(86828);
 			for (int valueIndex = ConstantTable.ValueLookup(86832); valueIndex < slotCount; valueIndex += ConstantTable.ValueLookup(86844))
 			{
 				settings.Values[valueIndex] = ConstantTable.LabelLookup(86836);
 			}
-			JadeOutbox.Invoke(settings, ConstantTable.LabelLookup(86848));
-			SingletonHolder019.Invoke(settings, ConstantTable.ValueLookup(86856) != 0);
-			Holder023.Invoke(settings, specialFunction);
+			settings.machineDeliveryOffset = ConstantTable.LabelLookup(86848);
+			settings.useOffsetDelivery = ConstantTable.ValueLookup(86856) != 0;
+			settings.specialFunction = specialFunction;
 			ResetCellText(index);
 			cells[(int)index].startValue.Value = ConstantTable.LabelLookup(86860);
 			cells[(int)index].endValue.Value = ConstantTable.LabelLookup(86868);
@@ -256,7 +256,7 @@ namespace App
 			cells[(int)index].offsetValue.Value = ConstantTable.LabelLookup(86900);
 			if (UseReferenceCorrection)
 			{
-				SingletonHolder019.Invoke(settings, ConstantTable.ValueLookup(86908) != 0);
+				settings.useOffsetDelivery = ConstantTable.ValueLookup(86908) != 0;
 			}
 			ChartHost pages = (ServiceHolder124.Call(this) as IGalleryEvents).Pages as ChartHost;
 			canEncode = (byte)ConstantTable.ValueLookup(86912) != 0;
@@ -277,11 +277,11 @@ namespace App
 					GridControl grid = page as GridControl;
 					if (grid != null && grid.IsCompleted)
 					{
-						string text = Marker57.Invoke(grid.Columns.TextCells[(int)index].Value);
+						string text = grid.Columns.TextCells[(int)index].Value.Trim();
 						offsetCode = text.Length;
 						if (text.Length == ConstantTable.ValueLookup(86928))
 						{
-							CobaltEmitter.Invoke(settings, SingletonHolder09.Invoke(ServiceHolder012.Invoke(text), ConstantTable.ValueLookup(86932)));
+							settings.ISACode = ServiceHolder012.Invoke(text)[ConstantTable.ValueLookup(86932)];
 							hasOffset = (byte)ConstantTable.ValueLookup(86936) != 0;
 						}
 					}
@@ -369,23 +369,23 @@ namespace App
 				string logDirectory = AppSettings.LogDirectory;
 				string prefix = Strings.GetString(79854);
 				uint cellNumber = index + (uint)ConstantTable.ValueLookup(87088);
-				string exportLogPath = Marker05.Call(logDirectory, prefix, SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176)), Strings.GetString(79875));
-				ServiceHolder044.Invoke(exportSettings, exportLogPath);
+				string exportLogPath = Marker05.Call(logDirectory, prefix, cellNumber.ToString(Strings.GetString(1176)), Strings.GetString(79875));
+				exportSettings.logPath = exportLogPath;
 				DateTime now = Marker13.Call();
-				startDate = SingletonHolder44.Call(ref now, Strings.GetString(56523));
+				startDate = now.ToString(Strings.GetString(56523));
 				now = Marker13.Call();
-				startTime = SingletonHolder44.Call(ref now, Strings.GetString(79884));
+				startTime = now.ToString(Strings.GetString(79884));
 
 				string[] pathParts = new string[ConstantTable.ValueLookup(87092)];
 				pathParts[ConstantTable.ValueLookup(87096)] = AppSettings.LogDirectory;
 				pathParts[ConstantTable.ValueLookup(87100)] = Strings.GetString(79901);
 				int partIndex = ConstantTable.ValueLookup(87104);
 				cellNumber = index + (uint)ConstantTable.ValueLookup(87108);
-				pathParts[partIndex] = SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176));
+				pathParts[partIndex] = cellNumber.ToString(Strings.GetString(1176));
 				pathParts[ConstantTable.ValueLookup(87112)] = Strings.GetString(43637);
 				pathParts[ConstantTable.ValueLookup(87116)] = startDate;
 				pathParts[ConstantTable.ValueLookup(87120)] = Strings.GetString(79918);
-				StreamWriter writer = JadeWorker.Call(DuskMarker.Call(pathParts), ConstantTable.ValueLookup(87124) != 0);
+				StreamWriter writer = new System.IO.StreamWriter(string.Concat(pathParts), ConstantTable.ValueLookup(87124) != 0);
 				int counter;
 				int number;
 				char code;
@@ -404,7 +404,7 @@ namespace App
 							string reference = InstanceHolder2.Call(ref enumerator);
 							number = counter;
 							counter = number + ConstantTable.ValueLookup(87132);
-							ServiceHolder041.Invoke(writer, InstanceHolder42.Call(Strings.GetString(80074), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
+							writer.Write(InstanceHolder42.Call(Strings.GetString(80074), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
 							SingletonHolder28.Invoke(writer, reference);
 						}
 					}
@@ -415,24 +415,24 @@ namespace App
 					SingletonHolder28.Invoke(writer, Holder080.Call(Strings.GetString(80093), hasOffset ? Strings.GetString(80139) : Strings.GetString(80128)));
 					if (hasOffset)
 					{
-						code = Holder073.Invoke(settings);
-						SingletonHolder28.Invoke(writer, Holder080.Call(Strings.GetString(80148), RavenRelay.Call(ref code)));
-						SingletonHolder28.Invoke(writer, SingletonHolder1062.Call(Strings.GetString(80171), offsetCode));
+						code = settings.ISACode;
+						SingletonHolder28.Invoke(writer, Holder080.Call(Strings.GetString(80148), code.ToString()));
+						SingletonHolder28.Invoke(writer, string.Format(Strings.GetString(80171), offsetCode));
 					}
 					counter = ConstantTable.ValueLookup(87136);
-					while (counter < GraniteSession.Invoke(settings.Values, ConstantTable.ValueLookup(87148)))
+					while (counter < settings.Values.GetLength(ConstantTable.ValueLookup(87148)))
 					{
 						number = ConstantTable.ValueLookup(87140) + counter;
-						ServiceHolder041.Invoke(writer, InstanceHolder42.Call(Strings.GetString(80208), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
-						ServiceHolder078.Invoke(writer, settings.Values[counter]);
+						writer.Write(InstanceHolder42.Call(Strings.GetString(80208), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
+						writer.WriteLine(settings.Values[counter]);
 						counter += ConstantTable.ValueLookup(87144);
 					}
-					ServiceHolder041.Invoke(writer, Strings.GetString(80227));
-					double deliveryOffset = ServiceHolder105.Invoke(settings);
+					writer.Write(Strings.GetString(80227));
+					double deliveryOffset = settings.machineDeliveryOffset;
 					SingletonHolder28.Invoke(writer, deliveryOffset.ToString());
-					ServiceHolder041.Invoke(writer, Strings.GetString(80280));
-					bool useOffset = LumenSession.Invoke(settings);
-					SingletonHolder28.Invoke(writer, SingletonHolder046.Call(ref useOffset));
+					writer.Write(Strings.GetString(80280));
+					bool useOffset = settings.useOffsetDelivery;
+					SingletonHolder28.Invoke(writer, useOffset.ToString());
 					SingletonHolder28.Invoke(writer, "");
 				}
 				finally
@@ -451,7 +451,7 @@ namespace App
 					((IPlotSink)log).AddLine(InstanceHolder146.Call(Strings.GetString(80531), SingletonHolder085.Invoke(Marker29.Invoke(settings))));
 					for (int line = ConstantTable.ValueLookup(87152); line < SingletonHolder085.Invoke(Marker29.Invoke(settings)); line += ConstantTable.ValueLookup(87156))
 					{
-						((IPlotSink)log).AddLine(ServiceHolder027.Call(Strings.GetString(80566), line, DeltaRef.Invoke(Marker29.Invoke(settings), line)));
+						((IPlotSink)log).AddLine(ServiceHolder027.Call(Strings.GetString(80566), line, Marker29.Invoke(settings)[line]));
 					}
 					((IPlotSink)log).Flush();
 				}
@@ -477,14 +477,14 @@ namespace App
 				codePathParts[ConstantTable.ValueLookup(87168)] = Strings.GetString(79901);
 				partIndex = ConstantTable.ValueLookup(87172);
 				cellNumber = index + (uint)ConstantTable.ValueLookup(87176);
-				codePathParts[partIndex] = SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176));
+				codePathParts[partIndex] = cellNumber.ToString(Strings.GetString(1176));
 				codePathParts[ConstantTable.ValueLookup(87180)] = Strings.GetString(43637);
 				codePathParts[ConstantTable.ValueLookup(87184)] = startDate;
 				codePathParts[ConstantTable.ValueLookup(87188)] = Strings.GetString(79918);
-				StreamWriter codeWriter = JadeWorker.Call(DuskMarker.Call(codePathParts), ConstantTable.ValueLookup(87192) != 0);
+				StreamWriter codeWriter = new System.IO.StreamWriter(string.Concat(codePathParts), ConstantTable.ValueLookup(87192) != 0);
 				try
 				{
-					ServiceHolder041.Invoke(codeWriter, Strings.GetString(80591));
+					codeWriter.Write(Strings.GetString(80591));
 					SingletonHolder28.Invoke(codeWriter, codeResult);
 					SingletonHolder28.Invoke(codeWriter, Strings.GetString(80616));
 					counter = ConstantTable.ValueLookup(87196);
@@ -496,7 +496,7 @@ namespace App
 							string reference = InstanceHolder2.Call(ref enumerator);
 							number = counter;
 							counter = number + ConstantTable.ValueLookup(87200);
-							ServiceHolder041.Invoke(codeWriter, InstanceHolder42.Call(Strings.GetString(80074), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
+							codeWriter.Write(InstanceHolder42.Call(Strings.GetString(80074), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
 							SingletonHolder28.Invoke(codeWriter, reference);
 						}
 					}
@@ -520,7 +520,7 @@ namespace App
 				{
 					ResultSet resultSet;
 					CloneToExport(settings, out exportSettings);
-					ServiceHolder044.Invoke(exportSettings, exportLogPath);
+					exportSettings.logPath = exportLogPath;
 					message = AppSettings2.CorrectionEncoder.Correct(exportSettings, out resultSet);
 					CopyResult(resultSet, out record);
 				}
@@ -540,44 +540,44 @@ namespace App
 				resultPathParts[ConstantTable.ValueLookup(87216)] = Strings.GetString(79901);
 				partIndex = ConstantTable.ValueLookup(87220);
 				cellNumber = index + (uint)ConstantTable.ValueLookup(87224);
-				resultPathParts[partIndex] = SingletonHolder22.Call(ref cellNumber, Strings.GetString(1176));
+				resultPathParts[partIndex] = cellNumber.ToString(Strings.GetString(1176));
 				resultPathParts[ConstantTable.ValueLookup(87228)] = Strings.GetString(43637);
 				resultPathParts[ConstantTable.ValueLookup(87232)] = startDate;
 				resultPathParts[ConstantTable.ValueLookup(87236)] = Strings.GetString(79918);
-				StreamWriter resultWriter = JadeWorker.Call(DuskMarker.Call(resultPathParts), ConstantTable.ValueLookup(87240) != 0);
+				StreamWriter resultWriter = new System.IO.StreamWriter(string.Concat(resultPathParts), ConstantTable.ValueLookup(87240) != 0);
 				try
 				{
 					SingletonHolder28.Invoke(resultWriter, Strings.GetString(80755));
 					SingletonHolder28.Invoke(resultWriter, Strings.GetString(80834));
 					if (SingletonHolder29.Invoke(record) != null)
 					{
-						ServiceHolder041.Invoke(resultWriter, Strings.GetString(80859));
+						resultWriter.Write(Strings.GetString(80859));
 						SingletonHolder28.Invoke(resultWriter, ServiceHolder012.Invoke(SingletonHolder29.Invoke(record)));
 					}
 					if (InstanceHolder120.Invoke(record) != null)
 					{
-						ServiceHolder041.Invoke(resultWriter, Strings.GetString(80882));
+						resultWriter.Write(Strings.GetString(80882));
 						SingletonHolder28.Invoke(resultWriter, ServiceHolder012.Invoke(InstanceHolder120.Invoke(record)));
 					}
 					int valueIndex = ConstantTable.ValueLookup(87248);
-					while (valueIndex < GraniteSession.Invoke(InstanceHolder3.Invoke(record), ConstantTable.ValueLookup(87260)))
+					while (valueIndex < InstanceHolder3.Invoke(record).GetLength(ConstantTable.ValueLookup(87260)))
 					{
 						number = ConstantTable.ValueLookup(87252) + valueIndex;
-						ServiceHolder041.Invoke(resultWriter, InstanceHolder42.Call(Strings.GetString(80929), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
-						ServiceHolder078.Invoke(resultWriter, InstanceHolder3.Invoke(record)[valueIndex]);
+						resultWriter.Write(InstanceHolder42.Call(Strings.GetString(80929), SingletonHolder1362.Call(ref number), Strings.GetString(8307)));
+						resultWriter.WriteLine(InstanceHolder3.Invoke(record)[valueIndex]);
 						valueIndex += ConstantTable.ValueLookup(87256);
 					}
 					if (SingletonHolder1182.Invoke(record) != null)
 					{
-						ServiceHolder041.Invoke(resultWriter, Strings.GetString(80942));
+						resultWriter.Write(Strings.GetString(80942));
 						SingletonHolder28.Invoke(resultWriter, ServiceHolder012.Invoke(SingletonHolder1182.Invoke(record)));
 					}
-					ServiceHolder041.Invoke(resultWriter, Strings.GetString(80975));
+					resultWriter.Write(Strings.GetString(80975));
 					number = PineMark.Invoke(record);
 					SingletonHolder28.Invoke(resultWriter, SingletonHolder1362.Call(ref number));
-					ServiceHolder041.Invoke(resultWriter, Strings.GetString(81008));
+					resultWriter.Write(Strings.GetString(81008));
 					code = SingletonHolder86.Invoke(record);
-					SingletonHolder28.Invoke(resultWriter, RavenRelay.Call(ref code));
+					SingletonHolder28.Invoke(resultWriter, code.ToString());
 				}
 				finally
 				{

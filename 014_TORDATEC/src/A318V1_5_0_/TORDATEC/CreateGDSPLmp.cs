@@ -51,7 +51,7 @@ namespace App
             FormName = Strings.GetString(51375);
             Title = Localizer.Translate(Strings.GetString(51398));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(58320) != 0);
-            SingletonHolder090.Invoke(this, new EventHandler(OnFormLoad));
+            this.VisibleChanged += new EventHandler(OnFormLoad);
             InitializeRanges();
         }
         #endregion
@@ -85,11 +85,11 @@ namespace App
             gauge12.ValueRange = new Range<double>(InstanceHolder142.Invoke(limits.PrimaryMargin.Minimum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56872))), InstanceHolder142.Invoke(limits.PrimaryMargin.Maximum.GetValue((MarginValue.Unit)ConstantTable.ValueLookup(56876))));
             gauge13.ValueRange = new Range<double>(InstanceHolder142.Invoke(limits.TertiaryColumn.Minimum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56880))), InstanceHolder142.Invoke(limits.TertiaryColumn.Maximum.ToValue((ColumnInfo.Mode)ConstantTable.ValueLookup(56884))));
 
-            GraniteGateway.Call(comboMode, new EventHandler(OnModeChanged));
+            comboMode.SelectedIndexChanged += new EventHandler(OnModeChanged);
             LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(18746)));
             LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(50226)));
             LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(50283)));
-            SingletonHolder1212.Call(comboMode, (ComboBoxStyle)ConstantTable.ValueLookup(56888));
+            comboMode.DropDownStyle = (ComboBoxStyle)ConstantTable.ValueLookup(56888);
         }
 
         private void OnFormLoad(object sender, EventArgs e)
@@ -184,7 +184,7 @@ namespace App
             double parsed = ConstantTable.LabelLookup(56992);
             for (int i = ConstantTable.ValueLookup(57000); i < listSelector.Items.Length; i += ConstantTable.ValueLookup(57008))
             {
-                if (Holder046.Invoke(listSelector.Items[i], ref parsed))
+                if (double.TryParse(listSelector.Items[i], out parsed))
                 {
                     if (MarginValue.IsSame(settings.Margin1, new MarginValue(parsed, (MarginValue.Unit)ConstantTable.ValueLookup(57004))))
                     {
@@ -200,7 +200,7 @@ namespace App
         private void StoreSettings(UserSettings settings)
         {
             double parsed = ConstantTable.LabelLookup(57012);
-            Holder046.Invoke(listSelector.Items[listSelector.SelectedIndex], ref parsed);
+            double.TryParse(listSelector.Items[listSelector.SelectedIndex], out parsed);
             settings.Margin1 = new MarginValue(parsed, (MarginValue.Unit)ConstantTable.ValueLookup(57020));
             settings.Column1 = new ColumnInfo(gauge1.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57024));
             settings.Column2 = new ColumnInfo(gauge2.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(57028));
@@ -269,7 +269,7 @@ namespace App
             if (currentState != null)
             {
                 int index = ConstantTable.ValueLookup(57368);
-                Holder043.Call(PewterVault.Call(comboMode));
+                PewterVault.Call(comboMode).Clear();
                 if (!compactMode)
                 {
                     LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(Strings.GetString(18746)));
@@ -288,7 +288,7 @@ namespace App
                 {
                     LumenCompass.Call(PewterVault.Call(comboMode), Localizer.Translate(""));
                 }
-                FooterStyle.Call(comboMode, index);
+                comboMode.SelectedIndex = index;
             }
         }
 
@@ -323,7 +323,7 @@ namespace App
             gauge6 = new GaugeControl();
             gauge7 = new GaugeControl();
             gauge8 = new GaugeControl();
-            comboMode = SingletonHolder082.Invoke();
+            comboMode = new ComboBox();
             gauge9 = new GaugeControl();
             gauge10 = new GaugeControl();
             gauge11 = new GaugeControl();
@@ -521,7 +521,7 @@ namespace App
             InstanceHolder114.Call(comboMode, SingletonHolder1282.Invoke());
             InstanceHolder22.Call(comboMode, HollowTicket.Invoke(Strings.GetString(8872), ConstantTable.FloatLookup(57864), (FontStyle)ConstantTable.ValueLookup(57868), (GraphicsUnit)ConstantTable.ValueLookup(57872), (byte)ConstantTable.ValueLookup(57876)));
             SingletonHolder134.Call(comboMode, ServiceHolder100.Invoke());
-            BirchRef.Call(comboMode, ConstantTable.ValueLookup(57880) != 0);
+            comboMode.FormattingEnabled = ConstantTable.ValueLookup(57880) != 0;
             ComboBox.ObjectCollection modeItems = PewterVault.Call(comboMode);
             object[] initialItems = new object[ConstantTable.ValueLookup(57884)];
             initialItems[ConstantTable.ValueLookup(57888)] = Strings.GetString(18746);
@@ -531,7 +531,7 @@ namespace App
             EmberEmitter.Call(comboMode, Strings.GetString(18804));
             UmberRelay.Call(comboMode, new Size(ConstantTable.ValueLookup(57904), ConstantTable.ValueLookup(57908)));
             InstanceHolder60.Call(comboMode, ConstantTable.ValueLookup(57912));
-            GraniteGateway.Call(comboMode, new EventHandler(OnModeChanged));
+            comboMode.SelectedIndexChanged += new EventHandler(OnModeChanged);
             //
             // gauge9
             //

@@ -111,7 +111,7 @@ namespace App
             ((IGalleryEvents)AppSettings2.Gallery).ItemHovered += new IGalleryEvents.ItemHoveredHandler(this.OnItemHovered);
             ((IGalleryEvents)AppSettings2.Gallery).ItemClicked += new IGalleryEvents.ItemClickedHandler(this.OnItemClicked);
             ((IGalleryEvents)AppSettings2.Gallery).PageChanged += new IGalleryEvents.ItemChangedHandler(this.OnPageChanged);
-            SingletonHolder009.Apply(this.scrollPanel, (BorderStyle)ConstantTable.ValueLookup(35980));
+            this.scrollPanel.BorderStyle = (BorderStyle)ConstantTable.ValueLookup(35980);
         }
 
         #endregion
@@ -407,7 +407,7 @@ namespace App
         /// </summary>
         private void InitializeComponent()
         {
-            this.components = InstanceHolder128.Invoke();
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(MainForm5).TypeHandle));
             this.pageStrip = new PageStripControl(this.components);
             this.judgeItem = new SeriesItem();
@@ -430,18 +430,18 @@ namespace App
             #region <<  cgrd1  >>
             #region << 欄表頭 >>
 
-            ServiceHolder020.Apply(this.pageStrip, ConstantTable.ValueLookup(35040) != 0);
+            this.pageStrip.FormattingEnabled = ConstantTable.ValueLookup(35040) != 0;
             this.pageStrip.ShowHeader = ConstantTable.ValueLookup(35044) != 0;
-            Marker67.Apply(this.pageStrip, ConstantTable.ValueLookup(35048));
+            this.pageStrip.ItemHeight = ConstantTable.ValueLookup(35048);
             QuartzCompass.Apply(this.pageStrip, new System.Drawing.Point(ConstantTable.ValueLookup(35052), ConstantTable.ValueLookup(35056)));
             EmberEmitter.Apply(this.pageStrip, Strings.GetString(27036));
             this.pageStrip.EnterMoveNextControl = ConstantTable.ValueLookup(35060) != 0;
             this.pageStrip.SelectedRow = ConstantTable.ValueLookup(35064);
-            Holder131.Apply(this.pageStrip, null);
+            this.pageStrip.SelectedItem = null;
             UmberRelay.Apply(this.pageStrip, new System.Drawing.Size(ConstantTable.ValueLookup(35068), ConstantTable.ValueLookup(35072)));
             InstanceHolder60.Apply(this.pageStrip, ConstantTable.ValueLookup(35076));
             this.pageStrip.SelectedIndexChanged += new System.EventHandler(this.OnSelectionChanged);
-            VelvetCursor.Apply(this.pageStrip, new System.Windows.Forms.PaintEventHandler(this.OnGridPaint));
+            this.pageStrip.Paint += new System.Windows.Forms.PaintEventHandler(this.OnGridPaint);
             #endregion << 欄表頭 >>
             #region << 欄 : 判定 >>
             this.judgeItem.ShowBorder = ConstantTable.ValueLookup(35080) != 0;

@@ -20,7 +20,7 @@ namespace App
 
 		private void ApplyViewerSetting()
 		{
-			SingletonHolder029.Apply( axXpdfViewer1, DuskRelay.Apply( axXpdfViewer1 ) );
+			axXpdfViewer1.zoom = axXpdfViewer1.zoomWidth;
 		}
 
 		private void PdfViewerForm_Load( object sender, EventArgs e )
@@ -35,7 +35,7 @@ namespace App
 				ChartLayout.AddButton( ConstantTable.ValueLookup( 67684 ), ToolbarButtonRotate.Image, (ChartLayout.State)ConstantTable.ValueLookup( 67688 ), new StatusHandler( OnRotateButton ) );
 				try
 				{
-					SingletonHolder94.Apply( axXpdfViewer1, SingletonHolder074.Invoke() );
+					axXpdfViewer1.loadFile(AppSettings2.DocumentPath);
 				}
 				catch( Exception )
 				{
@@ -53,7 +53,7 @@ namespace App
 		{
 			if( !ReferenceEquals( AppFlags.GetCurrentValue(), AppFlags.EmptyValue ) )
 			{
-				ZephyrMark.Apply( axXpdfViewer1 );
+				axXpdfViewer1.gotoPrevPage();
 				AppFlags.Reset();
 			}
 		}
@@ -61,21 +61,21 @@ namespace App
 		private void OnNextButton()
 		{
 			SetState( 67692, 67696 );
-			Holder011.Apply( axXpdfViewer1 );
+			axXpdfViewer1.gotoNextPage();
 			RefreshButtons();
 		}
 
 		private void OnZoomOutButton()
 		{
 			SetState( 67700, 67704 );
-			Marker77.Apply( axXpdfViewer1 );
+			axXpdfViewer1.zoomOut();
 			RefreshButtons();
 		}
 
 		private void OnZoomInButton()
 		{
 			SetState( 67708, 67712 );
-			InstanceHolder34.Apply( axXpdfViewer1 );
+			axXpdfViewer1.zoomIn();
 			RefreshButtons();
 		}
 
@@ -101,8 +101,8 @@ namespace App
 
 			try
 			{
-				int pageCount = ZephyrHolder.Apply( axXpdfViewer1 );
-				int currentPage = Holder062.Apply( axXpdfViewer1 );
+				int pageCount = axXpdfViewer1.numPages;
+				int currentPage = axXpdfViewer1.currentPage;
 				if( currentPage == ConstantTable.ValueLookup( 67740 ) && pageCount == ConstantTable.ValueLookup( 67744 ) )
 				{
 					SetState( 67748, 67752 );

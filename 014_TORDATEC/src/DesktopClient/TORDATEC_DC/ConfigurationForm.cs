@@ -80,7 +80,7 @@ namespace App
 		private void RefreshValueLabels()
 		{
 			this.noteLabel.Text = UmberMarker.Invoke(BriskLantern.Invoke());
-			this.valueLabel.Text = UmberMarker.Invoke(ZephyrAnchor.Invoke());
+			this.valueLabel.Text = UmberMarker.Invoke(AppSettings4.DriveNetPort);
 			this.ParseFirstValues();
 			this.ParseSecondValues();
 			Label label = this.descriptionLabel;
@@ -118,16 +118,16 @@ namespace App
 				}
 				for (int i = ConstantTable.ValueLookup(74036); i < ConstantTable.ValueLookup(74048); i += ConstantTable.ValueLookup(74044))
 				{
-					array[i] = InstanceHolder131.Invoke(JuniperMark.Invoke(array2[i]));
-					if (InstanceHolder63.Invoke(array[i], 0m) || ServiceHolder075.Invoke(array[i], new decimal(ConstantTable.ValueLookup(74040))))
+					array[i] = new decimal(int.Parse(array2[i]));
+					if ((array[i] < 0m) || (array[i] > new decimal(ConstantTable.ValueLookup(74040))))
 					{
 						throw new Exception();
 					}
 				}
-				this.firstValueLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74052)]);
-				this.dateLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74056)]);
-				this.thirdValueLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74060)]);
-				this.fourthValueLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74064)]);
+				this.firstValueLabel.Text = array[ConstantTable.ValueLookup(74052)].ToString();
+				this.dateLabel.Text = array[ConstantTable.ValueLookup(74056)].ToString();
+				this.thirdValueLabel.Text = array[ConstantTable.ValueLookup(74060)].ToString();
+				this.fourthValueLabel.Text = array[ConstantTable.ValueLookup(74064)].ToString();
 			}
 			catch (Exception)
 			{
@@ -147,7 +147,7 @@ namespace App
 			try
 			{
 				decimal[] array = new decimal[ConstantTable.ValueLookup(74068)];
-				string text = SingletonHolder086.Invoke();
+				string text = AppSettings4.DriveIPAddress;
 				char[] separator = new char[ConstantTable.ValueLookup(74072)];
 				separator[ConstantTable.ValueLookup(74076)] = (char)ConstantTable.ValueLookup(74080);
 				string[] array2 = text.Split(separator);
@@ -157,16 +157,16 @@ namespace App
 				}
 				for (int i = ConstantTable.ValueLookup(74088); i < ConstantTable.ValueLookup(74100); i += ConstantTable.ValueLookup(74096))
 				{
-					array[i] = InstanceHolder131.Invoke(JuniperMark.Invoke(array2[i]));
-					if (InstanceHolder63.Invoke(array[i], 0m) || ServiceHolder075.Invoke(array[i], new decimal(ConstantTable.ValueLookup(74092))))
+					array[i] = new decimal(int.Parse(array2[i]));
+					if ((array[i] < 0m) || (array[i] > new decimal(ConstantTable.ValueLookup(74092))))
 					{
 						throw new Exception();
 					}
 				}
-				this.captionLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74104)]);
-				this.hintLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74108)]);
-				this.seventhValueLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74112)]);
-				this.eighthValueLabel.Text = NovaAnchor.Invoke(array[ConstantTable.ValueLookup(74116)]);
+				this.captionLabel.Text = array[ConstantTable.ValueLookup(74104)].ToString();
+				this.hintLabel.Text = array[ConstantTable.ValueLookup(74108)].ToString();
+				this.seventhValueLabel.Text = array[ConstantTable.ValueLookup(74112)].ToString();
+				this.eighthValueLabel.Text = array[ConstantTable.ValueLookup(74116)].ToString();
 			}
 			catch (Exception)
 			{

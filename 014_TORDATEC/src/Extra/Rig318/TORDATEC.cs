@@ -92,7 +92,7 @@ namespace App
 			{
 				AppSettings2.NeedsRefresh = ConstantTable.ValueLookup(79124) != 0;
 			}
-			if (SingletonHolder127.Call() && (int)this.document.Handler == ConstantTable.ValueLookup(79128) && Marker34.Call())
+			if (SingletonHolder127.Call() && (int)this.document.Handler == ConstantTable.ValueLookup(79128) && GlobalSettings.AbortOnFailure)
 			{
 				((IGalleryEvents)AppSettings2.ActiveView).Finish();
 			}
@@ -125,20 +125,20 @@ namespace App
 				parts[ConstantTable.ValueLookup(79176)] = Strings.GetString(58861);
 				parts[ConstantTable.ValueLookup(79180)] = this.document.Title;
 				parts[ConstantTable.ValueLookup(79184)] = Strings.GetString(72139);
-				parts[ConstantTable.ValueLookup(79188)] = SingletonHolder60.Call(ref itemValue);
+				parts[ConstantTable.ValueLookup(79188)] = itemValue.ToString();
 				parts[ConstantTable.ValueLookup(79192)] = Strings.GetString(72186);
-				parts[ConstantTable.ValueLookup(79196)] = SingletonHolder60.Call(ref total);
+				parts[ConstantTable.ValueLookup(79196)] = total.ToString();
 				parts[ConstantTable.ValueLookup(79200)] = Strings.GetString(58861);
 				parts[ConstantTable.ValueLookup(79204)] = AppSettings2.UserName;
 				parts[ConstantTable.ValueLookup(79208)] = Strings.GetString(58861);
 				parts[ConstantTable.ValueLookup(79212)] = AppSettings2.StationName;
-				AuditLogger.Record((TORDATEC.AuditAction)action, DuskMarker.Call(parts));
+				AuditLogger.Record((TORDATEC.AuditAction)action, string.Concat(parts));
 				bool trimmed = FileCleaner.Trim(total);
 			}
 		}
 		private void CheckPermissions(object sender)
 		{
-			if (SingletonHolder127.Call() && InstanceHolder71.Call())
+			if (SingletonHolder127.Call() && GlobalSettings.IsManufacturer)
 			{
 				int refreshed = ((IGalleryEvents)AppSettings2.ActiveView).Refresh();
 				bool valid = ((IGalleryEvents)AppSettings2.ActiveView).Validate();
@@ -165,7 +165,7 @@ namespace App
 				parts[ConstantTable.ValueLookup(79248)] = this.document.Title;
 				parts[ConstantTable.ValueLookup(79252)] = Strings.GetString(72221);
 				parts[ConstantTable.ValueLookup(79256)] = hasEntry ? Strings.GetString(61081) : Strings.GetString(72242);
-				AuditLogger.Record((TORDATEC.AuditAction)action, DuskMarker.Call(parts));
+				AuditLogger.Record((TORDATEC.AuditAction)action, string.Concat(parts));
 			}
 			if (!hasEntry)
 			{
@@ -192,8 +192,8 @@ namespace App
 			parts[ConstantTable.ValueLookup(79280)] = this.document.Title;
 			parts[ConstantTable.ValueLookup(79284)] = Strings.GetString(72263);
 			parts[ConstantTable.ValueLookup(79288)] = message;
-			AuditLogger.Record((TORDATEC.AuditAction)action, DuskMarker.Call(parts));
-			if (SingletonHolder127.Call() && Marker34.Call())
+			AuditLogger.Record((TORDATEC.AuditAction)action, string.Concat(parts));
+			if (SingletonHolder127.Call() && GlobalSettings.AbortOnFailure)
 			{
 				((IGalleryEvents)AppSettings2.ActiveView).Finish();
 			}
@@ -211,8 +211,8 @@ namespace App
 			PageCache4 cache = this.document as PageCache4;
 			if (cache != null)
 			{
-				double xBound = SingletonHolder1322.Call(cache.AxisRange.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(79296)), ConstantTable.ValueLookup(79300));
-				double yBound = SingletonHolder1322.Call(cache.AxisRange.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(79304)), ConstantTable.ValueLookup(79308));
+				double xBound = Math.Round(cache.AxisRange.Lower.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(79296)), ConstantTable.ValueLookup(79300));
+				double yBound = Math.Round(cache.AxisRange.Upper.GetValue((AxisKind.BoundKind)ConstantTable.ValueLookup(79304)), ConstantTable.ValueLookup(79308));
 				int result;
 				if (autoScale && xBound == ConstantTable.LabelLookup(79312))
 				{
@@ -225,7 +225,7 @@ namespace App
 				confirmed = result != 0;
 				if (confirmed)
 				{
-					ActionEventArgs dialog = new ActionEventArgs(InstanceHolder42.Call(Strings.GetString(72280), Strings.GetString(72434), SingletonHolder046.Call(ref isInitialized)), Localizer.Translate(Strings.GetString(71843)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(79332), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(79336));
+					ActionEventArgs dialog = new ActionEventArgs(InstanceHolder42.Call(Strings.GetString(72280), Strings.GetString(72434), isInitialized.ToString()), Localizer.Translate(Strings.GetString(71843)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(79332), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(79336));
 					ServiceHolder110.Execute(dialog);
 					System.Windows.Forms.DialogResult answer = ServiceHolder004.Execute(dialog);
 				}

@@ -73,14 +73,14 @@ namespace App
                 ChartLayout.AddButton(ConstantTable.ValueLookup(58456), SaveResources.Image, (ChartLayout.State)ConstantTable.ValueLookup(58460), new StatusHandler(this.SaveSettings));
                 
                 this.designMode = StoreRefresher.CookieStore.Enabled;
-                FooterStyle.Invoke(this.unitComboBox, UserSettings.SharedFlag ? ConstantTable.ValueLookup(58468) : ConstantTable.ValueLookup(58464));
-                Holder043.Invoke(PewterVault.Invoke(this.modeComboBox));
+                this.unitComboBox.SelectedIndex = UserSettings.SharedFlag ? ConstantTable.ValueLookup(58468) : ConstantTable.ValueLookup(58464);
+                PewterVault.Invoke(this.modeComboBox).Clear();
                 for (int i = ConstantTable.ValueLookup(58472); i < this.optionKeys.Length; i += ConstantTable.ValueLookup(58476))
                 {
                     LumenCompass.Invoke(PewterVault.Invoke(this.modeComboBox), Localizer.Translate(Holder080.Call(Strings.GetString(43568), this.optionKeys[i])));
                     if (XenonRelay.Call(ServiceHolder112.Invoke(((ChartHost)AppSettings2.Instance).Options.ModeKey), ServiceHolder112.Invoke(this.optionKeys[i])))
                     {
-                        FooterStyle.Invoke(this.modeComboBox, i);
+                        this.modeComboBox.SelectedIndex = i;
                     }
                 }
                 if (AppFlags.IsReady)
@@ -155,7 +155,7 @@ namespace App
             double value = ConstantTable.LabelLookup(58516);
             for (int i = ConstantTable.ValueLookup(58524); i < this.marginSelector.Items.Length; i += ConstantTable.ValueLookup(58532))
             {
-                if (Holder046.Call(this.marginSelector.Items[i], ref value))
+                if (double.TryParse(this.marginSelector.Items[i], out value))
                 {
                     if (MarginValue.IsSame(settings.Margin1, new MarginValue(value, (MarginValue.Unit)ConstantTable.ValueLookup(58528))))
                     {
@@ -179,7 +179,7 @@ namespace App
         private void StoreToSettings(UserSettings settings)
         {
             double value = ConstantTable.LabelLookup(58544);
-            Holder046.Call(this.marginSelector.Items[this.marginSelector.SelectedIndex], ref value);
+            double.TryParse(this.marginSelector.Items[this.marginSelector.SelectedIndex], out value);
             settings.Margin1 = new MarginValue(value, (MarginValue.Unit)ConstantTable.ValueLookup(58552));
             settings.Column1 = new ColumnInfo(this.gauge1.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58556));
             settings.Column2 = new ColumnInfo(this.gauge2.Value, (ColumnInfo.Mode)ConstantTable.ValueLookup(58560));
@@ -273,7 +273,7 @@ namespace App
             if (currentState != null)
             {
                 int index = ConstantTable.ValueLookup(58828);
-                Holder043.Invoke(PewterVault.Invoke(this.levelComboBox));
+                PewterVault.Invoke(this.levelComboBox).Clear();
                 if (Holder109.Invoke(this.modeComboBox) == ConstantTable.ValueLookup(58832))
                 {
                     LumenCompass.Invoke(PewterVault.Invoke(this.levelComboBox), Localizer.Translate(Strings.GetString(18746)));
@@ -292,7 +292,7 @@ namespace App
                 {
                     LumenCompass.Invoke(PewterVault.Invoke(this.levelComboBox), Localizer.Translate(""));
                 }
-                FooterStyle.Invoke(this.levelComboBox, index);
+                this.levelComboBox.SelectedIndex = index;
             }
         }
         
@@ -339,10 +339,10 @@ namespace App
 
         private void InitializeComponent()
         {
-            this.modeComboBox = SingletonHolder082.Call();
+            this.modeComboBox = new ComboBox();
             this.codeLabel = HollowCursor.Call();
-            this.levelComboBox = SingletonHolder082.Call();
-            this.unitComboBox = SingletonHolder082.Call();
+            this.levelComboBox = new ComboBox();
+            this.unitComboBox = new ComboBox();
             this.gauge11 = new GaugeControl();
             this.gauge10 = new GaugeControl();
             this.gauge9 = new GaugeControl();
@@ -363,14 +363,14 @@ namespace App
             InstanceHolder114.Invoke(this.modeComboBox, SingletonHolder1282.Call());
             InstanceHolder22.Invoke(this.modeComboBox, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(58856), (System.Drawing.FontStyle)ConstantTable.ValueLookup(58860), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(58864), (byte)ConstantTable.ValueLookup(58868)));
             SingletonHolder134.Invoke(this.modeComboBox, ServiceHolder100.Call());
-            BirchRef.Invoke(this.modeComboBox, ConstantTable.ValueLookup(58872) != 0);
+            this.modeComboBox.FormattingEnabled = ConstantTable.ValueLookup(58872) != 0;
             QuartzCompass.Invoke(this.modeComboBox, new System.Drawing.Point(ConstantTable.ValueLookup(58876), ConstantTable.ValueLookup(58880)));
             EmberEmitter.Invoke(this.modeComboBox, Strings.GetString(51507));
             UmberRelay.Invoke(this.modeComboBox, new System.Drawing.Size(ConstantTable.ValueLookup(58884), ConstantTable.ValueLookup(58888)));
             InstanceHolder60.Invoke(this.modeComboBox, ConstantTable.ValueLookup(58892));
-            GraniteGateway.Invoke(this.modeComboBox, new System.EventHandler(this.ModeComboBox_SelectedIndexChanged));
+            this.modeComboBox.SelectedIndexChanged += new System.EventHandler(this.ModeComboBox_SelectedIndexChanged);
             
-            InstanceHolder27.Invoke(this.codeLabel, ConstantTable.ValueLookup(58896) != 0);
+            this.codeLabel.AutoSize = ConstantTable.ValueLookup(58896) != 0;
             InstanceHolder22.Invoke(this.codeLabel, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(58900), (System.Drawing.FontStyle)ConstantTable.ValueLookup(58904), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(58908), (byte)ConstantTable.ValueLookup(58912)));
             SingletonHolder134.Invoke(this.codeLabel, ServiceHolder100.Call());
             QuartzCompass.Invoke(this.codeLabel, new System.Drawing.Point(ConstantTable.ValueLookup(58916), ConstantTable.ValueLookup(58920)));
@@ -382,23 +382,23 @@ namespace App
             InstanceHolder114.Invoke(this.levelComboBox, SingletonHolder1282.Call());
             InstanceHolder22.Invoke(this.levelComboBox, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(58936), (System.Drawing.FontStyle)ConstantTable.ValueLookup(58940), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(58944), (byte)ConstantTable.ValueLookup(58948)));
             SingletonHolder134.Invoke(this.levelComboBox, ServiceHolder100.Call());
-            BirchRef.Invoke(this.levelComboBox, ConstantTable.ValueLookup(58952) != 0);
+            this.levelComboBox.FormattingEnabled = ConstantTable.ValueLookup(58952) != 0;
             System.Windows.Forms.ComboBox.ObjectCollection levelItems = PewterVault.Invoke(this.levelComboBox);
             object[] levelEntries = new object[ConstantTable.ValueLookup(58956)];
             levelEntries[ConstantTable.ValueLookup(58960)] = Strings.GetString(18746);
             levelEntries[ConstantTable.ValueLookup(58964)] = Strings.GetString(51556);
             levelItems.AddRange(levelEntries);
             QuartzCompass.Invoke(this.levelComboBox, new System.Drawing.Point(ConstantTable.ValueLookup(58968), ConstantTable.ValueLookup(58972)));
-            SingletonHolder061.Invoke(this.levelComboBox, ConstantTable.ValueLookup(58976));
+            this.levelComboBox.MaxDropDownItems = ConstantTable.ValueLookup(58976);
             EmberEmitter.Invoke(this.levelComboBox, Strings.GetString(18804));
             UmberRelay.Invoke(this.levelComboBox, new System.Drawing.Size(ConstantTable.ValueLookup(58980), ConstantTable.ValueLookup(58984)));
             InstanceHolder60.Invoke(this.levelComboBox, ConstantTable.ValueLookup(58988));
-            GraniteGateway.Invoke(this.levelComboBox, new System.EventHandler(this.LevelComboBox_SelectedIndexChanged));
+            this.levelComboBox.SelectedIndexChanged += new System.EventHandler(this.LevelComboBox_SelectedIndexChanged);
             
             InstanceHolder114.Invoke(this.unitComboBox, SingletonHolder1282.Call());
             InstanceHolder22.Invoke(this.unitComboBox, HollowTicket.Call(Strings.GetString(8872), ConstantTable.FloatLookup(58992), (System.Drawing.FontStyle)ConstantTable.ValueLookup(58996), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(59000), (byte)ConstantTable.ValueLookup(59004)));
             SingletonHolder134.Invoke(this.unitComboBox, ServiceHolder100.Call());
-            BirchRef.Invoke(this.unitComboBox, ConstantTable.ValueLookup(59008) != 0);
+            this.unitComboBox.FormattingEnabled = ConstantTable.ValueLookup(59008) != 0;
             QuartzCompass.Invoke(this.unitComboBox, new System.Drawing.Point(ConstantTable.ValueLookup(59012), ConstantTable.ValueLookup(59016)));
             EmberEmitter.Invoke(this.unitComboBox, Strings.GetString(51591));
             UmberRelay.Invoke(this.unitComboBox, new System.Drawing.Size(ConstantTable.ValueLookup(59020), ConstantTable.ValueLookup(59024)));
@@ -769,7 +769,7 @@ namespace App
             EmberEmitter.Call(this, Strings.GetString(51869));
             UmberRelay.Call(this, new System.Drawing.Size(ConstantTable.ValueLookup(60008), ConstantTable.ValueLookup(60012)));
             SingletonHolder1192.Call(this, ConstantTable.ValueLookup(60016) != 0);
-            SingletonHolder72.Call(this);
+            this.PerformLayout();
         }
     }
 }

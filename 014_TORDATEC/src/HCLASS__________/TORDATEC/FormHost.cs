@@ -63,16 +63,16 @@ namespace App
                 if (window == null)
                 {
                     window = new HostWindow((DialogNotifier)Wizard.Controller, AppSettings.PrimarySetting, AppSettings.SecondarySetting);
-                    LumenMark.Invoke(window, new FormClosingEventHandler(OnWindowClosing));
+                    window.FormClosing += new FormClosingEventHandler(OnWindowClosing);
                     int index = HostWindow.ComputeIndex(AppSettings.PrimarySetting, AppSettings.SecondarySetting);
                     window.DisplayLevel = (byte)ConstantTable.ValueLookup(105888);
                     window.Pinned = ConstantTable.ValueLookup(105892) != 0;
-                    InstanceHolder20.Invoke(window);
+                    window.Show();
                 }
             }
             else
             {
-                if (window != null) SingletonHolder064.Invoke(window);
+                if (window != null) window.Dispose();
             }
         }
 
@@ -90,7 +90,7 @@ namespace App
         {
             if (Holder054.Invoke(owner))
             {
-                ValeHolder.Invoke(owner, new VisibilityUpdate(ShowCore));
+                owner.Invoke(new VisibilityUpdate(ShowCore));
                 return;
             }
             SetVisible(ConstantTable.ValueLookup(105900) != 0);
@@ -102,10 +102,10 @@ namespace App
             {
                 if (Holder054.Invoke(window))
                 {
-                    ValeHolder.Invoke(window, new VisibilityUpdate(HideCore));
+                    window.Invoke(new VisibilityUpdate(HideCore));
                     return;
                 }
-                SingletonHolder064.Invoke(window);
+                window.Dispose();
             }
         }
 

@@ -401,7 +401,7 @@ namespace App
                 }
                 float thisTimeout = ConstantTable.FloatLookup(91768);
                 
-                ServiceHolder124.Invoke(this).ReportWaitTime(thisTimeout, Holder093.Invoke(ref thisTimeout));
+                ServiceHolder124.Invoke(this).ReportWaitTime(thisTimeout, thisTimeout.ToString());
             }
         }
         #endregion
@@ -486,7 +486,7 @@ namespace App
             }
             public bool IsMatched
             {
-                get { return AxisKind.IsSame(first.Value, BasaltJournal.Invoke().Lower); }
+                get { return AxisKind.IsSame(first.Value, CalibrationLimits.PressureDmndRange.Lower); }
             }
 
             public void Initialize()

@@ -45,7 +45,7 @@ namespace App
 				pstrValues[ConstantTable.ValueLookup(65064)] = SingletonHolder127.Invoke() ? Strings.GetString(58937) : Strings.GetString(58924);
 				pstrValues[ConstantTable.ValueLookup(65068)] = Strings.GetString(58861);
 				pstrValues[ConstantTable.ValueLookup(65072)] = AppSettings2.CurrentReport.ShowAll ? Strings.GetString(58967) : Strings.GetString(58946);
-				AuditLogger.Record((TORDATEC.AuditAction)audit_ActionID, DuskMarker.Invoke(pstrValues));
+				AuditLogger.Record((TORDATEC.AuditAction)audit_ActionID, string.Concat(pstrValues));
 				if (this.SaveResults(text, text2))
 				{
 					AppFlags.ShowForm(Strings.GetString(58246));
@@ -75,18 +75,18 @@ namespace App
 				exportRequest.Category = this.backButton.Text;
 				exportRequest.Filter = InstanceHolder42.Invoke(Localizer.Translate(Strings.GetString(42968)), Strings.GetString(21761), Localizer.Translate(Strings.GetString(43013)));
 				exportRequest.ReportName = this.fileList.Text;
-				if (!NovaMark.Invoke(exportRequest.InitialDirectory))
+				if (!System.IO.Directory.Exists(exportRequest.InitialDirectory))
 				{
-					DirectoryInfo directoryInfo = Holder014.Invoke(exportRequest.InitialDirectory);
+					DirectoryInfo directoryInfo = System.IO.Directory.CreateDirectory(exportRequest.InitialDirectory);
 				}
 				ServiceHolder110.Call(exportRequest);
 				DialogResult dialogResult = ServiceHolder004.Call(exportRequest);
-				if ((int)ServiceHolder055.Call(exportRequest) == ConstantTable.ValueLookup(65092))
+				if ((int)exportRequest.DialogResult == ConstantTable.ValueLookup(65092))
 				{
 					((ChartHost)AppSettings2.CurrentReport).Options.ShowDetails = ConstantTable.ValueLookup(65096) != 0;
 					((ChartHost)AppSettings2.CurrentReport).Options.ShowSummary = ConstantTable.ValueLookup(65100) != 0;
 					ReportGenerator.ApplyFilters((PageView)AppSettings2.CurrentReport);
-					((ChartHost)AppSettings2.CurrentReport).Export(MapleJournal.Invoke(exportRequest.FilePath, Strings.GetString(42950)));
+					((ChartHost)AppSettings2.CurrentReport).Export(string.Concat(exportRequest.FilePath, Strings.GetString(42950)));
 					this.OpenFile(exportRequest.ReportName);
 					return;
 				}
@@ -111,30 +111,30 @@ namespace App
 
 		private void CopyFileSafely()
 		{
-			string text = MapleJournal.Invoke(SingletonHolder096.Invoke(SingletonHolder096.Invoke(SingletonHolder096.Invoke(AppSettings.DataFolder, this.backButton.Text), Strings.GetString(42791)), this.fileList.Text), Strings.GetString(42950));
+			string text = string.Concat(SingletonHolder096.Invoke(SingletonHolder096.Invoke(SingletonHolder096.Invoke(AppSettings.DataFolder, this.backButton.Text), Strings.GetString(42791)), this.fileList.Text), Strings.GetString(42950));
 			try
 			{
-				bool flag = SingletonHolder095.Invoke(text);
+				bool flag = System.IO.File.Exists(text);
 				if (flag)
 				{
 					ActionEventArgs actionEventArgs = new ActionEventArgs(Marker05.Invoke(Localizer.Translate(Strings.GetString(59099)), Strings.GetString(22183), this.fileList.Text, Strings.GetString(22183)), Localizer.Translate(Strings.GetString(59122)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65116), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65120));
 					ServiceHolder110.Call(actionEventArgs);
 					DialogResult dialogResult = ServiceHolder004.Call(actionEventArgs);
-					bool flag2 = (int)ServiceHolder055.Call(actionEventArgs) == ConstantTable.ValueLookup(65124);
+					bool flag2 = (int)actionEventArgs.DialogResult == ConstantTable.ValueLookup(65124);
 					if (flag2)
 					{
 						bool flag3 = this.fileList.SelectedIndex > ConstantTable.ValueLookup(65128);
 						if (flag3)
 						{
 							this.fileList.SelectedIndex -= ConstantTable.ValueLookup(65132);
-							InstanceHolder98.Invoke(this.fileList.SelectedIndex);
+							GlobalSettings.TPlanIndex = this.fileList.SelectedIndex;
 						}
 						else
 						{
-							InstanceHolder98.Invoke(ConstantTable.ValueLookup(65136));
+							GlobalSettings.TPlanIndex = ConstantTable.ValueLookup(65136);
 							this.fileList.SelectedIndex = ConstantTable.ValueLookup(65140);
 						}
-						Holder041.Invoke(text);
+						System.IO.File.Delete(text);
 						this.ReloadItems();
 					}
 				}
@@ -146,7 +146,7 @@ namespace App
 
 		private void ApplySettings()
 		{
-			bool flag = InstanceHolder71.Invoke();
+			bool flag = GlobalSettings.IsManufacturer;
 			if (flag)
 			{
 				HollowLedger.Invoke(ConstantTable.ValueLookup(65152) != 0);

@@ -550,7 +550,7 @@ namespace App
             dataFileDirectory = SettingsReader.Read<string>(Strings.GetString(70948), Strings.GetString(70981));
             driveDataFileDirectory = SettingsReader.Read<string>(Strings.GetString(71032), Strings.GetString(71059));
             dataRootDirectory = SettingsReader.Read<string>(Strings.GetString(71112), Strings.GetString(71127));
-            doneFilesPath = SettingsReader.Read<string>(Strings.GetString(71194), AmberHolder.Combine(rootDirectory, Strings.GetString(71217), Strings.GetString(71238)));
+            doneFilesPath = SettingsReader.Read<string>(Strings.GetString(71194), System.IO.Path.Combine(rootDirectory, Strings.GetString(71217), Strings.GetString(71238)));
             dataFileRoot = SettingsReader.Read<string>(Strings.GetString(71267), Strings.GetString(71290));
             settingFileName = SettingsReader.Read<string>(Strings.GetString(71381), Strings.GetString(71381));
             productSettingPath = SettingsReader.Read<string>(Strings.GetString(71410), SingletonHolder096.Combine(productDirectory, settingFileName));
@@ -578,30 +578,30 @@ namespace App
         }
         private static string CombineWithGlobal(string c)
         {
-            return SingletonHolder096.Combine(globalDirectory, MapleJournal.AddSuffix(c, Strings.GetString(71614)));
+            return SingletonHolder096.Combine(globalDirectory, string.Concat(c, Strings.GetString(71614)));
         }
         private static string CombineWithStartSetup(string c)
         {
-            return SingletonHolder096.Combine(startSetupDirectory, MapleJournal.AddSuffix(c, Strings.GetString(62213)));
+            return SingletonHolder096.Combine(startSetupDirectory, string.Concat(c, Strings.GetString(62213)));
         }
         private static string CombineWithDoneFiles(string c)
         {
-            return SingletonHolder096.Combine(doneFilesDirectory, MapleJournal.AddSuffix(c, Strings.GetString(71623)));
+            return SingletonHolder096.Combine(doneFilesDirectory, string.Concat(c, Strings.GetString(71623)));
         }
 
         private static string CombineWithErrorStep(string c)
         {
-            return SingletonHolder096.Combine(errorStepDirectory, MapleJournal.AddSuffix(c, Strings.GetString(71632)));
+            return SingletonHolder096.Combine(errorStepDirectory, string.Concat(c, Strings.GetString(71632)));
         }
 
         private static string CombineWithGlobalFile(string c)
         {
-            return SingletonHolder096.Combine(globalDirectory, MapleJournal.AddSuffix(c, Strings.GetString(71641)));
+            return SingletonHolder096.Combine(globalDirectory, string.Concat(c, Strings.GetString(71641)));
         }
 
         private static string CombineWithErrorStepFile(string c)
         {
-            return SingletonHolder096.Combine(errorStepDirectory, MapleJournal.AddSuffix(c, Strings.GetString(71650)));
+            return SingletonHolder096.Combine(errorStepDirectory, string.Concat(c, Strings.GetString(71650)));
         }
     }
 }

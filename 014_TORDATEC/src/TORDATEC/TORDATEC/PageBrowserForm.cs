@@ -75,7 +75,7 @@ namespace App
                     StepCompleteCallback callback = new StepCompleteCallback(OnStepComplete);
                     object[] args = new object[ConstantTable.ValueLookup(6288)];
                     args[ConstantTable.ValueLookup(6292)] = ConstantTable.ValueLookup(6296) != 0;
-                    SingletonHolder144.Call(this, callback, args);
+                    this.Invoke(callback, args);
                     return;
                 }
                 OnStepComplete(ConstantTable.ValueLookup(6300) != 0);
@@ -132,9 +132,9 @@ namespace App
 
         private void ReloadItems()
         {
-            if (SingletonHolder049.Invoke(ServiceHolder136.Invoke(listView)) != series.Count)
+            if (ServiceHolder136.Invoke(listView).Count != series.Count)
             {
-                SingletonHolder1252.Invoke(ServiceHolder136.Invoke(listView));
+                ServiceHolder136.Invoke(listView).Clear();
                 int i = ConstantTable.ValueLookup(6328);
                 while (i < series.Count)
                 {
@@ -153,13 +153,13 @@ namespace App
             int i = ConstantTable.ValueLookup(6336);
             while (i < series.Count)
             {
-                SingletonHolder071.Invoke(itemPanel, ConstantTable.ValueLookup(6340) != 0);
+                itemPanel.Blank = ConstantTable.ValueLookup(6340) != 0;
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6344), series.GetPoint(i).ToString());
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6348), series.Unit.ToString());
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6352), series.RefreshLabels()[i].Value.ToString());
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6356), series.Minimums[i].ToString());
                 itemPanel.AddItem(i, ConstantTable.ValueLookup(6360), series.Maximums[i].ToString());
-                SingletonHolder071.Invoke(itemPanel, (int)series.RefreshLabels()[i].State == ConstantTable.ValueLookup(6364));
+                itemPanel.Blank = (int)series.RefreshLabels()[i].State == ConstantTable.ValueLookup(6364);
                 itemPanel.SetItemImage(i, (int)series.RefreshLabels()[i].State == ConstantTable.ValueLookup(6368), ConstantTable.ValueLookup(6372) != 0);
                 i += ConstantTable.ValueLookup(6376);
             }
@@ -184,7 +184,7 @@ namespace App
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Call(typeof(PageBrowserForm).TypeHandle));
-            listView = ServiceHolder022.Call();
+            listView = new ListView();
             firstNameHeader = HollowJournal.Call();
             pointHeader = HollowJournal.Call();
             columnHeader3 = HollowJournal.Call();
@@ -203,38 +203,38 @@ namespace App
             headers[ConstantTable.ValueLookup(6400)] = columnHeader4;
             headers[ConstantTable.ValueLookup(6404)] = columnHeader5;
             headers[ConstantTable.ValueLookup(6408)] = columnHeader6;
-            ServiceHolder050.Invoke(columns, headers);
+            columns.AddRange(headers);
             InstanceHolder22.Invoke(listView, HollowTicket.Call(Strings.GetString(349), ConstantTable.FloatLookup(6412), (System.Drawing.FontStyle)ConstantTable.ValueLookup(6416), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(6420), (byte)ConstantTable.ValueLookup(6424)));
             SingletonHolder134.Invoke(listView, ServiceHolder100.Call());
             SingletonHolder021.Invoke(listView, ConstantTable.ValueLookup(6428) != 0);
-            InstanceHolder109.Invoke(listView, (System.Windows.Forms.ColumnHeaderStyle)ConstantTable.ValueLookup(6432));
-            ServiceHolder065.Invoke(listView, (System.Windows.Forms.ImeMode)ConstantTable.ValueLookup(6436));
+            listView.HeaderStyle = (System.Windows.Forms.ColumnHeaderStyle)ConstantTable.ValueLookup(6432);
+            listView.ImeMode = (System.Windows.Forms.ImeMode)ConstantTable.ValueLookup(6436);
             SingletonHolder66.Invoke(listView, ConstantTable.ValueLookup(6440) != 0);
             QuartzCompass.Invoke(listView, new System.Drawing.Point(ConstantTable.ValueLookup(6444), ConstantTable.ValueLookup(6448)));
-            SingletonHolder48.Invoke(listView, ConstantTable.ValueLookup(6452) != 0);
+            listView.MultiSelect = ConstantTable.ValueLookup(6452) != 0;
             EmberEmitter.Invoke(listView, Strings.GetString(8137));
             Holder037.Invoke(listView, ConstantTable.ValueLookup(6456) != 0);
             Holder053.Invoke(listView, ConstantTable.ValueLookup(6460) != 0);
             UmberRelay.Invoke(listView, new System.Drawing.Size(ConstantTable.ValueLookup(6464), ConstantTable.ValueLookup(6468)));
             InstanceHolder60.Invoke(listView, ConstantTable.ValueLookup(6472));
             listView.UseCompatibleStateImageBehavior = ConstantTable.ValueLookup(6476) != 0;
-            QuartzAnchor.Invoke(listView, (System.Windows.Forms.View)ConstantTable.ValueLookup(6480));
+            listView.View = (System.Windows.Forms.View)ConstantTable.ValueLookup(6480);
             ServiceHolder063.Invoke(firstNameHeader, "");
             InstanceHolder145.Invoke(firstNameHeader, ConstantTable.ValueLookup(6484));
             ServiceHolder063.Invoke(pointHeader, Strings.GetString(8168));
-            InstanceHolder57.Invoke(pointHeader, (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6488));
+            pointHeader.TextAlign = (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6488);
             InstanceHolder145.Invoke(pointHeader, ConstantTable.ValueLookup(6492));
             ServiceHolder063.Invoke(columnHeader3, Strings.GetString(8187));
-            InstanceHolder57.Invoke(columnHeader3, (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6496));
+            columnHeader3.TextAlign = (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6496);
             InstanceHolder145.Invoke(columnHeader3, ConstantTable.ValueLookup(6500));
             ServiceHolder063.Invoke(columnHeader4, Strings.GetString(8208));
-            InstanceHolder57.Invoke(columnHeader4, (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6504));
+            columnHeader4.TextAlign = (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6504);
             InstanceHolder145.Invoke(columnHeader4, ConstantTable.ValueLookup(6508));
             ServiceHolder063.Invoke(columnHeader5, Strings.GetString(8227));
-            InstanceHolder57.Invoke(columnHeader5, (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6512));
+            columnHeader5.TextAlign = (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6512);
             InstanceHolder145.Invoke(columnHeader5, ConstantTable.ValueLookup(6516));
             ServiceHolder063.Invoke(columnHeader6, Strings.GetString(8244));
-            InstanceHolder57.Invoke(columnHeader6, (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6520));
+            columnHeader6.TextAlign = (System.Windows.Forms.HorizontalAlignment)ConstantTable.ValueLookup(6520);
             InstanceHolder145.Invoke(columnHeader6, ConstantTable.ValueLookup(6524));
             chart.AutoScale = ConstantTable.ValueLookup(6528) != 0;
             InstanceHolder114.Invoke(chart, Holder091.Call());

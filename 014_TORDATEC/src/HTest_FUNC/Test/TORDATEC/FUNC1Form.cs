@@ -29,13 +29,13 @@ namespace App
             FormName = Strings.GetString(47974);
             Title = Localizer.Translate(Strings.GetString(58713));
             SingletonHolder63.Call(this, ConstantTable.ValueLookup(64800) != 0);
-            SingletonHolder090.Call(this, new System.EventHandler(AlbumForm_Load));
+            this.VisibleChanged += new System.EventHandler(AlbumForm_Load);
             InitializePages();
         }
 
         private void InitializePages()
         {
-            pageStrip.ItemFont = SingletonHolder1262.Call(Strings.GetString(8872), ConstantTable.SingleLookup(63860), (FontStyle)ConstantTable.ValueLookup(63864));
+            pageStrip.ItemFont = new System.Drawing.Font(Strings.GetString(8872), ConstantTable.SingleLookup(63860), (FontStyle)ConstantTable.ValueLookup(63864));
             pageStrip.AutoSizeItems = ConstantTable.ValueLookup(63868) != 0;
             pageStrip.ClearItems();
             pageStrip.AddItem(Localizer.Translate(Strings.GetString(58302)));
@@ -58,11 +58,11 @@ namespace App
             InstanceHolder123.Invoke(NobleMarker.Invoke(Panel2), new MainForm());
             OnPageSelected(InstanceHolder105.Call(), InstanceHolder54.Call());
 
-            pageNames = new string[ServiceHolder140.Invoke(NobleMarker.Invoke(Panel2))];
+            pageNames = new string[NobleMarker.Invoke(Panel2).Count];
             int index = ConstantTable.ValueLookup(63872);
-            while (index < ServiceHolder140.Invoke(NobleMarker.Invoke(Panel2)))
+            while (index < NobleMarker.Invoke(Panel2).Count)
             {
-                pageNames[index] = Holder029.Invoke(SingletonHolder020.Invoke(NobleMarker.Invoke(Panel2), index));
+                pageNames[index] = NobleMarker.Invoke(Panel2)[index].Name;
                 index += ConstantTable.ValueLookup(63876);
             }
             pageSwitcher = new AuditLog(Panel2);
@@ -280,26 +280,26 @@ namespace App
 
         private void InitializeComponent()
         {
-            components = InstanceHolder128.Call();
+            components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Call(typeof(AlbumForm).TypeHandle));
             lblCurSw = HollowCursor.Call();
             lblCurSwJP = HollowCursor.Call();
             lblAlarmCode = HollowCursor.Call();
-            txtTest = SingletonHolder12.Call();
-            Panel2 = SingletonHolder45.Call();
+            txtTest = new TextBox();
+            Panel2 = new Panel();
             pageStrip = new PageStripControl(components);
             lblTestTitle = new AnimatedButton();
             lblTest2Title = new AnimatedButton();
             Btn1 = new ButtonStyle2();
             Btn2 = new ButtonStyle2();
             pictureBox1 = Marker04.Call();
-            Panel1 = SingletonHolder45.Call();
+            Panel1 = new Panel();
             SingletonHolder1452.Invoke(pictureBox1);
             SingletonHolder1202.Call(this);
             // 
             // lblCurSw
             // 
-            InstanceHolder27.Invoke(lblCurSw, ConstantTable.ValueLookup(64192) != 0);
+            lblCurSw.AutoSize = ConstantTable.ValueLookup(64192) != 0;
             InstanceHolder22.Invoke(lblCurSw, HollowTicket.Call(Strings.GetString(18779), ConstantTable.SingleLookup(64196), (System.Drawing.FontStyle)ConstantTable.ValueLookup(64200), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(64204), (byte)ConstantTable.ValueLookup(64208)));
             SingletonHolder134.Invoke(lblCurSw, SingletonHolder1282.Call());
             QuartzCompass.Invoke(lblCurSw, new System.Drawing.Point(ConstantTable.ValueLookup(64212), ConstantTable.ValueLookup(64216)));
@@ -311,7 +311,7 @@ namespace App
             // 
             // lblCurSwJP
             // 
-            InstanceHolder27.Invoke(lblCurSwJP, ConstantTable.ValueLookup(64236) != 0);
+            lblCurSwJP.AutoSize = ConstantTable.ValueLookup(64236) != 0;
             InstanceHolder114.Invoke(lblCurSwJP, KestrelJournal.Call());
             InstanceHolder22.Invoke(lblCurSwJP, HollowTicket.Call(Strings.GetString(18779), ConstantTable.SingleLookup(64240), (System.Drawing.FontStyle)ConstantTable.ValueLookup(64244), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(64248), (byte)ConstantTable.ValueLookup(64252)));
             SingletonHolder134.Invoke(lblCurSwJP, SingletonHolder1282.Call());
@@ -322,7 +322,7 @@ namespace App
             // 
             // lblAlarmCode
             // 
-            InstanceHolder27.Invoke(lblAlarmCode, ConstantTable.ValueLookup(64276) != 0);
+            lblAlarmCode.AutoSize = ConstantTable.ValueLookup(64276) != 0;
             InstanceHolder114.Invoke(lblAlarmCode, KestrelJournal.Call());
             InstanceHolder22.Invoke(lblAlarmCode, HollowTicket.Call(Strings.GetString(8872), ConstantTable.SingleLookup(64280), (System.Drawing.FontStyle)ConstantTable.ValueLookup(64284), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(64288), (byte)ConstantTable.ValueLookup(64292)));
             SingletonHolder134.Invoke(lblAlarmCode, SingletonHolder1282.Call());
@@ -339,12 +339,12 @@ namespace App
             InstanceHolder22.Invoke(txtTest, HollowTicket.Call(Strings.GetString(8872), ConstantTable.SingleLookup(64320), (System.Drawing.FontStyle)ConstantTable.ValueLookup(64324), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(64328), (byte)ConstantTable.ValueLookup(64332)));
             QuartzCompass.Invoke(txtTest, new System.Drawing.Point(ConstantTable.ValueLookup(64336), ConstantTable.ValueLookup(64340)));
             Marker25.Invoke(txtTest, new System.Windows.Forms.Padding(ConstantTable.ValueLookup(64344)));
-            ServiceHolder141.Invoke(txtTest, new System.Drawing.Size(ConstantTable.ValueLookup(64348), ConstantTable.ValueLookup(64352)));
+            txtTest.MinimumSize = new System.Drawing.Size(ConstantTable.ValueLookup(64348), ConstantTable.ValueLookup(64352));
             EmberEmitter.Invoke(txtTest, Strings.GetString(11449));
-            SingletonHolder14.Invoke(txtTest, ConstantTable.ValueLookup(64356) != 0);
+            txtTest.ReadOnly = ConstantTable.ValueLookup(64356) != 0;
             UmberRelay.Invoke(txtTest, new System.Drawing.Size(ConstantTable.ValueLookup(64360), ConstantTable.ValueLookup(64364)));
             InstanceHolder60.Invoke(txtTest, ConstantTable.ValueLookup(64368));
-            ZephyrRelay.Invoke(txtTest, ConstantTable.ValueLookup(64372) != 0);
+            txtTest.TabStop = ConstantTable.ValueLookup(64372) != 0;
             // 
             // Panel2
             // 
@@ -356,14 +356,14 @@ namespace App
             // 
             // pageStrip
             // 
-            ServiceHolder020.Invoke(pageStrip, ConstantTable.ValueLookup(64400) != 0);
+            pageStrip.FormattingEnabled = ConstantTable.ValueLookup(64400) != 0;
             pageStrip.AutoSizeItems = ConstantTable.ValueLookup(64404) != 0;
-            Marker67.Invoke(pageStrip, ConstantTable.ValueLookup(64408));
+            pageStrip.ItemHeight = ConstantTable.ValueLookup(64408);
             QuartzCompass.Invoke(pageStrip, new System.Drawing.Point(ConstantTable.ValueLookup(64412), ConstantTable.ValueLookup(64416)));
             EmberEmitter.Invoke(pageStrip, Strings.GetString(58651));
             pageStrip.HotTrack = ConstantTable.ValueLookup(64420) != 0;
             pageStrip.SelectedIndex = ConstantTable.ValueLookup(64424);
-            Holder131.Invoke(pageStrip, null);
+            pageStrip.SelectedItem = null;
             UmberRelay.Invoke(pageStrip, new System.Drawing.Size(ConstantTable.ValueLookup(64428), ConstantTable.ValueLookup(64432)));
             InstanceHolder60.Invoke(pageStrip, ConstantTable.ValueLookup(64436));
             pageStrip.SelectedIndexChanged += new System.EventHandler(OnPageSelected);
@@ -467,7 +467,7 @@ namespace App
             // 
             // Panel1
             // 
-            RavenJournal.Invoke(Panel1, KestrelVault.Call());
+            RavenJournal.Invoke(Panel1, PanelImages.Banner);
             QuartzRelay.Invoke(Panel1, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(64756));
             QuartzCompass.Invoke(Panel1, new System.Drawing.Point(ConstantTable.ValueLookup(64760), ConstantTable.ValueLookup(64764)));
             EmberEmitter.Invoke(Panel1, Strings.GetString(12025));
@@ -496,7 +496,7 @@ namespace App
             UmberRelay.Call(this, new System.Drawing.Size(ConstantTable.ValueLookup(64788), ConstantTable.ValueLookup(64792)));
             SingletonHolder1412.Invoke(pictureBox1);
             SingletonHolder1192.Call(this, ConstantTable.ValueLookup(64796) != 0);
-            SingletonHolder72.Call(this);
+            this.PerformLayout();
         }
 
         private delegate void RefreshCallback();

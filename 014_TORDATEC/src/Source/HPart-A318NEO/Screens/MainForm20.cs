@@ -7,7 +7,7 @@ namespace App {
         private bool LoadDocument() {
             this.isDirty = ConstantTable.ValueLookup(65172)!=0;
             AppSettings2.CurrentPage = null;
-            if(SingletonHolder095.Invoke(this.currentTitle)) {
+            if(System.IO.File.Exists(this.currentTitle)) {
                 AppSettings2.CurrentFile = this.currentTitle;
                 string displayName;
                 displayName=System.IO.Path.GetFileNameWithoutExtension(this.currentTitle);
@@ -62,7 +62,7 @@ namespace App {
                     parts[ConstantTable.ValueLookup(65256)]=Strings.GetString(22183);
                     parts[ConstantTable.ValueLookup(65260)]=SingletonHolder122.Call(exception);
                     ActionEventArgs validateError;
-                    validateError=new ActionEventArgs(DuskMarker.Invoke(parts), Localizer.Translate(Strings.GetString(58819)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65264), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65268));
+                    validateError=new ActionEventArgs(string.Concat(parts), Localizer.Translate(Strings.GetString(58819)), (ActionEventArgs.ActionRequest)null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(65264), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(65268));
                     ServiceHolder110.Call(validateError);
                     ServiceHolder004.Call(validateError);
                     this.ResetDocument();
@@ -99,7 +99,7 @@ namespace App {
         }
 
         private void ResetDocument() {
-            InstanceHolder29.Invoke(string.Empty);
+            GlobalSettings.LastTestPlan = string.Empty;
             this.isDirty = ConstantTable.ValueLookup(65292)!=0;
             this.currentDescription = string.Empty;
             AppSettings2.CurrentFile = string.Empty;
@@ -131,19 +131,19 @@ namespace App {
         private bool CheckDocumentAvailable() {
             bool available;
             available=ConstantTable.ValueLookup(65416)!=0;
-            if(UmberBeacon.Invoke(this.currentTitle)==false) {
+            if(string.IsNullOrEmpty(this.currentTitle)==false) {
                 if(ServiceHolder127.Invoke()!=ConstantTable.ValueLookup(65420)) {
-                    available=SingletonHolder095.Invoke(this.currentTitle);
+                    available=System.IO.File.Exists(this.currentTitle);
                 }
             }
             return available;
         }
 
         private void SaveSettings() {
-            InstanceHolder98.Invoke(this.fileList.SelectedIndex);
+            GlobalSettings.TPlanIndex = this.fileList.SelectedIndex;
             InstanceHolder92.Invoke(this.backButton.SelectedIndex);
             KestrelAnchor2.Invoke(this.cancelButton.SelectedIndex);
-            InstanceHolder29.Invoke(this.currentTitle);
+            GlobalSettings.LastTestPlan = this.currentTitle;
             Holder132.Invoke(this.autoLoginBox.Value);
             Marker19.Invoke(this.outputPath.Value);
             Marker43.Invoke(this.helpButton.Value);
@@ -158,7 +158,7 @@ namespace App {
             AppSettings2.FileListState = this.fileList.Text;
             AppSettings2.BackListState = this.backButton.Text;
             AppSettings2.ActiveItem = this.auditSource.GetItem(ServiceHolder127.Invoke());
-            ZephyrVault.Invoke(SingletonHolder085.Call(AppSettings2.ActiveItem));
+            AppSettings2.DocumentPath = SingletonHolder085.Call(AppSettings2.ActiveItem);
             AppSettings2.StatusText = string.Empty;
             if(this.fileList.ItemCount>ConstantTable.ValueLookup(65424)) {
                 if(this.fileList.SelectedIndex>=ConstantTable.ValueLookup(65428)) {

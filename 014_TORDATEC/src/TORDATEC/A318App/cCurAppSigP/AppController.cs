@@ -112,7 +112,7 @@ namespace App
         {
 			// ﾘﾊﾞｲﾝﾄﾞ用にｱﾄﾞﾚｽ保存
 			siteAddress = address;
-            System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commandIds = SingletonHolder093.Invoke();
+            System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commandIds = new System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID>();
             WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13448))));
             WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13452))));
             WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13456))));
@@ -136,19 +136,19 @@ namespace App
                 ((ICache<AxisKind>)this.axisCache).Add(AppHost.Instance.Commands.Axes.Current);
                 if ((FeatureState.Instance.IsAqua || (FeatureGate.Instance.IsOpen || (FeatureState.Instance.IsSapphire == false))))
                 {
-                    InstanceHolder134.Call(this.Resumed);
+                    this.Resumed();
                 }
                 if (FeatureState.Instance.IsBeige)
                 {
                     FeedbackController2.Instance.QueryCommand();
-                    HavenAnchor.Call(this.Started);
+                    this.Started();
                 }
                 if (FeatureState.Instance.IsRuby)
                 {
                     SampleChart.Instance.Disconnect();
-                    InstanceHolder8.Call(this.Paused);
+                    this.Paused();
                 }
-                SingletonHolder59.Call(this.Stopped);
+                this.Stopped();
                 PageCache.Instance.RunCommandDone = FeatureState.Instance.IsCopper;
             }
             return result;
@@ -158,7 +158,7 @@ namespace App
         {
 			// ﾘﾊﾞｲﾝﾄﾞ用にｱﾄﾞﾚｽ保存
             dummyAddress = address;
-            System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commandIds = SingletonHolder093.Invoke();
+            System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID> commandIds = new System.Collections.Generic.List<FeedbackCommands.FeedbackCmdID>();
             WillowFixture.Call(commandIds, ((FeedbackCommands.FeedbackCmdID)(ConstantTable.ValueLookup(13500))));
             return AppHost.Instance.Commands.Channel.Send(dummyAddress, Strings.GetString(14920), LinkStyle.Call(commandIds));
         } // RegisterDummyCommand
@@ -169,18 +169,18 @@ namespace App
 
         private void WriteRegistry(string path, string updatedAt, string state)
         {
-			if ((UmberBeacon.Invoke(path) == false))
+			if ((string.IsNullOrEmpty(path) == false))
             {
-                Microsoft.Win32.RegistryKey key = MapleLedger.Call(Microsoft.Win32.Registry.CurrentUser, Strings.GetString(14947), ConstantTable.ValueLookup(13504) != 0);
+                Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Strings.GetString(14947), ConstantTable.ValueLookup(13504) != 0);
                 if ((key != null))
                 {
-                    DeltaMark.Call(key, Strings.GetString(15000), path);
-                    DeltaMark.Call(key, Strings.GetString(15023), updatedAt);
-                    if (UmberBeacon.Invoke(state))
+                    key.SetValue(Strings.GetString(15000), path);
+                    key.SetValue(Strings.GetString(15023), updatedAt);
+                    if (string.IsNullOrEmpty(state))
                     {
                         state = Strings.GetString(15046);
                     }
-                    DeltaMark.Call(key, Strings.GetString(15049), state);
+                    key.SetValue(Strings.GetString(15049), state);
                     key.Close();
                 }
             }

@@ -32,8 +32,8 @@ namespace App
             ((IGalleryEvents)AppSettings2.Gallery).ItemHovered += new IGalleryEvents.ItemHoveredHandler(this.OnItemHovered);
             ((IGalleryEvents)AppSettings2.Gallery).PageChanged += new IGalleryEvents.ItemChangedHandler(this.OnPageChanged);
             ((IGalleryEvents)AppSettings2.Gallery).ItemClicked += new IGalleryEvents.ItemClickedHandler(this.OnItemClicked);
-            SingletonHolder058.Apply(SingletonHolder045.Apply(this.mediaPlayer), Strings.GetString(33372), ConstantTable.ValueLookup(42232) != 0);
-            SingletonHolder49.Apply(this.pictureBox, (System.Windows.Forms.PictureBoxSizeMode)ConstantTable.ValueLookup(42236));
+            this.mediaPlayer.settings.setMode(Strings.GetString(33372), ConstantTable.ValueLookup(42232) != 0);
+            this.pictureBox.SizeMode = (System.Windows.Forms.PictureBoxSizeMode)ConstantTable.ValueLookup(42236);
             this.expandablePanel.Images = EmptyImageArray2.Value;
             this.expandablePanel.Expanded = ConstantTable.ValueLookup(42240) != 0;
         }
@@ -53,7 +53,7 @@ namespace App
                 StepCompleteDelegate stepComplete = new StepCompleteDelegate(this.CompleteStep);
                 object[] args = new object[ConstantTable.ValueLookup(41764)];
                 args[ConstantTable.ValueLookup(41768)] = ConstantTable.ValueLookup(41772) != 0;
-                SingletonHolder144.Invoke(this, stepComplete, args);
+                this.Invoke(stepComplete, args);
                 return;
             }
             this.CompleteStep(ConstantTable.ValueLookup(41776) != 0);
@@ -83,7 +83,7 @@ namespace App
                 ServiceHolder067.Invoke(this, new MediaPlayerForm.RefreshDelegate(this.RefreshDisplay));
                 object[] args = new object[ConstantTable.ValueLookup(41748)];
                 args[ConstantTable.ValueLookup(41752)] = ConstantTable.ValueLookup(41756) != 0;
-                SingletonHolder144.Invoke(this, new MediaPlayerForm.StepCompleteDelegate(this.CompleteStep), args);
+                this.Invoke(new MediaPlayerForm.StepCompleteDelegate(this.CompleteStep), args);
                 return;
             }
             this.RefreshDisplay();
@@ -139,17 +139,17 @@ namespace App
         }
         private void SetMedia(string c, string d)
         {
-            if ( Holder135.Apply(this.mediaPlayer) != c)
+            if ( this.mediaPlayer.URL != c)
             {
-                InstanceHolder52.Apply(this.mediaPlayer, c);
+                this.mediaPlayer.URL = c;
             }
-            if((SingletonHolder126.Apply(this.pictureBox) != d))
+            if((this.pictureBox.ImageLocation != d))
             {
-                SingletonHolder04.Apply(this.pictureBox, d);
+                this.pictureBox.ImageLocation = d;
             }
-            if((Holder135.Apply(this.mediaPlayer) != string.Empty))
+            if((this.mediaPlayer.URL != string.Empty))
             {
-                Marker58.Apply(this.pictureBox);
+                this.pictureBox.Show();
                 WillowMarker.Apply(this.mediaPlayer, ConstantTable.ValueLookup(41852) != 0);
             }
             else
@@ -196,17 +196,17 @@ namespace App
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ServiceHolder131.Invoke(typeof(MediaPlayerForm).TypeHandle));
-            this.mediaPlayer = Marker56.Invoke();
+            this.mediaPlayer = new AxWMPLib.AxWindowsMediaPlayer();
             this.seriesItem = new SeriesItem();
             this.expandablePanel = new ExpandablePanel();
             this.pictureBox = Marker04.Invoke();
             SingletonHolder1452.Apply(this.mediaPlayer);
             SingletonHolder1452.Apply(this.pictureBox);
             SingletonHolder1202.Invoke(this);
-            AmberRelay.Apply(this.mediaPlayer, ConstantTable.ValueLookup(41944) != 0);
+            this.mediaPlayer.Enabled = ConstantTable.ValueLookup(41944) != 0;
             QuartzCompass.Apply(this.mediaPlayer, new System.Drawing.Point(ConstantTable.ValueLookup(41948), ConstantTable.ValueLookup(41952)));
             EmberEmitter.Apply(this.mediaPlayer, Strings.GetString(33255));
-            SingletonHolder139.Apply(this.mediaPlayer, (System.Windows.Forms.AxHost.State)SingletonHolder123.Apply(resources, Strings.GetString(33278)));
+            this.mediaPlayer.OcxState = (System.Windows.Forms.AxHost.State)SingletonHolder123.Apply(resources, Strings.GetString(33278));
             UmberRelay.Apply(this.mediaPlayer, new System.Drawing.Size(ConstantTable.ValueLookup(41956), ConstantTable.ValueLookup(41960)));
             InstanceHolder60.Apply(this.mediaPlayer, ConstantTable.ValueLookup(41964));
             this.seriesItem.Interactive = ConstantTable.ValueLookup(41968) != 0;
@@ -259,7 +259,7 @@ namespace App
             InstanceHolder60.Apply(this.expandablePanel, ConstantTable.ValueLookup(42128));
             this.expandablePanel.HoverEffect = ConstantTable.ValueLookup(42132) != 0;
             KestrelMarker.Apply(this.expandablePanel, new System.EventHandler(this.OnPanelClick));
-            ServiceHolder036.Apply(this.pictureBox, (System.Windows.Forms.AnchorStyles)ConstantTable.ValueLookup(42136));
+            this.pictureBox.Anchor = (System.Windows.Forms.AnchorStyles)ConstantTable.ValueLookup(42136);
             QuartzRelay.Apply(this.pictureBox, (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(42140));
             QuartzCompass.Apply(this.pictureBox, new System.Drawing.Point(ConstantTable.ValueLookup(42144), ConstantTable.ValueLookup(42148)));
             EmberEmitter.Apply(this.pictureBox, Strings.GetString(33332));
@@ -276,7 +276,7 @@ namespace App
             Marker02.Apply(this, ConstantTable.ValueLookup(42176) != 0);
             EmberEmitter.Invoke(this, Strings.GetString(33353));
             UmberRelay.Invoke(this, new System.Drawing.Size(ConstantTable.ValueLookup(42180), ConstantTable.ValueLookup(42184)));
-            NovaVault.Invoke(this, new System.EventHandler(this.MediaPlayerForm_Load));
+            this.Load += new System.EventHandler(this.MediaPlayerForm_Load);
             SingletonHolder1412.Apply(this.mediaPlayer);
             SingletonHolder1412.Apply(this.pictureBox);
             SingletonHolder1192.Invoke(this, ConstantTable.ValueLookup(42188) != 0);

@@ -47,11 +47,11 @@ namespace App
         public bool TryStart()
         {
             bool p = ConstantTable.ValueLookup(67932) != 0;
-            if (!UmberBeacon.Invoke(this._rcpChgFnStr))
+            if (!string.IsNullOrEmpty(this._rcpChgFnStr))
             {
-                if (!UmberBeacon.Invoke(this._rcpOrgFnStr))
+                if (!string.IsNullOrEmpty(this._rcpOrgFnStr))
                 {
-                    p = MapleTicket.Invoke(new WaitCallback(this.RcpHdlThrdCallback), null);
+                    p = ThreadPool.QueueUserWorkItem(new WaitCallback(this.RcpHdlThrdCallback), null);
                 }
             }
             return p;
@@ -76,16 +76,16 @@ namespace App
                 bool flag3 = ConstantTable.ValueLookup(67948) != 0;
                 try
                 {
-                    ServiceHolder086.Run(ServiceHolder115.Run(this._oPrcHdl), this._rcpOrgFnStr);
-                    InstanceHolder116.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67952) != 0);
-                    Marker50.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67956) != 0);
-                    InstanceHolder116.Run(ServiceHolder115.Run(this._oPrcHdl), ConstantTable.ValueLookup(67960) != 0);
-                    ServiceHolder062.Run(ServiceHolder115.Run(this._oPrcHdl), this._rcpChgFnStr);
-                    flag2 = SingletonHolder087.Run(this._oPrcHdl);
+                    ServiceHolder115.Run(this._oPrcHdl).FileName = this._rcpOrgFnStr;
+                    ServiceHolder115.Run(this._oPrcHdl).UseShellExecute = ConstantTable.ValueLookup(67952) != 0;
+                    ServiceHolder115.Run(this._oPrcHdl).CreateNoWindow = ConstantTable.ValueLookup(67956) != 0;
+                    ServiceHolder115.Run(this._oPrcHdl).UseShellExecute = ConstantTable.ValueLookup(67960) != 0;
+                    ServiceHolder115.Run(this._oPrcHdl).Arguments = this._rcpChgFnStr;
+                    flag2 = this._oPrcHdl.Start();
                     if (flag2)
                     {
                         int num2 = ConstantTable.ValueLookup(67964);
-                        while (!SingletonHolder61.Run(this._oPrcHdl) && !this._bSPRcp)
+                        while (!this._oPrcHdl.HasExited && !this._bSPRcp)
                         {
                             int num3 = num2;
                             num2 = num3 + ConstantTable.ValueLookup(67976);
@@ -93,14 +93,14 @@ namespace App
                             {
                                 break;
                             }
-                            PewterFixture.Invoke(ConstantTable.ValueLookup(67968));
+                            Thread.Sleep(ConstantTable.ValueLookup(67968));
                             num2 += ConstantTable.ValueLookup(67972);
                         }
-                        if (!SingletonHolder61.Run(this._oPrcHdl))
+                        if (!this._oPrcHdl.HasExited)
                         {
-                            SingletonHolder1312.Run(this._oPrcHdl);
+                            this._oPrcHdl.Kill();
                         }
-                        Holder024.Run(this._oPrcHdl);
+                        this._oPrcHdl.Close();
                     }
                 }
                 catch (Exception exception)
@@ -112,10 +112,10 @@ namespace App
                     strArray2[ConstantTable.ValueLookup(67996)] = Strings.GetString(22183);
                     strArray2[ConstantTable.ValueLookup(68000)] = this._rcpChgFnStr;
                     strArray2[ConstantTable.ValueLookup(68004)] = Strings.GetString(22183);
-                    strArray2[ConstantTable.ValueLookup(68008)] = ExceptionFormatter.Describe(exception);
+                    strArray2[ConstantTable.ValueLookup(68008)] = exception.Message;
                     strArray2[ConstantTable.ValueLookup(68012)] = Strings.GetString(62458);
-                    strArray2[ConstantTable.ValueLookup(68016)] = SingletonHolder046.Invoke(ref flag2);
-                    ActionEventArgs m = new ActionEventArgs(DuskMarker.Invoke(strArray2), Localizer.Translate(Strings.GetString(62287)), (ActionEventArgs.ActionRequest) null, (ActionEventArgs.ActionKind) ConstantTable.ValueLookup(68020), (ActionEventArgs.ActionStatus) ConstantTable.ValueLookup(68024));
+                    strArray2[ConstantTable.ValueLookup(68016)] = flag2.ToString();
+                    ActionEventArgs m = new ActionEventArgs(string.Concat(strArray2), Localizer.Translate(Strings.GetString(62287)), (ActionEventArgs.ActionRequest) null, (ActionEventArgs.ActionKind) ConstantTable.ValueLookup(68020), (ActionEventArgs.ActionStatus) ConstantTable.ValueLookup(68024));
                     ServiceHolder110.Run(m);
                     ServiceHolder004.Run(m);
                     flag3 = ConstantTable.ValueLookup(68028) != 0;

@@ -78,7 +78,7 @@ namespace App
             FormName = Strings.GetString(57043);
             Title = Localizer.Translate(Strings.GetString(57070));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(63152) != 0);
-            SingletonHolder090.Invoke(this, new EventHandler(_OnActivate));
+            this.VisibleChanged += new EventHandler(_OnActivate);
 
             InitializeView();
         }
@@ -122,7 +122,7 @@ namespace App
         private void _OnYearChanged(object Sender, EventArgs Args)
         {
             FFilter.isRecursive = ConstantTable.ValueLookup(62488) != 0;
-            FFilter.year = JuniperMark.Invoke(lstYears.Text);
+            FFilter.year = int.Parse(lstYears.Text);
             FFilter.currentDate = new DateTime(FFilter.year, FFilter.month, ConstantTable.ValueLookup(62492));
             lstYears.UpdateView();
             UpdateMonths();
@@ -173,7 +173,7 @@ namespace App
 
         private void _OnSelect(object Sender, EventArgs Args)
         {
-            ListViewItem I = ServiceHolder133.Call(lvwReports);
+            ListViewItem I = lvwReports.FocusedItem;
 
             if (I != null)
             {
@@ -211,7 +211,7 @@ namespace App
             lstMonths.ItemFont = new Font(Strings.GetString(349), ConstantTable.FloatLookup(62528), (FontStyle)ConstantTable.ValueLookup(62532));
             lstYears.Horizontal = ConstantTable.ValueLookup(62536) != 0;
             lstMonths.Horizontal = ConstantTable.ValueLookup(62540) != 0;
-            Marker67.Call(lstMonths, ServiceHolder026.Call(lstMonths) / ConstantTable.ValueLookup(62544));
+            lstMonths.ItemHeight = lstMonths.Height / ConstantTable.ValueLookup(62544);
 
             InitYears();
             FillYears();
@@ -303,26 +303,26 @@ namespace App
 
                     try
                     {
-                        Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62652)], Strings.GetString(56523), PineRelay.Invoke());
-                        DateText = ServiceHolder057.Invoke(ref Date);
+                        Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62652)], Strings.GetString(56523), System.Globalization.CultureInfo.InvariantCulture);
+                        DateText = Date.ToString();
                     }
                     catch
                     {
                         FileDate = GetFileDate(FileName);
-                        DateText = ServiceHolder057.Invoke(ref FileDate);
+                        DateText = FileDate.ToString();
                     }
 
                     Item.SubItems.Add(DateText);
 
                     try
                     {
-                        Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62656)], Strings.GetString(56540), PineRelay.Invoke());
-                        TimeText = SingletonHolder80.Invoke(ref Date);
+                        Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62656)], Strings.GetString(56540), System.Globalization.CultureInfo.InvariantCulture);
+                        TimeText = Date.ToShortTimeString();
                     }
                     catch
                     {
                         FileDate = GetFileDate(FileName);
-                        TimeText = SingletonHolder80.Invoke(ref FileDate);
+                        TimeText = FileDate.ToShortTimeString();
                     }
 
                     Item.SubItems.Add(TimeText);
@@ -334,12 +334,12 @@ namespace App
 
         private DateTime GetFileDate(string AFileName)
         {
-            return LumenKernel.Invoke(SingletonHolder096.Invoke(AppSettings.DataPath, AFileName));
+            return System.IO.File.GetLastWriteTime(SingletonHolder096.Invoke(AppSettings.DataPath, AFileName));
         }
 
         private void _OnRedraw()
         {
-            bool IsSelected = (UmberBeacon.Invoke(FCurrFN) ? 1 : 0) == ConstantTable.ValueLookup(62664);
+            bool IsSelected = (string.IsNullOrEmpty(FCurrFN) ? 1 : 0) == ConstantTable.ValueLookup(62664);
             int Button = ConstantTable.ValueLookup(62668);
             int State;
 
@@ -397,7 +397,7 @@ namespace App
                 {
                     string FileName = Files[j];
 
-                    if (SingletonHolder31.Call(FileName.ToLower(), FFilter.filterText.ToLower()))
+                    if (FileName.ToLower().Contains(FFilter.filterText.ToLower()))
                     {
                         Result.Add(FileName);
                     }
@@ -428,7 +428,7 @@ namespace App
                 {
                     try
                     {
-                        DateTime Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62728)], Strings.GetString(56523), PineRelay.Invoke());
+                        DateTime Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62728)], Strings.GetString(56523), System.Globalization.CultureInfo.InvariantCulture);
                         int Year = Date.Year;
 
                         if (MinYear > Year)
@@ -465,7 +465,7 @@ namespace App
                 {
                     try
                     {
-                        DateTime Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62752)], Strings.GetString(56523), PineRelay.Invoke());
+                        DateTime Date = DateTime.ParseExact(Parts[Parts.Length - ConstantTable.ValueLookup(62752)], Strings.GetString(56523), System.Globalization.CultureInfo.InvariantCulture);
 
                         if (AYear == Date.Year)
                         {

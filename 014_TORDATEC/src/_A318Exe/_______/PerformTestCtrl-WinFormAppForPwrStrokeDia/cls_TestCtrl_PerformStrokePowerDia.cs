@@ -80,9 +80,9 @@ namespace App
                 Series[idx].ValueChanged += new EventHandler(Series_ValueChanged);
 
                 SeriesLbp[idx].Images = FillKind.Images;
-                ColorScheme lowerScheme = SingletonHolder1272.Invoke().Min;
+                ColorScheme lowerScheme = CalibrationLimits.QuantityLimits.Min;
                 double lbpMinimum = InstanceHolder142.Invoke(lowerScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(39832), ConstantTable.LabelLookup(39836)));
-                ColorScheme upperScheme = SingletonHolder1272.Invoke().Max;
+                ColorScheme upperScheme = CalibrationLimits.QuantityLimits.Max;
                 SeriesLbp[idx].Limits = new Range<double>(lbpMinimum, InstanceHolder142.Invoke(upperScheme.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(39844), ConstantTable.LabelLookup(39848))));
                 SeriesLbp[idx].Unit = ColorScheme.GetUnit((ColorScheme.RangeKind)ConstantTable.ValueLookup(39856));
                 SeriesLbp[idx].Decimals = ConstantTable.ValueLookup(39860);
@@ -160,7 +160,7 @@ namespace App
                     RefreshViewCallback refreshView = new RefreshViewCallback(RefreshView);
                     object[] args = new object[ConstantTable.ValueLookup(38196)];
                     args[ConstantTable.ValueLookup(38200)] = ConstantTable.ValueLookup(38204) != 0;
-                    SingletonHolder144.Invoke(this, refreshView, args);
+                    this.Invoke(refreshView, args);
                     return;
                 }
                 ApplyRanges();
@@ -181,7 +181,7 @@ namespace App
                     RefreshViewCallback refreshView = new RefreshViewCallback(RefreshView);
                     object[] args = new object[ConstantTable.ValueLookup(38212)];
                     args[ConstantTable.ValueLookup(38216)] = ConstantTable.ValueLookup(38220) != 0;
-                    SingletonHolder144.Invoke(this, refreshView, args);
+                    this.Invoke(refreshView, args);
                     return;
                 }
                 RefreshView(ConstantTable.ValueLookup(38224) != 0);
@@ -413,7 +413,7 @@ namespace App
 
             this.TableLayoutPanelForDiaStat.AutoToggle = ConstantTable.ValueLookup(38724) != 0;
             this.TableLayoutPanelForDiaStat.DrawBorder = ConstantTable.ValueLookup(38728) != 0;
-            OnyxCursor.Apply(this.TableLayoutPanelForDiaStat, (AutoSizeMode)ConstantTable.ValueLookup(38732));
+            this.TableLayoutPanelForDiaStat.AutoSizeMode = (AutoSizeMode)ConstantTable.ValueLookup(38732);
             QuartzRelay.Apply(this.TableLayoutPanelForDiaStat, (ImageLayout)ConstantTable.ValueLookup(38736));
             InstanceHolder117.Apply(this.TableLayoutPanelForDiaStat, ConstantTable.ValueLookup(38740) != 0);
             this.TableLayoutPanelForDiaStat.ShowFocus = ConstantTable.ValueLookup(38744) != 0;
@@ -503,7 +503,7 @@ namespace App
             Marker02.Apply(this, ConstantTable.ValueLookup(39708) != 0);
             EmberEmitter.Invoke(this, Strings.GetString(31144));
             UmberRelay.Invoke(this, new Size(ConstantTable.ValueLookup(39712), ConstantTable.ValueLookup(39716)));
-            SingletonHolder011.Invoke(this, new EventHandler(TableLayoutPanelForDiaStat_Click));
+            this.DoubleClick += new EventHandler(TableLayoutPanelForDiaStat_Click);
             SingletonHolder1412.Apply(this.pictureBox31);
             SingletonHolder1412.Apply(this.pictureBox30);
             SingletonHolder1412.Apply(this.pictureBox99);

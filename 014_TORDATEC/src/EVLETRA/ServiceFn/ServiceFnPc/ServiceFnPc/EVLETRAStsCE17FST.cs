@@ -89,10 +89,10 @@ namespace App
             Sequence.DataHandler handler = this.Context.dataHandler;
             string prefix = Strings.GetString(78331);
             ulong flags = FeatureState.Instance.Token;
-            string firstFlags = SableRelay.Format(ref flags);
+            string firstFlags = flags.ToString();
             string separator = Strings.GetString(78376);
             flags = FeatureFlags2.Instance.Mask;
-            ServiceHolder117.Raise(handler, Marker05.Format(prefix, firstFlags, separator, SableRelay.Format(ref flags)));
+            handler(Marker05.Format(prefix, firstFlags, separator, flags.ToString()));
             this.CurrentState = new EndScanState(this.Context);
             return this.CurrentState;
         }
@@ -256,7 +256,7 @@ namespace App
             this.Label = Strings.GetString(78186);
             this.Context = state;
             this.Context.isReady = (ConstantTable.ValueLookup(86060) != 0);
-            HollowWorker.Raise(this.Context.changedHandler);
+            this.Context.changedHandler.DynamicInvoke();
         }
 
         public override ScanState Begin()

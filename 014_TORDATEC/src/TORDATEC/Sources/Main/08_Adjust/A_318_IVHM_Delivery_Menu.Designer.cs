@@ -291,7 +291,7 @@ partial class TransferForm
             // 
             // pictureBox1
             // 
-            this.pictureBox1.BackgroundImage = KestrelVault.Invoke();
+            this.pictureBox1.BackgroundImage = PanelImages.Banner;
             this.pictureBox1.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(71108);
             this.pictureBox1.Location = new System.Drawing.Point(ConstantTable.ValueLookup(71112), ConstantTable.ValueLookup(71116));
             this.pictureBox1.Name = Strings.GetString(23348);
@@ -301,7 +301,7 @@ partial class TransferForm
             // 
             // pictureBox2
             // 
-            this.pictureBox2.BackgroundImage = KestrelVault.Invoke();
+            this.pictureBox2.BackgroundImage = PanelImages.Banner;
             this.pictureBox2.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(71136);
             this.pictureBox2.Location = new System.Drawing.Point(ConstantTable.ValueLookup(71140), ConstantTable.ValueLookup(71144));
             this.pictureBox2.Name = Strings.GetString(23192);
@@ -311,7 +311,7 @@ partial class TransferForm
             // 
             // pictureBox3
             // 
-            this.pictureBox3.BackgroundImage = KestrelVault.Invoke();
+            this.pictureBox3.BackgroundImage = PanelImages.Banner;
             this.pictureBox3.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(71164);
             this.pictureBox3.Location = new System.Drawing.Point(ConstantTable.ValueLookup(71168), ConstantTable.ValueLookup(71172));
             this.pictureBox3.Name = Strings.GetString(23270);
@@ -321,7 +321,7 @@ partial class TransferForm
             // 
             // pictureBox4
             // 
-            this.pictureBox4.BackgroundImage = KestrelVault.Invoke();
+            this.pictureBox4.BackgroundImage = PanelImages.Banner;
             this.pictureBox4.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(71192);
             this.pictureBox4.Location = new System.Drawing.Point(ConstantTable.ValueLookup(71196), ConstantTable.ValueLookup(71200));
             this.pictureBox4.Name = Strings.GetString(12002);
@@ -336,7 +336,7 @@ partial class TransferForm
             this.pageLabel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject(Strings.GetString(65733))));
             this.pageLabel.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)ConstantTable.ValueLookup(71228);
             this.pageLabel.Font = new System.Drawing.Font(Strings.GetString(349), ConstantTable.FloatLookup(71232), (System.Drawing.FontStyle)ConstantTable.ValueLookup(71236), (System.Drawing.GraphicsUnit)ConstantTable.ValueLookup(71240), (byte)ConstantTable.ValueLookup(71244));
-            this.pageLabel.ForeColor = Marker48.Invoke();
+            this.pageLabel.ForeColor = System.Drawing.Color.Blue;
             this.pageLabel.Location = new System.Drawing.Point(ConstantTable.ValueLookup(71248), ConstantTable.ValueLookup(71252));
             this.pageLabel.MaxLines = (uint)ConstantTable.ValueLookup(71256);
             this.pageLabel.Name = Strings.GetString(65798);

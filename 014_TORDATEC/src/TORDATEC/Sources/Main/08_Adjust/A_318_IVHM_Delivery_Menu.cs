@@ -16,8 +16,8 @@ namespace App {
 
             VisibleChanged += new EventHandler(TransferForm_VisibleChanged);
             SetHeaderValues( );
-            InstanceHolder16.Invoke(languageBox, ConstantTable.ValueLookup(71324) != 0);
-            SingletonHolder061.Invoke(languageBox, ConstantTable.ValueLookup(71328));
+            languageBox.IntegralHeight = ConstantTable.ValueLookup(71324) != 0;
+            languageBox.MaxDropDownItems = ConstantTable.ValueLookup(71328);
         }
 
         private void SetHeaderValues( )
@@ -38,29 +38,29 @@ namespace App {
                 ChartLayout.AddButton(ConstantTable.ValueLookup(69984), ImageResources.Images, (ChartLayout.State)ConstantTable.ValueLookup(69988), new StatusHandler(ConfirmSave));
 
                 BCPsList.Rows.Clear();
-                ServiceHolder094.Invoke(BCPsList);
-                CobaltLedger.Invoke(BCPsList).WrapMode = (DataGridViewTriState)ConstantTable.ValueLookup(69992);
-                PewterDispatch.Invoke(BCPsList).BackColor = SingletonHolder1282.Invoke();
-                PewterDispatch.Invoke(BCPsList).ForeColor = SingletonHolder81.Invoke();
-                PewterDispatch.Invoke(BCPsList).Font = new Font(Strings.GetString(27317), ConstantTable.FloatLookup(69996));
+                BCPsList.Refresh();
+                BCPsList.DefaultCellStyle.WrapMode = (DataGridViewTriState)ConstantTable.ValueLookup(69992);
+                BCPsList.DefaultCellStyle.BackColor = SingletonHolder1282.Invoke();
+                BCPsList.DefaultCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+                BCPsList.DefaultCellStyle.Font = new Font(Strings.GetString(27317), ConstantTable.FloatLookup(69996));
 
                 string[] strs = new string[ConstantTable.ValueLookup(70000)];
                 strs[ConstantTable.ValueLookup(70004)] = Localizer.Translate(Strings.GetString(64777));
                 strs[ConstantTable.ValueLookup(70008)] = SingletonHolder129.Invoke();
                 strs[ConstantTable.ValueLookup(70012)] = Localizer.Translate(Strings.GetString(64798));
-                strs[ConstantTable.ValueLookup(70016)] = SingletonHolder135.Invoke();
+                strs[ConstantTable.ValueLookup(70016)] = GlobalSettings.OwnersTelNum;
                 BCPsList.Rows.Add(strs);
 
                 strs = new string[ConstantTable.ValueLookup(70020)];
                 strs[ConstantTable.ValueLookup(70024)] = Localizer.Translate(Strings.GetString(64825));
-                strs[ConstantTable.ValueLookup(70028)] = MapleAnchor.Invoke();
+                strs[ConstantTable.ValueLookup(70028)] = GlobalSettings.OwnersStreet;
                 strs[ConstantTable.ValueLookup(70032)] = Localizer.Translate(Strings.GetString(64850));
-                strs[ConstantTable.ValueLookup(70036)] = SingletonHolder007.Invoke();
+                strs[ConstantTable.ValueLookup(70036)] = GlobalSettings.OwnersFaxNum;
                 BCPsList.Rows.Add(strs);
 
                 strs = new string[ConstantTable.ValueLookup(70040)];
                 strs[ConstantTable.ValueLookup(70044)] = Localizer.Translate(Strings.GetString(64865));
-                strs[ConstantTable.ValueLookup(70048)] = SingletonHolder053.Invoke();
+                strs[ConstantTable.ValueLookup(70048)] = GlobalSettings.OwnersTown;
                 strs[ConstantTable.ValueLookup(70052)] = Localizer.Translate(Strings.GetString(64886));
                 strs[ConstantTable.ValueLookup(70056)] = Marker64.Invoke();
                 BCPsList.Rows.Add(strs);
@@ -79,7 +79,7 @@ namespace App {
                 strs[ConstantTable.ValueLookup(70096)] = InstanceHolder1.Invoke();
                 BCPsList.Rows.Add(strs);
 
-                SingletonHolder74.Invoke(BCPsList);
+                BCPsList.ClearSelection();
                 BCPsList.GridColor = ServiceHolder100.Invoke();
                 foreach (DataGridViewColumn column in BCPsList.Columns)
                 {
@@ -100,18 +100,18 @@ namespace App {
                     DataGridViewCell cell = row.Cells[ConstantTable.ValueLookup(70124)];
                     var style = new DataGridViewCellStyle();
                     style.ForeColor = ServiceHolder100.Invoke();
-                    style.BackColor = CedarVault2.Invoke();
+                    style.BackColor = System.Drawing.Color.Yellow;
                     style.Alignment = (DataGridViewContentAlignment)ConstantTable.ValueLookup(70128);
-                    style.SelectionBackColor = CedarVault2.Invoke();
+                    style.SelectionBackColor = System.Drawing.Color.Yellow;
                     style.SelectionForeColor = ServiceHolder100.Invoke();
                     cell.Style = style;
 
                     DataGridViewCell cell2 = row.Cells[ConstantTable.ValueLookup(70132)];
                     var style2 = new DataGridViewCellStyle();
                     style2.ForeColor = ServiceHolder100.Invoke();
-                    style2.BackColor = CedarVault2.Invoke();
+                    style2.BackColor = System.Drawing.Color.Yellow;
                     style2.Alignment = (DataGridViewContentAlignment)ConstantTable.ValueLookup(70136);
-                    style2.SelectionBackColor = CedarVault2.Invoke();
+                    style2.SelectionBackColor = System.Drawing.Color.Yellow;
                     style2.SelectionForeColor = ServiceHolder100.Invoke();
                     cell2.Style = style2;
 
@@ -120,9 +120,9 @@ namespace App {
                         DataGridViewCell cell3 = row.Cells[ConstantTable.ValueLookup(70144)];
                         var style3 = new DataGridViewCellStyle();
                         style3.ForeColor = ServiceHolder100.Invoke();
-                        style3.BackColor = CedarVault2.Invoke();
+                        style3.BackColor = System.Drawing.Color.Yellow;
                         style3.Alignment = (DataGridViewContentAlignment)ConstantTable.ValueLookup(70148);
-                        style3.SelectionBackColor = CedarVault2.Invoke();
+                        style3.SelectionBackColor = System.Drawing.Color.Yellow;
                         style3.SelectionForeColor = ServiceHolder100.Invoke();
                         cell3.Style = style3;
                     }
@@ -201,13 +201,13 @@ namespace App {
                     }
                 }
                 ServiceHolder025.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70204)].Cells[ConstantTable.ValueLookup(70208)].Value.ToString());
-                SingletonHolder063.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70212)].Cells[ConstantTable.ValueLookup(70216)].Value.ToString());
-                Holder083.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70220)].Cells[ConstantTable.ValueLookup(70224)].Value.ToString());
+                GlobalSettings.OwnersTelNum = BCPsList.Rows[ConstantTable.ValueLookup(70212)].Cells[ConstantTable.ValueLookup(70216)].Value.ToString();
+                GlobalSettings.OwnersFaxNum = BCPsList.Rows[ConstantTable.ValueLookup(70220)].Cells[ConstantTable.ValueLookup(70224)].Value.ToString();
                 SingletonHolder05.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70228)].Cells[ConstantTable.ValueLookup(70232)].Value.ToString());
                 SingletonHolder95.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70236)].Cells[ConstantTable.ValueLookup(70240)].Value.ToString());
                 InstanceHolder69.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70244)].Cells[ConstantTable.ValueLookup(70248)].Value.ToString());
-                YarrowMark.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70252)].Cells[ConstantTable.ValueLookup(70256)].Value.ToString());
-                SingletonHolder16.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70260)].Cells[ConstantTable.ValueLookup(70264)].Value.ToString());
+                GlobalSettings.OwnersTown = BCPsList.Rows[ConstantTable.ValueLookup(70252)].Cells[ConstantTable.ValueLookup(70256)].Value.ToString();
+                GlobalSettings.OwnersPostCode = BCPsList.Rows[ConstantTable.ValueLookup(70260)].Cells[ConstantTable.ValueLookup(70264)].Value.ToString();
                 InstanceHolder73.Invoke(BCPsList.Rows[ConstantTable.ValueLookup(70268)].Cells[ConstantTable.ValueLookup(70272)].Value.ToString());
                 ApplyLanguage();
                 GlobalSettings.SaveSettingsFile();
@@ -237,7 +237,7 @@ namespace App {
 
         private void ApplyLanguage()
         {
-            Holder022.Invoke(Localizer.GetLanguageCode(ZenithCompass.Invoke(languageBox)));
+            GlobalSettings.Language = Localizer.GetLanguageCode(languageBox.Text);
         }
 
         private void FillLanguages()
@@ -274,10 +274,10 @@ namespace App {
                 dateLabel.Blinking = ConstantTable.ValueLookup(70324) != 0;
                 string[] parts = new string[ConstantTable.ValueLookup(70328)];
                 DateTime lastTransfer = hub.LimitDate;
-                parts[ConstantTable.ValueLookup(70332)] = Marker36.Invoke(ref lastTransfer);
+                parts[ConstantTable.ValueLookup(70332)] = lastTransfer.ToString();
                 parts[ConstantTable.ValueLookup(70336)] = Strings.GetString(748);
                 lastTransfer = hub.LimitDate;
-                parts[ConstantTable.ValueLookup(70340)] = SingletonHolder022.Invoke(ref lastTransfer);
+                parts[ConstantTable.ValueLookup(70340)] = lastTransfer.ToString();
                 parts[ConstantTable.ValueLookup(70344)] = Strings.GetString(65015);
                 parts[ConstantTable.ValueLookup(70348)] = hub.RestDays.ToString();
                 parts[ConstantTable.ValueLookup(70352)] = Strings.GetString(748);

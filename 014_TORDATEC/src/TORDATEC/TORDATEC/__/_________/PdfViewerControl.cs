@@ -30,7 +30,7 @@ namespace App
             this.FormName = Strings.GetString(56482);
             this.Title = Localizer.Translate(Strings.GetString(65997));
             SingletonHolder63.Invoke(this, ConstantTable.ValueLookup(71732) != 0);
-            SingletonHolder090.Invoke(this, new EventHandler(RefreshScreen));
+            this.VisibleChanged += new EventHandler(RefreshScreen);
             ResizeViewer();
         }
 
@@ -239,10 +239,10 @@ namespace App
 
         private void ResizeViewer()
         {
-            UmberMark.Call(axAcroPDF1, ConstantTable.ValueLookup(71664));
-            ServiceHolder102.Call(axAcroPDF1, ConstantTable.ValueLookup(71668));
+            axAcroPDF1.Left = ConstantTable.ValueLookup(71664);
+            axAcroPDF1.Top = ConstantTable.ValueLookup(71668);
             axAcroPDF1.Size = new Size(Width - ConstantTable.ValueLookup(71672), Height - ConstantTable.ValueLookup(71676));
-            AmberJournal.Call(axAcroPDF1, ConstantTable.ValueLookup(71680) != 0);
+            axAcroPDF1.Visible = ConstantTable.ValueLookup(71680) != 0;
         }
 
         protected override void Dispose(bool disposing)

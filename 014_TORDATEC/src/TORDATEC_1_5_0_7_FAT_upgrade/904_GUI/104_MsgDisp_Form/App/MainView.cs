@@ -40,11 +40,11 @@ namespace App
                 ServiceHolder059.GetInstance().Minimum.GetValue((AxisKind.BoundKind) ConstantTable.ValueLookup(54528)),
                 ServiceHolder059.GetInstance().Maximum.GetValue((AxisKind.BoundKind) ConstantTable.ValueLookup(54532)));
             this.gaugeSecond.ValueRange = new Range<double>(
-                ServiceHolder037.GetInstance().Minimum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54536)),
-                ServiceHolder037.GetInstance().Maximum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54540)));
+                CalibrationLimits.ResponseLimits.Minimum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54536)),
+                CalibrationLimits.ResponseLimits.Maximum.ConvertTo((Quantity.ConditionKind) ConstantTable.ValueLookup(54540)));
             this.gaugeDial.ValueRange = new Range<double>(
-                InstanceHolder133.GetInstance().Minimum,
-                InstanceHolder133.GetInstance().Maximum);
+                CalibrationLimits.ResponseSDLimits.Minimum,
+                CalibrationLimits.ResponseSDLimits.Maximum);
             this.gaugeBottom.ValueRange = new Range<double>(
                 data.Settings.Limits.Minimum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54544)),
                 data.Settings.Limits.Maximum.ConvertTo((MarginValue.Unit) ConstantTable.ValueLookup(54548)));
@@ -104,7 +104,7 @@ namespace App
             settings.Margin6 = new MarginValue(this.contentPanel.Value, (MarginValue.Unit) ConstantTable.ValueLookup(54612));
             settings.Factor2 = this.gaugeTop.Value;
             settings.Factor3 = this.bottomPanel.Value;
-            settings.Count = ServiceHolder056.FromDouble(this.footerPanel.Value);
+            settings.Count = Convert.ToUInt32(this.footerPanel.Value);
         }
 
         private void LoadAndStore()

@@ -36,13 +36,13 @@ namespace App
 		**/
 		internal static void ShowErrorReport()
 		{
-			string logPath = MapleJournal.Invoke(AppSettings.LogFolder, Strings.GetString(21565));
-			if(SingletonHolder095.Invoke(logPath))
+			string logPath = string.Concat(AppSettings.LogFolder, Strings.GetString(21565));
+			if(System.IO.File.Exists(logPath))
 			{
 				if(logPromptLimit > ConstantTable.ValueLookup(30304))
 				{
 					// 检查HUB程序是否在运行
-					if(Holder119.Invoke(AppSettings.HubProcessName).Length == 0)
+					if(System.Diagnostics.Process.GetProcessesByName(AppSettings.HubProcessName).Length == 0)
 					{
 						try
 						{
@@ -70,14 +70,14 @@ namespace App
 			try
 			{
 				// 获取HUB当前运行的进程
-				processes = Holder119.Invoke(AppSettings.HubProcessName);
+				processes = System.Diagnostics.Process.GetProcessesByName(AppSettings.HubProcessName);
 				for(int i = ConstantTable.ValueLookup(30320); processes.Length > i; i += ConstantTable.ValueLookup(30324))
 				{
 					System.Diagnostics.Process p = processes[i];
-					if(!SingletonHolder61.Apply(p))
+					if(!p.HasExited)
 					{
 						// 结束HUB进程
-						SingletonHolder1312.Apply(p);
+						p.Kill();
 					}
 				}
 			}
@@ -88,7 +88,7 @@ namespace App
 				{
 					for(int i = ConstantTable.ValueLookup(30328); i < processes.Length; i += ConstantTable.ValueLookup(30332))
 					{
-						BriskBeacon.Apply(processes[i]);
+						processes[i].Dispose();
 					}
 				}
 			}
@@ -129,7 +129,7 @@ namespace App
 						caption, 
 						Strings.GetString(8307),
 						Localizer.Translate(Strings.GetString(21810))};
-						var dialog = new ActionEventArgs(DuskMarker.Invoke(parts), caption, null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(30404), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(30408));
+						var dialog = new ActionEventArgs(string.Concat(parts), caption, null, (ActionEventArgs.ActionKind)ConstantTable.ValueLookup(30404), (ActionEventArgs.ActionStatus)ConstantTable.ValueLookup(30408));
 						ServiceHolder110.Apply(dialog);
 						var result = ServiceHolder004.Apply(dialog);
 						HandleDialogResult(dialog, System.Windows.Forms.DialogResult.No);
@@ -161,17 +161,17 @@ namespace App
 					ViewState2.Instance.ComputeState(true);
 					AppSettings3.Instance.IsUpdating = true;
 					bool applied = ViewState2.Instance.ApplyVersion(new AxisKind(ConstantTable.LabelLookup(30436), (AxisKind.BoundKind)ConstantTable.ValueLookup(30444)));
-					PewterFixture.Invoke(ConstantTable.ValueLookup(30448));
+					System.Threading.Thread.Sleep(ConstantTable.ValueLookup(30448));
 					PageCache.Instance.MarkDirty();
 					bool ran = RuleEngine.Instance.Run();
 					AppHost.Instance.Status.Options.Mode = new BindingMode(89, default(BindingMode.FontFamilyName));
 					DialogHost.IsCompleted = true;
 				}
 				// 关闭提示框
-				BriskBeacon.Apply(dialog);
+				dialog.Dispose();
 				FormCleanup.Execute();
 				bool refreshed = EventBinder.Refresh();
-				ServiceHolder081.Invoke();
+				System.Windows.Forms.Application.DoEvents();
 			}
 		}
 
@@ -184,7 +184,7 @@ namespace App
 			eventCount = previous + (uint)ConstantTable.ValueLookup(30460);
 			if(previous > (uint)ConstantTable.ValueLookup(30464))
 			{
-				SingletonHolder036.Invoke();
+				System.GC.Collect();
 				eventCount = (uint)ConstantTable.ValueLookup(30468);
 			}
 		}

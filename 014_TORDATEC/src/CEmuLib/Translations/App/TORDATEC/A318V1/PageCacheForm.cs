@@ -41,7 +41,7 @@ namespace App
 			InitializeComponent();
 			WillowMarker.Invoke(this, ConstantTable.ValueLookup(8320) != 0);
 			Holder035.Invoke(this, new EventHandler(OnLoaded));
-			SingletonHolder49.Apply(statusPicture, (PictureBoxSizeMode)ConstantTable.ValueLookup(8324));
+			statusPicture.SizeMode = (PictureBoxSizeMode)ConstantTable.ValueLookup(8324);
 			schemeSlot.Images = FillKind.Images;
 			pointSlot.Images = ExitIcons.Images;
 			axisItem.Images = DefaultColors.Images;
@@ -97,14 +97,14 @@ namespace App
 			value2 = IconStyle.Invoke().Max;
 			obj2.Limits = new Range<double>(lower2, InstanceHolder142.Invoke(value2.GetValue((Quantity.ConditionKind)ConstantTable.ValueLookup(8448))));
 			LabelSlot obj3 = schemeSlot;
-			ColorScheme value3 = SingletonHolder1272.Invoke().Min;
+			ColorScheme value3 = CalibrationLimits.QuantityLimits.Min;
 			double lower3 = InstanceHolder142.Invoke(value3.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(8452), ConstantTable.LabelLookup(8456)));
-			value3 = SingletonHolder1272.Invoke().Max;
+			value3 = CalibrationLimits.QuantityLimits.Max;
 			obj3.Limits = new Range<double>(lower3, InstanceHolder142.Invoke(value3.GetValue((ColorScheme.RangeKind)ConstantTable.ValueLookup(8464), ConstantTable.LabelLookup(8468))));
 			LabelSlot obj4 = pointSlot;
-			DataPoint value4 = RavenHolder.Invoke().Min;
+			DataPoint value4 = CalibrationLimits.BKLeakFlowLimits.Min;
 			double lower4 = InstanceHolder142.Invoke(value4.GetValue((DataPoint.StringFormat)ConstantTable.ValueLookup(8476), ConstantTable.LabelLookup(8480)));
-			value4 = RavenHolder.Invoke().Max;
+			value4 = CalibrationLimits.BKLeakFlowLimits.Max;
 			obj4.Limits = new Range<double>(lower4, InstanceHolder142.Invoke(value4.GetValue((DataPoint.StringFormat)ConstantTable.ValueLookup(8488), ConstantTable.LabelLookup(8492))));
 			axisItem.DisplayRange = new Range<double>(ConstantTable.LabelLookup(8500), ConstantTable.LabelLookup(8508));
 			quantityItem.DisplayRange = new Range<double>(ConstantTable.LabelLookup(8516), ConstantTable.LabelLookup(8524));
@@ -159,7 +159,7 @@ namespace App
 					StepCompleteHandler method = SetStepComplete;
 					object[] args = new object[ConstantTable.ValueLookup(6672)];
 					args[ConstantTable.ValueLookup(6676)] = ConstantTable.ValueLookup(6680) != 0;
-					SingletonHolder144.Invoke(this, method, args);
+					this.Invoke(method, args);
 				}
 				else
 				{
@@ -409,13 +409,13 @@ namespace App
 			{
 				Label label = statusLabel;
 				uint code = currentPage.StatusCode;
-				SableBeacon.Apply(label, InstanceHolder42.Invoke(SingletonHolder60.Invoke(ref code), Strings.GetString(8307), Localizer.Translate(currentPage.StatusMessage)));
-				SingletonHolder56.Apply(statusPicture, SingletonHolder145.Invoke());
+				SableBeacon.Apply(label, InstanceHolder42.Invoke(code.ToString(), Strings.GetString(8307), Localizer.Translate(currentPage.StatusMessage)));
+				statusPicture.Image = SingletonHolder145.Invoke();
 			}
 			else
 			{
 				SableBeacon.Apply(statusLabel, string.Empty);
-				SingletonHolder56.Apply(statusPicture, null);
+				statusPicture.Image = null;
 			}
 		}
 

@@ -41,12 +41,12 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             host.Caption = Strings.GetString(43436);
             store.FirstText = textBox_Remark.Text;
             store.Option1 = SingletonHolder129.Invoke();
-            store.Option2 = SingletonHolder135.Invoke();
-            store.Option3 = SingletonHolder007.Invoke();
+            store.Option2 = GlobalSettings.OwnersTelNum;
+            store.Option3 = GlobalSettings.OwnersFaxNum;
             store.Option4 = Marker64.Invoke();
             store.Option5 = InstanceHolder1.Invoke();
-            store.Option6 = MapleAnchor.Invoke();
-            store.Option7 = SingletonHolder053.Invoke();
+            store.Option6 = GlobalSettings.OwnersStreet;
+            store.Option7 = GlobalSettings.OwnersTown;
             store.Option8 = InstanceHolder5.Invoke();
             store.Option9 = InstanceHolder62.Invoke();
             Alignment mode;
@@ -122,7 +122,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             ((ChartHost)AppSettings2.ActiveHost).Export(fileName);
             ReportService.ProcessSignal.WaitOne(ConstantTable.ValueLookup(50148));
             ReportService.GetInstance().ProcessFile(System.IO.Path.GetFileNameWithoutExtension(fileName), ConstantTable.ValueLookup(50152) != 0);
-            ServiceHolder091.Invoke(ReportService.ProcessSignal);
+            ReportService.ProcessSignal.Set();
             AppSettings2.Completed = ConstantTable.ValueLookup(50156) != 0;
             pcGrp_UISizeM.PendingSave = ConstantTable.ValueLookup(50160) != 0;
             btn_Report.Selected = ConstantTable.ValueLookup(50164) != 0;
@@ -149,7 +149,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
             textBox_Warning.Text = string.Empty;
             ChartHost host = (ChartHost)AppSettings2.ActiveHost;
             for (int nPage = ConstantTable.ValueLookup(50192); nPage <= host.LastIndex; nPage += ConstantTable.ValueLookup(50196)) {
-                if (!SingletonHolder136.Invoke(host.GetPage(nPage) as ContentPage)) {
+                if (!(host.GetPage(nPage) as ContentPage).IsPermitted) {
                     pic_Warning.Image = SingletonHolder145.Invoke();
                     textBox_Warning.Text = Localizer.Translate(Strings.GetString(43772));
                     return;
@@ -175,7 +175,7 @@ namespace App { public sealed partial class MainForm12 : BaseForm2 {
                     }
                 }
                 if (SingletonHolder127.Invoke()) {
-                    if (Marker34.Invoke()) {
+                    if (GlobalSettings.AbortOnFailure) {
                         if ((int)page.ResultState == ConstantTable.ValueLookup(50212)) {
                             return string.Concat(Localizer.Translate(Strings.GetString(43811)), separator, Localizer.Translate(Strings.GetString(43920)));
                         }

@@ -12,7 +12,7 @@ namespace App.Interop
     private ResultCode2 linkMode;
     private ResultCode lastResult;
     private bool isOpen;
-    private System.Threading.ManualResetEvent readGate;
+    private System.Threading.AutoResetEvent readGate;
     private ChannelBase.ConnectedHandler connected;
     private ChannelBase.BytesReceivedHandler bytesReceived;
     private ChannelBase.DataSentHandler dataSent;
@@ -30,7 +30,7 @@ namespace App.Interop
       this.localPort = (uint) EmbeddedData.ReadInt32(1164);
       this.handle = (ushort) EmbeddedData.ReadInt32(1168);
       this.linkMode = (ResultCode2) (ushort) EmbeddedData.ReadInt32(1172);
-      this.readGate = new System.Threading.ManualResetEvent(EmbeddedData.ReadInt32(1176) != 0);
+      this.readGate = new System.Threading.AutoResetEvent(EmbeddedData.ReadInt32(1176) != 0);
     }
 
     public override event ChannelBase.ConnectedHandler TextReceived
@@ -256,13 +256,7 @@ namespace App.Interop
     public override bool Read(byte[] request, int timeout, out byte[] response)
     {
       this.waitTimeout = EmbeddedData.ReadInt32(836);
-      bool flag1;
-      lock (this.readGate)
-      {
-        flag1 = this.readGate.WaitOne(this.waitTimeout);
-        if (flag1)
-          this.readGate.Reset();
-      }
+      bool flag1 = this.readGate.WaitOne(this.waitTimeout);
       if (!flag1)
       {
         response = new byte[0];

@@ -185,11 +185,11 @@ namespace App.Testing
       {
         if(entries[index].IsCustomer)
         {
-          displayName = string.Concat(displayName, @"Torvomex\Prod\");
+          displayName = string.Concat(displayName, @"Customer\");
         }
         else
         {
-          displayName = string.Concat(displayName, @"Customer\");
+          displayName = string.Concat(displayName, @"Torvomex\Prod\");
         }
       }
       displayName = string.Concat(displayName, entries[index].Path);

@@ -195,7 +195,7 @@ namespace App.Testing
       displayName = string.Concat(displayName, entries[index].Path);
       if(!entries[index].IsCustomer)
       {
-        if(entries[index].Path.Substring(entries[index].Path.Length - EmbeddedData.ReadInt32(1012)).ToLower() != @"/")
+        if(entries[index].Path != string.Empty && entries[index].Path.Substring(entries[index].Path.Length - EmbeddedData.ReadInt32(1012)).ToLower() != @"/")
         {
           displayName = string.Concat(displayName, @"/");
         }

@@ -149,7 +149,7 @@ namespace App.Testing
 				SetCount = zImportFolders.ScanInjectors();
 				Folders = zImportFolders.Folders;
 				SetIds = zImportFolders.InjectorNames;
-				SetCats = SetDataCntl.CategoryFlags;
+				SetCats = new bool[SetIds.Length];
 			}
 
 			else

@@ -173,6 +173,21 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void AFolderHierarchyGivesOneManufacturerCategoryForEachPlanItFound()
+        {
+            string root = Path.Combine(PlanFolder(), "Folders");
+            foreach (string name in new[] { "A318", "B200" })
+            {
+                Directory.CreateDirectory(Path.Combine(root, name));
+                File.WriteAllText(Path.Combine(root, name, name + "_Flow.xml"), "<TestPlan />");
+            }
+            var finder = new cCrdCtrl { TestPlanFolder = root, FileExtension = ".xml" };
+            Assert.Equal(2, finder.GetCodeList());
+            Assert.Equal(new[] { "A318_Flow", "B200_Flow" }, finder.arInjectors);
+            Assert.Equal(new[] { false, false }, finder.arInjectorCategory);
+        }
+
+        [Fact]
         public void TheFinderRefusesALookupFileWithoutItsHeader()
         {
             string root = PlanFolder();

@@ -239,7 +239,7 @@ namespace App.Storage
                 int_000 = cls100XmlStrPws.CollectFolderHierarchy();
                 strAry_003 = cls100XmlStrPws.arFolders;
                 strAry_004 = cls100XmlStrPws.arInjectors;
-                blnAry_001 = o_coordinatorFt.InjectorIsCustomer;
+                blnAry_001 = new bool[strAry_004.Length];
                 }
             else
                 {

@@ -188,6 +188,17 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void APlanWithoutAPathHasNoFileName()
+        {
+            string root = PlanFolder();
+            File.AppendAllLines(Path.Combine(root, "TestPlanInfo.xml"), new[] { "A318_Spare,,,400,," });
+            var finder = new cCrdCtrl { TestPlanFolder = root, FileExtension = ".xml", FilePrefix = "A318", ManufacturerSearch = true };
+            finder.GetCodeList();
+            Assert.Equal(new[] { "A318_Flow", "A318_Leak", "A318_Spare" }, finder.arInjectors);
+            Assert.Equal("", finder.GetPlanName(2));
+        }
+
+        [Fact]
         public void TheFinderRefusesALookupFileWithoutItsHeader()
         {
             string root = PlanFolder();

@@ -348,7 +348,7 @@ namespace App.Storage
             if (!listOfInjectorInfo[index].IsEnabled)
             {
                 string relativePath = listOfInjectorInfo[index].RelativePath;
-                if (relativePath.Substring(relativePath.Length - EmbeddedData.ReadInt32(484)).ToLower() != ResourceStrings.GetString(844))
+                if (relativePath != string.Empty && relativePath.Substring(relativePath.Length - EmbeddedData.ReadInt32(484)).ToLower() != ResourceStrings.GetString(844))
                 {
                     path = path + ResourceStrings.GetString(844);
                 }

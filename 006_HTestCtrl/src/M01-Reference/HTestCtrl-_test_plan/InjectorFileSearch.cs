@@ -185,17 +185,17 @@ namespace App.Testing
       {
         if(entries[index].IsCustomer)
         {
-          displayName = string.Concat(displayName, @"Torvomex\Prod\");
+          displayName = string.Concat(displayName, @"Customer\");
         }
         else
         {
-          displayName = string.Concat(displayName, @"Customer\");
+          displayName = string.Concat(displayName, @"Torvomex\Prod\");
         }
       }
       displayName = string.Concat(displayName, entries[index].Path);
       if(!entries[index].IsCustomer)
       {
-        if(entries[index].Path.Substring(entries[index].Path.Length - EmbeddedData.ReadInt32(1012)).ToLower() != @"/")
+        if(entries[index].Path != string.Empty && entries[index].Path.Substring(entries[index].Path.Length - EmbeddedData.ReadInt32(1012)).ToLower() != @"/")
         {
           displayName = string.Concat(displayName, @"/");
         }

@@ -142,5 +142,36 @@ namespace Program.Tests
                 File.Delete(path);
             }
         }
+
+        // Reports: a file chosen in the list that is gone by then opens nothing: the screen has no report, while the
+        // screens' program (View) stays the one opened before, and its mode is still read.
+        [Fact]
+        public void AFileThatIsGoneWhenChosenLeavesTheScreensTheProgramTheyShow()
+        {
+            Directory.CreateDirectory(AppSettings.DataFolder);
+            string[] names = { "r13_" + Guid.NewGuid().ToString("N"), "r13_" + Guid.NewGuid().ToString("N") };
+            string[] paths = names.Select(n => Path.Combine(AppSettings.DataFolder, n + ".tpg")).ToArray();
+            foreach (string path in paths)
+            {
+                PageView program = new PageView(path, 0);
+                Insert(program, typeof(Sequence)).Title = "Leak";
+                Assert.True(program.Save());
+            }
+            using (Host host = new Host(new MainForm20()))
+            {
+                Assert.True(AppFlags.ShowForm("Reports"));
+                PageStripControl files = Field<PageStripControl>(AppFlags.CurrentForm, "fileList");
+                files.SelectedIndex = files.Items.IndexOf(names[0]);
+                PageView opened = AppSettings2.CurrentReport;
+                Assert.Equal(paths[0], ((ChartHost)opened).Name);
+                File.Delete(paths[1]);
+                files.SelectedIndex = files.Items.IndexOf(names[1]);
+                Assert.Null(AppSettings2.CurrentReport);
+                Assert.Same(opened, AppSettings2.View);
+                Assert.Same(opened, AppSettings2.Pages);
+                Assert.False(AppSettings2.IsPrimaryMode);
+                File.Delete(paths[0]);
+            }
+        }
     }
 }

@@ -362,14 +362,16 @@ namespace App {
         public static object ActiveItem;
         public static ChartHost ActiveHost;
         public static ChartHost Instance;
-        /// <summary>The test program of the screens (View): the editor builds it, and the file that the reports screen opens
-        /// (MainForm20.LoadDocument) becomes the one that the editor, its gallery and the run screens show; the null that
-        /// the reports screen sets before it opens one leaves them the one they show.</summary>
+        static PageView currentPage;
+        /// <summary>The test program that the reports screen opened (MainForm20.LoadDocument): it becomes the one that the
+        /// editor, its gallery and the run screens show (View); the null that the reports screen sets before it opens one
+        /// leaves them the one they show.</summary>
         public static PageView CurrentPage {
-            get { return view; }
+            get { return currentPage; }
             set {
-                view = value;
+                currentPage = value;
                 if (value != null) {
+                    view = value;
                     Chart = ChartItems = Channels = Host = ItemHost = PageList = Pages = Source = ActiveHost = Charts = Instance = value;
                     ((IGalleryEvents)Gallery).Pages = value;
                 }

@@ -143,7 +143,7 @@ namespace App
 		public sealed class Scan
 		{
 			public BindingMode ColorAve, ColorStd, Gray, AreaScratch;
-			public DataBinding AreaSpecks;
+			public DataBinding AreaSpecks, AreaDirt;
 			public RangeEventArgs Blur;
 			public SinkSetting TotalParticles;
 			public ColumnInfo AreaStd;

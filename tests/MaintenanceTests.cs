@@ -214,6 +214,14 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void TheInspectionUnitsDirtIsItsOwnResult()
+        {
+            AppHost.Instance.Inspection.GrayScan.AreaSpecks = new DataBinding(3, DataBinding.BindingMode.Millimeter);
+            AppHost.Instance.Inspection.GrayScan.AreaDirt = new DataBinding(7, DataBinding.BindingMode.Millimeter);
+            Assert.Equal(7, FeedbackController.Instance.AreaDirt.Value);
+        }
+
+        [Fact]
         public void ResultsTabListsTheLoggedResults()
         {
             WithAlbum(album => Assert.Contains("42.25", Texts(ShowTab(album, 2, () => DataLog.Instance.Values01[0] = 42.25))));

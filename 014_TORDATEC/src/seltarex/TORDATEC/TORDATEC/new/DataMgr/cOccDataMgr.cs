@@ -160,7 +160,7 @@ namespace App
         /// <summary>
         /// Scan result AREA.DIRT = ADR
         /// </summary>
-        public DataBinding AreaDirt { get { return AppHost.Instance.Inspection.GrayScan.AreaSpecks; } } 
+        public DataBinding AreaDirt { get { return AppHost.Instance.Inspection.GrayScan.AreaDirt; } } 
 
         #endregion
     }

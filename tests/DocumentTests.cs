@@ -141,6 +141,24 @@ namespace Program.Tests
             Assert.Same(loaded.Configuration, ((ContentPage)loaded.GetItem(2)).Configuration);
         }
 
+        // A report (IsDerived, as ReportGenerator.BuildReport makes it) saves as XML: loaded back as a report it has its
+        // header and steps again and saves the same XML.
+        [Fact]
+        public void AReportSavedAsXmlLoadsBackWithItsHeaderAndSteps()
+        {
+            string path = NewPath();
+            PageView report = new PageView(path, 0) { IsDerived = true };
+            Insert(report, EntryRegistry.Instance.MenuKeys[0], 0).Title = "Leak";
+            Insert(report, EntryRegistry.Instance.MenuKeys[1], 1).Title = "Flow";
+            report.Title = "Valve line 3";
+            Assert.True(report.Save());
+
+            PageView loaded = new PageView(path, 0) { IsDerived = true };
+            Assert.True(loaded.Load());
+            Assert.Equal(new[] { "Valve line 3", "Leak", "Flow" }, new[] { loaded.Title }.Concat(loaded.Items.Cast<ContentPage>().Select(s => s.Title)));
+            Assert.Equal(Text(report), Text(loaded));
+        }
+
         // MainForm10 repeats the selected step with document.Clone(document): each of the 19 types gives a new step of its
         // type with the same settings, and a change to the copy leaves the original as it was
         [Fact]

@@ -289,8 +289,18 @@ namespace App
 			return report;
 		}
 
-		/// <summary>Reads the document back from its file; the steps are created through the entry table by their keys and added
-		/// as the editor adds them (ItemAdded: the opener gives them the document's pages).</summary>
+		/// <summary>The lines of a report that ReportXml wrote: its header, then each page and step with its settings.</summary>
+		static IEnumerable<string> ReportLines(XElement report)
+		{
+			foreach (XAttribute header in report.Attributes())
+				yield return header.Name + "=" + (header.Name == "CreatedAt" ? header.Value : SettingsText.Format(header.Value));
+			foreach (XElement element in report.Descendants())
+				yield return element.Name == "Setting" ? element.Attribute("Name").Value + "=" + element.Attribute("Value").Value
+					: element.Name == "Page" ? PageMark + element.Attribute("Name").Value : StepMark + element.Attribute("Key").Value;
+		}
+
+		/// <summary>Reads the document back from its file (a report from its XML); the steps are created through the entry table
+		/// by their keys and added as the editor adds them (ItemAdded: the opener gives them the document's pages).</summary>
 		public bool Load()
 		{
 			if (!File.Exists(Name))
@@ -298,7 +308,7 @@ namespace App
 			items.Clear();
 			object target = null;
 			Dictionary<string, string> values = new Dictionary<string, string>();
-			foreach (string line in File.ReadAllLines(Name))
+			foreach (string line in IsDerived ? ReportLines(XElement.Load(Name)) : File.ReadAllLines(Name))
 			{
 				if (line.StartsWith(PageMark) || line.StartsWith(StepMark))
 				{

@@ -159,6 +159,23 @@ namespace Program.Tests
             Assert.Equal(Text(report), Text(loaded));
         }
 
+        // SaveStamped (ReportGenerator.StampAndCheck) on a report: the stamp is kept in its XML with its steps.
+        [Fact]
+        public void AStampedReportKeepsItsStampAndSteps()
+        {
+            string path = NewPath();
+            PageView report = new PageView(path, 0) { IsDerived = true };
+            Insert(report, EntryRegistry.Instance.MenuKeys[0], 0);
+            Assert.True(report.Save());
+            string stamp = "2024/05/17";
+            Assert.True(new PageView(path, 0) { IsDerived = true }.SaveStamped(ref stamp));
+
+            PageView stamped = new PageView(path, 0) { IsDerived = true };
+            Assert.True(stamped.Load());
+            Assert.Equal(stamp, stamped.Stamp);
+            Assert.Equal(1, stamped.LastIndex);
+        }
+
         // MainForm10 repeats the selected step with document.Clone(document): each of the 19 types gives a new step of its
         // type with the same settings, and a change to the copy leaves the original as it was
         [Fact]

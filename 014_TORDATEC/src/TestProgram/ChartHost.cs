@@ -273,7 +273,7 @@ namespace App
 		XElement ReportXml(List<string> lines)
 		{
 			XElement report = new XElement("Report", new XAttribute("Title", Title ?? string.Empty), new XAttribute("Remarks", Remarks ?? string.Empty),
-				new XAttribute("Footer", Footer ?? string.Empty), new XAttribute("CreatedAt", CreatedAt.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
+				new XAttribute("Footer", Footer ?? string.Empty), new XAttribute("Stamp", Stamp ?? string.Empty), new XAttribute("CreatedAt", CreatedAt.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
 			XElement current = null;
 			int step = 0;
 			foreach (string line in lines)

@@ -72,6 +72,15 @@ namespace Program.Tests
             Assert.ThrowsAny<Exception>(() => new ConfigFile(path, OpenMode.Read));
         }
 
+        // A stored value that names no member of its enum reads as the default.
+        [Fact]
+        public void AnUnknownEnumValueReadsAsTheDefault()
+        {
+            string path = Path.Combine(NewFolder(), "Limits.xml");
+            File.WriteAllText(path, "<Limits><Mode>Sideways</Mode></Limits>");
+            Assert.Equal(OpenMode.ReadWrite, new ConfigFile(path, OpenMode.Read).GetValue("Mode", OpenMode.ReadWrite));
+        }
+
         [Fact]
         public void AFileThatMayNotBeOverwrittenIsKept()
         {

@@ -50,6 +50,8 @@ namespace App {
                 return ParseUnitValue(text, defaultValue);
             } catch (FormatException) {
                 return defaultValue;
+            } catch (ArgumentException) {
+                return defaultValue;
             }
         }
 

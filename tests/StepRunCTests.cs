@@ -115,6 +115,20 @@ namespace Program.Tests
             Assert.Equal(ContentPage.MessageKind.Timeout, step.JudgeState);
         }
 
+        // The label cells that a ChartSeries run fills: a point cut from the series by a lowered point count is not judged,
+        // and once the count is raised again the point is judged once more.
+        [Fact]
+        public void APointStepJudgesAgainThePointsThatARaisedCountTakesBack()
+        {
+            ChartSeries step = New<ChartSeries>();
+            step.PointCount = 3;
+            step.RefreshLabels();
+            step.PointCount = 5;
+            Cell<BorderBinding>[] labels = step.RefreshLabels();
+            Assert.Equal(Alignment.None, labels[4].State);
+            Assert.Equal(Alignment.Disabled, labels[5].State);
+        }
+
         // Stopped mid-run (Finish), each of these steps ends Suspended: it fails.
         [Fact]
         public void StepsStoppedMidRunEndSuspended()

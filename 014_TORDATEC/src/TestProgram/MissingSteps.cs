@@ -140,11 +140,15 @@ namespace App
 
 		readonly Cell<BorderBinding>[] labels = new Cell<BorderBinding>[] { new Cell<BorderBinding>("Label1"), new Cell<BorderBinding>("Label2"), new Cell<BorderBinding>("Label3"), new Cell<BorderBinding>("Label4"), new Cell<BorderBinding>("Label5"), new Cell<BorderBinding>("Label6"), new Cell<BorderBinding>("Label7"), new Cell<BorderBinding>("Label8"), new Cell<BorderBinding>("Label9"), new Cell<BorderBinding>("Label10") };
 
-		/// <summary>The label cells of the points (their measured border and judgement); a point beyond the series is not judged.</summary>
+		/// <summary>The label cells of the points (their measured border and judgement); a point beyond the series is not judged,
+		/// one within it is again.</summary>
 		public Cell<BorderBinding>[] RefreshLabels()
 		{
-			for (int i = PointCount; i < labels.Length; i++)
-				labels[i].State = Alignment.Disabled;
+			for (int i = 0; i < labels.Length; i++)
+				if (i >= PointCount)
+					labels[i].State = Alignment.Disabled;
+				else if (labels[i].State == Alignment.Disabled)
+					labels[i].State = Alignment.None;
 			return labels;
 		}
 

@@ -198,6 +198,21 @@ namespace Program.Tests
             Assert.Equal(-1, strip.PageIndex);
         }
 
+        // The step editor's page strip: one flag per page index up to the highest page, in whatever order the pages were set.
+        [Fact]
+        public void PageViewFlagsReachTheHighestPage()
+        {
+            PageView2 view = new PageView2();
+            view.SetPage(7, "8");
+            view.SetPage(0, "1");
+            view.Select(7);
+            bool[] flags = view.SelectedFlags;
+            Assert.Equal(8, flags.Length);
+            Assert.True(flags[7]);
+            view.Select(0);
+            Assert.Equal(8, view.SelectedFlags.Length);
+        }
+
         // A disabled item of the list cannot be chosen: the choice stays where it was and no SelectionChanged is raised.
         [Fact]
         public void ItemListBoxRefusesDisabledItems()

@@ -26,7 +26,7 @@ namespace App
         {
             get
             {
-                bool[] flags = new bool[pages.Count == 0 ? 0 : Math.Max(selected + 1, 1 + new List<int>(pages.Keys).FindLast(k => true))];
+                bool[] flags = new bool[pages.Count == 0 ? 0 : Math.Max(selected + 1, 1 + new SortedSet<int>(pages.Keys).Max)];
                 if (selected >= 0 && selected < flags.Length)
                 {
                     flags[selected] = true;

@@ -198,6 +198,18 @@ namespace Program.Tests
             Assert.Equal(-1, strip.PageIndex);
         }
 
+        // The animated button: AutoAnimate set after its frames starts stepping through them, cleared it stops.
+        [Fact]
+        public void AnimatedButtonStartsAndStopsWithAutoAnimate()
+        {
+            AnimatedButton button = new AnimatedButton { Frames = new Image[] { new Bitmap(4, 4), new Bitmap(4, 4) } };
+            Timer timer = (Timer)typeof(AnimatedButton).GetField("timer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(button);
+            button.AutoAnimate = true;
+            Assert.True(timer.Enabled);
+            button.AutoAnimate = false;
+            Assert.False(timer.Enabled);
+        }
+
         // The step editor's page strip: one flag per page index up to the highest page, in whatever order the pages were set.
         [Fact]
         public void PageViewFlagsReachTheHighestPage()

@@ -24,6 +24,7 @@ namespace App
         private readonly Timer timer = new Timer();
         private Image[] frames;
         private int frame;
+        private bool autoAnimate;
         private double value;
 
         public AnimatedButton()
@@ -42,7 +43,7 @@ namespace App
             set { frames = value; frame = 0; timer.Enabled = AutoAnimate && frames != null && frames.Length > 1; Invalidate(); }
         }
 
-        public bool AutoAnimate { get; set; }
+        public bool AutoAnimate { get { return autoAnimate; } set { autoAnimate = value; timer.Enabled = value && frames != null && frames.Length > 1; } }
         public int FrameInterval { get { return timer.Interval; } set { timer.Interval = Math.Max(1, value); } }
         public double Value { get { return value; } set { this.value = value; Invalidate(); } }
         public string Caption { get; set; }

@@ -172,6 +172,17 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void FlaggedSendsTheValueAndKeepsIt()
+        {
+            workbook.Commands.Flagged = true;
+            Assert.Equal("1", port.ReadValue("Flagged"));
+            Assert.True(workbook.Commands.Flagged);
+            workbook.Commands.Flagged = false;
+            Assert.Equal("0", port.ReadValue("Flagged"));
+            Assert.False(workbook.Commands.Flagged);
+        }
+
+        [Fact]
         public void AddressZeroWritesEveryRegister()
         {
             Assert.True(workbook.Table.SetRegisterByte(0, 7));

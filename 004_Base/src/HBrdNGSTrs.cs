@@ -74,9 +74,9 @@ namespace App
                 }
                 set
                 {
-                    if (hub.SendCommand((byte)Constants.GetInt32(1292), IntegerSource.GetString(1738), ""))
+                    if (hub.SendCommand((byte)Constants.GetInt32(1292), IntegerSource.GetString(1738), value ? IntegerSource.GetString(43) : IntegerSource.GetString(577)))
                     {
-                        flagged = Constants.GetInt32(1296) != 0;
+                        flagged = value;
                     }
                     else
                     {

@@ -48,13 +48,14 @@ namespace App {
             this.port = port;
         }
 
-        /// <summary>Sends the bytes and hands on what the device answers.</summary>
+        /// <summary>Sends the bytes and hands on what the device answers: its whole frame, read up to its CR LF and checksum.</summary>
         public void Send(byte[] data) {
             try {
                 port.Write(data, 0, data.Length);
                 port.Flush();
                 byte[] buffer = new byte[1024];
-                int n = port.Read(buffer, 0, buffer.Length);
+                int n = 0, read;
+                while ((n < 4 || buffer[n - 4] != 13 || buffer[n - 3] != 10) && (read = port.Read(buffer, n, buffer.Length - n)) > 0) n += read;
                 if (n > 0 && DataReceived != null) {
                     byte[] received = new byte[n];
                     Array.Copy(buffer, received, n);

@@ -227,6 +227,16 @@ namespace Program.Tests
             Assert.Equal("Card did not respond", empty.LastError);
         }
 
+        // A session opened write-only stores into the card although it cannot read it back.
+        [Fact]
+        public void AWriteOnlySessionSavesIntoTheCard()
+        {
+            HTestCard card = HTestCard.Insert("COM10", 64, false, true, false);
+            var session = new FileItem("COM10", OpenMode.Write) { Image = Enumerable.Repeat((byte)3, 64).ToArray() };
+            Assert.True(new DeviceSession(64).Save(session, ""));
+            Assert.Equal(Enumerable.Repeat((byte)3, 64), card.Read());
+        }
+
         // A new plan starts from its own first step, and a start with no step selected is refused.
         [Fact]
         public void ANewPlanStartsFromItsFirstStepAndNoStepIsNotStarted()

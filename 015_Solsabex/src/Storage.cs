@@ -143,7 +143,7 @@ namespace App.Storage {
 			return true;
 		}
 
-		// Stores the session's memory image into the bound card and checks it by reading it back; a simulation writes nothing.
+		// Stores the session's memory image into the bound card and checks it by reading it back where the session may read; a simulation writes nothing.
 		public bool Save(StoredItem item, string name) {
 			session = item as WritableSession;
 			if (session == null || !session.IsBound || session.Image == null) {
@@ -154,7 +154,7 @@ namespace App.Storage {
 				return true;
 			}
 			byte[] image = session.Image;
-			if (!session.WriteCard() || !session.ReadCard()) {
+			if (!session.WriteCard() || session.Mode != OpenMode.Write && !session.ReadCard()) {
 				fault = "The card did not take the memory.";
 				return false;
 			}

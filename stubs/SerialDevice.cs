@@ -12,7 +12,7 @@ using System.Linq;
 using System.Text;
 
 namespace App {
-    internal sealed class SerialDevice : Stream {
+    internal class SerialDevice : Stream {
         private readonly List<byte> pending = new List<byte>();
         private readonly Queue<byte> replies = new Queue<byte>();
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();

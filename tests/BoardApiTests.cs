@@ -183,26 +183,15 @@ namespace Program.Tests
         }
 
         // The device's answers as a serial line hands them on: a few bytes a read.
-        private sealed class ChunkedLine : System.IO.Stream
+        private sealed class ChunkedLine : SerialDevice
         {
-            private readonly SerialDevice device;
-            public ChunkedLine(SerialDevice device) { this.device = device; }
-            public override int Read(byte[] buffer, int offset, int count) { return device.Read(buffer, offset, Math.Min(count, 5)); }
-            public override void Write(byte[] buffer, int offset, int count) { device.Write(buffer, offset, count); }
-            public override bool CanRead { get { return true; } }
-            public override bool CanWrite { get { return true; } }
-            public override bool CanSeek { get { return false; } }
-            public override long Length { get { throw new NotSupportedException(); } }
-            public override long Position { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
-            public override void Flush() { }
-            public override long Seek(long offset, System.IO.SeekOrigin origin) { throw new NotSupportedException(); }
-            public override void SetLength(long value) { throw new NotSupportedException(); }
+            public override int Read(byte[] buffer, int offset, int count) { return base.Read(buffer, offset, Math.Min(count, 5)); }
         }
 
         [Fact]
         public void AnAnswerInSeveralChunksIsReadWhole()
         {
-            var chunked = new Workbook(new PageEvents(new ChunkedLine(port)));
+            var chunked = new Workbook(new PageEvents(new ChunkedLine()));
             chunked.Table.StartAddress = 5;
             Assert.Equal(5u, chunked.Table.StartAddress);
             Assert.Equal("", chunked.LastError);

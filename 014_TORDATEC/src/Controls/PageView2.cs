@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -26,7 +27,7 @@ namespace App
         {
             get
             {
-                bool[] flags = new bool[pages.Count == 0 ? 0 : Math.Max(selected + 1, 1 + new SortedSet<int>(pages.Keys).Max)];
+                bool[] flags = new bool[pages.Count == 0 ? 0 : Math.Max(selected + 1, 1 + pages.Keys.Max())];
                 if (selected >= 0 && selected < flags.Length)
                 {
                     flags[selected] = true;
